@@ -40,7 +40,7 @@
     });
     </script>
     <asp:Button ID="btnSelectInvoice" Text="<%$ Resources:SupplyTrack, SelectInvoice %>" runat="server" OnClick="btnSelectInvoice_OnClick" />
-    <asp:Button ID="btnSelectSerialTagNumber" Text="Select serial tag number" runat="server" OnClick="btnSelectSerialTagNumber_OnClick" />
+    <asp:Button ID="btnSelectSerialTagNumber" Text="<%$ Resources:SupplyTrack, SelectSerialTagNumber %>" runat="server" OnClick="btnSelectSerialTagNumber_OnClick" />
     <asp:Label ID="lblFactura" runat="server" />
     <asp:LinkButton ID="lkbInvoice" runat="server" />
     <table id="tblSeeInvoices" runat="server"><tr><td></td></tr></table>
@@ -73,7 +73,7 @@
     <obougrid:GridTemplate ID="IdTagNumberXSerialNumber" runat="server" />
     <obougrid:GridTemplate ID="DeleteSerie" runat="server" />
     <obougrid:GridTemplate ID="Delete" runat="server" />
-    <asp:Button ID="btnSelectedRecord" Text="Selected record" runat="server" OnClick="btnSelectedRecord_OnClick" />
+    <asp:Button ID="btnSelectedRecord" Text="<%$ Resources:SupplyTrack, SelectedRecord %>" runat="server" OnClick="btnSelectedRecord_OnClick" />
     <table id="tblTagNumber" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSerialNumber" runat="server" />
     <asp:TextBox ID="txtSerialNumber" runat="server" />
@@ -93,7 +93,7 @@
     <table id="tblUploadImages" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblUplodaImage" runat="server" />
     <asp:FileUpload ID="fuImage" runat="server" />
-    <asp:Button ID="btnUploadImage" Text="Upload image" runat="server" OnClick="btnUploadImage_OnClick" />
+    <asp:Button ID="btnUploadImage" Text="<%$ Resources:SupplyTrack, UploadImage %>" runat="server" OnClick="btnUploadImage_OnClick" />
     <asp:Label ID="lblMessageImage" runat="server" />
     <table id="tblImages" runat="server"><tr><td></td></tr></table>
     <asp:DataList ID="dtlImages" runat="server" EnableViewState="false"><ItemTemplate><asp:Image ID="imgImage" runat="server" ImageUrl='<%# Eval("ImagenURL") %>' /></ItemTemplate></asp:DataList>

@@ -39,31 +39,31 @@
     <input type="button" id="btnCancel" runat="server" />
     <asp:UpdatePanel ID="udpCargoRelease" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
-    <input type="button" id="btnPrint" value="Print" runat="server" />
-    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" />
-    <asp:Button ID="btnNewTransportDocument" Text="New transport document" runat="server" OnClick="btnNewTransportDocument_Click" CausesValidation="false" />
-    <asp:Button ID="btnSearchTransportDocument" Text="Search transport document" runat="server" OnClick="btnSearchTransportDocument_Click" CausesValidation="false" />
-    <asp:Button ID="btnCreateBL" Text="Create BL" runat="server" OnClick="btnCreateBL_Click" />
-    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" Visible="false" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
-    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <input type="button" id="btnPrint" value="<%$ Resources:SupplyTrack, Print %>" runat="server" />
+    <asp:Button ID="btnSendNotification" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnSendNotification_Click" />
+    <asp:Button ID="btnNewTransportDocument" Text="<%$ Resources:SupplyTrack, NewTransportDocument %>" runat="server" OnClick="btnNewTransportDocument_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearchTransportDocument" Text="<%$ Resources:SupplyTrack, SearchTransportDocument %>" runat="server" OnClick="btnSearchTransportDocument_Click" CausesValidation="false" />
+    <asp:Button ID="btnCreateBL" Text="<%$ Resources:SupplyTrack, CreateBL %>" runat="server" OnClick="btnCreateBL_Click" />
+    <asp:Button ID="btnSCMInvoice" Text="<%$ Resources:SupplyTrack, SCMInvoice %>" runat="server" Visible="false" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
+    <asp:Button ID="btnEventManagement" Text="<%$ Resources:SupplyTrack, EventManagement %>" runat="server" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" TargetControlID="btnSCMInvoice" />
     <%-- the SCM invoices of the document (shown with the button, which the code makes visible when there are): each opens its invoice --%>
     <asp:Panel ID="pnlSCMInvoice" runat="server" style="display:none">
         <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
-            <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField></Columns>
+            <Columns><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField></Columns>
         </asp:GridView>
     </asp:Panel>
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblEntity" runat="server" />
     <asp:Label ID="lblEntityData" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lblCompanyNameData" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
-    <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" CausesValidation="false" OnClick="btnLocationNumber_Click" />
-    <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocationNumber()" />
+    <asp:Button ID="btnLocationNumber" Text="<%$ Resources:SupplyTrack, LocationNumber %>" runat="server" CausesValidation="false" OnClick="btnLocationNumber_Click" />
+    <input type="button" id="btnSearchLocationNumber" value="<%$ Resources:SupplyTrack, SearchLocationNumber %>" runat="server" onclick="OpenWindowSearchLocationNumber()" />
     <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" Text="*" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnIdLocationCity" runat="server" />
@@ -86,15 +86,15 @@
     <asp:Label ID="lblStatus" runat="server" />
     <asp:Label ID="lblDestination" runat="server" />
     <asp:TextBox ID="txtDestination" runat="server" />
-    <asp:Button ID="btnDestination" Text="Destination" runat="server" CausesValidation="false" OnClick="btnDestination_Click" />
-    <input type="button" id="btnSearchDestination" value="Search destination" runat="server" onclick="OpenWindowSearchDestination()" />
+    <asp:Button ID="btnDestination" Text="<%$ Resources:SupplyTrack, Destination %>" runat="server" CausesValidation="false" OnClick="btnDestination_Click" />
+    <input type="button" id="btnSearchDestination" value="<%$ Resources:SupplyTrack, SearchDestination %>" runat="server" onclick="OpenWindowSearchDestination()" />
     <asp:RequiredFieldValidator ID="rfvDestination" runat="server" ControlToValidate="txtDestination" Text="*" />
     <asp:RegularExpressionValidator ID="revDestination" runat="server" ControlToValidate="txtDestination" ValidationExpression="[^,]*" Text="*" />
     ITN <asp:TextBox ID="txtITN" runat="server" />
     <a id="hrefLinkViewEEIs" runat="server"></a>
     <asp:Label ID="lblLinkViewEEIs" runat="server" />
-    Entry number <asp:TextBox ID="txtEntryNumber" runat="server" />
-    Tracking number <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryNumber %>" /> <asp:TextBox ID="txtEntryNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TrackingNumber %>" /> <asp:TextBox ID="txtTrackingNumber" runat="server" />
     <asp:Label ID="lblPRONumber" runat="server" />
     <asp:TextBox ID="txtPRONumber" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
@@ -105,25 +105,25 @@
     <asp:Label ID="lblDriverLicense" runat="server" />
     <asp:TextBox ID="txtDriverLicense" runat="server" />
     <asp:Label ID="lblContainers" runat="server" />
-    <asp:Button ID="btnContainers" Text="Containers" runat="server" CausesValidation="false" OnClick="btnContainer_Click" />
-    Transport ID <asp:TextBox ID="txtTransportID" runat="server" />
+    <asp:Button ID="btnContainers" Text="<%$ Resources:SupplyTrack, Containers %>" runat="server" CausesValidation="false" OnClick="btnContainer_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportId %>" /> <asp:TextBox ID="txtTransportID" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTransportID" runat="server" ControlToValidate="txtTransportID" Text="*" />
-    Weight <asp:TextBox ID="txtWeight" runat="server" />
-    Unit of measure <asp:DropDownList ID="cmbUnitOfMeasure" runat="server" />
-    Bundles <asp:TextBox ID="txtBundles" runat="server" />
-    Package type <asp:DropDownList ID="cmbPackageType" runat="server" />
-    Packing list <asp:CheckBox ID="chkPackingList" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Weight %>" /> <asp:TextBox ID="txtWeight" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitOfMeasure %>" /> <asp:DropDownList ID="cmbUnitOfMeasure" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bundles %>" /> <asp:TextBox ID="txtBundles" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackageType %>" /> <asp:DropDownList ID="cmbPackageType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackingList %>" /> <asp:CheckBox ID="chkPackingList" runat="server" />
     <asp:Label ID="lblSelectAddFile" runat="server" />
-    <asp:Button ID="btnAddFile" Text="Add file" runat="server" OnClientClick="openWindowImages(stControl('idCargoRelease').value, 'CargoRelease'); return false;" />
-    Transport types <asp:DropDownList ID="ddlTransportTypes" runat="server" AppendDataBoundItems="true" />
-    Currency <asp:DropDownList ID="ddlCurrency" runat="server" AppendDataBoundItems="true" />
+    <asp:Button ID="btnAddFile" Text="<%$ Resources:SupplyTrack, AddFile %>" runat="server" OnClientClick="openWindowImages(stControl('idCargoRelease').value, 'CargoRelease'); return false;" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportTypes %>" /> <asp:DropDownList ID="ddlTransportTypes" runat="server" AppendDataBoundItems="true" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="ddlCurrency" runat="server" AppendDataBoundItems="true" />
     <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="ddlCurrency" Operator="NotEqual" ValueToCompare="-1" Text="*" />
-    Transport type <asp:DropDownList ID="ddlTransportType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:CompareValidator ID="cmvTransportType" runat="server" ControlToValidate="ddlTransportType" Operator="NotEqual" ValueToCompare="-1" Text="*" />
-    Logistic route number <asp:TextBox ID="txtLogisticRouteNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LogisticRouteNumber %>" /> <asp:TextBox ID="txtLogisticRouteNumber" runat="server" />
     <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" />
-    <input type="button" id="btnValidateLogisticRouteNumber" value="Validate logistic route number" runat="server" onclick="validateLogisticRouteNumber()" />
-    <asp:Button ID="btnSearchLogisticRoute" Text="Search logistic route" runat="server" CausesValidation="false" OnClick="btnSearchLogisticRoute_Click" />
+    <input type="button" id="btnValidateLogisticRouteNumber" value="<%$ Resources:SupplyTrack, ValidateLogisticRouteNumber %>" runat="server" onclick="validateLogisticRouteNumber()" />
+    <asp:Button ID="btnSearchLogisticRoute" Text="<%$ Resources:SupplyTrack, SearchLogisticRoute %>" runat="server" CausesValidation="false" OnClick="btnSearchLogisticRoute_Click" />
     <asp:GridView ID="grdDestination" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundField DataField="IdUbicacion" />
@@ -173,7 +173,7 @@
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Delete %>"><ItemTemplate><asp:CheckBox ID="chkDeleteDetail" runat="server" /></ItemTemplate></asp:TemplateField>
                 </Columns>
             </asp:GridView></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeDetails" Text="See details" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeDetails" Text="<%$ Resources:SupplyTrack, SeeDetails %>" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblComments" runat="server" /><asp:GridView ID="grdSee" runat="server" AutoGenerateColumns="false" Visible="false" DataSource='<%# Eval("LstCargoReleaseDetails") %>' OnPreRender="grdSee_PreRender"><Columns><asp:BoundField DataField="Remarks" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSeeComments" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstCargoReleaseDetails") %>' OnPreRender="grdSeeComments_PreRender" OnRowDataBound="grdSeeComments_RowDataBound">
                 <Columns><asp:TemplateField><ItemTemplate><asp:Label ID="lblComments" runat="server" /><asp:Button ID="btnComments" Text="Comments" runat="server" Visible="false" OnClientClick="return false;" /><asp:Panel ID="pnlComments" runat="server" style="display:none"><asp:Label ID="lblContentComments" runat="server" Text='<%# Eval("Remarks") %>' /></asp:Panel></ItemTemplate></asp:TemplateField></Columns>
@@ -182,15 +182,15 @@
     </asp:GridView>
     <asp:Button ID="btnDeleteDetail" runat="server" OnClick="btnDeleteDetail_Click" />
     <asp:Button ID="btnDeleteCargoRelease" runat="server" OnClick="btnDeleteCargoRelease_Click" />
-    <asp:Button ID="btnCloseCargoRelease" Text="Close cargo release" runat="server" OnClick="btnCloseCargoRelease_Click" />
-    <asp:Button ID="btnNotification" Text="Notification" runat="server" OnClick="btnNotification_Click" />
-    <asp:Button ID="btnAuthorize" Text="Authorize" runat="server" OnClick="btnAuthorize_Click" />
+    <asp:Button ID="btnCloseCargoRelease" Text="<%$ Resources:SupplyTrack, CloseCargoRelease %>" runat="server" OnClick="btnCloseCargoRelease_Click" />
+    <asp:Button ID="btnNotification" Text="<%$ Resources:SupplyTrack, Notification %>" runat="server" OnClick="btnNotification_Click" />
+    <asp:Button ID="btnAuthorize" Text="<%$ Resources:SupplyTrack, Authorize %>" runat="server" OnClick="btnAuthorize_Click" />
     <asp:Button ID="btnSendToExternal" runat="server" Visible="false" OnClick="btnSendToExternal_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
-    <asp:Button ID="btnCrossDocking" Text="Cross docking" runat="server" CausesValidation="false" OnClick="btnCrossDocking_Click" />
-    <asp:Button ID="btnApplyDetails" Text="Apply details" runat="server" OnClick="btnApplyDetails_Click" />
-    <asp:Button ID="btnCancelDetail" Text="Cancel detail" runat="server" CausesValidation="false" OnClick="btnCancelDetail_Click" />
-    <asp:Button ID="btnAddMerchandise" Text="Add merchandise" runat="server" OnClick="btnAddMerchandise_Click" />
+    <asp:Button ID="btnCrossDocking" Text="<%$ Resources:SupplyTrack, CrossDocking %>" runat="server" CausesValidation="false" OnClick="btnCrossDocking_Click" />
+    <asp:Button ID="btnApplyDetails" Text="<%$ Resources:SupplyTrack, ApplyDetails %>" runat="server" OnClick="btnApplyDetails_Click" />
+    <asp:Button ID="btnCancelDetail" Text="<%$ Resources:SupplyTrack, CancelDetail %>" runat="server" CausesValidation="false" OnClick="btnCancelDetail_Click" />
+    <asp:Button ID="btnAddMerchandise" Text="<%$ Resources:SupplyTrack, AddMerchandise %>" runat="server" OnClick="btnAddMerchandise_Click" />
     <asp:HiddenField ID="hdnIdCargoreleaseDetail" runat="server" />
     <dramflyo:Flyout ID="Flyout" runat="server" />
     <asp:Panel ID="Temp" runat="server" />
@@ -198,7 +198,7 @@
     <dramwind:Dialog ID="dlgContainer" runat="server">
         <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowCommand="grdContainers_RowCommand" OnRowDeleting="grdContainers_RowDeleting">
             <Columns>
-                <asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Containers %>">
                     <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /><asp:TextBox ID="grdtxtContainersE" runat="server" Visible="false" /><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" Visible="false" /></ItemTemplate>
                     <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentType %>" /> <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" />Containers <asp:TextBox ID="grdtxtContainers" runat="server" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnFotter" /><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" CausesValidation="false" OnClick="btnAddContainer_Click" /></FooterTemplate>
                 </asp:TemplateField>
@@ -206,23 +206,23 @@
             </Columns>
         </asp:GridView>
         <span id="lblErrorTextCont"></span>
-        <asp:Button ID="btnApplyContainer" Text="Apply container" runat="server" CausesValidation="false" OnClick="btnApplyContainer_Click" />
+        <asp:Button ID="btnApplyContainer" Text="<%$ Resources:SupplyTrack, ApplyContainer %>" runat="server" CausesValidation="false" OnClick="btnApplyContainer_Click" />
     </dramwind:Dialog>
     <asp:HiddenField ID="hdnLstContainers" runat="server" />
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSeals" runat="server">
         <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnRowDeleting="grdSeals_RowDeleting">
             <Columns>
-                <asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Seal %>">
                     <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate>
                     <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /><asp:Button ID="btnAddSeal" Text="Add seal" runat="server" CausesValidation="false" OnClick="btnAddSeal_Click" /></FooterTemplate>
                 </asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteSeal" Text="Delete seal" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Container %>"><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>
         <span id="lblErrorText"></span>
-        <asp:Button ID="btnApplySeal" Text="Apply seal" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
+        <asp:Button ID="btnApplySeal" Text="<%$ Resources:SupplyTrack, ApplySeal %>" runat="server" CausesValidation="false" OnClick="btnApplySeal_Click" />
     </dramwind:Dialog>
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" />

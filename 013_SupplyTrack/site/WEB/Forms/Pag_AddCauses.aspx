@@ -14,7 +14,7 @@
         <tr><td>Description</td><td><asp:TextBox ID="txtDescription" runat="server" MaxLength="500" />
             <asp:RequiredFieldValidator ID="rfvDescription" runat="server" ControlToValidate="txtDescription" Text="*" ValidationGroup="Apply" /></td></tr>
         <tr><td></td><td><asp:UpdatePanel ID="upEvaluationCriteria" runat="server"><ContentTemplate>
-            Evaluation criteria <asp:DropDownList ID="ddlEvaluationCriteria" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EvaluationCriteria %>" /> <asp:DropDownList ID="ddlEvaluationCriteria" runat="server" />
         </ContentTemplate></asp:UpdatePanel></td></tr>
         <tr><td>Language</td><td><asp:DropDownList ID="ddlLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlLanguage_Change"><asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" /><asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" /></asp:DropDownList></td></tr>
         <tr><td>Active</td><td><asp:CheckBox ID="cbActive" runat="server" Checked="true" /></td></tr>
@@ -25,11 +25,11 @@
         <asp:GridView ID="grdCausesResult" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" OnPageIndexChanging="grdCausesResult_PageIndexChanging" OnSelectedIndexChanged="grdCausesResult_SelectedIndexChanged" OnRowDataBound="grdCausesResult_RowDataBound">
             <Columns>
                 <asp:CommandField ShowSelectButton="true" />
-                <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdCausa" runat="server" Text='<%# Eval("IdCausa") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ID %>"><ItemTemplate><asp:Label ID="lblIdCausa" runat="server" Text='<%# Eval("IdCausa") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Name %>"><ItemTemplate><asp:Label ID="lblName" runat="server" Text='<%# Eval("Name") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><asp:Label ID="lblDescription" runat="server" Text='<%# Eval("Description") %>' /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdEvaluationCriteria" runat="server" Text='<%# Eval("IdCriterioEvaluacion") %>' /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:Label ID="lblLanguage" runat="server" Text='<%# ddlLanguage.Items.FindByValue((string)Eval("CultureCausa")).Text %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, EvaluationCriteria %>"><ItemTemplate><asp:Label ID="lblIdEvaluationCriteria" runat="server" Text='<%# Eval("IdCriterioEvaluacion") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Language %>"><ItemTemplate><asp:Label ID="lblLanguage" runat="server" Text='<%# ddlLanguage.Items.FindByValue((string)Eval("CultureCausa")).Text %>' /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbCauseActive" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>

@@ -16,7 +16,7 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtInicialFolio" Text="*" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtInicialFolio" ValidationExpression="\d+" Text="*" />
     <asp:Label ID="lblFinalFolio" runat="server" />
-    Final folio <asp:TextBox ID="txtFinalFolio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalFolio %>" /> <asp:TextBox ID="txtFinalFolio" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtFinalFolio" Text="*" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtFinalFolio" ValidationExpression="\d+" Text="*" />
     <asp:Label ID="lblSerie" runat="server" />
@@ -29,11 +29,11 @@
     <ajax:MaskedEditValidator ID="mevtxtApprov" runat="server" ControlExtender="mskTxtApprov" ControlToValidate="txtApprov" Text="*" />
     <asp:CompareValidator ID="cmptxtApprov" runat="server" ControlToValidate="txtApprov" Operator="DataTypeCheck" Type="Date" Text="*" />
     <asp:Label ID="lblApYear" runat="server" />
-    App year <asp:TextBox ID="txtAppYear" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApprovalYear %>" /> <asp:TextBox ID="txtAppYear" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtAppYear" Text="*" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator3" runat="server" ControlToValidate="txtAppYear" ValidationExpression="\d+" Text="*" />
     <asp:Label ID="lblAppNumber" runat="server" />
-    App number <asp:TextBox ID="txtAppNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApprovalNumber %>" /> <asp:TextBox ID="txtAppNumber" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator7" runat="server" ControlToValidate="txtAppNumber" Text="*" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtAppNumber" ValidationExpression="\d+" Text="*" />
     <asp:Label ID="lblFormatDate" runat="server" />
@@ -53,11 +53,11 @@
             <asp:BoundField DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Series %>"><ItemTemplate><asp:Label ID="lblSerie" runat="server" Text='<%# Eval("Serie") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InitialFolio %>"><ItemTemplate><asp:Label ID="lblInitialFolio" runat="server" Text='<%# Eval("InitialFolio") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblFinalFolio" runat="server" Text='<%# Eval("FinalFolio") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, FinalFolio %>"><ItemTemplate><asp:Label ID="lblFinalFolio" runat="server" Text='<%# Eval("FinalFolio") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ApprovalDate %>"><ItemTemplate><asp:Label ID="lblApprovalDate" runat="server" Text='<%# Eval("ApprovalDate", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ApprovalYear %>"><ItemTemplate><asp:Label ID="lblApprovalYear" runat="server" Text='<%# Eval("ApprovalYear") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ApprovalNumber %>"><ItemTemplate><asp:Label ID="lblApprovalNumber" runat="server" Text='<%# Eval("ApprovalNumber") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblVigencia" runat="server" Text='<%# Eval("Vigencia", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Validity %>"><ItemTemplate><asp:Label ID="lblVigencia" runat="server" Text='<%# Eval("Vigencia", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
             <asp:ButtonField CommandName="Update" Text="..." />
         </Columns>
     </asp:GridView>

@@ -16,13 +16,13 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InsuranceNumber %>" /> <asp:TextBox ID="TextBoxInsuranceNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Minimum %>" /> <asp:TextBox ID="TextBoxMinimum" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <asp:TextBox ID="TextBoxSupplier" runat="server" />
-    <asp:Button ID="btnAddToCoverage" Text="Add to coverage" runat="server" OnClick="btnAddToCoverage_Click" />
+    <asp:Button ID="btnAddToCoverage" Text="<%$ Resources:SupplyTrack, AddToCoverage %>" runat="server" OnClick="btnAddToCoverage_Click" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="ButtonSave_Click" />
     <asp:Button ID="btnCreateSCMInvoice" Text="<%$ Resources:SupplyTrack, CreateSCMInvoice %>" runat="server" />
     <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
     <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClientClick="location.href = 'Pag_AddInsurance.aspx'; return false;" />
     <input type="button" id="btnOpenSearchSupplier" value="<%$ Resources:SupplyTrack, SearchSupplier %>" runat="server" />
-    <asp:Button ID="btnRemoveFromCoverage" Text="Remove from coverage" runat="server" OnClick="btnRemoveFromCoverage_Click" />
+    <asp:Button ID="btnRemoveFromCoverage" Text="<%$ Resources:SupplyTrack, RemoveFromCoverage %>" runat="server" OnClick="btnRemoveFromCoverage_Click" />
     <asp:Button ID="btnSCMInvoice" Text="<%$ Resources:SupplyTrack, SCMInvoice %>" runat="server" />
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClientClick="location.href = 'Pag_SearchInsurance.aspx'; return false;" />
     <asp:Button ID="btnValidateSupplier" Text="<%$ Resources:SupplyTrack, ValidateSupplier %>" runat="server" OnClick="btnValidateSupplier_Click" />
@@ -30,7 +30,7 @@
     <dramcale:Calendar ID="calendarDateTo" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateTo" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Incoterm %>" /> <asp:CheckBoxList ID="cklIncoterms" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="DropDownListCurrency" Operator="GreaterThan" ValueToCompare="0" Type="Integer" Enabled="false" Text="*" />
-    Coverage <asp:DropDownList ID="ddlCoverage" runat="server"><asp:ListItem Value="false" /><asp:ListItem Value="true" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Coverage %>" /> <asp:DropDownList ID="ddlCoverage" runat="server"><asp:ListItem Value="false" /><asp:ListItem Value="true" /></asp:DropDownList>
     <div id="divGlobalCoverage" runat="server"></div>
     <div id="divInvoices" runat="server"></div>
     <obougrid:Grid ID="grdCoveredInvoices" runat="server" AutoGenerateColumns="false">
@@ -60,8 +60,8 @@
     <asp:Label ID="lblMinimum" runat="server" />
     <asp:Label ID="lblSupplierName" runat="server" />
     <asp:RadioButtonList ID="rblMaterialsInvoiceNationality" runat="server"><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, National %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Foreign %>" /><asp:ListItem Value="B" Text="<%$ Resources:SupplyTrack, Both %>" /></asp:RadioButtonList>
-    Materials invoice type <asp:RadioButtonList ID="rblMaterialsInvoiceType" runat="server"><asp:ListItem Value="P" /><asp:ListItem Value="S" /></asp:RadioButtonList>
-    Amount type <asp:RadioButtonList ID="rdlAmountType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdlAmountType_SelectedIndexChanged"><asp:ListItem Value="P" Selected="True" Text="<%$ Resources:SupplyTrack, Percentage %>" /><asp:ListItem Value="Q" Text="<%$ Resources:SupplyTrack, Amount %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialsInvoiceType %>" /> <asp:RadioButtonList ID="rblMaterialsInvoiceType" runat="server"><asp:ListItem Value="P" /><asp:ListItem Value="S" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AmountType %>" /> <asp:RadioButtonList ID="rdlAmountType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdlAmountType_SelectedIndexChanged"><asp:ListItem Value="P" Selected="True" Text="<%$ Resources:SupplyTrack, Percentage %>" /><asp:ListItem Value="Q" Text="<%$ Resources:SupplyTrack, Amount %>" /></asp:RadioButtonList>
     <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceNationality" runat="server" ControlToValidate="rblMaterialsInvoiceNationality" Enabled="false" Text="*" />
     <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceType" runat="server" ControlToValidate="rblMaterialsInvoiceType" Enabled="false" Text="*" />
     <table><tr id="trCoverage" runat="server"><td></td></tr></table>

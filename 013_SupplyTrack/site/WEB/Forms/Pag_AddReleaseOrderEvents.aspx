@@ -10,7 +10,7 @@
     <asp:HiddenField ID="hdnSupplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCtrlSearchSupplier" runat="server" EnableClientScript="false" ControlToValidate="ddlSupplierLocationNumber" Text="*" />
     <table id="tableLocation" runat="server"><tr><td></td></tr></table>
-    Supplier location number <asp:DropDownList ID="ddlSupplierLocationNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierLocationNumber %>" /> <asp:DropDownList ID="ddlSupplierLocationNumber" runat="server" />
     <asp:RequiredFieldValidator ID="cbSupplierLocationNumber" runat="server" EnableClientScript="false" ControlToValidate="ddlSupplierLocationNumber" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" />
     <asp:RequiredFieldValidator ID="rfvspmPartModel" runat="server" EnableClientScript="false" ControlToValidate="FileUploadExcel" Text="*" />
@@ -18,7 +18,7 @@
     <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" EnableClientScript="false" ControlToValidate="FileUploadExcel" Text="*" />
     <asp:RegularExpressionValidator ID="revFileUploadExcel" runat="server" EnableClientScript="false" ControlToValidate="FileUploadExcel" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
+    <asp:LinkButton ID="lnkLayout" Text="<%$ Resources:SupplyTrack, DownloadLayout %>" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
     <asp:RadioButtonList ID="RadioButtonListOption" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Add %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Overwrite %>" /></asp:RadioButtonList>
     <table><tr id="IdLog" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMensajes" runat="server" />

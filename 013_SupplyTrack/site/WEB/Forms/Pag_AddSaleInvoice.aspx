@@ -26,10 +26,10 @@
     <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
     <input type="button" id="btnSearch" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <input type="button" id="btnPrint" value="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" onclick="OpenPrintInvoice()" />
-    <asp:Button ID="btnSameInvoiceNew" Text="Same invoice new" runat="server" OnClick="btnSameInvoiceNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnSameInvoiceNew" Text="<%$ Resources:SupplyTrack, SameInvoiceNew %>" runat="server" OnClick="btnSameInvoiceNew_Click" CausesValidation="false" />
     <input type="button" id="btnCreateOrder" value="<%$ Resources:SupplyTrack, CreateOrder %>" runat="server" />
-    <input type="button" id="btnCarrierDocumentNew" value="Carrier document new" runat="server" onclick="OpenCarrierDocumentNew()" />
-    <input type="button" id="btnCarrierDocumentExist" value="Carrier document exist" runat="server" onclick="OpenCarrierDocumentExist()" />
+    <input type="button" id="btnCarrierDocumentNew" value="<%$ Resources:SupplyTrack, CarrierDocumentNew %>" runat="server" onclick="OpenCarrierDocumentNew()" />
+    <input type="button" id="btnCarrierDocumentExist" value="<%$ Resources:SupplyTrack, CarrierDocumentExist %>" runat="server" onclick="OpenCarrierDocumentExist()" />
     <asp:Button ID="ButtonGenerateInvoiceFromCanceled" Text="Generate invoice from canceled" runat="server" OnClick="ButtonGenerateInvoiceFromCanceled_Click" />
     <input type="button" id="btnLandedCost" value="<%$ Resources:SupplyTrack, LandedCost %>" runat="server" />
     <asp:Button ID="btnEventManagement" Text="<%$ Resources:SupplyTrack, EventManagement %>" runat="server" />
@@ -343,7 +343,7 @@
     <input type="button" id="btnAttachedFiles" value="<%$ Resources:SupplyTrack, AttachedFiles %>" runat="server" onclick="OpenAddImages()" />
     <table><tr id="trLinkInvoiceToPedimentoConsolidated" runat="server"><td></td></tr></table>
     <div id="divLinkConsolidated" runat="server"></div>
-    Pedimento consolidated <asp:TextBox ID="txtPedimentoConsolidated" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConsolidatedPedimento %>" /> <asp:TextBox ID="txtPedimentoConsolidated" runat="server" />
     <div id="divShowConsolidated" runat="server"></div>
     <asp:HyperLink ID="lnkPedimentoConsolidated" runat="server" />
     <asp:HiddenField ID="hdnPedimentoConsolidated" runat="server" />
@@ -412,10 +412,10 @@
             <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" Text="Edit" runat="server" CausesValidation="false" OnClientClick='<%# "editInvoiceItem(" + Eval("IdFactura") + ", " + Eval("IdDetalleFactura") + "); return false;" %>' /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" OnClientClick='<%# "deleteInvoiceItem(" + Eval("IdDetalleFactura") + ");" %>' /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" Text="<%$ Resources:SupplyTrack, DetailMode %>" runat="server" /></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><input type="button" id="lnkRelease" value="<%$ Resources:SupplyTrack, Release %>" runat="server" /><asp:Button ID="btnRelease" Text="<%$ Resources:SupplyTrack, Release %>" runat="server" /><input type="button" id="lnkMaxMinEvent" value="<%$ Resources:SupplyTrack, MaxMinEvent %>" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="<%$ Resources:SupplyTrack, MaxMinEvent %>" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRelease_RowDataBound"><Columns><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Number %>"><ItemTemplate><asp:LinkButton ID="lkbRelease" runat="server" Text='<%# Eval("Number") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView><asp:GridView ID="grdMaxMinEvent" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdMaxMinEvent_RowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" runat="server" Text='<%# Eval("IdMaxMinEvent") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><input type="button" id="lnkRelease" value="<%$ Resources:SupplyTrack, Release %>" runat="server" /><asp:Button ID="btnRelease" Text="<%$ Resources:SupplyTrack, Release %>" runat="server" /><input type="button" id="lnkMaxMinEvent" value="<%$ Resources:SupplyTrack, MaxMinEvent %>" runat="server" /><asp:Button ID="btnMaxMinEvent" Text="<%$ Resources:SupplyTrack, MaxMinEvent %>" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRelease_RowDataBound"><Columns><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Number %>"><ItemTemplate><asp:LinkButton ID="lkbRelease" runat="server" Text='<%# Eval("Number") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView><asp:GridView ID="grdMaxMinEvent" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdMaxMinEvent_RowDataBound"><Columns><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, MaxMinEvent %>"><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" runat="server" Text='<%# Eval("IdMaxMinEvent") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></asp:Panel></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="PaisOrigen" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="CategoriaItem" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" Text="Notes detail" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" Text="<%$ Resources:SupplyTrack, NotesDetail %>" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="HeaderChkSelect" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="BodyChkSelect" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="TempDF" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -517,8 +517,8 @@
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting" OnRowDataBound="grdRetentions_RowDataBound">
       <Columns>
-        <asp:BoundField DataField="IdRetention" ReadOnly="true" />
-        <asp:TemplateField>
+        <asp:BoundField Visible="false" DataField="IdRetention" ReadOnly="true" />
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Retention %>">
           <ItemTemplate><%# Eval("RetentionName") %></ItemTemplate>
           <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Retention %>" /> <asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate>
         </asp:TemplateField>
@@ -573,9 +573,9 @@
     <asp:Button ID="btnAcceptRollac" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" Visible="false" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server">
-    Custom broker for related invoices <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomBrokerForRelatedInvoices %>" /> <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
     <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
-    RFC fiel for related invoices <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FielRFCForRelatedInvoices %>" /> <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
     <asp:RangeValidator ID="CompareValidatorRFCFielForRelatedInvoices" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlRFCFielForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
     <asp:Button ID="btnCancelarFirma" Text="<%$ Resources:SupplyTrack, CancelSignature %>" runat="server" OnClick="btnCancelarFirma_OnClick" />
     <asp:Button ID="btnContinuarFirma" Text="<%$ Resources:SupplyTrack, ContinueSignature %>" runat="server" OnClick="btnContinuarFirma_OnClick" />

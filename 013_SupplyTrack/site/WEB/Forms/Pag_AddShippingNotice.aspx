@@ -12,7 +12,7 @@
     <asp:Button ID="btnImprime" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" OnClientClick="printShippingNotice(); return false;" />
     <input type="button" id="btnClear" value="<%$ Resources:SupplyTrack, Clear %>" runat="server" />
     <table><tr><td id="tdCreateInvoice" runat="server"></td></tr></table>
-    <asp:Button ID="btnCreateInvoiceFromSNO" Text="Create invoice from SNO" runat="server" OnClick="btnCreateInvoice_Click" />
+    <asp:Button ID="btnCreateInvoiceFromSNO" Text="<%$ Resources:SupplyTrack, CreateInvoiceFromSNO %>" runat="server" OnClick="btnCreateInvoice_Click" />
     <asp:UpdatePanel ID="Mainupdate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
     <asp:Panel ID="PanelHeader" runat="server" />
@@ -56,8 +56,8 @@
         <obougrid:Column DataField="SKID" HeaderText="<%$ Resources:SupplyTrack, Skid %>" />
         <obougrid:Column DataField="SKIDNumber" HeaderText="<%$ Resources:SupplyTrack, SKIDNumber %>" />
         <obougrid:Column DataField="QuantityShipped" HeaderText="<%$ Resources:SupplyTrack, QuantityShipped %>" />
-        <obougrid:Column DataField="QuantityPiecesPerBox" />
-        <obougrid:Column DataField="QuantityBoxesPerSKID" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, PiecesPerBox %>" DataField="QuantityPiecesPerBox" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, BoxesPerSKID %>" DataField="QuantityBoxesPerSKID" />
         <obougrid:Column DataField="QuantityOfBundles" HeaderText="<%$ Resources:SupplyTrack, QtyBundles %>" />
         <obougrid:Column DataField="TotalWeight" HeaderText="<%$ Resources:SupplyTrack, TotalWeight %>" />
         <obougrid:Column DataField="WeightPerBox" HeaderText="<%$ Resources:SupplyTrack, WeightPerBox %>" />
@@ -67,15 +67,15 @@
         <obougrid:Column DataField="SKIDLength" HeaderText="<%$ Resources:SupplyTrack, SKIDLength %>" />
         <obougrid:Column DataField="TrackingNumber" HeaderText="<%$ Resources:SupplyTrack, TrackingNumber %>" />
         <obougrid:Column DataField="Comments" HeaderText="<%$ Resources:SupplyTrack, Comments %>" />
-        <obougrid:Column DataField="CarriersShippingInstructions" />
-        <obougrid:Column DataField="PackingListNumber" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, CarrierShippingInstructions %>" DataField="CarriersShippingInstructions" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, PackingListNumber %>" DataField="PackingListNumber" />
         <obougrid:Column DataField="IdShippingNoticeDetail" HeaderText="<%$ Resources:SupplyTrack, Delete %>"><TemplateSettings TemplateId="deleteEditTemplate" /></obougrid:Column>
         <obougrid:Column DataField="IdShippingNoticeDetail" HeaderText="<%$ Resources:SupplyTrack, History %>"><TemplateSettings TemplateId="templateHistory" /></obougrid:Column>
         <obougrid:Column DataField="IdShippingNoticeDetail" HeaderText=""><TemplateSettings TemplateId="templateModification" /></obougrid:Column>
         <obougrid:Column DataField="Comments" HeaderText="<%$ Resources:SupplyTrack, Comments %>"><TemplateSettings TemplateId="tmpltComment" /></obougrid:Column>
         <obougrid:Column DataField="SalesOrderNumber" HeaderText="<%$ Resources:SupplyTrack, SalesOrderNumber %>"><TemplateSettings TemplateId="templateSalesOrder" /></obougrid:Column>
         <obougrid:Column Visible="false" DataField="IdParte"><TemplateSettings TemplateId="TemplateParte" /></obougrid:Column>
-        <obougrid:Column DataField="CustomerInvoice" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, CustomerInvoice %>" DataField="CustomerInvoice" />
         <obougrid:Column DataField="DeliveryTime" HeaderText="<%$ Resources:SupplyTrack, DeliveryTime %>" />
         <obougrid:Column Visible="false" DataField="IdSalesOrderDetail" />
       </Columns>
@@ -94,7 +94,7 @@
     <asp:HyperLink ID="lnkExportExcel" runat="server" />
     <asp:Button ID="btnAddDetail" Text="<%$ Resources:SupplyTrack, AddDetail %>" runat="server" OnClientClick="addPanel.Open(); return false;" />
     <asp:Button ID="btnConfirm" Text="<%$ Resources:SupplyTrack, Confirm %>" runat="server" OnClick="Confirm" />
-    <asp:Button ID="btnAddDetailByModel" Text="Add detail by model" runat="server" />
+    <asp:Button ID="btnAddDetailByModel" Text="<%$ Resources:SupplyTrack, AddDetailByModel %>" runat="server" />
     <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="Close" />
     <asp:Label ID="Error" runat="server" />
     <uc:ModalProgress ID="ModalProgress2" runat="server" />
@@ -114,17 +114,17 @@
     <asp:RequiredFieldValidator ID="RequiredFieldCarrierInstructions" runat="server" ValidationGroup="Detail" ControlToValidate="txtCarrierInstructions" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Project %>" /> <asp:TextBox ID="txtProject" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldProject" runat="server" ValidationGroup="Detail" ControlToValidate="txtProject" Text="*" />
-    Qty per SKID <asp:TextBox ID="txtQtyPerSKID" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QtyPerSKID %>" /> <asp:TextBox ID="txtQtyPerSKID" runat="server" />
     <asp:RangeValidator ID="RgvQtyPerSKID" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyPerSKID" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
-    PL number <asp:TextBox ID="txtPLNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackingListNumber %>" /> <asp:TextBox ID="txtPLNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalWeight %>" /> <asp:TextBox ID="txtTotalWeight" runat="server" />
     <asp:RangeValidator ID="RgvTotalWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtTotalWeight" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <asp:RequiredFieldValidator ID="RequiredFieldWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDHeight" Text="*" />
-    Qty bundles <asp:TextBox ID="txtQtyBundles" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QtyBundles %>" /> <asp:TextBox ID="txtQtyBundles" runat="server" />
     <asp:RangeValidator ID="RgvQtyBundles" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyBundles" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackagePercentWeight %>" /> <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
     <asp:RangeValidator ID="RgvPackagePercentWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtPackagePercentWeight" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
-    Qty per box <asp:TextBox ID="txtQtyPerBox" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QtyPerBox %>" /> <asp:TextBox ID="txtQtyPerBox" runat="server" />
     <asp:RangeValidator ID="RgvQtyPerBox" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyPerBox" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QuantityShipped %>" /> <asp:TextBox ID="txtQuantityShipped" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldQuantityShipped" runat="server" ValidationGroup="Detail" ControlToValidate="txtQuantityShipped" Text="*" />
@@ -191,7 +191,7 @@
     <dramwind:Dialog ID="dlgSeals" runat="server">
         <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnRowDeleting="grdSeals_RowDeleting" OnPageIndexChanging="grdSeals_PageIndexChanging">
           <Columns>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Seal %>">
               <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate>
               <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate>
             </asp:TemplateField>
@@ -199,7 +199,7 @@
               <ItemTemplate><asp:Button ID="btnDeleteSeal" Text="Delete seal" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate>
               <FooterTemplate><asp:Button ID="btnAddSeal" Text="Add seal" runat="server" CausesValidation="false" OnClick="btnAddSeal_Click" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Container %>"><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
           </Columns>
         </asp:GridView>
         <span id="lblErrorText"></span>

@@ -69,8 +69,8 @@
     <uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" />
     <asp:Label ID="lblCostCenter" runat="server" />
     <webc:DropDownListEx ID="ddlCostCenter" runat="server" />
-    <asp:Button ID="btnValidateCostCenter" Text="Validate cost center" runat="server" OnClick="btnValidateCostCenter_Click" CausesValidation="false" />
-    <input type="button" id="btnSearchCostCenter" value="Search cost center" runat="server" onclick="OpenWindowCostCenter()" />
+    <asp:Button ID="btnValidateCostCenter" Text="<%$ Resources:SupplyTrack, ValidateCostCenter %>" runat="server" OnClick="btnValidateCostCenter_Click" CausesValidation="false" />
+    <input type="button" id="btnSearchCostCenter" value="<%$ Resources:SupplyTrack, SearchCostCenter %>" runat="server" onclick="OpenWindowCostCenter()" />
     <asp:Label ID="lblCreatedBy" runat="server" />
     <asp:Label ID="lblCreatedByData" runat="server" />
     <asp:Label ID="lblStatus" runat="server" />
@@ -78,7 +78,7 @@
     <asp:TextBox ID="txtComments" runat="server" />
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
-    <input type="button" id="btnAddMerchandiseWarehouse" value="Add merchandise warehouse" runat="server" />
+    <input type="button" id="btnAddMerchandiseWarehouse" value="<%$ Resources:SupplyTrack, AddMerchandiseFromWarehouse %>" runat="server" />
     <div id="div1" runat="server"></div>
     <asp:Label ID="lblDetails" runat="server" />
     <table id="SecondTable" runat="server"><tr><td></td></tr></table>
@@ -87,7 +87,7 @@
         <asp:BoundField DataField="IdPackinglist" />
         <asp:BoundField DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
         <asp:TemplateField><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstWWithdrawalDetails") %>' OnRowDataBound="grdDetails_RowDataBound"><Columns><asp:BoundField Visible="false" DataField="IdWWithdrawalDetail" /><asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModelNumber %>" /><asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, PartModelDescription %>" /><asp:BoundField DataField="SupplierCustomer" HeaderText="<%$ Resources:SupplyTrack, SupplierCustomer %>" /><asp:TemplateField><ItemTemplate><asp:Label ID="lblRequiredQuantity" runat="server" Text='<%# Eval("RequiredQuantity") %>' /><asp:TextBox ID="txtRequiredQuantity" runat="server" Text='<%# Eval("RequiredQuantity") %>' Visible="false" /></ItemTemplate></asp:TemplateField><asp:BoundField DataField="ShippedQuantity" HeaderText="<%$ Resources:SupplyTrack, ShippedQuantity %>" /><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PendingQuantity %>"><ItemTemplate><asp:Label ID="lblPendingQuantity" runat="server" Text='<%# Eval("PendingQuantity") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnSeeDetails" Text="See details" runat="server" /><asp:Label ID="lblContentComments" runat="server" /><asp:Label ID="lblComments" runat="server" /><asp:Button ID="btnComments" Text="<%$ Resources:SupplyTrack, Comments %>" runat="server" /><asp:Panel ID="pnlComments" runat="server" /><asp:Label ID="lblPendingQuantity" runat="server" /><asp:GridView ID="grdDelete" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstWWithdrawalDetails") %>'><Columns><asp:BoundField Visible="false" DataField="IdWWithdrawalDetail" /><asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnSeeDetails" Text="<%$ Resources:SupplyTrack, SeeDetails %>" runat="server" /><asp:Label ID="lblContentComments" runat="server" /><asp:Label ID="lblComments" runat="server" /><asp:Button ID="btnComments" Text="<%$ Resources:SupplyTrack, Comments %>" runat="server" /><asp:Panel ID="pnlComments" runat="server" /><asp:Label ID="lblPendingQuantity" runat="server" /><asp:GridView ID="grdDelete" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstWWithdrawalDetails") %>'><Columns><asp:BoundField Visible="false" DataField="IdWWithdrawalDetail" /><asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSeeComments" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSeeComments_RowDataBound"><Columns><asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSee" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField></Columns></asp:GridView><asp:GridView ID="grdEditar" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstWWithdrawalDetails") %>' OnRowDataBound="grdEditar_RowDataBound"><Columns><asp:BoundField Visible="false" DataField="IdWWithdrawalDetail" /><asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" OnClick="btnEdit_Click" CausesValidation="false" /><asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" CommandArgument='<%# Eval("IdWWithdrawalDetail") %>' OnClick="btnApplyDetails_Click" CausesValidation="false" /><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelEdit_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
@@ -96,9 +96,9 @@
     <asp:Button ID="btnDeleteDetail" Text="<%$ Resources:SupplyTrack, DeleteDetail %>" runat="server" OnClick="btnDeleteDetail_Click" />
     <asp:Button ID="btnDeleteWWithdrawal" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDeleteWWithdrawal_Click" />
     <asp:Button ID="btnCloseWWithdrawal" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="btnCloseWWithdrawal_Click" />
-    <asp:Button ID="btnApplyDetails" Text="Apply details" runat="server" OnClick="btnApplyDetails_Click" />
-    <asp:Button ID="btnCancelDetail" Text="Cancel detail" runat="server" OnClick="btnCancelDetail_Click" />
-    <asp:Button ID="btnAddMerchandise" Text="Add merchandise" runat="server" OnClick="btnAddMerchandise_Click" />
+    <asp:Button ID="btnApplyDetails" Text="<%$ Resources:SupplyTrack, ApplyDetails %>" runat="server" OnClick="btnApplyDetails_Click" />
+    <asp:Button ID="btnCancelDetail" Text="<%$ Resources:SupplyTrack, CancelDetail %>" runat="server" OnClick="btnCancelDetail_Click" />
+    <asp:Button ID="btnAddMerchandise" Text="<%$ Resources:SupplyTrack, AddMerchandise %>" runat="server" OnClick="btnAddMerchandise_Click" />
     <asp:HiddenField ID="hdnIdWWithdrawal" runat="server" />
     <asp:HiddenField ID="hdnStatus" runat="server" />
     <dramflyo:Flyout ID="Flyout" runat="server" />

@@ -60,15 +60,15 @@
     <asp:RequiredFieldValidator ID="rfvDriverName" runat="server" ControlToValidate="txtDriverName" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
     <asp:Label ID="lblCondition" runat="server" />
-    Good <input type="radio" id="rdbGood" name="Condition" runat="server" checked="true" />
-    Bad <input type="radio" id="rdbBad" name="Condition" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GoodCondition %>" /> <input type="radio" id="rdbGood" name="Condition" runat="server" checked="true" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BadCondition %>" /> <input type="radio" id="rdbBad" name="Condition" runat="server" />
     <table><tr id="trEquipmentYMS" runat="server"><td></td></tr></table>
     <table id="Table3" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblEquipmentYMS" runat="server" />
     <asp:UpdatePanel ID="upInOutYMS" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdTransportYMS" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdTransportYMS_RowDataBound">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdYMSInOut" runat="server" Text='<%# Eval("IdYMSInOut") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ID %>"><ItemTemplate><asp:Label ID="lblIdYMSInOut" runat="server" Text='<%# Eval("IdYMSInOut") %>' /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTypeTransport" runat="server" DataTextField="Description" DataValueField="IdEquipment" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="" /></asp:DropDownList></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate>Transport identifier <asp:TextBox ID="txtTransportIdentifier" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate>Transport loaded <asp:CheckBox ID="chkTransportLoaded" runat="server" /></ItemTemplate></asp:TemplateField>
@@ -85,13 +85,13 @@
     <asp:Button ID="btnValidateAddEquipment" CausesValidation="false" runat="server" OnClick="btnValidateAddEquipment_Click" style="display:none" />
     <input type="button" id="btnSearchEquipments" runat="server" />
     <table><tr id="trReceiveWithoutPackingList" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnReceiveWithoutPackingList" Text="Receive without packing list" runat="server" OnClick="btnReceiveWithoutPackingList_OnClick" />
+    <asp:Button ID="btnReceiveWithoutPackingList" Text="<%$ Resources:SupplyTrack, ReceiveWithoutPackingList %>" runat="server" OnClick="btnReceiveWithoutPackingList_OnClick" />
     <table><tr id="trEquipmentReceived" runat="server"><td></td></tr></table>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblEquipmentReceived" runat="server" />
     <asp:GridView ID="grdEquipmentReceive" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdEquipmentReceive_RowDataBound" OnDataBound="grdEquipmentReceive_DataBound">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdYMSReceptionDetail" runat="server" Text='<%# Eval("IdYMSReceptionDetail") %>' /><asp:Label ID="lblIdPackingList" runat="server" Text='<%# Eval("IdPackingList") %>' /><asp:Label ID="lblIdBLMaster" runat="server" Text='<%# Eval("IdBLMaster") %>' /><asp:HiddenField ID="hdnValid" runat="server" /><div id="divLink" runat="server"></div><asp:Label ID="lblPending" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ID %>"><ItemTemplate><asp:Label ID="lblIdYMSReceptionDetail" runat="server" Text='<%# Eval("IdYMSReceptionDetail") %>' /><asp:Label ID="lblIdPackingList" runat="server" Text='<%# Eval("IdPackingList") %>' /><asp:Label ID="lblIdBLMaster" runat="server" Text='<%# Eval("IdBLMaster") %>' /><asp:HiddenField ID="hdnValid" runat="server" /><div id="divLink" runat="server"></div><asp:Label ID="lblPending" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><uc:ManualException ID="exception" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="TransportType" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
         <asp:BoundField DataField="TransportSupplier" HeaderText="<%$ Resources:SupplyTrack, TransportSupplier %>" />

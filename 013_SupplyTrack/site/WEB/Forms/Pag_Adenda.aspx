@@ -41,7 +41,7 @@
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /> <asp:DropDownList ID="ddlAgenteAduanal" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAgenteAduanal_SelectedIndexChanged" />
                 FIEL <asp:DropDownList ID="ddlFIEL" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlFIEL_SelectedIndexChanged" />
                 <asp:RadioButton ID="rbIndividual" Text="Individual" GroupName="TipoAdenda" AutoPostBack="true" runat="server" OnCheckedChanged="rbIndividual_CheckedChanged" />
-                <asp:RadioButton ID="rbRelacion" Text="Relacion" GroupName="TipoAdenda" AutoPostBack="true" runat="server" OnCheckedChanged="rbIndividual_CheckedChanged" />
+                <asp:RadioButton ID="rbRelacion" Text="<%$ Resources:SupplyTrack, InvoiceRelation %>" GroupName="TipoAdenda" AutoPostBack="true" runat="server" OnCheckedChanged="rbIndividual_CheckedChanged" />
             </asp:TableCell></asp:TableRow>
             <asp:TableRow><asp:TableCell>
                 <asp:Table ID="tblBuscarFactura" runat="server" Visible="false">
@@ -73,7 +73,7 @@
                             </Columns>
                         </asp:GridView>
                         <asp:Label ID="lblErrorInvoiceRelation" runat="server" />
-                        <asp:Button ID="btnContinuarRelacion" Text="Continuar relacion" runat="server" OnClick="btnContinuarRelacion_Click" />
+                        <asp:Button ID="btnContinuarRelacion" Text="<%$ Resources:SupplyTrack, ContinueRelationship %>" runat="server" OnClick="btnContinuarRelacion_Click" />
                     </asp:TableCell></asp:TableRow>
                 </asp:Table>
             </asp:TableCell></asp:TableRow>
@@ -83,7 +83,7 @@
         <asp:Label ID="lblErrorWS" runat="server" />
         <asp:Table ID="tblAdendaHeader" runat="server">
             <asp:TableRow><asp:TableCell>
-                <table><tr id="trNumeroRelacion" runat="server"><td>Numero relacion <asp:TextBox ID="txtNumeroRelacion" runat="server" /></td></tr></table>
+                <table><tr id="trNumeroRelacion" runat="server"><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RelationshipNumber %>" /> <asp:TextBox ID="txtNumeroRelacion" runat="server" /></td></tr></table>
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:DropDownList ID="ddlNumeroFactura" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlNumeroFactura_SelectedIndexChanged" />
                 <asp:TextBox ID="txtNumeroFactura" runat="server" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyType %>" /> <asp:DropDownList ID="ddlTipoMoneda" runat="server" />
@@ -96,7 +96,7 @@
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObservaciones" runat="server" />
                 Numero adenda <asp:TextBox ID="txtAdendaNumber" runat="server" />
                 <asp:Label ID="lblEstatusAdendaValue" runat="server" />
-                <asp:LinkButton ID="lnkEstatusAdenda" Text="Estatus adenda" runat="server" OnClick="lnkEstatusAdenda_Click" />
+                <asp:LinkButton ID="lnkEstatusAdenda" Text="<%$ Resources:SupplyTrack, AddendumStatus %>" runat="server" OnClick="lnkEstatusAdenda_Click" />
                 <asp:LinkButton ID="lnkEditarUbicaciones" runat="server" Visible="false" OnClick="lnkEditarUbicaciones_Click" />
             </asp:TableCell></asp:TableRow>
         </asp:Table>
@@ -104,34 +104,34 @@
     <asp:UpdatePanel ID="udpEmisor" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <asp:Table ID="tblEmisor" runat="server">
             <asp:TableRow><asp:TableCell>
-                Ubicacion emisor <asp:TextBox ID="txtUbicacionEmisor" runat="server" />
-                Nombre emisor <asp:TextBox ID="txtNombreEmisor" runat="server" />
-                Calle emisor <asp:TextBox ID="txtCalleEmisor" runat="server" />
-                Identificacion emisor <asp:TextBox ID="txtIdentificacionEmisor" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssuerLocation %>" /> <asp:TextBox ID="txtUbicacionEmisor" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssuerName %>" /> <asp:TextBox ID="txtNombreEmisor" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssuerStreet %>" /> <asp:TextBox ID="txtCalleEmisor" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssuerIdentification %>" /> <asp:TextBox ID="txtIdentificacionEmisor" runat="server" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExteriorNumber %>" /> <asp:TextBox ID="txtNumExtEmisor" runat="server" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InteriorNumber %>" /> <asp:TextBox ID="txtNumIntEmisor" runat="server" />
-                Pais emisor <asp:DropDownList ID="ddlPaisEmisor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisEmisor_SelectedIndexChanged" />
-                Estado emisor <asp:DropDownList ID="ddlEstadoEmisor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoEmisor_SelectedIndexChanged" />
-                Municipio emisor <asp:DropDownList ID="ddlMunicipioEmisor" runat="server" />
-                Colonia emisor <asp:TextBox ID="txtColoniaEmisor" runat="server" />
-                Codigo postal emisor <asp:TextBox ID="txtCodigoPostalEmisor" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssuerCountry %>" /> <asp:DropDownList ID="ddlPaisEmisor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisEmisor_SelectedIndexChanged" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssuerState %>" /> <asp:DropDownList ID="ddlEstadoEmisor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoEmisor_SelectedIndexChanged" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssuerMunicipality %>" /> <asp:DropDownList ID="ddlMunicipioEmisor" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssuerNeighborhood %>" /> <asp:TextBox ID="txtColoniaEmisor" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssuerZipCode %>" /> <asp:TextBox ID="txtCodigoPostalEmisor" runat="server" />
             </asp:TableCell></asp:TableRow>
         </asp:Table>
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpDestinatario" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <asp:Table ID="tblDestinatario" runat="server">
             <asp:TableRow><asp:TableCell>
-                Ubicacion destinatario <asp:TextBox ID="txtUbicacionDestinatario" runat="server" />
-                Nombre destinatario <asp:TextBox ID="txtNombreDestinatario" runat="server" />
-                Calle destinatario <asp:TextBox ID="txtCalleDestinatario" runat="server" />
-                Identificacion destinatario <asp:TextBox ID="txtIdentificacionDestinatario" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientLocation %>" /> <asp:TextBox ID="txtUbicacionDestinatario" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientName %>" /> <asp:TextBox ID="txtNombreDestinatario" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientStreet %>" /> <asp:TextBox ID="txtCalleDestinatario" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientIdentification %>" /> <asp:TextBox ID="txtIdentificacionDestinatario" runat="server" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExteriorNumber %>" /> <asp:TextBox ID="txtNumExtDestinatario" runat="server" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InteriorNumber %>" /> <asp:TextBox ID="txtNumIntDestinatario" runat="server" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientCountry %>" /> <asp:DropDownList ID="ddlPaisDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisDestinatario_SelectedIndexChanged" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientState %>" /> <asp:DropDownList ID="ddlEstadoDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoDestinatario_SelectedIndexChanged" />
-                Municipio destinatario <asp:DropDownList ID="ddlMunicipioDestinatario" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientMunicipality %>" /> <asp:DropDownList ID="ddlMunicipioDestinatario" runat="server" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientNeighborhood %>" /> <asp:TextBox ID="txtColoniaDestinatario" runat="server" />
-                Codigo postal destinatario <asp:TextBox ID="txtCodigoPostalDestinatario" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientZipCode %>" /> <asp:TextBox ID="txtCodigoPostalDestinatario" runat="server" />
             </asp:TableCell></asp:TableRow>
         </asp:Table>
     </ContentTemplate></asp:UpdatePanel>
@@ -140,14 +140,14 @@
             <asp:TableRow><asp:TableCell>
                 <asp:GridView ID="grdMercancia" runat="server" AutoGenerateColumns="false" OnRowEditing="grdMercancia_RowEditing" OnRowCancelingEdit="grdMercancia_RowCancelingEdit" OnRowUpdating="grdMercancia_RowUpdating">
                   <Columns>
-                    <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdIdDetalleFactura" runat="server" Text='<%# Eval("IdDetalleFactura") %>' Visible="false" /><asp:Label ID="lblGrdIdAdendaInvoiceDetail" runat="server" Text='<%# Eval("IdAdendaInvoiceDetail") %>' Visible="false" /><%# Eval("NumeroParte") %></ItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartNumber %>"><ItemTemplate><asp:Label ID="lblGrdIdDetalleFactura" runat="server" Text='<%# Eval("IdDetalleFactura") %>' Visible="false" /><asp:Label ID="lblGrdIdAdendaInvoiceDetail" runat="server" Text='<%# Eval("IdAdendaInvoiceDetail") %>' Visible="false" /><%# Eval("NumeroParte") %></ItemTemplate></asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><%# Eval("Descripcion") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdDescripcion" runat="server" Text='<%# Eval("Descripcion") %>' /></EditItemTemplate></asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><%# Eval("Cantidad") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdCantidad" runat="server" Text='<%# Eval("Cantidad") %>' /></EditItemTemplate></asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate><%# Eval("UM") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlGrdUnidadMedida" runat="server" /></EditItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, UnitOfMeasure %>"><ItemTemplate><%# Eval("UM") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlGrdUnidadMedida" runat="server" /></EditItemTemplate></asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, UnitValue %>"><ItemTemplate><%# Eval("ValorUnitario") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdPrecioUnitario" runat="server" Text='<%# Eval("ValorUnitario") %>' /></EditItemTemplate></asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate><%# Eval("ValorTotal") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdValorTotal" runat="server" Text='<%# Eval("ValorTotal") %>' /></EditItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TotalValue %>"><ItemTemplate><%# Eval("ValorTotal") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdValorTotal" runat="server" Text='<%# Eval("ValorTotal") %>' /></EditItemTemplate></asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ValorDolares %>"><ItemTemplate><%# Eval("ValorDolares") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdValorDolar" runat="server" Text='<%# Eval("ValorDolares") %>' /></EditItemTemplate></asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate><%# Eval("Accesorios") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdAccesorios" runat="server" Text='<%# Eval("Accesorios") %>' /></EditItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Accessories %>"><ItemTemplate><%# Eval("Accesorios") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdAccesorios" runat="server" Text='<%# Eval("Accesorios") %>' /></EditItemTemplate></asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Brand %>"><ItemTemplate><%# Eval("Marca") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdMarca" runat="server" Text='<%# Eval("Marca") %>' /></EditItemTemplate></asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Model %>"><ItemTemplate><%# Eval("Modelo") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdModelo" runat="server" Text='<%# Eval("Modelo") %>' /></EditItemTemplate></asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Submodel %>"><ItemTemplate><%# Eval("Submodelo") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdSubmodelo" runat="server" Text='<%# Eval("Submodelo") %>' /></EditItemTemplate></asp:TemplateField>
@@ -162,7 +162,7 @@
         <asp:Table ID="tblBotones" runat="server">
             <asp:TableRow><asp:TableCell>
                 <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
-                <asp:Button ID="btnAplicarEnviar" Text="Aplicar enviar" runat="server" OnClick="btnAplicarEnviar_Click" />
+                <asp:Button ID="btnAplicarEnviar" Text="<%$ Resources:SupplyTrack, ApplyAndSend %>" runat="server" OnClick="btnAplicarEnviar_Click" />
             </asp:TableCell></asp:TableRow>
         </asp:Table>
     </ContentTemplate></asp:UpdatePanel>

@@ -22,15 +22,15 @@
     </table>
     <asp:Label ID="lblFiles" runat="server" />
     <table>
-        <tr><td>All none <asp:CheckBox ID="chkAllNone" runat="server" Checked="true" onclick="CheckAll(this);" /></td><td><asp:Label ID="lblAllNone" runat="server" AssociatedControlID="chkAllNone" /></td></tr>
-        <tr><td>GALDARIO header <asp:CheckBox ID="chkGALDARIOHeader" runat="server" Checked="true" /></td><td><asp:Label ID="lblGALDARIOHeader" runat="server" AssociatedControlID="chkGALDARIOHeader" /></td></tr>
-        <tr><td>Invoice header <asp:CheckBox ID="chkInvoiceHeader" runat="server" Checked="true" /></td><td><asp:Label ID="lblInvoiceHeader" runat="server" AssociatedControlID="chkInvoiceHeader" /></td></tr>
-        <tr><td>Partidas <asp:CheckBox ID="chkPartidas" runat="server" Checked="true" /></td><td><asp:Label ID="lblPartidas" runat="server" AssociatedControlID="chkPartidas" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AllNone %>" /> <asp:CheckBox ID="chkAllNone" runat="server" Checked="true" onclick="CheckAll(this);" /></td><td><asp:Label ID="lblAllNone" runat="server" AssociatedControlID="chkAllNone" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GaldaRioHeader %>" /> <asp:CheckBox ID="chkGALDARIOHeader" runat="server" Checked="true" /></td><td><asp:Label ID="lblGALDARIOHeader" runat="server" AssociatedControlID="chkGALDARIOHeader" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceHeader %>" /> <asp:CheckBox ID="chkInvoiceHeader" runat="server" Checked="true" /></td><td><asp:Label ID="lblInvoiceHeader" runat="server" AssociatedControlID="chkInvoiceHeader" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Items %>" /> <asp:CheckBox ID="chkPartidas" runat="server" Checked="true" /></td><td><asp:Label ID="lblPartidas" runat="server" AssociatedControlID="chkPartidas" /></td></tr>
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDetails %>" /> <asp:CheckBox ID="chkInvoiceDetails" runat="server" Checked="true" /></td><td><asp:Label ID="lblInvoiceDetails" runat="server" AssociatedControlID="chkInvoiceDetails" /></td></tr>
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ItemsDetail %>" /> <asp:CheckBox ID="chkPartidaDetail" runat="server" Checked="true" /></td><td><asp:Label ID="lblPartidaDetail" runat="server" AssociatedControlID="chkPartidaDetail" /></td></tr>
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Materials %>" /> <asp:CheckBox ID="chkMaterials" runat="server" Checked="true" /></td><td><asp:Label ID="lblMaterials" runat="server" AssociatedControlID="chkMaterials" /></td></tr>
-        <tr><td>CTM header <asp:CheckBox ID="chkCTMHeader" runat="server" Checked="true" /></td><td><asp:Label ID="lblCTMHeader" runat="server" AssociatedControlID="chkCTMHeader" /></td></tr>
-        <tr><td>CTM detail <asp:CheckBox ID="chkCTMDetail" runat="server" Checked="true" /></td><td><asp:Label ID="lblCTMDetail" runat="server" AssociatedControlID="chkCTMDetail" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CTMHeader %>" /> <asp:CheckBox ID="chkCTMHeader" runat="server" Checked="true" /></td><td><asp:Label ID="lblCTMHeader" runat="server" AssociatedControlID="chkCTMHeader" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CTMDetail %>" /> <asp:CheckBox ID="chkCTMDetail" runat="server" Checked="true" /></td><td><asp:Label ID="lblCTMDetail" runat="server" AssociatedControlID="chkCTMDetail" /></td></tr>
     </table>
     <script type="text/javascript">
         function CheckAll(all) {

@@ -6,7 +6,7 @@
     <asp:Label ID="lblSearch" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Search %>" /> <asp:TextBox ID="txtSearch" runat="server" />
     <asp:Label ID="lblCategory" runat="server" />
-    Category <asp:DropDownList ID="ddlCategory" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Category %>" /> <asp:DropDownList ID="ddlCategory" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:RadioButtonList ID="rblActive" runat="server">
         <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Active %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Inactive %>" /><asp:ListItem Value="-1" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
@@ -18,7 +18,7 @@
         OnPageIndexChanging="grdResultsPageIndexChanged" OnRowEditing="grdResultsRowEdit" OnRowCancelingEdit="grdResultsCancelCommand"
         OnRowUpdating="grdResultsRowUpdating" OnRowDeleting="grdResultsRowDeleting">
         <Columns>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Category %>">
                 <ItemTemplate><%# Eval("Category") %></ItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtAddCategory" runat="server" Visible="false" /></FooterTemplate>
             </asp:TemplateField>
@@ -45,7 +45,7 @@
                 <ItemTemplate><asp:CheckBox ID="chkActive" runat="server" Checked='<%# Eval("Active") %>' Enabled="false" /></ItemTemplate>
                 <EditItemTemplate><asp:CheckBox ID="chkActive" runat="server" Checked='<%# Bind("Active") %>' /></EditItemTemplate>
             </asp:TemplateField>
-            <asp:BoundField DataField="ModifiedDateShort" ReadOnly="true" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, ModifiedDate %>" DataField="ModifiedDateShort" ReadOnly="true" />
             <asp:TemplateField>
                 <ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" Text="Edit" /><asp:Button ID="btnDelete" runat="server" CommandName="Delete" Text="Delete" /></ItemTemplate>
                 <EditItemTemplate><asp:Button ID="btnUpdate" runat="server" CommandName="Update" Text="Update" /><asp:Button ID="btnCancel" runat="server" CommandName="Cancel" Text="Cancel" /></EditItemTemplate>

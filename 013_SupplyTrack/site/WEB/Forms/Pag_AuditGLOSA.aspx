@@ -15,7 +15,7 @@
         <asp:Image ID="Image3" runat="server" />
         <asp:Label ID="LabelNota" runat="server" />
         <asp:Label ID="lblInvalidRFC" runat="server" Visible="false" />
-        <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
+        <asp:LinkButton ID="lnkLayout" Text="<%$ Resources:SupplyTrack, DownloadLayout %>" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
     </td></tr></table>
     <asp:Label ID="FechaCarga" runat="server" Visible="false" />
     <asp:Label ID="LabelFecha" runat="server" Visible="false" />
@@ -51,7 +51,7 @@
         <asp:GridView ID="grdResultSearch" runat="server" AutoGenerateColumns="false" AllowPaging="true"
             OnRowDataBound="grdResultSearch_RowDataBound" OnRowCommand="grdResultSearch_RowCommand" OnPageIndexChanging="grdResultSearch_PageIndexChanging">
             <Columns>
-                <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkLoadFile" runat="server" CommandName="LoadFile" CommandArgument='<%# Eval("IdFile") %>' Text='<%# Eval("FileName") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, FileName %>"><ItemTemplate><asp:LinkButton ID="lnkLoadFile" runat="server" CommandName="LoadFile" CommandArgument='<%# Eval("IdFile") %>' Text='<%# Eval("FileName") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:BoundField DataField="LoadDate" HeaderText="<%$ Resources:SupplyTrack, LoadDate %>" />
                 <asp:BoundField DataField="Login" HeaderText="<%$ Resources:SupplyTrack, User %>" />
             </Columns>
@@ -106,7 +106,7 @@
         <asp:GridView ID="grdNivel2" runat="server" AutoGenerateColumns="false" DataKeyNames="NumeroPedimento" AllowPaging="true"
             OnRowDataBound="grdNivel2_RowDataBound" OnSelectedIndexChanged="grdNivel2_SelectedIndexChanged" OnPageIndexChanging="grdNivel2_PageIndexChanging">
             <Columns>
-                <asp:TemplateField><ItemTemplate>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Pediment %>"><ItemTemplate>
                     <asp:LinkButton ID="lnkImpoExpoForm" runat="server" CommandName="Select" CausesValidation="false" Text='<%# Eval("NumPedimentoCompleto") %>' />
                     <asp:HiddenField ID="hdnIdFile" runat="server" Value='<%# Eval("IdGLOSAFile") %>' />
                     <asp:HiddenField ID="hdnIdFactura" runat="server" />
@@ -124,7 +124,7 @@
         <asp:Label ID="titleN3" runat="server" />
         <asp:GridView ID="GridNivel3" runat="server" AutoGenerateColumns="false" OnRowDataBound="GridNivel3_RowDataBound" OnSelectedIndexChanged="GridNivel3_SelectedIndexChanged">
             <Columns>
-                <asp:TemplateField><ItemTemplate>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Table %>"><ItemTemplate>
                     <asp:LinkButton ID="lnkTable" runat="server" CausesValidation="false" Text='<%# Eval("Table") %>' />
                     <asp:Label ID="lblTable" runat="server" Text='<%# Eval("Table") %>' />
                     <asp:Label ID="lblIdTable" runat="server" Text='<%# Eval("Table") %>' Visible="false" />

@@ -20,7 +20,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BankConciliation %>" /> <asp:FileUpload ID="uplBankConcilitaion" runat="server" />
     <asp:Button ID="btnUpload" Text="<%$ Resources:SupplyTrack, LoadFile %>" runat="server" CausesValidation="false" OnClick="btnUpload_Click" />
     <asp:Label ID="FileExist" runat="server" />
-    <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" CausesValidation="false" OnClick="lnkLayout_OnClick" />
+    <asp:LinkButton ID="lnkLayout" Text="<%$ Resources:SupplyTrack, DownloadLayout %>" runat="server" CausesValidation="false" OnClick="lnkLayout_OnClick" />
     <asp:Label ID="lblAccount" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BankAccount %>" /> <asp:DropDownList ID="ddlAccount" runat="server" AutoPostBack="true" CausesValidation="false" DataTextField="AccountName" DataValueField="IdAccount" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged" />
     <table id="tblFiles" runat="server"><tr><td></td></tr></table>

@@ -57,10 +57,10 @@
     <asp:Button ID="btnFirst" Text="<%$ Resources:SupplyTrack, First %>" runat="server" OnClick="btnFirst_Click" CausesValidation="false" />
     <asp:Button ID="btnMovUp" Text="<%$ Resources:SupplyTrack, MoveUp %>" runat="server" OnClick="btnMovUp_Click" CausesValidation="false" />
     <asp:Button ID="btnMovDow" Text="<%$ Resources:SupplyTrack, MoveDown %>" runat="server" OnClick="btnMovDow_Click" CausesValidation="false" />
-    <asp:Button ID="btnLast" Text="Last" runat="server" OnClick="btnLast_Click" CausesValidation="false" />
-    <input type="button" id="btnAddSubstitutes" value="Add substitutes" runat="server" />
+    <asp:Button ID="btnLast" Text="<%$ Resources:SupplyTrack, Last %>" runat="server" OnClick="btnLast_Click" CausesValidation="false" />
+    <input type="button" id="btnAddSubstitutes" value="<%$ Resources:SupplyTrack, AddSubstitutes %>" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnNewChild" Text="New child" runat="server" OnClick="btnNewChild_Click" CausesValidation="false" />
+    <asp:Button ID="btnNewChild" Text="<%$ Resources:SupplyTrack, NewChild %>" runat="server" OnClick="btnNewChild_Click" CausesValidation="false" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancel_Click" CausesValidation="false" />
     <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" CausesValidation="false" />

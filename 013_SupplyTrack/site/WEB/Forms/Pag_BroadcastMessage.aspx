@@ -8,7 +8,7 @@
     <span id="lblTitle" runat="server"></span>
     <asp:UpdatePanel ID="upd" runat="server"><ContentTemplate>
         <asp:Label ID="lblChkForAllCompanies" runat="server" AssociatedControlID="chkForAllCompanies" />
-        For all companies <asp:CheckBox ID="chkForAllCompanies" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ForAllCompanies %>" /> <asp:CheckBox ID="chkForAllCompanies" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AdditionalEmails %>" /> <asp:TextBox ID="txtAdditionalEMails" runat="server" />
         <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtAdditionalEMails"
             ValidationExpression="^\s*([\w.+-]+@[\w.-]+)(\s*[,;]\s*[\w.+-]+@[\w.-]+)*\s*$" Text="*" />

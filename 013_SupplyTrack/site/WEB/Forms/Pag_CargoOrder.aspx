@@ -48,7 +48,7 @@
     <input type="hidden" id="txtIdDestinoFinal" runat="server" />
     <input type="hidden" id="txtRazonSocialDestinoFinal" runat="server" />
     <input type="hidden" id="txtRFCDestinoFinal" runat="server" />
-    <asp:Button ID="btnAplicarDestinoFinal" Text="Aplicar destino final" runat="server" />
+    <asp:Button ID="btnAplicarDestinoFinal" Text="<%$ Resources:SupplyTrack, ApplyFinalDestination %>" runat="server" />
     <asp:Label ID="lblRFCOficina" runat="server" />
     <asp:Label ID="lblDRFCOficina" runat="server" />
     <asp:Label ID="lblDomicilioDestino" runat="server" />
@@ -72,7 +72,7 @@
     <asp:RadioButtonList ID="rblTranshipment" runat="server"><asp:ListItem Value="Y" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="rblTranshipmentStatus" runat="server" />
     <asp:Label ID="lblNumeroTalonGuia" runat="server" />
-    Numero talon guia <asp:TextBox ID="txtNumeroTalonGuia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WayBillNumber %>" /> <asp:TextBox ID="txtNumeroTalonGuia" runat="server" />
     <div id="lblWarning2" runat="server"></div>
     <asp:Label ID="lblTransportista" runat="server" />
     <asp:TextBox ID="txtCarrier" runat="server" />
@@ -82,7 +82,7 @@
     <asp:Label ID="lblPlacasVehiculo" runat="server" />
     <asp:TextBox ID="txtPlacasVehiculo" runat="server" />
     <asp:Label ID="lblFleteGuiaPagadoHasta" runat="server" />
-    Flete guia pagado hasta <asp:TextBox ID="txtFleteGuiaPagadoHasta" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FreightPaidTo %>" /> <asp:TextBox ID="txtFleteGuiaPagadoHasta" runat="server" />
     <input type="hidden" id="txtIdFleteGuiaPagadoHasta" runat="server" />
     <div id="lblWarning1" runat="server"></div>
     <asp:Button ID="btnComparaDestinoFlete" Text="<%$ Resources:SupplyTrack, CompareFreightDestination %>" runat="server" OnClick="btnComparaDestinoFlete_Click" />
@@ -162,39 +162,39 @@
             <asp:BoundField DataField="Valor" HeaderText="<%$ Resources:SupplyTrack, Value %>" />
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnAddEntryDetail" Text="Add entry detail" runat="server" OnClick="btnAddEntryDetail_Click" />
+    <asp:Button ID="btnAddEntryDetail" Text="<%$ Resources:SupplyTrack, AddEntryDetail %>" runat="server" OnClick="btnAddEntryDetail_Click" />
     <asp:Label ID="lblAddEntryDetail" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:Button ID="btnCerrar" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" CausesValidation="false" OnClick="btnCerrar_Click" />
     <asp:Button ID="btnAbrir" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" OnClick="btnAbrir_Click" />
-    <asp:Button ID="btnCloseWindow" Text="Close window" runat="server" OnClick="btnCloseWindow_Click" />
+    <asp:Button ID="btnCloseWindow" Text="<%$ Resources:SupplyTrack, CloseWindow %>" runat="server" OnClick="btnCloseWindow_Click" />
     <dramwind:Dialog ID="dlgEditarDestinoFinal" runat="server">
         <asp:UpdatePanel ID="UpdEditarDestinoFinal" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <asp:Panel ID="panelEditarDestinoFinal" runat="server" />
         <asp:RadioButtonList ID="rdlListaDestinoFinal" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdlListaDestinoFinal_SelectedIndexChanged" />
         <asp:Label ID="lblPaisEditarDestino" runat="server" />
-        Pais editar destino <uc:SupplyTrackAutocompleteAdd ID="txtPaisEditarDestino" runat="server" WebServiceType="Country" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtPaisEditarDestino" runat="server" WebServiceType="Country" />
         <asp:Label ID="lblEstadoEditarDestino" runat="server" />
-        Estado editar destino <uc:SupplyTrackAutocompleteAdd ID="txtEstadoEditarDestino" runat="server" WebServiceType="Estados" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtEstadoEditarDestino" runat="server" WebServiceType="Estados" />
         <asp:Label ID="lblCiudadEditarDestino" runat="server" />
-        Ciudad editar destino <uc:SupplyTrackAutocompleteAdd ID="txtCiudadEditarDestino" runat="server" WebServiceType="Ciudades" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtCiudadEditarDestino" runat="server" WebServiceType="Ciudades" />
         <asp:Label ID="lblDomicilioEditarDestino" runat="server" />
-        Domicilio editar destino <asp:TextBox ID="txtDomicilioEditarDestino" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtDomicilioEditarDestino" runat="server" />
         <input type="hidden" id="txtRFCEditarDestino" runat="server" />
         <input type="hidden" id="txtRazonSocialEditarDestino" runat="server" />
         <asp:Label ID="lblCPEditarDestino" runat="server" />
-        CP editar destino <asp:TextBox ID="txtCPEditarDestino" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ZipCode %>" /> <asp:TextBox ID="txtCPEditarDestino" runat="server" />
         </ContentTemplate></asp:UpdatePanel>
-        <input type="button" id="btnAplicarEditarDestino" value="Aplicar editar destino" runat="server" CausesValidation="false" OnServerClick="btnAplicarEditarDestino_Click" />
-        <input type="button" id="btnCancelarEditarDestino" value="Cancelar editar destino" runat="server" onclick="dlgEditarDestinoFinal.Close();" />
+        <input type="button" id="btnAplicarEditarDestino" value="<%$ Resources:SupplyTrack, ApplyDestination %>" runat="server" CausesValidation="false" OnServerClick="btnAplicarEditarDestino_Click" />
+        <input type="button" id="btnCancelarEditarDestino" value="<%$ Resources:SupplyTrack, CancelDestination %>" runat="server" onclick="dlgEditarDestinoFinal.Close();" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSeals" runat="server">
         <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSealXContainer" ShowFooter="true" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting">
             <Columns>
-                <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate><FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Seal %>"><ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate><FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate></asp:TemplateField>
                 <asp:CommandField ShowDeleteButton="true" />
-                <asp:TemplateField><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Container %>"><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>
         <span id="lblErrorText"></span>
@@ -215,18 +215,18 @@
             </asp:TemplateField>
             <asp:BoundField DataField="Entrada" HeaderText="<%$ Resources:SupplyTrack, Entry %>" />
             <asp:BoundField DataField="Trafico" HeaderText="<%$ Resources:SupplyTrack, Trafico %>" />
-            <asp:BoundField DataField="TipoEmpaque" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, PackageType %>" DataField="TipoEmpaque" />
             <asp:BoundField DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
             <asp:BoundField DataField="GrossWeightKg" HeaderText="<%$ Resources:SupplyTrack, GrossWeightKg %>" />
         </Columns>
     </asp:GridView>
     <table><tr id="Tr2" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnApplyEntryDetail" Text="Apply entry detail" runat="server" OnClick="btnApplyEntryDetail_Click" />
+    <asp:Button ID="btnApplyEntryDetail" Text="<%$ Resources:SupplyTrack, ApplyEntryDetail %>" runat="server" OnClick="btnApplyEntryDetail_Click" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="updConfirmarCerrar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgConfirmarCerrar" runat="server">
-    <asp:Button ID="btnCancelClose" Text="Cancel close" runat="server" OnClick="btnCancelClose_Click" />
-    <asp:Button ID="btnContinueClose" Text="Continue close" runat="server" OnClick="btnContinueClose_Click" />
+    <asp:Button ID="btnCancelClose" Text="<%$ Resources:SupplyTrack, CancelToClose %>" runat="server" OnClick="btnCancelClose_Click" />
+    <asp:Button ID="btnContinueClose" Text="<%$ Resources:SupplyTrack, ContinueClose %>" runat="server" OnClick="btnContinueClose_Click" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="updAdvertenciaTransbordo" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgAdvertenciaTransbordo" runat="server">

@@ -10,14 +10,14 @@
     <h1 id="h1" runat="server"></h1>
     <%-- Full screen: the page shown as it is (its carrier, month and totals: the code reads no query string), without the menu; Esc leaves it --%>
     <style type="text/css">:fullscreen .Header, :fullscreen .Menu, :fullscreen #<%= btnFullScreen.ClientID %> { display: none; }</style>
-    <input type="button" id="btnFullScreen" value="Full screen" runat="server" onclick="document.documentElement.requestFullscreen();" />
+    <input type="button" id="btnFullScreen" value="<%$ Resources:SupplyTrack, FullScreen %>" runat="server" onclick="document.documentElement.requestFullscreen();" />
     <input type="button" id="btnExitFullScreen" runat="server" visible="false" onclick="location.href = location.pathname;" />
     <asp:UpdatePanel ID="udpTransportSupplier" runat="server"><ContentTemplate>
         <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Carrier %>" />
     </ContentTemplate></asp:UpdatePanel>
-    Months <asp:DropDownList ID="ddlMonths" runat="server" AppendDataBoundItems="true"><asp:ListItem Value="" /></asp:DropDownList>
-    Year <asp:TextBox ID="txtYear" runat="server" />
-    Operation type <asp:RadioButtonList ID="rblOperationType" runat="server" AppendDataBoundItems="true" DataTextField="Name" DataValueField="IdCatalog" RepeatDirection="Horizontal">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Months %>" /> <asp:DropDownList ID="ddlMonths" runat="server" AppendDataBoundItems="true"><asp:ListItem Value="" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Year %>" /> <asp:TextBox ID="txtYear" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rblOperationType" runat="server" AppendDataBoundItems="true" DataTextField="Name" DataValueField="IdCatalog" RepeatDirection="Horizontal">
         <asp:ListItem Value="-1" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
     </asp:RadioButtonList>
     <asp:Button ID="btnUpdate" runat="server" Text="OK" OnClick="btnUpdate_Click" />

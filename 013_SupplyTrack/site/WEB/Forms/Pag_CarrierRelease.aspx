@@ -12,26 +12,26 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="h1Title" runat="server"></div>
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearAllFilters_Click" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearAllFilters_Click" />
     <asp:Label ID="lblErrors" runat="server" />
     <table><tr id="trRadioButtonRelease" runat="server"><td>
     <asp:RadioButtonList ID="rblPickupType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged"><asp:ListItem Value="Supplier" Text="<%$ Resources:SupplyTrack, Supplier %>" Selected="True" /><asp:ListItem Value="Warehouse" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /></asp:RadioButtonList>
     </td></tr></table>
     <asp:HiddenField ID="hdnRelease_Cargo" runat="server" Value="release" />
     <table><tr id="trOptions" runat="server"><td>
-    Options <asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged"><asp:ListItem Value="Release" Text="<%$ Resources:SupplyTrack, Release %>" Selected="True" /><asp:ListItem Value="OrderClosed" Text="<%$ Resources:SupplyTrack, OrderClosed %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Options %>" /> <asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged"><asp:ListItem Value="Release" Text="<%$ Resources:SupplyTrack, Release %>" Selected="True" /><asp:ListItem Value="OrderClosed" Text="<%$ Resources:SupplyTrack, OrderClosed %>" /></asp:RadioButtonList>
     </td></tr></table>
     <table><tr id="trFilters" runat="server"><td>
     Release <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
-    Release date <asp:TextBox ID="txtReleaseDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseDate %>" /> <asp:TextBox ID="txtReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteRelease" runat="server" DatePickerMode="true" TextBoxId="txtReleaseDate" />
     <ajax:MaskedEditExtender ID="meeReleaseDate" runat="server" TargetControlID="txtReleaseDate" Mask="99/99/9999" MaskType="Date" />
     Supplier <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
-    Confirmed date <asp:TextBox ID="txtConfirmedDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConfirmedDate %>" /> <asp:TextBox ID="txtConfirmedDate" runat="server" />
     <dramcale:Calendar ID="dteConfirmed" runat="server" DatePickerMode="true" TextBoxId="txtConfirmedDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtConfirmedDate" Mask="99/99/9999" MaskType="Date" />
     Part model <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
-    Description <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <asp:DropDownList ID="cmbFilterCarrier" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:TextBox ID="txtUbicacion" runat="server" />
     <asp:Button ID="btnValUbicacion" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacion_Click" />
@@ -39,12 +39,12 @@
     <asp:Label ID="lblDestinyLocationDesc" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestino" runat="server" Value="-1" />
     <asp:CheckBox ID="chkOnlyEditable" runat="server" />
-    <asp:Button ID="btnApplyFilter" Text="Apply filter" runat="server" OnClick="btnApplyFilter_OnClick" />
+    <asp:Button ID="btnApplyFilter" Text="<%$ Resources:SupplyTrack, ApplyFilter %>" runat="server" OnClick="btnApplyFilter_OnClick" />
     <asp:Label ID="lblNoChecked" runat="server" />
     </td></tr></table>
     <table><tr id="trFiltersWarehouse" runat="server" Visible="false"><td>
-    Cargo release <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
-    Cargo release date <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /> <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoReleaseDate %>" /> <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteCargoRelease" runat="server" DatePickerMode="true" TextBoxId="txtCargoReleaseDate" />
     <ajax:MaskedEditExtender ID="meeCargoReleaseDate" runat="server" TargetControlID="txtCargoReleaseDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierCargoRelease" runat="server" />
@@ -68,7 +68,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierOrderClosed" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <uc:SupplyTrackSearchLocation ID="ctrlSearchLocationOrderClosed" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <asp:DropDownList ID="ddlCarrierOrderClosed" runat="server" />
-    Delivery date <asp:TextBox ID="txtDeliveryDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliveryDate %>" /> <asp:TextBox ID="txtDeliveryDate" runat="server" />
     <dramcale:Calendar ID="calDeliveryDate" runat="server" DatePickerMode="true" TextBoxId="txtDeliveryDate" />
     <ajax:MaskedEditExtender ID="meeDeliveryDate" runat="server" TargetControlID="txtDeliveryDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Button ID="btnApplyFilterOrderClosed" Text="<%$ Resources:SupplyTrack, ApplyFilter %>" runat="server" OnClick="btnApplyFilterOrderClosed_OnClick" />
@@ -78,10 +78,10 @@
     <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" Text="*" />
     Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
     <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" Text="*" />
-    Critical <asp:CheckBox ID="chkCritical" runat="server" />
-    Observations <asp:TextBox ID="txtObservations" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancelException_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Critical %>" /> <asp:CheckBox ID="chkCritical" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelException_Click" />
     <asp:Label ID="lblMessageCritical" runat="server" />
     </td></tr></table>
     <table><tr id="trGrid" runat="server"><td>
@@ -100,7 +100,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, AssignedCarrier %>"><ItemTemplate><asp:Label ID="lblCarrierName" runat="server" Text='<%# Eval("CarrierName") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Carrier %>"><ItemTemplate><asp:DropDownList ID="cmbSelectCarrier" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Edit %>"><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Edit %>"><ItemTemplate><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="<%$ Resources:SupplyTrack, CancelEdit %>" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PickupRequest %>"><ItemTemplate><asp:Label ID="lblPickupRequest" runat="server" Text='<%# Eval("IdPickupRequest") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Select %>"><ItemTemplate><asp:CheckBox ID="CheckBoxSelect" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
@@ -121,7 +121,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, DestinationLocation %>"><ItemTemplate><%# Eval("DestinationLocation") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, RequiredQuantity %>"><ItemTemplate><%# Eval("RequiredQuantity") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Carrier %>"><ItemTemplate><asp:Label ID="lblCarrierName" runat="server" /><asp:DropDownList ID="cmbSelectCarrierCargoRelease" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Edit %>"><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Edit %>"><ItemTemplate><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="<%$ Resources:SupplyTrack, CancelEdit %>" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PickupRequest %>"><ItemTemplate><asp:Label ID="lblPickupRequest" runat="server" Text='<%# Eval("IdPickupRequest") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Select %>"><ItemTemplate><asp:CheckBox ID="CheckBoxSelect" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
@@ -141,7 +141,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><%# Eval("InvoiceNumber") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField Visible="false" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Carrier %>"><ItemTemplate><asp:DropDownList ID="cmbSelectCarrier" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" SelectedValue='<%# Eval("IdCarrier") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Edit %>"><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Edit %>"><ItemTemplate><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="<%$ Resources:SupplyTrack, CancelEdit %>" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     </td></tr></table>

@@ -47,7 +47,7 @@
     <asp:Label ID="lblComment" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comment %>" /> <asp:TextBox ID="txtComment" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OutdatedPackaging %>" /> <asp:CheckBox ID="chbOutdatedPackaging" runat="server" />
-    <asp:Button ID="btnAddComment" Text="Add comment" runat="server" OnClick="btnAddComment_Click" />
+    <asp:Button ID="btnAddComment" Text="<%$ Resources:SupplyTrack, AddComment %>" runat="server" OnClick="btnAddComment_Click" />
     <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" />
     <div id="divHere" runat="server"></div>
     <asp:GridView ID="grdComments" runat="server" AutoGenerateColumns="false" OnRowCommand="grdComments_RowCommand" OnRowDataBound="grdComment_RowDataBound">

@@ -9,7 +9,7 @@
     <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="OnClicK_Clear" CausesValidation="false" />
     <asp:HiddenField ID="hdnIdCompanyCertification" runat="server" Value="-1" />
     <asp:Label ID="lblCertification" runat="server" />
-    Certification <asp:DropDownList ID="ddlCertification" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Certification %>" /> <asp:DropDownList ID="ddlCertification" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCertification" runat="server" ControlToValidate="ddlCertification" InitialValue="-1" Text="*" />
     <asp:Label ID="lblActive" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" Checked="true" />

@@ -24,7 +24,7 @@
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Recipients %>" /> <asp:TextBox ID="txtRecipients" runat="server" />
             <asp:RequiredFieldValidator ID="rfvTxtRecipients" runat="server" ControlToValidate="txtRecipients" ValidationGroup="Apply" Enabled="false" Text="*" />
             </ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td><asp:Label ID="lblSendLog" Text="Send log" runat="server" /></td><td><asp:CheckBox ID="chkSendLog" runat="server" AutoPostBack="true" OnCheckedChanged="chkSendLog_OnCheckedChanged" /></td></tr>
+        <tr><td><asp:Label ID="lblSendLog" Text="<%$ Resources:SupplyTrack, SendLog %>" runat="server" /></td><td><asp:CheckBox ID="chkSendLog" runat="server" AutoPostBack="true" OnCheckedChanged="chkSendLog_OnCheckedChanged" /></td></tr>
         <tr><td><asp:Label ID="Label2" Text="File name" runat="server" /></td><td><asp:TextBox ID="txtFileName" runat="server" /></td></tr>
     </table>
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
@@ -37,8 +37,8 @@
             <asp:BoundField DataField="UserFTP" HeaderText="<%$ Resources:SupplyTrack, FTPUser %>" />
             <asp:BoundField DataField="URLServerFTP" HeaderText="<%$ Resources:SupplyTrack, FTPServerURL %>" />
             <asp:BoundField DataField="Protocolo" HeaderText="<%$ Resources:SupplyTrack, Protocol %>" />
-            <asp:BoundField DataField="Recipients" />
-            <asp:TemplateField><ItemTemplate><%# ConvertBool(Eval("SendLog").ToString()) %></ItemTemplate></asp:TemplateField>
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Recipients %>" DataField="Recipients" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SendLog %>"><ItemTemplate><%# ConvertBool(Eval("SendLog").ToString()) %></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="FileName" HeaderText="<%$ Resources:SupplyTrack, FileName %>" />
             <asp:CommandField ShowDeleteButton="true" DeleteText="X" />
         </Columns>

@@ -5,7 +5,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="action_go_new" />
-    <asp:Button ID="btnGoSearch" Text="Go search" runat="server" Visible="false" CausesValidation="false" OnClick="action_go_search" />
+    <asp:Button ID="btnGoSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" Visible="false" CausesValidation="false" OnClick="action_go_search" />
     <asp:Button ID="btnClear" Text="<%$ Resources:SupplyTrack, Clear %>" runat="server" CausesValidation="false" OnClick="action_clear" />
     <asp:Label ID="lblCountry" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cmbCountry" runat="server" />
@@ -13,11 +13,11 @@
     <asp:Label ID="lblValue" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Value %>" /> <uc:NumberField ID="ctlValue" runat="server" />
     <asp:Label ID="lblMonthYear" runat="server" />
-    Month year <uc:MonthYearSelector ID="ctlMonthYear" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MonthYear %>" /> <uc:MonthYearSelector ID="ctlMonthYear" runat="server" />
     <asp:Label ID="lblSurchargeValue" runat="server" />
-    Surcharge <uc:NumberField ID="ctlSurcharge" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Surcharge %>" /> <uc:NumberField ID="ctlSurcharge" runat="server" />
     <asp:Label ID="lblExtension" runat="server" />
-    Extension <uc:NumberField ID="ctlExtension" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Extension %>" /> <uc:NumberField ID="ctlExtension" runat="server" />
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="action_search" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" Visible="false" OnClick="action_apply" />
     <asp:Button ID="btnApply2" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" Visible="false" OnClick="action_apply2" />

@@ -58,12 +58,12 @@
     <asp:GridView ID="grdConversiones" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdConversiones_RowDataBound" OnSelectedIndexChanged="grdConversiones_SelectedIndexChanged">
         <Columns>
             <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdIdConversion" runat="server" Text='<%# Eval("IdConversion") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ID %>"><ItemTemplate><asp:Label ID="lblGrdIdConversion" runat="server" Text='<%# Eval("IdConversion") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdAgenteAduanal" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdParte" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdSourceUnit" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdTargetUnit" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="Factor" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Factor %>" DataField="Factor" />
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkGrdActive" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

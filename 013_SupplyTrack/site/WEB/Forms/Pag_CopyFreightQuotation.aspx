@@ -29,7 +29,7 @@
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /><asp:Label ID="lblIdTabulador" runat="server" Visible="false" Text='<%# Eval("IdTabulador") %>' /><asp:Label ID="lblIdRutaLogistica" runat="server" Visible="false" Text='<%# Eval("IdRutaLogistica") %>' /><asp:Label ID="lblIdEntidad" runat="server" Visible="false" Text='<%# Eval("IdEntidad") %>' /><asp:Label ID="lblIdProveedorTransporte" runat="server" Visible="false" Text='<%# Eval("IdProveedorTransporte") %>' /><asp:Label ID="lblIdEquipo" runat="server" Visible="false" Text='<%# Eval("IdEquipo") %>' /><asp:Label ID="lblIdTipoCarga" runat="server" Visible="false" Text='<%# Eval("IdTipoCarga") %>' /><asp:Label ID="lblIdUC" runat="server" Visible="false" Text='<%# Eval("IdUC") %>' /><asp:Label ID="lblIdTipoRuta" runat="server" Visible="false" Text='<%# Eval("IdTipoRuta") %>' /><asp:Label ID="lblTiempoTransito" runat="server" Visible="false" Text='<%# Eval("TiempoTransito") %>' /><asp:Label ID="lblUMTiempo" runat="server" Visible="false" Text='<%# Eval("UMTiempo") %>' /><asp:Label ID="lblIdMoneda" runat="server" Visible="false" Text='<%# Eval("IdMoneda") %>' /><asp:Label ID="lblIdContrato" runat="server" Visible="false" Text='<%# Eval("IdContrato") %>' /><asp:Label ID="lblMontoMinimo" runat="server" Visible="false" Text='<%# Eval("MontoMinimo") %>' /><asp:Label ID="lblTipoRango" runat="server" Visible="false" Text='<%# Eval("TipoRango") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
             <asp:BoundField DataField="NumReferencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
-            <asp:BoundField DataField="NumeroRuta" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, RouteNumber %>" DataField="NumeroRuta" />
             <asp:BoundField DataField="TipoEquipo" HeaderText="<%$ Resources:SupplyTrack, TipoDeEquipo %>" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Distance %>"><ItemTemplate>
                 <asp:Label ID="lblDistance" runat="server" Text='<%# Eval("Distance") %>' />
@@ -45,7 +45,7 @@
                 <div id="divSurchargesHeader" runat="server"></div>
                 <asp:GridView ID="grdSurcharges" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("Surcharges") %>'>
                     <Columns>
-                        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdServicio" runat="server" Visible="false" Text='<%# Eval("IdServicio") %>' /><asp:Label ID="lblIdAnexo" runat="server" Visible="false" Text='<%# Eval("IdAnexo") %>' /><asp:Label ID="lblSurchargeType" runat="server" Text='<%# Eval("Tipo") %>' /></ItemTemplate></asp:TemplateField>
+                        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SurchargeType %>"><ItemTemplate><asp:Label ID="lblIdServicio" runat="server" Visible="false" Text='<%# Eval("IdServicio") %>' /><asp:Label ID="lblIdAnexo" runat="server" Visible="false" Text='<%# Eval("IdAnexo") %>' /><asp:Label ID="lblSurchargeType" runat="server" Text='<%# Eval("Tipo") %>' /></ItemTemplate></asp:TemplateField>
                         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Cost %>"><ItemTemplate><asp:Label ID="lblCurrentCost" runat="server" Text='<%# Eval("Costo") %>' /><asp:TextBox ID="txtCost" runat="server" /></ItemTemplate></asp:TemplateField>
                     </Columns>
                 </asp:GridView>
@@ -54,7 +54,7 @@
     </asp:GridView>
     <asp:UpdatePanel ID="udpMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnCreateQuotations" Text="Create quotations" runat="server" OnClick="btnCreateQuotations_Click" />
+    <asp:Button ID="btnCreateQuotations" Text="<%$ Resources:SupplyTrack, CreateQuotations %>" runat="server" OnClick="btnCreateQuotations_Click" />
 <script type="text/javascript">
 function creationSuccessNotification() { alert('<%= GetGlobalResourceObject("SupplyTrack", "Created") %>'); }
 </script>

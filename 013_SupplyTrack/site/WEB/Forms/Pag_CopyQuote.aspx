@@ -11,7 +11,7 @@
     <asp:Label ID="lblHeaderInfo" runat="server" />
     <input type="hidden" id="Hidden1" runat="server" />
     <asp:Label ID="lblSupplierNumberQuote" runat="server" />
-    Supplier number quote <asp:TextBox ID="txtSupplierNumberQuote" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierQuoteNumber %>" /> <asp:TextBox ID="txtSupplierNumberQuote" runat="server" />
     <asp:RequiredFieldValidator ID="rfvnumberQuote" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtSupplierNumberQuote" />
     <asp:Label ID="lblValidity" runat="server" />
     <asp:Label ID="lblSupplierDateQuote" runat="server" />
@@ -114,7 +114,7 @@
     <asp:Label ID="lblPremiumS" runat="server" />
     <asp:Button ID="btnAddDetail" Text="<%$ Resources:SupplyTrack, AddDetail %>" runat="server" OnClick="btnAddDetail_Click" />
     <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
-    <asp:Button ID="btnCancelAdd" Text="Cancel add" runat="server" OnClick="btnCancelAdd_Click" />
+    <asp:Button ID="btnCancelAdd" Text="<%$ Resources:SupplyTrack, CancelAdd %>" runat="server" OnClick="btnCancelAdd_Click" />
     <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" Visible="false" OnClick="btnClose_Click" />
 <script type="text/javascript">
 function RepeatDetail() { var box = document.querySelector('table[id*="grd"] input[type="text"]'); if (box) box.focus(); }

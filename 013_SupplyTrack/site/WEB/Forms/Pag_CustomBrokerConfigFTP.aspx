@@ -34,7 +34,7 @@
             <asp:BoundField DataField="URLServerFTP" HeaderText="<%$ Resources:SupplyTrack, FTPServerURL %>" />
             <asp:BoundField DataField="Protocolo" HeaderText="<%$ Resources:SupplyTrack, Protocol %>" />
             <asp:BoundField DataField="UploadDirectory" HeaderText="<%$ Resources:SupplyTrack, UploadDirectory %>" />
-            <asp:BoundField DataField="ResponseDirectory" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, ResponseDirectory %>" DataField="ResponseDirectory" />
             <asp:CommandField ShowDeleteButton="true" DeleteText="X" />
         </Columns>
     </asp:GridView>

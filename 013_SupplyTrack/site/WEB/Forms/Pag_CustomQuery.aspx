@@ -9,16 +9,16 @@
     <asp:Label ID="lblName" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:Label ID="lblModifiedDate" runat="server" />
-    Modified from <asp:TextBox ID="txtModifiedFrom" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ModifiedFrom %>" /> <asp:TextBox ID="txtModifiedFrom" runat="server" />
     <dramcale:Calendar ID="calModFrom" runat="server" />
     <ajax:MaskedEditExtender ID="mmeModFrom" runat="server" TargetControlID="txtModifiedFrom" Mask="99/99/9999" MaskType="Date" />
-    Modified to <asp:TextBox ID="txtModifiedTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ModifiedTo %>" /> <asp:TextBox ID="txtModifiedTo" runat="server" />
     <dramcale:Calendar ID="calModTo" runat="server" />
     <ajax:MaskedEditExtender ID="meeModTo" runat="server" TargetControlID="txtModifiedTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblDescription" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:Label ID="lblCreationDate" runat="server" />
-    Creation from <asp:TextBox ID="txtCreationFrom" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreatedFrom %>" /> <asp:TextBox ID="txtCreationFrom" runat="server" />
     <dramcale:Calendar ID="calCreaFrom" runat="server" />
     <ajax:MaskedEditExtender ID="meeCreaFrom" runat="server" TargetControlID="txtCreationFrom" Mask="99/99/9999" MaskType="Date" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateTo %>" /> <asp:TextBox ID="txtCreaTo" runat="server" />
@@ -31,7 +31,7 @@
     <table><tr id="trResults" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdQueries" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdCustomQuery" OnRowDataBound="grdQueries_RowDataBound" OnRowCommand="grdQueries_RowCommand" OnPageIndexChanging="grdQueries_PageIndexChanging">
         <Columns>
-            <asp:BoundField DataField="IdCustomQuery" />
+            <asp:BoundField Visible="false" DataField="IdCustomQuery" />
             <asp:BoundField DataField="DisplayName" />
             <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundField DataField="ModifiedBy" HeaderText="<%$ Resources:SupplyTrack, ModifiedBy %>" />

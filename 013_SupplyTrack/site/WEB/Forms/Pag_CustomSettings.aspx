@@ -5,8 +5,8 @@
     <asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdate_Click" />
     <input type="hidden" id="hdnChecked" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, User %>" /> <asp:TextBox ID="txtUser" runat="server" />
-    <asp:Button ID="btnUnlock" Text="Unlock" runat="server" OnClick="btnUnlock_Click" />
-    <asp:Button ID="btnAddPasswordTime" Text="Add password time" runat="server" OnClick="btnAddPasswordTime_Click" />
-    <asp:Button ID="btnUpdatePassword" Text="Update password" runat="server" OnClick="btnUpdatePassword_Click" />
+    <asp:Button ID="btnUnlock" Text="<%$ Resources:SupplyTrack, Unlock %>" runat="server" OnClick="btnUnlock_Click" />
+    <asp:Button ID="btnAddPasswordTime" Text="<%$ Resources:SupplyTrack, AddPasswordTime %>" runat="server" OnClick="btnAddPasswordTime_Click" />
+    <asp:Button ID="btnUpdatePassword" Text="<%$ Resources:SupplyTrack, UpdatePassword %>" runat="server" OnClick="btnUpdatePassword_Click" />
     <asp:Label ID="lblMessages" runat="server" />
 </asp:Content>

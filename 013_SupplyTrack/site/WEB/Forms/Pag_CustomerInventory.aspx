@@ -36,25 +36,25 @@
         <asp:GridView ID="tblDetails" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowCommand="tblDetails_RowCommand" OnRowDataBound="tblDetails_RowDataBound">
             <Columns>
                 <asp:TemplateField><ItemTemplate><asp:Label ID="IdCustomerInventoryDetail" runat="server" Text='<%# Eval("IdCustomerInventoryDetail") %>' style="display: none" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Model %>">
                     <ItemTemplate><asp:Label ID="guid" runat="server" Text='<%# Eval("ObjectGuid") %>' style="display: none" />
                         <asp:LinkButton ID="lnkModel" runat="server" CommandName="Edit" CommandArgument='<%# Container.DataItemIndex %>' Text='<%# Eval("ModelNumber") %>' /></ItemTemplate>
                     <FooterTemplate><uc:SupplyTrackAutocompleteAdd ID="txtModelFooter" runat="server" WebServiceType="Modelo" /></FooterTemplate>
                 </asp:TemplateField>
                 <asp:BoundField DataField="ModelDescription" HeaderText="<%$ Resources:SupplyTrack, ModelDescription %>" />
-                <asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>">
                     <ItemTemplate><%# Eval("QuantityText") %> <%# Eval("UnitName") %></ItemTemplate>
-                    <FooterTemplate>Quantity footer <asp:TextBox ID="txtQuantityFooter" runat="server" /></FooterTemplate>
+                    <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtQuantityFooter" runat="server" /></FooterTemplate>
                 </asp:TemplateField>
                 <asp:BoundField DataField="SettledQuantityText" HeaderText="<%$ Resources:SupplyTrack, SettledQuantity %>" />
-                <asp:BoundField DataField="PendingQuantityText" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, PendingQuantity %>" DataField="PendingQuantityText" />
                 <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="ckdSeleccionado" runat="server" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><FooterTemplate><asp:Button ID="btnAddNew" runat="server" Text="+" OnClick="btnAddNew_Click" /></FooterTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkView" runat="server" CommandName="View" CommandArgument='<%# Container.DataItemIndex %>' Text="..." /></ItemTemplate></asp:TemplateField>
             </Columns>
             <EmptyDataTemplate>
-                Model footer <uc:SupplyTrackAutocompleteAdd ID="txtModelFooter" runat="server" WebServiceType="Modelo" />
-                Quantity footer <asp:TextBox ID="txtQuantityFooter" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Model %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtModelFooter" runat="server" WebServiceType="Modelo" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtQuantityFooter" runat="server" />
                 <asp:Button ID="btnAddNew" runat="server" Text="+" OnClick="btnAddNew_Click" />
             </EmptyDataTemplate>
         </asp:GridView>

@@ -29,12 +29,12 @@
             <Columns>
                 <asp:TemplateField><ItemTemplate><asp:Label ID="IdCustomerInventorySettling" runat="server" Text='<%# Eval("IdCustomerInventorySettling") %>' style="display: none" /></ItemTemplate></asp:TemplateField>
                 <asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
-                <asp:BoundField DataField="InvoiceDateText" />
-                <asp:BoundField DataField="InvoiceCustomerName" />
-                <asp:BoundField DataField="InvoiceQuantityText" />
-                <asp:BoundField DataField="InvoiceCurrentQuantityText" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataField="InvoiceDateText" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Customer %>" DataField="InvoiceCustomerName" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, InvoicedQuantity %>" DataField="InvoiceQuantityText" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, CurrentQuantity %>" DataField="InvoiceCurrentQuantityText" />
                 <asp:BoundField DataField="SettledQuantityText" HeaderText="<%$ Resources:SupplyTrack, SettledQuantity %>" />
-                <asp:BoundField DataField="UnitName" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Unit %>" DataField="UnitName" />
                 <asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckdSeleccionado" runat="server" /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>

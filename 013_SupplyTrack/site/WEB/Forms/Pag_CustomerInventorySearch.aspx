@@ -13,12 +13,12 @@
         <tr><td><asp:Label ID="lblNumber" Text="<%$ Resources:SupplyTrack, Number %>" runat="server" /></td><td><asp:TextBox ID="txtNumber" runat="server" /></td></tr>
         <tr><td><asp:Label ID="lblIssueDate" runat="server" /></td><td>
             <asp:Label ID="lblIssueDateFrom" runat="server" />
-            Issue date start <asp:TextBox ID="txtIssueDateStart" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssueDateFrom %>" /> <asp:TextBox ID="txtIssueDateStart" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtIssueDateStart" Mask="99/99/9999" MaskType="Date" />
             <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtIssueDateStart" />
             <ajaxToolkit:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtIssueDateStart" Text="*" />
             <asp:Label ID="lblIssueDateTo" runat="server" />
-            Issue date end <asp:TextBox ID="txtIssueDateEnd" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssueDateTo %>" /> <asp:TextBox ID="txtIssueDateEnd" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="meeFechaFinal" runat="server" TargetControlID="txtIssueDateEnd" Mask="99/99/9999" MaskType="Date" />
             <dramcale:Calendar ID="calFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtIssueDateEnd" />
             <ajaxToolkit:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="txtIssueDateEnd" Text="*" />

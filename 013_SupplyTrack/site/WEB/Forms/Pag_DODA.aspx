@@ -31,7 +31,7 @@
     <asp:Label ID="lblOperationType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rdbOperationType" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblFastId" runat="server" />
-    Fast id <asp:TextBox ID="txtFastId" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FastIdNumber %>" /> <asp:TextBox ID="txtFastId" runat="server" />
     <asp:Label ID="lblDocumentType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentType %>" /> <asp:RadioButtonList ID="rdbDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdbDocumentType_SelectedIndexChanged"><asp:ListItem Value="DODA" Selected="True" Text="<%$ Resources:SupplyTrack, DODA %>" /><asp:ListItem Value="PITA" Text="<%$ Resources:SupplyTrack, PITA %>" /></asp:RadioButtonList>
     <asp:Label ID="lblCarrier" runat="server" />
@@ -40,7 +40,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customs %>" /> <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="requiredDdlCustoms" runat="server" ControlToValidate="ddlCustoms" Text="*" />
     <asp:Label ID="FacturasSinTransportista" runat="server" />
-    Facturas sin transportista <asp:CheckBox ID="chkFacturasSinTransportista" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoicesWithoutCarrier %>" /> <asp:CheckBox ID="chkFacturasSinTransportista" runat="server" />
     <asp:HiddenField ID="hdnFacturasSinTransportista" runat="server" />
     <asp:Label ID="lblPatentNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PatentNumber %>" /> <asp:DropDownList ID="ddlPatentNumber" runat="server" />
@@ -93,8 +93,8 @@
     <asp:Label ID="lblPedimentos" runat="server" />
     <asp:Label ID="lblInvoices" runat="server" />
     <asp:Label ID="lblSeal" runat="server" />
-    Seal <asp:TextBox ID="txtSeal" runat="server" />
-    <asp:Button ID="btnAddContainer" Text="Add container" runat="server" OnClientClick="btnAddContainer_Click(); return false;" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Seal %>" /> <asp:TextBox ID="txtSeal" runat="server" />
+    <asp:Button ID="btnAddContainer" Text="<%$ Resources:SupplyTrack, AddContainer %>" runat="server" OnClientClick="btnAddContainer_Click(); return false;" />
     <asp:HiddenField ID="hdnContainer" runat="server" />
     <span id="spnContainers"></span>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pediment %>" /> <asp:CheckBoxList ID="chlPedimentos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="chlPedimentos_SelectedIndexChanged" />
@@ -110,8 +110,8 @@
     <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
     <asp:Button ID="btnSend" Text="<%$ Resources:SupplyTrack, Send %>" runat="server" OnClick="btnSend_Click" />
     <asp:Button ID="btnUpdateSATStatus" Text="<%$ Resources:SupplyTrack, UpdateSATStatus %>" runat="server" OnClick="btnUpdateSATStatus_Click" />
-    <asp:Button ID="btnDownloadXMLRequest" Text="Download XML request" runat="server" OnClick="btnDownloadXMLRequest_Click" />
-    <asp:Button ID="btnDownloadXMLResponse" Text="Download XML response" runat="server" OnClick="btnDownloadXMLResponse_Click" />
+    <asp:Button ID="btnDownloadXMLRequest" Text="<%$ Resources:SupplyTrack, DownloadXMLRequest %>" runat="server" OnClick="btnDownloadXMLRequest_Click" />
+    <asp:Button ID="btnDownloadXMLResponse" Text="<%$ Resources:SupplyTrack, DownloadXMLResponse %>" runat="server" OnClick="btnDownloadXMLResponse_Click" />
     <input type="button" id="btnLiberacionMercancia" value="<%$ Resources:SupplyTrack, MerchandiseRelease %>" runat="server" CausesValidation="false" OnServerClick="btnLiberacionMercancia_OnClick" />
     <dramwind:Dialog ID="dlgDeleteDoda" runat="server">
         <asp:Label ID="lblDodaPitaDelete" runat="server" />
@@ -119,8 +119,8 @@
         <asp:Button ID="CloseDeleteDoda" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="CloseDeleteDoda_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgSave" runat="server">
-        <asp:Button ID="btnSaveContinue" Text="Save continue" runat="server" OnClick="btnSaveContinue_Click" />
-        <asp:Button ID="btnSaveCancel" Text="Save cancel" runat="server" OnClick="btnSaveCancel_Click" />
+        <asp:Button ID="btnSaveContinue" Text="<%$ Resources:SupplyTrack, SaveAndContinue %>" runat="server" OnClick="btnSaveContinue_Click" />
+        <asp:Button ID="btnSaveCancel" Text="<%$ Resources:SupplyTrack, CancelSave %>" runat="server" OnClick="btnSaveCancel_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgConsultStatusDoda" runat="server">
         <asp:HiddenField ID="hdnCallWSConsultaStatus" runat="server" />
@@ -128,7 +128,7 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgSendDODA" runat="server">
         <asp:Label ID="lblDodaPitaConfirmation" runat="server" />
-        <asp:Button ID="btnConfirmSentDoda" Text="Confirm sent doda" runat="server" OnClick="btnConfirmSentDoda_Click" />
+        <asp:Button ID="btnConfirmSentDoda" Text="<%$ Resources:SupplyTrack, ConfirmSentDODA %>" runat="server" OnClick="btnConfirmSentDoda_Click" />
         <asp:Button ID="btnCloseDlgSendDoda" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="btnCloseDlgSendDoda_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server">
@@ -139,8 +139,8 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgConfirmarEliminarNumeroIntegracion" runat="server">
         <asp:Label ID="lblNumeroIntegracionDelete" runat="server" />
-        <asp:Button ID="btnDeleteIntegrationNumber" Text="Delete integration number" runat="server" OnClick="btnDeleteIntegrationNumber_Click" />
-        <asp:Button ID="btnCloseDeleteIntegrationNumber" Text="Close delete integration number" runat="server" OnClick="btnCloseDeleteIntegrationNumber_Click" />
+        <asp:Button ID="btnDeleteIntegrationNumber" Text="<%$ Resources:SupplyTrack, DeleteIntegrationNumber %>" runat="server" OnClick="btnDeleteIntegrationNumber_Click" />
+        <asp:Button ID="btnCloseDeleteIntegrationNumber" Text="<%$ Resources:SupplyTrack, CloseDeleteIntegrationNumber %>" runat="server" OnClick="btnCloseDeleteIntegrationNumber_Click" />
     </dramwind:Dialog>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />

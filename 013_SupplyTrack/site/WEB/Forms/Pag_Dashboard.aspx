@@ -26,7 +26,7 @@
             <asp:UpdatePanel ID="updRepeater" runat="server" UpdateMode="Conditional"><ContentTemplate>
                 <div id="divrptDashboardResultadoTrafico" runat="server">
                     <asp:Label ID="lblDashboardOrder" runat="server" />
-                    Orden resultados <asp:DropDownList ID="ddlOrdenResultados" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlOrdenResultados_OnSelectedIndexChanged">
+                    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SortResultsBy %>" /> <asp:DropDownList ID="ddlOrdenResultados" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlOrdenResultados_OnSelectedIndexChanged">
                         <asp:ListItem Value="0">1..n</asp:ListItem>
                         <asp:ListItem Value="1">n..1</asp:ListItem>
                     </asp:DropDownList>
@@ -48,11 +48,11 @@
     </tr></table>
     <dramwind:Dialog ID="dlgTraficoUrgente" runat="server">
         <asp:Label ID="lblComentarioUrgente" runat="server" />
-        Comment urgent <asp:TextBox ID="txtCommentUrgent" runat="server" TextMode="MultiLine" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UrgentComment %>" /> <asp:TextBox ID="txtCommentUrgent" runat="server" TextMode="MultiLine" />
         <asp:RequiredFieldValidator ID="RequiredCommentUrgent" runat="server" ControlToValidate="txtCommentUrgent" ValidationGroup="Urgent" Text="*" />
-        Notificacion <asp:CheckBox ID="chkNotificacion" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Notification %>" /> <asp:CheckBox ID="chkNotificacion" runat="server" />
         <asp:Label ID="lblAsunto" runat="server" />
-        Asunto <asp:TextBox ID="txtAsunto" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Subject %>" /> <asp:TextBox ID="txtAsunto" runat="server" />
         <asp:RequiredFieldValidator ID="RequiredSubjectUrgent" runat="server" ControlToValidate="txtAsunto" ValidationGroup="Urgent" Text="*" />
         <asp:Label ID="lblDestintario" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Recipient %>" /> <uc:Autocomplete_Recipients ID="RecipientsDash" runat="server" />

@@ -26,7 +26,7 @@
         OnRowUpdating="grdMaterialsForDestruction_RowUpdating" OnRowDeleting="grdMaterialsForDestruction_RowDeleting">
         <Columns>
             <asp:BoundField DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" ReadOnly="true" />
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Invoice %>">
                 <ItemTemplate>
                     <asp:LinkButton ID="lkbInvoiceNumber" runat="server" Text='<%# Eval("IdInvoice") %>' />
                     <asp:HiddenField ID="hdIdInvoice" runat="server" Value='<%# Eval("IdInvoice") %>' />

@@ -20,7 +20,7 @@
         OnPageIndexChanging="grdDischargeInvoices_PageIndexChanging" OnRowDataBound="grdDischargeInvoices_RowDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDischarge" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("IdFactura") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Invoice %>"><ItemTemplate><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("IdFactura") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
             <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="CurrentQuantity" HeaderText="<%$ Resources:SupplyTrack, CurrentQty %>" />

@@ -30,7 +30,7 @@
                 <asp:GridView ID="grdRegSubitems" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowDataBound="RowDataBound" DataSource='<%# Eval("Details") %>'>
                     <Columns>
                         <asp:BoundField DataField="Invoice" HeaderText="<%$ Resources:SupplyTrack, Invoice %>" /><asp:BoundField DataField="Part" HeaderText="<%$ Resources:SupplyTrack, Part %>" /><asp:BoundField DataField="InputDocument" HeaderText="<%$ Resources:SupplyTrack, InputDocument %>" />
-                        <asp:TemplateField><ItemTemplate><asp:Label ID="TakenQuantity" runat="server" Text='<%# Eval("TakenQuantity") %>' /></ItemTemplate></asp:TemplateField>
+                        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TakenQuantity %>"><ItemTemplate><asp:Label ID="TakenQuantity" runat="server" Text='<%# Eval("TakenQuantity") %>' /></ItemTemplate></asp:TemplateField>
                         <asp:BoundField DataField="ModifiedDate" HeaderText="<%$ Resources:SupplyTrack, ModifiedDate %>" />
                         <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdResultDischargeDetail" runat="server" Value='<%# Eval("IdResultDischargeDetail") %>' />
                             <asp:LinkButton ID="btnDelete" runat="server" Text="X" OnClick="btnDelete_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
@@ -71,7 +71,7 @@
             <asp:TemplateField><ItemTemplate>Factor <asp:TextBox ID="txtFactor" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="ckdSeleccionado" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdResultDischarge" runat="server" Value='<%# Eval("IdResultDischarge") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="InputCode" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, InputCode %>" DataField="InputCode" />
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="AvailableRequired" runat="server" Value='<%# Eval("AvailableRequired") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="AvailableWaste" runat="server" Value='<%# Eval("AvailableWaste") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="AvailableScrap" runat="server" Value='<%# Eval("AvailableScrap") %>' /></ItemTemplate></asp:TemplateField>

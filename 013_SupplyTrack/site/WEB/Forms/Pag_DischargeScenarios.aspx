@@ -38,7 +38,7 @@
                         <Columns>
                             <asp:BoundField Visible="false" DataField="IdScenarioItem" />
                             <asp:BoundField Visible="false" DataField="IdCode" />
-                            <asp:BoundField DataField="CodeView" />
+                            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Code %>" DataField="CodeView" />
                             <asp:TemplateField><ItemTemplate>Scenario item delete <asp:CheckBox ID="chkScenarioItemDelete" runat="server" /></ItemTemplate></asp:TemplateField>
                         </Columns>
                     </asp:GridView>

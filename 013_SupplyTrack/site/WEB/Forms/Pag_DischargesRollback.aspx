@@ -27,7 +27,7 @@
         <tr><td><asp:Label ID="lblNameCustomer" runat="server" /></td><td><asp:Label ID="lblNameSupplier" runat="server" /></td></tr>
         <tr><td><asp:Label ID="lblAddressCustomer" runat="server" /></td><td><asp:Label ID="lblAddressSupplier" runat="server" /></td></tr>
         <tr><td><asp:Label ID="lblLocationCustomer" runat="server" /></td><td><asp:Label ID="lblLocationSupplier" runat="server" /></td></tr>
-        <tr><td>Type invoice <asp:DropDownList ID="ddlTypeInvoice" runat="server" /></td><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="ddlCurrency" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceType %>" /> <asp:DropDownList ID="ddlTypeInvoice" runat="server" /></td><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="ddlCurrency" runat="server" /></td></tr>
     </table>
     <asp:Button ID="btnSearch" runat="server" Text="?" OnClick="btnSearch_Click" />
     <table id="tblInvoice" runat="server" visible="false">

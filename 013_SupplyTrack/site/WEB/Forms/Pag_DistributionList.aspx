@@ -27,7 +27,7 @@
                             <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
                             <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
                             <asp:TemplateField><ItemTemplate><asp:Label ID="lblActive" runat="server" /></ItemTemplate></asp:TemplateField>
-                            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkEdit" runat="server" CommandName="EditDistributionList"
+                            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Name %>"><ItemTemplate><asp:LinkButton ID="lnkEdit" runat="server" CommandName="EditDistributionList"
                                 CommandArgument='<%# Eval("IdDistributionList") %>' CausesValidation="false" Text='<%# Eval("Name") %>' /></ItemTemplate></asp:TemplateField>
                         </Columns>
                     </asp:GridView>
@@ -44,17 +44,17 @@
                 <asp:CheckBox ID="chkProfile" runat="server" AutoPostBack="true" OnCheckedChanged="chkProfile_Checked" Visible="false" />
                 <span id="lblProfile" runat="server" visible="false"></span>
                 <asp:DropDownList ID="ddlProfiles" runat="server" Visible="false" />
-                <asp:Button ID="btnCreateList" Text="Create list" runat="server" OnClick="btnCreateList_Click" ValidationGroup="New" />
+                <asp:Button ID="btnCreateList" Text="<%$ Resources:SupplyTrack, CreateList %>" runat="server" OnClick="btnCreateList_Click" ValidationGroup="New" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
         <tr id="trEdit" runat="server" visible="false"><td>
             <asp:UpdatePanel ID="UpdatePanelEdit" runat="server" UpdateMode="Conditional"><ContentTemplate>
-                Edit name <asp:TextBox ID="txtEditName" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtEditName" runat="server" />
                 <asp:RequiredFieldValidator ID="rfvtxtEditName" runat="server" ControlToValidate="txtEditName" Text="*" ValidationGroup="Edit" />
                 <asp:Label ID="lblValidEditName" runat="server" />
                 <asp:TextBox ID="txtEditDescription" runat="server" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" />
-                <asp:Button ID="btnApplyEdit" Text="Apply edit" runat="server" OnClick="btnApplyEdit_Click" ValidationGroup="Edit" />
+                <asp:Button ID="btnApplyEdit" Text="<%$ Resources:SupplyTrack, ApplyEdit %>" runat="server" OnClick="btnApplyEdit_Click" ValidationGroup="Edit" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
         <tr id="trGridEditResults" runat="server" visible="false"><td>

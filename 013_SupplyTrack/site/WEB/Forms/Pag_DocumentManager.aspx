@@ -22,23 +22,23 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportDocument %>" /> <uc:SupplyTrackAutocompleteAdd ID="acTransportDocument" runat="server" OnSelect="Document_Select" WebServiceType="TransportDocument" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, YMSReception %>" /> <uc:SupplyTrackAutocompleteAdd ID="acYMSReception" runat="server" OnSelect="Document_Select" WebServiceType="YMSReception" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReception %>" /> <uc:SupplyTrackAutocompleteAdd ID="acWMSReception" runat="server" OnSelect="Document_Select" WebServiceType="WMSReception" />
-    Purchase quote <uc:SupplyTrackAutocompleteAdd ID="acPurchaseQuote" runat="server" OnSelect="Document_Select" WebServiceType="PurchaseQuotation" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PurchaseQuote %>" /> <uc:SupplyTrackAutocompleteAdd ID="acPurchaseQuote" runat="server" OnSelect="Document_Select" WebServiceType="PurchaseQuotation" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LogisticPurchaseOrder %>" /> <uc:SupplyTrackAutocompleteAdd ID="acLogisticPurchaseOrder" runat="server" OnSelect="Document_Select" WebServiceType="LogisticPurchaseOrder" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /> <uc:SupplyTrackAutocompleteAdd ID="acCargoRelease" runat="server" OnSelect="Document_Select" WebServiceType="CargoRelease" />
-    Logistic billing <uc:SupplyTrackAutocompleteAdd ID="acLogisticBilling" runat="server" OnSelect="Document_Select" WebServiceType="LogisticBilling" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LogisticBilling %>" /> <uc:SupplyTrackAutocompleteAdd ID="acLogisticBilling" runat="server" OnSelect="Document_Select" WebServiceType="LogisticBilling" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportExport %>" /> <uc:SupplyTrackAutocompleteAdd ID="acImportExport" runat="server" OnSelect="Document_Select" WebServiceType="ImportExport" />
-    Origin certificate <uc:SupplyTrackAutocompleteAdd ID="acOriginCertificate" runat="server" OnSelect="Document_Select" WebServiceType="CertificateOrigin" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CertificateOfOrigin %>" /> <uc:SupplyTrackAutocompleteAdd ID="acOriginCertificate" runat="server" OnSelect="Document_Select" WebServiceType="CertificateOrigin" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SaleOrder %>" /> <uc:SupplyTrackAutocompleteAdd ID="acSaleOrder" runat="server" OnSelect="Document_Select" WebServiceType="SaleOrder" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SaleInvoice %>" /> <uc:SupplyTrackAutocompleteAdd ID="acSaleInvoice" runat="server" OnSelect="Document_Select" WebServiceType="SaleInvoice" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AffidavitOrigin %>" /> <uc:SupplyTrackAutocompleteAdd ID="acAffidavitOrigin" runat="server" OnSelect="Document_Select" WebServiceType="AffidavitOrigin" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExtraCharges %>" /> <uc:SupplyTrackAutocompleteAdd ID="acExtraCharges" runat="server" OnSelect="Document_Select" WebServiceType="LogisticBillingExtraCharges" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValueManifest %>" /> <uc:SupplyTrackAutocompleteAdd ID="acValueManifest" runat="server" OnSelect="Document_Select" WebServiceType="ValueManifest" />
-    Attachments <asp:DropDownList ID="ddlAttachments" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Attachments %>" /> <asp:DropDownList ID="ddlAttachments" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
     <uc:SupplyTrackAutocompleteAdd ID="aInv" runat="server" />
     <uc:SupplyTrackAutocompleteInvoiceByPedimento ID="aInvPed" runat="server" WebServiceType="SelectInvoiceByPedimentoWS" />
     <uc:SupplyTrackAutocompleteAdd ID="aInvAFI" runat="server" WebServiceType="SelectInvoiceByAFIWS" />
-    All docs <asp:RadioButtonList ID="rblAllDocs" runat="server"><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AllDocuments %>" /> <asp:RadioButtonList ID="rblAllDocs" runat="server"><asp:ListItem Value="N" Selected="True" Text="<%$ Resources:SupplyTrack, No %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Yes %>" /></asp:RadioButtonList>
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInitial %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
@@ -53,11 +53,11 @@
     <obougrid:Grid ID="obgDocuments" runat="server" AutoGenerateColumns="false" OnRowDataBound="obgDocuments_RowDataBound">
       <Columns>
         <obougrid:Column DataField="DocumentNumber" HeaderText="<%$ Resources:SupplyTrack, DocumentNumber %>"><TemplateSettings TemplateId="DocNumber" /></obougrid:Column>
-        <obougrid:Column DataField="DocumentString"><TemplateSettings TemplateId="DocType" /></obougrid:Column>
-        <obougrid:Column DataField="DocumentID"><TemplateSettings TemplateId="Remove" /></obougrid:Column>
-        <obougrid:Column DataField="DocumentID"><TemplateSettings TemplateId="IdDocument" /></obougrid:Column>
-        <obougrid:Column DataField="DocumentType_String"><TemplateSettings TemplateId="DocTypeCode" /></obougrid:Column>
-        <obougrid:Column DataField="DocumentID"><TemplateSettings TemplateId="Generate" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Document %>" DataField="DocumentString"><TemplateSettings TemplateId="DocType" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Remove %>" DataField="DocumentID"><TemplateSettings TemplateId="Remove" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="DocumentID"><TemplateSettings TemplateId="IdDocument" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, DocumentType %>" DataField="DocumentType_String"><TemplateSettings TemplateId="DocTypeCode" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Generate %>" DataField="DocumentID"><TemplateSettings TemplateId="Generate" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="DocNumber" runat="server"><Template><asp:LinkButton ID="lkbDocument" runat="server" Text='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
@@ -69,8 +69,8 @@
       </Templates>
     </obougrid:Grid>
     <asp:UpdatePanel ID="udpButtons1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnRemoveDocuments" Text="Remove documents" runat="server" OnClick="btnRemoveDocuments_Click" />
-    <asp:Button ID="btnGenerateDocuments" Text="Generate documents" runat="server" OnClick="btnGenerateDocuments_Click" />
+    <asp:Button ID="btnRemoveDocuments" Text="<%$ Resources:SupplyTrack, RemoveDocuments %>" runat="server" OnClick="btnRemoveDocuments_Click" />
+    <asp:Button ID="btnGenerateDocuments" Text="<%$ Resources:SupplyTrack, GenerateDocuments %>" runat="server" OnClick="btnGenerateDocuments_Click" />
     <asp:UpdatePanel ID="upControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdDocumentsFiles" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDocumentsFiles_RowDataBound">
         <Columns>
@@ -78,8 +78,8 @@
             <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, FileName %>"><ItemTemplate><asp:Button ID="btnFile" runat="server" Text='<%# Eval("FileName") %>' OnClientClick="return false;" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="DocumentNumber" HeaderText="<%$ Resources:SupplyTrack, DocumentNumber %>" />
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblId" runat="server" Text='<%# Eval("IdAttachedFile") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblFileGUID" runat="server" Text='<%# Eval("FileGUID") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ID %>"><ItemTemplate><asp:Label ID="lblId" runat="server" Text='<%# Eval("IdAttachedFile") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Identifier %>"><ItemTemplate><asp:Label ID="lblFileGUID" runat="server" Text='<%# Eval("FileGUID") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblVUCEMMessages" runat="server" />
@@ -91,15 +91,15 @@
         <obougrid:Column DataField="FileName" HeaderText="<%$ Resources:SupplyTrack, FileName %>"><TemplateSettings TemplateId="FileName" /></obougrid:Column>
         <obougrid:Column DataField="NumeroDocumento" HeaderText="<%$ Resources:SupplyTrack, DocumentNumber %>"><TemplateSettings TemplateId="NumeroDocumento" /></obougrid:Column>
         <obougrid:Column DataField="eDocument" HeaderText="<%$ Resources:SupplyTrack, EDocument %>"><TemplateSettings TemplateId="eDocument" /></obougrid:Column>
-        <obougrid:Column DataField="StatusDigitalization"><TemplateSettings TemplateId="StatusVUCEM" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, DigitalizationStatus %>" DataField="StatusDigitalization"><TemplateSettings TemplateId="StatusVUCEM" /></obougrid:Column>
         <obougrid:Column DataField="IdAttachedFile" HeaderText=""><TemplateSettings TemplateId="XMLDownloadRequest" /></obougrid:Column>
         <obougrid:Column DataField="IdAttachedFile" HeaderText=""><TemplateSettings TemplateId="XMLDownload" /></obougrid:Column>
         <obougrid:Column DataField="IdAttachedFile" HeaderText=""><TemplateSettings TemplateId="AcuseDownload" /></obougrid:Column>
-        <obougrid:Column DataField="FileGUID"><TemplateSettings TemplateId="Select" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Select %>" DataField="FileGUID"><TemplateSettings TemplateId="Select" /></obougrid:Column>
         <obougrid:Column DataField="IdAttachedFile" HeaderText=""><TemplateSettings TemplateId="IdAttachedFile" /></obougrid:Column>
-        <obougrid:Column DataField="FileGUID"><TemplateSettings TemplateId="FileGUID" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="FileGUID"><TemplateSettings TemplateId="FileGUID" /></obougrid:Column>
         <obougrid:Column DataField="Code" HeaderText="<%$ Resources:SupplyTrack, Code %>"><TemplateSettings TemplateId="Code" /></obougrid:Column>
-        <obougrid:Column DataField="DocumentID"><TemplateSettings TemplateId="DocumentID" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="DocumentID"><TemplateSettings TemplateId="DocumentID" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="Clasification" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -120,7 +120,7 @@
       </Templates>
     </obougrid:Grid>
     <asp:Button ID="btnZip" Text="Zip" runat="server" OnClick="btnZip_Click" />
-    <asp:Button ID="btnDigitalizar" Text="Digitalizar" runat="server" OnClick="btnDigitalizar_Click" />
+    <asp:Button ID="btnDigitalizar" Text="<%$ Resources:SupplyTrack, Digitize %>" runat="server" OnClick="btnDigitalizar_Click" />
     <asp:Button ID="btnDigitalizarFielPedimento" runat="server" OnClick="btnDigitalizarFielPedimento_Click" />
     <asp:Button ID="btnActualizarEstatus" Text="<%$ Resources:SupplyTrack, UpdateStatus %>" runat="server" OnClick="btnActualizarEstatus_Click" />
     <asp:Button ID="btnZipandSend" Text="<%$ Resources:SupplyTrack, ZipAndSend %>" runat="server" OnClick="btnZipandSend_Click" />
@@ -129,5 +129,5 @@
     <asp:Panel ID="pnlPopup" runat="server" />
     <dramwind:Dialog ID="dlgRFC" runat="server" />
     RFC <asp:RadioButtonList ID="rblRFC" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblRFC_SelectedIndexChanged" />
-    <asp:Button ID="btnApplyRFC" Text="Apply RFC" runat="server" OnClick="btnDigitalizarFielPedimento_Click" />
+    <asp:Button ID="btnApplyRFC" Text="<%$ Resources:SupplyTrack, ApplyRFC %>" runat="server" OnClick="btnDigitalizarFielPedimento_Click" />
 </asp:Content>

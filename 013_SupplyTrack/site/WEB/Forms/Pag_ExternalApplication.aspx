@@ -7,8 +7,8 @@
     <asp:Panel ID="pnlAppList" runat="server">
         <asp:GridView ID="grdApps" runat="server" AutoGenerateColumns="false">
             <Columns>
-                <asp:BoundField DataField="ApplicationID" />
-                <asp:BoundField DataField="ApplicationName" />
+                <asp:BoundField Visible="false" DataField="ApplicationID" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, ApplicationName %>" DataField="ApplicationName" />
                 <asp:BoundField DataField="StartDateUTC" HeaderText="<%$ Resources:SupplyTrack, StartDate %>" />
                 <asp:BoundField DataField="EndDateUTC" HeaderText="<%$ Resources:SupplyTrack, EndDate %>" />
                 <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
@@ -19,12 +19,12 @@
     </asp:Panel>
     <asp:Panel ID="pnlAppEdit" runat="server">
         <asp:TextBox ID="txtAppID" runat="server" />
-        App name <asp:TextBox ID="txtAppName" runat="server" />
-        App entity <asp:DropDownList ID="ddlAppEntity" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationName %>" /> <asp:TextBox ID="txtAppName" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationEntity %>" /> <asp:DropDownList ID="ddlAppEntity" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SymmetricKey %>" /> <asp:TextBox ID="txtAppSymKey" runat="server" />
-        App start <uc:DateTimePicker ID="dtpAppStart" runat="server" />
-        App end <uc:DateTimePicker ID="dtpAppEnd" runat="server" />
-        App active <asp:CheckBox ID="chkAppActive" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationStart %>" /> <uc:DateTimePicker ID="dtpAppStart" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationEnd %>" /> <uc:DateTimePicker ID="dtpAppEnd" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationActive %>" /> <asp:CheckBox ID="chkAppActive" runat="server" />
         <asp:Button ID="btnAppApply" runat="server" OnClick="btnAppApply_Click" Text="Apply" />
         <asp:Button ID="btnAppDelete" runat="server" OnClick="btnAppDelete_Click" Text="Delete" />
         <asp:Button ID="btnAppCancel" runat="server" OnClick="btnAppCancel_Click" Text="Cancel" />
@@ -41,12 +41,12 @@
         <asp:Button ID="btnUserNew" runat="server" OnClick="btnUserNew_Click" Text="New" />
     </asp:Panel>
     <asp:Panel ID="pnlUserEdit" runat="server">
-        User name <asp:TextBox ID="txtUserName" runat="server" />
-        User code <asp:TextBox ID="txtUserCode" runat="server" />
-        User owner <asp:DropDownList ID="ddlUserOwner" runat="server" />
-        User start <uc:DateTimePicker ID="dtpUserStart" runat="server" />
-        User end <uc:DateTimePicker ID="dtpUserEnd" runat="server" />
-        User active <asp:CheckBox ID="chkUserActive" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UserName %>" /> <asp:TextBox ID="txtUserName" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UserCode %>" /> <asp:TextBox ID="txtUserCode" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UserOwner %>" /> <asp:DropDownList ID="ddlUserOwner" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UserStart %>" /> <uc:DateTimePicker ID="dtpUserStart" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UserEnd %>" /> <uc:DateTimePicker ID="dtpUserEnd" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UserActive %>" /> <asp:CheckBox ID="chkUserActive" runat="server" />
         <asp:Button ID="btnUserApply" runat="server" OnClick="btnUserApply_Click" Text="Apply" />
         <asp:Button ID="btnUserDelete" runat="server" OnClick="btnUserDelete_Click" Text="Delete" />
         <asp:Button ID="btnUserCancel" runat="server" OnClick="btnUserCancel_Click" Text="Cancel" />

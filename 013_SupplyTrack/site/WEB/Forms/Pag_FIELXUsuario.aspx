@@ -9,12 +9,12 @@
     <asp:HiddenField ID="hdfPasswordCeic" runat="server" />
     <input type="hidden" id="hdnCleared" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnClearFields" Text="Clear fields" runat="server" OnClick="btnClearFields_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_OnClick" CausesValidation="false" />
     <table>
         <tr><td><asp:Label ID="lblRFC" Text="RFC" runat="server" AssociatedControlID="txtRFC" /></td>
             <td><asp:TextBox ID="txtRFC" runat="server" /><asp:RequiredFieldValidator ID="rfvRFC" runat="server" ControlToValidate="txtRFC" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblName" Text="Name" runat="server" AssociatedControlID="txtName" /></td>
+        <tr><td><asp:Label ID="lblName" Text="<%$ Resources:SupplyTrack, Name %>" runat="server" AssociatedControlID="txtName" /></td>
             <td><asp:TextBox ID="txtName" runat="server" /><asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblPrivateKey" Text="Upload key file" runat="server" /></td>
             <td><asp:FileUpload ID="UploadKeyFile" runat="server" />
@@ -28,26 +28,26 @@
                 <asp:Label ID="lblCertificateFile" runat="server" /><asp:Label ID="lblVCertificateFile" runat="server" /></td></tr>
         <tr><td><asp:Label ID="lblPasswordFIEL" runat="server" AssociatedControlID="txtPasswordFIEL" /></td>
             <td><asp:TextBox ID="txtPasswordFIEL" runat="server" TextMode="Password" /><asp:RequiredFieldValidator ID="rfvPasswordFIEL" runat="server" ControlToValidate="txtPasswordFIEL" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblPasswordWS" Text="Password WS" runat="server" AssociatedControlID="txtPasswordWS" /></td>
+        <tr><td><asp:Label ID="lblPasswordWS" Text="<%$ Resources:SupplyTrack, WebServicePassword %>" runat="server" AssociatedControlID="txtPasswordWS" /></td>
             <td><asp:TextBox ID="txtPasswordWS" runat="server" TextMode="Password" /><asp:RequiredFieldValidator ID="rfvPasswordWS" runat="server" ControlToValidate="txtPasswordWS" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblActive" Text="Active" runat="server" AssociatedControlID="chkActive" /></td><td><asp:CheckBox ID="chkActive" runat="server" Checked="true" /></td></tr>
+        <tr><td><asp:Label ID="lblActive" Text="<%$ Resources:SupplyTrack, Active %>" runat="server" AssociatedControlID="chkActive" /></td><td><asp:CheckBox ID="chkActive" runat="server" Checked="true" /></td></tr>
         <tr><td><asp:Label ID="lblRFCsConsulta" runat="server" /></td>
             <td><asp:UpdatePanel ID="udpRFCsConsulta" runat="server"><ContentTemplate>
                 <asp:Button ID="btnRFCsConsulta" Text="<%$ Resources:SupplyTrack, RFCsConsulta %>" runat="server" CausesValidation="false" OnClientClick="dlgRFCs.Open(); return false;" />
             </ContentTemplate></asp:UpdatePanel></td></tr>
     </table>
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnApply" Text="Apply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />
     <table><tr id="Tr1" runat="server"><td>
         <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFIELXUser"
             OnSelectedIndexChanged="grdResult_SelectedIndexChanged" OnRowDeleting="grdResult_OnRowDeleting">
             <Columns>
                 <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
-                <asp:BoundField DataField="RFC" />
-                <asp:BoundField DataField="Name" />
-                <asp:BoundField DataField="KeyFileName" />
-                <asp:BoundField DataField="CertificateFileName" />
-                <asp:CheckBoxField DataField="Active" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, RFC %>" DataField="RFC" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Name %>" DataField="Name" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, KeyFile %>" DataField="KeyFileName" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, CertificateFile %>" DataField="CertificateFileName" />
+                <asp:CheckBoxField HeaderText="<%$ Resources:SupplyTrack, Active %>" DataField="Active" />
                 <asp:CommandField ShowDeleteButton="true" />
             </Columns>
         </asp:GridView>

@@ -46,7 +46,7 @@
     <asp:RequiredFieldValidator ID="rfvTxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" Text="*" />
     <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblTypeOfInvoice" runat="server" />
-    Type of invoice <asp:DropDownList ID="ddlTypeOfInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceType %>" /> <asp:DropDownList ID="ddlTypeOfInvoice" runat="server" />
     <asp:CompareValidator ID="cmvInvoiceType" runat="server" ControlToValidate="ddlTypeOfInvoice" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDate" runat="server" />
@@ -97,7 +97,7 @@
     <asp:Label ID="lblCompanyShipperCountry" runat="server" />
     <table id="tblCustomerLocation" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblCustomerLocationNumber" runat="server" />
-    Customer location number <asp:TextBox ID="txtCustomerLocationNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomerLocationNumber %>" /> <asp:TextBox ID="txtCustomerLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationId" runat="server" />
     <asp:HiddenField ID="hdnCustomerId" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtCustomerLocationNumber" runat="server" ControlToValidate="txtCustomerLocationNumber" Text="*" />
@@ -176,7 +176,7 @@
         <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>"></obougrid:Column>
         <obougrid:Column DataField="NumeroOrdenCompra" HeaderText="<%$ Resources:SupplyTrack, PurchaseOrderNumber %>"><TemplateSettings TemplateId="NumeroOrdenCompra" /></obougrid:Column>
         <obougrid:Column DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>"><TemplateSettings TemplateId="Fraccion" /></obougrid:Column>
-        <obougrid:Column DataField="USFraccion"></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, USFraction %>" DataField="USFraccion"></obougrid:Column>
         <obougrid:Column DataField="CantidadUMT" HeaderText="<%$ Resources:SupplyTrack, QtyUMT %>"></obougrid:Column>
         <obougrid:Column DataField="UMT" HeaderText="<%$ Resources:SupplyTrack, UMT %>"></obougrid:Column>
         <obougrid:Column DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>"><TemplateSettings TemplateId="NumeroParteCompania" /></obougrid:Column>
@@ -195,7 +195,7 @@
       <Templates>
         <obougrid:GridTemplate ID="IdDetalleFactura" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="Exception" runat="server"><Template><asp:Button ID="btnExceptionDetail" Text="Exception detail" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="Exception" runat="server"><Template><asp:Button ID="btnExceptionDetail" Text="<%$ Resources:SupplyTrack, ExceptionDetail %>" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="NumeroOrdenCompra" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="NumeroParteCompania" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="Fraccion" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -203,7 +203,7 @@
     </obougrid:Grid>
     <asp:UpdatePanel ID="udpButtonsAdd" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblButtonsAdd" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnAddEditItems" Text="Add edit items" runat="server" OnClientClick="return openItemsLite();" />
+    <asp:Button ID="btnAddEditItems" Text="<%$ Resources:SupplyTrack, AddEditItems %>" runat="server" OnClientClick="return openItemsLite();" />
     <asp:Button ID="btnAdd" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClientClick="return openItemsLite();" />
     <asp:UpdatePanel ID="udpTotales" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblTotalesTitle" runat="server"><tr><td></td></tr></table>
@@ -214,26 +214,26 @@
     <asp:Label ID="lblTotalMateriales" runat="server" />
     <asp:Label ID="lblTotalMaterialesValor" runat="server" />
     <asp:Label ID="lblPesoBrutoTotal" runat="server" />
-    Peso bruto total <asp:TextBox ID="txtPesoBrutoTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalGrossWeight %>" /> <asp:TextBox ID="txtPesoBrutoTotal" runat="server" />
     <asp:Label ID="lblValorAgregado" runat="server" />
     <asp:Label ID="lblValorAgregadoValue" runat="server" />
     <asp:Label ID="lblRetenciones" runat="server" />
     <asp:Label ID="lblRetencionesTotales" runat="server" />
     <input type="button" id="Button4" runat="server" />
     <asp:Label ID="lblAnticipos" runat="server" />
-    Advances <asp:TextBox ID="txtAdvances" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Advances %>" /> <asp:TextBox ID="txtAdvances" runat="server" />
     <input type="button" id="btnAnticipo" value="<%$ Resources:SupplyTrack, Advance %>" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:Label ID="lblValorSeguros" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InsuranceValue %>" /> <asp:TextBox ID="txtValorSeguros" runat="server" />
     <asp:Label ID="lblMonedaValorSeguros" runat="server" />
     <asp:Label ID="lblSeguros" runat="server" />
-    Seguros <asp:TextBox ID="txtSeguros" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Insurance %>" /> <asp:TextBox ID="txtSeguros" runat="server" />
     <asp:Label ID="lblMonedaSeguros" runat="server" />
     <asp:Label ID="lblFletes" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Freight %>" /> <asp:TextBox ID="txtFlete" runat="server" />
     <asp:Label ID="lblMonedaFlete" runat="server" />
     <asp:Label ID="lblEmbalajes" runat="server" />
-    Embalajes <asp:TextBox ID="txtEmbalajes" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Packaging %>" /> <asp:TextBox ID="txtEmbalajes" runat="server" />
     <asp:Label ID="lblMonedaEmbalajes" runat="server" />
     <asp:Label ID="lblOtros" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Others %>" /> <asp:TextBox ID="txtOtros" runat="server" />
@@ -247,8 +247,8 @@
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblButtons" runat="server"><tr><td></td></tr></table>
     <asp:Button ID="btnOpenInvoice" Text="<%$ Resources:SupplyTrack, OpenInvoice %>" runat="server" CausesValidation="false" OnClick="btnOpenInvoice_OnClick" />
-    <asp:Button ID="btnCancelInvoice" Text="Cancel invoice" runat="server" CausesValidation="false" OnClick="btnCancelInvoice_OnClick" />
-    <asp:Button ID="btnCloseAuthorizeInvoice" Text="Close authorize invoice" runat="server" CausesValidation="false" OnClick="btnCloseAuthorizeInvoice_OnClick" />
+    <asp:Button ID="btnCancelInvoice" Text="<%$ Resources:SupplyTrack, CancelInvoice %>" runat="server" CausesValidation="false" OnClick="btnCancelInvoice_OnClick" />
+    <asp:Button ID="btnCloseAuthorizeInvoice" Text="<%$ Resources:SupplyTrack, CloseAuthorizeInvoice %>" runat="server" CausesValidation="false" OnClick="btnCloseAuthorizeInvoice_OnClick" />
     <asp:Button ID="btnAuthorize" Text="<%$ Resources:SupplyTrack, Authorize %>" runat="server" CausesValidation="false" OnClick="btnAuthorize_OnClick" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnShowInvoiceDetali" Text="<%$ Resources:SupplyTrack, InvoiceDetails %>" runat="server" OnClick="btnShowInvoiceDetails_OnClick" />
@@ -265,7 +265,7 @@
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">
         <Columns>
-            <asp:TemplateField><ItemTemplate><%# Eval("RetentionName") %></ItemTemplate><EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Retention %>" /> <asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Retention %>"><ItemTemplate><%# Eval("RetentionName") %></ItemTemplate><EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Retention %>" /> <asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Amount %>"><ItemTemplate><%# Eval("Amount") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></EditItemTemplate></asp:TemplateField>
             <asp:CommandField ShowEditButton="true" ShowDeleteButton="true" />
         </Columns>

@@ -41,7 +41,7 @@
                 <ItemTemplate>Seleccion <asp:CheckBox ID="chkSeleccion" runat="server" /></ItemTemplate>
             </asp:TemplateColumn>
             <asp:BoundColumn DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
-            <asp:BoundColumn DataField="idDodaDes" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ID %>" DataField="idDodaDes" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, IntegrationNumber %>"><ItemTemplate><asp:LinkButton ID="lkbDODA" runat="server" Text='<%# Eval("IntegrationNumber") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn Visible="false" DataField="IdPartialShipment" />
         </Columns>
