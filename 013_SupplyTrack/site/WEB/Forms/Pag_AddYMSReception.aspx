@@ -70,9 +70,9 @@
       <Columns>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ID %>"><ItemTemplate><asp:Label ID="lblIdYMSInOut" runat="server" Text='<%# Eval("IdYMSInOut") %>' /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTypeTransport" runat="server" DataTextField="Description" DataValueField="IdEquipment" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="" /></asp:DropDownList></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate>Transport identifier <asp:TextBox ID="txtTransportIdentifier" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate>Transport loaded <asp:CheckBox ID="chkTransportLoaded" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate>Transport out <asp:CheckBox ID="chkTransportOut" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportIdentifier %>" /> <asp:TextBox ID="txtTransportIdentifier" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportLoaded %>" /> <asp:CheckBox ID="chkTransportLoaded" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportOut %>" /> <asp:CheckBox ID="chkTransportOut" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblDateOutTransport" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeleteTransport" runat="server" /></ItemTemplate></asp:TemplateField>
       </Columns>
@@ -103,8 +103,8 @@
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Brand %>"><ItemTemplate><table><tr id="trLblBrand" runat="server"><td></td></tr><tr id="trTxtBrand" runat="server"><td><asp:TextBox ID="txtBrand" runat="server" Text='<%# Eval("Brand") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>"><ItemTemplate><table><tr id="trLblSerialNumber" runat="server"><td></td></tr><tr id="trTxtSerialNumber" runat="server"><td><asp:TextBox ID="txtSerialNumber" runat="server" Text='<%# Eval("SerialNumber") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkReceived" runat="server" AutoPostBack="true" OnCheckedChanged="chkReceived_CheckedChanged" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><HeaderTemplate><table><tr id="trDdlYMSLocation" runat="server"><td>YMS location all <asp:DropDownList ID="ddlYMSLocationAll" runat="server" DataTextField="Code" DataValueField="IdYMSLocation" /></td></tr></table></HeaderTemplate><ItemTemplate><table><tr id="trLblYMSLocation" runat="server"><td></td></tr><tr id="trDdlYMSLocation" runat="server"><td><webc:DropDownListEx ID="ddlYMSLocation" runat="server" /><asp:RequiredFieldValidator ID="rfvYMSLocation" runat="server" ControlToValidate="ddlYMSLocation" Text="*" /><asp:CompareValidator ID="cmvYMSLocation" runat="server" ControlToValidate="ddlYMSLocation" ValueToCompare="-1" Operator="NotEqual" /></td></tr></table></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><HeaderTemplate><table><tr id="trDdlYMSLocation" runat="server"><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, YMSLocationForAll %>" /> <asp:DropDownList ID="ddlYMSLocationAll" runat="server" DataTextField="Code" DataValueField="IdYMSLocation" /></td></tr></table></HeaderTemplate><ItemTemplate><table><tr id="trLblYMSLocation" runat="server"><td></td></tr><tr id="trDdlYMSLocation" runat="server"><td><webc:DropDownListEx ID="ddlYMSLocation" runat="server" /><asp:RequiredFieldValidator ID="rfvYMSLocation" runat="server" ControlToValidate="ddlYMSLocation" Text="*" /><asp:CompareValidator ID="cmvYMSLocation" runat="server" ControlToValidate="ddlYMSLocation" ValueToCompare="-1" Operator="NotEqual" /></td></tr></table></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" /> <asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />

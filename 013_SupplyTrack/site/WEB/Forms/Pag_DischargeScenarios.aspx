@@ -39,7 +39,7 @@
                             <asp:BoundField Visible="false" DataField="IdScenarioItem" />
                             <asp:BoundField Visible="false" DataField="IdCode" />
                             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Code %>" DataField="CodeView" />
-                            <asp:TemplateField><ItemTemplate>Scenario item delete <asp:CheckBox ID="chkScenarioItemDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+                            <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" /> <asp:CheckBox ID="chkScenarioItemDelete" runat="server" /></ItemTemplate></asp:TemplateField>
                         </Columns>
                     </asp:GridView>
                 </td></tr>

@@ -74,7 +74,7 @@
                         <asp:TemplateField>
                             <ItemTemplate><asp:Label ID="lblActiveItem" runat="server" /></ItemTemplate>
                             <EditItemTemplate><asp:DropDownList ID="ddlActiveItem" runat="server"><asp:ListItem Value="1" Text="&#10003;" /><asp:ListItem Value="0" Text="&#10007;" /></asp:DropDownList></EditItemTemplate>
-                            <FooterTemplate>Add active item <asp:DropDownList ID="ddlAddActiveItem" runat="server"><asp:ListItem Value="1" Text="&#10003;" /><asp:ListItem Value="0" Text="&#10007;" /></asp:DropDownList></FooterTemplate>
+                            <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:DropDownList ID="ddlAddActiveItem" runat="server"><asp:ListItem Value="1" Text="&#10003;" /><asp:ListItem Value="0" Text="&#10007;" /></asp:DropDownList></FooterTemplate>
                         </asp:TemplateField>
                         <asp:TemplateField>
                             <ItemTemplate><asp:Button ID="btnEditItem" runat="server" CommandName="Edit" CausesValidation="false" Text="&#9998;" />

@@ -24,12 +24,12 @@
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate>
-                    <asp:Button ID="btnEdit" runat="server" CommandName="Edit" Text="Edit" />
-                    <asp:Button ID="btnDelete" runat="server" CommandName="Delete" Text="Delete" Visible="false" />
+                    <asp:Button ID="btnEdit" runat="server" CommandName="Edit" Text="<%$ Resources:SupplyTrack, Edit %>" />
+                    <asp:Button ID="btnDelete" runat="server" CommandName="Delete" Text="<%$ Resources:SupplyTrack, Delete %>" Visible="false" />
                 </ItemTemplate>
                 <EditItemTemplate>
-                    <asp:Button ID="btnUpdate" runat="server" CommandName="Update" Text="Update" />
-                    <asp:Button ID="btnCancel" runat="server" CommandName="Cancel" Text="Cancel" />
+                    <asp:Button ID="btnUpdate" runat="server" CommandName="Update" Text="<%$ Resources:SupplyTrack, Update %>" />
+                    <asp:Button ID="btnCancel" runat="server" CommandName="Cancel" Text="<%$ Resources:SupplyTrack, Cancel %>" />
                 </EditItemTemplate>
             </asp:TemplateField>
         </Columns>

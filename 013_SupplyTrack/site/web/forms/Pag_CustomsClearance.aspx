@@ -38,7 +38,7 @@
             </ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn>
                 <HeaderTemplate><asp:CheckBox ID="chkAllSeleccion" runat="server" /></HeaderTemplate>
-                <ItemTemplate>Seleccion <asp:CheckBox ID="chkSeleccion" runat="server" /></ItemTemplate>
+                <ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="chkSeleccion" runat="server" /></ItemTemplate>
             </asp:TemplateColumn>
             <asp:BoundColumn DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ID %>" DataField="idDodaDes" />
