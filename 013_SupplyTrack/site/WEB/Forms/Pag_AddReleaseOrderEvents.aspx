@@ -24,7 +24,7 @@
     <asp:Label ID="lblMensajes" runat="server" />
     <table><tr id="trLayoutWrongMessage" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMensajesNotAllow" runat="server" />
-    <asp:Button ID="ButtonApply" Text="Apply" runat="server" OnClick="ButtonApply_Click" />
+    <asp:Button ID="ButtonApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="ButtonApply_Click" />
     <table id="tableGrdRelease" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdRelease_PageIndexChanging"><Columns><asp:BoundField DataField="ReleaseNumber" HeaderText="<%$ Resources:SupplyTrack, ReleaseNumber %>" /></Columns></asp:GridView>
     <uc:ModalProgress ID="ModalProgress" runat="server" />

@@ -7,8 +7,8 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <ajax:ToolkitScriptManager ID="ToolkitScriptManager1" runat="server" />
-    <asp:Button ID="ButtonNew" Text="New" runat="server" OnClick="ButtonNew_Click" CausesValidation="false" />
-    <asp:Button ID="ButtonSearch" Text="Search" runat="server" OnClick="ButtonSearch_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="ButtonNew_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="ButtonSearch_Click" CausesValidation="false" />
     <asp:Button ID="btnSCMInvoice" Text="<%$ Resources:SupplyTrack, SCMInvoice %>" runat="server" Visible="false" OnClientClick="var p = stControl('pnlSCMInvoice'); p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
     <asp:Panel ID="pnlSCMInvoice" runat="server" style="display:none">
@@ -93,7 +93,7 @@
     <div id="labelAmountDetails" runat="server"></div>
     <div id="labelTaxesDetails" runat="server"></div>
     <div id="labelTotalDetails" runat="server"></div>
-    <asp:Button ID="ButtonRefreshDetails" Text="Refresh details" runat="server" OnClick="ButtonRefreshDetails_Click" />
+    <asp:Button ID="ButtonRefreshDetails" Text="<%$ Resources:SupplyTrack, RefreshDetails %>" runat="server" OnClick="ButtonRefreshDetails_Click" />
     <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdTaxes_update" OnDeleteCommand="grdTaxes_DeleteCommand" OnRebind="grdTaxes_Rebind">
       <Columns>
         <obougrid:Column DataField="IdTax" Visible="false" />

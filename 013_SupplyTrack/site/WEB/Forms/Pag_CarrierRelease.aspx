@@ -145,6 +145,6 @@
         </Columns>
     </asp:GridView>
     </td></tr></table>
-    <asp:Button ID="ButtonApply" Text="Apply" runat="server" OnClick="ButtonApply_Click" />
+    <asp:Button ID="ButtonApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="ButtonApply_Click" />
     <asp:Button ID="ButtonApplyCargoRelease" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" Visible="false" OnClick="ButtonApplyCargoRelease_Click" />
 </asp:Content>

@@ -30,7 +30,7 @@
     <input type="button" id="btnCreateOrder" value="<%$ Resources:SupplyTrack, CreateOrder %>" runat="server" />
     <input type="button" id="btnCarrierDocumentNew" value="<%$ Resources:SupplyTrack, CarrierDocumentNew %>" runat="server" onclick="OpenCarrierDocumentNew()" />
     <input type="button" id="btnCarrierDocumentExist" value="<%$ Resources:SupplyTrack, CarrierDocumentExist %>" runat="server" onclick="OpenCarrierDocumentExist()" />
-    <asp:Button ID="ButtonGenerateInvoiceFromCanceled" Text="Generate invoice from canceled" runat="server" OnClick="ButtonGenerateInvoiceFromCanceled_Click" />
+    <asp:Button ID="ButtonGenerateInvoiceFromCanceled" Text="<%$ Resources:SupplyTrack, GenerateInvoiceFromCanceled %>" runat="server" OnClick="ButtonGenerateInvoiceFromCanceled_Click" />
     <input type="button" id="btnLandedCost" value="<%$ Resources:SupplyTrack, LandedCost %>" runat="server" />
     <asp:Button ID="btnEventManagement" Text="<%$ Resources:SupplyTrack, EventManagement %>" runat="server" />
     <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
@@ -38,7 +38,7 @@
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:Label ID="lblHazmat" runat="server" />
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="ButtonLastInvoice" Text="Last invoice" runat="server" CausesValidation="false" OnClick="ButtonLastInvoice_Click" />
+    <asp:Button ID="ButtonLastInvoice" Text="<%$ Resources:SupplyTrack, LastInvoice %>" runat="server" CausesValidation="false" OnClick="ButtonLastInvoice_Click" />
     <asp:Button ID="btnReload" Text="<%$ Resources:SupplyTrack, Reload %>" runat="server" OnClick="btnReload_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <div id="labelInvoiceState" runat="server"></div>
