@@ -11,7 +11,7 @@
     <asp:Label ID="lblHeaderInfo" runat="server" />
     <input type="hidden" id="Hidden1" runat="server" />
     <asp:Label ID="lblSupplierNumberQuote" runat="server" />
-    Supplier number quote <asp:TextBox ID="txtSupplierNumberQuote" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierQuoteNumber %>" /> <asp:TextBox ID="txtSupplierNumberQuote" runat="server" />
     <asp:RequiredFieldValidator ID="rfvnumberQuote" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtSupplierNumberQuote" />
     <asp:Label ID="lblValidity" runat="server" />
     <asp:Label ID="lblSupplierDateQuote" runat="server" />
@@ -84,7 +84,7 @@
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblTransport" runat="server" /><asp:DropDownList Visible="false" ID="ddlTransport" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblOrigin" runat="server" /><uc:SupplyTrackSearchPort ID="searchOrigin" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Origin %>" Visible="false" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblDestination" runat="server" /><uc:SupplyTrackSearchPort ID="searchDestination" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Destination %>" Visible="false" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><input type="button" id="btnViewMapMenu" value="View map menu" runat="server" visible="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><input type="button" id="btnViewMapMenu" value="<%$ Resources:SupplyTrack, ViewMap %>" runat="server" visible="false" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblTypeRoute" runat="server" /><asp:DropDownList Visible="false" ID="ddlTypeRoute" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblNavyLine" runat="server" /><asp:DropDownList Visible="false" ID="ddlLineNavy" runat="server" DataTextField="Nombre" DataValueField="IdCarrier3" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblTransitTime" runat="server" /><asp:TextBox ID="TransitTime" runat="server" Visible="false" /><asp:Label ID="lblMeasuramentTime" runat="server" /><asp:DropDownList Visible="false" ID="ddlMeasuramentTime" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
@@ -102,10 +102,10 @@
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblMinUnitMeasurement" runat="server" /><asp:DropDownList Visible="false" ID="ddlMinUnitMeasurement" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkPremium" runat="server" Visible="false" /><asp:Label ID="lblPremium0" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbEdit" Text="Edit" runat="server" CommandName="Edit" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbUpdate" Text="Update" runat="server" CommandName="Update" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbCancel" Text="Cancel" runat="server" CommandName="Cancel" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblId" runat="server" /></ItemTemplate></asp:TemplateField>
     </Columns></asp:GridView>
     <asp:Label ID="lblTotal" runat="server" />
@@ -114,7 +114,7 @@
     <asp:Label ID="lblPremiumS" runat="server" />
     <asp:Button ID="btnAddDetail" Text="<%$ Resources:SupplyTrack, AddDetail %>" runat="server" OnClick="btnAddDetail_Click" />
     <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
-    <asp:Button ID="btnCancelAdd" Text="Cancel add" runat="server" OnClick="btnCancelAdd_Click" />
+    <asp:Button ID="btnCancelAdd" Text="<%$ Resources:SupplyTrack, CancelAdd %>" runat="server" OnClick="btnCancelAdd_Click" />
     <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" Visible="false" OnClick="btnClose_Click" />
 <script type="text/javascript">
 function RepeatDetail() { var box = document.querySelector('table[id*="grd"] input[type="text"]'); if (box) box.focus(); }
