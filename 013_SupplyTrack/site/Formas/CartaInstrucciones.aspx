@@ -23,7 +23,7 @@
     <div id="divUsuariosUbicacion" runat="server">
         <asp:DataGrid ID="grdUsuariosUbicacion" runat="server" AutoGenerateColumns="false">
             <Columns>
-                <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEnviar" runat="server" Checked='<%# Convert.ToBoolean(Eval("Enviar")) %>' /></ItemTemplate></asp:TemplateColumn>
+                <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Send %>"><ItemTemplate><asp:CheckBox ID="chkEnviar" runat="server" Checked='<%# Convert.ToBoolean(Eval("Enviar")) %>' /></ItemTemplate></asp:TemplateColumn>
                 <asp:BoundColumn DataField="Login" HeaderText="<%$ Resources:SupplyTrack, User %>" />
                 <asp:BoundColumn DataField="UserName" HeaderText="<%$ Resources:SupplyTrack, UserName %>" />
                 <asp:BoundColumn DataField="Email" HeaderText="<%$ Resources:SupplyTrack, EMail %>" />

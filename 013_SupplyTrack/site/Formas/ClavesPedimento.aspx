@@ -72,14 +72,14 @@
     <asp:DataGrid ID="grdClaves" runat="server" DataKeyField="IdClave" OnSelectedIndexChanged="grdClaves_SelectedIndexChanged" OnItemCreated="grdClaves_ItemCreated" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdPais" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
             <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
             <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" />
             <asp:BoundColumn DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
             <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-            <asp:BoundColumn DataField="CantidadTemporalidad" />
-            <asp:BoundColumn DataField="PeriodoTemporalidad" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TemporalityQuantity %>" DataField="CantidadTemporalidad" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TemporalityPeriod %>" DataField="PeriodoTemporalidad" />
             <asp:BoundColumn DataField="FechaInicial" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" />
             <asp:BoundColumn DataField="FechaFinal" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" />
             <asp:BoundColumn DataField="Fundamento" HeaderText="<%$ Resources:SupplyTrack, LegalBasis %>" />
@@ -87,7 +87,7 @@
             <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
             <asp:BoundColumn DataField="National" HeaderText="<%$ Resources:SupplyTrack, National %>" />
             <asp:BoundColumn DataField="Consolidated" HeaderText="<%$ Resources:SupplyTrack, Consolidated %>" />
-            <asp:BoundColumn DataField="Virtual" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Virtual %>" DataField="Virtual" />
             <asp:BoundColumn DataField="ActivoFijo" HeaderText="<%$ Resources:SupplyTrack, ActivoFijo %>" />
         </Columns>
     </asp:DataGrid>

@@ -39,7 +39,7 @@
     <asp:DataGrid ID="grdCodigos" runat="server" OnSelectedIndexChanged="grdCodigos_SelectedIndexChanged" OnItemCreated="grdCodigos_ItemCreated" DataKeyField="IdCodigo" AutoGenerateColumns="false" AllowPaging="true">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdPais" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
             <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
             <asp:BoundColumn DataField="Codigo" HeaderText="<%$ Resources:SupplyTrack, Code %>" />
             <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
@@ -47,7 +47,7 @@
             <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
-            <asp:BoundColumn DataField="OfficialAnnex22" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, OfficialAnnex22 %>" DataField="OfficialAnnex22" />
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblMsg" runat="server" />

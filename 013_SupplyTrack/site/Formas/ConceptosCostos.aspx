@@ -31,7 +31,7 @@
     <asp:DataGrid ID="grdConceptos" runat="server" AutoGenerateColumns="false" DataKeyField="IdCatalogo" OnSelectedIndexChanged="grdConceptos_SelectedIndexChanged">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="Select" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="StringVar1" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Code %>" DataField="StringVar1" />
             <asp:TemplateColumn><ItemTemplate><%# DescripcionTipo(Eval("StringVar1")) %></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />

@@ -36,7 +36,7 @@
                 <asp:Button ID="btnAddOtherCountry" runat="server" Text="+" OnCommand="btnAddOtherCountry_OnCommand" />
                 <asp:GridView ID="grdDynamicCheckBoxList" runat="server" AutoGenerateColumns="false" ShowHeader="false">
                     <Columns>
-                        <asp:TemplateField><ItemTemplate>
+                        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Country %>"><ItemTemplate>
                             <asp:CheckBox ID="chkSelectedCountry" runat="server" Checked="true" Text='<%# Eval("Nombre") %>' />
                             <asp:HiddenField ID="hdnIdCountry" runat="server" Value='<%# Eval("IdCatalogo") %>' />
                             <asp:TextBox ID="txtAssignedPercentageOC" runat="server" />

@@ -16,7 +16,7 @@
             <asp:BoundColumn DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:dd/MM/yyyy}" />
             <asp:BoundColumn DataField="Entidad" HeaderText="<%$ Resources:SupplyTrack, Entity %>" />
             <asp:BoundColumn DataField="Trafico" HeaderText="<%$ Resources:SupplyTrack, Trafico %>" />
-            <asp:TemplateColumn><ItemTemplate>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, COVE %>"><ItemTemplate>
                 <asp:Label ID="lblStatusCOVE" runat="server" Visible="false" Text='<%# Eval("StatusCOVE") %>' />
                 <asp:Label ID="lblRequestCOVE" runat="server" Visible="false" Text='<%# Eval("RequestCOVE") %>' />
                 <asp:Label ID="lbleDocument" runat="server" Visible="false" Text='<%# Eval("eDocument") %>' />

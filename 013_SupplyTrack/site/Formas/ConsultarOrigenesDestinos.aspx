@@ -12,7 +12,7 @@
             <asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" />
             <asp:ButtonColumn DataTextField="Puerto" CommandName="Select" />
             <asp:BoundColumn DataField="Funciones" />
-            <asp:BoundColumn DataField="IATA" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, IATA %>" DataField="IATA" />
             <asp:BoundColumn DataField="ID" HeaderText="<%$ Resources:SupplyTrack, ID %>" />
         </Columns>
     </asp:DataGrid>

@@ -128,7 +128,7 @@
     <asp:UpdatePanel ID="udpSelectedPediments" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdSelectedPeds" runat="server" AutoGenerateColumns="false" OnRowDeleting="grdSelectedPeds_RowDeleting">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPrepedimento" runat="server" Text='<%# Eval("IdPrepedimento") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PrepedimentoId %>"><ItemTemplate><asp:Label ID="lblIdPrepedimento" runat="server" Text='<%# Eval("IdPrepedimento") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Referencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>

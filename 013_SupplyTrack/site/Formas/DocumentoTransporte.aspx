@@ -253,32 +253,32 @@
     <asp:DataGrid ID="grdEquipos" runat="server" OnPreRender="grdEquipos_PreRender" OnSelectedIndexChanged="grdEquipos_SelectedIndexChanged" OnItemDataBound="grdEquipos_ItemDataBound"  AutoGenerateColumns="false">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn DataField="IdPackingList" />
-            <asp:BoundColumn DataField="IdEquipo" />
-            <asp:BoundColumn DataField="NumeroEquipo" />
-            <asp:BoundColumn DataField="Equipo" />
-            <asp:BoundColumn DataField="ImporteDeclarado" />
-            <asp:BoundColumn DataField="ImporteDeclaradoUSD" />
-            <asp:TemplateColumn><ItemTemplate> <asp:Label ID="lblTotalImporte" runat="server" Text='<%# Eval("TotalImporte") %>' /> <asp:HyperLink ID="hlkTotalImporte" runat="server" /> </ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Moneda" />
-            <asp:BoundColumn DataField="TotalImporteUSD" />
-            <asp:BoundColumn DataField="IdMoneda" />
-            <asp:BoundColumn DataField="IdTabulador" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, PackingListId %>" DataField="IdPackingList" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Equipment %>" DataField="IdEquipo" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" DataField="NumeroEquipo" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Equipment %>" DataField="Equipo" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, DeclaredAmount %>" DataField="ImporteDeclarado" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, DeclaredAmountUSD %>" DataField="ImporteDeclaradoUSD" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, TotalAmount %>"><ItemTemplate> <asp:Label ID="lblTotalImporte" runat="server" Text='<%# Eval("TotalImporte") %>' /> <asp:HyperLink ID="hlkTotalImporte" runat="server" /> </ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Currency %>" DataField="Moneda" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TotalAmountUSD %>" DataField="TotalImporteUSD" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Currency %>" DataField="IdMoneda" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, RateTable %>" DataField="IdTabulador" />
             <asp:TemplateColumn><ItemTemplate> <asp:HyperLink ID="hlkImporte" runat="server" /> </ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate> <asp:Label ID="lblImporteUSD" runat="server" Text='<%# Eval("TotalImporteUSD") %>' /> </ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Flete" />
-            <asp:BoundColumn DataField="TotalImporteUSD" />
-            <asp:BoundColumn DataField="TipoPago" />
-            <asp:BoundColumn DataField="NumeroSerie" />
-            <asp:BoundColumn DataField="EntidadFederativa" />
-            <asp:BoundColumn DataField="Bultos" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, TotalAmountUSD %>"><ItemTemplate> <asp:Label ID="lblImporteUSD" runat="server" Text='<%# Eval("TotalImporteUSD") %>' /> </ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Freight %>" DataField="Flete" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TotalAmountUSD %>" DataField="TotalImporteUSD" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, PaymentType %>" DataField="TipoPago" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>" DataField="NumeroSerie" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, State %>" DataField="EntidadFederativa" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Bulks %>" DataField="Bultos" />
             <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkEmpaques" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="TotalImporte" Visible="false" />
             <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkQuotation" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn />
-            <asp:BoundColumn DataField="IdTipoCarga" />
-            <asp:BoundColumn DataField="IdTipoServicio" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn Visible="false" DataField="IdTipoCarga" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ServiceType %>" DataField="IdTipoServicio" />
         </Columns>
     </asp:DataGrid>
     <asp:Button ID="btnEliminarEquipos" Text="Eliminar equipos" runat="server" OnClick="btnEliminarEquipos_Click" />
@@ -326,31 +326,31 @@
     <asp:DataGrid ID="grdPackingList" runat="server" OnDeleteCommand="grdPackingList_DeleteCommand" OnSelectedIndexChanged="grdPackingList_SelectedIndexChanged" OnItemDataBound="grdPackingList_ItemDataBound"  AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><uc:ManualException ID="btnExceptionDetail" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdDetallePackingList" />
-            <asp:BoundColumn DataField="EntregarEn" />
-            <asp:BoundColumn DataField="NumeroEquipo" />
-            <asp:BoundColumn DataField="CargoRelease" />
-            <asp:BoundColumn DataField="Proveedor" />
-            <asp:BoundColumn DataField="Orden" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, PackingListDetailId %>" DataField="IdDetallePackingList" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, DeliverTo %>" DataField="EntregarEn" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" DataField="NumeroEquipo" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CargoRelease %>" DataField="CargoRelease" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Supplier %>" DataField="Proveedor" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Order %>" DataField="Orden" />
             <asp:TemplateColumn><ItemTemplate> <a id="aRelease" runat="server" href="#"></a> <asp:Label ID="lblNoRelease" runat="server" Visible="false" /> </ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" Text="<%$ Resources:SupplyTrack, MaxMinEvent %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="NumeroFactura" />
-            <asp:BoundColumn DataField="NumeroParte" />
-            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" DataField="NumeroFactura" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" DataField="NumeroParte" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Description %>" DataField="Descripcion" />
             <asp:HyperLinkColumn />
-            <asp:BoundColumn DataField="Cantidad" />
-            <asp:BoundColumn DataField="UMC" />
-            <asp:BoundColumn DataField="Importe" />
-            <asp:BoundColumn DataField="Moneda" />
-            <asp:BoundColumn DataField="PesoNeto" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Quantity %>" DataField="Cantidad" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, UMC %>" DataField="UMC" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Amount %>" DataField="Importe" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Currency %>" DataField="Moneda" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" DataField="PesoNeto" />
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn DataField="NumeroFactura" />
-            <asp:BoundColumn DataField="IdPartesXOrdenCompra" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" DataField="NumeroFactura" />
+            <asp:BoundColumn Visible="false" DataField="IdPartesXOrdenCompra" />
             <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Recibida" />
-            <asp:BoundColumn />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Received %>" DataField="Recibida" />
+            <asp:BoundColumn Visible="false" />
             <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Exception %>" /> <asp:CheckBox ID="ckbException" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdDetalleFactura" />
+            <asp:BoundColumn Visible="false" DataField="IdDetalleFactura" />
         </Columns>
     </asp:DataGrid>
     <input type="button" id="btnEmpaques" value="Empaques" runat="server" />

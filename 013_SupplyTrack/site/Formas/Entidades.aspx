@@ -169,26 +169,26 @@
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Contratos.aspx?IdEntidad={0}" />
             <asp:HyperLinkColumn />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Servicios.aspx?IdEntidad={0}" />
-            <asp:BoundColumn DataField="IDENTIDAD" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EntityId %>" DataField="IDENTIDAD" />
             <asp:BoundColumn DataField="Dir1" HeaderText="<%$ Resources:SupplyTrack, Address %>" />
-            <asp:BoundColumn DataField="Dir2" />
-            <asp:BoundColumn DataField="IdPais" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Address2 %>" DataField="Dir2" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
             <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
             <asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" />
             <asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" />
             <asp:BoundColumn DataField="Telefono1" HeaderText="<%$ Resources:SupplyTrack, Telephone %>" />
-            <asp:BoundColumn DataField="Telefono2" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Phone2 %>" DataField="Telefono2" />
             <asp:BoundColumn DataField="Fax" HeaderText="<%$ Resources:SupplyTrack, Fax %>" />
             <asp:BoundColumn DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
             <asp:BoundColumn DataField="Contacto" HeaderText="<%$ Resources:SupplyTrack, Contact %>" />
             <asp:BoundColumn DataField="Email" HeaderText="<%$ Resources:SupplyTrack, EMail %>" />
-            <asp:BoundColumn DataField="pgWeb1" />
-            <asp:BoundColumn DataField="pgWeb2" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, WebPage1 %>" DataField="pgWeb1" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, WebPage2 %>" DataField="pgWeb2" />
             <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
-            <asp:BoundColumn DataField="Siglas" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Abbreviation %>" DataField="Siglas" />
             <asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" />
             <asp:BoundColumn DataField="CURP" HeaderText="<%$ Resources:SupplyTrack, Curp %>" />
-            <asp:BoundColumn DataField="IdGiro" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, LineOfBusiness %>" DataField="IdGiro" />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Patentes.aspx?IdEntidad={0}" />
             <asp:HyperLinkColumn />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="PerfilAduaneroEntidad.aspx?IdEntidad={0}" />
@@ -196,21 +196,21 @@
             <asp:BoundColumn />
             <asp:BoundColumn DataField="Productor" HeaderText="<%$ Resources:SupplyTrack, Producer %>" />
             <asp:BoundColumn DataField="NombreCorto" HeaderText="<%$ Resources:SupplyTrack, ShortName %>" />
-            <asp:BoundColumn />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, User %>" />
             <asp:BoundColumn DataField="RepresentanteLegal" HeaderText="<%$ Resources:SupplyTrack, LegalRepresentative %>" />
             <asp:BoundColumn DataField="RFCRepresentanteLegal" HeaderText="<%$ Resources:SupplyTrack, TaxIDLegalRepresentative %>" />
             <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn DataField="IdDefaultLocation" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn DataField="IdDefaultInvoiceType" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TimeZone %>" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, DefaultLocation %>" DataField="IdDefaultLocation" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, DefaultInvoiceType %>" DataField="IdDefaultInvoiceType" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, NEEC %>" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CTPAT %>" />
             <asp:BoundColumn DataField="CAAT" HeaderText="<%$ Resources:SupplyTrack, CAAT %>" />
-            <asp:BoundColumn />
-            <asp:BoundColumn DataField="IsDummy" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, UniqueBadgeNumber %>" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Dummy %>" DataField="IsDummy" />
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>

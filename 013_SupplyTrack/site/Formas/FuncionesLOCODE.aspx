@@ -29,9 +29,9 @@
             <asp:BoundColumn DataField="Codigo" HeaderText="<%$ Resources:SupplyTrack, Code %>" />
             <asp:BoundColumn DataField="DescripcionEs" />
             <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-            <asp:BoundColumn DataField="IdTipoTransporte" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TransportType %>" DataField="IdTipoTransporte" />
             <asp:BoundColumn DataField="TipoTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
-            <asp:BoundColumn DataField="ActivoTexto" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Active %>" DataField="ActivoTexto" />
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>

@@ -55,15 +55,15 @@
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>">
           <ItemTemplate><asp:Label ID="lblDescripcion" runat="server" Text='<%# Eval("Descripcion") %>' /></ItemTemplate>
         </asp:TemplateField>
-        <asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Complement1 %>">
           <ItemTemplate><%# Eval("Complemento1") %></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtComplemento1" runat="server" Text='<%# Bind("Complemento1") %>' /></EditItemTemplate>
         </asp:TemplateField>
-        <asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Complement2 %>">
           <ItemTemplate><%# Eval("Complemento2") %></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtComplemento2" runat="server" Text='<%# Bind("Complemento2") %>' /></EditItemTemplate>
         </asp:TemplateField>
-        <asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, complement3 %>">
           <ItemTemplate><%# Eval("Complemento3") %></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtComplemento3" runat="server" Text='<%# Bind("Complemento3") %>' /></EditItemTemplate>
         </asp:TemplateField>

@@ -37,7 +37,7 @@
             <asp:BoundColumn Visible="false" DataField="IdTax" />
             <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:BoundColumn DataField="Rate" HeaderText="<%$ Resources:SupplyTrack, Rate %>" />
-            <asp:BoundColumn DataField="Rounding" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Rounding %>" DataField="Rounding" />
             <asp:BoundColumn DataField="InitialEffectiveDate" />
             <asp:BoundColumn DataField="FinalEffectiveDate" />
             <asp:BoundColumn DataField="TaxOverTax" HeaderText="<%$ Resources:SupplyTrack, TaxOverTax %>" />

@@ -176,28 +176,28 @@
     <asp:DataGrid ID="grdEquipos" runat="server" OnSelectedIndexChanged="grdEquipos_SelectedIndexChanged" OnItemDataBound="grdEquipos_ItemDataBound" OnPreRender="grdEquipos_PreRender"  AutoGenerateColumns="false">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn DataField="IdPackingList" />
-            <asp:BoundColumn DataField="IdEquipo" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, PackingListId %>" DataField="IdPackingList" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Equipment %>" DataField="IdEquipo" />
             <asp:BoundColumn DataField="NumeroEquipo" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
             <asp:BoundColumn DataField="Equipo" HeaderText="<%$ Resources:SupplyTrack, Equipment %>" />
-            <asp:BoundColumn DataField="ImporteDeclarado" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, DeclaredAmount %>" DataField="ImporteDeclarado" />
             <asp:BoundColumn DataField="ImporteDeclaradoUSD" />
             <asp:TemplateColumn><ItemTemplate> <asp:Label ID="lblTotalImporte" runat="server" Text='<%# Eval("TotalImporte") %>' /> <asp:HyperLink ID="hlkTotalImporte" runat="server" /> </ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
             <asp:BoundColumn DataField="TotalImporteUSD" />
-            <asp:BoundColumn DataField="IdMoneda" />
-            <asp:BoundColumn DataField="IdTabulador" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Currency %>" DataField="IdMoneda" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, RateTable %>" DataField="IdTabulador" />
             <asp:TemplateColumn><ItemTemplate> <asp:HyperLink ID="hlkImporte" runat="server" /> </ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate> <asp:Label ID="lblImporteUSD" runat="server" Text='<%# Eval("TotalImporteUSD") %>' /> </ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="TotalImporte" />
-            <asp:BoundColumn DataField="TotalImporteUSD" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TotalAmount %>" DataField="TotalImporte" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TotalAmountUSD %>" DataField="TotalImporteUSD" />
             <asp:BoundColumn DataField="TipoPago" HeaderText="<%$ Resources:SupplyTrack, PaymentType %>" />
             <asp:BoundColumn DataField="NumeroSerie" HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>" />
-            <asp:BoundColumn DataField="EntidadFederativa" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, State %>" DataField="EntidadFederativa" />
             <asp:BoundColumn DataField="Bultos" HeaderText="<%$ Resources:SupplyTrack, Bulks %>" />
             <asp:BoundColumn />
             <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkEmpaques" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Rate %>" />
             <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkQuotation" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
@@ -208,7 +208,7 @@
     <table><tr id="trGridFacturas" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMensajesFactura" runat="server" />
     <asp:DataGrid ID="grdDetalleFactura" runat="server" OnItemDataBound="grdDetalleFactura_ItemDataBound"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn Visible="false" DataField="IdDetalleFactura" /><asp:BoundColumn DataField="Orden" HeaderText="<%$ Resources:SupplyTrack, Order %>" /><asp:BoundColumn DataField="Parte" HeaderText="<%$ Resources:SupplyTrack, Part %>" /><asp:BoundColumn DataField="CantidadFacturada" /><asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" /><asp:BoundColumn DataField="CantidadEmbarcada" HeaderText="<%$ Resources:SupplyTrack, QuantityShipped %>" /><asp:BoundColumn DataField="CantidadPorEmbarcar" HeaderText="<%$ Resources:SupplyTrack, QuantityToShip %>" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtPesoNeto" runat="server" Text='<%# Eval("CantidadPorEmbarcar") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Empaque" /><asp:BoundColumn DataField="CantXEmpaque" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtCantidad" runat="server" Text='<%# Eval("Empaques") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="IdUMP" HeaderText="<%$ Resources:SupplyTrack, UMP %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="IdFactura" HeaderText="<%$ Resources:SupplyTrack, Invoice %>" /><asp:BoundColumn DataField="CantidadUMP" HeaderText="<%$ Resources:SupplyTrack, QuantityUMP %>" /><asp:BoundColumn DataField="CostoTotal" /><asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtLargo" runat="server" Text='<%# Eval("PesoNeto") %>' /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtAncho" runat="server" Text='<%# Eval("PesoBruto") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="IdZona" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtValorMercancia" runat="server" Text='<%# Eval("PesoUnitario") %>' /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkOk" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn Visible="false" DataField="IdUMC" /><asp:BoundColumn DataField="GrossWeight" HeaderText="<%$ Resources:SupplyTrack, GrossWeight %>" /><asp:BoundColumn DataField="TareaEquipo" /><asp:BoundColumn DataField="PesoBrutoEquipo" /><asp:BoundColumn DataField="VolumenEquipo" /></Columns>
+        <Columns><asp:BoundColumn Visible="false" DataField="IdDetalleFactura" /><asp:BoundColumn DataField="Orden" HeaderText="<%$ Resources:SupplyTrack, Order %>" /><asp:BoundColumn DataField="Parte" HeaderText="<%$ Resources:SupplyTrack, Part %>" /><asp:BoundColumn DataField="CantidadFacturada" /><asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" /><asp:BoundColumn DataField="CantidadEmbarcada" HeaderText="<%$ Resources:SupplyTrack, QuantityShipped %>" /><asp:BoundColumn DataField="CantidadPorEmbarcar" HeaderText="<%$ Resources:SupplyTrack, QuantityToShip %>" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtPesoNeto" runat="server" Text='<%# Eval("CantidadPorEmbarcar") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Empaque" /><asp:BoundColumn DataField="CantXEmpaque" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtCantidad" runat="server" Text='<%# Eval("Empaques") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="IdUMP" HeaderText="<%$ Resources:SupplyTrack, UMP %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="IdFactura" HeaderText="<%$ Resources:SupplyTrack, Invoice %>" /><asp:BoundColumn DataField="CantidadUMP" HeaderText="<%$ Resources:SupplyTrack, QuantityUMP %>" /><asp:BoundColumn DataField="CostoTotal" /><asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtLargo" runat="server" Text='<%# Eval("PesoNeto") %>' /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtAncho" runat="server" Text='<%# Eval("PesoBruto") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Zone %>" DataField="IdZona" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtValorMercancia" runat="server" Text='<%# Eval("PesoUnitario") %>' /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkOk" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn Visible="false" DataField="IdUMC" /><asp:BoundColumn DataField="GrossWeight" HeaderText="<%$ Resources:SupplyTrack, GrossWeight %>" /><asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EquipmentTare %>" DataField="TareaEquipo" /><asp:BoundColumn DataField="PesoBrutoEquipo" /><asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EquipmentVolume %>" DataField="VolumenEquipo" /></Columns>
     </asp:DataGrid>
     <table><tr id="trLigarFactura0" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginLocation %>" /> <asp:DropDownList ID="cmbUbicacionOrigen" runat="server" />
@@ -221,7 +221,7 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdPackingList" runat="server" OnDeleteCommand="grdPackingList_DeleteCommand" OnSelectedIndexChanged="grdPackingList_SelectedIndexChanged" OnItemDataBound="grdPackingList_ItemDataBound"  AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="IdPackingListDetail" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, PackingListDetailId %>" DataField="IdPackingListDetail" />
             <asp:BoundColumn DataField="EntregarEn" HeaderText="<%$ Resources:SupplyTrack, DeliverTo %>" />
             <asp:BoundColumn DataField="NumeroEquipo" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
             <asp:BoundColumn DataField="CargoRelease" HeaderText="<%$ Resources:SupplyTrack, CargoRelease %>" />
@@ -233,8 +233,8 @@
             <asp:BoundColumn DataField="Cantidad" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
             <asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
             <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-            <asp:BoundColumn DataField="IdPackingList" />
-            <asp:BoundColumn DataField="IdProveedor" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, PackingListId %>" DataField="IdPackingList" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Supplier %>" DataField="IdProveedor" />
             <asp:BoundColumn DataField="Importe" HeaderText="<%$ Resources:SupplyTrack, Amount %>" />
             <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
             <asp:BoundColumn DataField="PesoNeto" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" />
@@ -245,7 +245,7 @@
             <asp:BoundColumn DataField="IdPartesXOrdenCompra" />
             <asp:ButtonColumn CommandName="Delete" />
             <asp:BoundColumn />
-            <asp:BoundColumn DataField="Recibida" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Received %>" DataField="Recibida" />
         </Columns>
     </asp:DataGrid>
     <input type="button" id="btnEmpaques" runat="server" />

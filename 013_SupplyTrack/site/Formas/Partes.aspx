@@ -192,37 +192,37 @@
         <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Anexo" HeaderText="<%$ Resources:SupplyTrack, Annex %>" />
-        <asp:BoundColumn DataField="TipoP" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Type %>" DataField="TipoP" />
         <asp:BoundColumn DataField="IdProyecto" HeaderText="<%$ Resources:SupplyTrack, Project %>" />
         <asp:BoundColumn DataField="IdTipoMaterial" HeaderText="<%$ Resources:SupplyTrack, MaterialType %>" />
         <asp:BoundColumn DataField="DescripcionMaterial" HeaderText="<%$ Resources:SupplyTrack, MaterialDescription %>" />
         <asp:BoundColumn DataField="IdPais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
         <asp:BoundColumn DataField="DescripcionFraccion" HeaderText="<%$ Resources:SupplyTrack, FractionDescription %>" />
-        <asp:BoundColumn DataField="TIGI" />
-        <asp:BoundColumn DataField="TIGE" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TIGI %>" DataField="TIGI" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TIGE %>" DataField="TIGE" />
         <asp:BoundColumn DataField="Peso" HeaderText="<%$ Resources:SupplyTrack, Weight %>" />
-        <asp:BoundColumn DataField="IdModeloEquivalente" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EquivalentModel %>" DataField="IdModeloEquivalente" />
         <asp:BoundColumn DataField="NumerosSerie" HeaderText="<%$ Resources:SupplyTrack, SerialNumbers %>" />
         <asp:BoundColumn DataField="Vehiculo" HeaderText="<%$ Resources:SupplyTrack, Vehicle %>" />
-        <asp:BoundColumn DataField="AGranel" />
-        <asp:BoundColumn DataField="Commodity" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Bulk %>" DataField="AGranel" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Merchandise %>" DataField="Commodity" />
         <asp:BoundColumn DataField="Alto" HeaderText="<%$ Resources:SupplyTrack, Height %>" />
         <asp:BoundColumn DataField="Ancho" HeaderText="<%$ Resources:SupplyTrack, Width %>" />
         <asp:BoundColumn DataField="Largo" HeaderText="<%$ Resources:SupplyTrack, Length %>" />
-        <asp:BoundColumn DataField="NivelCritico" />
-        <asp:BoundColumn DataField="LineStopper" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CriticalLevel %>" DataField="NivelCritico" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, LineStopper %>" DataField="LineStopper" />
         <asp:BoundColumn DataField="Grupo" HeaderText="<%$ Resources:SupplyTrack, Group %>" />
         <asp:BoundColumn DataField="Familia" HeaderText="<%$ Resources:SupplyTrack, Family %>" />
         <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
         <asp:BoundColumn DataField="Clasificacion" HeaderText="<%$ Resources:SupplyTrack, Classification %>" />
         <asp:BoundColumn DataField="TipoTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
         <asp:BoundColumn Visible="false" DataField="IdServicio" />
-        <asp:BoundColumn DataField="SensitiveMaterial" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SensitiveMaterial %>" DataField="SensitiveMaterial" />
         <asp:BoundColumn DataField="ECCN" HeaderText="<%$ Resources:SupplyTrack, ECCN %>" />
-        <asp:BoundColumn DataField="TipoLicencia" />
-        <asp:BoundColumn DataField="HTSNonDutiable" />
-        <asp:BoundColumn DataField="ValorNonDutiable" />
-        <asp:BoundColumn DataField="ValorDutiable" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, LicenseType %>" DataField="TipoLicencia" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, HTSNonDutiable %>" DataField="HTSNonDutiable" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, NonDutiableValue %>" DataField="ValorNonDutiable" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, DutiableValue %>" DataField="ValorDutiable" />
         <asp:BoundColumn DataField="Hazmat" HeaderText="<%$ Resources:SupplyTrack, Hazmat %>" />
         <asp:BoundColumn DataField="PesoNeto" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" />
       </Columns>

@@ -369,45 +369,45 @@
         <asp:BoundColumn DataField="Trafico" HeaderText="<%$ Resources:SupplyTrack, Trafico %>" />
         <asp:BoundColumn DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lkbInvoiceTrafico" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Label ID="lblIdFacturaTrafico" runat="server" Visible="false" Text='<%# Eval("IdFactura") %>' /><asp:Label ID="lbleDocumentTrafico" runat="server" Visible="false" Text='<%# Eval("EDocument") %>' /><asp:Label ID="lblShowEDocumentTrafico" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbShipmentTrafico" runat="server" Text='<%# Eval("IdPartialShipment") %>' /><asp:Label ID="lblIdShipmentTrafico" runat="server" Visible="false" Text='<%# Eval("IdPartialShipment") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Shipment %>"><ItemTemplate><asp:LinkButton ID="lkbShipmentTrafico" runat="server" Text='<%# Eval("IdPartialShipment") %>' /><asp:Label ID="lblIdShipmentTrafico" runat="server" Visible="false" Text='<%# Eval("IdPartialShipment") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:HyperLinkColumn DataTextField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Fraction %>"><ItemTemplate><asp:TextBox ID="txtFraccion" runat="server" Text='<%# Eval("Fraccion") %>' /></ItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="IdDetalleFactura" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceDetailId %>" DataField="IdDetalleFactura" />
         <asp:HyperLinkColumn DataTextField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>"><ItemTemplate><asp:TextBox ID="txtCantidadUMC" runat="server" Text='<%# Eval("CantidadUMC") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidadUMCPedimento" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate>UMC predimento <asp:DropDownList ID="cmbUMCPredimento" runat="server" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, UMC %>"><ItemTemplate><asp:DropDownList ID="cmbUMCPredimento" runat="server" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, QtyUMT %>"><ItemTemplate><asp:TextBox ID="txtCantidadUMT" runat="server" Text='<%# Eval("CantidadUMT") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><HeaderTemplate><asp:DropDownList ID="ddlUMTAll" runat="server" Enabled="false" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbUnidadesMedida" runat="server" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbPaises" runat="server" DataSource='<%# ConsultarPaises() %>' DataValueField="IdCatalogo" DataTextField="StringVar2" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Country %>"><ItemTemplate><asp:DropDownList ID="cmbPaises" runat="server" DataSource='<%# ConsultarPaises() %>' DataValueField="IdCatalogo" DataTextField="StringVar2" /></ItemTemplate></asp:TemplateColumn>
         <asp:HyperLinkColumn DataTextField="CertificadoOrigen" HeaderText="<%$ Resources:SupplyTrack, CertificateOfOrigin %>" />
-        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblIGI_IGE" runat="server" /><input type="radio" id="radIGI_IGE" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IGI_IGE %>" /><input type="text" id="txtIGI" runat="server" /><input type="radio" id="radTL" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TL %>" /><input type="text" id="txtTL" runat="server" /><input type="radio" id="radAL" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AL %>" /><input type="text" id="txtAL" runat="server" /><input type="radio" id="radPS" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PS %>" /><input type="text" id="txtPS" runat="server" /><asp:DropDownList ID="cmbSectores" runat="server" DataSource='<%# ConsultarSectores() %>' DataValueField="IdCatalogo" DataTextField="StringVar1" /></ItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="IdUMT" />
-        <asp:BoundColumn DataField="IdPaisOrigen" />
-        <asp:BoundColumn DataField="IdFactura" />
-        <asp:BoundColumn DataField="IdDetFactConsol" />
-        <asp:BoundColumn DataField="IdParte" />
-        <asp:BoundColumn DataField="IdDocumento" />
+        <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, TaxRate %>"><ItemTemplate><asp:Label ID="lblIGI_IGE" runat="server" /><input type="radio" id="radIGI_IGE" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IGI_IGE %>" /><input type="text" id="txtIGI" runat="server" /><input type="radio" id="radTL" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TL %>" /><input type="text" id="txtTL" runat="server" /><input type="radio" id="radAL" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AL %>" /><input type="text" id="txtAL" runat="server" /><input type="radio" id="radPS" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PS %>" /><input type="text" id="txtPS" runat="server" /><asp:DropDownList ID="cmbSectores" runat="server" DataSource='<%# ConsultarSectores() %>' DataValueField="IdCatalogo" DataTextField="StringVar1" /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, UMT %>" DataField="IdUMT" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CountryOrigin %>" DataField="IdPaisOrigen" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceId %>" DataField="IdFactura" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ConsolidatedInvoiceDetailId %>" DataField="IdDetFactConsol" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Part %>" DataField="IdParte" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, DocumentId %>" DataField="IdDocumento" />
         <asp:BoundColumn DataField="FactorUMCaUMP" HeaderText="<%$ Resources:SupplyTrack, FactorUMCToUMP %>" />
         <asp:BoundColumn DataField="FactorMoneda" HeaderText="<%$ Resources:SupplyTrack, CurrencyFactor %>" />
-        <asp:BoundColumn DataField="IdPaisVendedor" />
-        <asp:BoundColumn DataField="IdTratado" />
-        <asp:BoundColumn DataField="IdSector" />
-        <asp:BoundColumn DataField="IdCertificadoOrigen" />
-        <asp:BoundColumn DataField="IdParteProveedor" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SellerCountry %>" DataField="IdPaisVendedor" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Treaty %>" DataField="IdTratado" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Sector %>" DataField="IdSector" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CertificateOfOriginId %>" DataField="IdCertificadoOrigen" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SupplierPartId %>" DataField="IdParteProveedor" />
         <asp:BoundColumn DataField="NumeroPartida" HeaderText="<%$ Resources:SupplyTrack, ItemNumber %>" />
-        <asp:BoundColumn DataField="IdUMC" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, UMC %>" DataField="IdUMC" />
         <asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
-        <asp:BoundColumn DataField="IdProveedor" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Supplier %>" DataField="IdProveedor" />
         <asp:BoundColumn DataField="ValorAgregadoUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitValueAdded %>" />
         <asp:BoundColumn DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
         <asp:BoundColumn DataField="TipoFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceType %>" />
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblOriginalIdUnit" runat="server" /><asp:Label ID="lblOriginalQty" runat="server" /><asp:Label ID="lblUnitSuggested" runat="server" /><asp:Label ID="lblIdParte" runat="server" /><asp:Label ID="lblIdFacturaParaId" runat="server" /><asp:HiddenField ID="hdUpdateSuggested" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><HeaderTemplate><input type="button" id="btnMetodoValoracionAll" value="<%$ Resources:SupplyTrack, ApplyValuationMethodToAll %>" runat="server" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbMetodoValoracion" runat="server" DataSource='<%# ConsultarMetodoValoracion() %>' DataValueField="IdMetodoValoracion" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkDetalleFactura" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="IdMetodoValoracion" />
-        <asp:BoundColumn DataField="IdPartialShipmentDetail" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ValuationMethod %>" DataField="IdMetodoValoracion" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, PartialShipmentDetailId %>" DataField="IdPartialShipmentDetail" />
       </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblerrorMessagesGrid" runat="server" />
@@ -478,8 +478,8 @@
     <table id="tblGrdDetalles" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdDetalles" runat="server" AutoGenerateColumns="false" ShowFooter="true">
       <Columns>
-        <asp:BoundColumn DataField="IdDetallePrepedimento" />
-        <asp:BoundColumn DataField="IdFactura" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, PrepedimentoDetailId %>" DataField="IdDetallePrepedimento" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceId %>" DataField="IdFactura" />
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Label ID="lblIdFactura" runat="server" Visible="false" Text='<%# Eval("IdFactura") %>' /><asp:Label ID="lbleDocument" runat="server" Visible="false" Text='<%# Eval("EDocument") %>' /><asp:Label ID="lblShowEDocument" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
         <asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
@@ -504,7 +504,7 @@
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEmbarques" Text="Embarques" runat="server" OnClick="btnEmbarques_Click" CommandArgument='<%# Eval("IdDetallePrepedimento") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="FraccionFactura" />
         <asp:BoundColumn DataField="FraccionPartida" HeaderText="<%$ Resources:SupplyTrack, FraccionPartida %>" />
-        <asp:BoundColumn DataField="IdProveedor" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Supplier %>" DataField="IdProveedor" />
         <asp:BoundColumn DataField="TipoFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceType %>" />
         <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="cheEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
       </Columns>
@@ -586,7 +586,7 @@
           <EditItemTemplate><asp:TextBox ID="txtBundles" runat="server" Text='<%# Eval("Bundles") %>' /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, GrossWeight %>"><ItemTemplate><asp:Label ID="lblGrossWeight" runat="server" Text='<%# Eval("PesoBruto") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtGrossWeight" runat="server" Text='<%# Eval("PesoBruto") %>' /></EditItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblRecintoFiscalizado" runat="server" Text='<%# Eval("RecintoFiscalizado") %>' /></ItemTemplate>
+        <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, BondedWarehouse %>"><ItemTemplate><asp:Label ID="lblRecintoFiscalizado" runat="server" Text='<%# Eval("RecintoFiscalizado") %>' /></ItemTemplate>
           <EditItemTemplate><asp:DropDownList ID="ddlRecintoFiscalizadoRemesa" runat="server" /></EditItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="SentCustomBroker" HeaderText="<%$ Resources:SupplyTrack, SentToCustomsBroker %>" ReadOnly="true" />
         <asp:BoundColumn DataField="EDocument" HeaderText="<%$ Resources:SupplyTrack, EDocument %>" ReadOnly="true" />
@@ -891,7 +891,7 @@
     <asp:HiddenField ID="hdnShowDlgEmbarque" runat="server" />
     <asp:GridView ID="grdEmbarques" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <asp:BoundField DataField="IdPartialShipment" />
+        <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, PartialShipmentId %>" DataField="IdPartialShipment" />
         <asp:BoundField DataField="ShipmentNumber" HeaderText="<%$ Resources:SupplyTrack, ShipmentNumber %>" />
         <asp:BoundField DataField="PlateNumber" HeaderText="<%$ Resources:SupplyTrack, PlateNumber %>" />
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
@@ -904,7 +904,7 @@
     <asp:HiddenField ID="hdnIdRemesaEmbarques" runat="server" />
     <asp:GridView ID="grdEmbarquesRemesas" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <asp:BoundField DataField="IdPartialShipment" />
+        <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, PartialShipmentId %>" DataField="IdPartialShipment" />
         <asp:BoundField DataField="ShipmentNumber" HeaderText="<%$ Resources:SupplyTrack, ShipmentNumber %>" />
         <asp:BoundField DataField="PlateNumber" HeaderText="<%$ Resources:SupplyTrack, PlateNumber %>" />
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
@@ -917,7 +917,7 @@
     <asp:HiddenField ID="hdnShowDlgShipments" runat="server" />
     <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:HyperLink ID="ShipmentNumber" runat="server" Text='<%# Eval("IdPartialShipment") %>' /><asp:HiddenField ID="IdPartialShipment" runat="server" Value='<%# Eval("IdPartialShipment") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Shipment %>"><ItemTemplate><asp:HyperLink ID="ShipmentNumber" runat="server" Text='<%# Eval("IdPartialShipment") %>' /><asp:HiddenField ID="IdPartialShipment" runat="server" Value='<%# Eval("IdPartialShipment") %>' /></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="ShipmentNumber" HeaderText="<%$ Resources:SupplyTrack, ShipmentNumber %>" />
         <asp:BoundField DataField="PlateNumber" HeaderText="<%$ Resources:SupplyTrack, PlateNumber %>" />
         <asp:CommandField ShowSelectButton="true" CausesValidation="false" />

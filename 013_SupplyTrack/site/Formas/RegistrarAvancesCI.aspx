@@ -32,7 +32,7 @@
                 <EditItemTemplate><asp:TextBox ID="txtNota" runat="server" Text='<%# Eval("Nota") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtNotaNueva" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
-            <asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Reference %>">
                 <ItemTemplate><%# DescripcionTipoReferencia(Eval("TipoReferencia")) %> <%# Eval("Referencia") %> Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate>
                 <EditItemTemplate>Tipo referencia <asp:DropDownList ID="cboTipoReferencia" runat="server" DataSource='<%# dtTiposReferencia() %>' DataValueField="Tipo" DataTextField="Descripcion" /><asp:TextBox ID="txtReferencia" runat="server" Text='<%# Eval("Referencia") %>' /><input type="hidden" id="txtIdReferencia" runat="server" value='<%# Eval("IdReferencia") %>' /><asp:CustomValidator ID="custReferencia" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:DropDownList ID="cboTipoReferenciaNuevo" runat="server" DataSource='<%# dtTiposReferencia() %>' DataValueField="Tipo" DataTextField="Descripcion" /><asp:TextBox ID="txtReferenciaNuevo" runat="server" /><input type="hidden" id="txtIdReferenciaNuevo" runat="server" /><asp:CustomValidator ID="custReferenciaNuevo" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" /></FooterTemplate>

@@ -79,8 +79,8 @@
             <asp:BoundColumn DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Active %>"><ItemTemplate><asp:Label ID="lblActive" runat="server" Text='<%# Eval("Activo").ToString() == "1" || Eval("Activo").ToString() == "True" %>' /><asp:Label ID="lblAutoFinalConfirmation" runat="server" Text="False" /><asp:Label ID="lblNational" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn Visible="false" />
             <asp:BoundColumn Visible="false" DataField="IdUbicacion" />
             <asp:BoundColumn Visible="false" DataField="IdTipoUbicacion" />
             <asp:BoundColumn DataField="Domicilio" HeaderText="<%$ Resources:SupplyTrack, Address %>" />
@@ -88,22 +88,22 @@
             <asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" />
             <asp:BoundColumn Visible="false" DataField="IdCiudad" />
             <asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" />
-            <asp:BoundColumn />
+            <asp:BoundColumn Visible="false" />
             <asp:BoundColumn Visible="false" DataField="IdEstado" />
-            <asp:BoundColumn />
+            <asp:BoundColumn Visible="false" />
             <asp:BoundColumn Visible="false" DataField="IdAduana" />
             <asp:BoundColumn DataField="YMS" HeaderText="<%$ Resources:SupplyTrack, YMSAbbreviation %>" />
-            <asp:BoundColumn DataField="WMS" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, WMS %>" DataField="WMS" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn Visible="false" />
             <asp:HyperLinkColumn DataNavigateUrlField="IdUbicacion" DataNavigateUrlFormatString="UbicacionesAlmacenamientoXUbicacion.aspx?IdUbicacion={0}" DataTextField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" Target="_blank" />
-            <asp:HyperLinkColumn DataNavigateUrlField="IdUbicacion" DataNavigateUrlFormatString="UbicacionesImpuestos.aspx?IdUbicacion={0}" Target="_blank" />
+            <asp:HyperLinkColumn HeaderText="<%$ Resources:SupplyTrack, Taxes %>" DataNavigateUrlField="IdUbicacion" DataNavigateUrlFormatString="UbicacionesImpuestos.aspx?IdUbicacion={0}" Target="_blank" />
             <asp:BoundColumn DataField="TimeLimit" HeaderText="<%$ Resources:SupplyTrack, TimeLimit %>" />
             <asp:BoundColumn DataField="Bank" HeaderText="<%$ Resources:SupplyTrack, Bank %>" />
-            <asp:BoundColumn DataField="CanReceive" />
-            <asp:BoundColumn />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CanReceive %>" DataField="CanReceive" />
+            <asp:BoundColumn Visible="false" />
             <asp:BoundColumn Visible="false" DataField="IdTimeZone" />
             <asp:BoundColumn DataField="Inspection" HeaderText="<%$ Resources:SupplyTrack, Inspection %>" />
         </Columns>

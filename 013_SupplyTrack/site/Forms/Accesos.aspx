@@ -84,7 +84,7 @@
                 <EditItemTemplate>Idioma notificacion <asp:DropDownList ID="cboIdiomaNotificacion" runat="server"><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></EditItemTemplate>
                 <FooterTemplate>Idioma notificacion <asp:DropDownList ID="ddlIdiomaNotificacion" runat="server"><asp:ListItem Value="" Text="(---)" /><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></FooterTemplate>
             </asp:TemplateColumn>
-            <asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, EmployeeNumber %>">
                 <ItemTemplate><%# Eval("NumeroEmpleado") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtEmployeeGrid" runat="server" Text='<%# Eval("NumeroEmpleado") %>' /></EditItemTemplate>
             </asp:TemplateColumn>

@@ -36,8 +36,8 @@
             <asp:BoundColumn Visible="false" DataField="IdCatalogo" />
             <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:BoundColumn DataField="StringVar1" />
-            <asp:BoundColumn DataField="StringVar2" />
-            <asp:BoundColumn DataField="StringVar3" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Logo %>" DataField="StringVar2" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Customs %>" DataField="StringVar3" />
             <asp:BoundColumn />
             <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
             <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />

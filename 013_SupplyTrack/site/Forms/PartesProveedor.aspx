@@ -205,7 +205,7 @@
     <asp:DataGrid ID="grdPartesProveedores" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdPartesProveedores_SelectedIndexChanged">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdParteProveedor" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SupplierPartId %>" DataField="IdParteProveedor" />
             <asp:BoundColumn DataField="Entidad" HeaderText="<%$ Resources:SupplyTrack, Entity %>" />
             <asp:BoundColumn DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" />
             <asp:BoundColumn DataField="NumeroParteProveedor" HeaderText="<%$ Resources:SupplyTrack, SupplierPartNumber %>" />
@@ -217,32 +217,32 @@
             <asp:BoundColumn DataField="Alto" HeaderText="<%$ Resources:SupplyTrack, Height %>" />
             <asp:BoundColumn DataField="Ancho" HeaderText="<%$ Resources:SupplyTrack, Width %>" />
             <asp:BoundColumn DataField="Largo" HeaderText="<%$ Resources:SupplyTrack, Length %>" />
-            <asp:BoundColumn DataField="IdEntidad" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EntityId %>" DataField="IdEntidad" />
             <asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdPais" />
-            <asp:BoundColumn DataField="IdUMC" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, UMC %>" DataField="IdUMC" />
             <asp:BoundColumn DataField="DescripcionFraccion" HeaderText="<%$ Resources:SupplyTrack, FractionDescription %>" />
             <asp:BoundColumn DataField="Planner" HeaderText="<%$ Resources:SupplyTrack, Planner %>" />
             <asp:BoundColumn DataField="Buyer" HeaderText="<%$ Resources:SupplyTrack, Buyer %>" />
-            <asp:BoundColumn DataField="IdTipoTransporte" />
-            <asp:BoundColumn DataField="IdEquipo" />
+            <asp:BoundColumn Visible="false" DataField="IdTipoTransporte" />
+            <asp:BoundColumn Visible="false" DataField="IdEquipo" />
             <asp:BoundColumn DataField="Porcentaje" HeaderText="<%$ Resources:SupplyTrack, Percentage %>" />
-            <asp:BoundColumn DataField="DiasAntesNotificacion" />
-            <asp:BoundColumn DataField="IdCarrier" />
-            <asp:BoundColumn DataField="VencimientoCarrier" />
-            <asp:BoundColumn DataField="IdAgenteAduanal" />
-            <asp:BoundColumn DataField="VencimientoAgenteAduanal" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, DaysBeforeNotice %>" DataField="DiasAntesNotificacion" />
+            <asp:BoundColumn Visible="false" DataField="IdCarrier" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CarrierExpirationDate %>" DataField="VencimientoCarrier" />
+            <asp:BoundColumn Visible="false" DataField="IdAgenteAduanal" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CustomBrokerExpiration %>" DataField="VencimientoAgenteAduanal" />
             <asp:BoundColumn DataField="MetodoValoracion" HeaderText="<%$ Resources:SupplyTrack, ValuationMethod %>" />
             <asp:BoundColumn DataField="Peso" HeaderText="<%$ Resources:SupplyTrack, Weight %>" />
-            <asp:BoundColumn DataField="SOLMEREN" />
-            <asp:BoundColumn DataField="REV" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SOLMEREN %>" DataField="SOLMEREN" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, REV %>" DataField="REV" />
             <asp:BoundColumn DataField="Status" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
-            <asp:BoundColumn DataField="SupplierData" />
-            <asp:BoundColumn DataField="IdSpecialProgram" />
-            <asp:BoundColumn DataField="IdEligibilityStatus" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SupplierData %>" DataField="SupplierData" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SpecialProgram %>" DataField="IdSpecialProgram" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EligibilityStatus %>" DataField="IdEligibilityStatus" />
             <asp:BoundColumn DataField="CertificateNumber" HeaderText="<%$ Resources:SupplyTrack, CertificateNumber %>" />
-            <asp:BoundColumn DataField="EligibilityStartDate" />
-            <asp:BoundColumn DataField="EligibilityEndDate" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EligibilityStartDate %>" DataField="EligibilityStartDate" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EligibilityEndDate %>" DataField="EligibilityEndDate" />
         </Columns>
     </asp:DataGrid>
     <input type="hidden" id="txtIdParteProveedor" runat="server" />
