@@ -19,7 +19,7 @@
     Lenguaje <asp:DropDownList ID="cmbLenguaje" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvName" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtName" />
-    Descripcion es <asp:TextBox ID="txtDescripcionEs" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionSpanish %>" /> <asp:TextBox ID="txtDescripcionEs" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtDescripcionEs" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Annex %>" /> <asp:DropDownList ID="cmbAnexo" runat="server" />
     <asp:CompareValidator ID="compAnexo" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbAnexo" Operator="DataTypeCheck" Type="String" />

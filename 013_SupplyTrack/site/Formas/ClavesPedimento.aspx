@@ -22,7 +22,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <input type="text" id="txtCantidadTemporalidad" runat="server" />
-    Periodo temporalidad <asp:DropDownList ID="cboPeriodoTemporalidad" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TemporalityPeriod %>" /> <asp:DropDownList ID="cboPeriodoTemporalidad" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInitial %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaInicial" runat="server" />

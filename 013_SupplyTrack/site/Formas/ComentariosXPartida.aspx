@@ -36,7 +36,7 @@
         </Columns>
     </asp:GridView>
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:Button ID="btnEliminarTodoComentarios" Text="Eliminar todo comentarios" runat="server" OnClientClick="dlgConfirmarEliminarComentarios.Open(); return false;" />
+    <asp:Button ID="btnEliminarTodoComentarios" Text="<%$ Resources:SupplyTrack, DeleteAllComments %>" runat="server" OnClientClick="dlgConfirmarEliminarComentarios.Open(); return false;" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 </form>
 </body>

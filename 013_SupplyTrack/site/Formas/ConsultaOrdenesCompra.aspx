@@ -79,7 +79,7 @@
     <asp:CompareValidator ID="CompareFecEntrada" runat="server" ControlToValidate="txtFecEntFin" ControlToCompare="txtFecEntIni" Operator="GreaterThanEqual" Type="Date" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Account %>" /> <asp:DropDownList ID="ddlAccount" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:Label ID="lblMaterials_Services" runat="server" />
-    Materials services <asp:RadioButtonList ID="rblMaterials_Services" runat="server"><asp:ListItem Value="M" Text="<%$ Resources:SupplyTrack, Materials %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Services %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialsServices %>" /> <asp:RadioButtonList ID="rblMaterials_Services" runat="server"><asp:ListItem Value="M" Text="<%$ Resources:SupplyTrack, Materials %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Services %>" /></asp:RadioButtonList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SubAccount %>" /> <asp:DropDownList ID="ddlSubAccount" runat="server" />
     <asp:Label ID="Label1" runat="server" />
     Area <asp:TextBox ID="txtArea" runat="server" />

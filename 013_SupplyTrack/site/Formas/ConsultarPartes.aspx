@@ -32,7 +32,7 @@
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionSpanish %>" /> <asp:TextBox ID="txtDescripcionEspanol" runat="server" />
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescripcionIngles" runat="server" />
             <div id="lbl1" runat="server"></div>
-            Fraccion planta <asp:TextBox ID="txtFraccionPlanta" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PlantTariffItem %>" /> <asp:TextBox ID="txtFraccionPlanta" runat="server" />
             <div id="lbl2" runat="server"></div>
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cboPais" runat="server" />
             <asp:Label ID="lblProveedorCliente" runat="server" />

@@ -84,7 +84,7 @@
     <table><tr id="tr13" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LegalRepresentative %>" /> <asp:TextBox ID="txtRepresentanteLegal" runat="server" />
     <table><tr id="tr14" runat="server"><td></td></tr></table>
-    RFC representante legal <asp:TextBox ID="txtRFCRepresentanteLegal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TaxIDLegalRepresentative %>" /> <asp:TextBox ID="txtRFCRepresentanteLegal" runat="server" />
     <asp:RegularExpressionValidator ID="RegExpRFCReplegal" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtRFCRepresentanteLegal" ValidationExpression=".*" />
     <table><tr><td id="tdVinculacion1" runat="server"></td></tr></table>
     <table><tr><td id="tdVinculacion2" runat="server"></td></tr></table>
@@ -124,7 +124,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <div id="lblDUNS" runat="server"></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DUNSNumber %>" /> <asp:TextBox ID="txtDUNSNumber" runat="server" />
-    Is dummy <asp:CheckBox ID="chkIsDummy" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Dummy %>" /> <asp:CheckBox ID="chkIsDummy" runat="server" />
     <table><tr id="tr11" runat="server"><td></td></tr></table>
     <div id="lblLocation" runat="server"></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:CheckBox ID="chkUbicacion" runat="server" />
@@ -139,7 +139,7 @@
     <table><tr id="tr17" runat="server"><td></td></tr></table>
     <div id="divLogo" runat="server"></div>
     <table><tr id="tr18" runat="server"><td></td></tr></table>
-    Scac <asp:TextBox ID="txtScac" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SCAC %>" /> <asp:TextBox ID="txtScac" runat="server" />
     <asp:Label ID="lblCAAT" runat="server" />
     CAAT <asp:TextBox ID="txtCAAT" runat="server" />
     <table><tr id="tr20" runat="server"><td></td></tr></table>

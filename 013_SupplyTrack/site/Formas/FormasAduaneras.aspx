@@ -18,7 +18,7 @@
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
-    Fecha entrada vigencia <asp:TextBox ID="txtFechaEntradaVigencia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryIntoForceDate %>" /> <asp:TextBox ID="txtFechaEntradaVigencia" runat="server" />
     <dramcale:Calendar ID="CalendarFecIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaEntradaVigencia" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFechaEntradaVigencia" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFechaEntradaVigencia" ControlExtender="MaskedEditExtender2" />

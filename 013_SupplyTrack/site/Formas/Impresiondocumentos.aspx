@@ -8,11 +8,11 @@
     <table id="tblImpresionCO" runat="server"><tr><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Language %>" /> <asp:DropDownList ID="cboIdioma" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TariffClassification %>" /> <asp:DropDownList ID="cboClasificacionArancelaria" runat="server" />
-    Producer print <asp:RadioButtonList ID="rdbProducerPrint" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, ProducerCompanyName %>" Selected="True" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, NotAvailable %>" /><asp:ListItem Value="3" Text="<%$ Resources:SupplyTrack, Various %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ProducerOnPrintout %>" /> <asp:RadioButtonList ID="rdbProducerPrint" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, ProducerCompanyName %>" Selected="True" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, NotAvailable %>" /><asp:ListItem Value="3" Text="<%$ Resources:SupplyTrack, Various %>" /></asp:RadioButtonList>
     <asp:Label ID="lbUnKnownImporter" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnknownImporter %>" /> <asp:CheckBox ID="chkUnKnownImporter" runat="server" />
     <table><tr id="trSelectAutomotiveDefault" runat="server"><td></td></tr></table>
-    Select automotive default <asp:CheckBox ID="chkSelectAutomotiveDefault" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutomotiveVersionByDefault %>" /> <asp:CheckBox ID="chkSelectAutomotiveDefault" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Signature %>" /> <asp:CheckBox ID="chkSignature" runat="server" OnCheckedChange="chkSignature_CheckedChange" />
     <table id="tblFechaElaboracion" runat="server"><tr><td></td></tr></table>
     <table id="tblFechaCreacion" runat="server"><tr><td></td></tr></table>
@@ -67,7 +67,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValuationMethod %>" /> <asp:RadioButtonList ID="rblMetRespuesta" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:Label ID="lblUnansweredQuestions" runat="server" />
     <table id="tblImportExportFull" runat="server"><tr><td></td></tr></table>
-    Import export full <asp:RadioButtonList ID="rblImportExportFull" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rblImportExportFull" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <table><tr id="trNotExistsRate" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNotExistsRate" runat="server" />
     <asp:HyperLink ID="hlCreateRate" runat="server" />

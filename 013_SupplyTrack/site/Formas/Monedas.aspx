@@ -30,7 +30,7 @@
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" Text="*" />
-    ISO numerico <asp:TextBox ID="txtISONumerico" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumericISO %>" /> <asp:TextBox ID="txtISONumerico" runat="server" />
     ISO2 <asp:TextBox ID="txtISO2" runat="server" />
     ISO3 <asp:TextBox ID="txtISO3" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />

@@ -19,7 +19,7 @@
     <div id="lblLogoTipoTransporte" runat="server"></div>
     <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" />
     <asp:Button ID="btnConsultar" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" />
-    <asp:Button ID="btnEnviarNotificacionEquipos" Text="Enviar notificacion equipos" runat="server" OnClick="btnEnviarNotificacionEquipos_Click" />
+    <asp:Button ID="btnEnviarNotificacionEquipos" Text="<%$ Resources:SupplyTrack, SendEquipmentNotice %>" runat="server" OnClick="btnEnviarNotificacionEquipos_Click" />
     <input type="button" id="btnImprimir" value="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" />
     <asp:Button ID="btnCreateSCMInvoice" Text="<%$ Resources:SupplyTrack, CreateSCMInvoice %>" runat="server" OnClick="btnCreateSCMInvoice_Click" />
     <asp:Button ID="btnEnviarNotificacion" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnEnviarNotificacion_Click" />
@@ -65,7 +65,7 @@
         <Columns><asp:BoundColumn DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="Domicilio" HeaderText="<%$ Resources:SupplyTrack, Address %>" /><asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" /><asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" /><asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" /><asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
     <table><tr id="trContacto1" runat="server"><td></td></tr></table>
-    Contacto emisor <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssuerContact %>" /> <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
     <input type="text" id="txtUbicacionRec" runat="server" />
     <asp:Button ID="btnValUbicacionRec" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionRec_Click" />
     <input type="button" id="btnUbicacionRec" value="<%$ Resources:SupplyTrack, Receiver %>" runat="server" />
@@ -119,9 +119,9 @@
         <Columns><asp:BoundColumn DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="Domicilio" HeaderText="<%$ Resources:SupplyTrack, Address %>" /><asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" /><asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" /><asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" /><asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" /><asp:BoundColumn DataField="IdEntidad" HeaderText="<%$ Resources:SupplyTrack, Entity %>" /><asp:BoundColumn DataField="IdUbicacion" /></Columns>
     </asp:DataGrid>
     <table><tr><td id="trPatentes" runat="server"></td></tr></table>
-    Patentes exportacion <asp:DropDownList ID="cmbPatentesExportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
-    Aduanas exportacion <asp:DropDownList ID="cmbAduanasExportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
-    Patentes importacion <asp:DropDownList ID="cmbPatentesImportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExportPatent %>" /> <asp:DropDownList ID="cmbPatentesExportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExportCustoms %>" /> <asp:DropDownList ID="cmbAduanasExportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportPatent %>" /> <asp:DropDownList ID="cmbPatentesImportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <input type="button" id="btnRuta" runat="server" />
     <asp:Label ID="lblNumeroRuta" runat="server" />
     <div id="lblDatosRuta" runat="server"></div>
@@ -141,11 +141,11 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentType %>" /> <asp:DropDownList ID="cmbTipoPago" runat="server"><asp:ListItem Value="-1" /><asp:ListItem Value="C" /><asp:ListItem Value="P" /></asp:DropDownList>
     <table><tr id="trImportes" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentDeclaredAmount %>" /> <asp:TextBox ID="txtImporteDeclaradoEquipo" runat="server" />
-    Importe declarado USD equipo <asp:TextBox ID="txtImporteDeclaradoUSDEquipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentDeclaredAmountUSD %>" /> <asp:TextBox ID="txtImporteDeclaradoUSDEquipo" runat="server" />
     <table><tr id="trEquipos" runat="server"><td></td></tr></table>
-    Total importe equipo <asp:TextBox ID="txtTotalImporteEquipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentTotalAmount %>" /> <asp:TextBox ID="txtTotalImporteEquipo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currencies %>" /> <asp:DropDownList ID="cmbMonedas" runat="server" />
-    Total importe USD equipo <asp:TextBox ID="txtTotalImporteUSDEquipo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentTotalAmountUSD %>" /> <asp:TextBox ID="txtTotalImporteUSDEquipo" runat="server" />
     <table><tr id="trTotal" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentNumber %>" /> <asp:TextBox ID="txtNumeroEquipo" runat="server" />
     <asp:Label ID="lblNumeroSerie" runat="server" />
@@ -157,8 +157,8 @@
     <input type="hidden" id="txtIdCall" runat="server" />
     <asp:TextBox ID="txtEntidadFederativa" runat="server" />
     <table><tr id="trTiposCarga2" runat="server"><td></td></tr></table>
-    Tipos carga <asp:DropDownList ID="cmbTiposCarga" runat="server" />
-    Tipos servicios <asp:DropDownList ID="cmbTiposServicios" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoType %>" /> <asp:DropDownList ID="cmbTiposCarga" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ServiceType %>" /> <asp:DropDownList ID="cmbTiposServicios" runat="server" />
     <asp:Label ID="lblBultos" runat="server" />
     <asp:TextBox ID="txtBultos" runat="server" />
     <asp:RangeValidator ID="ranBultos" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtBultos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
@@ -213,7 +213,7 @@
     <table><tr id="trLigarFactura0" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginLocation %>" /> <asp:DropDownList ID="cmbUbicacionOrigen" runat="server" />
     <table><tr id="trLigarFactura" runat="server"><td></td></tr></table>
-    Ubicaciones entrega <asp:DropDownList ID="cmbUbicacionesEntrega" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliveryLocation %>" /> <asp:DropDownList ID="cmbUbicacionesEntrega" runat="server" />
     <div id="lblUbicacionEntrega" runat="server"></div>
     <asp:Button ID="btnLigarFactura" runat="server" OnClick="btnLigarFactura_Click" />
     <asp:Label ID="lblMensajePackingList" runat="server" />

@@ -77,7 +77,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NetWeight %>" /> <asp:TextBox ID="txtPesoNeto" runat="server" />
     <asp:RangeValidator ID="RangeValidator4" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtPesoNeto" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="trMaterialNonDutiable" runat="server"><td></td></tr></table>
-    HTS non dutiable <asp:TextBox ID="txtHTSNonDutiable" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HTSNonDutiable %>" /> <asp:TextBox ID="txtHTSNonDutiable" runat="server" />
     Non dutiable unit value <asp:TextBox ID="txtNonDutiableUnitValue" runat="server" />
     <asp:RangeValidator ID="rngNonDutiableUnitValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtNonDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     Dutiable unit value <asp:TextBox ID="txtDutiableUnitValue" runat="server" />
@@ -86,8 +86,8 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Annex %>" /> <asp:DropDownList ID="cmbAnexo" runat="server" />
     <input type="button" id="btnAnexos" value="Anexos" runat="server" CausesValidation="false" OnServerClick="btnAnexos_Click" />
     <table><tr id="tr8" runat="server"><td></td></tr></table>
-    Tipos materiales <asp:DropDownList ID="cmbTiposMateriales" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposMateriales_SelectedIndexChanged" />
-    <input type="button" id="btnTiposMaterial" value="Tipos material" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialTypes %>" /> <asp:DropDownList ID="cmbTiposMateriales" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposMateriales_SelectedIndexChanged" />
+    <input type="button" id="btnTiposMaterial" value="<%$ Resources:SupplyTrack, MaterialTypes %>" runat="server" />
     <table><tr id="tr9" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialDescription %>" /> <asp:TextBox ID="txtDescripcionMat" runat="server" />
     <table><tr id="tr10" runat="server"><td></td></tr></table>
@@ -100,7 +100,7 @@
     <input type="button" id="btnProyectos" value="<%$ Resources:SupplyTrack, Projects %>" runat="server" CausesValidation="false" OnServerClick="btnProyectos_Click" />
     <input type="hidden" id="txtModelo" runat="server" />
     <table><tr id="tr12" runat="server"><td></td></tr></table>
-    Lineas produccion <asp:CheckBoxList ID="chklLineasProduccion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ProductionLines %>" /> <asp:CheckBoxList ID="chklLineasProduccion" runat="server" />
     <table><tr id="tr13" runat="server"><td></td></tr></table>
     Familias <asp:CheckBoxList ID="chklFamilias" runat="server" />
     <table><tr id="trGroup" runat="server"><td></td></tr></table>
@@ -117,7 +117,7 @@
     ECCN <asp:TextBox ID="txtECCN" runat="server" />
     <table><tr id="trTypeLicense" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlTypeLicense" runat="server" />
-    Type license <asp:DropDownList ID="ddlTypeLicense" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LicenseType %>" /> <asp:DropDownList ID="ddlTypeLicense" runat="server" />
     <table><tr id="trPartType" runat="server"><td></td></tr></table>
     <asp:Literal ID="Literal3" runat="server" />
     US material type <asp:DropDownList ID="ddlUSMaterialType" runat="server" />
@@ -134,7 +134,7 @@
     <table><tr id="trService" runat="server" visible="false"><td>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvName" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtName" />
-    Anexo servicio <asp:DropDownList ID="cmbAnexoServicio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ServiceAnnex %>" /> <asp:DropDownList ID="cmbAnexoServicio" runat="server" />
     <asp:CompareValidator ID="compAnexoServicio" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbAnexoServicio" Operator="DataTypeCheck" Type="String" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Classification %>" /> <asp:DropDownList ID="cmbClasificacion" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, OtherCharges %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Fees %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Taxes %>" /></asp:DropDownList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeTransport %>" /> <asp:DropDownList ID="cmbTipoTransporte" runat="server" />

@@ -90,7 +90,7 @@
     <asp:TextBox ID="txtConsecutivoInicialAvisoTraslado" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblConsecutivoFinalAvisoTraslado" runat="server" />
-    Consecutivo final aviso traslado <asp:TextBox ID="txtConsecutivoFinalAvisoTraslado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LastTransferNoticeSequence %>" /> <asp:TextBox ID="txtConsecutivoFinalAvisoTraslado" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator3" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblErrorMessageAvisoTraslado" runat="server" />
     <asp:Button ID="btnCancelConsecutiveNumbersAvisoTraslado" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelConsecutiveNumbersAvisoTraslado_OnClick" />
@@ -103,7 +103,7 @@
     <asp:TextBox ID="txtConsecutivoInicialArchivoPago" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator4" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblConsecutivoFinalArchivoPago" runat="server" />
-    Consecutivo final archivo pago <asp:TextBox ID="txtConsecutivoFinalArchivoPago" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LastPaymentFileSequence %>" /> <asp:TextBox ID="txtConsecutivoFinalArchivoPago" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator5" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblErrorMessageArchivoPago" runat="server" />
     <asp:Button ID="btnCancelConsecutiveNumbersArchivoPago" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelConsecutiveNumbersArchivoPago_OnClick" />

@@ -8,10 +8,10 @@
     <asp:Label ID="lblPaisEntidad" runat="server" />
     <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsProfile %>" /> <asp:DropDownList ID="cboPerfilAduanero" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPerfilAduanero_SelectedIndexChanged" />
-    Autorizacion <asp:TextBox ID="txtAutorizacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Authorization %>" /> <asp:TextBox ID="txtAutorizacion" runat="server" />
     <asp:RequiredFieldValidator ID="reqAutorizacion" runat="server" ControlToValidate="txtAutorizacion" />
     <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    Fecha autorizacion <asp:TextBox ID="txtFechaAutorizacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizationDate %>" /> <asp:TextBox ID="txtFechaAutorizacion" runat="server" />
     <dramcale:Calendar ID="cldAuthorizationDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaAutorizacion" />
     <ajax:MaskedEditExtender ID="meeAuthorizationDate" runat="server" TargetControlID="txtFechaAutorizacion" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFechaAutorizacion" runat="server" ControlToValidate="txtFechaAutorizacion" />

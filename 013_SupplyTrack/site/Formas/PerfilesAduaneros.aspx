@@ -37,7 +37,7 @@
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
-    <asp:Button ID="CargarClavesPedimento" Text="Cargar claves pedimento" runat="server" />
+    <asp:Button ID="CargarClavesPedimento" Text="<%$ Resources:SupplyTrack, LoadPedimentoKeys %>" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdPerfiles" runat="server" DataKeyField="IdPerfil" OnSelectedIndexChanged="grdPerfiles_SelectedIndexChanged" AutoGenerateColumns="false">

@@ -57,7 +57,7 @@
     <input type="button" id="btnViewAttachedDocs" value="<%$ Resources:SupplyTrack, ViewAttachedDocs %>" runat="server" />
     <asp:Label ID="lblConsolidado" runat="server" />
     <input type="button" id="btnViewViewDocumentaryAuditReport" value="<%$ Resources:SupplyTrack, ViewDocumentaryAuditReport %>" runat="server" />
-    <input type="button" id="btnOpenViewResponseValidator" value="Open view response validator" runat="server" />
+    <input type="button" id="btnOpenViewResponseValidator" value="<%$ Resources:SupplyTrack, ViewValidatorResponse %>" runat="server" />
     <asp:UpdatePanel ID="updImportadorExportador" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <div id="lblImportadorExportador" runat="server"></div>
@@ -67,7 +67,7 @@
     <asp:Button ID="btnValImpoExpo" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValImpoExpo_Click" />
     <input type="button" id="btnImporExpor" value="<%$ Resources:SupplyTrack, ImporterExporter %>" runat="server" />
     <input type="hidden" id="txtIdImpoExpo" runat="server" />
-    <asp:Button ID="btnEditarEntidadOperacion" Text="Editar entidad operacion" runat="server" OnClick="btnEditEntidadOperacion_Click" />
+    <asp:Button ID="btnEditarEntidadOperacion" Text="<%$ Resources:SupplyTrack, EditOperationEntity %>" runat="server" OnClick="btnEditEntidadOperacion_Click" />
     <asp:HiddenField ID="hdfTipo" runat="server" />
     <asp:HiddenField ID="hdfEntidadOperacionRazonSocial" runat="server" />
     <asp:HiddenField ID="hdfEntidadOperacionNumeroEntidad" runat="server" />
@@ -88,7 +88,7 @@
     <asp:HiddenField ID="hdfEntidadOperacionCodigoPostal" runat="server" />
     <asp:Label ID="lblUbicacionPedimento" runat="server" />
     <asp:DropDownList ID="cmbUbicacionPedimento" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbUbicacionPedimento_SelectedIndexChanged" />
-    <asp:Button ID="btnEditarUbicacionPedimento" Text="Editar ubicacion pedimento" runat="server" OnClick="btnEditUbicacionPedimento_Click" />
+    <asp:Button ID="btnEditarUbicacionPedimento" Text="<%$ Resources:SupplyTrack, EditPedimentoLocation %>" runat="server" OnClick="btnEditUbicacionPedimento_Click" />
     <asp:HiddenField ID="hdfUbicacionPedimentoNumeroUbicacion" runat="server" />
     <asp:HiddenField ID="hdfUbicacionPedimentoTipoUbicacion" runat="server" />
     <asp:HiddenField ID="hdfUbicacionPedimentoDescripcion" runat="server" />
@@ -104,7 +104,7 @@
     <div id="lstUbicacionPedimento" runat="server"></div>
     <input type="text" id="txtNumUbicacionMerc" runat="server" />
     <asp:HiddenField ID="hdnNumUbicacionMerc" runat="server" />
-    <asp:Button ID="btnEditarUbicacionMercancia" Text="Editar ubicacion mercancia" runat="server" OnClick="btnEditUbicacionMercancia_Click" />
+    <asp:Button ID="btnEditarUbicacionMercancia" Text="<%$ Resources:SupplyTrack, EditMerchandiseLocation %>" runat="server" OnClick="btnEditUbicacionMercancia_Click" />
     <asp:Button ID="btnValUbicacionMerc" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionMerc_Click" ValidationGroup="GoodsLocation" />
     <input type="hidden" id="txtIdUbicacionMerc" runat="server" />
     <asp:Button ID="btnhidenvalidation" runat="server" OnClick="validateautocomplete_Click" style="display: none" />
@@ -124,7 +124,7 @@
     <asp:HiddenField ID="hdnnumDespacho" runat="server" />
     <asp:Button ID="btnValEntidadDespacho" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValEntidadDespacho_Click" />
     <input type="hidden" id="txtIdEntidadDespacho" runat="server" />
-    <asp:Button ID="btnEditarEntidadDespacho" Text="Editar entidad despacho" runat="server" OnClick="btnEditEntidadDespacho_Click" />
+    <asp:Button ID="btnEditarEntidadDespacho" Text="<%$ Resources:SupplyTrack, EditClearanceEntity %>" runat="server" OnClick="btnEditEntidadDespacho_Click" />
     <asp:HiddenField ID="hdfEntidadDespachoRazonSocial" runat="server" />
     <asp:HiddenField ID="hdfEntidadDespachoNumeroEntidad" runat="server" />
     <asp:HiddenField ID="hdfEntidadDespachoRFC" runat="server" />
@@ -141,7 +141,7 @@
     <div id="lblDatosUbicacion" runat="server"></div>
     <div id="lblDatosEntidadDespacho" runat="server"></div>
     <asp:Label ID="lblRFCFacturacion" runat="server" />
-    RFC facturacion <asp:DropDownList ID="ddlRFCFacturacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BillingRFC %>" /> <asp:DropDownList ID="ddlRFCFacturacion" runat="server" />
     <asp:CompareValidator ID="cvRFCFacturacion" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlRFCFacturacion" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <div id="Div4" runat="server"></div>
     <table id="Table3" runat="server"><tr><td></td></tr></table>
@@ -188,15 +188,15 @@
     <asp:Label ID="lblBulks" runat="server" />
     Bulks <asp:TextBox ID="txtBulksTxt" runat="server" />
     <asp:Label ID="lblAduanas" runat="server" />
-    Aduana ES <asp:TextBox ID="txtAduanaES" runat="server" />
-    Claves aduana ES <asp:DropDownList ID="cmbClavesAduanaES" runat="server" />
-    <input type="button" id="btnAduanaES" value="Aduana ES" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryExitCustoms %>" /> <asp:TextBox ID="txtAduanaES" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryExitCustomsKeys %>" /> <asp:DropDownList ID="cmbClavesAduanaES" runat="server" />
+    <input type="button" id="btnAduanaES" value="<%$ Resources:SupplyTrack, EntryExitCustoms %>" runat="server" />
     <asp:Label ID="lblIncrementables" runat="server" />
     <asp:Label ID="lblValoresSAAI" runat="server" />
     <input type="button" id="btnFacturasXPrepedimento" value="<%$ Resources:SupplyTrack, Invoices %>" runat="server" />
     <asp:Label ID="lblEntradaSalida" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InboundTransport %>" /> <asp:TextBox ID="txtTransporteEntrada" runat="server" />
-    Claves transporte entrada <asp:DropDownList ID="cmbClavesTransporteEntrada" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryMeansOfTransport %>" /> <asp:DropDownList ID="cmbClavesTransporteEntrada" runat="server" />
     <asp:Button ID="btnEntradaSalida" Text="<%$ Resources:SupplyTrack, InboundOutbound %>" runat="server" OnClick="btnEntradaSalida_Click" />
     <input type="button" id="btnGuias" value="<%$ Resources:SupplyTrack, Guides %>" runat="server" />
     <asp:Label ID="lblFechas" runat="server" />
@@ -206,7 +206,7 @@
     <asp:UpdatePanel ID="updValorDolar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblValorDolarTxt" runat="server" />
     <asp:TextBox ID="txtTransporteArribo" runat="server" />
-    Claves transporte arribo <asp:DropDownList ID="cmbClavesTransporteArribo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ArrivalMeansOfTransport %>" /> <asp:DropDownList ID="cmbClavesTransporteArribo" runat="server" />
     <asp:Button ID="btnArribo" Text="<%$ Resources:SupplyTrack, Arrival %>" runat="server" OnClick="btnArribo_Click" />
     <asp:CompareValidator ID="compClaTransArribo" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbClavesTransporteArribo" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblEntrada" runat="server" />
@@ -222,7 +222,7 @@
     <asp:HiddenField ID="lblValorComercialhidden" runat="server" />
     <asp:Label ID="lblSalida" runat="server" />
     <asp:TextBox ID="txtTransporteSalida" runat="server" />
-    Claves transporte salida <asp:DropDownList ID="cmbClavesTransporteSalida" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExitMeansOfTransport %>" /> <asp:DropDownList ID="cmbClavesTransporteSalida" runat="server" />
     <asp:Button ID="btnSalida" Text="<%$ Resources:SupplyTrack, Outbound %>" runat="server" OnClick="btnSalida_Click" />
     <asp:Label ID="lblFPago" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FechaPago %>" /> <asp:TextBox ID="txtFechaPago" runat="server" />
@@ -424,7 +424,7 @@
     <asp:Label ID="lblerrorMessagesGrid" runat="server" />
     <asp:Label ID="lblLeyendaPS" runat="server" />
     <asp:Button ID="btnActualizarTasas" Text="<%$ Resources:SupplyTrack, UpdateRates %>" runat="server" OnClick="btnActualizarTasas_Click" />
-    <asp:Button ID="btnActualizarUMCPedimento" Text="Actualizar UMC pedimento" runat="server" OnClick="btnActualizarUMCPedimento_Click" />
+    <asp:Button ID="btnActualizarUMCPedimento" Text="<%$ Resources:SupplyTrack, UpdatePedimentoUMC %>" runat="server" OnClick="btnActualizarUMCPedimento_Click" />
     <asp:Label ID="lblMessageConversion" runat="server" />
     <table><tr><td id="tdPartidas" runat="server"></td></tr></table>
     <table id="tblGrdPartidas" runat="server"><tr><td></td></tr></table>
@@ -571,10 +571,10 @@
     <asp:Label ID="lblImportePago" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentAmount %>" /> <asp:TextBox ID="txtImportePago" runat="server" />
     <asp:RegularExpressionValidator ID="revImportePago" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtImportePago" ValidationExpression=".*" ValidationGroup="BankFields" />
-    <asp:Button ID="btnSaveBankFields" Text="Save bank fields" runat="server" OnClick="btnSaveBankFields_Click" ValidationGroup="BankFields" />
+    <asp:Button ID="btnSaveBankFields" Text="<%$ Resources:SupplyTrack, SaveBankDetails %>" runat="server" OnClick="btnSaveBankFields_Click" ValidationGroup="BankFields" />
     <dramwind:Dialog ID="dlgSaveBankFields" runat="server">
-    <asp:Button ID="btnContinueBankFields" Text="Continue bank fields" runat="server" OnClick="btnContinueBankFields_Click" />
-    <asp:Button ID="btnCancelBankFields" Text="Cancel bank fields" runat="server" OnClick="btnCancelBankFields_Click" />
+    <asp:Button ID="btnContinueBankFields" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueBankFields_Click" />
+    <asp:Button ID="btnCancelBankFields" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelBankFields_Click" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="updatePanelRemesas" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CustomValidator ID="cusErrorRemesas" runat="server" EnableClientScript="false" />
@@ -620,7 +620,7 @@
     <asp:Label ID="lblNoDataRemesas" runat="server" />
     <asp:Label ID="lblMjeError" runat="server" />
     <asp:Button ID="btnNewRemesa" Text="<%$ Resources:SupplyTrack, NewRemittance %>" runat="server" OnClick="btnNewRemesa_Click" />
-    <asp:Button ID="btnSTCBRemesas" Text="STCB remesas" runat="server" OnClick="btnSTCBRemesas_Click" />
+    <asp:Button ID="btnSTCBRemesas" Text="<%$ Resources:SupplyTrack, STCBRemittances %>" runat="server" OnClick="btnSTCBRemesas_Click" />
     <asp:Button ID="btnCloseRemesa" Text="<%$ Resources:SupplyTrack, CloseRemittance %>" runat="server" OnClientClick="__doPostBack('CloseRemesa', ''); return false;" />
     <asp:Button ID="btnOpenRemesas" Text="<%$ Resources:SupplyTrack, OpenRemesas %>" runat="server" />
     <asp:Label ID="lblInvoiceRemesaDetail" runat="server" />
@@ -663,7 +663,7 @@
     <input type="button" id="btnRectificate" value="<%$ Resources:SupplyTrack, Rectify %>" runat="server" />
     <input type="button" id="btnAuthorizeOpenFlyout" value="<%$ Resources:SupplyTrack, Authorize %>" runat="server" />
     <input type="button" id="btnRechazar" runat="server" />
-    <input type="button" id="btnHojaCalculo" value="Hoja calculo" runat="server" />
+    <input type="button" id="btnHojaCalculo" value="<%$ Resources:SupplyTrack, Worksheet %>" runat="server" />
     <input type="button" id="btnManifestacionValor" value="<%$ Resources:SupplyTrack, ValueManifest %>" runat="server" />
     <input type="button" id="btnComplemento" value="<%$ Resources:SupplyTrack, Complement %>" runat="server" />
     <input type="button" id="btnDocument" value="<%$ Resources:SupplyTrack, Document %>" runat="server" />
@@ -675,11 +675,11 @@
     <input type="button" id="btnEliminarPrepedimento" value="<%$ Resources:SupplyTrack, DeletePrepedimento %>" runat="server" />
     <asp:Button ID="btnClosePedimento" Text="<%$ Resources:SupplyTrack, ClosePedimento %>" runat="server" OnClick="CerrarPedimento_Click" />
     <asp:Button ID="btnOpenPedimento" Text="<%$ Resources:SupplyTrack, OpenPedimento %>" runat="server" />
-    <asp:Button ID="btnSTCBPedimentoCompleto" Text="STCB pedimento completo" runat="server" OnClick="btnSTCBPedimentoCompleto_Click" />
-    <asp:Button ID="btnSTCBPedimentoConsolidado" Text="STCB pedimento consolidado" runat="server" OnClick="btnSTCBPedimentoConsolidado_Click" />
+    <asp:Button ID="btnSTCBPedimentoCompleto" Text="<%$ Resources:SupplyTrack, STCBCompletePedimento %>" runat="server" OnClick="btnSTCBPedimentoCompleto_Click" />
+    <asp:Button ID="btnSTCBPedimentoConsolidado" Text="<%$ Resources:SupplyTrack, STCBConsolidatedPedimento %>" runat="server" OnClick="btnSTCBPedimentoConsolidado_Click" />
     <input type="button" id="btnPagarPedimento" value="<%$ Resources:SupplyTrack, PayPedimento %>" runat="server" />
     <input type="button" id="btnModularPedimento" value="<%$ Resources:SupplyTrack, ModulatePedimento %>" runat="server" OnServerClick="btnModular_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnEditarProveedorCompradorDestinatario" Text="Editar proveedor comprador destinatario" runat="server" OnClientClick="window.open('../WEB/Forms/Pop_EditarProveedorCompradorDestinatario.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
+    <asp:Button ID="btnEditarProveedorCompradorDestinatario" Text="<%$ Resources:SupplyTrack, EditSupplierBuyerConsignee %>" runat="server" OnClientClick="window.open('../WEB/Forms/Pop_EditarProveedorCompradorDestinatario.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
     <asp:Label ID="lblError" runat="server" />
     <input type="hidden" id="txtIdPrepedimento" runat="server" />
     <input type="hidden" id="hdConsolidado" runat="server" />
@@ -756,7 +756,7 @@
     <dramcale:Calendar ID="calFechaModulacion2" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion2" />
     <ajax:MaskedEditExtender ID="meeModulacionDate2" runat="server" TargetControlID="txtFechaModulacion2" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevModulacionDate2" runat="server" ControlExtender="meeModulacionDate2" ControlToValidate="txtFechaModulacion2" ValidationGroup="ModularPedimento" />
-    <asp:Button ID="btnYesPedimento" Text="Yes pedimento" runat="server" OnClick="btnYesPedimento_Click" ValidationGroup="ModularPedimento" />
+    <asp:Button ID="btnYesPedimento" Text="<%$ Resources:SupplyTrack, Yes %>" runat="server" OnClick="btnYesPedimento_Click" ValidationGroup="ModularPedimento" />
     <input type="button" id="btnNoPedimento" value="<%$ Resources:SupplyTrack, NumberPedimento %>" runat="server" OnServerClick="btnNoPedimento_Click" CausesValidation="false" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgGeneratePaymentRequesition" runat="server" />

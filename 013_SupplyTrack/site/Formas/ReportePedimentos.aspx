@@ -12,12 +12,12 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClavePedimento %>" /> <asp:TextBox ID="txtClavePedimento" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:DropDownList ID="cboEstatus" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Authorized %>" /> <asp:DropDownList ID="cboAutorizado" runat="server" />
-    Fecha pago inicial <asp:TextBox ID="txtFechaPagoInicial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDateFrom %>" /> <asp:TextBox ID="txtFechaPagoInicial" runat="server" />
     <dramcale:Calendar ID="CalendarFecIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoInicial" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaPagoInicial" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFechaPagoInicial" />
     <asp:CompareValidator ID="compFechaPagoInicial" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaPagoInicial" Operator="DataTypeCheck" Type="String" />
-    Fecha pago final <asp:TextBox ID="txtFechaPagoFinal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDateTo %>" /> <asp:TextBox ID="txtFechaPagoFinal" runat="server" />
     <dramcale:Calendar ID="CalendarFecFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoFinal" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFechaPagoFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtFechaPagoFinal" />

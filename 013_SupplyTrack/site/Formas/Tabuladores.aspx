@@ -49,7 +49,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoType %>" /> <asp:DropDownList ID="cboTipoCarga" runat="server" />
     <input type="button" id="btnCarga" value="<%$ Resources:SupplyTrack, Load %>" runat="server" />
     <asp:CompareValidator ID="cmvTipoCarga" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboTipoCarga" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    Tipo unidad medida <asp:DropDownList ID="cboTipoUnidadMedida" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboTipoUnidadMedida_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitOfMeasureType %>" /> <asp:DropDownList ID="cboTipoUnidadMedida" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboTipoUnidadMedida_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmvTipoUnidadMedida" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboTipoUnidadMedida" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RouteType %>" /> <asp:DropDownList ID="cboTipoRuta" runat="server" />
     <asp:CompareValidator ID="cmvTipoRuta" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboTipoRuta" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
@@ -66,7 +66,7 @@
     <asp:RequiredFieldValidator ID="reqFecha" runat="server" Enabled="false" ControlToValidate="txtFecha" Text="*" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" ErrorMessage="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransitTime %>" /> <asp:TextBox ID="txtTiempoTransito" runat="server" />
-    UM tiempo <asp:DropDownList ID="cboUMTiempo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TimeUnit %>" /> <asp:DropDownList ID="cboUMTiempo" runat="server" />
     <asp:CustomValidator ID="custTiempoTransito" runat="server" OnServerValidate="custTiempoTransito_ServerValidate" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ServiceType %>" /> <asp:DropDownList ID="cboTipoServicio" runat="server" />
     <input type="button" id="btnServicio" value="<%$ Resources:SupplyTrack, Service %>" runat="server" />
@@ -76,9 +76,9 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="cboMoneda" runat="server" />
     <input type="button" id="btnMoneda" value="<%$ Resources:SupplyTrack, Currency %>" runat="server" />
     <asp:CompareValidator ID="cmvMoneda" runat="server" ControlToValidate="cboMoneda" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    Tipo rango <asp:DropDownList ID="cboTipoRango" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboTipoRango_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RangeType %>" /> <asp:DropDownList ID="cboTipoRango" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboTipoRango_SelectedIndexChanged" />
     <asp:CustomValidator ID="cuvTipoRango" runat="server" OnServerValidate="cuvTipoRango_ServerValidate" Text="*" />
-    Monto minimo <asp:TextBox ID="txtMontoMinimo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MinimumAmount %>" /> <asp:TextBox ID="txtMontoMinimo" runat="server" />
     <asp:CompareValidator ID="compMontoMinimo" runat="server" ControlToValidate="txtMontoMinimo" Operator="DataTypeCheck" Type="Double" ErrorMessage="*" />
     <asp:HiddenField ID="hdnActive" runat="server" Value="True" />
     <asp:Label ID="lblSelectRangeToAddCost" runat="server" />

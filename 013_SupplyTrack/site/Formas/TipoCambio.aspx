@@ -11,9 +11,9 @@
     <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
     <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="udpFields" runat="server" UpdateMode="Conditional" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Moneda origen <asp:DropDownList ID="cboMonedaOrigen" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SourceCurrency %>" /> <asp:DropDownList ID="cboMonedaOrigen" runat="server" />
     <asp:CompareValidator ID="compMonedaOrigen" runat="server" ControlToValidate="cboMonedaOrigen" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    Moneda destino <asp:DropDownList ID="cboMonedaDestino" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TargetCurrency %>" /> <asp:DropDownList ID="cboMonedaDestino" runat="server" />
     <asp:CompareValidator ID="compMonedaDestino" runat="server" ControlToValidate="cboMonedaDestino" ValueToCompare="-1" Operator="NotEqual" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInitial %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />

@@ -112,7 +112,7 @@
     <input type="text" id="txtFechaFactura" runat="server" />
     <div id="divmain" runat="server"></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtNombre" runat="server" />
-    Tipo administrador <asp:DropDownList ID="cboTipoAdministrador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AdministratorType %>" /> <asp:DropDownList ID="cboTipoAdministrador" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Telephone %>" /> <asp:TextBox ID="txtTelefono" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EMail %>" /> <asp:TextBox ID="txtEmail" runat="server" />
     <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Visible="false" Text="*" />

@@ -119,7 +119,7 @@
         <tr id="trAtributos10" runat="server"><td></td></tr>
         <tr id="trAtributos1" runat="server"><td><asp:Label ID="lblGruposUsuarios" runat="server" /></td><td><asp:Label ID="lblGruposUsuariosTiene" runat="server" /></td></tr>
         <tr id="trAtributos2" runat="server">
-            <td>Usuario grupo <asp:ListBox ID="lstUsuarioGrupo" runat="server" /></td>
+            <td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GroupUsers %>" /> <asp:ListBox ID="lstUsuarioGrupo" runat="server" /></td>
             <td><asp:Button ID="btnAgregaUsuarioGrupo" runat="server" Text="&#8594;" OnClick="btnAgregaUsuarioGrupo_Click" CausesValidation="false" />
                 <asp:CustomValidator ID="custValAgregaUsuarioGrupo" runat="server" />
                 <asp:Button ID="btnEliminaUsuariogrupo" runat="server" Text="&#8592;" OnClick="btnEliminaUsuariogrupo_Click" CausesValidation="false" />

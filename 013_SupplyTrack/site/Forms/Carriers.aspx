@@ -12,7 +12,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCarrier" />
     <input type="hidden" id="txtIdCarrier" runat="server" />
-    Tipos transportes <asp:ListBox ID="lstTiposTransportes" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportTypes %>" /> <asp:ListBox ID="lstTiposTransportes" runat="server" />
     <asp:Button ID="btnAgregar" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAgregar_Click" />
     <asp:Button ID="btnAgregarT" Text="<%$ Resources:SupplyTrack, AddAll %>" runat="server" OnClick="btnAgregarT_Click" />
     <asp:Button ID="btnQuitar" Text="<%$ Resources:SupplyTrack, Remove %>" runat="server" OnClick="btnQuitar_Click" />

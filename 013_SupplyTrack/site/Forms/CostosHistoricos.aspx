@@ -55,5 +55,5 @@
         </Columns>
     </asp:DataGrid>
     <input type="hidden" id="txtIdCostoEstandar" runat="server" />
-    Costo historicos <asp:TextBox ID="txtCostoHistoricos" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HistoricalCosts %>" /> <asp:TextBox ID="txtCostoHistoricos" runat="server" />
 </asp:Content>

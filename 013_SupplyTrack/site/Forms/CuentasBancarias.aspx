@@ -33,18 +33,18 @@
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:DropDownList ID="cboCiudad" runat="server" />
             </ContentTemplate></asp:UpdatePanel></td></tr>
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Telephone %>" /> <asp:TextBox ID="txtTelefono" runat="server" /></td><td>Fax <asp:TextBox ID="txtFax" runat="server" /></td></tr>
-        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EMail %>" /> <asp:TextBox ID="txtEmail" runat="server" /></td><td>Responsable cuenta <asp:TextBox ID="txtResponsableCuenta" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EMail %>" /> <asp:TextBox ID="txtEmail" runat="server" /></td><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AccountManager %>" /> <asp:TextBox ID="txtResponsableCuenta" runat="server" /></td></tr>
         <tr><td colspan="2"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="cmbMoneda" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbMoneda_SelectedIndexChanged" />
             <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cmbMoneda" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblMinimumBalance" Text="<%$ Resources:SupplyTrack, MinimumBalance %>" runat="server" /></td><td><uc:SupplyTrackCurrencyField ID="SupplyTrackCurrencyField" runat="server" /></td></tr>
         <tr><td colspan="2"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Day %>" /> <asp:DropDownList ID="ddlDay" runat="server" />
             <asp:CompareValidator ID="cvDay" runat="server" ControlToValidate="ddlDay" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblClaveBanco" Text="Clave banco" runat="server" /></td><td><asp:TextBox ID="txtClaveBanco" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblClaveBanco" Text="<%$ Resources:SupplyTrack, BankKey %>" runat="server" /></td><td><asp:TextBox ID="txtClaveBanco" runat="server" /></td></tr>
         <tr><td colspan="2"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PECE %>" /> <asp:TextBox ID="txtPece" runat="server" /></td></tr>
         <tr><td colspan="2"><input type="hidden" id="txtIdCuenta" runat="server" />
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
             <input type="hidden" id="Hidden1" runat="server" />
-            <asp:LinkButton ID="lkbReportStatementsAccount" Text="Report statements account" runat="server" Visible="false" /></td></tr>
+            <asp:LinkButton ID="lkbReportStatementsAccount" Text="<%$ Resources:SupplyTrack, AccountStatementsReport %>" runat="server" Visible="false" /></td></tr>
     </table>
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate>

@@ -10,9 +10,9 @@
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Clave %>" /> <asp:TextBox ID="txtClave" runat="server" />
     <asp:RequiredFieldValidator ID="reqClave" runat="server" ControlToValidate="txtClave" />
-    Codigo aduana <asp:TextBox ID="txtCodigoAduana" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsCode %>" /> <asp:TextBox ID="txtCodigoAduana" runat="server" />
     <asp:RequiredFieldValidator ID="reqCodigoAduana" runat="server" ControlToValidate="txtCodigoAduana" />
-    Codigo numerico <asp:TextBox ID="txtCodigoNumerico" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumericCode %>" /> <asp:TextBox ID="txtCodigoNumerico" runat="server" />
     <asp:RequiredFieldValidator ID="reqCodigoNumerico" runat="server" ControlToValidate="txtCodigoNumerico" />
     <asp:CompareValidator ID="compCodigoNumerico" runat="server" ControlToValidate="txtCodigoNumerico" Operator="DataTypeCheck" Type="String" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Level %>" /> <asp:CheckBoxList ID="chklNivel" runat="server" />
@@ -21,7 +21,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <asp:Label ID="lblVariablesAplicacion" runat="server" />
-    Tipo aplicacion <asp:DropDownList ID="cboTipoAplicacion" runat="server"><asp:ListItem Value="P">P</asp:ListItem><asp:ListItem Value="E">E</asp:ListItem></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationType %>" /> <asp:DropDownList ID="cboTipoAplicacion" runat="server"><asp:ListItem Value="P">P</asp:ListItem><asp:ListItem Value="E">E</asp:ListItem></asp:DropDownList>
     <asp:TextBox ID="txtAplicacion" runat="server" />
     <asp:RequiredFieldValidator ID="reqAplicacion" runat="server" ControlToValidate="txtAplicacion" />
     <select id="cboMoneda" runat="server"></select>
@@ -31,7 +31,7 @@
     <asp:CompareValidator ID="compTipoOperacion" runat="server" ControlToValidate="cboTipoOperacion" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblVariablesOperacion" runat="server" />
     <input type="button" id="btnPerfilAduanero" value="<%$ Resources:SupplyTrack, CustomsProfile %>" runat="server" />
-    <input type="button" id="btnBaseCalculo" value="Base calculo" runat="server" />
+    <input type="button" id="btnBaseCalculo" value="<%$ Resources:SupplyTrack, CalculationBase %>" runat="server" />
     <input type="button" id="btnTipoTransporte" value="<%$ Resources:SupplyTrack, TypeTransport %>" runat="server" />
     <input type="button" id="btnTratado" value="Tratado" runat="server" />
     <input type="button" id="btnHTS" value="HTS" runat="server" />

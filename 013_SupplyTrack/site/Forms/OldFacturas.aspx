@@ -73,7 +73,7 @@
     <asp:Label ID="lblOrdenCompra" runat="server" />
     <table><tr><td id="tdOrdenCompra" runat="server"></td></tr></table>
     <asp:TextBox ID="txtOrdenCompra" runat="server" />
-    <asp:Button ID="btnDetalleOrden" Text="Detalle orden" runat="server" OnClick="btnDetalleOrden_Click" CausesValidation="false" />
+    <asp:Button ID="btnDetalleOrden" Text="<%$ Resources:SupplyTrack, OrderDetail %>" runat="server" OnClick="btnDetalleOrden_Click" CausesValidation="false" />
     <input type="button" id="btnOrdenCompra" value="<%$ Resources:SupplyTrack, PurchaseOrder %>" runat="server" />
     <table><tr><td id="tdOCEspacio" runat="server"></td></tr></table>
     <table><tr><td id="tdCompradorVendedor" runat="server"></td></tr></table>
@@ -123,16 +123,16 @@
     <table><tr id="trUbicacion" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:DropDownList ID="cmbUbicacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbUbicacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator6" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
-    Valor dolar <asp:TextBox ID="txtValorDolar" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DollarValue %>" /> <asp:TextBox ID="txtValorDolar" runat="server" />
     <table><tr id="trFletes" runat="server"><td></td></tr></table>
     <div id="lstUbicacion" runat="server"></div>
     <table><tr><td id="tdCargosAd" runat="server"></td></tr></table>
     <table><tr><td id="tdCargosAdText" runat="server"></td></tr></table>
-    Flete otros <asp:TextBox ID="txtFleteOtros" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FreightAndOthers %>" /> <asp:TextBox ID="txtFleteOtros" runat="server" />
     <asp:Button ID="btnCalcularCargosAd" Text="<%$ Resources:SupplyTrack, CalculateAdditionalCharges %>" runat="server" OnClick="btnCalcularCargosAd_Click" CausesValidation="false" />
     <table><tr id="trParte" runat="server"><td></td></tr></table>
     <img id="imgNumeroParteCompania" runat="server" alt="" />
-    Parte compania <asp:TextBox ID="txtParteCompania" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CompanyPart %>" /> <asp:TextBox ID="txtParteCompania" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderNumber %>" /> <asp:TextBox ID="txtNumeroOrden" runat="server" />
     <table><tr id="trObservaciones" runat="server"><td></td></tr></table>
     <table><tr><td id="tdlblObservaciones" runat="server"></td></tr></table>
@@ -155,7 +155,7 @@
     <div id="divAgregarParte"></div>
     <asp:Label ID="lblVentanaBuscarPartOrdenes" runat="server" />
     <table><tr id="trOrdenBuscar" runat="server"><td></td></tr></table>
-    Orden buscar <asp:TextBox ID="txtOrdenBuscar" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderToSearch %>" /> <asp:TextBox ID="txtOrdenBuscar" runat="server" />
     <input type="hidden" id="txtIdOrden1" runat="server" />
     <asp:Label ID="lblParteModeloBuscar" runat="server" />
     <input type="text" id="txtParteBuscar" runat="server" />
@@ -229,7 +229,7 @@
     <table><tr><td id="tdReleaseNumberHeader" runat="server"></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Item %>" /> <asp:TextBox ID="txtItem" runat="server" />
     <asp:RegularExpressionValidator ID="regItem" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Detalle" ControlToValidate="txtItem" ValidationExpression=".*" />
-    Parte planta <asp:TextBox ID="txtPartePlanta" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PlantPart %>" /> <asp:TextBox ID="txtPartePlanta" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartSupplier %>" /> <asp:TextBox ID="txtParteProveedor" runat="server" />
     <input type="text" id="txtDescripcionParte" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QuantityUMP %>" /> <asp:TextBox ID="txtCantidadUMP" runat="server" />

@@ -61,7 +61,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescFraccion" runat="server" />
     <table><tr id="tr12" runat="server"><td></td></tr></table>
     <div id="lbl_UMT" runat="server"></div>
-    Unidades medida <asp:CheckBoxList ID="chkUnidadesMedida" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitsOfMeasure %>" /> <asp:CheckBoxList ID="chkUnidadesMedida" runat="server" />
     <table><tr id="tr13" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Height %>" /> <asp:TextBox ID="txtHeight" runat="server" OnTextChanged="txtHeight_TextChanged" />
     <asp:RangeValidator ID="Rangevalidator1" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />

@@ -20,10 +20,10 @@
     <asp:Label ID="lblPaises" runat="server" />
     <asp:ListBox ID="lstPaises" runat="server" />
     <asp:Button ID="btnAgregarPais" Text="<%$ Resources:SupplyTrack, AddCountry %>" runat="server" OnClick="btnAgregarPais_Click" />
-    <asp:Button ID="btnAgregarPaises" Text="Agregar paises" runat="server" OnClick="btnAgregarPaises_Click" />
+    <asp:Button ID="btnAgregarPaises" Text="<%$ Resources:SupplyTrack, AddCountries %>" runat="server" OnClick="btnAgregarPaises_Click" />
     <asp:Button ID="btnQuitarPais" Text="<%$ Resources:SupplyTrack, RemoveCountry %>" runat="server" OnClick="btnQuitarPais_Click" />
     <asp:Button ID="btnQuitarPaises" Text="<%$ Resources:SupplyTrack, RemoveCountries %>" runat="server" OnClick="btnQuitarPaises_Click" />
-    Paises tratado <asp:ListBox ID="lstPaisesTratado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TreatyCountries %>" /> <asp:ListBox ID="lstPaisesTratado" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
