@@ -304,9 +304,9 @@
     <table id="Table4" runat="server"><tr><td></td></tr></table>
     <input type="hidden" id="txtDesplegarContribuciones" runat="server" />
     <table id="tblGrdTasasContribuciones" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdTasasContribuciones" runat="server" />
+    <asp:DataGrid ID="grdTasasContribuciones" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundColumn DataField="IdPartida" Visible="false" /><asp:BoundColumn DataField="Contribucion" HeaderText="<%$ Resources:SupplyTrack, Contribution %>" /><asp:BoundColumn DataField="TipoTasa" HeaderText="<%$ Resources:SupplyTrack, TaxRateType %>" /><asp:BoundColumn DataField="Tasa" HeaderText="<%$ Resources:SupplyTrack, TaxRate %>" /><asp:BoundColumn DataField="FormaPago" HeaderText="<%$ Resources:SupplyTrack, PaymentForm %>" /><asp:BoundColumn DataField="Importe" HeaderText="<%$ Resources:SupplyTrack, Amount %>" /></Columns></asp:DataGrid>
     <table id="tblGrdTotalesContribuciones" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdTotalesContribuciones" runat="server" />
+    <asp:DataGrid ID="grdTotalesContribuciones" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundColumn DataField="Contribucion" HeaderText="<%$ Resources:SupplyTrack, Contribution %>" /><asp:BoundColumn DataField="FormaPago" HeaderText="<%$ Resources:SupplyTrack, PaymentForm %>" /><asp:BoundColumn DataField="Importe" HeaderText="<%$ Resources:SupplyTrack, Amount %>" /></Columns></asp:DataGrid>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ElectronicPayment %>" /> <asp:CheckBox ID="chkElectronicPayment" runat="server" />
     <asp:Label ID="lblUseElectronicPayment" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -328,7 +328,7 @@
       </Columns>
     </asp:DataGrid>
     <table id="tblGrdDiferencias" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdDiferencias" runat="server" />
+    <asp:DataGrid ID="grdDiferencias" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" /><asp:BoundColumn DataField="FormaPago" HeaderText="<%$ Resources:SupplyTrack, PaymentForm %>" /><asp:BoundColumn DataField="Importe" HeaderText="<%$ Resources:SupplyTrack, Amount %>" /></Columns></asp:DataGrid>
     <table><tr id="trMotivoRectificacion" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RectificationReason %>" /> <asp:TextBox ID="txtMotivoRectificacion" runat="server" />
     <asp:Button ID="btnAplicarRectificacion" Text="<%$ Resources:SupplyTrack, ApplyRectification %>" runat="server" OnClick="btnAplicarRectificacion_Click" ValidationGroup="Rectificacion" />
@@ -428,7 +428,7 @@
     <asp:Label ID="lblMessageConversion" runat="server" />
     <table><tr><td id="tdPartidas" runat="server"></td></tr></table>
     <table id="tblGrdPartidas" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdPartidasResumen" runat="server" />
+    <asp:DataGrid ID="grdPartidasResumen" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundColumn DataField="IdPartida" Visible="false" /><asp:BoundColumn DataField="Partida" HeaderText="<%$ Resources:SupplyTrack, Item %>" /><asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" /><asp:BoundColumn DataField="CantidadUMT" HeaderText="<%$ Resources:SupplyTrack, QtyUMT %>" /><asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" /><asp:BoundColumn DataField="ValorUSD" HeaderText="<%$ Resources:SupplyTrack, USDValue %>" /><asp:BoundColumn DataField="ValorComercial" HeaderText="<%$ Resources:SupplyTrack, CommercialValue %>" /><asp:BoundColumn DataField="ValorAduana" HeaderText="<%$ Resources:SupplyTrack, CustomsValue %>" /><asp:BoundColumn DataField="TipoTasa" HeaderText="<%$ Resources:SupplyTrack, TaxRateType %>" /><asp:BoundColumn DataField="Tasa" HeaderText="<%$ Resources:SupplyTrack, TaxRate %>" /></Columns></asp:DataGrid>
     <asp:DataGrid ID="grdPartidas" runat="server" OnItemCommand="grdPartidas_ItemCommand" OnDeleteCommand="grdPartidas_DeleteCommand" OnEditCommand="grdPartidas_EditCommand" OnCancelCommand="grdPartidas_CancelCommand" OnUpdateCommand="grdPartidas_UpdateCommand" AutoGenerateColumns="false">
       <Columns>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
