@@ -23,7 +23,7 @@
             <asp:TemplateColumn><ItemTemplate>Pais origen <asp:DropDownList ID="cboPaisOrigen" runat="server" DataSource='<%# dtCatalogo(3) %>' DataTextField="Nombre" DataValueField="IdCatalogoCOP" AutoPostBack="true" OnSelectedIndexChanged="cboPaisOrigen_SelectedIndexChanged" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboOtrasInstancias" runat="server" DataSource='<%# dtCatalogo(4) %>' DataTextField="Nombre" DataValueField="IdCatalogoCOP" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboProductores" runat="server" DataTextField="RazonSocial" DataValueField="IdEntidad" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate>Otros paises <asp:CheckBoxList ID="cblOtrosPaises" runat="server" DataTextField="Description" DataValueField="IdCountry" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OtherCountries %>" /> <asp:CheckBoxList ID="cblOtrosPaises" runat="server" DataTextField="Description" DataValueField="IdCountry" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate>Trace value <asp:TextBox ID="txtTraceValue" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate>Currency <asp:DropDownList ID="cmbCurrency" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate>Agregar <asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>

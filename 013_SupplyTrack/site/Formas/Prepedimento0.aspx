@@ -433,7 +433,7 @@
       <Columns>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkFraccion" Text="Fraccion" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkFraccion" Text="<%$ Resources:SupplyTrack, Fraction %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
@@ -606,10 +606,10 @@
           <EditItemTemplate><asp:CheckBox ID="chBoxSelectRemesa" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddInvoiceComment %>" /> <asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></EditItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Comments" HeaderText="<%$ Resources:SupplyTrack, Comments %>" ReadOnly="true" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnPrintRemesa" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" /><asp:Button ID="btnRemesaComments" Text="<%$ Resources:SupplyTrack, Comments %>" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
-            <asp:Button ID="btnBrandsNumbersBulks" Text="Brands numbers bulks" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' />
+            <asp:Button ID="btnBrandsNumbersBulks" Text="<%$ Resources:SupplyTrack, MarksNumbersPackages %>" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' />
             <asp:Button ID="btnEmbarquesRemesas" Text="<%$ Resources:SupplyTrack, RemesasEmbarques %>" runat="server" CommandName="Embarques" CommandArgument='<%# Eval("IdRemesa") %>' /></ItemTemplate>
           <EditItemTemplate><asp:Button ID="btnPrintRemesa" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" /><asp:Button ID="btnRemesaComments" Text="<%$ Resources:SupplyTrack, Comments %>" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
-            <asp:Button ID="btnBrandsNumbersBulks" Text="Brands numbers bulks" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' /></EditItemTemplate></asp:TemplateColumn>
+            <asp:Button ID="btnBrandsNumbersBulks" Text="<%$ Resources:SupplyTrack, MarksNumbersPackages %>" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesa" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" /></ItemTemplate>
           <EditItemTemplate><asp:Button ID="btnUpdateRemesa" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancelRemesa" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" /><asp:Button ID="btnEmbarquesRemesasEdit" Text="<%$ Resources:SupplyTrack, RemesasEmbarques %>" runat="server" CommandName="Embarques" /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesa" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" /></ItemTemplate>

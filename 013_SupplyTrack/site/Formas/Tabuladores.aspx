@@ -114,7 +114,7 @@
             </ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate>Anexo <asp:DropDownList ID="cboAnexo" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate>
-                Pais <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
                 <asp:CustomValidator ID="custPuerto" runat="server" />
             </ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCargoExtra" runat="server" Text='<%# Eval("Costo") %>' /></ItemTemplate></asp:TemplateField>

@@ -81,8 +81,8 @@
             <asp:BoundColumn DataField="IdiomaNotificacion" HeaderText="<%$ Resources:SupplyTrack, NotificationLanguage %>" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, NotificationLanguage %>">
                 <ItemTemplate><%# Eval("IdiomaNotificacion") %></ItemTemplate>
-                <EditItemTemplate>Idioma notificacion <asp:DropDownList ID="cboIdiomaNotificacion" runat="server"><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></EditItemTemplate>
-                <FooterTemplate>Idioma notificacion <asp:DropDownList ID="ddlIdiomaNotificacion" runat="server"><asp:ListItem Value="" Text="(---)" /><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></FooterTemplate>
+                <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotificationLanguage %>" /> <asp:DropDownList ID="cboIdiomaNotificacion" runat="server"><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></EditItemTemplate>
+                <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotificationLanguage %>" /> <asp:DropDownList ID="ddlIdiomaNotificacion" runat="server"><asp:ListItem Value="" Text="(---)" /><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></FooterTemplate>
             </asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, EmployeeNumber %>">
                 <ItemTemplate><%# Eval("NumeroEmpleado") %></ItemTemplate>
