@@ -77,7 +77,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NetWeight %>" /> <asp:TextBox ID="txtPesoNeto" runat="server" />
     <asp:RangeValidator ID="RangeValidator4" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtPesoNeto" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="trMaterialNonDutiable" runat="server"><td></td></tr></table>
-    HTS non dutiable <asp:TextBox ID="txtHTSNonDutiable" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HTSNonDutiable %>" /> <asp:TextBox ID="txtHTSNonDutiable" runat="server" />
     Non dutiable unit value <asp:TextBox ID="txtNonDutiableUnitValue" runat="server" />
     <asp:RangeValidator ID="rngNonDutiableUnitValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtNonDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     Dutiable unit value <asp:TextBox ID="txtDutiableUnitValue" runat="server" />
@@ -86,8 +86,8 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Annex %>" /> <asp:DropDownList ID="cmbAnexo" runat="server" />
     <input type="button" id="btnAnexos" value="Anexos" runat="server" CausesValidation="false" OnServerClick="btnAnexos_Click" />
     <table><tr id="tr8" runat="server"><td></td></tr></table>
-    Tipos materiales <asp:DropDownList ID="cmbTiposMateriales" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposMateriales_SelectedIndexChanged" />
-    <input type="button" id="btnTiposMaterial" value="Tipos material" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialTypes %>" /> <asp:DropDownList ID="cmbTiposMateriales" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposMateriales_SelectedIndexChanged" />
+    <input type="button" id="btnTiposMaterial" value="<%$ Resources:SupplyTrack, MaterialTypes %>" runat="server" />
     <table><tr id="tr9" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialDescription %>" /> <asp:TextBox ID="txtDescripcionMat" runat="server" />
     <table><tr id="tr10" runat="server"><td></td></tr></table>
@@ -100,7 +100,7 @@
     <input type="button" id="btnProyectos" value="<%$ Resources:SupplyTrack, Projects %>" runat="server" CausesValidation="false" OnServerClick="btnProyectos_Click" />
     <input type="hidden" id="txtModelo" runat="server" />
     <table><tr id="tr12" runat="server"><td></td></tr></table>
-    Lineas produccion <asp:CheckBoxList ID="chklLineasProduccion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ProductionLines %>" /> <asp:CheckBoxList ID="chklLineasProduccion" runat="server" />
     <table><tr id="tr13" runat="server"><td></td></tr></table>
     Familias <asp:CheckBoxList ID="chklFamilias" runat="server" />
     <table><tr id="trGroup" runat="server"><td></td></tr></table>
@@ -117,7 +117,7 @@
     ECCN <asp:TextBox ID="txtECCN" runat="server" />
     <table><tr id="trTypeLicense" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlTypeLicense" runat="server" />
-    Type license <asp:DropDownList ID="ddlTypeLicense" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LicenseType %>" /> <asp:DropDownList ID="ddlTypeLicense" runat="server" />
     <table><tr id="trPartType" runat="server"><td></td></tr></table>
     <asp:Literal ID="Literal3" runat="server" />
     US material type <asp:DropDownList ID="ddlUSMaterialType" runat="server" />
@@ -134,7 +134,7 @@
     <table><tr id="trService" runat="server" visible="false"><td>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvName" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtName" />
-    Anexo servicio <asp:DropDownList ID="cmbAnexoServicio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ServiceAnnex %>" /> <asp:DropDownList ID="cmbAnexoServicio" runat="server" />
     <asp:CompareValidator ID="compAnexoServicio" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbAnexoServicio" Operator="DataTypeCheck" Type="String" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Classification %>" /> <asp:DropDownList ID="cmbClasificacion" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, OtherCharges %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Fees %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Taxes %>" /></asp:DropDownList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeTransport %>" /> <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
@@ -192,37 +192,37 @@
         <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Anexo" HeaderText="<%$ Resources:SupplyTrack, Annex %>" />
-        <asp:BoundColumn DataField="TipoP" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Type %>" DataField="TipoP" />
         <asp:BoundColumn DataField="IdProyecto" HeaderText="<%$ Resources:SupplyTrack, Project %>" />
         <asp:BoundColumn DataField="IdTipoMaterial" HeaderText="<%$ Resources:SupplyTrack, MaterialType %>" />
         <asp:BoundColumn DataField="DescripcionMaterial" HeaderText="<%$ Resources:SupplyTrack, MaterialDescription %>" />
         <asp:BoundColumn DataField="IdPais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
         <asp:BoundColumn DataField="DescripcionFraccion" HeaderText="<%$ Resources:SupplyTrack, FractionDescription %>" />
-        <asp:BoundColumn DataField="TIGI" />
-        <asp:BoundColumn DataField="TIGE" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TIGI %>" DataField="TIGI" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TIGE %>" DataField="TIGE" />
         <asp:BoundColumn DataField="Peso" HeaderText="<%$ Resources:SupplyTrack, Weight %>" />
-        <asp:BoundColumn DataField="IdModeloEquivalente" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EquivalentModel %>" DataField="IdModeloEquivalente" />
         <asp:BoundColumn DataField="NumerosSerie" HeaderText="<%$ Resources:SupplyTrack, SerialNumbers %>" />
         <asp:BoundColumn DataField="Vehiculo" HeaderText="<%$ Resources:SupplyTrack, Vehicle %>" />
-        <asp:BoundColumn DataField="AGranel" />
-        <asp:BoundColumn DataField="Commodity" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Bulk %>" DataField="AGranel" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Merchandise %>" DataField="Commodity" />
         <asp:BoundColumn DataField="Alto" HeaderText="<%$ Resources:SupplyTrack, Height %>" />
         <asp:BoundColumn DataField="Ancho" HeaderText="<%$ Resources:SupplyTrack, Width %>" />
         <asp:BoundColumn DataField="Largo" HeaderText="<%$ Resources:SupplyTrack, Length %>" />
-        <asp:BoundColumn DataField="NivelCritico" />
-        <asp:BoundColumn DataField="LineStopper" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CriticalLevel %>" DataField="NivelCritico" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, LineStopper %>" DataField="LineStopper" />
         <asp:BoundColumn DataField="Grupo" HeaderText="<%$ Resources:SupplyTrack, Group %>" />
         <asp:BoundColumn DataField="Familia" HeaderText="<%$ Resources:SupplyTrack, Family %>" />
         <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
         <asp:BoundColumn DataField="Clasificacion" HeaderText="<%$ Resources:SupplyTrack, Classification %>" />
         <asp:BoundColumn DataField="TipoTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
         <asp:BoundColumn Visible="false" DataField="IdServicio" />
-        <asp:BoundColumn DataField="SensitiveMaterial" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SensitiveMaterial %>" DataField="SensitiveMaterial" />
         <asp:BoundColumn DataField="ECCN" HeaderText="<%$ Resources:SupplyTrack, ECCN %>" />
-        <asp:BoundColumn DataField="TipoLicencia" />
-        <asp:BoundColumn DataField="HTSNonDutiable" />
-        <asp:BoundColumn DataField="ValorNonDutiable" />
-        <asp:BoundColumn DataField="ValorDutiable" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, LicenseType %>" DataField="TipoLicencia" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, HTSNonDutiable %>" DataField="HTSNonDutiable" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, NonDutiableValue %>" DataField="ValorNonDutiable" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, DutiableValue %>" DataField="ValorDutiable" />
         <asp:BoundColumn DataField="Hazmat" HeaderText="<%$ Resources:SupplyTrack, Hazmat %>" />
         <asp:BoundColumn DataField="PesoNeto" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" />
       </Columns>

@@ -37,15 +37,15 @@
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
-    <asp:Button ID="CargarClavesPedimento" Text="Cargar claves pedimento" runat="server" />
+    <asp:Button ID="CargarClavesPedimento" Text="<%$ Resources:SupplyTrack, LoadPedimentoKeys %>" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdPerfiles" runat="server" DataKeyField="IdPerfil" OnSelectedIndexChanged="grdPerfiles_SelectedIndexChanged" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdPais" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
             <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
-            <asp:BoundColumn DataField="IdIdentificador" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Identifier %>" DataField="IdIdentificador" />
             <asp:BoundColumn DataField="Identificador" HeaderText="<%$ Resources:SupplyTrack, Identifier %>" />
             <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />

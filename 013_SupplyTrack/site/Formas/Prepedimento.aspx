@@ -57,7 +57,7 @@
     <input type="button" id="btnViewAttachedDocs" value="<%$ Resources:SupplyTrack, ViewAttachedDocs %>" runat="server" />
     <asp:Label ID="lblConsolidado" runat="server" />
     <input type="button" id="btnViewViewDocumentaryAuditReport" value="<%$ Resources:SupplyTrack, ViewDocumentaryAuditReport %>" runat="server" />
-    <input type="button" id="btnOpenViewResponseValidator" value="Open view response validator" runat="server" />
+    <input type="button" id="btnOpenViewResponseValidator" value="<%$ Resources:SupplyTrack, ViewValidatorResponse %>" runat="server" />
     <asp:UpdatePanel ID="updImportadorExportador" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <div id="lblImportadorExportador" runat="server"></div>
@@ -67,7 +67,7 @@
     <asp:Button ID="btnValImpoExpo" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValImpoExpo_Click" />
     <input type="button" id="btnImporExpor" value="<%$ Resources:SupplyTrack, ImporterExporter %>" runat="server" />
     <input type="hidden" id="txtIdImpoExpo" runat="server" />
-    <asp:Button ID="btnEditarEntidadOperacion" Text="Editar entidad operacion" runat="server" OnClick="btnEditEntidadOperacion_Click" />
+    <asp:Button ID="btnEditarEntidadOperacion" Text="<%$ Resources:SupplyTrack, EditOperationEntity %>" runat="server" OnClick="btnEditEntidadOperacion_Click" />
     <asp:HiddenField ID="hdfTipo" runat="server" />
     <asp:HiddenField ID="hdfEntidadOperacionRazonSocial" runat="server" />
     <asp:HiddenField ID="hdfEntidadOperacionNumeroEntidad" runat="server" />
@@ -88,7 +88,7 @@
     <asp:HiddenField ID="hdfEntidadOperacionCodigoPostal" runat="server" />
     <asp:Label ID="lblUbicacionPedimento" runat="server" />
     <asp:DropDownList ID="cmbUbicacionPedimento" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbUbicacionPedimento_SelectedIndexChanged" />
-    <asp:Button ID="btnEditarUbicacionPedimento" Text="Editar ubicacion pedimento" runat="server" OnClick="btnEditUbicacionPedimento_Click" />
+    <asp:Button ID="btnEditarUbicacionPedimento" Text="<%$ Resources:SupplyTrack, EditPedimentoLocation %>" runat="server" OnClick="btnEditUbicacionPedimento_Click" />
     <asp:HiddenField ID="hdfUbicacionPedimentoNumeroUbicacion" runat="server" />
     <asp:HiddenField ID="hdfUbicacionPedimentoTipoUbicacion" runat="server" />
     <asp:HiddenField ID="hdfUbicacionPedimentoDescripcion" runat="server" />
@@ -104,7 +104,7 @@
     <div id="lstUbicacionPedimento" runat="server"></div>
     <input type="text" id="txtNumUbicacionMerc" runat="server" />
     <asp:HiddenField ID="hdnNumUbicacionMerc" runat="server" />
-    <asp:Button ID="btnEditarUbicacionMercancia" Text="Editar ubicacion mercancia" runat="server" OnClick="btnEditUbicacionMercancia_Click" />
+    <asp:Button ID="btnEditarUbicacionMercancia" Text="<%$ Resources:SupplyTrack, EditMerchandiseLocation %>" runat="server" OnClick="btnEditUbicacionMercancia_Click" />
     <asp:Button ID="btnValUbicacionMerc" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacionMerc_Click" ValidationGroup="GoodsLocation" />
     <input type="hidden" id="txtIdUbicacionMerc" runat="server" />
     <asp:Button ID="btnhidenvalidation" runat="server" OnClick="validateautocomplete_Click" style="display: none" />
@@ -124,7 +124,7 @@
     <asp:HiddenField ID="hdnnumDespacho" runat="server" />
     <asp:Button ID="btnValEntidadDespacho" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValEntidadDespacho_Click" />
     <input type="hidden" id="txtIdEntidadDespacho" runat="server" />
-    <asp:Button ID="btnEditarEntidadDespacho" Text="Editar entidad despacho" runat="server" OnClick="btnEditEntidadDespacho_Click" />
+    <asp:Button ID="btnEditarEntidadDespacho" Text="<%$ Resources:SupplyTrack, EditClearanceEntity %>" runat="server" OnClick="btnEditEntidadDespacho_Click" />
     <asp:HiddenField ID="hdfEntidadDespachoRazonSocial" runat="server" />
     <asp:HiddenField ID="hdfEntidadDespachoNumeroEntidad" runat="server" />
     <asp:HiddenField ID="hdfEntidadDespachoRFC" runat="server" />
@@ -141,7 +141,7 @@
     <div id="lblDatosUbicacion" runat="server"></div>
     <div id="lblDatosEntidadDespacho" runat="server"></div>
     <asp:Label ID="lblRFCFacturacion" runat="server" />
-    RFC facturacion <asp:DropDownList ID="ddlRFCFacturacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BillingRFC %>" /> <asp:DropDownList ID="ddlRFCFacturacion" runat="server" />
     <asp:CompareValidator ID="cvRFCFacturacion" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlRFCFacturacion" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <div id="Div4" runat="server"></div>
     <table id="Table3" runat="server"><tr><td></td></tr></table>
@@ -188,15 +188,15 @@
     <asp:Label ID="lblBulks" runat="server" />
     Bulks <asp:TextBox ID="txtBulksTxt" runat="server" />
     <asp:Label ID="lblAduanas" runat="server" />
-    Aduana ES <asp:TextBox ID="txtAduanaES" runat="server" />
-    Claves aduana ES <asp:DropDownList ID="cmbClavesAduanaES" runat="server" />
-    <input type="button" id="btnAduanaES" value="Aduana ES" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryExitCustoms %>" /> <asp:TextBox ID="txtAduanaES" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryExitCustomsKeys %>" /> <asp:DropDownList ID="cmbClavesAduanaES" runat="server" />
+    <input type="button" id="btnAduanaES" value="<%$ Resources:SupplyTrack, EntryExitCustoms %>" runat="server" />
     <asp:Label ID="lblIncrementables" runat="server" />
     <asp:Label ID="lblValoresSAAI" runat="server" />
     <input type="button" id="btnFacturasXPrepedimento" value="<%$ Resources:SupplyTrack, Invoices %>" runat="server" />
     <asp:Label ID="lblEntradaSalida" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InboundTransport %>" /> <asp:TextBox ID="txtTransporteEntrada" runat="server" />
-    Claves transporte entrada <asp:DropDownList ID="cmbClavesTransporteEntrada" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryMeansOfTransport %>" /> <asp:DropDownList ID="cmbClavesTransporteEntrada" runat="server" />
     <asp:Button ID="btnEntradaSalida" Text="<%$ Resources:SupplyTrack, InboundOutbound %>" runat="server" OnClick="btnEntradaSalida_Click" />
     <input type="button" id="btnGuias" value="<%$ Resources:SupplyTrack, Guides %>" runat="server" />
     <asp:Label ID="lblFechas" runat="server" />
@@ -206,7 +206,7 @@
     <asp:UpdatePanel ID="updValorDolar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblValorDolarTxt" runat="server" />
     <asp:TextBox ID="txtTransporteArribo" runat="server" />
-    Claves transporte arribo <asp:DropDownList ID="cmbClavesTransporteArribo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ArrivalMeansOfTransport %>" /> <asp:DropDownList ID="cmbClavesTransporteArribo" runat="server" />
     <asp:Button ID="btnArribo" Text="<%$ Resources:SupplyTrack, Arrival %>" runat="server" OnClick="btnArribo_Click" />
     <asp:CompareValidator ID="compClaTransArribo" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbClavesTransporteArribo" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblEntrada" runat="server" />
@@ -222,7 +222,7 @@
     <asp:HiddenField ID="lblValorComercialhidden" runat="server" />
     <asp:Label ID="lblSalida" runat="server" />
     <asp:TextBox ID="txtTransporteSalida" runat="server" />
-    Claves transporte salida <asp:DropDownList ID="cmbClavesTransporteSalida" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExitMeansOfTransport %>" /> <asp:DropDownList ID="cmbClavesTransporteSalida" runat="server" />
     <asp:Button ID="btnSalida" Text="<%$ Resources:SupplyTrack, Outbound %>" runat="server" OnClick="btnSalida_Click" />
     <asp:Label ID="lblFPago" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FechaPago %>" /> <asp:TextBox ID="txtFechaPago" runat="server" />
@@ -304,9 +304,9 @@
     <table id="Table4" runat="server"><tr><td></td></tr></table>
     <input type="hidden" id="txtDesplegarContribuciones" runat="server" />
     <table id="tblGrdTasasContribuciones" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdTasasContribuciones" runat="server" />
+    <asp:DataGrid ID="grdTasasContribuciones" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundColumn DataField="IdPartida" Visible="false" /><asp:BoundColumn DataField="Contribucion" HeaderText="<%$ Resources:SupplyTrack, Contribution %>" /><asp:BoundColumn DataField="TipoTasa" HeaderText="<%$ Resources:SupplyTrack, TaxRateType %>" /><asp:BoundColumn DataField="Tasa" HeaderText="<%$ Resources:SupplyTrack, TaxRate %>" /><asp:BoundColumn DataField="FormaPago" HeaderText="<%$ Resources:SupplyTrack, PaymentForm %>" /><asp:BoundColumn DataField="Importe" HeaderText="<%$ Resources:SupplyTrack, Amount %>" /></Columns></asp:DataGrid>
     <table id="tblGrdTotalesContribuciones" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdTotalesContribuciones" runat="server" />
+    <asp:DataGrid ID="grdTotalesContribuciones" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundColumn DataField="Contribucion" HeaderText="<%$ Resources:SupplyTrack, Contribution %>" /><asp:BoundColumn DataField="FormaPago" HeaderText="<%$ Resources:SupplyTrack, PaymentForm %>" /><asp:BoundColumn DataField="Importe" HeaderText="<%$ Resources:SupplyTrack, Amount %>" /></Columns></asp:DataGrid>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ElectronicPayment %>" /> <asp:CheckBox ID="chkElectronicPayment" runat="server" />
     <asp:Label ID="lblUseElectronicPayment" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -328,7 +328,7 @@
       </Columns>
     </asp:DataGrid>
     <table id="tblGrdDiferencias" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdDiferencias" runat="server" />
+    <asp:DataGrid ID="grdDiferencias" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" /><asp:BoundColumn DataField="FormaPago" HeaderText="<%$ Resources:SupplyTrack, PaymentForm %>" /><asp:BoundColumn DataField="Importe" HeaderText="<%$ Resources:SupplyTrack, Amount %>" /></Columns></asp:DataGrid>
     <table><tr id="trMotivoRectificacion" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RectificationReason %>" /> <asp:TextBox ID="txtMotivoRectificacion" runat="server" />
     <asp:Button ID="btnAplicarRectificacion" Text="<%$ Resources:SupplyTrack, ApplyRectification %>" runat="server" OnClick="btnAplicarRectificacion_Click" ValidationGroup="Rectificacion" />
@@ -380,60 +380,60 @@
         <asp:BoundColumn DataField="Trafico" HeaderText="<%$ Resources:SupplyTrack, Trafico %>" />
         <asp:BoundColumn DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lkbInvoiceTrafico" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Label ID="lblIdFacturaTrafico" runat="server" Visible="false" Text='<%# Eval("IdFactura") %>' /><asp:Label ID="lbleDocumentTrafico" runat="server" Visible="false" Text='<%# Eval("EDocument") %>' /><asp:Label ID="lblShowEDocumentTrafico" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbShipmentTrafico" runat="server" Text='<%# Eval("IdPartialShipment") %>' /><asp:Label ID="lblIdShipmentTrafico" runat="server" Visible="false" Text='<%# Eval("IdPartialShipment") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Shipment %>"><ItemTemplate><asp:LinkButton ID="lkbShipmentTrafico" runat="server" Text='<%# Eval("IdPartialShipment") %>' /><asp:Label ID="lblIdShipmentTrafico" runat="server" Visible="false" Text='<%# Eval("IdPartialShipment") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:HyperLinkColumn DataTextField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Fraction %>"><ItemTemplate><asp:TextBox ID="txtFraccion" runat="server" Text='<%# Eval("Fraccion") %>' /></ItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="IdDetalleFactura" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceDetailId %>" DataField="IdDetalleFactura" />
         <asp:HyperLinkColumn DataTextField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>"><ItemTemplate><asp:TextBox ID="txtCantidadUMC" runat="server" Text='<%# Eval("CantidadUMC") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidadUMCPedimento" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate>UMC predimento <asp:DropDownList ID="cmbUMCPredimento" runat="server" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, UMC %>"><ItemTemplate><asp:DropDownList ID="cmbUMCPredimento" runat="server" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, QtyUMT %>"><ItemTemplate><asp:TextBox ID="txtCantidadUMT" runat="server" Text='<%# Eval("CantidadUMT") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><HeaderTemplate><asp:DropDownList ID="ddlUMTAll" runat="server" Enabled="false" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbUnidadesMedida" runat="server" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbPaises" runat="server" DataSource='<%# ConsultarPaises() %>' DataValueField="IdCatalogo" DataTextField="StringVar2" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Country %>"><ItemTemplate><asp:DropDownList ID="cmbPaises" runat="server" DataSource='<%# ConsultarPaises() %>' DataValueField="IdCatalogo" DataTextField="StringVar2" /></ItemTemplate></asp:TemplateColumn>
         <asp:HyperLinkColumn DataTextField="CertificadoOrigen" HeaderText="<%$ Resources:SupplyTrack, CertificateOfOrigin %>" />
-        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblIGI_IGE" runat="server" /><input type="radio" id="radIGI_IGE" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IGI_IGE %>" /><input type="text" id="txtIGI" runat="server" /><input type="radio" id="radTL" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TL %>" /><input type="text" id="txtTL" runat="server" /><input type="radio" id="radAL" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AL %>" /><input type="text" id="txtAL" runat="server" /><input type="radio" id="radPS" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PS %>" /><input type="text" id="txtPS" runat="server" /><asp:DropDownList ID="cmbSectores" runat="server" DataSource='<%# ConsultarSectores() %>' DataValueField="IdCatalogo" DataTextField="StringVar1" /></ItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="IdUMT" />
-        <asp:BoundColumn DataField="IdPaisOrigen" />
-        <asp:BoundColumn DataField="IdFactura" />
-        <asp:BoundColumn DataField="IdDetFactConsol" />
-        <asp:BoundColumn DataField="IdParte" />
-        <asp:BoundColumn DataField="IdDocumento" />
+        <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, TaxRate %>"><ItemTemplate><asp:Label ID="lblIGI_IGE" runat="server" /><input type="radio" id="radIGI_IGE" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IGI_IGE %>" /><input type="text" id="txtIGI" runat="server" /><input type="radio" id="radTL" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TL %>" /><input type="text" id="txtTL" runat="server" /><input type="radio" id="radAL" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AL %>" /><input type="text" id="txtAL" runat="server" /><input type="radio" id="radPS" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PS %>" /><input type="text" id="txtPS" runat="server" /><asp:DropDownList ID="cmbSectores" runat="server" DataSource='<%# ConsultarSectores() %>' DataValueField="IdCatalogo" DataTextField="StringVar1" /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, UMT %>" DataField="IdUMT" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CountryOrigin %>" DataField="IdPaisOrigen" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceId %>" DataField="IdFactura" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ConsolidatedInvoiceDetailId %>" DataField="IdDetFactConsol" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Part %>" DataField="IdParte" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, DocumentId %>" DataField="IdDocumento" />
         <asp:BoundColumn DataField="FactorUMCaUMP" HeaderText="<%$ Resources:SupplyTrack, FactorUMCToUMP %>" />
         <asp:BoundColumn DataField="FactorMoneda" HeaderText="<%$ Resources:SupplyTrack, CurrencyFactor %>" />
-        <asp:BoundColumn DataField="IdPaisVendedor" />
-        <asp:BoundColumn DataField="IdTratado" />
-        <asp:BoundColumn DataField="IdSector" />
-        <asp:BoundColumn DataField="IdCertificadoOrigen" />
-        <asp:BoundColumn DataField="IdParteProveedor" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SellerCountry %>" DataField="IdPaisVendedor" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Treaty %>" DataField="IdTratado" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Sector %>" DataField="IdSector" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CertificateOfOriginId %>" DataField="IdCertificadoOrigen" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SupplierPartId %>" DataField="IdParteProveedor" />
         <asp:BoundColumn DataField="NumeroPartida" HeaderText="<%$ Resources:SupplyTrack, ItemNumber %>" />
-        <asp:BoundColumn DataField="IdUMC" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, UMC %>" DataField="IdUMC" />
         <asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
-        <asp:BoundColumn DataField="IdProveedor" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Supplier %>" DataField="IdProveedor" />
         <asp:BoundColumn DataField="ValorAgregadoUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitValueAdded %>" />
         <asp:BoundColumn DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
         <asp:BoundColumn DataField="TipoFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceType %>" />
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblOriginalIdUnit" runat="server" /><asp:Label ID="lblOriginalQty" runat="server" /><asp:Label ID="lblUnitSuggested" runat="server" /><asp:Label ID="lblIdParte" runat="server" /><asp:Label ID="lblIdFacturaParaId" runat="server" /><asp:HiddenField ID="hdUpdateSuggested" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><HeaderTemplate><input type="button" id="btnMetodoValoracionAll" value="<%$ Resources:SupplyTrack, ApplyValuationMethodToAll %>" runat="server" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbMetodoValoracion" runat="server" DataSource='<%# ConsultarMetodoValoracion() %>' DataValueField="IdMetodoValoracion" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkDetalleFactura" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="IdMetodoValoracion" />
-        <asp:BoundColumn DataField="IdPartialShipmentDetail" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ValuationMethod %>" DataField="IdMetodoValoracion" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, PartialShipmentDetailId %>" DataField="IdPartialShipmentDetail" />
       </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblerrorMessagesGrid" runat="server" />
     <asp:Label ID="lblLeyendaPS" runat="server" />
     <asp:Button ID="btnActualizarTasas" Text="<%$ Resources:SupplyTrack, UpdateRates %>" runat="server" OnClick="btnActualizarTasas_Click" />
-    <asp:Button ID="btnActualizarUMCPedimento" Text="Actualizar UMC pedimento" runat="server" OnClick="btnActualizarUMCPedimento_Click" />
+    <asp:Button ID="btnActualizarUMCPedimento" Text="<%$ Resources:SupplyTrack, UpdatePedimentoUMC %>" runat="server" OnClick="btnActualizarUMCPedimento_Click" />
     <asp:Label ID="lblMessageConversion" runat="server" />
     <table><tr><td id="tdPartidas" runat="server"></td></tr></table>
     <table id="tblGrdPartidas" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdPartidasResumen" runat="server" />
+    <asp:DataGrid ID="grdPartidasResumen" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundColumn DataField="IdPartida" Visible="false" /><asp:BoundColumn DataField="Partida" HeaderText="<%$ Resources:SupplyTrack, Item %>" /><asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" /><asp:BoundColumn DataField="CantidadUMT" HeaderText="<%$ Resources:SupplyTrack, QtyUMT %>" /><asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" /><asp:BoundColumn DataField="ValorUSD" HeaderText="<%$ Resources:SupplyTrack, USDValue %>" /><asp:BoundColumn DataField="ValorComercial" HeaderText="<%$ Resources:SupplyTrack, CommercialValue %>" /><asp:BoundColumn DataField="ValorAduana" HeaderText="<%$ Resources:SupplyTrack, CustomsValue %>" /><asp:BoundColumn DataField="TipoTasa" HeaderText="<%$ Resources:SupplyTrack, TaxRateType %>" /><asp:BoundColumn DataField="Tasa" HeaderText="<%$ Resources:SupplyTrack, TaxRate %>" /></Columns></asp:DataGrid>
     <asp:DataGrid ID="grdPartidas" runat="server" OnItemCommand="grdPartidas_ItemCommand" OnDeleteCommand="grdPartidas_DeleteCommand" OnEditCommand="grdPartidas_EditCommand" OnCancelCommand="grdPartidas_CancelCommand" OnUpdateCommand="grdPartidas_UpdateCommand" AutoGenerateColumns="false">
       <Columns>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkFraccion" Text="Fraccion" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkFraccion" Text="<%$ Resources:SupplyTrack, Fraction %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
@@ -489,8 +489,8 @@
     <table id="tblGrdDetalles" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdDetalles" runat="server" AutoGenerateColumns="false" ShowFooter="true">
       <Columns>
-        <asp:BoundColumn DataField="IdDetallePrepedimento" />
-        <asp:BoundColumn DataField="IdFactura" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, PrepedimentoDetailId %>" DataField="IdDetallePrepedimento" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceId %>" DataField="IdFactura" />
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Label ID="lblIdFactura" runat="server" Visible="false" Text='<%# Eval("IdFactura") %>' /><asp:Label ID="lbleDocument" runat="server" Visible="false" Text='<%# Eval("EDocument") %>' /><asp:Label ID="lblShowEDocument" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
         <asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
@@ -515,7 +515,7 @@
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEmbarques" Text="Embarques" runat="server" OnClick="btnEmbarques_Click" CommandArgument='<%# Eval("IdDetallePrepedimento") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="FraccionFactura" />
         <asp:BoundColumn DataField="FraccionPartida" HeaderText="<%$ Resources:SupplyTrack, FraccionPartida %>" />
-        <asp:BoundColumn DataField="IdProveedor" />
+        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Supplier %>" DataField="IdProveedor" />
         <asp:BoundColumn DataField="TipoFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceType %>" />
         <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="cheEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
       </Columns>
@@ -571,10 +571,10 @@
     <asp:Label ID="lblImportePago" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentAmount %>" /> <asp:TextBox ID="txtImportePago" runat="server" />
     <asp:RegularExpressionValidator ID="revImportePago" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtImportePago" ValidationExpression=".*" ValidationGroup="BankFields" />
-    <asp:Button ID="btnSaveBankFields" Text="Save bank fields" runat="server" OnClick="btnSaveBankFields_Click" ValidationGroup="BankFields" />
+    <asp:Button ID="btnSaveBankFields" Text="<%$ Resources:SupplyTrack, SaveBankDetails %>" runat="server" OnClick="btnSaveBankFields_Click" ValidationGroup="BankFields" />
     <dramwind:Dialog ID="dlgSaveBankFields" runat="server">
-    <asp:Button ID="btnContinueBankFields" Text="Continue bank fields" runat="server" OnClick="btnContinueBankFields_Click" />
-    <asp:Button ID="btnCancelBankFields" Text="Cancel bank fields" runat="server" OnClick="btnCancelBankFields_Click" />
+    <asp:Button ID="btnContinueBankFields" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueBankFields_Click" />
+    <asp:Button ID="btnCancelBankFields" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelBankFields_Click" />
     </dramwind:Dialog>
     <asp:UpdatePanel ID="updatePanelRemesas" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CustomValidator ID="cusErrorRemesas" runat="server" EnableClientScript="false" />
@@ -597,7 +597,7 @@
           <EditItemTemplate><asp:TextBox ID="txtBundles" runat="server" Text='<%# Eval("Bundles") %>' /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, GrossWeight %>"><ItemTemplate><asp:Label ID="lblGrossWeight" runat="server" Text='<%# Eval("PesoBruto") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtGrossWeight" runat="server" Text='<%# Eval("PesoBruto") %>' /></EditItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblRecintoFiscalizado" runat="server" Text='<%# Eval("RecintoFiscalizado") %>' /></ItemTemplate>
+        <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, BondedWarehouse %>"><ItemTemplate><asp:Label ID="lblRecintoFiscalizado" runat="server" Text='<%# Eval("RecintoFiscalizado") %>' /></ItemTemplate>
           <EditItemTemplate><asp:DropDownList ID="ddlRecintoFiscalizadoRemesa" runat="server" /></EditItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="SentCustomBroker" HeaderText="<%$ Resources:SupplyTrack, SentToCustomsBroker %>" ReadOnly="true" />
         <asp:BoundColumn DataField="EDocument" HeaderText="<%$ Resources:SupplyTrack, EDocument %>" ReadOnly="true" />
@@ -606,10 +606,10 @@
           <EditItemTemplate><asp:CheckBox ID="chBoxSelectRemesa" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddInvoiceComment %>" /> <asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></EditItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Comments" HeaderText="<%$ Resources:SupplyTrack, Comments %>" ReadOnly="true" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnPrintRemesa" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" /><asp:Button ID="btnRemesaComments" Text="<%$ Resources:SupplyTrack, Comments %>" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
-            <asp:Button ID="btnBrandsNumbersBulks" Text="Brands numbers bulks" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' />
+            <asp:Button ID="btnBrandsNumbersBulks" Text="<%$ Resources:SupplyTrack, MarksNumbersPackages %>" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' />
             <asp:Button ID="btnEmbarquesRemesas" Text="<%$ Resources:SupplyTrack, RemesasEmbarques %>" runat="server" CommandName="Embarques" CommandArgument='<%# Eval("IdRemesa") %>' /></ItemTemplate>
           <EditItemTemplate><asp:Button ID="btnPrintRemesa" Text="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" /><asp:Button ID="btnRemesaComments" Text="<%$ Resources:SupplyTrack, Comments %>" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
-            <asp:Button ID="btnBrandsNumbersBulks" Text="Brands numbers bulks" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' /></EditItemTemplate></asp:TemplateColumn>
+            <asp:Button ID="btnBrandsNumbersBulks" Text="<%$ Resources:SupplyTrack, MarksNumbersPackages %>" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesa" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" /></ItemTemplate>
           <EditItemTemplate><asp:Button ID="btnUpdateRemesa" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancelRemesa" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" /><asp:Button ID="btnEmbarquesRemesasEdit" Text="<%$ Resources:SupplyTrack, RemesasEmbarques %>" runat="server" CommandName="Embarques" /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesa" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" /></ItemTemplate>
@@ -620,7 +620,7 @@
     <asp:Label ID="lblNoDataRemesas" runat="server" />
     <asp:Label ID="lblMjeError" runat="server" />
     <asp:Button ID="btnNewRemesa" Text="<%$ Resources:SupplyTrack, NewRemittance %>" runat="server" OnClick="btnNewRemesa_Click" />
-    <asp:Button ID="btnSTCBRemesas" Text="STCB remesas" runat="server" OnClick="btnSTCBRemesas_Click" />
+    <asp:Button ID="btnSTCBRemesas" Text="<%$ Resources:SupplyTrack, STCBRemittances %>" runat="server" OnClick="btnSTCBRemesas_Click" />
     <asp:Button ID="btnCloseRemesa" Text="<%$ Resources:SupplyTrack, CloseRemittance %>" runat="server" OnClientClick="__doPostBack('CloseRemesa', ''); return false;" />
     <asp:Button ID="btnOpenRemesas" Text="<%$ Resources:SupplyTrack, OpenRemesas %>" runat="server" />
     <asp:Label ID="lblInvoiceRemesaDetail" runat="server" />
@@ -663,7 +663,7 @@
     <input type="button" id="btnRectificate" value="<%$ Resources:SupplyTrack, Rectify %>" runat="server" />
     <input type="button" id="btnAuthorizeOpenFlyout" value="<%$ Resources:SupplyTrack, Authorize %>" runat="server" />
     <input type="button" id="btnRechazar" runat="server" />
-    <input type="button" id="btnHojaCalculo" value="Hoja calculo" runat="server" />
+    <input type="button" id="btnHojaCalculo" value="<%$ Resources:SupplyTrack, Worksheet %>" runat="server" />
     <input type="button" id="btnManifestacionValor" value="<%$ Resources:SupplyTrack, ValueManifest %>" runat="server" />
     <input type="button" id="btnComplemento" value="<%$ Resources:SupplyTrack, Complement %>" runat="server" />
     <input type="button" id="btnDocument" value="<%$ Resources:SupplyTrack, Document %>" runat="server" />
@@ -675,11 +675,11 @@
     <input type="button" id="btnEliminarPrepedimento" value="<%$ Resources:SupplyTrack, DeletePrepedimento %>" runat="server" />
     <asp:Button ID="btnClosePedimento" Text="<%$ Resources:SupplyTrack, ClosePedimento %>" runat="server" OnClick="CerrarPedimento_Click" />
     <asp:Button ID="btnOpenPedimento" Text="<%$ Resources:SupplyTrack, OpenPedimento %>" runat="server" />
-    <asp:Button ID="btnSTCBPedimentoCompleto" Text="STCB pedimento completo" runat="server" OnClick="btnSTCBPedimentoCompleto_Click" />
-    <asp:Button ID="btnSTCBPedimentoConsolidado" Text="STCB pedimento consolidado" runat="server" OnClick="btnSTCBPedimentoConsolidado_Click" />
+    <asp:Button ID="btnSTCBPedimentoCompleto" Text="<%$ Resources:SupplyTrack, STCBCompletePedimento %>" runat="server" OnClick="btnSTCBPedimentoCompleto_Click" />
+    <asp:Button ID="btnSTCBPedimentoConsolidado" Text="<%$ Resources:SupplyTrack, STCBConsolidatedPedimento %>" runat="server" OnClick="btnSTCBPedimentoConsolidado_Click" />
     <input type="button" id="btnPagarPedimento" value="<%$ Resources:SupplyTrack, PayPedimento %>" runat="server" />
     <input type="button" id="btnModularPedimento" value="<%$ Resources:SupplyTrack, ModulatePedimento %>" runat="server" OnServerClick="btnModular_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnEditarProveedorCompradorDestinatario" Text="Editar proveedor comprador destinatario" runat="server" OnClientClick="window.open('../WEB/Forms/Pop_EditarProveedorCompradorDestinatario.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
+    <asp:Button ID="btnEditarProveedorCompradorDestinatario" Text="<%$ Resources:SupplyTrack, EditSupplierBuyerConsignee %>" runat="server" OnClientClick="window.open('../WEB/Forms/Pop_EditarProveedorCompradorDestinatario.aspx?IdPrepedimento=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
     <asp:Label ID="lblError" runat="server" />
     <input type="hidden" id="txtIdPrepedimento" runat="server" />
     <input type="hidden" id="hdConsolidado" runat="server" />
@@ -756,7 +756,7 @@
     <dramcale:Calendar ID="calFechaModulacion2" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion2" />
     <ajax:MaskedEditExtender ID="meeModulacionDate2" runat="server" TargetControlID="txtFechaModulacion2" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevModulacionDate2" runat="server" ControlExtender="meeModulacionDate2" ControlToValidate="txtFechaModulacion2" ValidationGroup="ModularPedimento" />
-    <asp:Button ID="btnYesPedimento" Text="Yes pedimento" runat="server" OnClick="btnYesPedimento_Click" ValidationGroup="ModularPedimento" />
+    <asp:Button ID="btnYesPedimento" Text="<%$ Resources:SupplyTrack, Yes %>" runat="server" OnClick="btnYesPedimento_Click" ValidationGroup="ModularPedimento" />
     <input type="button" id="btnNoPedimento" value="<%$ Resources:SupplyTrack, NumberPedimento %>" runat="server" OnServerClick="btnNoPedimento_Click" CausesValidation="false" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgGeneratePaymentRequesition" runat="server" />
@@ -902,7 +902,7 @@
     <asp:HiddenField ID="hdnShowDlgEmbarque" runat="server" />
     <asp:GridView ID="grdEmbarques" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <asp:BoundField DataField="IdPartialShipment" />
+        <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, PartialShipmentId %>" DataField="IdPartialShipment" />
         <asp:BoundField DataField="ShipmentNumber" HeaderText="<%$ Resources:SupplyTrack, ShipmentNumber %>" />
         <asp:BoundField DataField="PlateNumber" HeaderText="<%$ Resources:SupplyTrack, PlateNumber %>" />
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
@@ -915,7 +915,7 @@
     <asp:HiddenField ID="hdnIdRemesaEmbarques" runat="server" />
     <asp:GridView ID="grdEmbarquesRemesas" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <asp:BoundField DataField="IdPartialShipment" />
+        <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, PartialShipmentId %>" DataField="IdPartialShipment" />
         <asp:BoundField DataField="ShipmentNumber" HeaderText="<%$ Resources:SupplyTrack, ShipmentNumber %>" />
         <asp:BoundField DataField="PlateNumber" HeaderText="<%$ Resources:SupplyTrack, PlateNumber %>" />
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
@@ -928,7 +928,7 @@
     <asp:HiddenField ID="hdnShowDlgShipments" runat="server" />
     <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:HyperLink ID="ShipmentNumber" runat="server" Text='<%# Eval("IdPartialShipment") %>' /><asp:HiddenField ID="IdPartialShipment" runat="server" Value='<%# Eval("IdPartialShipment") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Shipment %>"><ItemTemplate><asp:HyperLink ID="ShipmentNumber" runat="server" Text='<%# Eval("IdPartialShipment") %>' /><asp:HiddenField ID="IdPartialShipment" runat="server" Value='<%# Eval("IdPartialShipment") %>' /></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="ShipmentNumber" HeaderText="<%$ Resources:SupplyTrack, ShipmentNumber %>" />
         <asp:BoundField DataField="PlateNumber" HeaderText="<%$ Resources:SupplyTrack, PlateNumber %>" />
         <asp:CommandField ShowSelectButton="true" CausesValidation="false" />

@@ -81,10 +81,10 @@
             <asp:BoundColumn DataField="IdiomaNotificacion" HeaderText="<%$ Resources:SupplyTrack, NotificationLanguage %>" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, NotificationLanguage %>">
                 <ItemTemplate><%# Eval("IdiomaNotificacion") %></ItemTemplate>
-                <EditItemTemplate>Idioma notificacion <asp:DropDownList ID="cboIdiomaNotificacion" runat="server"><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></EditItemTemplate>
-                <FooterTemplate>Idioma notificacion <asp:DropDownList ID="ddlIdiomaNotificacion" runat="server"><asp:ListItem Value="" Text="(---)" /><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></FooterTemplate>
+                <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotificationLanguage %>" /> <asp:DropDownList ID="cboIdiomaNotificacion" runat="server"><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></EditItemTemplate>
+                <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotificationLanguage %>" /> <asp:DropDownList ID="ddlIdiomaNotificacion" runat="server"><asp:ListItem Value="" Text="(---)" /><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></FooterTemplate>
             </asp:TemplateColumn>
-            <asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, EmployeeNumber %>">
                 <ItemTemplate><%# Eval("NumeroEmpleado") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtEmployeeGrid" runat="server" Text='<%# Eval("NumeroEmpleado") %>' /></EditItemTemplate>
             </asp:TemplateColumn>
@@ -119,7 +119,7 @@
         <tr id="trAtributos10" runat="server"><td></td></tr>
         <tr id="trAtributos1" runat="server"><td><asp:Label ID="lblGruposUsuarios" runat="server" /></td><td><asp:Label ID="lblGruposUsuariosTiene" runat="server" /></td></tr>
         <tr id="trAtributos2" runat="server">
-            <td>Usuario grupo <asp:ListBox ID="lstUsuarioGrupo" runat="server" /></td>
+            <td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GroupUsers %>" /> <asp:ListBox ID="lstUsuarioGrupo" runat="server" /></td>
             <td><asp:Button ID="btnAgregaUsuarioGrupo" runat="server" Text="&#8594;" OnClick="btnAgregaUsuarioGrupo_Click" CausesValidation="false" />
                 <asp:CustomValidator ID="custValAgregaUsuarioGrupo" runat="server" />
                 <asp:Button ID="btnEliminaUsuariogrupo" runat="server" Text="&#8592;" OnClick="btnEliminaUsuariogrupo_Click" CausesValidation="false" />

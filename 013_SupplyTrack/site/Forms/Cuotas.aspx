@@ -10,9 +10,9 @@
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Clave %>" /> <asp:TextBox ID="txtClave" runat="server" />
     <asp:RequiredFieldValidator ID="reqClave" runat="server" ControlToValidate="txtClave" />
-    Codigo aduana <asp:TextBox ID="txtCodigoAduana" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsCode %>" /> <asp:TextBox ID="txtCodigoAduana" runat="server" />
     <asp:RequiredFieldValidator ID="reqCodigoAduana" runat="server" ControlToValidate="txtCodigoAduana" />
-    Codigo numerico <asp:TextBox ID="txtCodigoNumerico" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumericCode %>" /> <asp:TextBox ID="txtCodigoNumerico" runat="server" />
     <asp:RequiredFieldValidator ID="reqCodigoNumerico" runat="server" ControlToValidate="txtCodigoNumerico" />
     <asp:CompareValidator ID="compCodigoNumerico" runat="server" ControlToValidate="txtCodigoNumerico" Operator="DataTypeCheck" Type="String" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Level %>" /> <asp:CheckBoxList ID="chklNivel" runat="server" />
@@ -21,7 +21,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <asp:Label ID="lblVariablesAplicacion" runat="server" />
-    Tipo aplicacion <asp:DropDownList ID="cboTipoAplicacion" runat="server"><asp:ListItem Value="P">P</asp:ListItem><asp:ListItem Value="E">E</asp:ListItem></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationType %>" /> <asp:DropDownList ID="cboTipoAplicacion" runat="server"><asp:ListItem Value="P">P</asp:ListItem><asp:ListItem Value="E">E</asp:ListItem></asp:DropDownList>
     <asp:TextBox ID="txtAplicacion" runat="server" />
     <asp:RequiredFieldValidator ID="reqAplicacion" runat="server" ControlToValidate="txtAplicacion" />
     <select id="cboMoneda" runat="server"></select>
@@ -31,7 +31,7 @@
     <asp:CompareValidator ID="compTipoOperacion" runat="server" ControlToValidate="cboTipoOperacion" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblVariablesOperacion" runat="server" />
     <input type="button" id="btnPerfilAduanero" value="<%$ Resources:SupplyTrack, CustomsProfile %>" runat="server" />
-    <input type="button" id="btnBaseCalculo" value="Base calculo" runat="server" />
+    <input type="button" id="btnBaseCalculo" value="<%$ Resources:SupplyTrack, CalculationBase %>" runat="server" />
     <input type="button" id="btnTipoTransporte" value="<%$ Resources:SupplyTrack, TypeTransport %>" runat="server" />
     <input type="button" id="btnTratado" value="Tratado" runat="server" />
     <input type="button" id="btnHTS" value="HTS" runat="server" />
@@ -48,18 +48,18 @@
     <asp:DataGrid ID="grdCuotas" runat="server" OnSelectedIndexChanged="grdCuotas_SelectedIndexChanged" OnItemCreated="grdCuotas_ItemCreated" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdCuota" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, QuotaId %>" DataField="IdCuota" />
             <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" />
-            <asp:BoundColumn DataField="CodigoAduana" />
-            <asp:BoundColumn DataField="CodigoNumerico" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CustomsCode %>" DataField="CodigoAduana" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, NumericCode %>" DataField="CodigoNumerico" />
             <asp:BoundColumn DataField="Nivel" HeaderText="<%$ Resources:SupplyTrack, Level %>" />
             <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-            <asp:BoundColumn DataField="TipoAplicacion" />
-            <asp:BoundColumn DataField="Aplicacion" />
-            <asp:BoundColumn DataField="IdMoneda" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ApplicationType %>" DataField="TipoAplicacion" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Application %>" DataField="Aplicacion" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Currency %>" DataField="IdMoneda" />
             <asp:BoundColumn DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
-            <asp:BoundColumn DataField="IdPais" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
             <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
         </Columns>
     </asp:DataGrid>
