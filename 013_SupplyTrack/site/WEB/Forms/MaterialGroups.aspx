@@ -11,7 +11,7 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
         <asp:RequiredFieldValidator ID="reqTxtName" runat="server" ControlToValidate="txtName" Text="*" />
         <asp:Label ID="lblDescriptionES" runat="server" />
-        Description ES <asp:TextBox ID="txtDescriptionES" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionES %>" /> <asp:TextBox ID="txtDescriptionES" runat="server" />
         <asp:RequiredFieldValidator ID="reqTxtDescriptionES" runat="server" ControlToValidate="txtDescriptionES" Text="*" />
         <asp:Label ID="lblDescriptionEN" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescriptionEN" runat="server" />

@@ -16,7 +16,7 @@
     <dramspli:HorizontalSplitter ID="splFindPart" runat="server" />
     <asp:UpdatePanel ID="updPart" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtSearchPart" runat="server" />
-    <input type="button" id="btnOpenSearchPart" value="Open search part" runat="server" />
+    <input type="button" id="btnOpenSearchPart" value="<%$ Resources:SupplyTrack, SearchPart %>" runat="server" />
     <asp:Button ID="ButtonValidarPart" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValidarPart_Click" />
     <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <dramspli:HorizontalSplitter ID="splOrders" runat="server" />

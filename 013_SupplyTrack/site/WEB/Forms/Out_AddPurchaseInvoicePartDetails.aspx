@@ -7,12 +7,12 @@
     <input type="button" id="Button1" runat="server" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
-    <asp:Button ID="btnShowMessages" Text="Show messages" runat="server" OnClick="btnShowMessages_Click" />
+    <asp:Button ID="btnShowMessages" Text="<%$ Resources:SupplyTrack, ShowMessages %>" runat="server" OnClick="btnShowMessages_Click" />
     <asp:Button ID="btnReload" Text="<%$ Resources:SupplyTrack, Reload %>" runat="server" OnClick="btnReload_Click" />
     <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" Onrebind="grdPurchaseInvoiceItems_rebind">
       <Columns>
         <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
-        <obougrid:Column DataField="DescFraccion" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, TariffItemDescription %>" DataField="DescFraccion" />
         <obougrid:Column DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
         <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <obougrid:Column DataField="CantidadUMP" HeaderText="<%$ Resources:SupplyTrack, QuantityUMP %>" />

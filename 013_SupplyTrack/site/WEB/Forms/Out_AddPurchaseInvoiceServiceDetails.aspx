@@ -14,9 +14,9 @@
     <asp:Label ID="lblErrorContract" runat="server" />
     <asp:TextBox ID="txtAddItem" runat="server" />
     <ajax:MaskedEditExtender ID="mskAddItem" runat="server" TargetControlID="txtAddItem" Mask="99/99/9999" MaskType="Date" />
-    Add service number <asp:TextBox ID="txtAddServiceNumber" runat="server" />
-    <asp:Button ID="btnValidateServiceClient" CausesValidation="false" Text="Validate service client" runat="server" OnClick="btnValidateServiceClient_Click" />
-    <asp:Button ID="btnValidateServiceServer" CausesValidation="false" Text="Validate service server" runat="server" OnClick="btnValidateServiceServer_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ServiceNumber %>" /> <asp:TextBox ID="txtAddServiceNumber" runat="server" />
+    <asp:Button ID="btnValidateServiceClient" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidateService %>" runat="server" OnClick="btnValidateServiceClient_Click" />
+    <asp:Button ID="btnValidateServiceServer" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidateService %>" runat="server" OnClick="btnValidateServiceServer_Click" />
     <asp:HiddenField ID="hdnIdAddService" runat="server" />
     <asp:Label ID="lblInfoAnnexName" runat="server" />
     <input type="hidden" id="hdnIdAnnex" runat="server" />
@@ -39,8 +39,8 @@
     <asp:Label ID="lblInfoAnnexDescription" runat="server" />
     <asp:Label ID="lblInfoServiceDescripcion" runat="server" />
     <asp:TextBox ID="txtAddContract" runat="server" />
-    <asp:Button ID="btnValidateContractClient" CausesValidation="false" Text="Validate contract client" runat="server" OnClick="btnValidateContractClient_Click" />
-    <asp:Button ID="btnValidateContractServer" CausesValidation="false" Text="Validate contract server" runat="server" OnClick="btnValidateContractServer_Click" />
+    <asp:Button ID="btnValidateContractClient" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidateContract %>" runat="server" OnClick="btnValidateContractClient_Click" />
+    <asp:Button ID="btnValidateContractServer" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidateContract %>" runat="server" OnClick="btnValidateContractServer_Click" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="ddlTransportType" runat="server" />
@@ -50,9 +50,9 @@
     </obougrid:Grid>
     <asp:HiddenField ID="hdnIdDocumentoTransporte" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdSurcharge" runat="server" Value="-1" />
-    Add quantity <asp:TextBox ID="txtAddQuantity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtAddQuantity" runat="server" />
     <asp:RegularExpressionValidator ID="revAddQuantity" runat="server" ControlToValidate="txtAddQuantity" ValidationExpression=".*" Text="*" />
-    Add unit price <asp:TextBox ID="txtAddUnitPrice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitPrice %>" /> <asp:TextBox ID="txtAddUnitPrice" runat="server" />
     <asp:RegularExpressionValidator ID="revAddUnitPrice" runat="server" ControlToValidate="txtAddUnitPrice" ValidationExpression=".*" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="txtComments" runat="server" />
     <obougrid:Grid ID="grdSupplierTaxes" runat="server" AutoGenerateColumns="false">
@@ -61,7 +61,7 @@
         <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>"><TemplateSettings TemplateId="NameNormalView" /></obougrid:Column>
         <obougrid:Column DataField="Rate" HeaderText="<%$ Resources:SupplyTrack, Rate %>"><TemplateSettings TemplateId="RateNormalView" /></obougrid:Column>
         <obougrid:Column DataField="TaxOverTax" HeaderText="<%$ Resources:SupplyTrack, TaxOverTax %>"><TemplateSettings TemplateId="TaxOverTaxNormalView" /></obougrid:Column>
-        <obougrid:Column DataField="InitialEffectiveDate" DataFormatString="{0:d}" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, InitialEffectiveDate %>" DataField="InitialEffectiveDate" DataFormatString="{0:d}" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="SelectTax" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -73,7 +73,7 @@
     <dramwind:Window ID="wdwEditInvoiceItem" runat="server" />
     <asp:UpdatePanel ID="udpEditItem" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblwdwEditInvoiceItem" runat="server"></div>
-    <input type="button" id="btnCloseAddTaxes" value="Close add taxes" runat="server" />
+    <input type="button" id="btnCloseAddTaxes" value="<%$ Resources:SupplyTrack, CloseAddTaxes %>" runat="server" />
     <asp:Label ID="lblServiceNumber" runat="server" />
     <asp:Label ID="lblEditServiceNumber" runat="server" />
     <asp:Label ID="lblEditDescription" runat="server" />
@@ -95,11 +95,11 @@
       </Templates>
     </obougrid:Grid>
     <asp:HiddenField ID="hdnIdInvoiceDetail" runat="server" />
-    <asp:Button ID="btnLoadItemForEdit" Text="Load item for edit" runat="server" OnClick="btnLoadItemForEdit_Click" />
+    <asp:Button ID="btnLoadItemForEdit" Text="<%$ Resources:SupplyTrack, LoadItemForEdit %>" runat="server" OnClick="btnLoadItemForEdit_Click" />
     <dramwind:Window ID="wdwEditImpoDoc" runat="server" />
     <asp:UpdatePanel ID="udpImpoDoc" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblwdwEditImpoDoc" runat="server"></div>
-    <input type="button" id="btnCloseEditImpoDoc" value="Close edit impo doc" runat="server" />
+    <input type="button" id="btnCloseEditImpoDoc" value="<%$ Resources:SupplyTrack, CloseEditImpoDoc %>" runat="server" />
     <asp:Label ID="lblLabelAddImpoServiceNumber" runat="server" />
     <asp:Label ID="lblAddImpoServiceNumber" runat="server" />
     <asp:Label ID="lblAddImpoDescription" runat="server" />
@@ -124,7 +124,7 @@
         <obougrid:GridTemplate ID="ImpoDateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnLoadImpoDoc" Text="Load impo doc" runat="server" OnClick="btnLoadImpoDoc_Click" />
+    <asp:Button ID="btnLoadImpoDoc" Text="<%$ Resources:SupplyTrack, LoadImpoDoc %>" runat="server" OnClick="btnLoadImpoDoc_Click" />
     <dramwind:Window ID="wdwEditExpoDoc" runat="server" />
     <asp:UpdatePanel ID="udpExpoDoc" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblwdwEditExpoDoc" runat="server"></div>
@@ -154,11 +154,11 @@
         <obougrid:GridTemplate ID="ExpoDateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnLoadExpoDoc" Text="Load expo doc" runat="server" OnClick="btnLoadExpoDoc_Click" />
+    <asp:Button ID="btnLoadExpoDoc" Text="<%$ Resources:SupplyTrack, LoadExpoDoc %>" runat="server" OnClick="btnLoadExpoDoc_Click" />
     <dramwind:Window ID="wdwEditInvoiceDoc" runat="server" />
     <asp:UpdatePanel ID="udpInvoiceDoc" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblwdwEditInvoiceDoc" runat="server"></div>
-    <input type="button" id="btnCloseInvoiceDoc" value="Close invoice doc" runat="server" />
+    <input type="button" id="btnCloseInvoiceDoc" value="<%$ Resources:SupplyTrack, CloseInvoiceDoc %>" runat="server" />
     <asp:Label ID="lblLabelAddInvoiceServiceNumber" runat="server" />
     <asp:Label ID="lblAddInvoiceServiceNumber" runat="server" />
     <asp:Label ID="lblAddInvoiceDescription" runat="server" />
@@ -183,7 +183,7 @@
         <obougrid:GridTemplate ID="InvoiceDateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnLoadInvoiceDoc" Text="Load invoice doc" runat="server" OnClick="btnLoadInvoiceDoc_Click" />
+    <asp:Button ID="btnLoadInvoiceDoc" Text="<%$ Resources:SupplyTrack, LoadInvoiceDoc %>" runat="server" OnClick="btnLoadInvoiceDoc_Click" />
     <dramwind:Window ID="wdwEditCarrierDoc" runat="server" />
     <asp:UpdatePanel ID="udpCarrierDoc" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblwdwEditCarrierDoc" runat="server"></div>
@@ -212,8 +212,8 @@
         <obougrid:GridTemplate ID="BLDateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnLoadCarrierDoc" Text="Load carrier doc" runat="server" OnClick="btnLoadCarrierDoc_Click" />
-    <input type="button" id="btnCloseLoadCarrier" value="Close load carrier" runat="server" />
+    <asp:Button ID="btnLoadCarrierDoc" Text="<%$ Resources:SupplyTrack, LoadCarrierDoc %>" runat="server" OnClick="btnLoadCarrierDoc_Click" />
+    <input type="button" id="btnCloseLoadCarrier" value="<%$ Resources:SupplyTrack, CloseLoadCarrier %>" runat="server" />
     <div id="lblTitle" runat="server"></div>
     <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblGralMessage" runat="server" />
@@ -242,7 +242,7 @@
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="newRecord" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><span runat="server"><span runat="server"><span runat="server"><input type="button" id="btnEditInvoiceItem" value="Edit invoice item" runat="server" /><input type="button" id="btnEditImpoDoc" value="Edit impo doc" runat="server" /><input type="button" id="btnEditExpoDoc" value="Edit expo doc" runat="server" /><input type="button" id="btnEditInvoiceDoc" value="Edit invoice doc" runat="server" /></span></span></span></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><span runat="server"><span runat="server"><span runat="server"><input type="button" id="btnEditInvoiceItem" value="<%$ Resources:SupplyTrack, EditInvoiceItem %>" runat="server" /><input type="button" id="btnEditImpoDoc" value="<%$ Resources:SupplyTrack, EditImpoDoc %>" runat="server" /><input type="button" id="btnEditExpoDoc" value="<%$ Resources:SupplyTrack, EditExpoDoc %>" runat="server" /><input type="button" id="btnEditInvoiceDoc" value="<%$ Resources:SupplyTrack, EditInvoiceDoc %>" runat="server" /></span></span></span></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
 </asp:Content>

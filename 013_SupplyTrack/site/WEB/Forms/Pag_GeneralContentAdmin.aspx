@@ -5,7 +5,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
-    <asp:Label ID="lblContentId" runat="server" /> Content id <asp:TextBox ID="txtContentId" runat="server" />
+    <asp:Label ID="lblContentId" runat="server" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ContentNumber %>" /> <asp:TextBox ID="txtContentId" runat="server" />
     <asp:Button ID="btnSearchContent" runat="server" Text="?" OnClientClick="location.href = 'Pag_EditContent.aspx'; return false;" />
     <asp:Button ID="btnClearFields" runat="server" Text="X" />
     <dramedit:Editor ID="editor" runat="server" />

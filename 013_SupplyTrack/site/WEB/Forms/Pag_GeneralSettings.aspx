@@ -112,15 +112,15 @@
     <asp:Label ID="lblErrorIN" runat="server" />
     <asp:CustomValidator ID="CustomValidator1" runat="server" Text="*" />
     <table><tr id="Tr8" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnApplyInvoiceSequence" Text="Apply invoice sequence" runat="server" ValidationGroup="IN" OnClick="btnApplyIN_OnClick" />
-    <asp:Button ID="btnNewInvoiceSequence" Text="New invoice sequence" runat="server" OnClick="btnNewIN_OnClick" />
+    <asp:Button ID="btnApplyInvoiceSequence" Text="<%$ Resources:SupplyTrack, ApplyInvoiceSequence %>" runat="server" ValidationGroup="IN" OnClick="btnApplyIN_OnClick" />
+    <asp:Button ID="btnNewInvoiceSequence" Text="<%$ Resources:SupplyTrack, NewInvoiceSequence %>" runat="server" OnClick="btnNewIN_OnClick" />
     <table><tr id="Tr9" runat="server"><td></td></tr></table>
     <obougrid:Grid ID="grdInvoiceSequenceResults" runat="server">
       <Columns>
         <obougrid:Column DataField="IdInvoiceNumberPattern" HeaderText="<%$ Resources:SupplyTrack, Select %>"><TemplateSettings TemplateId="tplSelect" /></obougrid:Column>
         <obougrid:Column DataField="PatternPrefix" HeaderText="<%$ Resources:SupplyTrack, Prefix %>" />
         <obougrid:Column DataField="Length" HeaderText="<%$ Resources:SupplyTrack, Length %>" />
-        <obougrid:Column DataField="StartNumber" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, StartNumber %>" DataField="StartNumber" />
         <obougrid:Column DataField="OperationType" HeaderText="<%$ Resources:SupplyTrack, OperationType %>"><TemplateSettings TemplateId="tplOperationType" /></obougrid:Column>
         <obougrid:Column DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>"><TemplateSettings TemplateId="tplActive" /></obougrid:Column>
       </Columns>

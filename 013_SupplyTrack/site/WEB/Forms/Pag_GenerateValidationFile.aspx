@@ -20,7 +20,7 @@
     <asp:Label ID="lblOperationType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rblOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblGALDARIOCode" runat="server" />
-    GALDARIO code <asp:DropDownList ID="ddlGALDARIOCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GaldarioCode %>" /> <asp:DropDownList ID="ddlGALDARIOCode" runat="server" />
     <asp:Label ID="lblRegime" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Regimen %>" /> <asp:DropDownList ID="ddlRegime" runat="server" />
     <asp:Label ID="lblConsolidated" runat="server" Visible="false" />

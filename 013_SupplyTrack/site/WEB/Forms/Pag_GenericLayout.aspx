@@ -4,9 +4,9 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
-    Layout <asp:DropDownList ID="ddLayout" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Layout %>" /> <asp:DropDownList ID="ddLayout" runat="server" />
     <asp:CompareValidator ID="vldLayout" runat="server" ControlToValidate="ddLayout" Operator="NotEqual" ValueToCompare="-1" Text="*" />
-    <asp:LinkButton ID="lnkLayout" Text="Layout" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
+    <asp:LinkButton ID="lnkLayout" Text="<%$ Resources:SupplyTrack, Layout %>" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <asp:FileUpload ID="uplSupplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvUplSupplier" runat="server" ControlToValidate="uplSupplier" Text="*" />
     <asp:Label ID="lblMessage" runat="server" />

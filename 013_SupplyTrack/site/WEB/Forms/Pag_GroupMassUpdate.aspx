@@ -14,7 +14,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="ddlCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCountry_SelectedIndexChanged" />
     <asp:CompareValidator ID="CompareValidatorCountry" runat="server" ControlToValidate="ddlCountry" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblTypeOfMaterialML" runat="server" />
-    Type of material ML <asp:DropDownList ID="ddlTypeOfMaterialML" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialTypeML %>" /> <asp:DropDownList ID="ddlTypeOfMaterialML" runat="server" />
     <asp:Label ID="lblHTSCode" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HTSCode %>" /> <asp:TextBox ID="txtHTSCode" runat="server" />
     <asp:Label ID="lblHTSCodeValue" runat="server" />
@@ -25,11 +25,11 @@
     <asp:Label ID="lblTypeOfMaterial" runat="server" />
     <asp:DropDownList ID="ddlTypeOfMaterial" runat="server" />
     <asp:Label ID="lblUSMaterialType" runat="server" />
-    US material type <asp:DropDownList ID="ddlUSMaterialType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, USMaterialType %>" /> <asp:DropDownList ID="ddlUSMaterialType" runat="server" />
     <asp:Label ID="lblUMT" runat="server" />
     TUM <asp:DropDownList ID="ddlTUM" runat="server" />
     <asp:Label ID="lblHTSDescription" runat="server" />
-    HTS description <asp:TextBox ID="txtHTSDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HTSDescription %>" /> <asp:TextBox ID="txtHTSDescription" runat="server" />
     <asp:GridView ID="grdRelatedParts" runat="server" AutoGenerateColumns="false" DataKeyNames="IdParte" AllowPaging="true"
         OnRowDeleting="grdRelatedParts_RowDeleting" OnPageIndexChanging="grdRelatedParts_PageIndexChanging">
         <Columns>
@@ -49,11 +49,11 @@
     <asp:Button ID="btnPermissions" Text="<%$ Resources:SupplyTrack, Permissions %>" runat="server" CausesValidation="false" OnClientClick="stOpenWindow('Pop_PermisosXMaterial.aspx?IdGroup=' + stControl('ddlGroup').value); return false;" />
     <asp:Button ID="btnIdentifiers" Text="<%$ Resources:SupplyTrack, Identifiers %>" runat="server" CausesValidation="false" OnClientClick="stOpenWindow('Pop_IdentificadoresXMaterial.aspx?IdGroup=' + stControl('ddlGroup').value); return false;" />
     <dramwind:Dialog ID="dlgUpdateMaterials" runat="server">
-        <asp:Button ID="btnCancelUpdateMaterials" Text="Cancel update materials" runat="server" OnClick="btnCancelUpdateMaterials_OnClick" CausesValidation="false" />
-        <asp:Button ID="btnAcceptUpdateMaterials" Text="Accept update materials" runat="server" OnClick="btnAcceptUpdateMaterials_OnClick" CausesValidation="false" />
+        <asp:Button ID="btnCancelUpdateMaterials" Text="<%$ Resources:SupplyTrack, CancelUpdateMaterials %>" runat="server" OnClick="btnCancelUpdateMaterials_OnClick" CausesValidation="false" />
+        <asp:Button ID="btnAcceptUpdateMaterials" Text="<%$ Resources:SupplyTrack, AcceptUpdateMaterials %>" runat="server" OnClick="btnAcceptUpdateMaterials_OnClick" CausesValidation="false" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgUpdateInvoices" runat="server">
-        <asp:Button ID="btnCancelUpdateInvoices" Text="Cancel update invoices" runat="server" OnClick="btnCancelUpdateInvoices_OnClick" CausesValidation="false" />
-        <asp:Button ID="btnAcceptUpdateInvoices" Text="Accept update invoices" runat="server" OnClick="btnAcceptUpdateInvoices_OnClick" CausesValidation="false" />
+        <asp:Button ID="btnCancelUpdateInvoices" Text="<%$ Resources:SupplyTrack, CancelUpdateInvoices %>" runat="server" OnClick="btnCancelUpdateInvoices_OnClick" CausesValidation="false" />
+        <asp:Button ID="btnAcceptUpdateInvoices" Text="<%$ Resources:SupplyTrack, AcceptUpdateInvoices %>" runat="server" OnClick="btnAcceptUpdateInvoices_OnClick" CausesValidation="false" />
     </dramwind:Dialog>
 </asp:Content>

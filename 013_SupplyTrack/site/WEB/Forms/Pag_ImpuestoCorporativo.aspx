@@ -35,7 +35,7 @@
             <asp:BoundField DataField="IVA" HeaderText="<%$ Resources:SupplyTrack, IVA %>" DataFormatString="{0:N2}" />
             <asp:BoundField DataField="WebIVA" DataFormatString="{0:N2}" />
             <asp:BoundField DataField="BrimelorIVA" DataFormatString="{0:N2}" />
-            <asp:BoundField DataField="TotalContribuciones" DataFormatString="{0:N2}" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, TotalContributions %>" DataField="TotalContribuciones" DataFormatString="{0:N2}" />
             <asp:BoundField DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
         </Columns>
     </asp:GridView>
@@ -44,9 +44,9 @@
             <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patente %>" />
             <asp:BoundField DataField="Pedimento" HeaderText="<%$ Resources:SupplyTrack, Pediment %>" />
             <asp:BoundField DataField="SeccionAduanera" HeaderText="<%$ Resources:SupplyTrack, CustomsSectio %>" />
-            <asp:BoundField DataField="PatenteAduanalAnterior" />
-            <asp:BoundField DataField="PedimentoAnterior" />
-            <asp:BoundField DataField="SeccionAduaneraAnterior" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, PreviousCustomsPatent %>" DataField="PatenteAduanalAnterior" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, PreviousPedimento %>" DataField="PedimentoAnterior" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, PreviousCustomsSection %>" DataField="SeccionAduaneraAnterior" />
             <asp:BoundField DataField="FechaPagoReal" HeaderText="<%$ Resources:SupplyTrack, ActualPaymentDate %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="IVA" HeaderText="<%$ Resources:SupplyTrack, IVA %>" DataFormatString="{0:N2}" />
         </Columns>

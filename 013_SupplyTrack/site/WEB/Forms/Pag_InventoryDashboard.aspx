@@ -55,7 +55,7 @@
                 <asp:GridView ID="grdDashboardGeneral" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDashboardGeneral_RowDataBound">
                     <Columns>
                         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>"><ItemTemplate><a id="aLocation" runat="server" href="#"><%# Eval("LocationNumber") %></a></ItemTemplate></asp:TemplateField>
-                        <asp:BoundField DataField="LocationDescription" />
+                        <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, LocationDescription %>" DataField="LocationDescription" />
                         <asp:BoundField DataField="Stock" HeaderText="<%$ Resources:SupplyTrack, Stock %>" DataFormatString="{0:N3}" />
                         <asp:BoundField DataField="CUM" HeaderText="<%$ Resources:SupplyTrack, CUM %>" />
                     </Columns>

@@ -106,7 +106,7 @@
         <Columns>
             <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
             <asp:BoundField DataField="TemplateName" HeaderText="<%$ Resources:SupplyTrack, Template %>" />
-            <asp:BoundField DataField="SupplierClientLocation" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, SupplierClientLocation %>" DataField="SupplierClientLocation" />
             <asp:BoundField DataField="DestinationLocation" HeaderText="<%$ Resources:SupplyTrack, DestinationLocation %>" />
             <asp:BoundField DataField="PatternPrefix" HeaderText="<%$ Resources:SupplyTrack, Prefix %>" />
             <asp:CommandField ShowDeleteButton="true" Visible="false" />

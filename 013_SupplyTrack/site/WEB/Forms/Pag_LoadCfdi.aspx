@@ -38,7 +38,7 @@
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtDate1" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="dteDate" runat="server" DatePickerMode="true" TextBoxId="txtDate1" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="mskInitialDate" ControlToValidate="txtDate1" Text="*" />
-    <asp:Button ID="btnSearchCfdi" Text="Search cfdi" runat="server" OnClick="btnSearchCFDI_Click" />
+    <asp:Button ID="btnSearchCfdi" Text="<%$ Resources:SupplyTrack, SearchCFDI %>" runat="server" OnClick="btnSearchCFDI_Click" />
     <asp:GridView ID="grdInvoice" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdInvoiceCFD" OnPageIndexChanging="grdInvoice_PageIndexChanging" OnRowEditing="grdInvoice_RowEditing">
         <Columns>
             <asp:TemplateField><ItemTemplate>Select <asp:CheckBox ID="cbSelect" runat="server" /><asp:Label ID="lblIdInvoiceCFD" runat="server" Text='<%# Eval("IdInvoiceCFD") %>' Visible="false" /><asp:Label ID="lblService" runat="server" Text='<%# Eval("Service") %>' Visible="false" /></ItemTemplate></asp:TemplateField>

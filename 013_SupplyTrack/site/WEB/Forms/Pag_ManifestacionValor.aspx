@@ -12,7 +12,7 @@
     <asp:Button ID="btnOpenPrecioPagado" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenPrecioPagado_Click" />
     <asp:Button ID="btnOpenPrecioPorPagar" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenPrecioPorPagar_Click" />
     <asp:Button ID="btnOpenIncrementables" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenIncrementables_Click" />
-    <asp:Button ID="btnOpenDecrementables" Text="Open decrementables" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenDecrementables_Click" />
+    <asp:Button ID="btnOpenDecrementables" Text="<%$ Resources:SupplyTrack, OpenDecrementables %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenDecrementables_Click" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
     <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_OnClick" CausesValidation="false" />
@@ -20,7 +20,7 @@
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <asp:UpdatePanel ID="updHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblRFCFirmar" runat="server" />
-    RFC firmar <asp:DropDownList ID="ddlRFCFirmar" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SigningRFC %>" /> <asp:DropDownList ID="ddlRFCFirmar" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredRFCFirmar" runat="server" ControlToValidate="ddlRFCFirmar" Text="*" />
     <asp:Label ID="lblOperationNumber" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -62,14 +62,14 @@
     <asp:UpdatePanel ID="UpdatePanel4" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblConfirmationUserV" runat="server" />
     <asp:UpdatePanel ID="upConfirmationHistory" runat="server" UpdateMode="Conditional"><ContentTemplate>
-    <asp:LinkButton ID="lkbConfirmationHistory" Text="Confirmation history" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationHistory.Open();" OnClick="bindDataConfirmationHistory" />
+    <asp:LinkButton ID="lkbConfirmationHistory" Text="<%$ Resources:SupplyTrack, ConfirmationHistory %>" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationHistory.Open();" OnClick="bindDataConfirmationHistory" />
     </ContentTemplate></asp:UpdatePanel>
     <input type="button" id="btnViewAttachedDocs" value="<%$ Resources:SupplyTrack, ViewAttachedDocs %>" runat="server" />
     <asp:Label ID="lblConfirmationDate" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel5" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblConfirmationDateV" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel6" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:LinkButton ID="lkbErrorLogs" Text="Error logs" runat="server" OnClick="lkbErrorLogs_OnClick" />
+    <asp:LinkButton ID="lkbErrorLogs" Text="<%$ Resources:SupplyTrack, ErrorLogs %>" runat="server" OnClick="lkbErrorLogs_OnClick" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />
     <dramwind:Dialog ID="dlgPrecioPagado" runat="server">
@@ -156,7 +156,7 @@
         <asp:UpdatePanel ID="UpdatePanel7" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <iframe id="ifReportRemesa" runat="server"></iframe>
         </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnEnviar" /></Triggers></asp:UpdatePanel>
-        Confirmation send <asp:CheckBox ID="chkConfirmationSend" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConfirmationSend %>" /> <asp:CheckBox ID="chkConfirmationSend" runat="server" />
         <asp:Label ID="lblConfirmation" runat="server" />
         <asp:Button ID="btnSendConfirmation" Text="<%$ Resources:SupplyTrack, SendConfirmation %>" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Close(); dlgWS.Open();" OnClick="btnSendConfirmation_OnClick" />
         <asp:Button ID="btnCancelSend" Text="<%$ Resources:SupplyTrack, CancelSend %>" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Close(); return false;" />

@@ -97,8 +97,8 @@
                             <asp:BoundField DataField="Email" HeaderText="<%$ Resources:SupplyTrack, EMail %>" />
                         </Columns>
                     </asp:GridView>
-                    Also notify <asp:TextBox ID="txtAlsoNotify" runat="server" />
-                    Also notify language <asp:DropDownList ID="ddlAlsoNotifyLanguage" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
+                    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AlsoNotify %>" /> <asp:TextBox ID="txtAlsoNotify" runat="server" />
+                    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AlsoNotifyLanguage %>" /> <asp:DropDownList ID="ddlAlsoNotifyLanguage" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
                 </ContentTemplate></asp:UpdatePanel>
             </td></tr>
             <tr><td></td><td>
@@ -116,7 +116,7 @@
             </td></tr>
             <tr><td></td><td>
                 <asp:UpdatePanel ID="udpPackingLot" runat="server" UpdateMode="Conditional"><ContentTemplate>
-                    Packing lot <asp:TextBox ID="txtPackingLot" runat="server" />
+                    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackingLot %>" /> <asp:TextBox ID="txtPackingLot" runat="server" />
                     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackageSettings %>" /> <asp:DropDownList ID="ddlPackageSettings" runat="server" AppendDataBoundItems="true" DataTextField="PackageType" DataValueField="IdPackageSetting"><asp:ListItem Value="-1" /></asp:DropDownList>
                     <asp:HiddenField ID="hdnIdCUM" runat="server" Value="-1" />
                     <asp:CompareValidator ID="cmvPackingLot" runat="server" ControlToValidate="txtPackingLot" Operator="DataTypeCheck" Type="Double" Text="*" ValidationGroup="Location" />

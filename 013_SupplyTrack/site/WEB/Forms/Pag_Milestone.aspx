@@ -8,10 +8,10 @@
     <asp:UpdatePanel ID="pnlMilestone" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentType %>" /> <asp:DropDownList ID="ddlDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlDocumentType_SelectedIndexChange" />
     <asp:CompareValidator ID="vldDocType" runat="server" ControlToValidate="ddlDocumentType" Operator="DataTypeCheck" Type="String" Text="*" />
-    Doc number <uc:SupplyTrackAutocompleteAdd ID="txtDocNumber" runat="server" OnSelect="txtDocNumber_Select" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocNumber %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtDocNumber" runat="server" OnSelect="txtDocNumber_Select" />
     <asp:Label ID="lblCodeMilestone" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtLocation" runat="server" WebServiceType="Ciudades" />
-    Notes <asp:TextBox ID="txtNotes" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Notes %>" /> <asp:TextBox ID="txtNotes" runat="server" />
     <asp:Label ID="lblCountCharacters" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />

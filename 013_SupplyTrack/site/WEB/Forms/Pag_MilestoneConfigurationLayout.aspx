@@ -142,21 +142,21 @@
     
     <asp:HiddenField ID="hdfIdCompany" runat="server" />
     <asp:HiddenField ID="hdfIdSupplier" runat="server" />
-    Insert consecutive <asp:TextBox ID="txtInsertConsecutive" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Consecutive %>" /> <asp:TextBox ID="txtInsertConsecutive" runat="server" />
     <asp:RequiredFieldValidator ID="validateInsertConsecutive" runat="server" ControlToValidate="txtInsertConsecutive" Text="*" />
     <asp:CompareValidator ID="numValidatorConsecutive" runat="server" ControlToValidate="txtInsertConsecutive" Operator="DataTypeCheck" Type="Integer" Text="*" />
-    Insert code <asp:TextBox ID="txtInsertCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Code %>" /> <asp:TextBox ID="txtInsertCode" runat="server" />
     <asp:RequiredFieldValidator ID="validatorCode" runat="server" ControlToValidate="txtInsertCode" Text="*" />
-    Insert display description <asp:TextBox ID="txtInsertDisplayDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DisplayDescription %>" /> <asp:TextBox ID="txtInsertDisplayDescription" runat="server" />
     <asp:RequiredFieldValidator ID="validatorDescription" runat="server" ControlToValidate="txtInsertDisplayDescription" Text="*" />
-    Insert trad exception <asp:DropDownList ID="ddpInsertTradException" runat="server"><asp:ListItem Value="">---</asp:ListItem><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TradeException %>" /> <asp:DropDownList ID="ddpInsertTradException" runat="server"><asp:ListItem Value="">---</asp:ListItem><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList>
     <asp:DropDownList ID="ddpInsertStatus" runat="server" />
-    Insert document type <asp:DropDownList ID="ddpInsertDocumentType" runat="server" />
-    Insert login responsible <uc:SupplyTrackAutoCompleteUserName ID="txtInsertLoginResponsible" runat="server" WebServiceType="User" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentType %>" /> <asp:DropDownList ID="ddpInsertDocumentType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LoginResponsible %>" /> <uc:SupplyTrackAutoCompleteUserName ID="txtInsertLoginResponsible" runat="server" WebServiceType="User" />
     <asp:ImageButton ID="btnInsert" runat="server" OnClick="btnInsert_OnClick" />
     <asp:Button ID="btnDownloadLayout" Text="<%$ Resources:SupplyTrack, DownloadLayout %>" runat="server" OnClick="btnDownloadLayout_Click" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UploadFile %>" /> <asp:FileUpload ID="btnUploadFile" runat="server" />
-    <asp:Button ID="btnUploadLayout" Text="Upload layout" runat="server" OnClick="btnUploadLayout_Click" />
+    <asp:Button ID="btnUploadLayout" Text="<%$ Resources:SupplyTrack, UploadLayout %>" runat="server" OnClick="btnUploadLayout_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

@@ -10,7 +10,7 @@
       <tr><td><asp:Label ID="lblControlNumber" runat="server" AssociatedControlID="txtControlNumber" /></td><td><asp:TextBox ID="txtControlNumber" runat="server" /></td></tr>
       <tr><td><asp:Label ID="lblCreationDate" runat="server" AssociatedControlID="txtCreationDate" /></td>
           <td><asp:TextBox ID="txtCreationDate" runat="server" /><asp:RequiredFieldValidator ID="rfvCreationDate" runat="server" ControlToValidate="txtCreationDate" Text="*" ErrorMessage="Creation date" /></td></tr>
-      <tr><td><asp:Label ID="lblMovementDate" runat="server" AssociatedControlID="txtMovementDate" Text="Movement date" /></td><td><asp:TextBox ID="txtMovementDate" runat="server" /></td></tr>
+      <tr><td><asp:Label ID="lblMovementDate" runat="server" AssociatedControlID="txtMovementDate" Text="<%$ Resources:SupplyTrack, MovementDate %>" /></td><td><asp:TextBox ID="txtMovementDate" runat="server" /></td></tr>
       <tr><td><asp:Label ID="lblOperationType" runat="server" AssociatedControlID="ddlOperationType" /></td><td><asp:DropDownList ID="ddlOperationType" runat="server" /></td></tr>
       <tr><td><asp:Label ID="lblTransferType" runat="server" AssociatedControlID="ddlTransferType" Text="<%$ Resources:SupplyTrack, TransferType %>" /></td><td><asp:DropDownList ID="ddlTransferType" runat="server" /></td></tr>
       <tr><td><asp:Label ID="lblMovementType" runat="server" AssociatedControlID="ddlMovementType" Text="<%$ Resources:SupplyTrack, MovementTypeNotice %>" /></td><td><asp:DropDownList ID="ddlMovementType" runat="server" /></td></tr>

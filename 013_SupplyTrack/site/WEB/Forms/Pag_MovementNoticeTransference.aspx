@@ -12,7 +12,7 @@
         <asp:ListItem Value="AcuseValidacion" Text="<%$ Resources:SupplyTrack, AcuseValidacion %>" />
     </asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator3" runat="server" ControlToValidate="ddlFileType" Operator="DataTypeCheck" Type="String" Text="*" />
-    <asp:Button ID="btnStartTransfer" Text="Start transfer" runat="server" OnClick="btnStartTransfer_Click" />
+    <asp:Button ID="btnStartTransfer" Text="<%$ Resources:SupplyTrack, StartTransfer %>" runat="server" OnClick="btnStartTransfer_Click" />
     <asp:CustomValidator ID="lblMessage" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <dramwind:Dialog ID="dlgAduanas" runat="server">

@@ -11,7 +11,7 @@
     <asp:Label ID="lblOrderNumber" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtOrdenNumber" runat="server" WebServiceType="SaleOrder" />
     <asp:Label ID="lblCustomer" runat="server" />
-    Customers <uc:SupplyTrackAutocompleteAdd ID="txtCustomers" runat="server" WebServiceType="Customer" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customers %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtCustomers" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblOrderDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderDate %>" /> <asp:TextBox ID="dtpOrderDateFrom" runat="server" />
     <dramcale:Calendar ID="calOrderDateFrom" runat="server" DatePickerMode="true" TextBoxId="dtpOrderDateFrom" />

@@ -14,7 +14,7 @@
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:HiddenField ID="hdnIdInvoice" runat="server" />
-    <asp:Button ID="btnValidateInvoice" Text="Validate invoice" runat="server" OnClick="btnValidateInvoice_Click" />
+    <asp:Button ID="btnValidateInvoice" Text="<%$ Resources:SupplyTrack, ValidateInvoice %>" runat="server" OnClick="btnValidateInvoice_Click" />
     <asp:Label ID="lblDate" runat="server" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:Label ID="lblMensaje" runat="server" />

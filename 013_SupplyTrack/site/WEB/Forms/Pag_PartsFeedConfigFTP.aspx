@@ -18,14 +18,14 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPPassword %>" /> <asp:TextBox ID="txtPasswordFTP" runat="server" />
     <asp:RequiredFieldValidator ID="rfvPasswordFTP" runat="server" ControlToValidate="txtPasswordFTP" Text="*" />
     <asp:Label ID="lblDirectory" runat="server" />
-    Directory <asp:TextBox ID="txtDirectory" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Directory %>" /> <asp:TextBox ID="txtDirectory" runat="server" />
     <asp:Label ID="lblProtocolo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Protocol %>" /> <asp:DropDownList ID="ddlProtocolo" runat="server">
         <asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="1" Text="FTP" /><asp:ListItem Value="2" Text="SFTP" /><asp:ListItem Value="3" Text="FTPS" />
     </asp:DropDownList>
     <asp:CompareValidator ID="cvProtocolo" runat="server" ControlToValidate="ddlProtocolo" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblClientName" runat="server" />
-    Client name <asp:TextBox ID="txtClientName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClientName %>" /> <asp:TextBox ID="txtClientName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvClientName" runat="server" ControlToValidate="txtClientName" Text="*" />
     <asp:Label ID="lblEntidades" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Entities %>" /> <asp:TextBox ID="txtEntidades" runat="server" />

@@ -23,7 +23,7 @@
         <Columns>
             <asp:CommandField ShowSelectButton="true" />
             <asp:BoundField DataField="ClavePermiso" HeaderText="<%$ Resources:SupplyTrack, KeyPermission %>" />
-            <asp:BoundField DataField="ProporcionadPor" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, ProvidedBy %>" DataField="ProporcionadPor" />
             <asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         </Columns>
     </asp:GridView>

@@ -25,7 +25,7 @@
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtTo" Text="*" />
     <asp:Label ID="lblUnsent" runat="server" />
-    Notification status <asp:RadioButtonList ID="rblNotificationStatus" runat="server">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotificationStatus %>" /> <asp:RadioButtonList ID="rblNotificationStatus" runat="server">
         <asp:ListItem Value="A" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
         <asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Sent %>" />
         <asp:ListItem Value="U" Text="<%$ Resources:SupplyTrack, Unsent %>" />

@@ -7,13 +7,13 @@
     <div id="EntradaFull" runat="server"></div>
     <uc:ShipmentTraficoMerchandise ID="STM" runat="server" />
     <div id="SearchTrafico" runat="server">
-        Numero busqueda <uc:SupplyTrackAutocompleteAdd ID="txtNumeroBusqueda" runat="server" WebServiceType="ShipmentWPE" />
-        <asp:Button ID="btnContinueCreation" Text="Continue creation" runat="server" OnClick="btnContinueCreation_Click" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SearchNumber %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtNumeroBusqueda" runat="server" WebServiceType="ShipmentWPE" />
+        <asp:Button ID="btnContinueCreation" Text="<%$ Resources:SupplyTrack, ContinueCreation %>" runat="server" OnClick="btnContinueCreation_Click" />
         <asp:Label ID="lblErrorCreation" runat="server" />
     </div>
     <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnApplyCabecera" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyCabecera_Click" />
-    <asp:Button ID="btnEtiquetas" Text="Etiquetas" runat="server" />
+    <asp:Button ID="btnEtiquetas" Text="<%$ Resources:SupplyTrack, Labels %>" runat="server" />
     <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
     <input type="button" id="btnImprimir" value="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" CausesValidation="false" onserverclick="btnPrint_Click" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />

@@ -4,6 +4,6 @@
     <asp:Button ID="ButtonNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" />
     <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" />
     <asp:Button ID="ButtonNewFromBL" Text="New from BL" runat="server" OnClick="ButtonNewFromBL_Click" />
-    <asp:Button ID="btnNewFromPedimento" Text="New from pedimento" runat="server" OnClick="btnNewFromPedimento_Click" />
-    <asp:Button ID="btnNewFromPreforma" Text="New from preforma" runat="server" OnClientClick="OpenWindowSearchProformas(); return false;" />
+    <asp:Button ID="btnNewFromPedimento" Text="<%$ Resources:SupplyTrack, NewFromPedimento %>" runat="server" OnClick="btnNewFromPedimento_Click" />
+    <asp:Button ID="btnNewFromPreforma" Text="<%$ Resources:SupplyTrack, NewFromProforma %>" runat="server" OnClientClick="OpenWindowSearchProformas(); return false;" />
 </asp:Content>

@@ -46,7 +46,7 @@
     <input type="button" id="btnAttachedFiles" value="<%$ Resources:SupplyTrack, AttachedFiles %>" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtOrderDateTo" runat="server" ControlToValidate="txtOrderDateTo" Text="*" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtOrderDateTo" Text="*" />
-    Quote currency <asp:DropDownList ID="ddlQuoteCurrency" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QuoteCurrency %>" /> <asp:DropDownList ID="ddlQuoteCurrency" runat="server" />
     <asp:HiddenField ID="hdnCurrencyValue" runat="server" />
     <asp:CompareValidator ID="vldQuoteCurrency" runat="server" ControlToValidate="ddlQuoteCurrency" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     <asp:Label ID="lblSupplierTitle" runat="server" />
@@ -85,7 +85,7 @@
     <uc:SupplyTrackAutocompleteNoRequired ID="acOrigin" runat="server" WebServiceType="OriginDestination" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Route %>" /> <uc:SupplyTrackAutoCompleteRoutes ID="ctrlRoute" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destination %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="acDestination" runat="server" WebServiceType="OriginDestination" />
-    Filter equipment <asp:DropDownList ID="ddlFilterEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Equipment %>" /> <asp:DropDownList ID="ddlFilterEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <asp:DropDownList ID="ddlFilterRouteType" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <asp:DropDownList ID="ddlFilterTransport" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <asp:DropDownList ID="ddlFilterLoadType" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
@@ -95,14 +95,14 @@
     <asp:GridView ID="grdListDetail" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdQuoteDetail" OnRowDataBound="grdListDetail_RowDataBound" OnPageIndexChanging="grdListDetail_PageIndexChanging"><Columns>
         <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbVariance" Text="Variance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
-        <asp:BoundField DataField="NumberLibrary" />
+        <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, LibraryNumber %>" DataField="NumberLibrary" />
         <asp:BoundField DataField="Service" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
         <asp:BoundField DataField="Origin" HeaderText="<%$ Resources:SupplyTrack, Origin %>" />
         <asp:BoundField DataField="Destination" HeaderText="<%$ Resources:SupplyTrack, Destination %>" />
         <asp:BoundField DataField="LogisticRoute" HeaderText="<%$ Resources:SupplyTrack, LogisticRoute %>" />
         <asp:BoundField DataField="Equipment" HeaderText="<%$ Resources:SupplyTrack, Equipment %>" />
-        <asp:BoundField DataField="ChargeType" />
-        <asp:BoundField DataField="MeasureType" />
+        <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, ChargeType %>" DataField="ChargeType" />
+        <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, MeasureType %>" DataField="MeasureType" />
         <asp:BoundField DataField="Cost" HeaderText="<%$ Resources:SupplyTrack, Cost %>" />
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblPremium" runat="server" /><asp:Image ID="imgSupplier" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnEdit_Click" /><asp:Label ID="LabelEdit" runat="server" /><asp:LinkButton ID="lnkCopy" Text="Copy" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnSameItem_Click" /></ItemTemplate></asp:TemplateField>
@@ -113,11 +113,11 @@
     <asp:UpdatePanel ID="Updatebuttons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAddDetail" Text="<%$ Resources:SupplyTrack, AddDetail %>" runat="server" OnClick="btnAddDetail_Click" />
     <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="btnClose_Click" />
-    <input type="button" id="btnCopyQuote" value="Copy quote" runat="server" />
-    <asp:Button ID="btnCreatePO" Text="Create PO" runat="server" Visible="false" OnClick="btnCreatePO_Click" />
+    <input type="button" id="btnCopyQuote" value="<%$ Resources:SupplyTrack, CopyQuote %>" runat="server" />
+    <asp:Button ID="btnCreatePO" Text="<%$ Resources:SupplyTrack, CreatePO %>" runat="server" Visible="false" OnClick="btnCreatePO_Click" />
     <dramwind:Dialog ID="DialogCloseQuote" runat="server">
     <asp:Label ID="lblDialogCloseQuote" runat="server" />
-    <asp:Button ID="btnCloseQuote" Text="Close quote" runat="server" OnClick="btnCloseQuote_Click" />
+    <asp:Button ID="btnCloseQuote" Text="<%$ Resources:SupplyTrack, CloseQuote %>" runat="server" OnClick="btnCloseQuote_Click" />
     </dramwind:Dialog>
     <asp:HiddenField ID="hdnIdQuote" runat="server" />
     <dramwind:Dialog ID="dlgAddDetail" runat="server"><asp:UpdatePanel ID="UpdateAddDetail" runat="server" UpdateMode="Always"><ContentTemplate>

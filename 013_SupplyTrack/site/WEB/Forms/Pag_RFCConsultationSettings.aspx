@@ -8,14 +8,14 @@
     <asp:UpdatePanel ID="udpDatos" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:HiddenField ID="hdnIdRFCConsult" runat="server" Value="-1" />
     <asp:Label ID="lblSearchRFCName" runat="server" />
-    RFC name <asp:TextBox ID="txtRFCName" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RFCName %>" /> <asp:TextBox ID="txtRFCName" runat="server" />
     <asp:Label ID="lblSearchRFC" runat="server" />
     RFC <asp:TextBox ID="txtRFC" runat="server" />
     <asp:Label ID="Label2" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnAplicarRFC" Text="Aplicar RFC" runat="server" OnClick="btnApplyRFC_Click" />
-    <asp:Button ID="btnSearchRFC" Text="Search RFC" runat="server" OnClick="btnSearchRFC_Click" />
+    <asp:Button ID="btnAplicarRFC" Text="<%$ Resources:SupplyTrack, ApplyRFC %>" runat="server" OnClick="btnApplyRFC_Click" />
+    <asp:Button ID="btnSearchRFC" Text="<%$ Resources:SupplyTrack, SearchRFC %>" runat="server" OnClick="btnSearchRFC_Click" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpRFC" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdRFC" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdRFCConsultXUser"

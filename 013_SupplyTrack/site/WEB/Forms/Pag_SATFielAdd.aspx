@@ -22,9 +22,9 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CIECPassword %>" /> <asp:TextBox ID="txtPasswordCiec" runat="server" TextMode="Password" />
     <asp:Label ID="lblPasswordCiec" runat="server" />
     <asp:RequiredFieldValidator ID="rfvPasswordCiec" runat="server" ControlToValidate="txtPasswordCiec" Text="*" />
-    User ANAM <asp:TextBox ID="txtUserANAM" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UserANAM %>" /> <asp:TextBox ID="txtUserANAM" runat="server" />
     <asp:RequiredFieldValidator ID="rfvUserANAM" runat="server" ControlToValidate="txtUserANAM" Text="*" />
-    Password ANAM <asp:TextBox ID="txtPasswordANAM" runat="server" TextMode="Password" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PasswordANAM %>" /> <asp:TextBox ID="txtPasswordANAM" runat="server" TextMode="Password" />
     <asp:Label ID="lblPasswordANAM" runat="server" />
     <asp:RequiredFieldValidator ID="rfvPasswordANAM" runat="server" ControlToValidate="txtPasswordANAM" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PrivateKeyFile %>" /> <asp:FileUpload ID="UploadPrimaryKey" runat="server" />
@@ -35,14 +35,14 @@
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="UploadCertificado" ValidationExpression=".*\.(cer|CER)$" Text="*" />
     <asp:Label ID="lblKeyFile" runat="server" />
     <asp:Label ID="lblCertificateFile" runat="server" />
-    Password <asp:TextBox ID="textPassword" runat="server" TextMode="Password" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Password %>" /> <asp:TextBox ID="textPassword" runat="server" TextMode="Password" />
     <asp:Label ID="lblPassword" runat="server" />
     Password web service SAT <asp:TextBox ID="TextPasswordWebServiceSAT" runat="server" TextMode="Password" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
-    Automotive industry <asp:CheckBox ID="chkAutomotiveIndustry" runat="server" />
-    Import kind <asp:DropDownList ID="ddlImportKind" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutomotiveIndustry %>" /> <asp:CheckBox ID="chkAutomotiveIndustry" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportKind %>" /> <asp:DropDownList ID="ddlImportKind" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorImport" runat="server" ControlToValidate="ddlImportKind" InitialValue="-1" Text="*" />
-    Export kind <asp:DropDownList ID="ddlExportKind" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExportKind %>" /> <asp:DropDownList ID="ddlExportKind" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorExport" runat="server" ControlToValidate="ddlExportKind" InitialValue="-1" Text="*" />
     <div id="AreaCompaniesXFiel" runat="server"></div>
     <table id="Table1" runat="server"><tr><td></td></tr></table>

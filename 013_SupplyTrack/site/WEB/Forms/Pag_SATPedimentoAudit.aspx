@@ -22,9 +22,9 @@
     <asp:Label ID="Label3" runat="server" />
     Import export form code <asp:DropDownList ID="dropDownImportExportFormCode" runat="server" />
     <asp:Label ID="Label5" runat="server" />
-    Referencia GLOSA <asp:TextBox ID="txtReferenciaGLOSA" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GlosaReference %>" /> <asp:TextBox ID="txtReferenciaGLOSA" runat="server" />
     <asp:Label ID="Label4" runat="server" />
-    Patente aduanal <asp:TextBox ID="txtPatenteAduanal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsPatent %>" /> <asp:TextBox ID="txtPatenteAduanal" runat="server" />
     <asp:Label ID="Label6" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="txtNumeroPedimento" runat="server" />
     <asp:Label ID="Label7" runat="server" />

@@ -9,7 +9,7 @@
     <asp:Label ID="lblSearchCargoOrder" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoOrder %>" /> <asp:TextBox ID="txtSearchCargoOrderAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdcargoOrderAutoComplete" runat="server" />
-    <asp:Button ID="btnSelectCargoOrder" Text="Select cargo order" runat="server" OnClick="btnSelectCargoOrder_OnClick" />
+    <asp:Button ID="btnSelectCargoOrder" Text="<%$ Resources:SupplyTrack, SelectCargoOrder %>" runat="server" OnClick="btnSelectCargoOrder_OnClick" />
     <script type="text/javascript">
     $('#<%= txtSearchCargoOrderAutoComplete.ClientID %>').autocomplete({
         source: function (request, response) {
@@ -24,7 +24,7 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
     <asp:Label ID="lblScannedItem" runat="server" />
     <asp:TextBox ID="txtScannedItem" runat="server" />
-    <asp:Button ID="btnScannedItem" Text="Scanned item" runat="server" OnClick="btnScannedItem_OnClick" />
+    <asp:Button ID="btnScannedItem" Text="<%$ Resources:SupplyTrack, ScannedItem %>" runat="server" OnClick="btnScannedItem_OnClick" />
     <asp:Label ID="lblError" runat="server" />
     <asp:GridView ID="grdScannedItems" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdScannedItems_OnRowDataBound" OnRowCommand="grdScannedItems_RowCommand">
         <Columns>

@@ -15,21 +15,21 @@
     <asp:Label ID="lblNumberAVC" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberAVC %>" /> <asp:TextBox ID="txtNumberAVC" runat="server" />
     <asp:Label ID="lblStatusML" runat="server" />
-    Status ML <asp:DropDownList ID="ddlStatusML" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StatusML %>" /> <asp:DropDownList ID="ddlStatusML" runat="server" />
     <table id="tblDates" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblDateEmision" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssueDate %>" /> <asp:TextBox ID="txtFechaEmision" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFechaEmision" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaEmision" />
     <asp:Label ID="lblDateValidity" runat="server" />
-    Fecha vigencia <asp:TextBox ID="txtFechaVigencia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidityDate %>" /> <asp:TextBox ID="txtFechaVigencia" runat="server" />
     <ajax:MaskedEditExtender ID="meeDateVigenci" runat="server" TargetControlID="txtFechaVigencia" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaVigencia" runat="server" DatePickerMode="true" TextBoxId="txtFechaVigencia" />
     <asp:Label ID="lblConsolidated" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Consolidated %>" /> <asp:CheckBox ID="chkConsolidated" runat="server" />
     <table id="tblCruceCartaPorte" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblAduanaCruce" runat="server" />
-    Aduana cruce <asp:DropDownList ID="ddlAduanaCruce" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAduanaCruce_OnSelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CrossingCustoms %>" /> <asp:DropDownList ID="ddlAduanaCruce" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAduanaCruce_OnSelectedIndexChanged" />
     <asp:Label ID="lblCartaPorte" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Waybill %>" /> <asp:TextBox ID="txtCartaPorte" runat="server" />
     <asp:HiddenField ID="HiddenField1" runat="server" />
@@ -37,7 +37,7 @@
     <asp:Label ID="lblNumPatente" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PatentNumber %>" /> <asp:DropDownList ID="ddlNumPatente" runat="server" />
     <asp:Label ID="lblFastID" runat="server" />
-    Fast ID <asp:TextBox ID="txtFastID" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FastID %>" /> <asp:TextBox ID="txtFastID" runat="server" />
     <asp:HiddenField ID="hdfGafete" runat="server" />
     <table id="tblOperacionGafete" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblOperationType" runat="server" />
@@ -46,13 +46,13 @@
     TAG <asp:TextBox ID="txtTAG" runat="server" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblModalidadCruce" runat="server" />
-    Modalidad cruce <asp:DropDownList ID="ddlModalidadCruce" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CrossingMode %>" /> <asp:DropDownList ID="ddlModalidadCruce" runat="server" />
     <asp:Label ID="lblGafete" runat="server" />
-    Gafete <asp:TextBox ID="txtGafete" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Badge %>" /> <asp:TextBox ID="txtGafete" runat="server" />
     <table id="tblNUmPedimento" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblNumeroPedimento" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="txtNumeroPedimento" runat="server" />
-    <asp:Button ID="btnSearchAVC" Text="Search AVC" runat="server" OnClick="btnSearchAVC_OnClick" />
+    <asp:Button ID="btnSearchAVC" Text="<%$ Resources:SupplyTrack, SearchAVC %>" runat="server" OnClick="btnSearchAVC_OnClick" />
     <asp:Label ID="lblErrorAVC" runat="server" />
     <asp:UpdatePanel ID="udpAVCTable" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpGrdAVC" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -27,7 +27,7 @@
     <asp:Label ID="lblNumeroTrafico" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumeroTrafico %>" /> <asp:TextBox ID="txtNumeroTrafico" runat="server" />
     <asp:Label ID="lblNumeroTalonGuia" runat="server" />
-    Numero talon guia <asp:TextBox ID="txtNumeroTalonGuia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WaybillNumber %>" /> <asp:TextBox ID="txtNumeroTalonGuia" runat="server" />
     <asp:Label ID="lblNumeroEntrada" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryNumber %>" /> <asp:TextBox ID="txtNumeroEntrada" runat="server" />
     <asp:Label ID="lblTipoTransporte" runat="server" />
@@ -35,13 +35,13 @@
     <asp:Label ID="lblTransportista" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:Label ID="lblFleteGuiaPagadoHasta" runat="server" />
-    Flete guia pagado hasta <uc:SupplyTrackAutocompleteAdd ID="txtFleteGuiaPagadoHasta" runat="server" WebServiceType="OriginDestination" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FreightPaidUntil %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtFleteGuiaPagadoHasta" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblNumeroEquipo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentNumber %>" /> <asp:TextBox ID="txtNumeroEquipo" runat="server" />
     <asp:Label ID="lblCostoFlete" runat="server" />
-    Costo limite inferior <asp:TextBox ID="txtCostoLimiteInferior" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CostLowerLimit %>" /> <asp:TextBox ID="txtCostoLimiteInferior" runat="server" />
     <asp:Label ID="lblHasta" runat="server" />
-    Costo limite superior <asp:TextBox ID="txtCostoLimiteSuperior" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CostUpperLimit %>" /> <asp:TextBox ID="txtCostoLimiteSuperior" runat="server" />
     <asp:Label ID="lblEquipo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Equipment %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtEquipment" runat="server" WebServiceType="Equipment" />
     <asp:Label ID="lblMonedaFlete" runat="server" />

@@ -124,8 +124,8 @@
             <asp:BoundField DataField="Date" />
             <asp:BoundField DataField="Login" />
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdCargoReleaseDetails" runat="server" AutoGenerateColumns="false" ShowHeader="false" DataSource='<%# Eval("LstCargoReleaseDetailGroup") %>' OnRowDataBound="grdCargoReleaseDetails_OnRowDataBound"><Columns>
-<asp:BoundField DataField="DestinationLocation" />
-<asp:BoundField DataField="EquipmentNumber" />
+<asp:BoundField HeaderText="<%$ Resources:SupplyTrack, DestinationLocation %>" DataField="DestinationLocation" />
+<asp:BoundField HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" DataField="EquipmentNumber" />
 <asp:TemplateField><ItemTemplate><asp:Label ID="lblSupplier" runat="server" /><asp:Button ID="btnSupplier" Text="Supplier" runat="server" /><asp:Panel ID="pnlSupplier" runat="server"><asp:GridView ID="grdSupplier" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSupplier_OnRowDataBound"><Columns><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
 <asp:TemplateField><ItemTemplate><asp:Label ID="lblCustomer" runat="server" /><asp:Button ID="btnCustomer" Text="Customer" runat="server" /><asp:Panel ID="pnlCustomer" runat="server"><asp:GridView ID="grdCustomer" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdCustomer_OnRowDataBound"><Columns><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
 <asp:TemplateField><ItemTemplate><asp:Label ID="lblPurchaseOrders" runat="server" /><asp:Button ID="btnPurchaseOrders" Text="Purchase orders" runat="server" /><asp:Panel ID="pnlPurchaseOrders" runat="server"><asp:GridView ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseOrders_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>

@@ -19,7 +19,7 @@
     <asp:Label ID="lblOperationType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblFastId" runat="server" />
-    Fast id <asp:TextBox ID="txtFastId" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FastID %>" /> <asp:TextBox ID="txtFastId" runat="server" />
     <asp:Label ID="lblCustoms" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customs %>" /> <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
     <asp:Label ID="lblCAAT" runat="server" />
@@ -47,8 +47,8 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, IntegrationNumber %>"><ItemTemplate><asp:Label ID="grdLblIntegrationNumber" runat="server" Text='<%# Eval("IntegrationNumber") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" />
             <asp:BoundField DataField="CAAT" HeaderText="<%$ Resources:SupplyTrack, CAAT %>" />
-            <asp:BoundField DataField="FastID" />
-            <asp:BoundField DataField="TransporteID" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, FastID %>" DataField="FastID" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, TransportID %>" DataField="TransporteID" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, OperationType %>"><ItemTemplate><asp:Label ID="grdLblOperationType" runat="server" Text='<%# Eval("OperationType") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="grdLblSATStatus" runat="server" Text='<%# Eval("IdStatusSAT") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="grdLblMLStatus" runat="server" Text='<%# Eval("IdStatusML") %>' /></ItemTemplate></asp:TemplateField>

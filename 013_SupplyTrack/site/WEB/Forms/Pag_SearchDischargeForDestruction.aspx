@@ -26,7 +26,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Folio %>"><ItemTemplate><asp:LinkButton ID="lkbSelect" runat="server" OnClick="lkbSelect_Click" CausesValidation="false" Text='<%# Eval("Folio") %>' CommandArgument='<%# Eval("IdDestruction") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblDate" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="User" HeaderText="<%$ Resources:SupplyTrack, User %>" />
-            <asp:CheckBoxField DataField="Discharged" />
+            <asp:CheckBoxField HeaderText="<%$ Resources:SupplyTrack, Discharged %>" DataField="Discharged" />
         </Columns>
     </asp:GridView>
 </asp:Content>

@@ -10,8 +10,8 @@
             <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <obougrid:Column DataField="SupplierName" HeaderText="<%$ Resources:SupplyTrack, SupplierName %>" />
             <obougrid:Column DataField="InsuranceType" HeaderText="<%$ Resources:SupplyTrack, InsuranceType %>" />
-            <obougrid:Column DataField="StartValidityDate" />
-            <obougrid:Column DataField="EndValidityDate" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, StartValidityDate %>" DataField="StartValidityDate" />
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, EndValidityDate %>" DataField="EndValidityDate" />
         </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="tplInsuranceType" runat="server" />

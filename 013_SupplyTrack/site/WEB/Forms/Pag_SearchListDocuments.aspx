@@ -14,9 +14,9 @@
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtReleaseDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlToValidate="txtReleaseDate" ControlExtender="mskInvoiceDate" Text="*" />
-    Broker <asp:DropDownList ID="ddlBroker" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustomBrokerNumber_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /> <asp:DropDownList ID="ddlBroker" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustomBrokerNumber_SelectedIndexChanged" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Clearance %>" /> <asp:TextBox ID="txtClearance" runat="server" />
-    Dispatch <asp:DropDownList ID="ddlDispatch" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Dispatch %>" /> <asp:DropDownList ID="ddlDispatch" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:DropDownList ID="ddlOperationType" runat="server" />
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />

@@ -74,10 +74,10 @@
                 <Columns>
                     <asp:HyperLinkField DataTextField="IdMaxMinEvent" DataNavigateUrlFields="IdMaxMinEvent" DataNavigateUrlFormatString="Pag_MaxMinConfirmation.aspx?Id={0}" />
                     <asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" DataFormatString="{0:d}" />
-                    <asp:BoundField DataField="SupplierCustomerDescription" />
+                    <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, SupplierCustomerDescription %>" DataField="SupplierCustomerDescription" />
                     <asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, PartModelDescription %>" />
-                    <asp:BoundField DataField="OriginLocationDescription" />
-                    <asp:BoundField DataField="DestinationLocationDescription" />
+                    <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, OriginLocationDescription %>" DataField="OriginLocationDescription" />
+                    <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, DestinationLocationDescription %>" DataField="DestinationLocationDescription" />
                     <asp:BoundField DataField="RequiredQty" HeaderText="<%$ Resources:SupplyTrack, RequiredQty %>" />
                     <asp:BoundField DataField="ConfirmedQty" HeaderText="<%$ Resources:SupplyTrack, ConfirmedQuantity %>" />
                     <asp:BoundField DataField="DeliveryDate" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" DataFormatString="{0:d}" />

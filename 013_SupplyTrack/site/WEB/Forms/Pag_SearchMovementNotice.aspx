@@ -26,7 +26,7 @@
             <asp:BoundField DataField="ControlNumber" HeaderText="<%$ Resources:SupplyTrack, ControlNumber %>" />
             <asp:BoundField DataField="CreationDate" HeaderText="<%$ Resources:SupplyTrack, CreationDate %>" />
             <asp:BoundField DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
-            <asp:BoundField DataField="TipoTraslado" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, TransferType %>" DataField="TipoTraslado" />
             <asp:BoundField DataField="UbicacionOrigen" HeaderText="<%$ Resources:SupplyTrack, OriginLocation %>" />
             <asp:BoundField DataField="UbicacionDestino" HeaderText="<%$ Resources:SupplyTrack, DestinationLocation %>" />
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" Checked='<%# Eval("chk") %>' /></ItemTemplate></asp:TemplateField>
@@ -37,7 +37,7 @@
     <table id="tblValidateGenerateFile" runat="server"><tr><td></td></tr></table>
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:Button ID="btnValidate" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValidate_Click" />
-    <asp:Button ID="btnGenerateFile" Text="Generate file" runat="server" OnClick="btnGenerateFile_Click" />
+    <asp:Button ID="btnGenerateFile" Text="<%$ Resources:SupplyTrack, GenerateFile %>" runat="server" OnClick="btnGenerateFile_Click" />
     <dramwind:Dialog ID="dlgMovementType" runat="server">
     <asp:GridView ID="grdMovementType" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdMovementType_RowDataBound" OnPageIndexChanging="grdMovementType_PageIndexChange">
         <Columns>

@@ -41,7 +41,7 @@
             <dramcale:Calendar ID="calEventInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtEventInitialDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeEventInitialDate" runat="server" TargetControlID="txtEventInitialDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevEventInitialDate" runat="server" ControlExtender="meeEventInitialDate" ControlToValidate="txtEventInitialDate" Text="*" />
-            Event end date <asp:TextBox ID="txtEventEndDate" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EventEndDate %>" /> <asp:TextBox ID="txtEventEndDate" runat="server" />
             <dramcale:Calendar ID="calEventEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEventEndDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeEventEndDate" runat="server" TargetControlID="txtEventEndDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevEventEndDate" runat="server" ControlExtender="meeEventEndDate" ControlToValidate="txtEventEndDate" Text="*" />

@@ -47,11 +47,11 @@
       </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="IdFacturaVenta" runat="server" />
-    <dramwind:Dialog ID="dlgConfirmUpgrade" Title="Confirm upgrade" runat="server">
+    <dramwind:Dialog ID="dlgConfirmUpgrade" Title="<%$ Resources:SupplyTrack, ConfirmUpgrade %>" runat="server">
         <asp:Label ID="lblSuccess" runat="server" />
         <asp:Label ID="Label4" runat="server" />
     </dramwind:Dialog>
-    <dramwind:Dialog ID="dlgUpdateUUID" Title="Update UUID" runat="server">
+    <dramwind:Dialog ID="dlgUpdateUUID" Title="<%$ Resources:SupplyTrack, UpdateUUID %>" runat="server">
         <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelUpdate" />
         <asp:Button ID="btnContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueUpdate" />
     </dramwind:Dialog>

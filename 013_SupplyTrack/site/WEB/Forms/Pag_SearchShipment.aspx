@@ -19,7 +19,7 @@
     <asp:Label ID="lblNumeroPedimento" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="txtNumeroPedimento" runat="server" />
     <asp:Label ID="lblPartIINumber" runat="server" />
-    Part II number <asp:TextBox ID="txtPartIINumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartIINumber %>" /> <asp:TextBox ID="txtPartIINumber" runat="server" />
     <asp:Label ID="lblVehicleInfo" runat="server" />
     <asp:Label ID="lblPlateNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PlateNumber %>" /> <asp:TextBox ID="txtPlateNumber" runat="server" />

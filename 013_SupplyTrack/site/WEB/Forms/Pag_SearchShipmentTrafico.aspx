@@ -36,7 +36,7 @@
     <asp:Label ID="lblTransportTypePEPO" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:DropDownList ID="ddlTransportTypePEPO" runat="server" />
     <asp:Label ID="lblBLHouseGuide" runat="server" />
-    BL house guide <asp:TextBox ID="txtBLHouseGuide" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLHouseGuide %>" /> <asp:TextBox ID="txtBLHouseGuide" runat="server" />
     <asp:Label ID="lblBLMasterGuide" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MasterGuide %>" /> <asp:TextBox ID="txtMasterGuide" runat="server" />
     <asp:Label ID="lblCargoType" runat="server" />
@@ -65,7 +65,7 @@
     <dramcale:Calendar ID="Calendar3" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtShipmentDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="Label1" runat="server" />
-    Shipment date to <asp:TextBox ID="txtShipmentDateTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentDateTo %>" /> <asp:TextBox ID="txtShipmentDateTo" runat="server" />
     <dramcale:Calendar ID="Calendar4" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDateTo" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender4" runat="server" TargetControlID="txtShipmentDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblDatosPDA" runat="server" />
@@ -86,13 +86,13 @@
     <dramcale:Calendar ID="Calendar7" runat="server" DatePickerMode="true" TextBoxId="txtWarehouseDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender7" runat="server" TargetControlID="txtWarehouseDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblWarehouseDateTo" runat="server" />
-    Warehouse date to <asp:TextBox ID="txtWarehouseDateTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WarehouseDateTo %>" /> <asp:TextBox ID="txtWarehouseDateTo" runat="server" />
     <dramcale:Calendar ID="Calendar8" runat="server" DatePickerMode="true" TextBoxId="txtWarehouseDateTo" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender8" runat="server" TargetControlID="txtWarehouseDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblCargoOrderNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoOrderNumber %>" /> <asp:TextBox ID="txtCargoOrderNumber" runat="server" />
     <asp:Label ID="lblPortEntryNumber" runat="server" />
-    Port entry number <asp:TextBox ID="txtPortEntryNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PortEntryNumber %>" /> <asp:TextBox ID="txtPortEntryNumber" runat="server" />
     <asp:Label ID="lblDatosMercancia" runat="server" />
     <asp:Label ID="lblOrdenCompraVenta" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrdenCompraVenta %>" /> <asp:TextBox ID="txtOrdenCompraVenta" runat="server" />

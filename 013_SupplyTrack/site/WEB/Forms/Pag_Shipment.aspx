@@ -26,7 +26,7 @@
     <asp:HiddenField ID="hdnCulture" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:ImageButton ID="imgbtnMensajes" runat="server" />
-    <asp:LinkButton ID="lkbMessages" Text="Messages" runat="server" />
+    <asp:LinkButton ID="lkbMessages" Text="<%$ Resources:SupplyTrack, Messages %>" runat="server" />
     <img id="imgMessage" runat="server" alt="" />
     <button id="btnMarkUrgent" runat="server" onclick="openUrgent(); return false;">Mark urgent</button>
     <img id="imgurgent" runat="server" alt="" />
@@ -40,7 +40,7 @@
     <asp:Label ID="lblTrackingNumber" runat="server" />
     <asp:UpdatePanel ID="updTrackingNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TrackingNumber %>" /> <asp:TextBox ID="txtTrackingNumber" runat="server" />
-    Autogenerate tracking number <asp:CheckBox ID="chkAutogenerateTrackingNumber" runat="server" AutoPostBack="true" OnCheckedChanged="GetTrackingNumberCheck" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutogenerateTrackingNumber %>" /> <asp:CheckBox ID="chkAutogenerateTrackingNumber" runat="server" AutoPostBack="true" OnCheckedChanged="GetTrackingNumberCheck" />
     <asp:RequiredFieldValidator ID="rfvTxtTrackingNumber" runat="server" ControlToValidate="txtTrackingNumber" Text="*" />
     <asp:Label ID="lblOperationType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rblOperationType" runat="server"><asp:ListItem Value="I" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>

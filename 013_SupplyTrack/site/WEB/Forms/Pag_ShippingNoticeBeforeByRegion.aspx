@@ -4,10 +4,10 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="miScriptManager" runat="server" />
     <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
-    Region <asp:RadioButtonList ID="rblRegion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblRegion_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Region %>" /> <asp:RadioButtonList ID="rblRegion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblRegion_SelectedIndexChanged" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Label ID="lblDaysNotification" runat="server" />
-    Days notification <asp:TextBox ID="txtDaysNotification" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DaysNotification %>" /> <asp:TextBox ID="txtDaysNotification" runat="server" />
     <asp:Label ID="lblDays" runat="server" />
     <asp:RegularExpressionValidator ID="revDaysNotification" runat="server" ControlToValidate="txtDaysNotification" ValidationExpression=".*" Text="*" />
     <asp:RequiredFieldValidator ID="rfvDaysNotification" runat="server" ControlToValidate="txtDaysNotification" Text="*" />

@@ -8,8 +8,8 @@
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:UpdatePanel ID="UdpTitle" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNewPage" Text="New page" runat="server" OnClick="BtnNewPage_Click" CausesValidation="false" />
-    <asp:Button ID="btnSearchPage" Text="Search page" runat="server" OnClick="BtnSearchPage_Click" CausesValidation="false" />
+    <asp:Button ID="btnNewPage" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="BtnNewPage_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearchPage" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="BtnSearchPage_Click" CausesValidation="false" />
     <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="BtnClearFields_Click" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UdpErrors" runat="server" UpdateMode="Always"><ContentTemplate>
@@ -23,7 +23,7 @@
     <asp:RequiredFieldValidator ID="rfvtxtYear" runat="server" ControlToValidate="txtYear" ErrorMessage="*" />
     <asp:RegularExpressionValidator ID="revtxtYear" runat="server" ControlToValidate="txtYear" ValidationExpression="\d{4}" ErrorMessage="*" />
     <asp:Label ID="lblRateValue" runat="server" />
-    Rate value <asp:TextBox ID="txtRateValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RateValue %>" /> <asp:TextBox ID="txtRateValue" runat="server" />
     <asp:RequiredFieldValidator ID="rfvtxtRateValue" runat="server" ControlToValidate="txtRateValue" ErrorMessage="*" />
     <asp:RegularExpressionValidator ID="revtxtRateValue" runat="server" ControlToValidate="txtRateValue" ValidationExpression="\d+(\.\d+)?" ErrorMessage="*" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="BtnApply_Click" />
@@ -35,7 +35,7 @@
         OnRowCancelingEdit="GridSurchargeRate_RowCancelingEditing" OnRowUpdating="GridSurchargeRate_RowUpdating">
         <Columns>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Year %>"><ItemTemplate><asp:Label ID="lblYear" runat="server" Text='<%# Eval("Year") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="StrgMonth" ReadOnly="true" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Month %>" DataField="StrgMonth" ReadOnly="true" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TaxRate %>">
                 <ItemTemplate><%# Eval("Tasa") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtRate" runat="server" Text='<%# Eval("Tasa") %>' /></EditItemTemplate>

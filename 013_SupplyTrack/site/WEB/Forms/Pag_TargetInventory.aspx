@@ -7,7 +7,7 @@
     <asp:Button ID="btnClearFields" runat="server" Text="X" OnClick="ClearFields_Click" />
     <table>
         <tr><td><asp:Label ID="lblPartNumber" Text="<%$ Resources:SupplyTrack, PartNumber %>" runat="server" /></td><td><asp:TextBox ID="txtPartNumber" runat="server" /><asp:HiddenField ID="HdnPertNumber" runat="server" /></td></tr>
-        <tr><td><asp:Label ID="lblPartDescription" Text="Part description" runat="server" /></td><td><asp:TextBox ID="txtPartDescription" runat="server" /><asp:HiddenField ID="hdnPartDescription" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblPartDescription" Text="<%$ Resources:SupplyTrack, PartDescription %>" runat="server" /></td><td><asp:TextBox ID="txtPartDescription" runat="server" /><asp:HiddenField ID="hdnPartDescription" runat="server" /></td></tr>
     </table>
     <asp:Button ID="btnFilter" runat="server" Text="OK" OnClick="Filter_Click" />
     <asp:Label ID="lblMessages" runat="server" />

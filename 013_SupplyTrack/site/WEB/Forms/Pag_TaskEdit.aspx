@@ -18,7 +18,7 @@
         <tr><td>Active</td><td><asp:CheckBox ID="valActive" runat="server" /></td></tr>
     </table>
     <asp:Button ID="btnApply" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnApply_Click" />
-    <asp:Button ID="btnExecute" runat="server" Text="Execute" OnClick="btnExecute_Click" />
+    <asp:Button ID="btnExecute" runat="server" Text="<%$ Resources:SupplyTrack, Execute %>" OnClick="btnExecute_Click" />
     <asp:Label ID="lblActionError" runat="server" />
     <asp:PlaceHolder ID="phDetails" runat="server">
         <asp:Label ID="lblCountExecutions" runat="server" /> <asp:Label ID="lblCountErrors" runat="server" />

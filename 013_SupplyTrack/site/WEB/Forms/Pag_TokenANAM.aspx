@@ -25,7 +25,7 @@
         <asp:Label ID="lblConfirmGetToken" runat="server" />
         <asp:Button ID="btnConfGetToken" Text="<%$ Resources:SupplyTrack, GetToken %>" runat="server" OnClientClick="return getTokenANAM();" />
         <asp:Button ID="btnConfAcceptGetToken" runat="server" OnClick="btnAcceptGetToken_Click" style="display:none" />
-        <asp:Button ID="btnCancelGetToken" Text="Cancel get token" runat="server" OnClientClick="document.getElementById('dlgConfirmGetTokenBox').style.display = 'none'; return false;" />
+        <asp:Button ID="btnCancelGetToken" Text="<%$ Resources:SupplyTrack, CancelGetToken %>" runat="server" OnClientClick="document.getElementById('dlgConfirmGetTokenBox').style.display = 'none'; return false;" />
     </dramwind:Dialog>
     </div>
     <script type="text/javascript">

@@ -8,11 +8,11 @@
     <asp:Label ID="lblMessage" runat="server" />
     <uc:SupplyTrackSearchBL ID="ctrlSearchBLTracking" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, TransportDocument %>" />
     <asp:Label ID="lblTrackingDate" runat="server" />
-    From date tracking <asp:TextBox ID="txtFromDateTracking" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateFrom %>" /> <asp:TextBox ID="txtFromDateTracking" runat="server" />
     <dramcale:Calendar ID="CalendarFromDateTracking" runat="server" />
     <ajax:MaskedEditExtender ID="meeFromDateTracking" runat="server" TargetControlID="txtFromDateTracking" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFromDateTracking" runat="server" ControlExtender="meeFromDateTracking" ControlToValidate="txtFromDateTracking" Text="*" />
-    To date tracking <asp:TextBox ID="txtToDateTracking" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateTo %>" /> <asp:TextBox ID="txtToDateTracking" runat="server" />
     <dramcale:Calendar ID="CalendarToDateTracking" runat="server" />
     <ajax:MaskedEditExtender ID="meeToDateTracking" runat="server" TargetControlID="txtToDateTracking" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevToDateTracking" runat="server" ControlExtender="meeToDateTracking" ControlToValidate="txtToDateTracking" Text="*" />

@@ -7,7 +7,7 @@
      against their GLOSA items, with its charts. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    Glosa <asp:FileUpload ID="uplGlosa" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GlosaFile %>" /> <asp:FileUpload ID="uplGlosa" runat="server" />
     <asp:Button ID="btnUpload" Text="<%$ Resources:SupplyTrack, Upload %>" runat="server" CausesValidation="false" OnClick="btnUpload_Click" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /> <asp:TextBox ID="txtInitialDate" runat="server" />

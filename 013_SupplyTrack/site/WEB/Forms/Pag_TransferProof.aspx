@@ -7,7 +7,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnSearchTransfer" Text="Search transfer" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearchTransfer" Text="<%$ Resources:SupplyTrack, SearchTransfer %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
     <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:HiddenField ID="hdnIdTransfer" runat="server" />
     <asp:Label ID="lblFolio" runat="server" />
@@ -15,7 +15,7 @@
     <asp:RequiredFieldValidator ID="rfvFolio" runat="server" ControlToValidate="txtFolio" Text="*" />
     <asp:RegularExpressionValidator ID="revFolio" runat="server" ControlToValidate="txtFolio" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblArace" runat="server" />
-    Arace <asp:TextBox ID="txtArace" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Arace %>" /> <asp:TextBox ID="txtArace" runat="server" />
     <asp:RequiredFieldValidator ID="rfvArace" runat="server" ControlToValidate="txtArace" Text="*" />
     <asp:RegularExpressionValidator ID="revArace" runat="server" ControlToValidate="txtArace" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPeriod" runat="server" />
@@ -60,9 +60,9 @@
             </asp:TemplateField>
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
-        <EmptyDataTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destiny %>" /> <asp:DropDownList ID="ddlDestiny" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="txtPartModel" runat="server" WebServiceType="Part" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtQty" runat="server" /><asp:Button ID="btnAddNewItem" Text="Add new item" runat="server" OnClick="btnAddNewItem_Click" CausesValidation="false" /></EmptyDataTemplate>
+        <EmptyDataTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destiny %>" /> <asp:DropDownList ID="ddlDestiny" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="txtPartModel" runat="server" WebServiceType="Part" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtQty" runat="server" /><asp:Button ID="btnAddNewItem" Text="<%$ Resources:SupplyTrack, AddNewItem %>" runat="server" OnClick="btnAddNewItem_Click" CausesValidation="false" /></EmptyDataTemplate>
     </asp:GridView>
-    <asp:Button ID="btnSaldar" Text="Saldar" runat="server" OnClick="btnSaldar_Click" />
+    <asp:Button ID="btnSaldar" Text="<%$ Resources:SupplyTrack, Settle %>" runat="server" OnClick="btnSaldar_Click" />
     <asp:Label ID="lblMessage" runat="server" />
 <script type="text/javascript">
 function ShowDropDown(list) { list.toggle(); return false; }

@@ -20,10 +20,10 @@
     <dramcale:Calendar ID="calTo" runat="server" />
     <ajax:MaskedEditExtender ID="meeTo" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblPeriod" runat="server" />
-    Period from <asp:TextBox ID="txtPeriodFrom" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PeriodFrom %>" /> <asp:TextBox ID="txtPeriodFrom" runat="server" />
     <dramcale:Calendar ID="calPeriodFrom" runat="server" />
     <ajax:MaskedEditExtender ID="meePEriodFrom" runat="server" TargetControlID="txtPeriodFrom" Mask="99/99/9999" MaskType="Date" />
-    To period <asp:TextBox ID="txtToPeriod" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PeriodTo %>" /> <asp:TextBox ID="txtToPeriod" runat="server" />
     <dramcale:Calendar ID="calToPeriod" runat="server" />
     <ajax:MaskedEditExtender ID="meeToPeriod" runat="server" TargetControlID="txtToPeriod" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblType" runat="server" />
@@ -38,18 +38,18 @@
     <asp:Label ID="lblQuantity" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtQuantityInit" runat="server" />
     <asp:Label ID="lblToQuantity" runat="server" />
-    Quantity end <asp:TextBox ID="txtQuantityEnd" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QuantityTo %>" /> <asp:TextBox ID="txtQuantityEnd" runat="server" />
     <asp:Label ID="lblPartModel" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /> <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:RadioButtonList ID="rblQuantity" runat="server" />
     <asp:Label ID="lblDocument" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Document %>" /> <asp:TextBox ID="txtDocument" runat="server" />
-    <asp:Button ID="btnTool" Text="Tool" runat="server" />
+    <asp:Button ID="btnTool" Text="<%$ Resources:SupplyTrack, Tool %>" runat="server" />
     <asp:Label ID="lblImpoExpoDate" runat="server" />
-    From pedimento <asp:TextBox ID="txtFromPedimento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PedimentoFrom %>" /> <asp:TextBox ID="txtFromPedimento" runat="server" />
     <dramcale:Calendar ID="calFromPedimento" runat="server" />
     <ajax:MaskedEditExtender ID="mmeFromPedimento" runat="server" TargetControlID="txtFromPedimento" Mask="99/99/9999" MaskType="Date" />
-    To pedimento <asp:TextBox ID="txtToPedimento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PedimentoTo %>" /> <asp:TextBox ID="txtToPedimento" runat="server" />
     <dramcale:Calendar ID="calToPedimento" runat="server" />
     <ajax:MaskedEditExtender ID="mmeToPedimento" runat="server" TargetControlID="txtToPedimento" Mask="99/99/9999" MaskType="Date" />
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
@@ -61,8 +61,8 @@
         <obougrid:Column DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>"><TemplateSettings TemplateId="griTempTPFolio" /></obougrid:Column>
         <obougrid:Column DataField="CustomerName" HeaderText="<%$ Resources:SupplyTrack, CustomerName %>" />
         <obougrid:Column DataField="IssueDateText" HeaderText="<%$ Resources:SupplyTrack, IssueDate %>" />
-        <obougrid:Column DataField="PeriodText" />
-        <obougrid:Column DataField="ProofType" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Period %>" DataField="PeriodText" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, ProofType %>" DataField="ProofType" />
         <obougrid:Column Visible="false" DataField="IdTransferProof"><TemplateSettings TemplateId="griTempActions" /></obougrid:Column>
       </Columns>
       <Templates>
@@ -76,8 +76,8 @@
             <asp:TemplateField><ItemTemplate><a id="tpNumber" runat="server"><%# Eval("TransferProofNumber") %></a></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate><a id="btnEditD" runat="server"><%# Eval("Item") %></a><asp:Label ID="lblIdTransferProofDetail" runat="server" Text='<%# Eval("IdTransferProofDetail") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartNumber %>"><ItemTemplate><a id="tpPartModel" runat="server"><%# Eval("PartNumber") %></a></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="DestinationCode" />
-            <asp:BoundField DataField="QuantityText" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, DestinationCode %>" DataField="DestinationCode" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Quantity %>" DataField="QuantityText" />
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
     </asp:GridView>

@@ -19,7 +19,7 @@
             <ogrid:Column DataField="Qty" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
             <ogrid:Column DataField="PUM" HeaderText="<%$ Resources:SupplyTrack, PUM %>" />
             <ogrid:Column DataField="Requirement" HeaderText="<%$ Resources:SupplyTrack, Requirement %>" />
-            <ogrid:Column DataField="LockDate" />
+            <ogrid:Column HeaderText="<%$ Resources:SupplyTrack, LockDate %>" DataField="LockDate" />
             <ogrid:Column Visible="false" DataField="IdOperationData" />
             <ogrid:Column DataField="StatusOperationData" HeaderText="<%$ Resources:SupplyTrack, Status %>">
                 <TemplateSettings TemplateId="StatusOperationData" />

@@ -95,7 +95,7 @@
         <obougrid:GridTemplate ID="cbSelect" runat="server"><Template><input type="checkbox" onclick="event.stopPropagation();selectPaymentRow(<%# Container.DataItemIndex %>, this);" /></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnUpdatePayment" Text="Update payment" runat="server" OnClick="btnUpdate_Click" />
+    <asp:Button ID="btnUpdatePayment" Text="<%$ Resources:SupplyTrack, UpdatePayment %>" runat="server" OnClick="btnUpdate_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

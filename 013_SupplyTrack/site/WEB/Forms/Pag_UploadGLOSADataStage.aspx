@@ -34,7 +34,7 @@
             <asp:Label ID="lblReferenceSearch" runat="server" />
             <asp:TextBox ID="txtReferenceSearch" runat="server" />
             <asp:RequiredFieldValidator ID="rfvReferenceSearch" runat="server" ControlToValidate="txtReferenceSearch" ValidationGroup="Search" Text="*" />
-            <asp:Button ID="btnSearchGLOSA" Text="Search GLOSA" runat="server" OnClick="btnSearchGLOSA_Click" ValidationGroup="Search" />
+            <asp:Button ID="btnSearchGLOSA" Text="<%$ Resources:SupplyTrack, SearchGlosa %>" runat="server" OnClick="btnSearchGLOSA_Click" ValidationGroup="Search" />
             <asp:Label ID="lblMessageSearch" runat="server" />
             <asp:GridView ID="grdResultSearch" runat="server" AutoGenerateColumns="false" AllowPaging="true"
                 OnPageIndexChanging="grdResultSearch_PageIndexChanging" OnRowCommand="grdResultSearch_RowCommand">

@@ -26,8 +26,8 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRate %>" /> <asp:TextBox ID="txbExchangeRate" runat="server" />
     <asp:Label ID="lblInvalidExchangeRate" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:Button ID="btnAddItem" Text="Add item" runat="server" />
-    <asp:Button ID="btnDeleteItem" Text="Delete item" runat="server" OnClick="btnDeleteItem_Click" />
+    <asp:Button ID="btnAddItem" Text="<%$ Resources:SupplyTrack, AddItem %>" runat="server" />
+    <asp:Button ID="btnDeleteItem" Text="<%$ Resources:SupplyTrack, DeleteItem %>" runat="server" OnClick="btnDeleteItem_Click" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
 </form>

@@ -141,12 +141,12 @@
     <asp:UpdatePanel ID="udpGeneralButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnDeleteReception" runat="server" OnClick="btnDeleteReception_Click" />
     <asp:Button ID="btnGeneratePrepediment" runat="server" OnClick="btnGeneratePrepediment_Click" />
-    <asp:Button ID="btnReverse" Text="Reverse" runat="server" OnClick="btnReverse_Click" />
+    <asp:Button ID="btnReverse" Text="<%$ Resources:SupplyTrack, Reverse %>" runat="server" OnClick="btnReverse_Click" />
     <input type="hidden" id="hdnApplyReverse" />
     <asp:Button ID="btnRelocation" runat="server" OnClick="btnRelocation_Click" />
-    <asp:Button ID="btnCloseReception" Text="Close reception" runat="server" OnClick="btnCloseReception_Click" />
+    <asp:Button ID="btnCloseReception" Text="<%$ Resources:SupplyTrack, CloseReception %>" runat="server" OnClick="btnCloseReception_Click" />
     <asp:Button ID="btnOpenReception" Text="<%$ Resources:SupplyTrack, OpenReception %>" runat="server" OnClick="btnOpenReception_Click" />
-    <asp:Button ID="btnApplyReception" Text="Apply reception" runat="server" OnClick="btnApplyReception_Click" />
+    <asp:Button ID="btnApplyReception" Text="<%$ Resources:SupplyTrack, ApplyReception %>" runat="server" OnClick="btnApplyReception_Click" />
     <asp:Button ID="btnReload" Text="<%$ Resources:SupplyTrack, Reload %>" runat="server" OnClick="btnReload_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
@@ -155,7 +155,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="stSupplier" runat="server" />
     <asp:Label ID="lblProcessDescription" runat="server" />
     <asp:TextBox ID="txtProcessDescription" runat="server" />
-    <asp:Button ID="btnApplySubMaquila" Text="Apply sub maquila" runat="server" OnClick="btnApplySubMaquila_Click" CausesValidation="false" />
+    <asp:Button ID="btnApplySubMaquila" Text="<%$ Resources:SupplyTrack, ApplySubMaquila %>" runat="server" OnClick="btnApplySubMaquila_Click" CausesValidation="false" />
     </dramwind:Dialog>
     <input type="hidden" id="txtIdDocumento" runat="server" />
 <script type="text/javascript">

@@ -4,7 +4,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lblTitle" runat="server"></div>
     <asp:Button ID="btnConsult" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" OnClick="btnConsult_Click" />
-    <asp:Button ID="btnReceive" Text="Receive" runat="server" OnClick="btnReceive_OnClick" />
+    <asp:Button ID="btnReceive" Text="<%$ Resources:SupplyTrack, Receive %>" runat="server" OnClick="btnReceive_OnClick" />
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <obougrid:Grid ID="grdYMSReceptionPending" runat="server" AutoGenerateColumns="false">
       <Columns>
