@@ -36,10 +36,10 @@
     <asp:Button ID="btnApplyPN" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="PN" OnClick="btnApplyPN_OnClick" />
     <asp:GridView ID="grdPedimentoNumber" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPedimentoNumber_RowDataBound" OnRowCommand="grdPedimentoNumber_RowCommand" OnPageIndexChanging="grdPedimentoNumber_PageIndexChanging">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectPN" runat="server" CommandName="SelectPN" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text='<%# Eval("UseDML").Equals(true) ? GetGlobalResourceObject("SupplyTrack", "NumeroPedimento_DML") : Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Prefix %>"><ItemTemplate><asp:LinkButton ID="grdlblSelectPN" runat="server" CommandName="SelectPN" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text='<%# Eval("UseDML").Equals(true) ? GetGlobalResourceObject("SupplyTrack", "NumeroPedimento_DML") : Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="SecuenceLength" HeaderText="<%$ Resources:SupplyTrack, SequenceLength %>" />
             <asp:BoundField DataField="InitialValue" HeaderText="<%$ Resources:SupplyTrack, InitialValue %>" />
-            <asp:TemplateField><ItemTemplate><%# GetGlobalResourceObject("SupplyTrack", Eval("UseDML").Equals(true) ? "Yes" : "No") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, UsesDML %>"><ItemTemplate><%# GetGlobalResourceObject("SupplyTrack", Eval("UseDML").Equals(true) ? "Yes" : "No") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="grdbtnDeletePN" runat="server" CommandName="DeletePN" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -68,7 +68,7 @@
     <asp:Button ID="btnApplyPR" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="PR" OnClick="btnApplyPR_OnClick" />
     <asp:GridView ID="grdPedimentoReference" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPedimentoReference_RowDataBound" OnRowCommand="grdPedimentoReference_RowCommand" OnPageIndexChanging="grdPedimentoReference_PageIndexChanging">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectPR" runat="server" CommandName="SelectPR" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text='<%# Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Prefix %>"><ItemTemplate><asp:LinkButton ID="grdlblSelectPR" runat="server" CommandName="SelectPR" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text='<%# Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="SecuenceLength" HeaderText="<%$ Resources:SupplyTrack, SequenceLength %>" />
             <asp:BoundField DataField="InitialValue" HeaderText="<%$ Resources:SupplyTrack, InitialValue %>" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="grdbtnDeletePR" runat="server" CommandName="DeletePR" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
@@ -183,11 +183,11 @@
     <table><tr id="Tr20" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdFolioDocuments" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdFolioDocuments_RowDataBound" OnRowCommand="grdFolioDocuments_RowCommand" OnPageIndexChanging="grdFolioDocuments_PageIndexChanging">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectFD" runat="server" CommandName="SelectFD" CommandArgument='<%# Eval("IdListDocNumberPattern") %>' Text='<%# Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Prefix %>"><ItemTemplate><asp:LinkButton ID="grdlblSelectFD" runat="server" CommandName="SelectFD" CommandArgument='<%# Eval("IdListDocNumberPattern") %>' Text='<%# Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="CAAT" HeaderText="<%$ Resources:SupplyTrack, CAAT %>" />
             <asp:BoundField DataField="SequenceLength" HeaderText="<%$ Resources:SupplyTrack, SequenceLength %>" />
             <asp:BoundField DataField="InitialValue" HeaderText="<%$ Resources:SupplyTrack, InitialValue %>" />
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbActiveLD" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Active %>"><ItemTemplate><asp:CheckBox ID="cbActiveLD" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="grdbtnDeleteFD" runat="server" CommandName="DeleteFD" CommandArgument='<%# Eval("IdListDocNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -222,11 +222,11 @@
     <table><tr id="Tr27" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCargoOrder" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdCargoOrder_RowDataBound" OnRowCommand="grdCargoOrder_RowCommand" OnPageIndexChanging="grdCargoOrder_PageIndexChanging">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbSelectCO" runat="server" CommandName="SelectCO" CommandArgument='<%# Eval("IdCargoOrderNumberPattern") %>' Text='<%# Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Prefix %>"><ItemTemplate><asp:LinkButton ID="lkbSelectCO" runat="server" CommandName="SelectCO" CommandArgument='<%# Eval("IdCargoOrderNumberPattern") %>' Text='<%# Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="OperationType" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
             <asp:BoundField DataField="SequenceLength" HeaderText="<%$ Resources:SupplyTrack, SequenceLength %>" />
             <asp:BoundField DataField="InitialValue" HeaderText="<%$ Resources:SupplyTrack, InitialValue %>" />
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbActiveCO" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Active %>"><ItemTemplate><asp:CheckBox ID="cbActiveCO" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="lkbDeleteCO" runat="server" CommandName="DeleteCO" CommandArgument='<%# Eval("IdCargoOrderNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -261,12 +261,12 @@
     <table><tr id="Tr35" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdTrafico" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdTrafico_RowDataBound" OnRowCommand="grdTrafico_RowCommand" OnPageIndexChanging="grdTrafico_PageIndexChanging">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbSelectTrafico" runat="server" CommandName="SelectTrafico" CommandArgument='<%# Eval("IdTraficoNumberPattern") %>' Text='<%# Eval("OfficeTrafico") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Office %>"><ItemTemplate><asp:LinkButton ID="lkbSelectTrafico" runat="server" CommandName="SelectTrafico" CommandArgument='<%# Eval("IdTraficoNumberPattern") %>' Text='<%# Eval("OfficeTrafico") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="OperationType" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
             <asp:BoundField DataField="Prefix" HeaderText="<%$ Resources:SupplyTrack, Prefix %>" />
             <asp:BoundField DataField="SequenceLength" HeaderText="<%$ Resources:SupplyTrack, SequenceLength %>" />
             <asp:BoundField DataField="InitialValue" HeaderText="<%$ Resources:SupplyTrack, InitialValue %>" />
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbActiveTrafico" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Active %>"><ItemTemplate><asp:CheckBox ID="cbActiveTrafico" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="lkbDeleteTrafico" runat="server" CommandName="DeleteTrafico" CommandArgument='<%# Eval("IdTraficoNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -33,8 +33,8 @@
             <asp:BoundField DataField="IGI" HeaderText="<%$ Resources:SupplyTrack, IGI %>" DataFormatString="{0:N2}" />
             <asp:BoundField DataField="DTA" HeaderText="<%$ Resources:SupplyTrack, DTA %>" DataFormatString="{0:N2}" />
             <asp:BoundField DataField="IVA" HeaderText="<%$ Resources:SupplyTrack, IVA %>" DataFormatString="{0:N2}" />
-            <asp:BoundField DataField="WebIVA" DataFormatString="{0:N2}" />
-            <asp:BoundField DataField="BrimelorIVA" DataFormatString="{0:N2}" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, WebIVA %>" DataField="WebIVA" DataFormatString="{0:N2}" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, BrimelorIVA %>" DataField="BrimelorIVA" DataFormatString="{0:N2}" />
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, TotalContributions %>" DataField="TotalContribuciones" DataFormatString="{0:N2}" />
             <asp:BoundField DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
         </Columns>

@@ -46,8 +46,8 @@
             <Columns>
                 <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnIdConfigProgram" runat="server" Value='<%# Eval("IdMilestoneConfigProgram") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkRowProgram" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:Label ID="lblSource" runat="server" Text='<%# Eval("ConfigSourceString") %>' /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:Label ID="lblTarget" runat="server" Text='<%# Eval("ConfigTargetString") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Origin %>"><ItemTemplate><asp:Label ID="lblSource" runat="server" Text='<%# Eval("ConfigSourceString") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Destination %>"><ItemTemplate><asp:Label ID="lblTarget" runat="server" Text='<%# Eval("ConfigTargetString") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             </Columns>
         </asp:GridView>

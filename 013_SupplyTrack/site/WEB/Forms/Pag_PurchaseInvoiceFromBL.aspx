@@ -192,7 +192,7 @@
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate>
           <asp:GridView ID="grdInfo" runat="server" AutoGenerateColumns="false" ShowHeader="false" OnRowDataBound="grdInfo_RowDataBound">
             <Columns>
-              <asp:TemplateField><ItemTemplate><asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' /> <asp:TextBox ID="txtComments" runat="server" Text='<%# Eval("Observaciones") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Observations %>"><ItemTemplate><asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' /> <asp:TextBox ID="txtComments" runat="server" Text='<%# Eval("Observaciones") %>' /></ItemTemplate></asp:TemplateField>
               <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Cantidad") %>' /></ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtUnitaryPrice" runat="server" /></ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate>
@@ -220,7 +220,7 @@
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdRetention" runat="server" Text='<%# Eval("RetentionName") %>' /></ItemTemplate>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Retention %>"><ItemTemplate><asp:Label ID="lblGrdRetention" runat="server" Text='<%# Eval("RetentionName") %>' /></ItemTemplate>
           <EditItemTemplate><asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate></asp:TemplateField>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Amount %>"><ItemTemplate><asp:Label ID="lblGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></EditItemTemplate></asp:TemplateField>

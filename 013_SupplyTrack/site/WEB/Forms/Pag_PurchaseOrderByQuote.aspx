@@ -10,7 +10,7 @@
             <asp:BoundField DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
             <asp:BoundField DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
             <asp:BoundField DataField="Cost" HeaderText="<%$ Resources:SupplyTrack, Cost %>" />
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblPremium" runat="server" Text='<%# Eval("Premium") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Premium %>"><ItemTemplate><asp:Label ID="lblPremium" runat="server" Text='<%# Eval("Premium") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdDetail" runat="server" Text='<%# Eval("IdQuoteDetail") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -21,7 +21,7 @@
     <asp:GridView ID="grdRFC" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdRFCConsultXUser"
         OnPageIndexChanging="grdRFC_PageIndexChanging" OnRowCommand="grdRFC_RowCommand" OnRowDeleting="grdRFC_RowDeleting">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkSelect" runat="server" CommandName="SelectSetting" CommandArgument='<%# Eval("IdRFCConsultXUser") %>' Text='<%# Eval("RFC") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, RFC %>"><ItemTemplate><asp:LinkButton ID="lnkSelect" runat="server" CommandName="SelectSetting" CommandArgument='<%# Eval("IdRFCConsultXUser") %>' Text='<%# Eval("RFC") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
             <asp:BoundField DataField="UserLogin" HeaderText="<%$ Resources:SupplyTrack, User %>" />

@@ -31,11 +31,11 @@
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPortEntryDetail" runat="server" Text='<%# Eval("IdPortEntryDetail") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="NumeroEntrada" HeaderText="<%$ Resources:SupplyTrack, EntryNumber %>" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate><asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblBulto" runat="server" Text='<%# Eval("NoBulto") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PackageNumber %>"><ItemTemplate><asp:Label ID="lblBulto" runat="server" Text='<%# Eval("NoBulto") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
             <asp:BoundField DataField="GrossWeightKg" HeaderText="<%$ Resources:SupplyTrack, GrossWeightKg %>" />
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblBultoEsc" runat="server" Text='<%# Eval("Escaneado") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbScan" runat="server" CommandName="Scan" Text='<%# Eval("NoBulto") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Scanned %>"><ItemTemplate><asp:Label ID="lblBultoEsc" runat="server" Text='<%# Eval("Escaneado") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Scan %>"><ItemTemplate><asp:LinkButton ID="lkbScan" runat="server" CommandName="Scan" Text='<%# Eval("NoBulto") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     </ContentTemplate></asp:UpdatePanel>

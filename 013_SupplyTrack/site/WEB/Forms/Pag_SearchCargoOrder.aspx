@@ -27,7 +27,7 @@
     <asp:Label ID="lblNumeroTrafico" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumeroTrafico %>" /> <asp:TextBox ID="txtNumeroTrafico" runat="server" />
     <asp:Label ID="lblNumeroTalonGuia" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WaybillNumber %>" /> <asp:TextBox ID="txtNumeroTalonGuia" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WayBillNumber %>" /> <asp:TextBox ID="txtNumeroTalonGuia" runat="server" />
     <asp:Label ID="lblNumeroEntrada" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryNumber %>" /> <asp:TextBox ID="txtNumeroEntrada" runat="server" />
     <asp:Label ID="lblTipoTransporte" runat="server" />

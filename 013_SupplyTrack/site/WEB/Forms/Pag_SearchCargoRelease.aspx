@@ -7,8 +7,8 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnNewSearch" Text="New search" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNewSearch" Text="<%$ Resources:SupplyTrack, NewSearch %>" runat="server" OnClick="btnNewSearch_Click" />
     <input type="button" id="btnClose" value="Close" runat="server" visible="false" />
     <asp:Label ID="lblEntity" runat="server" />
     <asp:Label ID="lblEntityData" runat="server" />
@@ -16,7 +16,7 @@
     <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
-    <asp:Button ID="btnPartNumber" Text="Part number" runat="server" OnClick="btnPart_Click" />
+    <asp:Button ID="btnPartNumber" Text="<%$ Resources:SupplyTrack, PartNumber %>" runat="server" OnClick="btnPart_Click" />
     <input type="button" id="btnSearchPartNumber" value="Search part number" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:RequiredFieldValidator ID="rfvPartNumber" runat="server" Enabled="false" ControlToValidate="txtPart" Text="*" />
     <asp:Label ID="lblPartDescription" runat="server" />
@@ -27,14 +27,14 @@
     <asp:TextBox ID="txtCreatedBy" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
     <asp:TextBox ID="txtModel" runat="server" />
-    <asp:Button ID="btnModel" Text="Model" runat="server" OnClick="btnModel_Click" />
+    <asp:Button ID="btnModel" Text="<%$ Resources:SupplyTrack, Model %>" runat="server" OnClick="btnModel_Click" />
     <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:RequiredFieldValidator ID="rfvModel" runat="server" Enabled="false" ControlToValidate="txtModel" Text="*" />
     <asp:Label ID="lblModelDescription" runat="server" />
     <asp:HiddenField ID="hdnModel" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
-    <asp:Button ID="btnLocationNumber" Text="Location number" runat="server" OnClick="btnLocationNumber_Click" />
+    <asp:Button ID="btnLocationNumber" Text="<%$ Resources:SupplyTrack, LocationNumber %>" runat="server" OnClick="btnLocationNumber_Click" />
     <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocationNumber()" />
     <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" Enabled="false" ControlToValidate="txtLocationNumber" Text="*" />
     <asp:RequiredFieldValidator ID="rfvLocation" runat="server" Enabled="false" ControlToValidate="txtLocationNumber" Text="*" />
@@ -43,7 +43,7 @@
     <asp:TextBox ID="txtPRONumber" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
     <asp:TextBox ID="txtCarrier" runat="server" />
-    <asp:Button ID="btnCarrier" Text="Carrier" runat="server" OnClick="btnValidateCarrier_Click" />
+    <asp:Button ID="btnCarrier" Text="<%$ Resources:SupplyTrack, Carrier %>" runat="server" OnClick="btnValidateCarrier_Click" />
     <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" onclick="OpenWindowSearchCarrier()" />
     <asp:RequiredFieldValidator ID="rfvCarrier" runat="server" Enabled="false" ControlToValidate="txtCarrier" Text="*" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
@@ -54,7 +54,7 @@
     <asp:TextBox ID="txtTrackingNumber" runat="server" />
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:TextBox ID="txtSupplier" runat="server" />
-    <asp:Button ID="btnSupplier" Text="Supplier" runat="server" OnClick="btnSupplier_Click" />
+    <asp:Button ID="btnSupplier" Text="<%$ Resources:SupplyTrack, Supplier %>" runat="server" OnClick="btnSupplier_Click" />
     <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" Enabled="false" ControlToValidate="txtSupplier" Text="*" />
     <asp:Label ID="lblSupplierDescription" runat="server" />
@@ -65,7 +65,7 @@
     <asp:TextBox ID="txtEquipment" runat="server" />
     <asp:Label ID="lblCustomer" runat="server" />
     <asp:TextBox ID="txtCustomer" runat="server" />
-    <asp:Button ID="btnCustomer" Text="Customer" runat="server" OnClick="btnCustomer_Click" />
+    <asp:Button ID="btnCustomer" Text="<%$ Resources:SupplyTrack, Customer %>" runat="server" OnClick="btnCustomer_Click" />
     <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
     <asp:RequiredFieldValidator ID="RrfvCustomer" runat="server" Enabled="false" ControlToValidate="txtCustomer" Text="*" />
     <asp:Label ID="lblCustomerDescription" runat="server" />
@@ -126,13 +126,13 @@
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdCargoReleaseDetails" runat="server" AutoGenerateColumns="false" ShowHeader="false" DataSource='<%# Eval("LstCargoReleaseDetailGroup") %>' OnRowDataBound="grdCargoReleaseDetails_OnRowDataBound"><Columns>
 <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, DestinationLocation %>" DataField="DestinationLocation" />
 <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" DataField="EquipmentNumber" />
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblSupplier" runat="server" /><asp:Button ID="btnSupplier" Text="Supplier" runat="server" /><asp:Panel ID="pnlSupplier" runat="server"><asp:GridView ID="grdSupplier" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSupplier_OnRowDataBound"><Columns><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblCustomer" runat="server" /><asp:Button ID="btnCustomer" Text="Customer" runat="server" /><asp:Panel ID="pnlCustomer" runat="server"><asp:GridView ID="grdCustomer" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdCustomer_OnRowDataBound"><Columns><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblPurchaseOrders" runat="server" /><asp:Button ID="btnPurchaseOrders" Text="Purchase orders" runat="server" /><asp:Panel ID="pnlPurchaseOrders" runat="server"><asp:GridView ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseOrders_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblSaleOrders" runat="server" /><asp:Button ID="btnSaleOrders" Text="Sale orders" runat="server" /><asp:Panel ID="pnlSaleOrders" runat="server"><asp:GridView ID="grdSaleOrders" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSaleOrders_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Button ID="btnRelease" Text="Release" runat="server" Visible="false" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false"><Columns><asp:HyperLinkField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblPurchaseInvoices" runat="server" /><asp:Button ID="btnPurchaseInvoices" Text="Purchase invoices" runat="server" /><asp:Panel ID="pnlPurchaseInvoices" runat="server"><asp:GridView ID="grdPurchaseInvoices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseInvoices_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
-<asp:TemplateField><ItemTemplate><asp:Label ID="lblSaleInvoices" runat="server" /><asp:Button ID="btnSaleInvoices" Text="Sale invoices" runat="server" /><asp:Panel ID="pnlSaleInvoices" runat="server"><asp:GridView ID="grdSaleInvoices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSaleInvoices_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Supplier %>"><ItemTemplate><asp:Label ID="lblSupplier" runat="server" /><asp:Button ID="btnSupplier" Text="<%$ Resources:SupplyTrack, Supplier %>" runat="server" /><asp:Panel ID="pnlSupplier" runat="server"><asp:GridView ID="grdSupplier" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSupplier_OnRowDataBound"><Columns><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Customer %>"><ItemTemplate><asp:Label ID="lblCustomer" runat="server" /><asp:Button ID="btnCustomer" Text="<%$ Resources:SupplyTrack, Customer %>" runat="server" /><asp:Panel ID="pnlCustomer" runat="server"><asp:GridView ID="grdCustomer" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdCustomer_OnRowDataBound"><Columns><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PurchaseOrders %>"><ItemTemplate><asp:Label ID="lblPurchaseOrders" runat="server" /><asp:Button ID="btnPurchaseOrders" Text="<%$ Resources:SupplyTrack, PurchaseOrders %>" runat="server" /><asp:Panel ID="pnlPurchaseOrders" runat="server"><asp:GridView ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseOrders_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SaleOrders %>"><ItemTemplate><asp:Label ID="lblSaleOrders" runat="server" /><asp:Button ID="btnSaleOrders" Text="<%$ Resources:SupplyTrack, SaleOrders %>" runat="server" /><asp:Panel ID="pnlSaleOrders" runat="server"><asp:GridView ID="grdSaleOrders" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSaleOrders_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Release %>"><ItemTemplate><asp:Button ID="btnRelease" Text="<%$ Resources:SupplyTrack, Release %>" runat="server" Visible="false" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false"><Columns><asp:HyperLinkField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PurchaseInvoices %>"><ItemTemplate><asp:Label ID="lblPurchaseInvoices" runat="server" /><asp:Button ID="btnPurchaseInvoices" Text="<%$ Resources:SupplyTrack, PurchaseInvoices %>" runat="server" /><asp:Panel ID="pnlPurchaseInvoices" runat="server"><asp:GridView ID="grdPurchaseInvoices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseInvoices_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
+<asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SaleInvoices %>"><ItemTemplate><asp:Label ID="lblSaleInvoices" runat="server" /><asp:Button ID="btnSaleInvoices" Text="<%$ Resources:SupplyTrack, SaleInvoices %>" runat="server" /><asp:Panel ID="pnlSaleInvoices" runat="server"><asp:GridView ID="grdSaleInvoices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSaleInvoices_OnRowDataBound"><Columns><asp:HyperLinkField /><asp:BoundField /></Columns></asp:GridView></asp:Panel></ItemTemplate></asp:TemplateField>
 </Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblStatus" runat="server" Text='<%# Eval("Status") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField Visible="false"><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>

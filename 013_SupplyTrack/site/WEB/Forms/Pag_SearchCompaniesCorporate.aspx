@@ -19,7 +19,7 @@
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_OnClick" />
     <asp:GridView ID="grdCorporateResult" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowCommand="grdCorporateResult_ItemCommand" OnPageIndexChanging="OnPageIndexChanging">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkCorporate" runat="server" CommandName="ViewCorp" CommandArgument='<%# Eval("IdCorporate") %>' Text='<%# Eval("CorporateNumber") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CorporateNumber %>"><ItemTemplate><asp:LinkButton ID="lnkCorporate" runat="server" CommandName="ViewCorp" CommandArgument='<%# Eval("IdCorporate") %>' Text='<%# Eval("CorporateNumber") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="CorporateName" HeaderText="<%$ Resources:SupplyTrack, CorporateName %>" />
             <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
         </Columns>

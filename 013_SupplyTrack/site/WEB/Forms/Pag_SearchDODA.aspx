@@ -42,16 +42,16 @@
     <asp:GridView ID="grdDODA" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdDoda"
         OnRowCommand="grdDODA_RowCommand" OnSelectedIndexChanged="grdDODA_SelectedIndexChanged" OnRowDataBound="grdDODA_RowDataBound" OnPageIndexChanging="grdDODA_PageIndexChanging">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="grdLblIdDODA" runat="server" Text='<%# Eval("IdDoda") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Number %>"><ItemTemplate><asp:Label ID="grdLblIdDODA" runat="server" Text='<%# Eval("IdDoda") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TransactionNumber %>"><ItemTemplate><asp:LinkButton ID="grdLblTransactionNumber" runat="server" CommandName="Select" Text='<%# Eval("TransactionNumber") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, IntegrationNumber %>"><ItemTemplate><asp:Label ID="grdLblIntegrationNumber" runat="server" Text='<%# Eval("IntegrationNumber") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" />
             <asp:BoundField DataField="CAAT" HeaderText="<%$ Resources:SupplyTrack, CAAT %>" />
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, FastID %>" DataField="FastID" />
-            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, TransportID %>" DataField="TransporteID" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, TransportId %>" DataField="TransporteID" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, OperationType %>"><ItemTemplate><asp:Label ID="grdLblOperationType" runat="server" Text='<%# Eval("OperationType") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="grdLblSATStatus" runat="server" Text='<%# Eval("IdStatusSAT") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="grdLblMLStatus" runat="server" Text='<%# Eval("IdStatusML") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SATStatus %>"><ItemTemplate><asp:Label ID="grdLblSATStatus" runat="server" Text='<%# Eval("IdStatusSAT") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, MLStatus %>"><ItemTemplate><asp:Label ID="grdLblMLStatus" runat="server" Text='<%# Eval("IdStatusML") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdLnkUpdateSATStatus" Text="<%$ Resources:SupplyTrack, UpdateSATStatus %>" runat="server" CommandName="UpdateStatus" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -30,7 +30,7 @@
             <asp:GridView ID="grdMaxMinConfig" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdMaxMinConfig"
                 OnPageIndexChanging="grdMaxMinConfig_PageIndexChanging">
                 <Columns>
-                    <asp:HyperLinkField DataTextField="IdMaxMinConfig" DataNavigateUrlFields="IdMaxMinConfig" DataNavigateUrlFormatString="Pag_MaxMinConfiguration.aspx?IdMaxMinConfiguration={0}" />
+                    <asp:HyperLinkField HeaderText="<%$ Resources:SupplyTrack, Number %>" DataTextField="IdMaxMinConfig" DataNavigateUrlFields="IdMaxMinConfig" DataNavigateUrlFormatString="Pag_MaxMinConfiguration.aspx?IdMaxMinConfiguration={0}" />
                     <asp:BoundField DataField="SupplierCustomerDescription" />
                     <asp:BoundField DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
                     <asp:BoundField DataField="StartDate" HeaderText="<%$ Resources:SupplyTrack, StartDate %>" DataFormatString="{0:d}" />

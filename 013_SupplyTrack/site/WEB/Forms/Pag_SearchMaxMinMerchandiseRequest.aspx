@@ -72,7 +72,7 @@
             <asp:GridView ID="grdMaxMinEvents" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdMaxMinEvent"
                 OnPageIndexChanging="grdMaxMinEvents_PageIndexChanging" OnRowDataBound="grdMaxMinEvents_RowDataBound">
                 <Columns>
-                    <asp:HyperLinkField DataTextField="IdMaxMinEvent" DataNavigateUrlFields="IdMaxMinEvent" DataNavigateUrlFormatString="Pag_MaxMinConfirmation.aspx?Id={0}" />
+                    <asp:HyperLinkField HeaderText="<%$ Resources:SupplyTrack, Number %>" DataTextField="IdMaxMinEvent" DataNavigateUrlFields="IdMaxMinEvent" DataNavigateUrlFormatString="Pag_MaxMinConfirmation.aspx?Id={0}" />
                     <asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" DataFormatString="{0:d}" />
                     <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, SupplierCustomerDescription %>" DataField="SupplierCustomerDescription" />
                     <asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, PartModelDescription %>" />

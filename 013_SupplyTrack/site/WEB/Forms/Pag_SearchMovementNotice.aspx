@@ -43,7 +43,7 @@
         <Columns>
             <asp:BoundField DataField="Folio" HeaderText="<%$ Resources:SupplyTrack, Folio %>" />
             <asp:BoundField DataField="ControlNumber" HeaderText="<%$ Resources:SupplyTrack, ControlNumber %>" />
-            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlMovementType" runat="server" DataSource='<%# getMovementType() %>' DataValueField="IdMovementNoticeLng" DataTextField="Description" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, MovementType %>"><ItemTemplate><asp:DropDownList ID="ddlMovementType" runat="server" DataSource='<%# getMovementType() %>' DataValueField="IdMovementNoticeLng" DataTextField="Description" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnApplyMsg" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyMsg_Click" />

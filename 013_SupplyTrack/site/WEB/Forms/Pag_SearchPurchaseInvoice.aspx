@@ -9,7 +9,7 @@
     <asp:Label ID="lblMessage" runat="server" />
     <asp:GridView ID="grdInvoices" runat="server" AutoGenerateColumns="false" OnRowCommand="grdInvoices_RowCommand">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkInvoice" runat="server" CommandName="Open" CommandArgument='<%# Eval("IdFactura") %>' Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lnkInvoice" runat="server" CommandName="Open" CommandArgument='<%# Eval("IdFactura") %>' Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="DProveedor" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
             <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" DataFormatString="{0:N2}" />

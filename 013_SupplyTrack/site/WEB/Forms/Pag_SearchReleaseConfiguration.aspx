@@ -26,7 +26,7 @@
     <table id="tblSearchResults"><tr><td>
     <asp:GridView ID="grdReleaseConfigurations" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataSource='<%# SearchResults %>' DataKeyNames="IdReleaseConfiguration" OnDataBound="grdReleaseConfigurations_DataBound" OnPageIndexChanging="grdReleaseConfigurations_PageIndexChanging">
         <Columns>
-            <asp:HyperLinkField DataTextField="IdReleaseConfiguration" DataNavigateUrlFields="IdReleaseConfiguration,Type" DataNavigateUrlFormatString="Pop_ReleaseConfiguration.aspx?Id={0}&amp;Type={1}" />
+            <asp:HyperLinkField HeaderText="<%$ Resources:SupplyTrack, Number %>" DataTextField="IdReleaseConfiguration" DataNavigateUrlFields="IdReleaseConfiguration,Type" DataNavigateUrlFormatString="Pop_ReleaseConfiguration.aspx?Id={0}&amp;Type={1}" />
             <asp:BoundField Visible="false" DataField="IdSupplierLocation" />
             <asp:BoundField Visible="false" DataField="IdCustomerLocation" />
             <asp:BoundField Visible="false" DataField="IdOriginLocation" />

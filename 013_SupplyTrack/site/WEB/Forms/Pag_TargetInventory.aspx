@@ -16,7 +16,7 @@
         OnPageIndexChanging="grdTargetQuantities_PageIndexChanging" OnRowCancelingEdit="grdTargetQuantities_RowCancelingEdit"
         OnRowEditing="grdTargetQuantities_RowEditing" OnRowUpdating="grdTargetQuantities_RowUpdating">
         <Columns>
-            <asp:TemplateField><ItemTemplate>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartNumber %>"><ItemTemplate>
                 <asp:Label ID="lblIdParte" runat="server" Text='<%# Eval("IdParte") %>' style="display: none" />
                 <asp:Label ID="lblParteNumber" runat="server" Text='<%# Eval("PartNumber") %>' />
             </ItemTemplate></asp:TemplateField>

@@ -30,8 +30,8 @@
             <Columns>
                 <asp:BoundField DataField="ExecutionDateUTC" HeaderText="<%$ Resources:SupplyTrack, ExecutionDate %>" />
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ExecutionDate %>"><ItemTemplate><%# time((DateTime)Eval("ExecutionDateUTC"), (DateTime?)Eval("EndDateUTC")) %></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><%# format(Eval("Error")) %></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><%# format(Eval("ResultMessage")) %></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Error %>"><ItemTemplate><%# format(Eval("Error")) %></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Result %>"><ItemTemplate><%# format(Eval("ResultMessage")) %></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>
     </asp:PlaceHolder>

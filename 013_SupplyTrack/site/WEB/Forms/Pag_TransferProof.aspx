@@ -15,7 +15,7 @@
     <asp:RequiredFieldValidator ID="rfvFolio" runat="server" ControlToValidate="txtFolio" Text="*" />
     <asp:RegularExpressionValidator ID="revFolio" runat="server" ControlToValidate="txtFolio" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblArace" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Arace %>" /> <asp:TextBox ID="txtArace" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ARACE %>" /> <asp:TextBox ID="txtArace" runat="server" />
     <asp:RequiredFieldValidator ID="rfvArace" runat="server" ControlToValidate="txtArace" Text="*" />
     <asp:RegularExpressionValidator ID="revArace" runat="server" ControlToValidate="txtArace" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblPeriod" runat="server" />
@@ -42,7 +42,7 @@
     <table><tr id="trDetailResult" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdDetail" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowDataBound="grdDetail_RowDataBound" OnRowDeleting="grdDetail_RowDeleting" OnPageIndexChanging="grdDetail_PageIndexChanging" OnSelectedIndexChanging="grdDetail_SelectedIndexChanging">
         <Columns>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>">
                 <ItemTemplate><asp:CheckBox ID="cbSettle" runat="server" /><asp:Label ID="lblIdTransferProofDetail" runat="server" Text='<%# Eval("IdTransferProofDetail") %>' /><a id="btnEditD" runat="server"><%# Eval("Item") %></a></ItemTemplate>
                 <FooterTemplate><asp:Button ID="btnAddD" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
             </asp:TemplateField>
@@ -50,11 +50,11 @@
                 <ItemTemplate><a id="tpPartModel" runat="server"><%# Eval("PartNumber") %></a></ItemTemplate>
                 <FooterTemplate><uc:SupplyTrackAutocompleteNoRequired ID="txtPartModel" runat="server" WebServiceType="Part" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, DestinationCode %>">
                 <ItemTemplate><%# Eval("DestinationCode") %></ItemTemplate>
-                <FooterTemplate>Destiny <asp:DropDownList ID="ddlDestiny" runat="server" /></FooterTemplate>
+                <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destination %>" /> <asp:DropDownList ID="ddlDestiny" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>">
                 <ItemTemplate><%# Eval("QuantityText") %></ItemTemplate>
                 <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtquantity" runat="server" /></FooterTemplate>
             </asp:TemplateField>

@@ -28,7 +28,7 @@
     <asp:Label ID="lblCountResults" runat="server" />
     <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdResult_RowDataBound" OnRowDeleting="grdResult_RowDeleting" OnPageIndexChanging="grdResult_PageIndexChanging">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdTransferProofSettling" runat="server" Text='<%# Eval("IdTransferProofSettling") %>' Visible="false" /><a id="tpInvoice" runat="server"><%# Eval("InvoiceNumber") %></a></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:Label ID="lblIdTransferProofSettling" runat="server" Text='<%# Eval("IdTransferProofSettling") %>' Visible="false" /><a id="tpInvoice" runat="server"><%# Eval("InvoiceNumber") %></a></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="InvoiceItem" HeaderText="<%$ Resources:SupplyTrack, InvoiceItem %>" />
             <asp:BoundField DataField="SettledQuantity" HeaderText="<%$ Resources:SupplyTrack, SettledQuantity %>" />
             <asp:CommandField ShowDeleteButton="true" />
@@ -43,7 +43,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Patente %>"><ItemTemplate><%# Eval("Patente") %></ItemTemplate><FooterTemplate>Patent <asp:TextBox ID="txtPatent" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Pediment %>"><ItemTemplate><%# Eval("Pedimento") %></ItemTemplate><FooterTemplate>Pedimento <asp:TextBox ID="txtPedimento" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, AduanaSeccion %>"><ItemTemplate><%# Eval("AduanaSeccion") %></ItemTemplate><FooterTemplate>Aduana seccion <asp:TextBox ID="txtAduanaSeccion" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("FechaPedimento", "{0:d}") %></ItemTemplate><FooterTemplate><dramcale:Calendar ID="calPedDate" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PedimentoDate %>"><ItemTemplate><%# Eval("FechaPedimento", "{0:d}") %></ItemTemplate><FooterTemplate><dramcale:Calendar ID="calPedDate" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteReference" runat="server" CommandName="Delete" CausesValidation="false" Text="&#10007;" /></ItemTemplate>
                 <FooterTemplate><asp:Button ID="btnAddReference" runat="server" CommandName="Insert" CausesValidation="false" Text="+" /></FooterTemplate></asp:TemplateField>
         </Columns>

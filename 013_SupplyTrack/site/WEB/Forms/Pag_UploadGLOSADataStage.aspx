@@ -39,7 +39,7 @@
             <asp:GridView ID="grdResultSearch" runat="server" AutoGenerateColumns="false" AllowPaging="true"
                 OnPageIndexChanging="grdResultSearch_PageIndexChanging" OnRowCommand="grdResultSearch_RowCommand">
                 <Columns>
-                    <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkLoadFile" runat="server" CommandName="LoadFile" CommandArgument='<%# Eval("IdFile") %>' Text='<%# Eval("FileName") %>' /></ItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, FileName %>"><ItemTemplate><asp:LinkButton ID="lnkLoadFile" runat="server" CommandName="LoadFile" CommandArgument='<%# Eval("IdFile") %>' Text='<%# Eval("FileName") %>' /></ItemTemplate></asp:TemplateField>
                     <asp:BoundField DataField="LoadDate" HeaderText="<%$ Resources:SupplyTrack, LoadDate %>" />
                     <asp:BoundField DataField="Login" HeaderText="<%$ Resources:SupplyTrack, User %>" />
                 </Columns>
