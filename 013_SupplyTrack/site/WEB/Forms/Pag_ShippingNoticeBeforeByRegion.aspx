@@ -25,7 +25,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Days %>" /> <uc:SupplyTrackFilterControl ID="FilterDays" runat="server" />
     <asp:RegularExpressionValidator ID="rxvFilterDays" runat="server" ControlToValidate="txtDaysNotification" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblMensajesFiltro" runat="server" />
-    <asp:Button ID="ButtonSearch" Text="Search" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:Label ID="lbRegisterFound" runat="server" />
     <%-- the check boxes and the supplier part's id btnApply_Click reads: SelectAll sets the days for every part the region
          and filters give, else each row checked --%>
