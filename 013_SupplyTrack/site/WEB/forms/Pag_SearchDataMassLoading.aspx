@@ -49,7 +49,7 @@
         <asp:GridView ID="grdProcessingFiles" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdProcessingFile"
             OnPageIndexChanging="grdProcessingFiles_PageIndexChanging">
             <Columns>
-                <asp:HyperLinkField DataTextField="IdProcessingFile" DataNavigateUrlFields="IdProcessingFile,IdTableByProcessType"
+                <asp:HyperLinkField HeaderText="<%$ Resources:SupplyTrack, Number %>" DataTextField="IdProcessingFile" DataNavigateUrlFields="IdProcessingFile,IdTableByProcessType"
                     DataNavigateUrlFormatString="~/WEB/forms/Pag_DataMassLoading.aspx?IdProcessingFile={0}&amp;idTableXProcessType={1}" />
                 <asp:BoundField DataField="ProcessType" HeaderText="<%$ Resources:SupplyTrack, ProcessType %>" />
                 <asp:BoundField DataField="Company" HeaderText="<%$ Resources:SupplyTrack, Company %>" />
