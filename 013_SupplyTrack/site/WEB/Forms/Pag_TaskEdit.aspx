@@ -18,7 +18,7 @@
         <tr><td>Active</td><td><asp:CheckBox ID="valActive" runat="server" /></td></tr>
     </table>
     <asp:Button ID="btnApply" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnApply_Click" />
-    <asp:Button ID="btnExecute" runat="server" Text="Execute" OnClick="btnExecute_Click" />
+    <asp:Button ID="btnExecute" runat="server" Text="<%$ Resources:SupplyTrack, Execute %>" OnClick="btnExecute_Click" />
     <asp:Label ID="lblActionError" runat="server" />
     <asp:PlaceHolder ID="phDetails" runat="server">
         <asp:Label ID="lblCountExecutions" runat="server" /> <asp:Label ID="lblCountErrors" runat="server" />
@@ -30,8 +30,8 @@
             <Columns>
                 <asp:BoundField DataField="ExecutionDateUTC" HeaderText="<%$ Resources:SupplyTrack, ExecutionDate %>" />
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ExecutionDate %>"><ItemTemplate><%# time((DateTime)Eval("ExecutionDateUTC"), (DateTime?)Eval("EndDateUTC")) %></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><%# format(Eval("Error")) %></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><%# format(Eval("ResultMessage")) %></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Error %>"><ItemTemplate><%# format(Eval("Error")) %></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Result %>"><ItemTemplate><%# format(Eval("ResultMessage")) %></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>
     </asp:PlaceHolder>

@@ -34,12 +34,12 @@
             <asp:Label ID="lblReferenceSearch" runat="server" />
             <asp:TextBox ID="txtReferenceSearch" runat="server" />
             <asp:RequiredFieldValidator ID="rfvReferenceSearch" runat="server" ControlToValidate="txtReferenceSearch" ValidationGroup="Search" Text="*" />
-            <asp:Button ID="btnSearchGLOSA" Text="Search GLOSA" runat="server" OnClick="btnSearchGLOSA_Click" ValidationGroup="Search" />
+            <asp:Button ID="btnSearchGLOSA" Text="<%$ Resources:SupplyTrack, SearchGlosa %>" runat="server" OnClick="btnSearchGLOSA_Click" ValidationGroup="Search" />
             <asp:Label ID="lblMessageSearch" runat="server" />
             <asp:GridView ID="grdResultSearch" runat="server" AutoGenerateColumns="false" AllowPaging="true"
                 OnPageIndexChanging="grdResultSearch_PageIndexChanging" OnRowCommand="grdResultSearch_RowCommand">
                 <Columns>
-                    <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkLoadFile" runat="server" CommandName="LoadFile" CommandArgument='<%# Eval("IdFile") %>' Text='<%# Eval("FileName") %>' /></ItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, FileName %>"><ItemTemplate><asp:LinkButton ID="lnkLoadFile" runat="server" CommandName="LoadFile" CommandArgument='<%# Eval("IdFile") %>' Text='<%# Eval("FileName") %>' /></ItemTemplate></asp:TemplateField>
                     <asp:BoundField DataField="LoadDate" HeaderText="<%$ Resources:SupplyTrack, LoadDate %>" />
                     <asp:BoundField DataField="Login" HeaderText="<%$ Resources:SupplyTrack, User %>" />
                 </Columns>

@@ -12,7 +12,7 @@
     <asp:Button ID="btnOpenPrecioPagado" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenPrecioPagado_Click" />
     <asp:Button ID="btnOpenPrecioPorPagar" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenPrecioPorPagar_Click" />
     <asp:Button ID="btnOpenIncrementables" Text="<%$ Resources:SupplyTrack, Open %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenIncrementables_Click" />
-    <asp:Button ID="btnOpenDecrementables" Text="Open decrementables" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenDecrementables_Click" />
+    <asp:Button ID="btnOpenDecrementables" Text="<%$ Resources:SupplyTrack, OpenDecrementables %>" runat="server" CausesValidation="false" style="display:none" OnClick="btnOpenDecrementables_Click" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
     <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_OnClick" CausesValidation="false" />
@@ -20,7 +20,7 @@
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <asp:UpdatePanel ID="updHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblRFCFirmar" runat="server" />
-    RFC firmar <asp:DropDownList ID="ddlRFCFirmar" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SigningRFC %>" /> <asp:DropDownList ID="ddlRFCFirmar" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredRFCFirmar" runat="server" ControlToValidate="ddlRFCFirmar" Text="*" />
     <asp:Label ID="lblOperationNumber" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -62,14 +62,14 @@
     <asp:UpdatePanel ID="UpdatePanel4" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblConfirmationUserV" runat="server" />
     <asp:UpdatePanel ID="upConfirmationHistory" runat="server" UpdateMode="Conditional"><ContentTemplate>
-    <asp:LinkButton ID="lkbConfirmationHistory" Text="Confirmation history" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationHistory.Open();" OnClick="bindDataConfirmationHistory" />
+    <asp:LinkButton ID="lkbConfirmationHistory" Text="<%$ Resources:SupplyTrack, ConfirmationHistory %>" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationHistory.Open();" OnClick="bindDataConfirmationHistory" />
     </ContentTemplate></asp:UpdatePanel>
     <input type="button" id="btnViewAttachedDocs" value="<%$ Resources:SupplyTrack, ViewAttachedDocs %>" runat="server" />
     <asp:Label ID="lblConfirmationDate" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel5" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblConfirmationDateV" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel6" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:LinkButton ID="lkbErrorLogs" Text="Error logs" runat="server" OnClick="lkbErrorLogs_OnClick" />
+    <asp:LinkButton ID="lkbErrorLogs" Text="<%$ Resources:SupplyTrack, ErrorLogs %>" runat="server" OnClick="lkbErrorLogs_OnClick" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />
     <dramwind:Dialog ID="dlgPrecioPagado" runat="server">
@@ -79,7 +79,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, FechaPago %>"><ItemTemplate><%# Eval("FechaPago") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txtdlgPrecioPagadoFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Total %>"><ItemTemplate><%# Eval("Total") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Total %>" /> <asp:TextBox ID="txtdlgPrecioPagadoTotal" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PaymentType %>"><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate>Tipo pago <asp:DropDownList ID="ddldlgPrecioPagadoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Especifique <asp:TextBox ID="txtdlgPrecioPagadoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Specify %>"><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Specify %>" /> <asp:TextBox ID="txtdlgPrecioPagadoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CurrencyType %>"><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyType %>" /> <asp:DropDownList ID="ddldlgPrecioPagadoTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ExchangeRate %>"><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeType %>" /> <asp:TextBox ID="txtdlgPrecioPagadoTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddPrecioPagado" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="AddPrecioPagado" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
@@ -94,8 +94,8 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, FechaPago %>"><ItemTemplate><%# Eval("FechaPago") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txtdlgPrecioPorPagarFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Total %>"><ItemTemplate><%# Eval("Total") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Total %>" /> <asp:TextBox ID="txtdlgPrecioPorPagarTotal" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PaymentType %>"><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate>Tipo pago <asp:DropDownList ID="ddldlgPrecioPorPagarTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("SituacionNoFechaPago") %></ItemTemplate><FooterTemplate>Situacion no fecha pago <asp:TextBox ID="txtdlgPrecioPorPagarSituacion" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Especifique <asp:TextBox ID="txtdlgPrecioPorPagarEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, NoPaymentDateSituation %>"><ItemTemplate><%# Eval("SituacionNoFechaPago") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NoPaymentDateSituation %>" /> <asp:TextBox ID="txtdlgPrecioPorPagarSituacion" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Specify %>"><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Specify %>" /> <asp:TextBox ID="txtdlgPrecioPorPagarEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CurrencyType %>"><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyType %>" /> <asp:DropDownList ID="ddldlgPrecioPorPagarTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ExchangeRate %>"><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeType %>" /> <asp:TextBox ID="txtdlgPrecioPorPagarTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddPrecioPorPagar" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="AddPrecioPorPagar" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
@@ -109,9 +109,9 @@
           <Columns>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Date %>"><ItemTemplate><%# Eval("Fecha") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txtdlgCompensoPagoFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Reason %>"><ItemTemplate><%# Eval("Motivo") %></ItemTemplate><FooterTemplate>Motivo <asp:TextBox ID="txtdlgCompensoPagoMotivo" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("PrestacionMercancia") %></ItemTemplate><FooterTemplate>Prestacion mercancia <asp:TextBox ID="txtdlgCompensoPagoPrestacionMercancia" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, GoodsProvision %>"><ItemTemplate><%# Eval("PrestacionMercancia") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GoodsProvision %>" /> <asp:TextBox ID="txtdlgCompensoPagoPrestacionMercancia" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PaymentType %>"><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate>Tipo pago <asp:DropDownList ID="ddldlgCompensoPagoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate>Especifique <asp:TextBox ID="txtdlgCompensoPagoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Specify %>"><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Specify %>" /> <asp:TextBox ID="txtdlgCompensoPagoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddCompensoPago" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="AddCompensoPago" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
           </Columns>
         </asp:GridView>
@@ -121,8 +121,8 @@
         <asp:UpdatePanel ID="UpdatePanelIncrementables" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <asp:GridView ID="grddlgIncrementables" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVIncrementables" OnPageIndexChanging="grddlgIncrementables_OnPageIndexChanging" OnRowCommand="grddlgIncrementables_RowCommand" OnRowDeleting="grddlgIncrementables_OnRowDeleting">
           <Columns>
-            <asp:TemplateField><ItemTemplate><%# Eval("TipoIncrementable") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Incrementable %>" /> <asp:DropDownList ID="ddldlgIncrementablesTipoInc" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("FechaErogacion") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txtdlgIncrementablesFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Incrementable %>"><ItemTemplate><%# Eval("TipoIncrementable") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Incrementable %>" /> <asp:DropDownList ID="ddldlgIncrementablesTipoInc" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PaymentDate %>"><ItemTemplate><%# Eval("FechaErogacion") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txtdlgIncrementablesFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Amount %>"><ItemTemplate><%# Eval("Importe") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Amount %>" /> <asp:TextBox ID="txtdlgIncrementablesTotal" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CurrencyType %>"><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyType %>" /> <asp:DropDownList ID="ddldlgIncrementablesTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ExchangeRate %>"><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeType %>" /> <asp:TextBox ID="txtdlgIncrementablesTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
@@ -136,8 +136,8 @@
         <asp:UpdatePanel ID="UpdatePanelDecrementables" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <asp:GridView ID="grddlgDecrementables" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVDecrementables" OnPageIndexChanging="grddlgDecrementables_OnPageIndexChanging" OnRowCommand="grddlgDecrementables_RowCommand" OnRowDeleting="grddlgDecrementables_OnRowDeleting">
           <Columns>
-            <asp:TemplateField><ItemTemplate><%# Eval("TipoDecrementable") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Decrementable %>" /> <asp:DropDownList ID="ddldlgDecrementablesTipoDec" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("FechaErogacion") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txtdlgDecrementablesFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Decrementable %>"><ItemTemplate><%# Eval("TipoDecrementable") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Decrementable %>" /> <asp:DropDownList ID="ddldlgDecrementablesTipoDec" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PaymentDate %>"><ItemTemplate><%# Eval("FechaErogacion") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txtdlgDecrementablesFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Amount %>"><ItemTemplate><%# Eval("Importe") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Amount %>" /> <asp:TextBox ID="txtdlgDecrementablesTotal" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CurrencyType %>"><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyType %>" /> <asp:DropDownList ID="ddldlgDecrementablesTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ExchangeRate %>"><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeType %>" /> <asp:TextBox ID="txtdlgDecrementablesTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
@@ -156,7 +156,7 @@
         <asp:UpdatePanel ID="UpdatePanel7" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <iframe id="ifReportRemesa" runat="server"></iframe>
         </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnEnviar" /></Triggers></asp:UpdatePanel>
-        Confirmation send <asp:CheckBox ID="chkConfirmationSend" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConfirmationSend %>" /> <asp:CheckBox ID="chkConfirmationSend" runat="server" />
         <asp:Label ID="lblConfirmation" runat="server" />
         <asp:Button ID="btnSendConfirmation" Text="<%$ Resources:SupplyTrack, SendConfirmation %>" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Close(); dlgWS.Open();" OnClick="btnSendConfirmation_OnClick" />
         <asp:Button ID="btnCancelSend" Text="<%$ Resources:SupplyTrack, CancelSend %>" runat="server" CausesValidation="false" OnClientClick="dlgConfirmationData.Close(); return false;" />
