@@ -6,9 +6,9 @@
 <body>
 <form id="form1" runat="server">
     <asp:FileUpload ID="fupInputFile" runat="server" />
-    <asp:Button ID="btnProcess" Text="Process" runat="server" />
+    <asp:Button ID="btnProcess" Text="<%$ Resources:SupplyTrack, Process %>" runat="server" />
     <asp:Label ID="lblResult" runat="server" />
-    User map <asp:TextBox ID="txtUserMap" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UserMap %>" /> <asp:TextBox ID="txtUserMap" runat="server" />
     <asp:Literal ID="litOutput" runat="server" />
 </form>
 </body>

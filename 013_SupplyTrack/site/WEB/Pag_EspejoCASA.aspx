@@ -28,7 +28,7 @@
         select: function (event, ui) { $('#<%= hdfIdPedimentoAutoComplete.ClientID %>').val(ui.item.id); }
     });
     </script>
-    <asp:Button ID="btnAddPedimento" Text="Add pedimento" runat="server" OnClick="btnAddPedimento_OnClick" />
+    <asp:Button ID="btnAddPedimento" Text="<%$ Resources:SupplyTrack, AddPedimento %>" runat="server" OnClick="btnAddPedimento_OnClick" />
     <asp:Label ID="lblOnlyPayPediments" runat="server" />
     <asp:Label ID="lblErrorToSelectPediment" runat="server" />
     <table id="tblSupplierLocation" runat="server"><tr><td></td></tr></table>
@@ -66,7 +66,7 @@
     <asp:Label ID="lblErrorGrid" runat="server" />
     <asp:Button ID="btnGenerate" Text="<%$ Resources:SupplyTrack, Generate %>" runat="server" OnClick="btnGenerate_OnClick" />
     <asp:Label ID="lblErrorDowload" runat="server" />
-    <asp:Button ID="btnDownload" Text="Download" runat="server" OnClick="btnDownload_OnClick" />
+    <asp:Button ID="btnDownload" Text="<%$ Resources:SupplyTrack, Download %>" runat="server" OnClick="btnDownload_OnClick" />
 <script type="text/javascript">
 function Descargar(zipName) { document.getElementById('<%= hdfCorrectDownload.ClientID %>').value = zipName; document.getElementById('<%= btnDownload.ClientID %>').click(); }
 </script>

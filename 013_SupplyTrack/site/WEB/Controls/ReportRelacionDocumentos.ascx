@@ -27,7 +27,7 @@
 <asp:Label ID="lblOperationType" runat="server" />
 <asp:RadioButton ID="radTipoOperacionImpo" runat="server" Checked="true" AutoPostBack="true" OnCheckedChanged="radTipoOperacionImpo_CheckedChanged" />
 <asp:RadioButton ID="radTipoOperacionExpo" runat="server" AutoPostBack="true" OnCheckedChanged="radTipoOperacioExpo_CheckedChanged" />
-<asp:Button ID="btnSearchDetails" Text="Search details" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+<asp:Button ID="btnSearchDetails" Text="<%$ Resources:SupplyTrack, SearchDetails %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
 <asp:Button ID="btnEditHeader" Text="<%$ Resources:SupplyTrack, EditHeader %>" runat="server" OnClick="btnEditHeader_Click" CausesValidation="false" />
 <asp:Label ID="lblError" runat="server" />
 <dramwind:Dialog ID="dlgEditHeader" runat="server">

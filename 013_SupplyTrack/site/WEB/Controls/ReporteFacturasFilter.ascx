@@ -18,7 +18,7 @@
 <asp:Label ID="lblNumeroFactura" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtNumeroFactura" runat="server" />
 <asp:Label ID="lblCove" runat="server" />
-Cove <asp:TextBox ID="txtCove" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, COVE %>" /> <asp:TextBox ID="txtCove" runat="server" />
 <asp:Label ID="lblProveedor" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompProveedor" runat="server" WebServiceType="Supplier" />
 <asp:Label ID="lblCliente" runat="server" />
@@ -54,26 +54,26 @@ function pageLoad() {
 <asp:Label ID="lblNumeroParte" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPart %>" /> <asp:TextBox ID="txtNumeroParte" runat="server" />
 <asp:Label ID="lblFechaCove" runat="server" />
-Cove inicial <asp:TextBox ID="txtCoveInicial" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, COVEDateFrom %>" /> <asp:TextBox ID="txtCoveInicial" runat="server" />
 <dramcale:Calendar ID="cldCoveInicial" runat="server" DatePickerMode="true" TextBoxId="txtCoveInicial" />
 <ajax:MaskedEditExtender ID="mskCoveInicial" runat="server" TargetControlID="txtCoveInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldCoveInicial" runat="server" ControlExtender="mskCoveInicial" ControlToValidate="txtCoveInicial" Text="*" />
-Cove final <asp:TextBox ID="txtCoveFinal" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, COVEDateTo %>" /> <asp:TextBox ID="txtCoveFinal" runat="server" />
 <dramcale:Calendar ID="cldCoveFinal" runat="server" DatePickerMode="true" TextBoxId="txtCoveFinal" />
 <ajax:MaskedEditExtender ID="mskCoveFinal" runat="server" TargetControlID="txtCoveFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldCoveFinal" runat="server" ControlExtender="mskCoveFinal" ControlToValidate="txtCoveFinal" Text="*" />
 <asp:Label ID="lblFechaFactura" runat="server" />
-Factura inicial <asp:TextBox ID="txtFacturaInicial" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDateFrom %>" /> <asp:TextBox ID="txtFacturaInicial" runat="server" />
 <dramcale:Calendar ID="cldFacturaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFacturaInicial" />
 <ajax:MaskedEditExtender ID="mskFacturaInicial" runat="server" TargetControlID="txtFacturaInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldFacturaInicial" runat="server" ControlExtender="mskFacturaInicial" ControlToValidate="txtFacturaInicial" Text="*" />
-Factura final <asp:TextBox ID="txtFacturaFinal" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDateTo %>" /> <asp:TextBox ID="txtFacturaFinal" runat="server" />
 <dramcale:Calendar ID="cldFacturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFacturaFinal" />
 <ajax:MaskedEditExtender ID="mskFacturaFinal" runat="server" TargetControlID="txtFacturaFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldFacturaFinal" runat="server" ControlExtender="mskFacturaFinal" ControlToValidate="txtFacturaFinal" Text="*" />
 <asp:Label ID="lblFiltrosPedimento" runat="server" />
 <asp:Label ID="lblFacturasPedimentos" runat="server" />
-Facturas pedimentos <asp:RadioButtonList ID="rblFacturasPedimentos" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="SelectedIndexChanged">
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoicesAndPedimentos %>" /> <asp:RadioButtonList ID="rblFacturasPedimentos" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="SelectedIndexChanged">
   <asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
   <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, InvoicesWithPedimento %>" />
   <asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, InvoicesWithoutPedimento %>" />
@@ -85,7 +85,7 @@ Facturas pedimentos <asp:RadioButtonList ID="rblFacturasPedimentos" runat="serve
 <asp:Label ID="lblAduanaDespacho" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AduanaDespacho %>" /> <asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
 <asp:Label ID="lblAduanaES" runat="server" />
-Aduana ES <asp:DropDownList ID="ddlAduanaES" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsOfficeOfEntryExit %>" /> <asp:DropDownList ID="ddlAduanaES" runat="server" />
 <asp:Label ID="lblTransportista" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompTransportista" runat="server" WebServiceType="Carrier" />
 <asp:Label ID="lblContenedor" runat="server" />
@@ -105,38 +105,38 @@ Aduana ES <asp:DropDownList ID="ddlAduanaES" runat="server" />
   <asp:ListItem Value="2" Selected="True" Text="<%$ Resources:SupplyTrack, Ambos %>" />
 </asp:RadioButtonList>
 <asp:Label ID="lblFechaPago" runat="server" />
-Pago inicial <asp:TextBox ID="txtPagoInicial" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDateFrom %>" /> <asp:TextBox ID="txtPagoInicial" runat="server" />
 <dramcale:Calendar ID="cldPagoInicial" runat="server" DatePickerMode="true" TextBoxId="txtPagoInicial" />
 <ajax:MaskedEditExtender ID="mskPagoInicial" runat="server" TargetControlID="txtPagoInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldPagoInicial" runat="server" ControlExtender="mskPagoInicial" ControlToValidate="txtPagoInicial" Text="*" />
-Pago final <asp:TextBox ID="txtPagoFinal" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDateTo %>" /> <asp:TextBox ID="txtPagoFinal" runat="server" />
 <dramcale:Calendar ID="cldPagoFinal" runat="server" DatePickerMode="true" TextBoxId="txtPagoFinal" />
 <ajax:MaskedEditExtender ID="mskPagoFinal" runat="server" TargetControlID="txtPagoFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldPagoFinal" runat="server" ControlExtender="mskPagoFinal" ControlToValidate="txtPagoFinal" Text="*" />
 <asp:Label ID="lblFechaApertura" runat="server" />
-Apertura inicial <asp:TextBox ID="txtAperturaInicial" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OpeningDateFrom %>" /> <asp:TextBox ID="txtAperturaInicial" runat="server" />
 <dramcale:Calendar ID="cldAperturaInicial" runat="server" DatePickerMode="true" TextBoxId="txtAperturaInicial" />
 <ajax:MaskedEditExtender ID="mskAperturaInicial" runat="server" TargetControlID="txtAperturaInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldAperturaInicial" runat="server" ControlExtender="mskAperturaInicial" ControlToValidate="txtAperturaInicial" Text="*" />
-Apertura final <asp:TextBox ID="txtAperturaFinal" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OpeningDateTo %>" /> <asp:TextBox ID="txtAperturaFinal" runat="server" />
 <dramcale:Calendar ID="cldAperturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtAperturaFinal" />
 <ajax:MaskedEditExtender ID="mskAperturaFinal" runat="server" TargetControlID="txtAperturaFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldAperturaFinal" runat="server" ControlExtender="mskAperturaFinal" ControlToValidate="txtAperturaFinal" Text="*" />
 <asp:Label ID="lblFechaValidacion" runat="server" />
-Validacion inicial <asp:TextBox ID="txtValidacionInicial" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidationDateFrom %>" /> <asp:TextBox ID="txtValidacionInicial" runat="server" />
 <dramcale:Calendar ID="cldValidacionInicial" runat="server" DatePickerMode="true" TextBoxId="txtValidacionInicial" />
 <ajax:MaskedEditExtender ID="mskValidacionInicial" runat="server" TargetControlID="txtValidacionInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldValidacionInicial" runat="server" ControlExtender="mskValidacionInicial" ControlToValidate="txtValidacionInicial" Text="*" />
-Validacion final <asp:TextBox ID="txtValidacionFinal" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidationDateTo %>" /> <asp:TextBox ID="txtValidacionFinal" runat="server" />
 <dramcale:Calendar ID="cldValidacionFinal" runat="server" DatePickerMode="true" TextBoxId="txtValidacionFinal" />
 <ajax:MaskedEditExtender ID="mskValidacionFinal" runat="server" TargetControlID="txtValidacionFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldValidacionFinal" runat="server" ControlExtender="mskValidacionFinal" ControlToValidate="txtValidacionFinal" Text="*" />
 <asp:Label ID="lblFechaRemesa" runat="server" />
-Remesa inicial <asp:TextBox ID="txtRemesaInicial" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RemittanceDateFrom %>" /> <asp:TextBox ID="txtRemesaInicial" runat="server" />
 <dramcale:Calendar ID="cldRemesaInicial" runat="server" DatePickerMode="true" TextBoxId="txtRemesaInicial" />
 <ajax:MaskedEditExtender ID="mskRemesaInicial" runat="server" TargetControlID="txtRemesaInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldRemesaInicial" runat="server" ControlExtender="mskRemesaInicial" ControlToValidate="txtRemesaInicial" Text="*" />
-Remesa final <asp:TextBox ID="txtRemesaFinal" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RemittanceDateTo %>" /> <asp:TextBox ID="txtRemesaFinal" runat="server" />
 <dramcale:Calendar ID="cldRemesaFinal" runat="server" DatePickerMode="true" TextBoxId="txtRemesaFinal" />
 <ajax:MaskedEditExtender ID="mskRemesaFinal" runat="server" TargetControlID="txtRemesaFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldRemesaFinal" runat="server" ControlExtender="mskRemesaFinal" ControlToValidate="txtRemesaFinal" Text="*" />

@@ -89,13 +89,13 @@
     <asp:Label ID="lblSubdivisionError" runat="server" />
     <dramwind:Dialog ID="dlgSubdivisionInvoice" runat="server">
         <asp:RadioButtonList ID="rblInvoiceSubdivision" runat="server"><asp:ListItem Value="FC" Selected="True" Text="<%$ Resources:SupplyTrack, FullInvoice %>" /><asp:ListItem Value="IC" Text="<%$ Resources:SupplyTrack, CompleteItems %>" /><asp:ListItem Value="PI" Text="<%$ Resources:SupplyTrack, PartialItems %>" /></asp:RadioButtonList>
-        <input type="button" id="btnCancelSubdivision" value="Cancel subdivision" runat="server" onserverclick="btnCancelSubdivision_Click" CausesValidation="false" />
-        <asp:Button ID="btnContinueSubdivision" Text="Continue subdivision" runat="server" OnClick="btnContinueSubdivision_Click" />
+        <input type="button" id="btnCancelSubdivision" value="<%$ Resources:SupplyTrack, CancelSubdivision %>" runat="server" onserverclick="btnCancelSubdivision_Click" CausesValidation="false" />
+        <asp:Button ID="btnContinueSubdivision" Text="<%$ Resources:SupplyTrack, ContinueSubdivision %>" runat="server" OnClick="btnContinueSubdivision_Click" />
     </dramwind:Dialog>
     <div id="divSubdivison" runat="server">
         <asp:Panel ID="panelFacturaSubdivision" runat="server" />
         <asp:Repeater ID="repeaterFacturaSubdivion" runat="server">
-                <HeaderTemplate><table><tr><th>All header <asp:CheckBox ID="chkAllHeader" runat="server" /></th><th></th><th></th><th></th></tr></HeaderTemplate>
+                <HeaderTemplate><table><tr><th><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SelectAll %>" /> <asp:CheckBox ID="chkAllHeader" runat="server" /></th><th></th><th></th><th></th></tr></HeaderTemplate>
                 <ItemTemplate><tr>
                     <td><asp:CheckBox ID="chkItemFactura" runat="server" Checked="true" /><asp:HiddenField ID="hdnIdDetalleFactura" runat="server" Value='<%# Eval("IdInvoiceDetail") %>' /></td>
                     <td><%# Eval("Item") %></td>
@@ -122,7 +122,7 @@
     <asp:RequiredFieldValidator ID="rfvReceivedBulks" runat="server" ValidationGroup="Merchandise" ControlToValidate="txtReceivedBulks" Text="*" />
     <asp:RegularExpressionValidator ID="REV1" runat="server" ValidationGroup="Merchandise" ControlToValidate="txtGrossWeightReceived" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:Label ID="lblGrossWeightReceived" runat="server" />
-    Gross weight received <asp:TextBox ID="txtGrossWeightReceived" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GrossWeightReceived %>" /> <asp:TextBox ID="txtGrossWeightReceived" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ValidationGroup="Merchandise" ControlToValidate="txtReceivedBulks" ValidationExpression="^\d+$" Text="*" />
     <input type="radio" id="rdbKilos" runat="server" name="PesoBruto" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Kilograms %>" />
     <input type="radio" id="rdbLibras" runat="server" name="PesoBruto" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pounds %>" />
@@ -142,13 +142,13 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DamagedMaterial %>" /> <asp:CheckBox ID="chkDamagedMat" runat="server" AutoPostBack="true" OnCheckedChanged="ChkDañado_CheckedChanged" />
     <input type="hidden" id="hdnHazMat" runat="server" />
     <asp:Label ID="lblShipmentsNumber" runat="server" />
-    Shipments number <asp:DropDownList ID="ddlShipmentsNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberOfShipments %>" /> <asp:DropDownList ID="ddlShipmentsNumber" runat="server" />
     <asp:Label ID="lblDamagedComments" runat="server" />
     <textarea id="txaDamagedComments" runat="server"></textarea>
     <asp:Label ID="lblTituloEquipo" runat="server" />
-    <input type="button" id="btnImagenEquipo" value="Imagen equipo" runat="server" />
+    <input type="button" id="btnImagenEquipo" value="<%$ Resources:SupplyTrack, EquipmentImage %>" runat="server" />
     <asp:Label ID="lblTituloMercancia" runat="server" />
-    <input type="button" id="btnImagenMercancia" value="Imagen mercancia" runat="server" />
+    <input type="button" id="btnImagenMercancia" value="<%$ Resources:SupplyTrack, MerchandiseImage %>" runat="server" />
     <asp:PlaceHolder ID="PlaceHolder1" runat="server" />
     <img id="imgCompartirEquipo" runat="server" alt="" />
     <uc:VisorImagenes ID="CtrlVisorImagenesEqu" runat="server" />
@@ -158,9 +158,9 @@
 </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="grdMerchandise" EventName="RowCommand" /></Triggers></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdatePanel6" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblErrorMerchandise" runat="server" />
-    <asp:Button ID="btnApplyMerchandise" Text="Apply merchandise" runat="server" ValidationGroup="Merchandise" OnClick="btnApplyMerchandise_Click" />
+    <asp:Button ID="btnApplyMerchandise" Text="<%$ Resources:SupplyTrack, ApplyMerchandise %>" runat="server" ValidationGroup="Merchandise" OnClick="btnApplyMerchandise_Click" />
     <asp:Button ID="btnGestionEntrada" Text="<%$ Resources:SupplyTrack, InboundManagement %>" runat="server" OnClick="btnGestionEntrada_Click" />
-    <asp:Button ID="btnDocumentaryAudit" Text="Documentary audit" runat="server" OnClientClick="OpenDocumentaryAudit(this); return false;" />
+    <asp:Button ID="btnDocumentaryAudit" Text="<%$ Resources:SupplyTrack, DocumentaryAudit %>" runat="server" OnClientClick="OpenDocumentaryAudit(this); return false;" />
     <asp:Button ID="btnSendNotification" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClientClick="dlgEnvioEmail.Open(); return false;" />
     <asp:Label ID="lblErrorUpdate" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
@@ -255,7 +255,7 @@
     <asp:Button ID="btnCancelarEnvioEmail" Text="<%$ Resources:SupplyTrack, CancelSendEmail %>" runat="server" />
     <dramwind:Dialog ID="dlgAlert" runat="server">
         <asp:Label ID="Label3" runat="server" />
-        <asp:Button ID="btnAlertUpdate" Text="Alert update" runat="server" OnClick="ActualizaInfo_OnClick" />
+        <asp:Button ID="btnAlertUpdate" Text="<%$ Resources:SupplyTrack, UpdateAlert %>" runat="server" OnClick="ActualizaInfo_OnClick" />
         <asp:Button ID="bntAlertContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" />
         <dramflyo:Flyout ID="flyOrderNumberM" runat="server" />
     </dramwind:Dialog>

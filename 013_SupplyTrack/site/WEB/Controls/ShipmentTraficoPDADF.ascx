@@ -7,7 +7,7 @@
     <asp:Label ID="lblTitle" runat="server" />
     <asp:HiddenField ID="hdnIdShipmentTraficoT" runat="server" />
     <asp:HiddenField ID="hdnOperationTypeT" runat="server" />
-    <asp:Button ID="btnAddCargoOrder" Text="Add cargo order" runat="server" />
+    <asp:Button ID="btnAddCargoOrder" Text="<%$ Resources:SupplyTrack, AddCargoOrder %>" runat="server" />
     <asp:Label ID="lblAddCargoOrder" runat="server" />
     <asp:DataGrid ID="grdPDADFPreAduanas" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdPDADFPreAduanas_ItemDataBound" OnItemCommand="grdPDADFPreAduanas_Command">
         <Columns>
@@ -57,7 +57,7 @@
     <asp:Label ID="lblNoDataDes" runat="server" />
     <asp:Button ID="btnCustomsClearance" Text="<%$ Resources:SupplyTrack, CustomsClearance %>" runat="server" />
     <asp:Button ID="btnRecepit" Text="<%$ Resources:SupplyTrack, Reception %>" runat="server" OnClick="btnRecepit_OnClick" />
-    <asp:Button ID="btnChangeReceipt" Text="Change receipt" runat="server" OnClick="btnChangeReceipt_OnClick" />
+    <asp:Button ID="btnChangeReceipt" Text="<%$ Resources:SupplyTrack, ChangeReceipt %>" runat="server" OnClick="btnChangeReceipt_OnClick" />
     <asp:Button ID="btnEIR" Text="EIR" runat="server" OnClick="btnEIR_OnClick" />
     <dramwind:Dialog ID="dlgIE" runat="server">
         <asp:Label ID="lblEntryItem_dlg" runat="server" />
@@ -68,7 +68,7 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEIR" runat="server">
         <asp:Label ID="lbldlgEIRNumber" runat="server" />
-        EIR number <asp:TextBox ID="txtdlgEIRNumber" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EIRNumber %>" /> <asp:TextBox ID="txtdlgEIRNumber" runat="server" />
         <asp:Label ID="lbldlgEIRDate" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EIRDate %>" /> <asp:TextBox ID="txtdlgEIRDate" runat="server" />
         <dramcale:Calendar ID="caldlgEIRDate" runat="server" DatePickerMode="true" TextBoxId="txtdlgEIRDate" />
@@ -79,7 +79,7 @@
         <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
         <asp:Label ID="lblAllEIRDisplayed" runat="server" />
         <asp:Button ID="btnAplyEIR" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="EIR" OnClick="btnAplyEIR_Click" />
-        <input type="button" id="btnCancelEIR" value="Cancel EIR" runat="server" onclick="dlgEIR.Close();" />
+        <input type="button" id="btnCancelEIR" value="<%$ Resources:SupplyTrack, CancelEIR %>" runat="server" onclick="dlgEIR.Close();" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgPedimentos" runat="server">
         <asp:GridView ID="grdPedimento" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPedimento_RowDataBound">

@@ -13,7 +13,7 @@
     <dramcale:Calendar ID="calBLDate" runat="server" DatePickerMode="true" TextBoxId="txtBLDate" />
     <ajax:MaskedEditExtender ID="meeBLDate" runat="server" TargetControlID="txtBLDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskBLDate" runat="server" ControlExtender="meeBLDate" ControlToValidate="txtBLDate" Text="*" />
-    <input type="button" id="btnImagenBL" value="Imagen BL" runat="server" />
+    <input type="button" id="btnImagenBL" value="<%$ Resources:SupplyTrack, BLImage %>" runat="server" />
     <asp:Label ID="lblLastCOVE" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updLastCoveDate" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -33,7 +33,7 @@
     <dramcale:Calendar ID="calPrevioDate" runat="server" DatePickerMode="true" TextBoxId="txtPrevioDate" />
     <ajax:MaskedEditExtender ID="meePrevioDate" runat="server" TargetControlID="txtPrevioDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskPrevioDate" runat="server" ControlExtender="meePrevioDate" ControlToValidate="txtPrevioDate" Text="*" />
-    <input type="button" id="btnPrevio" value="Previo" runat="server" />
+    <input type="button" id="btnPrevio" value="<%$ Resources:SupplyTrack, PreliminaryInspection %>" runat="server" />
     <asp:Label ID="lblLastRemesa" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="updLastRemesaDate" runat="server" UpdateMode="Conditional"><ContentTemplate>
@@ -43,7 +43,7 @@
     <dramcale:Calendar ID="calGlosaExpediente" runat="server" DatePickerMode="true" TextBoxId="txtGlosaExpediente" />
     <ajax:MaskedEditExtender ID="meeGlosaExpediente" runat="server" TargetControlID="txtGlosaExpediente" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskGlosaExpediente" runat="server" ControlExtender="meeGlosaExpediente" ControlToValidate="txtGlosaExpediente" Text="*" />
-    <input type="button" id="btnGlosaExpediente" value="Glosa expediente" runat="server" />
+    <input type="button" id="btnGlosaExpediente" value="<%$ Resources:SupplyTrack, FileAudit %>" runat="server" />
     <asp:Label ID="lblAdvanceExpenseRequirement" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationDateAdvance %>" /> <asp:TextBox ID="txtApplicationDateAdvance" runat="server" />
     <dramcale:Calendar ID="calApplicationDateAdvance" runat="server" DatePickerMode="true" TextBoxId="txtApplicationDateAdvance" />

@@ -13,9 +13,9 @@
     <asp:Label ID="lblBLMasterGuide" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MasterGuide %>" /> <asp:TextBox ID="txtMasterGuide" runat="server" />
     <asp:Label ID="lblBLHouseGuide" runat="server" />
-    BL house guide <asp:TextBox ID="txtBLHouseGuide" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLHouseGuide %>" /> <asp:TextBox ID="txtBLHouseGuide" runat="server" />
     <asp:Label ID="lblFreightPaidUntil" runat="server" />
-    Freight paid until <uc:SupplyTrackAutocompleteAdd ID="txtFreightPaidUntil" runat="server" WebServiceType="OriginDestination" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FreightPaidUntil %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtFreightPaidUntil" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblFreightCost" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FreightCost %>" /> <asp:TextBox ID="txtFreightCost" runat="server" />
     <asp:Label ID="lblCurrency" runat="server" />
@@ -44,14 +44,14 @@
     <asp:Label ID="lblLinea1" runat="server" />
     <asp:TextBox ID="txtLinea1" runat="server" />
     <asp:Label ID="lblPOSArrivalDate" runat="server" />
-    POS arrival date <asp:TextBox ID="txtPOSArrivalDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, POSArrivalDate %>" /> <asp:TextBox ID="txtPOSArrivalDate" runat="server" />
     <dramcale:Calendar ID="calPOSArrivalDate" runat="server" DatePickerMode="true" TextBoxId="txtPOSArrivalDate" />
     <ajax:MaskedEditExtender ID="meePOSArrivalDate" runat="server" TargetControlID="txtPOSArrivalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevPOSArrivalDate" runat="server" ValidationGroup="PEPO" ControlExtender="meePOSArrivalDate" ControlToValidate="txtPOSArrivalDate" Text="*" />
     <asp:Label ID="lblLinea2" runat="server" />
     <asp:TextBox ID="txtLinea2" runat="server" />
     <asp:Label ID="LblShipperReference" runat="server" />
-    Shipper reference <asp:TextBox ID="txtShipperReference" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipperReference %>" /> <asp:TextBox ID="txtShipperReference" runat="server" />
     <input type="hidden" id="hdnShipperReference" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredShipperReference" runat="server" ValidationGroup="PEPO" ControlToValidate="txtShipperReference" Text="*" />
     <asp:Label ID="lblErrorPEPO" runat="server" />

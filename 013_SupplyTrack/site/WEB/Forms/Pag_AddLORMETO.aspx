@@ -31,7 +31,7 @@
                 <asp:GridView ID="grdSerialNumber" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRPISerialNumber") %>' OnRowDataBound="grdSerialNumber_RowDataBound">
                     <Columns><asp:BoundField Visible="false" DataField="IdSerialNumber" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSerial" runat="server" AutoPostBack="true" OnCheckedChanged="chkSerial_CheckedChanged" /></ItemTemplate></asp:TemplateField><asp:BoundField DataField="SerialNumber" HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>" /><asp:TemplateField><ItemTemplate>Forward <asp:DropDownList ID="cmbForward" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
                 </asp:GridView></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate>Status merchandise <asp:DropDownList ID="cmbStatusMerchandise" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbStatusMerchandise_SelectedIndexChanged" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MerchandiseStatus %>" /> <asp:DropDownList ID="cmbStatusMerchandise" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbStatusMerchandise_SelectedIndexChanged" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Difference %>" /> <asp:TextBox ID="txtGrdDifference" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />

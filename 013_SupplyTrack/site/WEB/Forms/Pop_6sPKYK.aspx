@@ -29,7 +29,7 @@
         <asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnNewProcess" Text="New process" runat="server" OnClick="btnNewProcess_Click" CausesValidation="false" />
+    <asp:Button ID="btnNewProcess" Text="<%$ Resources:SupplyTrack, NewProcess %>" runat="server" OnClick="btnNewProcess_Click" CausesValidation="false" />
     <asp:Label ID="lblSolutionG" runat="server" />
     <table id="tblSolution" runat="server"><tr><td></td></tr></table>
     <%-- a process's solutions: 0 process, 1 solution, 2 waste, 3 charged to, 4 owner, 5 applied, 6 parties, 7 commands, 8 cost, 9 currency (8-9 once solved) --%>
@@ -48,7 +48,7 @@
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdate_Click" CausesValidation="false" />
-    <asp:Button ID="btnCloseCase" Text="Close case" runat="server" OnClick="btnCloseCase_Click" CausesValidation="false" />
+    <asp:Button ID="btnCloseCase" Text="<%$ Resources:SupplyTrack, CloseCase %>" runat="server" OnClick="btnCloseCase_Click" CausesValidation="false" />
     <table id="tblCloseCase" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblTilteCloseCase" runat="server" />
     <div id="PaddingClosProcess" runat="server"></div>
@@ -84,20 +84,20 @@
     </td></tr></table>
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:Button ID="btnBack" Text="<%$ Resources:SupplyTrack, Back %>" runat="server" OnClick="btnBack_Click" />
-    <asp:Button ID="btnNext" Text="Next" runat="server" OnClick="btnNext_Click" CausesValidation="false" />
-    <asp:Button ID="btnFinish" Text="Finish" runat="server" OnClick="btnFinish_Click" ValidationGroup="CloseCase" />
+    <asp:Button ID="btnNext" Text="<%$ Resources:SupplyTrack, Next %>" runat="server" OnClick="btnNext_Click" CausesValidation="false" />
+    <asp:Button ID="btnFinish" Text="<%$ Resources:SupplyTrack, Finish %>" runat="server" OnClick="btnFinish_Click" ValidationGroup="CloseCase" />
     <table id="tblCloseCaseSolved" runat="server"><tr><td></td></tr></table>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <asp:HiddenField ID="hdfIDProcessDel" runat="server" />
     <dramwind:Dialog ID="dlgDeleteProcess" runat="server">
-        <asp:Button ID="btnDeleteProcess" Text="Delete process" runat="server" OnCommand="btnDeleteProcess_Click" CausesValidation="false" />
+        <asp:Button ID="btnDeleteProcess" Text="<%$ Resources:SupplyTrack, DeleteProcess %>" runat="server" OnCommand="btnDeleteProcess_Click" CausesValidation="false" />
         <asp:Button ID="ClosePro" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" CausesValidation="false" OnClientClick="dlgDeleteProcess.Close(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgAlertProcessSol" runat="server" />
     <asp:HiddenField ID="hdfIDSolutionDel" runat="server" Value="0" />
     <dramwind:Dialog ID="dlgDeleteSolution" runat="server">
-        <asp:Button ID="btnDeleteSolution" Text="Delete solution" runat="server" OnClick="btnDeleteSolution_Click" CausesValidation="false" />
+        <asp:Button ID="btnDeleteSolution" Text="<%$ Resources:SupplyTrack, DeleteSolution %>" runat="server" OnClick="btnDeleteSolution_Click" CausesValidation="false" />
         <asp:Button ID="CloseSol" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" CausesValidation="false" OnClientClick="dlgDeleteSolution.Close(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgUserInvalid" runat="server" />

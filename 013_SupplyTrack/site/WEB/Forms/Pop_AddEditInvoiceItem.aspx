@@ -28,16 +28,16 @@
     <asp:HiddenField ID="hdnInvoiceCreatedManually" runat="server" />
     <asp:TextBox ID="txtItem" runat="server" />
     <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" Text="*" />
-    Part model supplier <asp:TextBox ID="txtPartModelSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModelSupplier %>" /> <asp:TextBox ID="txtPartModelSupplier" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReferenceNumber %>" /> <asp:TextBox ID="txtReferenceNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <asp:TextBox ID="txtPartModel" runat="server" onchange="ValidatePartModel()" />
     <asp:HiddenField ID="hdnIdPartModel" runat="server" Value="-1" />
     <div id="lblItemCategory" runat="server"></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ItemCategory %>" /> <asp:DropDownList ID="ddlItemCategory" runat="server" />
     <asp:HiddenField ID="hdnItemCategory" runat="server" Value="-1" />
-    Part model description <asp:TextBox ID="txtPartModelDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModelDescriptionCaption %>" /> <asp:TextBox ID="txtPartModelDescription" runat="server" />
     <asp:HiddenField ID="hdnPartModelDescription" runat="server" />
-    Part model description EN <asp:TextBox ID="txtPartModelDescriptionEN" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModelDescriptionInEnglish %>" /> <asp:TextBox ID="txtPartModelDescriptionEN" runat="server" />
     <asp:HiddenField ID="hdnPartModelDescriptionEN" runat="server" />
     CMU <asp:DropDownList ID="ddlCMU" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCMU_SelectedIndexChanged" />
     <asp:Label ID="lblCMU" runat="server" />
@@ -59,7 +59,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValueAdded %>" /> <asp:TextBox ID="txtValueAdded" runat="server" />
     <asp:RegularExpressionValidator ID="rexpValueAdded" runat="server" ControlToValidate="txtValueAdded" ValidationExpression=".*" Text="*" />
     <asp:RegularExpressionValidator ID="rexpRate" runat="server" ControlToValidate="txtRate" ValidationExpression=".*" Text="*" />
-    Notas <asp:TextBox ID="txtNotas" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Notes %>" /> <asp:TextBox ID="txtNotas" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HTSCode %>" /> <asp:TextBox ID="txtHtscode" runat="server" AutoPostBack="true" OnTextChanged="txtHtscode_TextChanged" />
     <asp:HiddenField ID="hdnIdFraction" runat="server" Value="-1" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QuantityUMT %>" /> <asp:TextBox ID="txtCantidadUMT" runat="server" />
@@ -74,7 +74,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bundles %>" /> <asp:TextBox ID="txtBundles" runat="server" />
     <asp:RegularExpressionValidator ID="revTxtBundles" runat="server" ControlToValidate="txtBundles" ValidationExpression=".*" Text="*" />
     <table><tr><td id="tdrblshowweight" runat="server"></td></tr></table>
-    Show weight <asp:RadioButtonList ID="rblShowWeight" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, NetWeight %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PercentWeight %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShowWeight %>" /> <asp:RadioButtonList ID="rblShowWeight" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, NetWeight %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PercentWeight %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="hdnShowWeight" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Weight %>" /> <asp:TextBox ID="txtWeight" runat="server" />
     <asp:RegularExpressionValidator ID="revTxtWeight" runat="server" ControlToValidate="txtWeight" ValidationExpression=".*" Text="*" />
@@ -132,12 +132,12 @@
     <asp:HiddenField ID="hdnUpdateTaxesLst" runat="server" />
     <asp:HiddenField ID="hdnDeleteOriginalTaxesLst" runat="server" />
     <div id="lblAccessories" runat="server"></div>
-    Accessories <asp:TextBox ID="txtAccessories" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Accessories %>" /> <asp:TextBox ID="txtAccessories" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnValidatePartServer" CausesValidation="false" Text="Validate part server" runat="server" style="display:none" OnClick="btnValidatePartServer_Click" />
-    <asp:Button ID="btnValidateModelServer" CausesValidation="false" Text="Validate model server" runat="server" style="display:none" OnClick="btnValidateModelServer_Click" />
+    <asp:Button ID="btnValidatePartServer" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidatePartOnServer %>" runat="server" style="display:none" OnClick="btnValidatePartServer_Click" />
+    <asp:Button ID="btnValidateModelServer" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidateModelOnServer %>" runat="server" style="display:none" OnClick="btnValidateModelServer_Click" />
     <asp:HiddenField ID="hdnNewSerialNumbersLst" runat="server" />
-    <input type="button" id="btnAddPartModel" value="Add part model" onclick="AddPartModel()" />
+    <input type="button" id="btnAddPartModel" value="<%= GetGlobalResourceObject("SupplyTrack", "AddPartModel") %>" onclick="AddPartModel()" />
 <script type="text/javascript">
 function ValidatePart(idPart) {
     stPageMethod('validatePart', { txtPartModel: stControl('txtPartModel').value, idPart: idPart, idSupplier: stControl('hdnIdSupplier').value, idTipoMaterial: stControl('hdnIdTipoMaterial').value || -1 },

@@ -17,7 +17,7 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtInicialFolio" Text="*" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtInicialFolio" ValidationExpression="\d+" Text="*" />
     <asp:Label ID="lblFinalFolio" runat="server" />
-    Final folio <asp:TextBox ID="txtFinalFolio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalFolio %>" /> <asp:TextBox ID="txtFinalFolio" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtFinalFolio" Text="*" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtFinalFolio" ValidationExpression="\d+" Text="*" />
     <asp:Label ID="lblSerie" runat="server" />
@@ -30,11 +30,11 @@
     <ajax:MaskedEditValidator ID="mevtxtApprov" runat="server" ControlExtender="meetxtApprov" ControlToValidate="txtApprov" Text="*" />
     <asp:CompareValidator ID="cmptxtApprov" runat="server" ControlToValidate="txtApprov" Operator="DataTypeCheck" Type="Date" Text="*" />
     <asp:Label ID="lblApYear" runat="server" />
-    App year <asp:TextBox ID="txtAppYear" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationYear %>" /> <asp:TextBox ID="txtAppYear" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtAppYear" Text="*" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator3" runat="server" ControlToValidate="txtAppYear" ValidationExpression="\d+" Text="*" />
     <asp:Label ID="lblAppNumber" runat="server" />
-    App number <asp:TextBox ID="txtAppNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationNumber %>" /> <asp:TextBox ID="txtAppNumber" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator7" runat="server" ControlToValidate="txtAppNumber" Text="*" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtAppNumber" ValidationExpression="\d+" Text="*" />
     <asp:Label ID="lblFormatDate" runat="server" />

@@ -12,7 +12,7 @@
     <asp:Label ID="lblFormato" runat="server" />
     <asp:Label ID="lblDescription" runat="server" />
     <asp:TextBox ID="txtDescription" runat="server" />
-    <asp:Button ID="btnCargar" Text="Cargar" runat="server" OnClick="btnCargar_Click" />
+    <asp:Button ID="btnCargar" Text="<%$ Resources:SupplyTrack, Cargar %>" runat="server" OnClick="btnCargar_Click" />
     <input type="button" id="btnCancel" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" onserverclick="btnCancel_Click" />
     <asp:Label ID="lbMessageError" runat="server" />
     <asp:HiddenField ID="hdnIdDocument" runat="server" />

@@ -72,8 +72,8 @@
     <table><tr><td id="tdSearchOrder" runat="server"></td></tr></table>
     <table><tr><td id="tdSearchService" runat="server"></td></tr></table>
     <asp:TextBox ID="txtSearchOrder" runat="server" />
-    Search service <asp:TextBox ID="txtSearchService" runat="server" />
-    <input type="button" id="btnSaveOrderItems" value="Save order items" onclick="if (window.__doPostBack) __doPostBack('SaveOrderItems', '')" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SearchService %>" /> <asp:TextBox ID="txtSearchService" runat="server" />
+    <input type="button" id="btnSaveOrderItems" value="<%= GetGlobalResourceObject("SupplyTrack", "SaveOrderItems") %>" onclick="if (window.__doPostBack) __doPostBack('SaveOrderItems', '')" />
 <script type="text/javascript">
 function cmbMethodType_OnClientChange(combo) {
     var row = combo.closest('tr'), amount = row.querySelector('input[id$="txtAmount"]');

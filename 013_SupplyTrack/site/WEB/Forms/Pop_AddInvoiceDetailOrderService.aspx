@@ -38,7 +38,7 @@
     <asp:HiddenField ID="hdnIdSupplier" runat="server" />
     <asp:Button ID="btnContract" Text="<%$ Resources:SupplyTrack, Contract %>" runat="server" OnClick="btnContract_Click" />
     <asp:HiddenField ID="hdnRowDetailClientName" runat="server" />
-    <asp:Button ID="btnAddService" Text="Add service" runat="server" OnClick="btnAddService_Click" />
+    <asp:Button ID="btnAddService" Text="<%$ Resources:SupplyTrack, AddService %>" runat="server" OnClick="btnAddService_Click" />
     <dramwind:Dialog ID="dlgForumCreate" runat="server">
     <asp:DropDownList ID="ddlCausa" runat="server" />
     <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" Text="*" />

@@ -3,7 +3,7 @@
 <%-- Pop_AddInvoiceReferences (module 10): the document references of an invoice line. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblMsgError" runat="server" />
-    Invoice numbers <asp:TextBox ID="txtInvoiceNumbers" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumbers %>" /> <asp:TextBox ID="txtInvoiceNumbers" runat="server" />
     <input type="button" id="btnAddInvoiceNumbersToGrid" runat="server" />
     <obougrid:Grid ID="grdInvoiceDoc" runat="server" AutoGenerateColumns="false">
       <Columns>

@@ -35,13 +35,13 @@
     <asp:Label ID="lblNumeroPermiso" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PermissionNumber %>" /> <asp:TextBox ID="txtNumeroPermiso" runat="server" />
     <asp:Label ID="lblFirmaDescargo" runat="server" />
-    Firma descargo <asp:TextBox ID="txtFirmaDescargo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DischargeSignature %>" /> <asp:TextBox ID="txtFirmaDescargo" runat="server" />
     <asp:Label ID="lblValorComercialDolares" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValueCommercialDollars %>" /> <asp:TextBox ID="txtValorComercialDolares" runat="server" />
     <asp:Label ID="lblCantidadUMTUMC" runat="server" />
-    Cantidad UMTUMC <asp:TextBox ID="txtCantidadUMTUMC" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QuantityUMTUMC %>" /> <asp:TextBox ID="txtCantidadUMTUMC" runat="server" />
     <asp:Label ID="lblAddToConfig" runat="server" />
-    Add to config <asp:CheckBox ID="chkAddToConfig" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddToConfiguration %>" /> <asp:CheckBox ID="chkAddToConfig" runat="server" />
     <asp:HiddenField ID="hdnFraccion" runat="server" />
     <asp:Button ID="btnAplyIE" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" />
     <input type="button" id="btnCancelIE" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />

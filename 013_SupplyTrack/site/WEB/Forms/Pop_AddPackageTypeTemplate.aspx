@@ -14,7 +14,7 @@
     <asp:RadioButton ID="rdbKilograms" runat="server" />
     <asp:RadioButton ID="rdbPounds" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Language %>" /> <asp:DropDownList ID="ddlLanguage" runat="server" />
-    Weight kg <asp:TextBox ID="txtWeightKg" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WeightKg %>" /> <asp:TextBox ID="txtWeightKg" runat="server" />
     <asp:Label ID="lblWeightKg" runat="server" />
     <asp:TextBox ID="txtWeightLb" runat="server" />
     <asp:Label ID="lblWeightLb" runat="server" />

@@ -147,20 +147,20 @@
     <ajax:ConfirmButtonExtender ID="cbeDelete" runat="server" />
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
     <asp:Button ID="btnAddConfiguration" runat="server" OnClick="btnAddConfiguration_Click" />
-    <asp:Button ID="btnActivateConfiguration" Text="Activate configuration" runat="server" OnClick="btnActivateConfiguration_Click" />
+    <asp:Button ID="btnActivateConfiguration" Text="<%$ Resources:SupplyTrack, ActivateConfiguration %>" runat="server" OnClick="btnActivateConfiguration_Click" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <input type="button" id="btnAuthorize" value="<%$ Resources:SupplyTrack, Authorize %>" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
     <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" ValidationGroup="Authorize" Text="*" />
-    <asp:Button ID="btnAuthorizePackage" Text="Authorize package" runat="server" OnClick="btnAuthorizePackage_Click" ValidationGroup="Authorize" />
-    <asp:Button ID="btnRejectPackage" Text="Reject package" runat="server" OnClick="btnRejectPackage_Click" ValidationGroup="Authorize" />
+    <asp:Button ID="btnAuthorizePackage" Text="<%$ Resources:SupplyTrack, AuthorizePackage %>" runat="server" OnClick="btnAuthorizePackage_Click" ValidationGroup="Authorize" />
+    <asp:Button ID="btnRejectPackage" Text="<%$ Resources:SupplyTrack, RejectPackage %>" runat="server" OnClick="btnRejectPackage_Click" ValidationGroup="Authorize" />
     <asp:Panel ID="pnlTrvLocation" runat="server" />
     <asp:Literal ID="ctrlTreeView" runat="server" />
     <asp:HiddenField ID="children" runat="server" />
     <asp:Button ID="btnCatalogs" Text="<%$ Resources:SupplyTrack, Catalogs %>" runat="server" OnClick="btnCatalogs_Click" />
-    <asp:Button ID="btnLoadTree" Text="Load tree" runat="server" OnClick="btnLoadTree_Click" />
+    <asp:Button ID="btnLoadTree" Text="<%$ Resources:SupplyTrack, LoadTree %>" runat="server" OnClick="btnLoadTree_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">

@@ -15,9 +15,9 @@
     <asp:Label ID="lblSerialNumberRelate" runat="server" />
     <asp:Label ID="lblSerialNumberRelated" runat="server" />
     <oboulist:ListBox ID="lsbItemtoRelate" runat="server" />
-    <asp:Button ID="btnAddRelation" Text="Add relation" runat="server" OnClick="btnAddRelation_Click" />
-    <asp:Button ID="btnDeleteRelation" Text="Delete relation" runat="server" OnClick="btnDeleteRelation_Click" />
-    <asp:Button ID="btnAddAllRelation" Text="Add all relation" runat="server" OnClick="btnAddAllRelation_Click" />
+    <asp:Button ID="btnAddRelation" Text="<%$ Resources:SupplyTrack, AddRelation %>" runat="server" OnClick="btnAddRelation_Click" />
+    <asp:Button ID="btnDeleteRelation" Text="<%$ Resources:SupplyTrack, DeleteRelation %>" runat="server" OnClick="btnDeleteRelation_Click" />
+    <asp:Button ID="btnAddAllRelation" Text="<%$ Resources:SupplyTrack, RelateAll %>" runat="server" OnClick="btnAddAllRelation_Click" />
     <asp:Button ID="btndeleteAllRelation" Text="<%$ Resources:SupplyTrack, DeleteAllRelations %>" runat="server" OnClick="btndeleteAllRelation_Click" />
     <oboulist:ListBox ID="lsbItemRelated" runat="server" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />

@@ -21,7 +21,7 @@
     <asp:Label ID="lblEtiquetaTipoCambio" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRate %>" /> <asp:TextBox ID="txtTipoCambio" runat="server" />
     <asp:Label ID="lblEtiquetaMotivoTraslado" runat="server" />
-    Motivo traslado <asp:DropDownList ID="ddlMotivoTraslado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReasonForTransfer %>" /> <asp:DropDownList ID="ddlMotivoTraslado" runat="server" />
     <asp:Label ID="lblEtiquetaSubDivision" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Subdivision %>" /> <asp:CheckBox ID="chkSubDivision" runat="server" />
     <asp:Label ID="lblEtiquetaCertificadoOrigen" runat="server" />
@@ -121,7 +121,7 @@
     </obougrid:Grid>
     <asp:Label ID="lblEtiquetaTotalUSD" runat="server" />
     <asp:Label ID="lblTotalUSD" runat="server" />
-    <asp:Button ID="btnDescripcionesEspecificas" Text="Descripciones especificas" runat="server" />
+    <asp:Button ID="btnDescripcionesEspecificas" Text="<%$ Resources:SupplyTrack, SpecificDescriptions %>" runat="server" />
     <asp:UpdatePanel ID="updGridDescripciones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdComentarios" runat="server" AutoGenerateColumns="false" OnRowCommand="grdComentarios_RowCommand">
         <Columns>

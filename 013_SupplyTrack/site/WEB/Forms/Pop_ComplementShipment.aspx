@@ -16,9 +16,9 @@
     <asp:Label ID="lblConsignatario" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Consignee %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompConsignatario" runat="server" WebServiceType="Consignee" />
     <asp:Label ID="lblPuertoExpo" runat="server" />
-    Puerto expo <asp:DropDownList ID="ddlPuertoExpo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PuertoExpo %>" /> <asp:DropDownList ID="ddlPuertoExpo" runat="server" />
     <asp:Label ID="lblFechaExpo" runat="server" />
-    Fecha expo <asp:TextBox ID="txtFechaExpo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExportDate %>" /> <asp:TextBox ID="txtFechaExpo" runat="server" />
     <dramcale:Calendar ID="dteFechaExpo" runat="server" DatePickerMode="true" TextBoxId="txtFechaExpo" />
     <ajax:MaskedEditExtender ID="meeFechaExpo" runat="server" TargetControlID="txtFechaExpo" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFechaExpo" runat="server" ControlExtender="meeFechaExpo" ControlToValidate="txtFechaExpo" Text="*" />

@@ -40,7 +40,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <asp:TextBox ID="txtNumParte" runat="server" />
     <input type="button" id="btnPartes" value="<%$ Resources:SupplyTrack, Parts %>" runat="server" OnServerClick="btnPartes_ServerClick" CausesValidation="false" />
     <asp:Label ID="lblRequisition" runat="server" />
-    Requisition <asp:TextBox ID="txtRequisition" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Requisition %>" /> <asp:TextBox ID="txtRequisition" runat="server" />
     <table><tr id="tdUnidadN" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Unit %>" /> <asp:TextBox ID="txtUnidadN" runat="server" />
     <input type="button" id="btnUnidadN" value="<%$ Resources:SupplyTrack, Search %>" runat="server" OnServerClick="btnUnidadN_ServerClick" CausesValidation="false" />
@@ -60,9 +60,9 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Account %>" /> <asp:DropDownList ID="ddlAccount" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SubAccount %>" /> <asp:DropDownList ID="ddlSubAccount" runat="server"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
     <asp:Label ID="Label1" runat="server" />
-    Area <asp:TextBox ID="txtArea" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Area %>" /> <asp:TextBox ID="txtArea" runat="server" />
     <asp:Label ID="lblPetitioner" runat="server" />
-    Petitioner <asp:TextBox ID="txtPetitioner" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Petitioner %>" /> <asp:TextBox ID="txtPetitioner" runat="server" />
     <table><tr id="tdModoCreacion" runat="server"><td></td></tr></table>
     <asp:CustomValidator ID="custValidator" runat="server" />
     <asp:Button ID="btnBusqueda" Text="<%$ Resources:SupplyTrack, SearchFem %>" runat="server" OnClick="btnBusqueda_Click" />

@@ -10,31 +10,31 @@
     <asp:UpdatePanel ID="udpProveedorComprador" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdfIdProveedorComprador" runat="server" />
     <asp:Label ID="lblRazonSocialProveedorComprador" runat="server" />
-    Razon social proveedor comprador <asp:TextBox ID="txtRazonSocialProveedorComprador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierOrBuyerCompanyName %>" /> <asp:TextBox ID="txtRazonSocialProveedorComprador" runat="server" />
     <asp:RequiredFieldValidator ID="crvRazonSocialPC" runat="server" ValidationGroup="ProveedorComprador" ControlToValidate="txtRazonSocialProveedorComprador" Text="*" />
     <asp:Label ID="lblRFCProveedorComprador" runat="server" />
-    RFC proveedor comprador <asp:TextBox ID="txtRFCProveedorComprador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierOrBuyerRFC %>" /> <asp:TextBox ID="txtRFCProveedorComprador" runat="server" />
     <asp:RequiredFieldValidator ID="cvrRFCPC" runat="server" ValidationGroup="ProveedorComprador" ControlToValidate="txtRFCProveedorComprador" Text="*" />
     <asp:Label ID="lblDireccionProveedorComprador" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtDireccionProveedorComprador" runat="server" />
     <asp:RequiredFieldValidator ID="cvrDireccionPC" runat="server" ValidationGroup="ProveedorComprador" ControlToValidate="txtDireccionProveedorComprador" Text="*" />
     <asp:Label ID="lblIntNumProveedor" runat="server" />
-    Int num proveedor <asp:TextBox ID="txtIntNumProveedor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierInteriorNumber %>" /> <asp:TextBox ID="txtIntNumProveedor" runat="server" />
     <asp:Label ID="lblExtNumProveedor" runat="server" />
-    Ext num proveedor <asp:TextBox ID="txtExtNumProveedor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierExteriorNumber %>" /> <asp:TextBox ID="txtExtNumProveedor" runat="server" />
     <asp:Label ID="lblColoniaProveedor" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Neighborhood %>" /> <asp:TextBox ID="txtColoniaProveedor" runat="server" />
     <asp:Label ID="lblPaisProveedor" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierCountry %>" /> <asp:DropDownList ID="ddlPaisProveedor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPaisProveedor_SelectedIndexChanged" />
     <asp:CompareValidator ID="cvrPaisPC" runat="server" ValidationGroup="ProveedorComprador" ControlToValidate="ddlPaisProveedor" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblEstadoProveedor" runat="server" />
-    Estado proveedor <asp:DropDownList ID="ddlEstadoProveedor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoProveedor_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierState %>" /> <asp:DropDownList ID="ddlEstadoProveedor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoProveedor_SelectedIndexChanged" />
     <asp:Label ID="lblCiudadProveedor" runat="server" />
-    Ciudad proveedor <asp:DropDownList ID="ddlCiudadProveedor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CiudadProveedor %>" /> <asp:DropDownList ID="ddlCiudadProveedor" runat="server" />
     <asp:Label ID="lblCpProveedor" runat="server" />
-    Cp proveedor <asp:TextBox ID="txtCpProveedor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierZipCode %>" /> <asp:TextBox ID="txtCpProveedor" runat="server" />
     <asp:Label ID="lblVinculacionProveedorComprador" runat="server" />
-    Vinculacion proveedor comprador <asp:CheckBox ID="chkVinculacionProveedorComprador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierAndBuyerRelated %>" /> <asp:CheckBox ID="chkVinculacionProveedorComprador" runat="server" />
     <asp:Button ID="btnApplyProveedorComprador" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="ProveedorComprador" OnClick="btnApplyProveedorComprador_OnClick" />
     <obougrid:Grid ID="grdProveedorComprador" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdProveedorComprador_Delete" AutoPostBackOnSelect="true" OnSelect="grdProveedorComprador_Select">
       <Columns>
@@ -56,18 +56,18 @@
     <asp:UpdatePanel ID="udpDestinatario" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdfIdPrepedimentoDatosDestinatario" runat="server" />
     <asp:Label ID="lblRazonSocialDestinatario" runat="server" />
-    Razon social destinatario <asp:TextBox ID="txtRazonSocialDestinatario" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientCompanyName %>" /> <asp:TextBox ID="txtRazonSocialDestinatario" runat="server" />
     <asp:RequiredFieldValidator ID="cvrRazonSocialD" runat="server" ValidationGroup="Destinatario" ControlToValidate="txtRazonSocialDestinatario" Text="*" />
     <asp:Label ID="lblRFCDestinatario" runat="server" />
-    RFC destinatario <asp:TextBox ID="txtRFCDestinatario" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RFCDestinatario %>" /> <asp:TextBox ID="txtRFCDestinatario" runat="server" />
     <asp:RequiredFieldValidator ID="cvrRFCD" runat="server" ValidationGroup="Destinatario" ControlToValidate="txtRFCDestinatario" Text="*" />
     <asp:Label ID="lblDireccionDesinatario" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtDireccionDesinatario" runat="server" />
     <asp:RequiredFieldValidator ID="cvrDireccionD" runat="server" ValidationGroup="Destinatario" ControlToValidate="txtDireccionDesinatario" Text="*" />
     <asp:Label ID="lblIntNumDestinatario" runat="server" />
-    Int num destinatario <asp:TextBox ID="txtIntNumDestinatario" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientInteriorNumber %>" /> <asp:TextBox ID="txtIntNumDestinatario" runat="server" />
     <asp:Label ID="lblExtNumDestinatario" runat="server" />
-    Ext num destinatario <asp:TextBox ID="txtExtNumDestinatario" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientExteriorNumber %>" /> <asp:TextBox ID="txtExtNumDestinatario" runat="server" />
     <asp:Label ID="lblColoniaDestinatario" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientNeighborhood %>" /> <asp:TextBox ID="txtColoniaDestinatario" runat="server" />
     <asp:Label ID="lblPaisDestinatario" runat="server" />
@@ -77,7 +77,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientState %>" /> <asp:DropDownList ID="ddlEstadoDestinatario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlEstadoDestinatario_SelectedIndexChanged" />
     <asp:CompareValidator ID="cvrEstadoD" runat="server" ValidationGroup="Destinatario" ControlToValidate="ddlEstadoDestinatario" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblCiudadDestinatario" runat="server" />
-    Ciudad destinatario <asp:DropDownList ID="ddlCiudadDestinatario" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecipientCity %>" /> <asp:DropDownList ID="ddlCiudadDestinatario" runat="server" />
     <asp:CompareValidator ID="cvrCiudadD" runat="server" ValidationGroup="Destinatario" ControlToValidate="ddlCiudadDestinatario" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblCPDesinatario" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ZipCode %>" /> <asp:TextBox ID="txtCPDesinatario" runat="server" />

@@ -4,13 +4,13 @@
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="window.close(); return false;" />
     <asp:Label ID="lblProductCode" runat="server" />
-    Product code <asp:TextBox ID="txtProductCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ProductCode %>" /> <asp:TextBox ID="txtProductCode" runat="server" />
     <asp:RequiredFieldValidator ID="rfvProductCode" runat="server" ControlToValidate="txtProductCode" Text="*" />
     <asp:Label ID="lblMarker" runat="server" />
-    Marker <asp:TextBox ID="txtMarker" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Marker %>" /> <asp:TextBox ID="txtMarker" runat="server" />
     <asp:RequiredFieldValidator ID="rfvMarker" runat="server" ControlToValidate="txtMarker" Text="*" />
     <asp:Label ID="lblStorage" runat="server" />
-    Storage <asp:DropDownList ID="ddlStorage" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Storage %>" /> <asp:DropDownList ID="ddlStorage" runat="server" />
     <asp:RangeValidator ID="rfvStorage" runat="server" ControlToValidate="ddlStorage" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
     <asp:Label ID="lblCountry" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="ddlCountry" runat="server" />
@@ -23,6 +23,6 @@
         <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" CausesValidation="false" /><asp:Button ID="btnCancel" Text="Cancel" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate><FooterTemplate><asp:Button ID="btnAddFDAAffirmation" Text="Add FDA affirmation" runat="server" OnClick="btnAddFDAAffirmation_Click" CausesValidation="false" /></FooterTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApplyFDAClassification" Text="Apply FDA classification" runat="server" OnClick="btnApplyFDAClassification_Click" />
-    <asp:Button ID="btnDeleteConfiguration" Text="Delete configuration" runat="server" OnClick="btnDeleteConfiguration_Click" />
+    <asp:Button ID="btnApplyFDAClassification" Text="<%$ Resources:SupplyTrack, ApplyFDAClassification %>" runat="server" OnClick="btnApplyFDAClassification_Click" />
+    <asp:Button ID="btnDeleteConfiguration" Text="<%$ Resources:SupplyTrack, DeleteConfiguration %>" runat="server" OnClick="btnDeleteConfiguration_Click" />
 </asp:Content>

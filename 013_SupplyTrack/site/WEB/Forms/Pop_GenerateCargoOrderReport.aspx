@@ -2,7 +2,7 @@
 <%-- Pop_GenerateCargoOrderReport (module 16): the cargo order's documents to print (CO, OR, RM) --%>
 <html><body><form id="form1" runat="server">
     <asp:Label ID="lblFileSelect" runat="server" />
-    Tipos documentos <asp:CheckBoxList ID="cblTiposDocumentos" runat="server">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentTypes %>" /> <asp:CheckBoxList ID="cblTiposDocumentos" runat="server">
         <asp:ListItem Value="CO" Text="CO" />
         <asp:ListItem Value="OR" Text="OR" />
         <asp:ListItem Value="RM" Text="RM" />

@@ -7,7 +7,7 @@
     <asp:Label ID="lblIncludeIdentifiers" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IncludeIdentifiers %>" /> <asp:CheckBox ID="chkIncludeIdentifiers" runat="server" />
     <asp:Label ID="lblIncludeNotes" runat="server" />
-    Include notes <asp:CheckBox ID="chkIncludeNotes" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IncludeNotes %>" /> <asp:CheckBox ID="chkIncludeNotes" runat="server" />
     <asp:Button ID="btnContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinue_Click" />
     <asp:Label ID="lblModifiedWarning" runat="server" />
     <script type="text/javascript">function WindowClose() { window.close(); }</script>

@@ -32,7 +32,7 @@
     <ajax:MaskedEditValidator ID="mevEndTime" runat="server" ControlToValidate="txtEndTime" ControlExtender="meeEndTime" Text="*" />
     <asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdate_Click" />
     <asp:UpdatePanel ID="udpChartType" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Chart type <asp:RadioButtonList ID="rblChartType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblChartType_SelectedIndexChanged"><asp:ListItem Value="InventoryBehavior" Text="<%$ Resources:SupplyTrack, InventoryBehavior %>" Selected="True" /><asp:ListItem Value="ReleaseInventory" Text="<%$ Resources:SupplyTrack, Release %>" Enabled="false" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ChartType %>" /> <asp:RadioButtonList ID="rblChartType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblChartType_SelectedIndexChanged"><asp:ListItem Value="InventoryBehavior" Text="<%$ Resources:SupplyTrack, InventoryBehavior %>" Selected="True" /><asp:ListItem Value="ReleaseInventory" Text="<%$ Resources:SupplyTrack, Release %>" Enabled="false" /></asp:RadioButtonList>
     <asp:UpdatePanel ID="udpChart" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dundcharwebc:Chart ID="crtInventoryBehavior" runat="server" OnPrePaint="crtInventoryBehavior_PrePaint" />
     <asp:Panel ID="pnlReleaseChart" runat="server" />

@@ -39,5 +39,5 @@
       </Templates>
     </obougrid:Grid>
     <asp:HiddenField ID="hdnIdInvoiceServiceDetail" runat="server" />
-    <input type="button" id="btnCloseTaxes" value="Close taxes" runat="server" />
+    <input type="button" id="btnCloseTaxes" value="<%$ Resources:SupplyTrack, CloseTaxes %>" runat="server" />
 </asp:Content>

@@ -16,7 +16,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PatentNumber %>" /> <asp:DropDownList ID="ddlPatentNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentNumber_SelectedIndexChanged" />
     <asp:CompareValidator ID="vldPatentNumber" runat="server" ControlToValidate="ddlPatentNumber" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblCustomCode" runat="server" />
-    Custom code <asp:DropDownList ID="ddlCustomCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsCode %>" /> <asp:DropDownList ID="ddlCustomCode" runat="server" />
     <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtGALDARIONumber" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblTransportID" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportId %>" /> <asp:TextBox ID="txtTransportID" runat="server" />
@@ -54,12 +54,12 @@
     <asp:HiddenField ID="hdnIdFacturaXPedimento" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdPedimento" runat="server" Value="-1" />
     <dramwind:Dialog ID="dlgGALDARIOExists" runat="server">
-    <asp:Button ID="btnCancelGALDARIOExists" Text="Cancel GALDARIO exists" runat="server" OnClick="btnCancelGALDARIOExists_Click" />
-    <asp:Button ID="btnAcceptGALDARIOExists" Text="Accept GALDARIO exists" runat="server" OnClick="btnAcceptGALDARIOExists_Click" />
+    <asp:Button ID="btnCancelGALDARIOExists" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelGALDARIOExists_Click" />
+    <asp:Button ID="btnAcceptGALDARIOExists" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnAcceptGALDARIOExists_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgOverride" runat="server">
-    <asp:Button ID="btnCancelOverride" Text="Cancel override" runat="server" OnClick="btnCancelOverride_Click" />
-    <asp:Button ID="btnAcceptOverride" Text="Accept override" runat="server" OnClick="btnAcceptOverride_Click" />
+    <asp:Button ID="btnCancelOverride" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelOverride_Click" />
+    <asp:Button ID="btnAcceptOverride" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnAcceptOverride_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgDelete" runat="server">
     <asp:Button ID="btnCancelDelete" Text="<%$ Resources:SupplyTrack, CancelDelete %>" runat="server" OnClick="btnCancelDelete_Click" />

@@ -18,7 +18,7 @@
             </asp:TemplateField>
         </Columns>
         <EmptyDataTemplate>
-            First user <uc:SupplyTrackAutoCompleteUserEmail ID="txtFirstUser" runat="server" WebServiceType="UserAndEmail" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FirstUser %>" /> <uc:SupplyTrackAutoCompleteUserEmail ID="txtFirstUser" runat="server" WebServiceType="UserAndEmail" />
             <asp:Button ID="btnAddNewItem" runat="server" Text="+" OnClick="btnAddNewItem_Click" />
         </EmptyDataTemplate>
     </asp:GridView>

@@ -8,16 +8,16 @@
     <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:UpdatePanel ID="udpForm" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblDateForNotification" runat="server" />
-    Date for notification <asp:TextBox ID="txtDateForNotification" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateForNotification %>" /> <asp:TextBox ID="txtDateForNotification" runat="server" />
     <dramcale:Calendar ID="CalendarFromDate" runat="server" />
     <ajax:MaskedEditExtender ID="mmeFromDate" runat="server" TargetControlID="txtDateForNotification" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFromDate" runat="server" ControlExtender="mmeFromDate" ControlToValidate="txtDateForNotification" Text="*" />
     <asp:RequiredFieldValidator ID="reqtxtDateForNotification" runat="server" ControlToValidate="txtDateForNotification" Text="*" />
     <asp:Label ID="lblQuantityForNotification" runat="server" />
-    Quantity for notification <asp:TextBox ID="txtQuantityForNotification" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QuantityForNotification %>" /> <asp:TextBox ID="txtQuantityForNotification" runat="server" />
     <asp:RegularExpressionValidator ID="regtxtQuantityForNotification" runat="server" ControlToValidate="txtQuantityForNotification" Text="*" ValidationExpression="^\d+(\.\d+)?$" />
     <asp:Label ID="lblValueDollarsNotification" runat="server" />
-    Value dollars notification <asp:TextBox ID="txtValueDollarsNotification" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DollarValueForNotification %>" /> <asp:TextBox ID="txtValueDollarsNotification" runat="server" />
     <asp:RegularExpressionValidator ID="RegtxtDollarValue" runat="server" ControlToValidate="txtValueDollarsNotification" Text="*" ValidationExpression="^\d+(\.\d+)?$" />
     <asp:Label ID="lblActive" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" />

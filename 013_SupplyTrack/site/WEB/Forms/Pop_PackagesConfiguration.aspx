@@ -6,7 +6,7 @@
     <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnIdPrePackingList" runat="server" />
     <table><tr id="trPrePackingOptions" runat="server"><td></td></tr></table>
-    Package search <asp:RadioButtonList ID="rblPackageSearch" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPackageSearch_SelectedIndexChanged"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, New %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Search %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackageSearch %>" /> <asp:RadioButtonList ID="rblPackageSearch" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPackageSearch_SelectedIndexChanged"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, New %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Search %>" /></asp:RadioButtonList>
     <table><tr id="trPrePackingSearch" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PrePackingList %>" /> <uc:SupplyTrackSearchPrePackingList ID="stsPrePackingList" runat="server" OnValidated="stsPrePackingList_Validated" />
     <table><tr id="trPrePackingNumber" runat="server"><td></td></tr></table>
@@ -32,8 +32,8 @@
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnGeneratePackages" Text="<%$ Resources:SupplyTrack, GeneratePackages %>" runat="server" OnClick="btnGeneratePackages_Click" />
-    <asp:Button ID="btnAddSelectPackage" Text="Add select package" runat="server" OnClick="btnAddSelectPackage_Click" />
-    <asp:Button ID="btnNewPackage" Text="New package" runat="server" OnClick="btnNewPackage_Click" />
+    <asp:Button ID="btnAddSelectPackage" Text="<%$ Resources:SupplyTrack, AddSelectedPackage %>" runat="server" OnClick="btnAddSelectPackage_Click" />
+    <asp:Button ID="btnNewPackage" Text="<%$ Resources:SupplyTrack, NewPackage %>" runat="server" OnClick="btnNewPackage_Click" />
     <asp:Label ID="lblPackages" runat="server" />
     <asp:Label ID="LabelQuantity" runat="server" />
     <table id="PackagesTable" runat="server"><tr><td></td></tr></table>

@@ -19,7 +19,7 @@
     <asp:Button ID="btnContinueCB" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueCB_Click" />
     <asp:UpdatePanel ID="udpForm" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPartIINumber" runat="server" />
-    Part II number <asp:TextBox ID="txtPartIINumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartIINumber %>" /> <asp:TextBox ID="txtPartIINumber" runat="server" />
     <asp:Label ID="lblShipmentNumber" runat="server" />
     <asp:Label ID="lblIdShipmentNumber" runat="server" />
     <asp:Label ID="lblEntryNumber" runat="server" />
@@ -37,7 +37,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, VehicleModel %>" /> <asp:TextBox ID="txtVehicleModel" runat="server" />
     <asp:RequiredFieldValidator ID="reqtxtVehicleModel" runat="server" ValidationGroup="Shipment" ControlToValidate="txtVehicleModel" Text="*" />
     <asp:Label ID="lblSerieNo" runat="server" />
-    Serie no <asp:TextBox ID="txtSerieNo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumber %>" /> <asp:TextBox ID="txtSerieNo" runat="server" />
     <asp:RequiredFieldValidator ID="reqtxtSerieNo" runat="server" ValidationGroup="Shipment" ControlToValidate="txtSerieNo" Text="*" />
     <asp:Label ID="lblDatosVehiculo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, VehicleData %>" /> <asp:TextBox ID="txtDatosVehiculo" runat="server" />
@@ -76,7 +76,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="acPedimento" runat="server" />
     <asp:HiddenField ID="hdfAcIdPedimento" runat="server" />
     <asp:HiddenField ID="hdIsParteII" runat="server" />
-    <asp:Button ID="btnPedimento" Text="Pedimento" runat="server" OnClick="btnPedimento_OnClick" />
+    <asp:Button ID="btnPedimento" Text="<%$ Resources:SupplyTrack, Pediment %>" runat="server" OnClick="btnPedimento_OnClick" />
     <asp:Label ID="lblRemesa" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Remittance %>" /> <asp:DropDownList ID="ddlRemesa" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRemesa_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnIdRemesaSelected" runat="server" Value="-1" />
@@ -140,11 +140,11 @@
     <asp:Button ID="btnOpenShipment" Text="<%$ Resources:SupplyTrack, OpenShipment %>" runat="server" OnClick="btnOpenShipment_Click" />
     <asp:Button ID="btnITNLog" Text="<%$ Resources:SupplyTrack, ITNLog %>" runat="server" OnClick="btnITNLog_OnClick" />
     <asp:Button ID="btnLiberacionMercancia" Text="<%$ Resources:SupplyTrack, MerchandiseRelease %>" runat="server" />
-    <asp:Button ID="btnSentToOPTIMA" Text="Sent to OPTIMA" runat="server" />
+    <asp:Button ID="btnSentToOPTIMA" Text="<%$ Resources:SupplyTrack, SendToOPTIMA %>" runat="server" />
     <asp:Button ID="btnComplementShipment" Text="<%$ Resources:SupplyTrack, ComplementShipment %>" runat="server" OnClientClick="window.open('Pop_ComplementShipment.aspx?IdPartialShipment=' + document.getElementById('ctl00_ContentPlaceHolder1_hdnIdPartialShipment').value + (location.search.indexOf('Compra=1') &gt;= 0 ? '&amp;Compra=1' : ''),'ComplementShipment','width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
-    <asp:Button ID="btnDescargarXMLITN" Text="Descargar XMLITN" runat="server" OnClick="btnDescargarXMLITN_OnClick" />
-    <asp:Button ID="btnDescargarXMLRBS" Text="Descargar XMLRBS" runat="server" OnClick="btnDescargarRBSXMLITN_OnClick" />
-    <asp:Button ID="btnEnvioEmailXMLITN" Text="Envio email XMLITN" runat="server" OnClientClick="dlgEnvioEmailXMLITN.Open(); return false;" />
+    <asp:Button ID="btnDescargarXMLITN" Text="<%$ Resources:SupplyTrack, DownloadITNXML %>" runat="server" OnClick="btnDescargarXMLITN_OnClick" />
+    <asp:Button ID="btnDescargarXMLRBS" Text="<%$ Resources:SupplyTrack, DownloadRBSXML %>" runat="server" OnClick="btnDescargarRBSXMLITN_OnClick" />
+    <asp:Button ID="btnEnvioEmailXMLITN" Text="<%$ Resources:SupplyTrack, EmailITNXML %>" runat="server" OnClientClick="dlgEnvioEmailXMLITN.Open(); return false;" />
     <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgContainer" runat="server">
         <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowCommand="grdContainers_RowCommand" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">
@@ -256,7 +256,7 @@
     <asp:Button ID="btnContinuaDescargarXMLITN" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinuaDescargarXMLITN_OnClick" />
     <asp:Button ID="btnClosedlgXMLFileContainers" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnClosedlgXMLFileContainers_OnClick" />
     </dramwind:Dialog>
-    <asp:Button ID="btnPedimentos" Text="Pedimentos" runat="server" OnClick="btnPedimentos_OnClick" />
+    <asp:Button ID="btnPedimentos" Text="<%$ Resources:SupplyTrack, Pedimentos %>" runat="server" OnClick="btnPedimentos_OnClick" />
     <asp:UpdatePanel ID="UpdPedimentos" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgPedimentos" runat="server">
     <asp:GridView ID="grdPedimentos" runat="server" AutoGenerateColumns="false">

@@ -54,8 +54,8 @@
     <asp:HiddenField ID="hdnDeletedOriginalSerialNumbersLst" runat="server" />
     <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnValidatePartServer" CausesValidation="false" Text="Validate part server" runat="server" OnClick="btnValidatePartServer_Click" />
-    <asp:Button ID="btnValidateModelServer" CausesValidation="false" Text="Validate model server" runat="server" OnClick="btnValidateModelServer_Click" />
+    <asp:Button ID="btnValidatePartServer" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidatePartOnServer %>" runat="server" OnClick="btnValidatePartServer_Click" />
+    <asp:Button ID="btnValidateModelServer" CausesValidation="false" Text="<%$ Resources:SupplyTrack, ValidateModelOnServer %>" runat="server" OnClick="btnValidateModelServer_Click" />
 <script type="text/javascript">
 function ValidatePart(idPart) {
     stPageMethod('validatePart', { txtPartModel: stControl('txtPartModel').value, idPart: idPart === undefined ? -1 : idPart, idSupplier: stControl('hdnIdSupplier').value || -1 },

@@ -8,5 +8,5 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Permissions %>" /> <asp:CheckBoxList ID="chkListPermisos" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnApplyGroup" Text="Apply group" runat="server" OnClick="btnApplyGroup_Click" />
+    <asp:Button ID="btnApplyGroup" Text="<%$ Resources:SupplyTrack, ApplyGroup %>" runat="server" OnClick="btnApplyGroup_Click" />
 </asp:Content>

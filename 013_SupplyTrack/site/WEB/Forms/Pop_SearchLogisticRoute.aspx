@@ -25,9 +25,9 @@
     <asp:Label ID="lblPaisDestino" runat="server" />
     <table><tr id="trCiudades" runat="server"><td></td></tr></table>
     <input type="hidden" id="txtIdCdOrigen" runat="server" />
-    Cd origen <asp:TextBox ID="txtCdOrigen" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginCity %>" /> <asp:TextBox ID="txtCdOrigen" runat="server" />
     <input type="hidden" id="txtIdCdDestino" runat="server" />
-    Cd destino <asp:TextBox ID="txtCdDestino" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationCity %>" /> <asp:TextBox ID="txtCdDestino" runat="server" />
     <script type="text/javascript">
     function rutaCiudad(box, hidden) {
         $('#' + box).autocomplete({

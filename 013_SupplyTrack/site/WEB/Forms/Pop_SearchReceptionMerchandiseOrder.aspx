@@ -74,8 +74,8 @@
         <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlMaterialClass" runat="server" /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApplyMaterials" Text="Apply materials" runat="server" OnClick="btnApplyMaterials_Click" />
-    <asp:Button ID="btnCancelMaterials" Text="Cancel materials" runat="server" OnClick="btncancelMaterials_Click" />
+    <asp:Button ID="btnApplyMaterials" Text="<%$ Resources:SupplyTrack, ApplyMaterials %>" runat="server" OnClick="btnApplyMaterials_Click" />
+    <asp:Button ID="btnCancelMaterials" Text="<%$ Resources:SupplyTrack, CancelMaterials %>" runat="server" OnClick="btncancelMaterials_Click" />
     </dramwind:Dialog>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

@@ -20,11 +20,11 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UploadFile %>" /> <asp:FileUpload ID="fupUploadFile" runat="server" />
     <asp:Label ID="lblMensaje" runat="server" />
     <asp:Button ID="btnUpload" Text="<%$ Resources:SupplyTrack, Upload %>" runat="server" OnClick="btnUpload_OnClick" />
-    <dramwind:Dialog ID="dlgConfirmUpgrade" Title="Confirm upgrade" runat="server">
+    <dramwind:Dialog ID="dlgConfirmUpgrade" Title="<%$ Resources:SupplyTrack, ConfirmUpgrade %>" runat="server">
         <asp:Label ID="lblSuccess" runat="server" />
         <asp:Label ID="Label4" runat="server" />
     </dramwind:Dialog>
-    <dramwind:Dialog ID="dlgUpdateUUID" Title="Update UUID" runat="server">
+    <dramwind:Dialog ID="dlgUpdateUUID" Title="<%$ Resources:SupplyTrack, UpdateUUID %>" runat="server">
         <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelUpdate" />
         <asp:Button ID="btnContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueUpdate" />
     </dramwind:Dialog>

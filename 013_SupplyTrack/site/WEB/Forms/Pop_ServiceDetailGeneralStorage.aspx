@@ -34,7 +34,7 @@ function grdWHRToRelate_OnCallbackError(message) {
     document.getElementById('<%= hdnReceptionsCount.ClientID %>').value = JSON.parse(message.substring(5)).length;
 }
 </script>
-    Receptions count <asp:TextBox ID="txtReceptionsCount" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReceptionsCount %>" /> <asp:TextBox ID="txtReceptionsCount" runat="server" />
     <asp:CustomValidator ID="cusReceptionsCount" runat="server" Text="*" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAddAndClose" Text="<%$ Resources:SupplyTrack, AddAndClose %>" runat="server" OnClick="btnAdd_Click" />

@@ -11,7 +11,7 @@
     <asp:HiddenField ID="hdnInvoiceDate" runat="server" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <table id="tableContract" runat="server"><tr><td></td></tr></table>
-    Add contract <asp:TextBox ID="txtAddContract" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddContract %>" /> <asp:TextBox ID="txtAddContract" runat="server" />
     <asp:TextBox ID="txtIdContract" runat="server" Text="-1" />
     <asp:CustomValidator ID="customValidatorIdContract" runat="server" Text="*" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" Value="-1" />

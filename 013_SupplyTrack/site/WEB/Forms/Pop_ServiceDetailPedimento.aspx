@@ -8,7 +8,7 @@
     <asp:Button ID="btnAddAndClose" Text="<%$ Resources:SupplyTrack, AddAndClose %>" runat="server" OnClick="btnAdd_Click" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:CompareValidator ID="cvPedimento" runat="server" ControlToValidate="ddlContribuciones" Operator="DataTypeCheck" Type="String" Text="*" />
-    Contribuciones <asp:DropDownList ID="ddlContribuciones" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlContribuciones_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Contribuciones %>" /> <asp:DropDownList ID="ddlContribuciones" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlContribuciones_SelectedIndexChanged" />
     <obougrid:Grid ID="grdPedimentosToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPedimentosToRelate_update" OnDeleteCommand="grdPedimentosToRelate_delete">
       <Columns>
       </Columns>
@@ -18,8 +18,8 @@
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:RadioButtonList ID="rblContribuciones" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblContribuciones_SelectedIndexChanged"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Rate %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, ExtraChargesPedimento %>" /></asp:RadioButtonList>
-    Pedimento <uc:SupplyTrackSearchPedimento ID="ssPedimento" runat="server" OnCleared="ssPedimento_Cleared" OnValidated="ssPedimento_Validated" />
-    Quotation <uc:SupplyTrackSearchQuotation ID="ssQuotation" runat="server" OnValidated="ssQuotation_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pediment %>" /> <uc:SupplyTrackSearchPedimento ID="ssPedimento" runat="server" OnCleared="ssPedimento_Cleared" OnValidated="ssPedimento_Validated" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quotation %>" /> <uc:SupplyTrackSearchQuotation ID="ssQuotation" runat="server" OnValidated="ssQuotation_Validated" />
     <table id="tblPedimentosToRelate" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
 </asp:Content>

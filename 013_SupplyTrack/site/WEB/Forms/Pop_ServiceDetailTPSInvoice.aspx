@@ -25,13 +25,13 @@
       </Templates>
     </obougrid:Grid>
     <asp:HiddenField ID="hdnTPSInvoices" runat="server" />
-    TPS invoices count <asp:TextBox ID="txtTPSInvoicesCount" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TPSInvoicesCount %>" /> <asp:TextBox ID="txtTPSInvoicesCount" runat="server" />
     <asp:HiddenField ID="hdnTPSInvoicesCount" runat="server" />
     <asp:CustomValidator ID="cusTPSInvoicesCount" runat="server" Text="*" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAddAndClose" Text="<%$ Resources:SupplyTrack, AddAndClose %>" runat="server" OnClick="btnAdd_Click" />
     <asp:Button ID="btnAddAndClearFields" Text="<%$ Resources:SupplyTrack, AddAndClearFields %>" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnTPSNationality" Text="TPS nationality" runat="server" OnClick="btnTPSNationality_Click" />
+    <asp:Button ID="btnTPSNationality" Text="<%$ Resources:SupplyTrack, TPSNationality %>" runat="server" OnClick="btnTPSNationality_Click" />
 <script type="text/javascript">
 function adjustNationality(value) {
     var national = stControl('rdbNational'), international = stControl('rdbInternational');

@@ -8,7 +8,7 @@
     <input type="text" id="btnClose" runat="server" />
     <asp:HiddenField ID="hdnIdUSAShipment" runat="server" Value="-1" />
     <asp:Label ID="lblEntryPort" runat="server" />
-    Entry port <asp:DropDownList ID="ddlEntryPort" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryPort %>" /> <asp:DropDownList ID="ddlEntryPort" runat="server" />
     <asp:Label ID="lblArrivalDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ArrivalDate %>" /> <asp:TextBox ID="txtArrivalDate" runat="server" />
     <dramcale:Calendar ID="calArrivalDate" runat="server" DatePickerMode="true" TextBoxId="txtArrivalDate" />
@@ -20,23 +20,23 @@
     <asp:Label ID="lblTransportType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportType %>" /> <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:Label ID="lblManifestDate" runat="server" />
-    Manifest date <asp:TextBox ID="txtManifestDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ManifestDate %>" /> <asp:TextBox ID="txtManifestDate" runat="server" />
     <dramcale:Calendar ID="calManifestDate" runat="server" DatePickerMode="true" TextBoxId="txtManifestDate" />
     <ajax:MaskedEditExtender ID="meeManifestDate" runat="server" TargetControlID="txtManifestDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevManifestDate" runat="server" ControlExtender="meeManifestDate" ControlToValidate="txtManifestDate" Text="*" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtArrivalDate" Text="*" />
     <asp:Label ID="lblLadingPort" runat="server" />
-    Lading port <asp:DropDownList ID="ddlLadingPort" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LadingPort %>" /> <asp:DropDownList ID="ddlLadingPort" runat="server" />
     <asp:Label ID="lblDestinationPort" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationPort %>" /> <asp:DropDownList ID="ddlDestinationPort" runat="server" />
     <asp:Label ID="lblEntryType" runat="server" />
-    Entry type <asp:DropDownList ID="ddlEntryType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryType %>" /> <asp:DropDownList ID="ddlEntryType" runat="server" />
     <asp:Label ID="lblInvoiceType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceType %>" /> <asp:DropDownList ID="ddlInvoiceType" runat="server" />
     <asp:Label ID="lblConsignee" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Consignee %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtConsignee" runat="server" WebServiceType="Consignee" />
     <asp:Label ID="lblPersonInCharge" runat="server" />
-    Person in charge <asp:TextBox ID="txtPersonInCharge" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PersonInCharge %>" /> <asp:TextBox ID="txtPersonInCharge" runat="server" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnDefaults" Text="Defaults" runat="server" OnClick="btnDefaults_OnClick" />
+    <asp:Button ID="btnDefaults" Text="<%$ Resources:SupplyTrack, Defaults %>" runat="server" OnClick="btnDefaults_OnClick" />
 </asp:Content>

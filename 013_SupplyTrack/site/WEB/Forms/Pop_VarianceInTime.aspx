@@ -23,20 +23,20 @@
     <asp:HiddenField ID="hdnIdTemp" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnTempApply" Text="Temp apply" runat="server" OnClick="btnTempApply_Click" />
+    <asp:Button ID="btnTempApply" Text="<%$ Resources:SupplyTrack, ApplyTemporarily %>" runat="server" OnClick="btnTempApply_Click" />
     <table><tr id="trHistory" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="txtSearchIni" runat="server" />
     <dramcale:Calendar ID="calSearchIni" runat="server" />
     <ajax:MaskedEditExtender ID="meeSearchIni" runat="server" TargetControlID="txtSearchIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevSearchIni" runat="server" ControlExtender="meeSearchIni" ControlToValidate="txtSearchIni" Text="*" />
-    Search end <asp:TextBox ID="txtSearchEnd" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SearchTo %>" /> <asp:TextBox ID="txtSearchEnd" runat="server" />
     <dramcale:Calendar ID="calSearchEnd" runat="server" />
     <ajax:MaskedEditExtender ID="meeSearchEnd" runat="server" TargetControlID="txtSearchEnd" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevSearchEnd" runat="server" ControlExtender="meeSearchEnd" ControlToValidate="txtSearchEnd" Text="*" />
-    <asp:Button ID="btnSearchHistory" Text="Search history" runat="server" OnClick="btnSearchHistory_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearchHistory" Text="<%$ Resources:SupplyTrack, SearchHistory %>" runat="server" OnClick="btnSearchHistory_Click" CausesValidation="false" />
     <asp:GridView ID="grdCost" runat="server" AutoGenerateColumns="false" DataKeyNames="IdServiceQuoteDetailCostVariance" OnSelectedIndexChanged="grdCost_SelectedIndexChanged"><Columns><asp:BoundField DataField="DateStart" HeaderText="<%$ Resources:SupplyTrack, DateStart %>" /><asp:BoundField DataField="DateEnd" HeaderText="<%$ Resources:SupplyTrack, DateEnd %>" /><asp:BoundField DataField="Cost" HeaderText="<%$ Resources:SupplyTrack, Cost %>" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField><asp:CommandField ShowSelectButton="true" CausesValidation="false" /></Columns></asp:GridView>
     <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
     <table><tr id="trGridTemp" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdTemp" runat="server" AutoGenerateColumns="false" DataKeyNames="IdTemp" OnSelectedIndexChanged="grdTemp_SelectedIndexChanged"><Columns><asp:BoundField DataField="DateStart" HeaderText="<%$ Resources:SupplyTrack, DateStart %>" /><asp:BoundField DataField="DateEnd" HeaderText="<%$ Resources:SupplyTrack, DateEnd %>" /><asp:BoundField DataField="Cost" HeaderText="<%$ Resources:SupplyTrack, Cost %>" /><asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField><asp:CommandField ShowSelectButton="true" CausesValidation="false" /></Columns></asp:GridView>
-    <asp:Button ID="btnDeleteTemp" Text="Delete temp" runat="server" OnClick="btnDeleteTemp_Click" />
+    <asp:Button ID="btnDeleteTemp" Text="<%$ Resources:SupplyTrack, DeleteTemporary %>" runat="server" OnClick="btnDeleteTemp_Click" />
 </asp:Content>

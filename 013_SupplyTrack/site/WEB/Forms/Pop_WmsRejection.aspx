@@ -27,7 +27,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Line %>" /> <asp:DropDownList ID="ddlLine" runat="server" DataTextField="Descripcion" DataValueField="Line" />
     Location <uc:SupplyTrackSearchLocation ID="CtrlSearchLocation" runat="server" />
     <asp:Label ID="lblLocal" runat="server" />
-    Local <asp:DropDownList ID="ddlLocal" runat="server" DataTextField="Descripcion" DataValueField="Local" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Local %>" /> <asp:DropDownList ID="ddlLocal" runat="server" DataTextField="Descripcion" DataValueField="Local" />
     <asp:Label ID="lblOrder" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Order %>" /> <asp:TextBox ID="txtOrder" runat="server" />
     <asp:Label ID="lblObservations" runat="server" />

@@ -17,7 +17,7 @@
     <asp:CustomValidator ID="cusHolidays" runat="server" Text="*" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnNextFromActual" Text="Next from actual" runat="server" OnClick="btnNextFromActual_Click" />
+    <asp:Button ID="btnNextFromActual" Text="<%$ Resources:SupplyTrack, NextFromCurrent %>" runat="server" OnClick="btnNextFromActual_Click" />
     <asp:HiddenField ID="hdnIdWorkSchedule" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

@@ -12,7 +12,7 @@
             <td><asp:TextBox ID="txtHash" runat="server" TextMode="Password" /><asp:RequiredFieldValidator ID="vldTxtHash" runat="server" ControlToValidate="txtHash" Text="*" /></td></tr>
     </table>
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnEnter" Text="Enter" runat="server" OnClick="btnEnter_Click" />
+    <asp:Button ID="btnEnter" Text="<%$ Resources:SupplyTrack, Enter %>" runat="server" OnClick="btnEnter_Click" />
 </form>
 </body>
 </html>

@@ -10,9 +10,9 @@
     <asp:RequiredFieldValidator ID="req_ddlReportType" runat="server" Text="*" ControlToValidate="ddlReportType" InitialValue="-1" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Period %>" /> <asp:DropDownList ID="ddlPeriod" runat="server" />
     <asp:RequiredFieldValidator ID="req_ddlPeriod" runat="server" Text="*" ControlToValidate="ddlPeriod" InitialValue="-1" />
-    Ejercicio <asp:TextBox ID="txtEjercicio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FiscalYear %>" /> <asp:TextBox ID="txtEjercicio" runat="server" />
     <asp:RequiredFieldValidator ID="req_ejercicio" runat="server" Text="*" ControlToValidate="txtEjercicio" />
     <asp:CompareValidator ID="cmp_ejercicio_greater_that" runat="server" Text="*" ControlToValidate="txtEjercicio" Operator="DataTypeCheck" Type="Integer" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Complementary %>" /> <asp:CheckBox ID="chkComplementario" runat="server" AutoPostBack="true" OnCheckedChanged="chkComplementario_CheckedChanged" />
-    Folio original <asp:TextBox ID="txtFolioOriginal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginalFolio %>" /> <asp:TextBox ID="txtFolioOriginal" runat="server" />
 </asp:Content>

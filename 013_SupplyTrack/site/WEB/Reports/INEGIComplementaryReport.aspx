@@ -29,27 +29,27 @@
     <asp:Label ID="lblExchangeRate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRate %>" /> <asp:TextBox ID="txtExchangeRate" runat="server" />
     <asp:Label ID="lblToExchangeRate" runat="server" />
-    To exchange rate <asp:TextBox ID="txtToExchangeRate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRateTo %>" /> <asp:TextBox ID="txtToExchangeRate" runat="server" />
     <asp:Label ID="lblAddedValue" runat="server" />
-    Added value <asp:TextBox ID="txtAddedValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddedValue %>" /> <asp:TextBox ID="txtAddedValue" runat="server" />
     <asp:Label ID="lblToAddedValue" runat="server" />
-    To added value <asp:TextBox ID="txtToAddedValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddedValueTo %>" /> <asp:TextBox ID="txtToAddedValue" runat="server" />
     <asp:Label ID="lblDollarValue" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DollarValue %>" /> <asp:TextBox ID="txtDollarValue" runat="server" />
     <asp:Label ID="lblToDollarValue" runat="server" />
-    To dollar value <asp:TextBox ID="txtToDollarValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DollarValueTo %>" /> <asp:TextBox ID="txtToDollarValue" runat="server" />
     <asp:Label ID="lblCommercialValue" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CommercialValue %>" /> <asp:TextBox ID="txtCommercialValue" runat="server" />
     <asp:Label ID="lblToCommercialValue" runat="server" />
-    To commercial value <asp:TextBox ID="txtToCommercialValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CommercialValueTo %>" /> <asp:TextBox ID="txtToCommercialValue" runat="server" />
     <asp:Label ID="lblCustomsValue" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsValue %>" /> <asp:TextBox ID="txtCustomsValue" runat="server" />
     <asp:Label ID="txtToCustomsValues" runat="server" />
-    To customs value <asp:TextBox ID="lblToCustomsValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsValueTo %>" /> <asp:TextBox ID="lblToCustomsValue" runat="server" />
     <asp:Label ID="lblTaxesPaid" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TaxesPaid %>" /> <asp:TextBox ID="txtTaxesPaid" runat="server" />
     <asp:Label ID="lblToTaxesPaid" runat="server" />
-    To taxes paid <asp:TextBox ID="txtToTaxesPaid" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TaxesPaidTo %>" /> <asp:TextBox ID="txtToTaxesPaid" runat="server" />
     <asp:GridView ID="gvSummary" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="TotalUSDValue" HeaderText="<%$ Resources:SupplyTrack, TotalUSDValue %>" /><asp:BoundField DataField="TotalCommercialValue" HeaderText="<%$ Resources:SupplyTrack, TotalCommercialValue %>" /><asp:BoundField DataField="TotalTaxesPaid" HeaderText="<%$ Resources:SupplyTrack, TotalTaxesPaid %>" /><asp:BoundField DataField="TotalAddedValue" HeaderText="<%$ Resources:SupplyTrack, TotalAddedValue %>" /><asp:BoundField DataField="TotalCustomsValue" HeaderText="<%$ Resources:SupplyTrack, TotalCustomsValue %>" /></Columns></asp:GridView>
     <asp:GridView ID="gvReport" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="PedimentoNumber" HeaderText="<%$ Resources:SupplyTrack, Pediment %>" /><asp:BoundField DataField="Patent" HeaderText="<%$ Resources:SupplyTrack, Patent %>" /><asp:BoundField DataField="Customs" HeaderText="<%$ Resources:SupplyTrack, Customs %>" /><asp:BoundField DataField="PedimentoCode" HeaderText="<%$ Resources:SupplyTrack, ClavePedimento %>" /><asp:BoundField DataField="PaymentDate" HeaderText="<%$ Resources:SupplyTrack, PaymentDate %>" DataFormatString="{0:d}" /><asp:BoundField DataField="PedimentoType" HeaderText="<%$ Resources:SupplyTrack, PedimentoType %>" /><asp:BoundField DataField="ExchangeRate" HeaderText="<%$ Resources:SupplyTrack, ExchangeRate %>" /><asp:BoundField DataField="AddedValue" HeaderText="<%$ Resources:SupplyTrack, ValueAdded %>" /><asp:BoundField DataField="DollarValue" HeaderText="<%$ Resources:SupplyTrack, DollarValue %>" /><asp:BoundField DataField="CommercialValue" HeaderText="<%$ Resources:SupplyTrack, CommercialValue %>" /><asp:BoundField DataField="CustomsValue" HeaderText="<%$ Resources:SupplyTrack, CustomsValue %>" /><asp:BoundField DataField="TaxesPaid" HeaderText="<%$ Resources:SupplyTrack, TaxesPaid %>" /></Columns></asp:GridView>
 </asp:Content>

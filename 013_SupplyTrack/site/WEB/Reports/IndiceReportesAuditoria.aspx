@@ -11,7 +11,7 @@
     <input type="button" id="btnInt1" runat="server" value="?" onclick="MostrarAyuda('Pre-Inventory reconciliation audit')" />
     <input type="button" id="btnTransferProof" value="<%$ Resources:SupplyTrack, TransferProof %>" runat="server" onclick="stOpenWindow('TransferProofReport.aspx')" />
     <input type="button" id="btnInt2" runat="server" value="?" onclick="MostrarAyuda('Transfer proof report')" />
-    <input type="button" id="btnImportExportOperations" value="Import export operations" runat="server" onclick="stOpenWindow('Pag_ReportePedimentos.aspx')" />
+    <input type="button" id="btnImportExportOperations" value="<%$ Resources:SupplyTrack, ImportAndExportOperations %>" runat="server" onclick="stOpenWindow('Pag_ReportePedimentos.aspx')" />
     <input type="button" id="btnInt3" runat="server" value="?" onclick="MostrarAyuda('Import-Export Operations Report Manager')" />
     <input type="button" id="btnAuditSatMl" value="<%$ Resources:SupplyTrack, AuditSatMl %>" runat="server" onclick="stOpenWindow('../Forms/Pag_AuditGLOSA.aspx')" />
     <input type="button" id="btnInt4" runat="server" value="?" onclick="MostrarAyuda('SAT Audit - ML')" />

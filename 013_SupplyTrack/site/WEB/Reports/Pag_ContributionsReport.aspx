@@ -16,10 +16,10 @@
     <asp:Label ID="lblAduanaDespacho" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AduanaDespacho %>" /> <asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
     <asp:Label ID="lblTaxConcept" runat="server" />
-    Tax concept <asp:DropDownList ID="ddlTaxConcept" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TaxConcept %>" /> <asp:DropDownList ID="ddlTaxConcept" runat="server" />
     <div id="lblFlagShowDivRango" runat="server"></div>
     <asp:Label ID="lblPedimentoOriginal" runat="server" />
-    Pedimento original <asp:TextBox ID="txtPedimentoOriginal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PedimentoOriginal %>" /> <asp:TextBox ID="txtPedimentoOriginal" runat="server" />
     <asp:Label ID="lblOriginalPCode" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginalPedimentoKey %>" /> <asp:DropDownList ID="ddlOriginalPCode" runat="server" />
     <asp:Label ID="lblPaymentType" runat="server" />

@@ -37,27 +37,27 @@
     <asp:Label ID="lblPatente" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:DropDownList ID="ddlPatente" runat="server" />
     <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_OnClick" CausesValidation="false" />
-    <asp:Button ID="btnBuscarInformacion" Text="Buscar informacion" runat="server" OnClick="btnBuscarInformacion_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnBuscarInformacion" Text="<%$ Resources:SupplyTrack, SearchInformation %>" runat="server" OnClick="btnBuscarInformacion_OnClick" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
     <uc:AbstractReport ID="AbstractReport1" runat="server"><Fields>
-    Fecha inicial anexo <asp:TextBox ID="txtFechaInicialAnexo" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedores" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AnnexStartDate %>" /> <asp:TextBox ID="txtFechaInicialAnexo" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedores" />
     <dramcale:Calendar ID="cldtxtFechaInicialAnexo" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicialAnexo" />
     <ajax:MaskedEditExtender ID="msktxtFechaInicialAnexo" runat="server" TargetControlID="txtFechaInicialAnexo" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldtxtFechaInicialAnexo" runat="server" ControlExtender="msktxtFechaInicialAnexo" ControlToValidate="txtFechaInicialAnexo" Text="*" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtFechaInicialAnexo" Text="*" />
-    Fecha final anexo <asp:TextBox ID="txtFechaFinalAnexo" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedores" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AnnexEndDate %>" /> <asp:TextBox ID="txtFechaFinalAnexo" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedores" />
     <dramcale:Calendar ID="cldtxtFechaFinalAnexo" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinalAnexo" />
     <ajax:MaskedEditExtender ID="msktxtFechaFinalAnexo" runat="server" TargetControlID="txtFechaFinalAnexo" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldtxtFechaFinalAnexo" runat="server" ControlExtender="msktxtFechaFinalAnexo" ControlToValidate="txtFechaFinalAnexo" Text="*" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtFechaFinalAnexo" Text="*" />
     <asp:Label ID="Label1" runat="server" />
-    Regimen anexo <asp:DropDownList ID="ddlRegimenAnexo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="BuscarProveedores" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AnnexRegime %>" /> <asp:DropDownList ID="ddlRegimenAnexo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="BuscarProveedores" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="ddlRegimenAnexo" InitialValue="-1" Text="*" />
     <asp:Label ID="Label2" runat="server" />
-    Proveedor anexo <asp:DropDownList ID="ddlProveedorAnexo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AnnexSupplier %>" /> <asp:DropDownList ID="ddlProveedorAnexo" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="ddlProveedorAnexo" InitialValue="-1" Text="*" />
     <asp:Label ID="lblPatenteAnexo" runat="server" />
-    Patente anexo <asp:DropDownList ID="ddlPatenteAnexo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AnnexPatent %>" /> <asp:DropDownList ID="ddlPatenteAnexo" runat="server" />
     </Fields></uc:AbstractReport>
     <asp:UpdatePanel ID="UdpSecciones" runat="server"><ContentTemplate>
     <div id="divSecciones" runat="server"></div>
@@ -91,10 +91,10 @@
     <asp:Label ID="lblDatosImportador" runat="server" />
     <table><tr id="c2" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNombreDenominacionSocial" runat="server" />
-    Nombre denominacion social <asp:TextBox ID="txtNombreDenominacionSocial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NameOrCompanyName %>" /> <asp:TextBox ID="txtNombreDenominacionSocial" runat="server" />
     <table><tr id="c3" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNombreImportador" runat="server" />
-    Nombre importador <asp:TextBox ID="txtNombreImportador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImporterName %>" /> <asp:TextBox ID="txtNombreImportador" runat="server" />
     <asp:Label ID="lblApellidoPaternoImportador" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WorksheetImporterLastName %>" /> <asp:TextBox ID="txtApellidoPaternoImportador" runat="server" />
     <table><tr id="c4" runat="server"><td></td></tr></table>
@@ -105,16 +105,16 @@
     <table><tr id="c5" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDir" runat="server" />
     <asp:Label ID="lblDireccionImportador" runat="server" />
-    Direccion importador <asp:TextBox ID="txtDireccionImportador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImporterAddress %>" /> <asp:TextBox ID="txtDireccionImportador" runat="server" />
     <asp:Label ID="lblNumExtImp" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumExt %>" /> <asp:TextBox ID="txtNumExtImp" runat="server" />
     <asp:Label ID="lblNumIntExp" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumInt %>" /> <asp:TextBox ID="txtNumIntImp" runat="server" />
     <asp:Label ID="lblColoniaImportador" runat="server" />
-    Colonia importador <asp:TextBox ID="txtColoniaImportador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImporterNeighborhood %>" /> <asp:TextBox ID="txtColoniaImportador" runat="server" />
     <table><tr id="c6" runat="server"><td></td></tr></table>
     <asp:Label ID="lblCPImportador" runat="server" />
-    CP importador <asp:TextBox ID="txtCPImportador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImporterZipCode %>" /> <asp:TextBox ID="txtCPImportador" runat="server" />
     <asp:Label ID="lblPais" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <table><tr id="c7" runat="server"><td></td></tr></table>
@@ -126,24 +126,24 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
     <table><tr id="c8" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTelefonoImportador" runat="server" />
-    Telefono importador <asp:TextBox ID="txtTelefonoImportador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImporterPhone %>" /> <asp:TextBox ID="txtTelefonoImportador" runat="server" />
     <asp:Label ID="lblCorreoImportador" runat="server" />
-    Correo importador <asp:TextBox ID="txtCorreoImportador" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImporterEmail %>" /> <asp:TextBox ID="txtCorreoImportador" runat="server" />
     <table><tr id="d1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAgenteApoderadoAduanal" runat="server" />
     <table><tr id="d2" runat="server"><td></td></tr></table>
     <asp:Label ID="lbNombreAgenteAduanal" runat="server" />
-    Nombre agente aduanal <asp:TextBox ID="txtNombreAgenteAduanal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsBrokerName %>" /> <asp:TextBox ID="txtNombreAgenteAduanal" runat="server" />
     <asp:Label ID="lblApellidoPaternoAA" runat="server" />
-    Apellido paterno AA <asp:TextBox ID="txtApellidoPaternoAA" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsBrokerPaternalLastName %>" /> <asp:TextBox ID="txtApellidoPaternoAA" runat="server" />
     <asp:Label ID="lblApellidoMaternoAA" runat="server" />
-    Apellido materno AA <asp:TextBox ID="txtApellidoMaternoAA" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsBrokerMaternalLastName %>" /> <asp:TextBox ID="txtApellidoMaternoAA" runat="server" />
     <asp:Label ID="lblPatenteAgenteAduanal" runat="server" />
-    Patente agente aduanal <asp:TextBox ID="txtPatenteAgenteAduanal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsBrokerPatent %>" /> <asp:TextBox ID="txtPatenteAgenteAduanal" runat="server" />
     <table><tr id="e1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDatosFactura" runat="server" />
     <table><tr id="e2" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnVerFactura" Text="Ver factura" runat="server" />
+    <asp:Button ID="btnVerFactura" Text="<%$ Resources:SupplyTrack, SeeInvoice %>" runat="server" />
     <asp:Label ID="lblMetodoValoracion" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValorationMethod %>" /> <asp:CheckBoxList ID="rblMetodoValoracion" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, UnMetodoValoracion %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, MasDeUnMetodoValoracion %>" /></asp:CheckBoxList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AppliedValuationMethod %>" /> <asp:CheckBox ID="cblMetodoValoracionAplicado1" runat="server" />
@@ -160,16 +160,16 @@
     <asp:TextBox ID="txtMetodoValoracionAplicado6" runat="server" />
     <asp:Label ID="lblAnexos" runat="server" />
     <asp:UpdatePanel ID="udpAnexaDocumentacion" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Anexa documentacion <asp:CheckBox ID="chkAnexaDocumentacion" runat="server" AutoPostBack="true" OnCheckedChanged="chkAnexaDocumentacion_OnCheckedChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AttachesDocumentation %>" /> <asp:CheckBox ID="chkAnexaDocumentacion" runat="server" AutoPostBack="true" OnCheckedChanged="chkAnexaDocumentacion_OnCheckedChanged" />
     <asp:Label ID="lblNumeroHojasAnexas" runat="server" />
-    Numero hojas anexas <asp:TextBox ID="txtNumeroHojasAnexas" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberOfAttachedSheets %>" /> <asp:TextBox ID="txtNumeroHojasAnexas" runat="server" />
     <table id="tblValorTransaccionMercancias" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblValorTransaccionMercancias" runat="server" />
     <div id="divValorTransaccionMercancias" runat="server"></div>
     <table><tr id="ValorTransaccionMercancias1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPrecioPagado" runat="server" />
     <table><tr id="ValorTransaccionMercancias2" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnVerTotales" Text="Ver totales" runat="server" />
+    <asp:Button ID="btnVerTotales" Text="<%$ Resources:SupplyTrack, SeeTotals %>" runat="server" />
     <asp:Label ID="lblInformacionArt66" runat="server" />
     Informacion art 66 <asp:CheckBoxList ID="cblInformacionArt66" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PrecioPrevistoFactura %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, PrecioOtrosDocumentos %>" /><asp:ListItem Value="3" Text="<%$ Resources:SupplyTrack, ExistenConceptosArt66 %>" /><asp:ListItem Value="4" Text="<%$ Resources:SupplyTrack, ConceptosArticulo66FacturaComercial %>" /></asp:CheckBoxList>
     <asp:Label ID="lblAnexarDocManifestacionValor" runat="server" />
@@ -206,7 +206,7 @@
     <asp:Label ID="lblPrecioPagadoComprendeImporteConceptosArt65" runat="server" />
     Precio pagado comprende importe conceptos art 65 <asp:CheckBoxList ID="rblPrecioPagadoComprendeImporteConceptosArt65" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Label ID="lblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server" />
-    Acompanar facturas otros documentos manifestacion valor <asp:CheckBoxList ID="rblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoicesOrOtherDocumentsAccompanyTheValueManifest %>" /> <asp:CheckBoxList ID="rblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SiAnexaDocumentacionArt65 %>" /> <asp:CheckBox ID="chkSiAnexaDocumentacionArt65" runat="server" AutoPostBack="true" OnCheckedChanged="chkSiAnexaDocumentacionArt65_OnCheckedChanged" />
     <asp:Label ID="lblSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos" Text="<%$ Resources:SupplyTrack, NumerarAnexosYRelacionarlos %>" runat="server" />
     <asp:Label ID="lblSiAnexaDocumentacionArt65ConceptosPrevistosArt65" Text="<%$ Resources:SupplyTrack, ConceptosPrevistosArt65 %>" runat="server" />
@@ -241,7 +241,7 @@
     <asp:Label ID="lblOtrosMetodos" runat="server" />
     <div id="divOtrosMetodos" runat="server"></div>
     <asp:Label ID="lblBaseGravableCompraventaExportacionTerritorioNacional" runat="server" />
-    Base gravable compraventa exportacion territorio nacional <asp:CheckBoxList ID="rblBaseGravableCompraventaExportacionTerritorioNacional" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TaxableBaseBySaleForExportToNationalTerritory %>" /> <asp:CheckBoxList ID="rblBaseGravableCompraventaExportacionTerritorioNacional" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Label ID="lblArt67y71" runat="server" />
     <asp:Label ID="lblNumerarAnexosYRelacionarlosArt67y71" runat="server" />
     <asp:Label ID="lblMercanciasArt67y71" runat="server" />
@@ -254,18 +254,18 @@
     Metodo valor art 67 y 71 <asp:TextBox ID="txtMetodoValorArt67y71" runat="server" />
     Motivo art 67 y 71 <asp:TextBox ID="txtMotivoArt67y71" runat="server" />
     <asp:Label ID="lblDocumentosValorAduana" runat="server" />
-    Documentos valor aduana <asp:CheckBoxList ID="rblDocumentosValorAduana" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsValueDocuments %>" /> <asp:CheckBoxList ID="rblDocumentosValorAduana" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Label ID="lblNoDesignadoDocumentoAnexado" runat="server" />
     <asp:Label ID="lblMercanciaRelaciona" runat="server" />
-    No designado documento anexado <asp:TextBox ID="txtNoDesignadoDocumentoAnexado" runat="server" />
-    Mercancia relaciona <asp:TextBox ID="txtMercanciaRelaciona" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberGivenToTheAttachedDocument %>" /> <asp:TextBox ID="txtNoDesignadoDocumentoAnexado" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MerchandiseItRelatesTo %>" /> <asp:TextBox ID="txtMercanciaRelaciona" runat="server" />
     <table id="tblImportacionTemporal" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblImportacionTemporal" runat="server" />
     <div id="divImportacionTemporal" runat="server"></div>
     <asp:Label ID="lblValorDeterminadoProvisional" runat="server" />
-    Valor determinado provisional <asp:CheckBoxList ID="rblValorDeterminadoProvisional" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValueDeterminedProvisionally %>" /> <asp:CheckBoxList ID="rblValorDeterminadoProvisional" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Label ID="lblAnexaDocumentacionConstaValorMercancia" runat="server" />
-    Anexa documentacion consta valor mercancia <asp:CheckBoxList ID="rblAnexaDocumentacionConstaValorMercancia" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentationStatingTheMerchandiseValueIsAttached %>" /> <asp:CheckBoxList ID="rblAnexaDocumentacionConstaValorMercancia" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Label ID="lblTipoMercancia" runat="server" Text="<%$ Resources:SupplyTrack, MerchandiseType %>" />
     <asp:Label ID="lblValorProvisional" runat="server" Text="<%$ Resources:SupplyTrack, ProvisionalValue %>" />
     <asp:TextBox ID="txtTipoMercancia1" runat="server" />
@@ -278,15 +278,15 @@
     <asp:Label ID="lblPeriocidadManifestacion" runat="server" />
     <div id="divPeriocidadManifestacion" runat="server"></div>
     <asp:Label ID="lblPorOperacionPeriodo" runat="server" />
-    Por operacion periodo <asp:CheckBoxList ID="rblPorOperacionPeriodo" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PorOperacion %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, PorPeriodoSeisMeses %>" /></asp:CheckBoxList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ByOperationOrByPeriod %>" /> <asp:CheckBoxList ID="rblPorOperacionPeriodo" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PorOperacion %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, PorPeriodoSeisMeses %>" /></asp:CheckBoxList>
     <asp:Label ID="lblRepresentanteLegalRFC" runat="server" />
-    Representante legal RFC <asp:TextBox ID="txtRepresentanteLegalRFC" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LegalRepresentativeRFC %>" /> <asp:TextBox ID="txtRepresentanteLegalRFC" runat="server" />
     <asp:Label ID="lblRepresentanteLegalFecha" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtFecha" runat="server" />
     <asp:HiddenField ID="hdfRepresentanteLegalFecha" runat="server" />
     <dramcale:Calendar ID="calFecha" runat="server" DatePickerMode="true" TextBoxId="txtFecha" OnDateChanged="calFecha_OnDateChanged" />
     <ajax:MaskedEditExtender ID="meeFecha" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
-    Representante legal nombre <asp:TextBox ID="txtRepresentanteLegalNombre" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LegalRepresentativeName %>" /> <asp:TextBox ID="txtRepresentanteLegalNombre" runat="server" />
     <asp:Label ID="lblRepresentanteLegalNombre" runat="server" />
     <asp:Button ID="btnAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnAceptar_OnClick" />
     </ContentTemplate></asp:UpdatePanel>
@@ -303,7 +303,7 @@
     </obougrid:Grid>
     </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnBuscar" EventName="Click" /></Triggers></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgConfirmChanges" runat="server" />
-    <asp:Button ID="btnCancelValueManifest" Text="Cancel value manifest" runat="server" OnClick="btnCancelValueManifest_OnClick" />
-    <asp:Button ID="btnAcceptValueManifest" Text="Accept value manifest" runat="server" OnClick="btnAcceptValueManifest_OnClick" />
+    <asp:Button ID="btnCancelValueManifest" Text="<%$ Resources:SupplyTrack, CancelValueManifest %>" runat="server" OnClick="btnCancelValueManifest_OnClick" />
+    <asp:Button ID="btnAcceptValueManifest" Text="<%$ Resources:SupplyTrack, AcceptValueManifest %>" runat="server" OnClick="btnAcceptValueManifest_OnClick" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 </asp:Content>

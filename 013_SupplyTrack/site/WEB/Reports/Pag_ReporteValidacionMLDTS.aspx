@@ -25,7 +25,7 @@
     <asp:RadioButton ID="rdbExpo" runat="server" GroupName="TipoOp" />
     <asp:RadioButton ID="rdbAll" runat="server" GroupName="TipoOp" Checked="true" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValueTolerance %>" /> <asp:TextBox ID="txtToleranciaVal" runat="server" />
-    Tolerancia UMC <asp:TextBox ID="txtToleranciaUMC" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UMCTolerance %>" /> <asp:TextBox ID="txtToleranciaUMC" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">

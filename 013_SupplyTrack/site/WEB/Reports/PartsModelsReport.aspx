@@ -4,7 +4,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
-    Material <asp:RadioButtonList ID="rblMaterial" runat="server"><asp:ListItem Value="P" Selected="True" Text="<%$ Resources:SupplyTrack, Part %>" /><asp:ListItem Value="M" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Material %>" /> <asp:RadioButtonList ID="rblMaterial" runat="server"><asp:ListItem Value="P" Selected="True" Text="<%$ Resources:SupplyTrack, Part %>" /><asp:ListItem Value="M" Text="<%$ Resources:SupplyTrack, Model %>" /></asp:RadioButtonList>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <div id="lblOtrosFiltros" runat="server"></div>
     <input type="hidden" id="txtShowOtrosFiltros" runat="server" />
@@ -18,16 +18,16 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescriptionEnglish" runat="server" />
     <table><tr id="Tr4" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAmericanHTS" runat="server" />
-    American HTS <asp:TextBox ID="txtAmericanHTS" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AmericanHTS %>" /> <asp:TextBox ID="txtAmericanHTS" runat="server" />
     <table><tr id="Tr5" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMexicanHTS" runat="server" />
-    Mexican HTS <asp:TextBox ID="txtMexicanHTS" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MexicanHTS %>" /> <asp:TextBox ID="txtMexicanHTS" runat="server" />
     <table><tr id="Tr6" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTypeMaterial" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialType %>" /> <asp:DropDownList ID="ddlMaterialType" runat="server" />
     <table><tr id="Tr7" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDescriptionMaterial" runat="server" />
-    Description material <asp:TextBox ID="txtDescriptionMaterial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionMaterial %>" /> <asp:TextBox ID="txtDescriptionMaterial" runat="server" />
     <table><tr id="Tr8" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:RadioButtonList ID="rblActive" runat="server"><asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Active %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Inactive %>" /></asp:RadioButtonList>
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
@@ -35,13 +35,13 @@
     PUM <asp:DropDownList ID="ddlPUM" runat="server" />
     <table><tr id="Tr9" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDescriptionPUM" runat="server" />
-    Description PUM <asp:TextBox ID="txtDescriptionPUM" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionPUM %>" /> <asp:TextBox ID="txtDescriptionPUM" runat="server" />
     <table><tr id="Tr10" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTUM" runat="server" />
     TUM <asp:DropDownList ID="ddlTUM" runat="server" />
     <table><tr id="Tr11" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDescriptionTUM" runat="server" />
-    Description TUM <asp:TextBox ID="txtDescriptionTUM" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionTUM %>" /> <asp:TextBox ID="txtDescriptionTUM" runat="server" />
     <table><tr id="Tr12" runat="server"><td></td></tr></table>
     <asp:Label ID="lblCUM" runat="server" />
     UMC <asp:DropDownList ID="ddlUMC" runat="server" />
@@ -61,6 +61,6 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GrossWeight %>" /> <asp:TextBox ID="txtGrossWeight" runat="server" />
     <asp:RegularExpressionValidator ID="regGrossWeight" runat="server" ControlToValidate="txtGrossWeight" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblToGrossWeight" runat="server" />
-    To gross weight <asp:TextBox ID="txtToGrossWeight" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GrossWeightTo %>" /> <asp:TextBox ID="txtToGrossWeight" runat="server" />
     <asp:RegularExpressionValidator ID="RegToGrossWeight" runat="server" ControlToValidate="txtToGrossWeight" ValidationExpression=".*" Text="*" />
 </asp:Content>

@@ -31,13 +31,13 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <uc:DateTimePicker ID="dtpEndDate" runat="server" />
     <uc:FrequencyReport ID="fqReport" runat="server" />
     <asp:Label ID="lblAttachment" runat="server" />
-    Attachment <asp:RadioButtonList ID="rblAttachment" runat="server"><asp:ListItem Value="1">PDF</asp:ListItem><asp:ListItem Value="2">EXCEL</asp:ListItem></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Attachment %>" /> <asp:RadioButtonList ID="rblAttachment" runat="server"><asp:ListItem Value="1">PDF</asp:ListItem><asp:ListItem Value="2">EXCEL</asp:ListItem></asp:RadioButtonList>
     <asp:Label ID="lblActive" runat="server" />
     <asp:CheckBox ID="chkActive" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AdditionalEmails %>" /> <asp:TextBox ID="txtAdditionalEMails" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtAdditionalEMails" ValidationExpression="^\s*[\w.+-]+@[\w-]+(\.[\w-]+)+(\s*[,;]\s*[\w.+-]+@[\w-]+(\.[\w-]+)+)*\s*$" Text="*" />
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="rblAttachment" Text="*" />
-    <asp:Button ID="btnSchedule" Text="Schedule" runat="server" OnClick="btnSchedule_Onclick" />
+    <asp:Button ID="btnSchedule" Text="<%$ Resources:SupplyTrack, Schedule %>" runat="server" OnClick="btnSchedule_Onclick" />
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Onclick" CausesValidation="false" />
     <table id="Table1" runat="server" visible="false"><tr><td></td></tr></table>
     <table><tr id="trPedimentoNum" runat="server"><td></td></tr></table>
@@ -46,9 +46,9 @@
     <uc:TargetInventoryFilter ID="tgInventory" runat="server" Visible="false" />
     <uc:HTSConfigReportLogFilter ID="stHTS" runat="server" Visible="false" />
     <uc:CertificateOfOriginReportLogFilter ID="COFilter" runat="server" Visible="false" />
-    <asp:Button ID="btnSaveFilterCertificateOrigin" Text="Save filter certificate origin" runat="server" OnClick="btnSaveFilterCertificateOrigin_Click" Visible="false" />
-    <asp:Button ID="btnSaveFiltersHTSConfigReportLog" Text="Save filters HTS config report log" runat="server" OnClick="btnSaveFiltersHTSConfigReportLog_Onclick" Visible="false" />
-    <asp:Button ID="btnSaveFilters" Text="Save filters" runat="server" OnClick="btnSaveFilters_Onclick" Visible="false" />
+    <asp:Button ID="btnSaveFilterCertificateOrigin" Text="<%$ Resources:SupplyTrack, SaveFilters %>" runat="server" OnClick="btnSaveFilterCertificateOrigin_Click" Visible="false" />
+    <asp:Button ID="btnSaveFiltersHTSConfigReportLog" Text="<%$ Resources:SupplyTrack, SaveFilters %>" runat="server" OnClick="btnSaveFiltersHTSConfigReportLog_Onclick" Visible="false" />
+    <asp:Button ID="btnSaveFilters" Text="<%$ Resources:SupplyTrack, SaveFilters %>" runat="server" OnClick="btnSaveFilters_Onclick" Visible="false" />
     <asp:GridView ID="grdSchedule" runat="server" AutoGenerateColumns="false" DataKeyNames="IdScheduledReportConfig" AllowPaging="true" OnRowCommand="grdSchedule_RowCommand" OnPageIndexChanging="grdSchedule_PageIndexChanging">
         <Columns>
             <asp:ButtonField CommandName="select" DataTextField="report" CausesValidation="false" />

@@ -8,7 +8,7 @@
     <asp:Label ID="lblPedimento" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pediment %>" /> <asp:TextBox ID="txtPedimetno" runat="server" />
     <asp:Label ID="lblIDTransaccion" runat="server" />
-    ID transaccion <asp:TextBox ID="txtIDTransaccion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransactionID %>" /> <asp:TextBox ID="txtIDTransaccion" runat="server" />
     <asp:Label ID="lblPatente" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:TextBox ID="txtPatente" runat="server" />
     <asp:Label ID="lblAduana" runat="server" />

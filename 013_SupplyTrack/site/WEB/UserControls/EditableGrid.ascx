@@ -14,5 +14,5 @@
     <% } %>
 </table>
 <% if (PageCount > 1) { for (int p = 0; p < PageCount; p++) { %><a href="#" onclick="document.getElementById('<%= currentPage.ClientID %>').value='<%= p %>';document.forms[0].submit();return false;"><%= p + 1 %></a> <% } %>
-<input type="submit" id="btnDisablePaging" value="Disable paging" runat="server" CausesValidation="false" onserverclick="disablePaging_Click" />
+<input type="submit" id="btnDisablePaging" value="<%$ Resources:SupplyTrack, DisablePaging %>" runat="server" CausesValidation="false" onserverclick="disablePaging_Click" />
 <% } } %>

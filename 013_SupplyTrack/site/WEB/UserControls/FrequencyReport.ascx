@@ -1,8 +1,8 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.FrequencyReport" %>
 <%-- The frequency of a scheduled report: every n days, every n weeks on some week days, or a day every n months --%>
-Frecuency <asp:RadioButtonList ID="rblFrecuency" runat="server" />
-Each days <asp:TextBox ID="txtEachDays" runat="server" />
-Each weeks <asp:TextBox ID="txtEachWeeks" runat="server" />
-Week days <asp:CheckBoxList ID="chkWeekDays" runat="server" />
-Day of month <asp:TextBox ID="txtDayOfMonth" runat="server" />
-Each months <asp:TextBox ID="txtEachMonths" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Frequency %>" /> <asp:RadioButtonList ID="rblFrecuency" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EveryDays %>" /> <asp:TextBox ID="txtEachDays" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EveryWeeks %>" /> <asp:TextBox ID="txtEachWeeks" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WeekDays %>" /> <asp:CheckBoxList ID="chkWeekDays" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DayOfMonth %>" /> <asp:TextBox ID="txtDayOfMonth" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EveryMonths %>" /> <asp:TextBox ID="txtEachMonths" runat="server" />

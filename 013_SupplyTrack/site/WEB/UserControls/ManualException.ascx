@@ -2,7 +2,7 @@
 <%@ Control Language="C#" AutoEventWireup="true" ClientIDMode="AutoID" Inherits="SupplyTrack.WEB.UserControls.ManualException" %>
 <div id="divException" runat="server">
     <asp:UpdatePanel ID="UpdatePanelCritical" runat="server" UpdateMode="Conditional"><ContentTemplate>
-        <asp:LinkButton ID="btnCritical" Text="<%$ Resources:SupplyTrack, Critical %>" runat="server"><asp:Button ID="btnException" Text="Exception" runat="server" UseSubmitBehavior="false" OnClientClick="return false;" /></asp:LinkButton>
+        <asp:LinkButton ID="btnCritical" Text="<%$ Resources:SupplyTrack, Critical %>" runat="server"><asp:Button ID="btnException" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" UseSubmitBehavior="false" OnClientClick="return false;" /></asp:LinkButton>
         <span id="TextLabel" runat="server"></span>
     </ContentTemplate></asp:UpdatePanel>
 </div>

@@ -32,7 +32,7 @@
     </asp:UpdatePanel>
     <asp:UpdatePanel ID="udpCommands" runat="server" UpdateMode="Conditional">
         <ContentTemplate>
-            <asp:Button ID="btnCreateNewRequest" Text="Create new request" runat="server" OnClick="btnCreateNewRequest_Click" />
+            <asp:Button ID="btnCreateNewRequest" Text="<%$ Resources:SupplyTrack, CreateNewRequest %>" runat="server" OnClick="btnCreateNewRequest_Click" />
             <asp:Button ID="btnSendNotification" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnSendNotification_Click" ValidationGroup="SendNotification" />
             <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" onclick="wdwStocksUnderMinimum.Close();" />
         </ContentTemplate>

@@ -2,7 +2,7 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.ReportePedimentosEliminadosFilter" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <asp:Label ID="lblPedimento" runat="server" />
-Pedimento <asp:TextBox ID="txtPedimento" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pediment %>" /> <asp:TextBox ID="txtPedimento" runat="server" />
 <asp:Label ID="lblImportacion" runat="server" />
 <asp:RadioButton ID="rbrImportacion" runat="server" GroupName="Operacion" />
 <asp:Label ID="lblExportacion" runat="server" />
@@ -30,16 +30,16 @@ Pedimento <asp:TextBox ID="txtPedimento" runat="server" />
 <asp:Label ID="lblDateType" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateType %>" /> <asp:DropDownList ID="ddlDateType" runat="server" />
 <asp:Label ID="lblDateInterval" runat="server" />
-Date interval <asp:DropDownList ID="ddlDateInterval" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInterval %>" /> <asp:DropDownList ID="ddlDateInterval" runat="server" />
 <asp:Label ID="lblOpeningDate" runat="server" />
-Start opening date <asp:TextBox ID="txtStartOpeningDate" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OpeningDateFrom %>" /> <asp:TextBox ID="txtStartOpeningDate" runat="server" />
 <dramcale:Calendar ID="dteStartOpeningDate" runat="server" DatePickerMode="true" TextBoxId="txtStartOpeningDate" />
 <asp:Label ID="Label6" runat="server" />
-End opening date <asp:TextBox ID="txtEndOpeningDate" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OpeningDateTo %>" /> <asp:TextBox ID="txtEndOpeningDate" runat="server" />
 <dramcale:Calendar ID="dteEndOpeningDate" runat="server" DatePickerMode="true" TextBoxId="txtEndOpeningDate" />
 <asp:Label ID="lblDeleteDate" runat="server" />
-Start delete date <asp:TextBox ID="txtStartDeleteDate" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeletionDateFrom %>" /> <asp:TextBox ID="txtStartDeleteDate" runat="server" />
 <dramcale:Calendar ID="dteStartDeleteDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDeleteDate" />
 <asp:Label ID="Label2" runat="server" />
-End delete date <asp:TextBox ID="txtEndDeleteDate" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeletionDateTo %>" /> <asp:TextBox ID="txtEndDeleteDate" runat="server" />
 <dramcale:Calendar ID="dteEndDeleteDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDeleteDate" />

@@ -13,7 +13,7 @@
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="tbNumeroPedimento" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClavePedimento %>" /> <asp:DropDownList ID="ddlClavePedimento" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryExitTransport %>" /> <asp:DropDownList ID="ddlTransportEntSal" runat="server" />
-Transporte arribo <asp:DropDownList ID="ddlTransporteArribo" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransporteArribo %>" /> <asp:DropDownList ID="ddlTransporteArribo" runat="server" />
 <asp:RadioButton ID="rbPedPagados" runat="server" GroupName="Pagados" />
 <asp:RadioButton ID="rbPedNoPagados" runat="server" GroupName="Pagados" />
 <asp:RadioButton ID="rbPagadosAmbos" runat="server" GroupName="Pagados" />

@@ -2,7 +2,7 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.ReporteRemesasFiltros" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <asp:Label ID="lblPedimento" runat="server" />
-Pedimento <asp:TextBox ID="txtPedimento" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pediment %>" /> <asp:TextBox ID="txtPedimento" runat="server" />
 <asp:Label ID="lblimportacion" runat="server" />
 <asp:RadioButton ID="rbimport" runat="server" GroupName="Operacion" />
 <asp:Label ID="lblExp" runat="server" />
@@ -45,20 +45,20 @@ COVE <asp:TextBox ID="txtCOVE" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFacuturaFechaFinal" runat="server" />
 <dramcale:Calendar ID="CalendarioFechaFacturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFacuturaFechaFinal" />
 <asp:Label ID="lblFechaInicioRemesa" runat="server" />
-Fecha inicio remesa <asp:TextBox ID="txtFechaInicioRemesa" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RemittanceDateFrom %>" /> <asp:TextBox ID="txtFechaInicioRemesa" runat="server" />
 <dramcale:Calendar ID="CalendarIniciaRemesa" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicioRemesa" />
 <asp:Label ID="Label2" runat="server" />
-Fecha final remesa <asp:TextBox ID="txtFechaFinalRemesa" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RemittanceDateTo %>" /> <asp:TextBox ID="txtFechaFinalRemesa" runat="server" />
 <dramcale:Calendar ID="CalendarFinalRemesa" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinalRemesa" />
 <asp:Label ID="lblFechaCoveInicio" runat="server" />
-Fecha inicio cove <asp:TextBox ID="txtFechaInicioCove" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, COVEDateFrom %>" /> <asp:TextBox ID="txtFechaInicioCove" runat="server" />
 <dramcale:Calendar ID="CalendarFechaInicioVove" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicioCove" />
 <asp:Label ID="Label7" runat="server" />
-Fecha final cove <asp:TextBox ID="txtFechaFinalCove" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, COVEDateTo %>" /> <asp:TextBox ID="txtFechaFinalCove" runat="server" />
 <dramcale:Calendar ID="CalendarFechaFinalVove" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinalCove" />
 <asp:Label ID="lblFechadeAperturaInici" runat="server" />
-Fecha apertura inicio <asp:TextBox ID="txtFechaAperturaInicio" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OpeningDateFrom %>" /> <asp:TextBox ID="txtFechaAperturaInicio" runat="server" />
 <dramcale:Calendar ID="CalendarFechaAperturaInicio" runat="server" DatePickerMode="true" TextBoxId="txtFechaAperturaInicio" />
 <asp:Label ID="Label6" runat="server" />
-Fecha apertura final <asp:TextBox ID="txtFechaAperturaFinal" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OpeningDateTo %>" /> <asp:TextBox ID="txtFechaAperturaFinal" runat="server" />
 <dramcale:Calendar ID="CalendarFechaAperturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaAperturaFinal" />

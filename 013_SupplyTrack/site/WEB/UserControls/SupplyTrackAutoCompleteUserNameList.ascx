@@ -3,11 +3,11 @@
 <%-- SupplyTrackAutoCompleteUserNameList: a list of users (ListLogin): the user chosen in the autocomplete (hfdName, hfdlogin) is added by btnAddUser, a name removed through btnDeleteUser. --%>
 <asp:UpdatePanel ID="pnlAutocomUser" runat="server" UpdateMode="Conditional"><ContentTemplate>
 <asp:TextBox ID="txtAutoComplete" runat="server" />
-<asp:Button ID="btnAddUser" Text="Add user" runat="server" OnClick="btnAddUser_Click" CausesValidation="false" />
+<asp:Button ID="btnAddUser" Text="<%$ Resources:SupplyTrack, AddUser %>" runat="server" OnClick="btnAddUser_Click" CausesValidation="false" />
 <asp:HiddenField ID="hfdName" runat="server" />
 <asp:HiddenField ID="hfdlogin" runat="server" />
 <asp:Literal ID="literlalist" runat="server" />
-<asp:Button ID="btnDeleteUser" Text="Delete user" runat="server" CausesValidation="false" style="display: none" />
+<asp:Button ID="btnDeleteUser" Text="<%$ Resources:SupplyTrack, DeleteUser %>" runat="server" CausesValidation="false" style="display: none" />
 <st:ScriptSection ID="sse" runat="server"><script type="text/javascript">
 $('#<%= txtAutoComplete.ClientID %>').autocomplete({
     source: function (request, response) {

@@ -3,5 +3,5 @@
 Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddlCausa" runat="server" />
 <asp:Button ID="btnCritical" Text="<%$ Resources:SupplyTrack, Critical %>" runat="server" />
-<asp:Button ID="btnAddForums" Text="Add forums" runat="server" />
+<asp:Button ID="btnAddForums" Text="<%$ Resources:SupplyTrack, AddForums %>" runat="server" />
 <dtw:Dialog ID="dlgForumCreate" runat="server" />

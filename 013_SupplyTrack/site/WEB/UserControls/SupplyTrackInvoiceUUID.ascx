@@ -1,7 +1,7 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.SupplyTrackInvoiceUUID" %>
 <%-- SupplyTrackInvoiceUUID: the UUID (folio fiscal) of an invoice. --%>
 <asp:UpdatePanel ID="udpPanelUUID" runat="server" UpdateMode="Conditional"><ContentTemplate>
-Format UUID <asp:TextBox ID="txtFormatUUID" runat="server" MaxLength="36" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UUIDFormat %>" /> <asp:TextBox ID="txtFormatUUID" runat="server" MaxLength="36" />
 </ContentTemplate></asp:UpdatePanel>
 <script type="text/javascript">
 function BindEvents() {

@@ -4,7 +4,7 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:ScriptManager ID="ScriptManager1" runat="server" />
 <table>
-  <tr><td><asp:Label ID="lblUserEmail" Text="User email" runat="server" /></td><td><asp:TextBox ID="txtUserEmail" runat="server" /></td>
+  <tr><td><asp:Label ID="lblUserEmail" Text="<%$ Resources:SupplyTrack, UserEmail %>" runat="server" /></td><td><asp:TextBox ID="txtUserEmail" runat="server" /></td>
       <td><asp:Label ID="lblAction" Text="<%$ Resources:SupplyTrack, Action %>" runat="server" /></td><td><asp:DropDownList ID="ddlAction" runat="server" /></td></tr>
   <tr><td><asp:Label ID="lblActionDate" Text="Action date start" runat="server" /></td>
       <td><asp:TextBox ID="txtActionDateStart" runat="server" /><dramcale:Calendar ID="dteActionDateStart" runat="server" DatePickerMode="true" TextBoxId="txtActionDateStart" />

@@ -23,12 +23,12 @@ WMS reception <uc:SupplyTrackSearchWMSReception ID="CtrlSearchWMSReception" runa
 <dramcale:Calendar ID="calInvoiceDateWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateWMSReception" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="meeInvoiceDateWMSReception" runat="server" TargetControlID="txtInvoiceDateWMSReception" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevInvoiceDateWMSReception" runat="server" ControlExtender="meeInvoiceDateWMSReception" ControlToValidate="txtInvoiceDateWMSReception" Text="*" />
-From WMS reception <asp:TextBox ID="txtFromWMSReception" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReceptionFrom %>" /> <asp:TextBox ID="txtFromWMSReception" runat="server" />
 <dramcale:Calendar ID="CalendarFromWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtFromWMSReception" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="mmeFromWMSReception" runat="server" TargetControlID="txtFromWMSReception" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFromWMSReception" runat="server" ControlExtender="mmeFromWMSReception" ControlToValidate="txtFromWMSReception" Text="*" />
 <asp:RequiredFieldValidator ID="reqTxtFromWMSReception" runat="server" ControlToValidate="txtFromWMSReception" Text="*" />
-To WMS reception <asp:TextBox ID="txtToWMSReception" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReceptionTo %>" /> <asp:TextBox ID="txtToWMSReception" runat="server" />
 <dramcale:Calendar ID="CalendarToWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtToWMSReception" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="meeToWMSReception" runat="server" TargetControlID="txtToWMSReception" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevToWMSReception" runat="server" ControlExtender="meeToWMSReception" ControlToValidate="txtToWMSReception" Text="*" />
@@ -41,7 +41,7 @@ Invoice temporary WMS reception <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoi
 <asp:Label ID="lblSupplier" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" WebServiceType="Supplier" />
 <asp:Label ID="lblCDNumber" runat="server" />
-CD number <asp:TextBox ID="txtCDNumber" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CDNumber %>" /> <asp:TextBox ID="txtCDNumber" runat="server" />
 <asp:Label ID="lblGALDARIONumber" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GALDARIONumber %>" /> <asp:TextBox ID="txtGALDARIONumber" runat="server" />
 <asp:Label ID="lblCustom" runat="server" />

@@ -30,7 +30,7 @@
                 <asp:Label ID="lblCertificateFile" runat="server" /><asp:Label ID="lblVCertificateFile" runat="server" /></td></tr>
         <tr><td><asp:Label ID="lblPasswordFIEL" runat="server" AssociatedControlID="txtPasswordFIEL" /></td>
             <td><asp:TextBox ID="txtPasswordFIEL" runat="server" TextMode="Password" /><asp:RequiredFieldValidator ID="rfvPasswordFIEL" runat="server" ControlToValidate="txtPasswordFIEL" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblPasswordWS" Text="Password WS" runat="server" AssociatedControlID="txtPasswordWS" /></td>
+        <tr><td><asp:Label ID="lblPasswordWS" Text="<%$ Resources:SupplyTrack, WebServicePassword %>" runat="server" AssociatedControlID="txtPasswordWS" /></td>
             <td><asp:TextBox ID="txtPasswordWS" runat="server" TextMode="Password" /><asp:RequiredFieldValidator ID="rfvPasswordWS" runat="server" ControlToValidate="txtPasswordWS" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblActive" Text="<%$ Resources:SupplyTrack, Active %>" runat="server" AssociatedControlID="chkActive" /></td><td><asp:CheckBox ID="chkActive" runat="server" Checked="true" /></td></tr>
         <tr><td><asp:Label ID="lblRFCsConsulta" runat="server" /></td>

@@ -53,10 +53,10 @@
     <asp:RadioButton ID="rdbParte" Text="<%$ Resources:SupplyTrack, Part %>" GroupName="PartModel" runat="server" AutoPostBack="true" OnCheckedChanged="rdbParte_Click" />
     <asp:RadioButton ID="rdbModelo" Text="<%$ Resources:SupplyTrack, Model %>" GroupName="PartModel" runat="server" AutoPostBack="true" OnCheckedChanged="rdbModelo_Click" />
     <asp:TextBox ID="txtNumParteModelo" runat="server" />
-    <asp:Button ID="btnValidatePartClient" Text="Validate part client" runat="server" OnClick="btnValidatePartClient_Click" />
+    <asp:Button ID="btnValidatePartClient" Text="<%$ Resources:SupplyTrack, ValidatePartOnClient %>" runat="server" OnClick="btnValidatePartClient_Click" />
     <input type="button" id="btnSearchPart" value="<%$ Resources:SupplyTrack, SearchPart %>" runat="server" onclick="OpenWindowSearchPart()" />
     <input type="button" id="btnSearchModel" value="<%$ Resources:SupplyTrack, SearchModel %>" runat="server" onclick="OpenWindowSearchModel()" />
-    <asp:Button ID="btnValidatePartServer" Text="Validate part server" runat="server" OnClick="btnValidatePartServer_Click" />
+    <asp:Button ID="btnValidatePartServer" Text="<%$ Resources:SupplyTrack, ValidatePartOnServer %>" runat="server" OnClick="btnValidatePartServer_Click" />
     <asp:Label ID="lblNumParteModelo" runat="server" />
     <asp:Label ID="lblHorrors" runat="server" />
     <asp:Label ID="lblTitle1" runat="server" />

@@ -63,14 +63,14 @@
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnDeleteIdentifier" Text="<%$ Resources:SupplyTrack, DeleteIdentifier %>" runat="server" CommandName="DeleteIdentifier" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnUndoSearch" Text="<%$ Resources:SupplyTrack, UndoSearch %>" runat="server" CommandName="UndoSearch" Visible="false" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="chkSelect" runat="server" />Pack <asp:CheckBox ID="chkPack" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="chkSelect" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pack %>" /> <asp:CheckBox ID="chkPack" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
     <asp:Button ID="btnNewPackage" runat="server" OnClick="btnNewPackage_Click" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
-    <input type="button" id="btnPackageSeries" value="Package series" onclick="OpenWindowSerialNumbers();" />
-    <input type="button" id="btnOnBoardSeries" value="On board series" onclick="OpenWindowOnBoardSerialNumbers();" />
+    <input type="button" id="btnPackageSeries" value="<%= GetGlobalResourceObject("SupplyTrack", "PackageSeries") %>" onclick="OpenWindowSerialNumbers();" />
+    <input type="button" id="btnOnBoardSeries" value="<%= GetGlobalResourceObject("SupplyTrack", "OnBoardSeries") %>" onclick="OpenWindowOnBoardSerialNumbers();" />
     <asp:DropDownList ID="ddl" runat="server" Visible="false" />
     <asp:Button ID="btnReload" Text="<%$ Resources:SupplyTrack, Reload %>" runat="server" OnClick="btnReload_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
