@@ -43,9 +43,9 @@
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdSCM" runat="server" Text='<%# Eval("IdSCMInvoice") %>' /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SCMInvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("SCMInvoiceNumber") %>' /></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
-        <asp:BoundField DataField="SCMDate" DataFormatString="{0:d}" />
-        <asp:BoundField DataField="SCMTotal" />
-        <asp:BoundField DataField="BLEstimatedTotal" />
+        <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, SCMDate %>" DataField="SCMDate" DataFormatString="{0:d}" />
+        <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, SCMTotal %>" DataField="SCMTotal" />
+        <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, BLEstimatedTotal %>" DataField="BLEstimatedTotal" />
         <asp:BoundField DataField="Difference" HeaderText="<%$ Resources:SupplyTrack, Difference %>" />
         <asp:TemplateField>
           <ItemTemplate>

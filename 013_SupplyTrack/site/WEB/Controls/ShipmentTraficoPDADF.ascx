@@ -49,7 +49,7 @@
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, ReceiptDate %>"><ItemTemplate><asp:Image ID="imgStatus" runat="server" /><asp:Label ID="lblReceiptDate" runat="server" Text='<%# Eval("ReceiptDate") %>' /><asp:HiddenField ID="hdnModulated" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="ReceivedBy" HeaderText="<%$ Resources:SupplyTrack, ReceivedBy %>" />
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbEIR" runat="server" Text='<%# Eval("EIRNumber") %>' /><asp:HiddenField ID="hdnEIRNumber" runat="server" Value='<%# Eval("EIRNumber") %>' /><asp:HiddenField ID="hdnEIRDate" runat="server" Value='<%# Eval("EIRDate") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, EIRNumber %>"><ItemTemplate><asp:LinkButton ID="lkbEIR" runat="server" Text='<%# Eval("EIRNumber") %>' /><asp:HiddenField ID="hdnEIRNumber" runat="server" Value='<%# Eval("EIRNumber") %>' /><asp:HiddenField ID="hdnEIRDate" runat="server" Value='<%# Eval("EIRDate") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccion" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEIA" Text="EIA" runat="server" CausesValidation="false" /><asp:HiddenField ID="hdnEIA" runat="server" Value='<%# Eval("SpecialInstructions") %>' /></ItemTemplate></asp:TemplateColumn>
         </Columns>

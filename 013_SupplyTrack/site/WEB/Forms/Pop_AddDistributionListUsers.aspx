@@ -24,7 +24,7 @@
                 </asp:TemplateField>
                 <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
                 <asp:BoundField DataField="Email" HeaderText="<%$ Resources:SupplyTrack, EMail %>" />
-                <asp:BoundField DataField="UserGroup" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, UserGroup %>" DataField="UserGroup" />
             </Columns>
         </asp:GridView>
         <asp:Label ID="lblQtyUsers" runat="server" />

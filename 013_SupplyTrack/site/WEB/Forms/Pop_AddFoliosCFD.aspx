@@ -54,11 +54,11 @@
             <asp:BoundField DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Series %>"><ItemTemplate><asp:Label ID="lblSerie" runat="server" Text='<%# Eval("Serie") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InitialFolio %>"><ItemTemplate><asp:Label ID="lblInitialFolio" runat="server" Text='<%# Eval("InitialFolio") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblFinalFolio" runat="server" Text='<%# Eval("FinalFolio") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, FinalFolio %>"><ItemTemplate><asp:Label ID="lblFinalFolio" runat="server" Text='<%# Eval("FinalFolio") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ApprovalDate %>"><ItemTemplate><asp:Label ID="lblApprovalDate" runat="server" Text='<%# Eval("ApprovalDate", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ApprovalYear %>"><ItemTemplate><asp:Label ID="lblApprovalYear" runat="server" Text='<%# Eval("ApprovalYear") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ApprovalNumber %>"><ItemTemplate><asp:Label ID="lblApprovalNumber" runat="server" Text='<%# Eval("ApprovalNumber") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblVigencia" runat="server" Text='<%# Eval("Vigencia", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Validity %>"><ItemTemplate><asp:Label ID="lblVigencia" runat="server" Text='<%# Eval("Vigencia", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
             <asp:ButtonField CommandName="Update" Text="..." />
         </Columns>
     </asp:GridView>

@@ -12,9 +12,9 @@
             <asp:TemplateField><HeaderTemplate><asp:CheckBox ID="grdChbAll" runat="server" /></HeaderTemplate><ItemTemplate><asp:CheckBox ID="grdChbItem" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="ClaveIdentificador" HeaderText="<%$ Resources:SupplyTrack, ClaveIdentificador %>" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Fraction %>"><ItemTemplate><asp:HyperLink ID="Fraccion" runat="server" Text='<%# Eval("Fraccion") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:TextBox ID="grdTxtComplemento1" runat="server" Text='<%# Eval("Complemento1") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:TextBox ID="grdTxtComplemento2" runat="server" Text='<%# Eval("Complemento2") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:TextBox ID="grdTxtComplemento3" runat="server" Text='<%# Eval("Complemento3") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Complement1 %>"><ItemTemplate><asp:TextBox ID="grdTxtComplemento1" runat="server" Text='<%# Eval("Complemento1") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Complement2 %>"><ItemTemplate><asp:TextBox ID="grdTxtComplemento2" runat="server" Text='<%# Eval("Complemento2") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, complement3 %>"><ItemTemplate><asp:TextBox ID="grdTxtComplemento3" runat="server" Text='<%# Eval("Complemento3") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     </ContentTemplate></asp:UpdatePanel>

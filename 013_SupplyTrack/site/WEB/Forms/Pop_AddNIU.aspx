@@ -10,7 +10,7 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdDODADetail" runat="server" Text='<%# Eval("IdDODADetail") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="PedimentNumber" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" ReadOnly="true" />
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, NIU %>">
                 <ItemTemplate><%# Eval("DTANIU") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtNIU" runat="server" Text='<%# Eval("DTANIU") %>' /></EditItemTemplate>
             </asp:TemplateField>

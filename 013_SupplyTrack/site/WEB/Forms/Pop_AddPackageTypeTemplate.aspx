@@ -61,7 +61,7 @@
         <Columns>
             <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
             <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
-            <asp:BoundField DataField="UseType" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, UseType %>" DataField="UseType" />
             <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModel %>" />
             <asp:BoundField DataField="Weight" HeaderText="<%$ Resources:SupplyTrack, Weight %>" />
             <asp:BoundField DataField="Lenght" HeaderText="<%$ Resources:SupplyTrack, Length %>" />

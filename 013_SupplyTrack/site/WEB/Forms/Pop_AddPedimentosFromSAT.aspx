@@ -4,7 +4,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:GridView ID="grdPedimentos" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="NumeroPedimentoCompleto" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, CompletePedimento %>" DataField="NumeroPedimentoCompleto" />
             <asp:BoundField DataField="ClaveDocumento" HeaderText="<%$ Resources:SupplyTrack, ClaveDocumento %>" />
             <asp:BoundField DataField="FechaPago" HeaderText="<%$ Resources:SupplyTrack, FechaPago %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="RfcContribuyente" HeaderText="RFC" />

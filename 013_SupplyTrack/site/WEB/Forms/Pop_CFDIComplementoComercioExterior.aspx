@@ -126,7 +126,7 @@
     <asp:GridView ID="grdComentarios" runat="server" AutoGenerateColumns="false" OnRowCommand="grdComentarios_RowCommand">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdfIdMercanciasCFDI" runat="server" Value='<%# Eval("IdMercanciasCFDI") %>' /><asp:Label ID="lblIdMercanciasCFDI" runat="server" Text='<%# Eval("IdMercanciasCFDI") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="NoIdentificacion" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, IdentificationNumber %>" DataField="NoIdentificacion" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Brand %>"><ItemTemplate>
                 <asp:Repeater ID="RptDescripciones" runat="server"><ItemTemplate><%# Eval("Marca") %> <%# Eval("Modelo") %> <%# Eval("SubModelo") %> <%# Eval("NumeroSerie") %></ItemTemplate></asp:Repeater>
                 <asp:TextBox ID="txtMarcaN" runat="server" /><asp:RequiredFieldValidator ID="reqMarca" runat="server" ControlToValidate="txtMarcaN" ValidationGroup="Descripciones" Text="*" />

@@ -41,8 +41,8 @@
         <asp:BoundField DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
         <asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <asp:BoundField DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
-        <asp:TemplateField><ItemTemplate><asp:TextBox ID="grdtxtTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT2") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlUMT" runat="server" DataSource='<%# unidadesMedida() %>' DataTextField="Nombre" DataValueField="IdCatalogo" /><asp:Label ID="lblIdUMT2" runat="server" Visible="false" Text='<%# Eval("IdUMT2") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, UMTQuantityHeader %>"><ItemTemplate><asp:TextBox ID="grdtxtTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT2") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, UMT %>"><ItemTemplate><asp:DropDownList ID="ddlUMT" runat="server" DataSource='<%# unidadesMedida() %>' DataTextField="Nombre" DataValueField="IdCatalogo" /><asp:Label ID="lblIdUMT2" runat="server" Visible="false" Text='<%# Eval("IdUMT2") %>' /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />

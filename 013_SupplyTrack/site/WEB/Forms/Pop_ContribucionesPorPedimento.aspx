@@ -23,7 +23,7 @@
                 <EditItemTemplate><asp:TextBox ID="txtAmount" runat="server" Text='<%# Bind("Importe") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtAmountN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, RateTypeHeader %>">
                 <ItemTemplate><%# Eval("TipoTasa") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtRateType" runat="server" Text='<%# Bind("TipoTasa") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtRateTypeN" runat="server" /></FooterTemplate>

@@ -5,7 +5,7 @@
     <asp:Literal ID="lblTitle" runat="server" />
     <obougrid:Grid ID="grdLinks" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="URL" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, URL %>" DataField="URL" />
       </Columns>
     </obougrid:Grid>
     <obougrid:GridTemplate ID="a1" runat="server" />

@@ -12,7 +12,7 @@
     </asp:GridView>
     <asp:GridView ID="grdErrors" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundField DataField="DetailTypeCode" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, DetailTypeCode %>" DataField="DetailTypeCode" />
             <asp:BoundField DataField="RegisterIndex" HeaderText="<%$ Resources:SupplyTrack, RecordNumber %>" />
             <asp:BoundField DataField="FieldName" HeaderText="<%$ Resources:SupplyTrack, FieldName %>" />
             <asp:BoundField DataField="FieldValue" HeaderText="<%$ Resources:SupplyTrack, FieldValue %>" />

@@ -14,11 +14,11 @@
                 <asp:DropDownList ID="ddlAddClavePedimento" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><asp:Label ID="lblDescripcion" runat="server" Text='<%# Eval("Descripcion") %>' /></ItemTemplate>
                 <FooterTemplate><asp:Label ID="lblDescripcionN" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtComplemento1" runat="server" Text='<%# Eval("Complemento1") %>' /></ItemTemplate>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Complement1 %>"><ItemTemplate><asp:TextBox ID="txtComplemento1" runat="server" Text='<%# Eval("Complemento1") %>' /></ItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtComplemento1N" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtComplemento2" runat="server" Text='<%# Eval("Complemento2") %>' /></ItemTemplate>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Complement2 %>"><ItemTemplate><asp:TextBox ID="txtComplemento2" runat="server" Text='<%# Eval("Complemento2") %>' /></ItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtComplemento2N" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtComplemento3" runat="server" Text='<%# Eval("Complemento3") %>' /></ItemTemplate>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, complement3 %>"><ItemTemplate><asp:TextBox ID="txtComplemento3" runat="server" Text='<%# Eval("Complemento3") %>' /></ItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtComplemento3N" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate>
                 <FooterTemplate><asp:Button ID="btnAdd" Text="Add" runat="server" CommandName="AddNew" /></FooterTemplate></asp:TemplateField>

@@ -8,7 +8,7 @@
     <asp:Label ID="lblMessage" runat="server" />
     <obougrid:Grid ID="grdServiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdServiceItems_update" OnDeleteCommand="grdServiceItems_delete" OnRowDataBound="grdServiceItems_OnRowDataBound">
       <Columns>
-        <obougrid:Column DataField="ContractDescription" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, ContractDescription %>" DataField="ContractDescription" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="tmpTaxes" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>

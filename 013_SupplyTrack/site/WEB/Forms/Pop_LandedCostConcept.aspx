@@ -27,7 +27,7 @@
                             <asp:Panel ID="headerBL" runat="server" />
                             <asp:GridView ID="grdBL" runat="server" Visible="false" AutoGenerateColumns="false" DataSource='<%# Eval("LstBL") %>' OnRowDataBound="grdBL_RowDataBound">
                                 <Columns>
-                                    <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDocument" runat="server" Text='<%# Eval("Guia1") %>' /></ItemTemplate></asp:TemplateField>
+                                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, WaybillHeader %>"><ItemTemplate><asp:LinkButton ID="lkbDocument" runat="server" Text='<%# Eval("Guia1") %>' /></ItemTemplate></asp:TemplateField>
                                 </Columns>
                             </asp:GridView>
                         </asp:Panel>

@@ -43,7 +43,7 @@
     <asp:GridView ID="grdLinkedForms" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFacturaXPrepedimento,IdPrepedimento">
         <Columns>
             <asp:BoundField DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" />
-            <asp:BoundField DataField="AAduanal" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, CustomsBroker %>" DataField="AAduanal" />
             <asp:BoundField DataField="Seals" HeaderText="<%$ Resources:SupplyTrack, Seals %>" />
             <asp:TemplateField><ItemTemplate>
                 <asp:LinkButton ID="lkbSelect" runat="server" Text="&gt;" OnCommand="grdLinkedForms_SelectedIndexChanging" CausesValidation="false" CommandArgument='<%# Eval("IdFacturaXPrepedimento") %>' />
@@ -98,7 +98,7 @@
     <dramwind:Dialog ID="dlgSeals" runat="server">
         <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting">
           <Columns>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Seal %>">
               <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate>
               <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate>
             </asp:TemplateField>

@@ -48,7 +48,7 @@
         <Columns>
             <asp:BoundField DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Number %>"><ItemTemplate><asp:Label ID="lblSee" runat="server" /><asp:Image ID="btnIdentifiers" runat="server" Visible="false" /><asp:Label ID="lblIdentSerial" runat="server" Visible="false" /><asp:GridView ID="grdIdentifierSerial" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowDataBound="grdIdentifierSerial_RowDataBound" OnRowCommand="grdIdentifierSerial_RowCommand" OnPageIndexChanging="grdIdentifierSerial_PageIndexChanging">
-                <Columns><asp:TemplateField><ItemTemplate><%# Eval("Number") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtIdentifier" runat="server" /></FooterTemplate></asp:TemplateField>
+                <Columns><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Number %>"><ItemTemplate><%# Eval("Number") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtIdentifier" runat="server" /></FooterTemplate></asp:TemplateField>
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>"><ItemTemplate><%# Eval("SerialNumber") %></ItemTemplate><FooterTemplate>Serial number <asp:TextBox ID="txtSerialNumber" runat="server" /><asp:Button ID="btnFilter" Text="Filter" runat="server" CommandName="FilterIdentifier" /></FooterTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate>Delete <asp:CheckBox ID="chkDelete" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" Text='<%# Eval("IdPackageIdentifier") %>' /></ItemTemplate></asp:TemplateField></Columns>
             </asp:GridView></ItemTemplate></asp:TemplateField>

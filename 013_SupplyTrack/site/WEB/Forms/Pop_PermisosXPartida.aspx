@@ -30,7 +30,7 @@
                 <EditItemTemplate><asp:TextBox ID="txtPermissionNumber" runat="server" Text='<%# Bind("NumeroPermiso") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtPermissionNumberN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, DischargeSignature %>">
                 <ItemTemplate><%# Eval("FirmaDescargo") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtDischargeSignature" runat="server" Text='<%# Bind("FirmaDescargo") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtDischargeSignatureN" runat="server" /></FooterTemplate>
@@ -40,7 +40,7 @@
                 <EditItemTemplate><asp:TextBox ID="txtComercialValue" runat="server" Text='<%# Bind("ValorComercialDolares") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtComercialValueN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, QuantityUMTUMC %>">
                 <ItemTemplate><%# Eval("CantidadUMTUMC") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtTUMCUMQuantity" runat="server" Text='<%# Bind("CantidadUMTUMC") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtTUMCUMQuantityN" runat="server" /></FooterTemplate>

@@ -9,7 +9,7 @@
     <obougrid:Grid ID="grdPrePackingNumber" runat="server" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdPrePackingList" Visible="false" />
-        <obougrid:Column DataField="PrePackingListNumber" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, PrePackingListNumber %>" DataField="PrePackingListNumber" />
         <obougrid:Column DataField="CreationDate" HeaderText="<%$ Resources:SupplyTrack, CreationDate %>" />
       </Columns>
     </obougrid:Grid>

@@ -69,9 +69,9 @@
       <Columns>
         <obougrid:Column Visible="false" DataField="IdManifestacionValor"><TemplateSettings TemplateId="IdManifestacionValor" /></obougrid:Column>
         <obougrid:Column Visible="false" DataField="IdProveedor"><TemplateSettings TemplateId="IdProveedor" /></obougrid:Column>
-        <obougrid:Column DataField="ProveedorIdCiudad"><TemplateSettings TemplateId="ProveedorIdCiudad" /></obougrid:Column>
-        <obougrid:Column DataField="ProveedorIdEstado"><TemplateSettings TemplateId="ProveedorIdEstado" /></obougrid:Column>
-        <obougrid:Column DataField="ProveedorIdPais"><TemplateSettings TemplateId="ProveedorIdPais" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, City %>" DataField="ProveedorIdCiudad"><TemplateSettings TemplateId="ProveedorIdCiudad" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, State %>" DataField="ProveedorIdEstado"><TemplateSettings TemplateId="ProveedorIdEstado" /></obougrid:Column>
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="ProveedorIdPais"><TemplateSettings TemplateId="ProveedorIdPais" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="IdManifestacionValor" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -298,7 +298,7 @@
         <obougrid:Column DataField="FechaInicial" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" />
         <obougrid:Column DataField="FechaFinal" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" />
         <obougrid:Column DataField="Regimen" HeaderText="<%$ Resources:SupplyTrack, Regimen %>" />
-        <obougrid:Column DataField="ProveedorRazonSocial" />
+        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Supplier %>" DataField="ProveedorRazonSocial" />
       </Columns>
     </obougrid:Grid>
     </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnBuscar" EventName="Click" /></Triggers></asp:UpdatePanel>

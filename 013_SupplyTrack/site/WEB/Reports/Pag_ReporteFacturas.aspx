@@ -16,7 +16,7 @@
             <asp:BoundField DataField="Cliente" HeaderText="<%$ Resources:SupplyTrack, Client %>" />
             <asp:BoundField DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
             <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
-            <asp:BoundField DataField="ValorUSD" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, USDValueHeader %>" DataField="ValorUSD" />
             <asp:BoundField DataField="Cove" HeaderText="<%$ Resources:SupplyTrack, COVE %>" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPedimento" runat="server" Text='<%# Eval("IdPedimento") %>' Visible="false" /><asp:Label ID="lblIdTipoOperacion" runat="server" Text='<%# Eval("IdTipoOperacion") %>' Visible="false" /><asp:LinkButton ID="lkbPedimento" runat="server" Text='<%# Eval("NumeroPedimento") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>

@@ -53,8 +53,8 @@
         <Columns>
             <asp:ButtonField CommandName="select" DataTextField="report" CausesValidation="false" />
             <asp:BoundField DataField="time" HeaderText="<%$ Resources:SupplyTrack, Time %>" />
-            <asp:BoundField DataField="frequency" />
-            <asp:BoundField DataField="parameters" HtmlEncode="false" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Frequency %>" DataField="frequency" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Parameters %>" DataField="parameters" HtmlEncode="false" />
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblError" runat="server" />

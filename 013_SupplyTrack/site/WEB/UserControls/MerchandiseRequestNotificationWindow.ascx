@@ -12,7 +12,7 @@
                     <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
                     <asp:BoundField DataField="Stock" HeaderText="<%$ Resources:SupplyTrack, Stock %>" />
                     <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
-                    <asp:BoundField DataField="StrLocation" />
+                    <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Location %>" DataField="StrLocation" />
                     <asp:BoundField DataField="Email" HeaderText="<%$ Resources:SupplyTrack, EMail %>" />
                     <asp:TemplateField>
                         <ItemTemplate>

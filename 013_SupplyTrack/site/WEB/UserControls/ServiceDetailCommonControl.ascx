@@ -50,7 +50,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Name %>"><ItemTemplate><asp:TextBox ID="txtName" runat="server" Text='<%# Eval("Name") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Rate %>"><ItemTemplate><asp:TextBox ID="txtRate" runat="server" Text='<%# Eval("Rate") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TaxOverTax %>"><ItemTemplate><asp:CheckBox ID="chkTaxOverTax" runat="server" Checked='<%# Eval("TaxOverTax") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblInitialEffectiveDate" runat="server" Text='<%# Eval("InitialEffectiveDate") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, EffectiveDateFrom %>"><ItemTemplate><asp:Label ID="lblInitialEffectiveDate" runat="server" Text='<%# Eval("InitialEffectiveDate") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:TextBox ID="txtTPSInvoiceNumber" runat="server" />

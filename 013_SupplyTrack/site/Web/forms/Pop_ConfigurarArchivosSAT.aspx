@@ -47,8 +47,8 @@
                 <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
                 <asp:BoundField DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
                 <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
-                <asp:BoundField DataField="KeyFileName" />
-                <asp:BoundField DataField="CertificateFileName" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, KeyFile %>" DataField="KeyFileName" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, CertificateFileHeader %>" DataField="CertificateFileName" />
                 <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
                 <asp:CommandField ShowDeleteButton="true" />
             </Columns>

@@ -17,7 +17,7 @@
                     <asp:BoundField DataField="CUM" HeaderText="<%$ Resources:SupplyTrack, CUM %>" />
                     <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
                     <asp:BoundField DataField="CUM" HeaderText="<%$ Resources:SupplyTrack, CUM %>" />
-                    <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtPrefix" runat="server" Text='<%# Eval("Prefix") %>' /></ItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Prefix %>"><ItemTemplate><asp:TextBox ID="txtPrefix" runat="server" Text='<%# Eval("Prefix") %>' /></ItemTemplate></asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, StartsIn %>"><ItemTemplate><asp:TextBox ID="txtStartsIn" runat="server" Text='<%# Eval("StartsIn") %>' /><asp:Label ID="lblIdPackageSetting" runat="server" Text='<%# Eval("IdPackageSetting") %>' /></ItemTemplate></asp:TemplateField>
                 </Columns>
             </asp:GridView></ItemTemplate></asp:TemplateField>

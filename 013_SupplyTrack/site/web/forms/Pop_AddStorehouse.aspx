@@ -16,7 +16,7 @@
     <asp:GridView ID="grdStorehouses" runat="server" AutoGenerateColumns="false" DataKeyNames="IdStorehouse" OnRowEditing="grdStorehouses_RowEditing" OnRowDeleting="grdStorehouses_RowDeleting" OnRowUpdating="grdStorehouses_RowUpdating" OnRowCancelingEdit="grdStorehouses_CancelingEdit" OnRowDataBound="grdStorehouses_RowDataBound" OnPageIndexChanging="grdStorehouses_PageIndexChanging">
       <Columns>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Warehouse %>"><ItemTemplate><%# Eval("StorehouseName") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txbStoreHouseNameEdit" runat="server" Text='<%# Eval("StorehouseName") %>' /></EditItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><%# Eval("StatusWMSName") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlStatusEdit" runat="server" /></EditItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Status %>"><ItemTemplate><%# Eval("StatusWMSName") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlStatusEdit" runat="server" /></EditItemTemplate></asp:TemplateField>
         <asp:TemplateField Visible="false"><ItemTemplate><asp:CheckBox runat="server" Checked='<%# Eval("IsDefault") %>' Enabled="false" /></ItemTemplate><EditItemTemplate><asp:CheckBox ID="chkDefaultEdit" runat="server" Checked='<%# Eval("IsDefault") %>' /></EditItemTemplate></asp:TemplateField>
         <asp:CommandField ShowEditButton="true" ShowDeleteButton="true" />
       </Columns>

@@ -17,7 +17,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Amount %>"><ItemTemplate><%# Eval("Importe") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtAmount" runat="server" Text='<%# Eval("Importe") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtAmountN" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:BoundField DataField="ImporteSAAIM3" ReadOnly="true" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, SAAIM3Amount %>" DataField="ImporteSAAIM3" ReadOnly="true" />
             <asp:BoundField DataField="Diferencia" HeaderText="<%$ Resources:SupplyTrack, Difference %>" ReadOnly="true" />
             <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:LinkButton ID="lnkDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate>
                 <EditItemTemplate><asp:LinkButton ID="lnkUpdate" Text="Update" runat="server" CommandName="Update" /><asp:LinkButton ID="lnkCancel" Text="Cancel" runat="server" CommandName="Cancel" /></EditItemTemplate>
