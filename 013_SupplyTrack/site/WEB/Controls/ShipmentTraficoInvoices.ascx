@@ -34,16 +34,16 @@ Sys.Application.add_load(function () {
         <Columns>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><%# Eval("NumeroFactura") %><asp:Button ID="grid_link" runat="server" Visible="false" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>">
-                <ItemTemplate><asp:TextBox ID="txtOrderNumber" runat="server" ReadOnly="true" Text='<%# Eval("OrderNumber") %>' /><asp:Button ID="btnOrderNumber" Text="Order number" runat="server" CausesValidation="false" OnClientClick="return false;" /></ItemTemplate>
+                <ItemTemplate><asp:TextBox ID="txtOrderNumber" runat="server" ReadOnly="true" Text='<%# Eval("OrderNumber") %>' /><asp:Button ID="btnOrderNumber" Text="<%$ Resources:SupplyTrack, OrderNumber %>" runat="server" CausesValidation="false" OnClientClick="return false;" /></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtOrderNumberEdit" runat="server" Text='<%# Eval("OrderNumber") %>' /></EditItemTemplate>
             </asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, OrderDate %>">
-                <ItemTemplate><asp:TextBox ID="txtOrderDate" runat="server" ReadOnly="true" Text='<%# Eval("OrderDate") %>' /><asp:Button ID="btnOrderDate" Text="Order date" runat="server" CausesValidation="false" OnClientClick="return false;" /></ItemTemplate>
+                <ItemTemplate><asp:TextBox ID="txtOrderDate" runat="server" ReadOnly="true" Text='<%# Eval("OrderDate") %>' /><asp:Button ID="btnOrderDate" Text="<%$ Resources:SupplyTrack, OrderDate %>" runat="server" CausesValidation="false" OnClientClick="return false;" /></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtOrderDateEdit" runat="server" Text='<%# Eval("OrderDate") %>' /></EditItemTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
-                <ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate>
-                <EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" /><asp:Button ID="btnCancel" Text="Cancel" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                <ItemTemplate><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate>
+                <EditItemTemplate><asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
             </asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -19,10 +19,10 @@
             <asp:BoundColumn Visible="false" DataField="IdCargoOrder" />
             <asp:BoundColumn DataField="Bulks" HeaderText="<%$ Resources:SupplyTrack, Bulks %>" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, PortEntry %>"><ItemTemplate><asp:LinkButton ID="lkbEntryItem" runat="server" Text='<%# Eval("PortEntry") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoice" Text="Invoice" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoice" Text="<%$ Resources:SupplyTrack, Invoice %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbPedimento" Text="Pedimento" runat="server" /><asp:Button ID="btnPedimentos" Text="Pedimentos" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblPedimentoPaymentDate" runat="server" /><asp:Button ID="btnPedimentosPayment" Text="Pedimentos payment" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbPedimento" Text="<%$ Resources:SupplyTrack, Pediment %>" runat="server" /><asp:Button ID="btnPedimentos" Text="<%$ Resources:SupplyTrack, Pedimentos %>" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblPedimentoPaymentDate" runat="server" /><asp:Button ID="btnPedimentosPayment" Text="<%$ Resources:SupplyTrack, PedimentosPayment %>" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CargoOrder %>"><ItemTemplate><asp:LinkButton ID="lkbCargoOrder" runat="server" Text='<%# Eval("CargoOrder") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:BoundColumn DataField="SpecialInstructions" HeaderText="<%$ Resources:SupplyTrack, SpecialInstructions %>" />
@@ -45,7 +45,7 @@
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblDesaduanamiento" runat="server" /><asp:Button ID="btnPedimentos" Text="Pedimentos" runat="server" CommandName="PedimentosDes" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblDesaduanamiento" runat="server" /><asp:Button ID="btnPedimentos" Text="<%$ Resources:SupplyTrack, Pedimentos %>" runat="server" CommandName="PedimentosDes" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, ReceiptDate %>"><ItemTemplate><asp:Image ID="imgStatus" runat="server" /><asp:Label ID="lblReceiptDate" runat="server" Text='<%# Eval("ReceiptDate") %>' /><asp:HiddenField ID="hdnModulated" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="ReceivedBy" HeaderText="<%$ Resources:SupplyTrack, ReceivedBy %>" />

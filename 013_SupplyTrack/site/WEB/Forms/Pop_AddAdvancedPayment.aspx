@@ -29,7 +29,7 @@
                 </ItemTemplate>
                 <EditItemTemplate>
                     <asp:LinkButton ID="lnkUpdate" runat="server" CommandName="UpdateRow" CommandArgument='<%# Eval("IdAdvancedPayment") %>' Text="Update" />
-                    <asp:LinkButton ID="lnkCancel" runat="server" CommandName="CancelEdit" Text="Cancel" />
+                    <asp:LinkButton ID="lnkCancel" runat="server" CommandName="CancelEdit" Text="<%$ Resources:SupplyTrack, Cancel %>" />
                 </EditItemTemplate>
                 <FooterTemplate><asp:LinkButton ID="lnkInsert" runat="server" CommandName="InsertRow" Text="Add" /></FooterTemplate>
             </asp:TemplateField>

@@ -15,9 +15,9 @@
             <obougrid:Column DataField="IdCatalog" Visible="false" />
             <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, NumericISOCode %>" DataField="CodigoISONum" />
-            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, ISOCode2Letters %>" DataField="CodigoISO2" />
-            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, ISOCode3Letters %>" DataField="CodigoISO3" />
+            <obougrid:Column DataField="CodigoISONum" />
+            <obougrid:Column DataField="CodigoISO2" />
+            <obougrid:Column DataField="CodigoISO3" />
         </Columns>
     </obougrid:Grid>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />

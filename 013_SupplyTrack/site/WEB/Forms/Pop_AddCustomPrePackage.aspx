@@ -83,7 +83,7 @@
             <asp:BoundField DataField="ReleaseNumber" HeaderText="<%$ Resources:SupplyTrack, ReleaseNumber %>" /><asp:BoundField DataField="FinalConfirmedReleaseDate" /><asp:BoundField DataField="PartModel" HeaderText="<%$ Resources:SupplyTrack, PartModel %>" />
             <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundField DataField="NetWeight" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" /><asp:BoundField DataField="Quantity" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" />
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtPackingTemplate" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate>Package quantity template <asp:TextBox ID="txtPackageQuantityTemplate" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TemplatePackageQuantity %>" /> <asp:TextBox ID="txtPackageQuantityTemplate" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblMessage" runat="server" />

@@ -48,14 +48,14 @@
           <asp:TextBox ID="txtUnitaryPrice" runat="server" />
         </ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate>
-          Method type <asp:DropDownList ID="cmbMethodType" runat="server" />
-          <div id="divInsurance" runat="server">Insurance <uc:SupplyTrackSearchInsurance ID="ssInsurance" runat="server" /></div>
-          <div id="divTPSInvoice" runat="server">TPS invoice <uc:SupplyTrackSearchTPSInvoice ID="ssTPSInvoice" runat="server" /></div>
+          <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MethodType %>" /> <asp:DropDownList ID="cmbMethodType" runat="server" />
+          <div id="divInsurance" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Insurance %>" /> <uc:SupplyTrackSearchInsurance ID="ssInsurance" runat="server" /></div>
+          <div id="divTPSInvoice" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TPSInvoice %>" /> <uc:SupplyTrackSearchTPSInvoice ID="ssTPSInvoice" runat="server" /></div>
           <div id="divBL" runat="server">BL <uc:SupplyTrackSearchBL ID="ssBL" runat="server" /></div>
-          <div id="divPedimento" runat="server">Pedimento <uc:SupplyTrackSearchPedimento ID="ssPedimento" runat="server" /></div>
-          <div id="divInvoice" runat="server">Invoice <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" /></div>
-          <div id="divWMSReception" runat="server">Reception <uc:SupplyTrackSearchWMSReception ID="ssReception" runat="server" /></div>
-          <div id="divCargoRelease" runat="server">Cargo release <uc:SupplyTrackSearchCargoRelease ID="ssCargoRelease" runat="server" /></div>
+          <div id="divPedimento" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pediment %>" /> <uc:SupplyTrackSearchPedimento ID="ssPedimento" runat="server" /></div>
+          <div id="divInvoice" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" /></div>
+          <div id="divWMSReception" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reception %>" /> <uc:SupplyTrackSearchWMSReception ID="ssReception" runat="server" /></div>
+          <div id="divCargoRelease" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /> <uc:SupplyTrackSearchCargoRelease ID="ssCargoRelease" runat="server" /></div>
         </ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>

@@ -81,12 +81,12 @@
                 UMC <asp:DropDownList ID="ddlUMC" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlUMC_SelectedIndexChanged" />
                 <asp:RequiredFieldValidator ID="rfvUMC" runat="server" ControlToValidate="ddlUMC" InitialValue="-1" Enabled="false" Text="*" />
                 <asp:RequiredFieldValidator ID="rfv2UMC" runat="server" ControlToValidate="ddlUMC" InitialValue="-1" Enabled="false" Text="*" />
-                <asp:Button ID="btnException" Text="Exception" runat="server" />
+                <asp:Button ID="btnException" Text="<%$ Resources:SupplyTrack, Exception %>" runat="server" />
               </ItemTemplate></asp:TemplateField>
               <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Total %>"><ItemTemplate><asp:Label ID="lblTotal" runat="server" Text='<%# Eval("Total") %>' /></ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate>
                 <asp:Button ID="btnDeleteRelInvoiceDetailToRemesa" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="DeleteInvoiceDetail" Visible="false" />
-                <asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" />
+                <asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" />
               </ItemTemplate></asp:TemplateField>
             </Columns>
           </asp:GridView>

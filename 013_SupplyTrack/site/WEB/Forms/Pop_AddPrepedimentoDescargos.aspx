@@ -60,9 +60,9 @@
                 <FooterTemplate><asp:CheckBox ID="chkActivoN" runat="server" Checked="true" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
-                <ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandName="Delete" CausesValidation="false" /><input type="button" value="Details" onclick="window.open('../<%# Eval("generateDetailsURL") %>returnCtlClick=','','width=900,height=500,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" /></ItemTemplate>
-                <EditItemTemplate><asp:Button ID="btnUpdate" Text="Update" runat="server" CommandName="Update" CausesValidation="false" /><asp:Button ID="btnCancel" Text="Cancel" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
-                <FooterTemplate><asp:Button ID="btnAddNew" Text="Add new" runat="server" CommandName="AddNew" CausesValidation="false" /><asp:Button ID="btnCancelNew" Text="Cancel new" runat="server" CommandName="CancelNew" CausesValidation="false" /></FooterTemplate>
+                <ItemTemplate><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" CausesValidation="false" /><input type="button" value="Details" onclick="window.open('../<%# Eval("generateDetailsURL") %>returnCtlClick=','','width=900,height=500,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');" /></ItemTemplate>
+                <EditItemTemplate><asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" CausesValidation="false" /><asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                <FooterTemplate><asp:Button ID="btnAddNew" Text="<%$ Resources:SupplyTrack, AddNew %>" runat="server" CommandName="AddNew" CausesValidation="false" /><asp:Button ID="btnCancelNew" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="CancelNew" CausesValidation="false" /></FooterTemplate>
             </asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -20,7 +20,7 @@
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Friday %>"><ItemTemplate><asp:CheckBox ID="chkFriday" runat="server" Enabled="false" Checked='<%# Eval("Fri") %>' /></ItemTemplate><FooterTemplate><asp:CheckBox ID="chkFridayFooter" runat="server" /></FooterTemplate></asp:TemplateField>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Saturday %>"><ItemTemplate><asp:CheckBox ID="chkSaturday" runat="server" Enabled="false" Checked='<%# Eval("Sat") %>' /></ItemTemplate><FooterTemplate><asp:CheckBox ID="chkSaturdayFooter" runat="server" /></FooterTemplate></asp:TemplateField>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Sunday %>"><ItemTemplate><asp:CheckBox ID="chkSunday" runat="server" Enabled="false" Checked='<%# Eval("Sun") %>' /></ItemTemplate><FooterTemplate><asp:CheckBox ID="chkSundayFooter" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandName="DeleteConfirmation" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAdd" Text="Add" runat="server" CommandName="AddConfirmation" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="DeleteConfirmation" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAdd" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="AddConfirmation" /></FooterTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <asp:UpdatePanel ID="udpSearchRelease" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

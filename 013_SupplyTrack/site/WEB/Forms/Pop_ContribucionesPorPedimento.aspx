@@ -10,7 +10,7 @@
         <Columns>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Contribution %>">
                 <ItemTemplate><%# Eval("Contribucion") %></ItemTemplate>
-                <EditItemTemplate>Taxes <asp:DropDownList ID="ddlTaxes" runat="server" /></EditItemTemplate>
+                <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Taxes %>" /> <asp:DropDownList ID="ddlTaxes" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Tax %>" /> <asp:DropDownList ID="ddlTaxesN" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PaymentForm %>">

@@ -14,11 +14,11 @@
     <asp:Label ID="lblRecordsNotFound" runat="server" />
     <asp:DataGrid ID="grdCoveCode" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdCoveCode_SelectedIndexChanged" OnDeleteCommand="grdCoveCode_DeleteCommand">
       <Columns>
-        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSelect" runat="server" CommandName="Select" Text="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSelect" runat="server" CommandName="Select" Text="<%$ Resources:SupplyTrack, Select %>" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn Visible="false" DataField="IdCatalogo" />
         <asp:BoundColumn DataField="Unit" HeaderText="<%$ Resources:SupplyTrack, Unit %>" />
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, UMCode %>"><ItemTemplate><asp:Label ID="lblgrdCoveCod" runat="server" Text='<%# Eval("ClaveUM") %>' /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkDelete" runat="server" CommandName="Delete" Text="Delete" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkDelete" runat="server" CommandName="Delete" Text="<%$ Resources:SupplyTrack, Delete %>" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
       </Columns>
     </asp:DataGrid>
 </asp:Content>

@@ -8,7 +8,7 @@
     <asp:GridView ID="grdInvoices" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdInvoices_DataBound" OnPageIndexChanging="grdInvoices_PageIndexChanging">
         <Columns>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><a id="hrefLink" runat="server"><%# Eval("NumeroFactura") %></a>
-                <asp:Button ID="btnAddInvoice" Text="Add invoice" runat="server" OnClick="btnAddInvoice_Click" />
+                <asp:Button ID="btnAddInvoice" Text="<%$ Resources:SupplyTrack, AddInvoice %>" runat="server" OnClick="btnAddInvoice_Click" />
                 <asp:HiddenField ID="hdnIdFactura" runat="server" Value='<%# Eval("IdFactura") %>' />
                 <asp:HiddenField ID="hdnIdProveedor" runat="server" Value='<%# Eval("IdProveedor") %>' />
                 <asp:HiddenField ID="hdnIdCliente" runat="server" Value='<%# Eval("IdCliente") %>' />

@@ -35,7 +35,7 @@
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate>
-                    Received <asp:CheckBox ID="chkReceived" runat="server" AutoPostBack="true" OnCheckedChanged="chkReceiced_CheckedChanged" />
+                    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Received %>" /> <asp:CheckBox ID="chkReceived" runat="server" AutoPostBack="true" OnCheckedChanged="chkReceiced_CheckedChanged" />
                 </ItemTemplate>
             </asp:TemplateField>
         </Columns>

@@ -20,8 +20,8 @@
                 <FooterTemplate><asp:TextBox ID="txtComplemento2N" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, complement3 %>"><ItemTemplate><asp:TextBox ID="txtComplemento3" runat="server" Text='<%# Eval("Complemento3") %>' /></ItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtComplemento3N" runat="server" /></FooterTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate>
-                <FooterTemplate><asp:Button ID="btnAdd" Text="Add" runat="server" CommandName="AddNew" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" /><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" /></ItemTemplate>
+                <FooterTemplate><asp:Button ID="btnAdd" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="AddNew" /></FooterTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
 </asp:Content>

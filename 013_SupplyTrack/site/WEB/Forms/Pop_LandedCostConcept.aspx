@@ -56,7 +56,7 @@
                 <asp:BoundField DataField="FinalUnitPrice" HeaderText="<%$ Resources:SupplyTrack, FinalUnitPrice %>" DataFormatString="{0:N5}" />
                 <asp:BoundField DataField="PercentageIncrease" HeaderText="<%$ Resources:SupplyTrack, PercentageIncrease %>" DataFormatString="{0:P2}" />
                 <asp:BoundField DataField="Currency" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
-                <asp:TemplateField><ItemTemplate><asp:Button ID="btnChart" Text="Chart" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Button ID="btnChart" Text="<%$ Resources:SupplyTrack, Chart %>" runat="server" /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>
     </td></tr></table>

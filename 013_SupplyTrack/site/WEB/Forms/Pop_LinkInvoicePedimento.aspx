@@ -77,16 +77,16 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Container %>">
               <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
               <EditItemTemplate><asp:TextBox ID="grdtxtContainersE" runat="server" /></EditItemTemplate>
-              <FooterTemplate>Containers <asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
+              <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Containers %>" /> <asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
               <ItemTemplate><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
-              <FooterTemplate><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnFotter" /></FooterTemplate>
+              <FooterTemplate><asp:Button ID="btnSeals" Text="<%$ Resources:SupplyTrack, Seals %>" runat="server" CausesValidation="false" CommandName="btnSealsOnFotter" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
-              <ItemTemplate><asp:Button ID="btnEditContainer" Text="Edit container" runat="server" CausesValidation="false" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" Text="Delete containers" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate>
-              <EditItemTemplate><asp:Button ID="btnUpdateContainer" Text="Update container" runat="server" CausesValidation="false" CommandName="Update" /><asp:Button ID="btnCancelContainer" Text="Cancel container" runat="server" CausesValidation="false" CommandName="Cancel" /></EditItemTemplate>
-              <FooterTemplate><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" CausesValidation="false" OnClick="btnAddContainer_Click" /></FooterTemplate>
+              <ItemTemplate><asp:Button ID="btnEditContainer" Text="<%$ Resources:SupplyTrack, EditContainer %>" runat="server" CausesValidation="false" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" Text="<%$ Resources:SupplyTrack, DeleteContainers %>" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate>
+              <EditItemTemplate><asp:Button ID="btnUpdateContainer" Text="<%$ Resources:SupplyTrack, UpdateContainer %>" runat="server" CausesValidation="false" CommandName="Update" /><asp:Button ID="btnCancelContainer" Text="<%$ Resources:SupplyTrack, CancelContainer %>" runat="server" CausesValidation="false" CommandName="Cancel" /></EditItemTemplate>
+              <FooterTemplate><asp:Button ID="btnAddContainers" Text="<%$ Resources:SupplyTrack, AddContainers %>" runat="server" CausesValidation="false" OnClick="btnAddContainer_Click" /></FooterTemplate>
             </asp:TemplateField>
           </Columns>
         </asp:GridView>
@@ -103,8 +103,8 @@
               <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
-              <ItemTemplate><asp:Button ID="btnDeleteSeal" Text="Delete seal" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate>
-              <FooterTemplate><asp:Button ID="btnAddSeal" Text="Add seal" runat="server" CausesValidation="false" OnClick="btnAddSeal_Click" /></FooterTemplate>
+              <ItemTemplate><asp:Button ID="btnDeleteSeal" Text="<%$ Resources:SupplyTrack, DeleteSeal %>" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate>
+              <FooterTemplate><asp:Button ID="btnAddSeal" Text="<%$ Resources:SupplyTrack, AddSeal %>" runat="server" CausesValidation="false" OnClick="btnAddSeal_Click" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Visible="false" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
           </Columns>

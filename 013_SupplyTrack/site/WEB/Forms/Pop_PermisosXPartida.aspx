@@ -46,9 +46,9 @@
                 <FooterTemplate><asp:TextBox ID="txtTUMCUMQuantityN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
-                <ItemTemplate><asp:LinkButton ID="lnkEdit" runat="server" CommandName="Edit" Text="Edit" /> <asp:LinkButton ID="lnkDelete" runat="server" CommandName="Delete" Text="Delete" /></ItemTemplate>
-                <EditItemTemplate><asp:LinkButton ID="lnkUpdate" runat="server" CommandName="Update" Text="Update" /> <asp:LinkButton ID="lnkCancel" runat="server" CommandName="Cancel" Text="Cancel" /></EditItemTemplate>
-                <FooterTemplate><asp:LinkButton ID="lnkAdd" runat="server" CommandName="AddNew" Text="Add" /> <asp:LinkButton ID="lnkCancelNew" runat="server" CommandName="CancelNew" Text="Cancel" /></FooterTemplate>
+                <ItemTemplate><asp:LinkButton ID="lnkEdit" runat="server" CommandName="Edit" Text="<%$ Resources:SupplyTrack, Edit %>" /> <asp:LinkButton ID="lnkDelete" runat="server" CommandName="Delete" Text="<%$ Resources:SupplyTrack, Delete %>" /></ItemTemplate>
+                <EditItemTemplate><asp:LinkButton ID="lnkUpdate" runat="server" CommandName="Update" Text="<%$ Resources:SupplyTrack, Update %>" /> <asp:LinkButton ID="lnkCancel" runat="server" CommandName="Cancel" Text="<%$ Resources:SupplyTrack, Cancel %>" /></EditItemTemplate>
+                <FooterTemplate><asp:LinkButton ID="lnkAdd" runat="server" CommandName="AddNew" Text="<%$ Resources:SupplyTrack, Add %>" /> <asp:LinkButton ID="lnkCancelNew" runat="server" CommandName="CancelNew" Text="Cancel" /></FooterTemplate>
             </asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -14,7 +14,7 @@
         <obougrid:Column DataField="State" HeaderText="<%$ Resources:SupplyTrack, State %>" />
         <obougrid:Column DataField="City" HeaderText="<%$ Resources:SupplyTrack, City %>" />
         <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
-        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, IATA %>" DataField="Iata" />
+        <obougrid:Column DataField="Iata" />
       </Columns>
     </obougrid:Grid>
     <asp:HiddenField ID="hdnIdPais" runat="server" />

@@ -33,7 +33,7 @@
         <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <ogrid:Column DataField="FraccionMX" HeaderText="<%$ Resources:SupplyTrack, FraccionMX %>" />
         <ogrid:Column DataField="proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
-        <ogrid:Column HeaderText="<%$ Resources:SupplyTrack, SupplierPartNumber %>" DataField="numeroParteProveedor" />
+        <ogrid:Column DataField="numeroParteProveedor" />
         <ogrid:Column DataField="Hazmat" HeaderText="<%$ Resources:SupplyTrack, Hazmat %>" />
       </Columns>
       <Templates>

@@ -60,7 +60,7 @@
     <asp:GridView ID="grdChangePackageContent" runat="server" AutoGenerateColumns="false" OnPreRender="grdChangePackageContent_PreRender">
         <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
     </asp:GridView>
-    <asp:Button ID="btnGlobalUnpack" Text="<%$ Resources:SupplyTrack, GlobalUnpack %>" runat="server" OnClick="btnGlobalUnpack_Click" />
+    <asp:Button ID="btnGlobalUnpack" Text="Global unpack" runat="server" OnClick="btnGlobalUnpack_Click" />
     <asp:DropDownList ID="ddl" runat="server" Visible="false" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

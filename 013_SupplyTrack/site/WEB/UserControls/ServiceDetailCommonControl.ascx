@@ -62,7 +62,7 @@
             <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
             <asp:BoundField DataField="ProveedorNombre" HeaderText="<%$ Resources:SupplyTrack, SupplierName %>" />
             <asp:BoundField DataField="ValorServicios" HeaderText="<%$ Resources:SupplyTrack, ServicesValue %>" />
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnTPSDelete" Text="TPS delete" runat="server" CommandName="deleteTPS" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnTPSDelete" Text="<%$ Resources:SupplyTrack, DeleteTPS %>" runat="server" CommandName="deleteTPS" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:HiddenField ID="hdnTPSInvoices" runat="server" />

@@ -19,9 +19,9 @@
                 <FooterTemplate><asp:TextBox ID="txtAmountN" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, SAAIM3Amount %>" DataField="ImporteSAAIM3" ReadOnly="true" />
             <asp:BoundField DataField="Diferencia" HeaderText="<%$ Resources:SupplyTrack, Difference %>" ReadOnly="true" />
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkEdit" Text="Edit" runat="server" CommandName="Edit" /><asp:LinkButton ID="lnkDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate>
-                <EditItemTemplate><asp:LinkButton ID="lnkUpdate" Text="Update" runat="server" CommandName="Update" /><asp:LinkButton ID="lnkCancel" Text="Cancel" runat="server" CommandName="Cancel" /></EditItemTemplate>
-                <FooterTemplate><asp:LinkButton ID="lnkAddNew" Text="Add new" runat="server" CommandName="AddNew" /><asp:LinkButton ID="lnkCancelNew" Text="Cancel new" runat="server" CommandName="CancelNew" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" /><asp:LinkButton ID="lnkDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" /></ItemTemplate>
+                <EditItemTemplate><asp:LinkButton ID="lnkUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:LinkButton ID="lnkCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" /></EditItemTemplate>
+                <FooterTemplate><asp:LinkButton ID="lnkAddNew" Text="<%$ Resources:SupplyTrack, AddNew %>" runat="server" CommandName="AddNew" /><asp:LinkButton ID="lnkCancelNew" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="CancelNew" /></FooterTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:CustomValidator ID="custError" runat="server" />
