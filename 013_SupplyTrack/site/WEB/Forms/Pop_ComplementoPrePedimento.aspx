@@ -29,7 +29,7 @@
         <asp:BoundColumn DataField="Seccion" HeaderText="<%$ Resources:SupplyTrack, Section %>" />
         <asp:BoundColumn DataField="Tasa" HeaderText="<%$ Resources:SupplyTrack, TaxRate %>" />
         <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtQty" runat="server" Visible='<%# Convert.ToString(Eval("IdFactura")) != "" %>' /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate>Select <asp:CheckBox ID="cbSelect" runat="server" Visible='<%# Convert.ToString(Eval("IdFactura")) != "" %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="cbSelect" runat="server" Visible='<%# Convert.ToString(Eval("IdFactura")) != "" %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceTariffItem %>" DataField="FraccionFactura" />
         <asp:BoundColumn DataField="FraccionPartida" HeaderText="<%$ Resources:SupplyTrack, FraccionPartida %>" />
         <asp:BoundColumn DataField="TipoFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceType %>" />
