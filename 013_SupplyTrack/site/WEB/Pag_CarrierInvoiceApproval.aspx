@@ -51,16 +51,16 @@
           <ItemTemplate>
             <asp:GridView ID="grdBls" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstSCMRelatedDocument") %>' OnRowDataBound="grdBls_RowDataBound">
               <Columns>
-                <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbRelatedBL" runat="server" Text='<%# Eval("BLMasterNumber") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, BLMasterNumber %>"><ItemTemplate><asp:LinkButton ID="lkbRelatedBL" runat="server" Text='<%# Eval("BLMasterNumber") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbRelatedPedimento" runat="server" Text='<%# Eval("IdPrepedimento") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate>
                   <asp:GridView ID="grdOrders" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstOrden") %>' OnRowDataBound="grdOrders_RowDataBound">
-                    <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbPurcharseOrder" runat="server" Text='<%# Eval("NumeroOrden") %>' /></ItemTemplate></asp:TemplateField></Columns>
+                    <Columns><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>"><ItemTemplate><asp:LinkButton ID="lkbPurcharseOrder" runat="server" Text='<%# Eval("NumeroOrden") %>' /></ItemTemplate></asp:TemplateField></Columns>
                   </asp:GridView>
                 </ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate>
                   <asp:GridView ID="grdInvoices" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstInvoice") %>' OnRowDataBound="grdInvoices_RowDataBound">
-                    <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbPurcharseInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField></Columns>
+                    <Columns><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lkbPurcharseInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField></Columns>
                   </asp:GridView>
                 </ItemTemplate></asp:TemplateField>
               </Columns>

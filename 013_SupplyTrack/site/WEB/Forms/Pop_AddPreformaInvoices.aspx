@@ -76,7 +76,7 @@
     <asp:Label ID="lbltitleGrdInvoices" runat="server" />
     <asp:GridView ID="grdInvoices" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdInvoices_PageIndexChanging" OnRowCommand="grdInvoices_ItemCommand" OnRowDataBound="grdInvoices_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkAddInvoice" runat="server" CommandName="AddInvoice" CommandArgument='<%# Eval("IdFactura") %>' Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lnkAddInvoice" runat="server" CommandName="AddInvoice" CommandArgument='<%# Eval("IdFactura") %>' Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Serie" HeaderText="<%$ Resources:SupplyTrack, Series %>" />
             <asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
             <asp:BoundField DataField="DProveedor" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />

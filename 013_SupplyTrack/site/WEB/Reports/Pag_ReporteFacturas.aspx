@@ -9,7 +9,7 @@
     <asp:UpdatePanel ID="updatepanelrelease" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdFacturas" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdFacturas_RowDataBound" OnPageIndexChanging="indexChangingFacturas">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdFactura" runat="server" Text='<%# Eval("IdFactura") %>' Visible="false" /><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:Label ID="lblIdFactura" runat="server" Text='<%# Eval("IdFactura") %>' Visible="false" /><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Estatus" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
             <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
@@ -18,7 +18,7 @@
             <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, USDValueHeader %>" DataField="ValorUSD" />
             <asp:BoundField DataField="Cove" HeaderText="<%$ Resources:SupplyTrack, COVE %>" />
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPedimento" runat="server" Text='<%# Eval("IdPedimento") %>' Visible="false" /><asp:Label ID="lblIdTipoOperacion" runat="server" Text='<%# Eval("IdTipoOperacion") %>' Visible="false" /><asp:LinkButton ID="lkbPedimento" runat="server" Text='<%# Eval("NumeroPedimento") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, NumberPedimento %>"><ItemTemplate><asp:Label ID="lblIdPedimento" runat="server" Text='<%# Eval("IdPedimento") %>' Visible="false" /><asp:Label ID="lblIdTipoOperacion" runat="server" Text='<%# Eval("IdTipoOperacion") %>' Visible="false" /><asp:LinkButton ID="lkbPedimento" runat="server" Text='<%# Eval("NumeroPedimento") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <uc:ModalProgress ID="ModalProgress" runat="server" />

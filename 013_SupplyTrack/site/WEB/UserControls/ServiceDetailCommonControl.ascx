@@ -58,7 +58,7 @@
     <asp:Button ID="btnTPSNationality" runat="server" CausesValidation="false" OnClick="btnTPSNationality_Click" style="display:none" />
     <asp:GridView ID="grdTPSInvoice" runat="server" AutoGenerateColumns="false" OnRowCommand="grdTPSInvoice_RowCommand" OnRowCreated="grdTPSInvoice_RowCreated">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdTPS" runat="server" Text='<%# Eval("IdTPSInvoice") %>' style="display:none" /><%# Eval("NumeroFactura") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TPSInvoice %>"><ItemTemplate><asp:Label ID="lblIdTPS" runat="server" Text='<%# Eval("IdTPSInvoice") %>' style="display:none" /><%# Eval("NumeroFactura") %></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
             <asp:BoundField DataField="ProveedorNombre" HeaderText="<%$ Resources:SupplyTrack, SupplierName %>" />
             <asp:BoundField DataField="ValorServicios" HeaderText="<%$ Resources:SupplyTrack, ServicesValue %>" />
