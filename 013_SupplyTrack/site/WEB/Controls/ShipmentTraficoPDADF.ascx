@@ -7,7 +7,7 @@
     <asp:Label ID="lblTitle" runat="server" />
     <asp:HiddenField ID="hdnIdShipmentTraficoT" runat="server" />
     <asp:HiddenField ID="hdnOperationTypeT" runat="server" />
-    <asp:Button ID="btnAddCargoOrder" Text="Add cargo order" runat="server" />
+    <asp:Button ID="btnAddCargoOrder" Text="<%$ Resources:SupplyTrack, AddCargoOrder %>" runat="server" />
     <asp:Label ID="lblAddCargoOrder" runat="server" />
     <asp:DataGrid ID="grdPDADFPreAduanas" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdPDADFPreAduanas_ItemDataBound" OnItemCommand="grdPDADFPreAduanas_Command">
         <Columns>
@@ -19,10 +19,10 @@
             <asp:BoundColumn Visible="false" DataField="IdCargoOrder" />
             <asp:BoundColumn DataField="Bulks" HeaderText="<%$ Resources:SupplyTrack, Bulks %>" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, PortEntry %>"><ItemTemplate><asp:LinkButton ID="lkbEntryItem" runat="server" Text='<%# Eval("PortEntry") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoice" Text="Invoice" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoice" Text="<%$ Resources:SupplyTrack, Invoice %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbPedimento" Text="Pedimento" runat="server" /><asp:Button ID="btnPedimentos" Text="Pedimentos" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblPedimentoPaymentDate" runat="server" /><asp:Button ID="btnPedimentosPayment" Text="Pedimentos payment" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbPedimento" Text="<%$ Resources:SupplyTrack, Pediment %>" runat="server" /><asp:Button ID="btnPedimentos" Text="<%$ Resources:SupplyTrack, Pedimentos %>" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblPedimentoPaymentDate" runat="server" /><asp:Button ID="btnPedimentosPayment" Text="<%$ Resources:SupplyTrack, PedimentosPayment %>" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CargoOrder %>"><ItemTemplate><asp:LinkButton ID="lkbCargoOrder" runat="server" Text='<%# Eval("CargoOrder") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:BoundColumn DataField="SpecialInstructions" HeaderText="<%$ Resources:SupplyTrack, SpecialInstructions %>" />
@@ -45,11 +45,11 @@
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblDesaduanamiento" runat="server" /><asp:Button ID="btnPedimentos" Text="Pedimentos" runat="server" CommandName="PedimentosDes" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblDesaduanamiento" runat="server" /><asp:Button ID="btnPedimentos" Text="<%$ Resources:SupplyTrack, Pedimentos %>" runat="server" CommandName="PedimentosDes" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, ReceiptDate %>"><ItemTemplate><asp:Image ID="imgStatus" runat="server" /><asp:Label ID="lblReceiptDate" runat="server" Text='<%# Eval("ReceiptDate") %>' /><asp:HiddenField ID="hdnModulated" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="ReceivedBy" HeaderText="<%$ Resources:SupplyTrack, ReceivedBy %>" />
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbEIR" runat="server" Text='<%# Eval("EIRNumber") %>' /><asp:HiddenField ID="hdnEIRNumber" runat="server" Value='<%# Eval("EIRNumber") %>' /><asp:HiddenField ID="hdnEIRDate" runat="server" Value='<%# Eval("EIRDate") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, EIRNumber %>"><ItemTemplate><asp:LinkButton ID="lkbEIR" runat="server" Text='<%# Eval("EIRNumber") %>' /><asp:HiddenField ID="hdnEIRNumber" runat="server" Value='<%# Eval("EIRNumber") %>' /><asp:HiddenField ID="hdnEIRDate" runat="server" Value='<%# Eval("EIRDate") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccion" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEIA" Text="EIA" runat="server" CausesValidation="false" /><asp:HiddenField ID="hdnEIA" runat="server" Value='<%# Eval("SpecialInstructions") %>' /></ItemTemplate></asp:TemplateColumn>
         </Columns>
@@ -57,7 +57,7 @@
     <asp:Label ID="lblNoDataDes" runat="server" />
     <asp:Button ID="btnCustomsClearance" Text="<%$ Resources:SupplyTrack, CustomsClearance %>" runat="server" />
     <asp:Button ID="btnRecepit" Text="<%$ Resources:SupplyTrack, Reception %>" runat="server" OnClick="btnRecepit_OnClick" />
-    <asp:Button ID="btnChangeReceipt" Text="Change receipt" runat="server" OnClick="btnChangeReceipt_OnClick" />
+    <asp:Button ID="btnChangeReceipt" Text="<%$ Resources:SupplyTrack, ChangeReceipt %>" runat="server" OnClick="btnChangeReceipt_OnClick" />
     <asp:Button ID="btnEIR" Text="EIR" runat="server" OnClick="btnEIR_OnClick" />
     <dramwind:Dialog ID="dlgIE" runat="server">
         <asp:Label ID="lblEntryItem_dlg" runat="server" />
@@ -68,7 +68,7 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgEIR" runat="server">
         <asp:Label ID="lbldlgEIRNumber" runat="server" />
-        EIR number <asp:TextBox ID="txtdlgEIRNumber" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EIRNumber %>" /> <asp:TextBox ID="txtdlgEIRNumber" runat="server" />
         <asp:Label ID="lbldlgEIRDate" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EIRDate %>" /> <asp:TextBox ID="txtdlgEIRDate" runat="server" />
         <dramcale:Calendar ID="caldlgEIRDate" runat="server" DatePickerMode="true" TextBoxId="txtdlgEIRDate" />
@@ -79,7 +79,7 @@
         <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
         <asp:Label ID="lblAllEIRDisplayed" runat="server" />
         <asp:Button ID="btnAplyEIR" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="EIR" OnClick="btnAplyEIR_Click" />
-        <input type="button" id="btnCancelEIR" value="Cancel EIR" runat="server" onclick="dlgEIR.Close();" />
+        <input type="button" id="btnCancelEIR" value="<%$ Resources:SupplyTrack, CancelEIR %>" runat="server" onclick="dlgEIR.Close();" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgPedimentos" runat="server">
         <asp:GridView ID="grdPedimento" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPedimento_RowDataBound">

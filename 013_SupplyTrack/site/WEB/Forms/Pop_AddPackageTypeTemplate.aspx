@@ -14,7 +14,7 @@
     <asp:RadioButton ID="rdbKilograms" runat="server" />
     <asp:RadioButton ID="rdbPounds" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Language %>" /> <asp:DropDownList ID="ddlLanguage" runat="server" />
-    Weight kg <asp:TextBox ID="txtWeightKg" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WeightKg %>" /> <asp:TextBox ID="txtWeightKg" runat="server" />
     <asp:Label ID="lblWeightKg" runat="server" />
     <asp:TextBox ID="txtWeightLb" runat="server" />
     <asp:Label ID="lblWeightLb" runat="server" />
@@ -61,7 +61,7 @@
         <Columns>
             <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
             <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
-            <asp:BoundField DataField="UseType" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, UseType %>" DataField="UseType" />
             <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModel %>" />
             <asp:BoundField DataField="Weight" HeaderText="<%$ Resources:SupplyTrack, Weight %>" />
             <asp:BoundField DataField="Lenght" HeaderText="<%$ Resources:SupplyTrack, Length %>" />

@@ -10,7 +10,7 @@
     <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblTemporaryNumber" runat="server" />
-    Temporary number <asp:TextBox ID="txbTemporaryNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TemporaryNumber %>" /> <asp:TextBox ID="txbTemporaryNumber" runat="server" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
@@ -76,7 +76,7 @@
     <asp:Label ID="lbltitleGrdInvoices" runat="server" />
     <asp:GridView ID="grdInvoices" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdInvoices_PageIndexChanging" OnRowCommand="grdInvoices_ItemCommand" OnRowDataBound="grdInvoices_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkAddInvoice" runat="server" CommandName="AddInvoice" CommandArgument='<%# Eval("IdFactura") %>' Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lnkAddInvoice" runat="server" CommandName="AddInvoice" CommandArgument='<%# Eval("IdFactura") %>' Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Serie" HeaderText="<%$ Resources:SupplyTrack, Series %>" />
             <asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
             <asp:BoundField DataField="DProveedor" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />

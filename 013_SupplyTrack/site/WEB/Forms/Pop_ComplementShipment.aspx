@@ -16,9 +16,9 @@
     <asp:Label ID="lblConsignatario" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Consignee %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompConsignatario" runat="server" WebServiceType="Consignee" />
     <asp:Label ID="lblPuertoExpo" runat="server" />
-    Puerto expo <asp:DropDownList ID="ddlPuertoExpo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PuertoExpo %>" /> <asp:DropDownList ID="ddlPuertoExpo" runat="server" />
     <asp:Label ID="lblFechaExpo" runat="server" />
-    Fecha expo <asp:TextBox ID="txtFechaExpo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExportDate %>" /> <asp:TextBox ID="txtFechaExpo" runat="server" />
     <dramcale:Calendar ID="dteFechaExpo" runat="server" DatePickerMode="true" TextBoxId="txtFechaExpo" />
     <ajax:MaskedEditExtender ID="meeFechaExpo" runat="server" TargetControlID="txtFechaExpo" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFechaExpo" runat="server" ControlExtender="meeFechaExpo" ControlToValidate="txtFechaExpo" Text="*" />
@@ -41,8 +41,8 @@
         <asp:BoundField DataField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
         <asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <asp:BoundField DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>" />
-        <asp:TemplateField><ItemTemplate><asp:TextBox ID="grdtxtTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT2") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlUMT" runat="server" DataSource='<%# unidadesMedida() %>' DataTextField="Nombre" DataValueField="IdCatalogo" /><asp:Label ID="lblIdUMT2" runat="server" Visible="false" Text='<%# Eval("IdUMT2") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, UMTQuantityHeader %>"><ItemTemplate><asp:TextBox ID="grdtxtTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT2") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, UMT %>"><ItemTemplate><asp:DropDownList ID="ddlUMT" runat="server" DataSource='<%# unidadesMedida() %>' DataTextField="Nombre" DataValueField="IdCatalogo" /><asp:Label ID="lblIdUMT2" runat="server" Visible="false" Text='<%# Eval("IdUMT2") %>' /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" />

@@ -10,7 +10,7 @@
         <Columns>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Contribution %>">
                 <ItemTemplate><%# Eval("Contribucion") %></ItemTemplate>
-                <EditItemTemplate>Taxes <asp:DropDownList ID="ddlTaxes" runat="server" /></EditItemTemplate>
+                <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Taxes %>" /> <asp:DropDownList ID="ddlTaxes" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Tax %>" /> <asp:DropDownList ID="ddlTaxesN" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PaymentForm %>">
@@ -23,7 +23,7 @@
                 <EditItemTemplate><asp:TextBox ID="txtAmount" runat="server" Text='<%# Bind("Importe") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtAmountN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, RateTypeHeader %>">
                 <ItemTemplate><%# Eval("TipoTasa") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtRateType" runat="server" Text='<%# Bind("TipoTasa") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtRateTypeN" runat="server" /></FooterTemplate>

@@ -16,7 +16,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PatentNumber %>" /> <asp:DropDownList ID="ddlPatentNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentNumber_SelectedIndexChanged" />
     <asp:CompareValidator ID="vldPatentNumber" runat="server" ControlToValidate="ddlPatentNumber" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblCustomCode" runat="server" />
-    Custom code <asp:DropDownList ID="ddlCustomCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsCode %>" /> <asp:DropDownList ID="ddlCustomCode" runat="server" />
     <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtGALDARIONumber" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblTransportID" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportId %>" /> <asp:TextBox ID="txtTransportID" runat="server" />
@@ -43,7 +43,7 @@
     <asp:GridView ID="grdLinkedForms" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFacturaXPrepedimento,IdPrepedimento">
         <Columns>
             <asp:BoundField DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" />
-            <asp:BoundField DataField="AAduanal" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, CustomsBroker %>" DataField="AAduanal" />
             <asp:BoundField DataField="Seals" HeaderText="<%$ Resources:SupplyTrack, Seals %>" />
             <asp:TemplateField><ItemTemplate>
                 <asp:LinkButton ID="lkbSelect" runat="server" Text="&gt;" OnCommand="grdLinkedForms_SelectedIndexChanging" CausesValidation="false" CommandArgument='<%# Eval("IdFacturaXPrepedimento") %>' />
@@ -54,12 +54,12 @@
     <asp:HiddenField ID="hdnIdFacturaXPedimento" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdPedimento" runat="server" Value="-1" />
     <dramwind:Dialog ID="dlgGALDARIOExists" runat="server">
-    <asp:Button ID="btnCancelGALDARIOExists" Text="Cancel GALDARIO exists" runat="server" OnClick="btnCancelGALDARIOExists_Click" />
-    <asp:Button ID="btnAcceptGALDARIOExists" Text="Accept GALDARIO exists" runat="server" OnClick="btnAcceptGALDARIOExists_Click" />
+    <asp:Button ID="btnCancelGALDARIOExists" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelGALDARIOExists_Click" />
+    <asp:Button ID="btnAcceptGALDARIOExists" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnAcceptGALDARIOExists_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgOverride" runat="server">
-    <asp:Button ID="btnCancelOverride" Text="Cancel override" runat="server" OnClick="btnCancelOverride_Click" />
-    <asp:Button ID="btnAcceptOverride" Text="Accept override" runat="server" OnClick="btnAcceptOverride_Click" />
+    <asp:Button ID="btnCancelOverride" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelOverride_Click" />
+    <asp:Button ID="btnAcceptOverride" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnAcceptOverride_Click" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgDelete" runat="server">
     <asp:Button ID="btnCancelDelete" Text="<%$ Resources:SupplyTrack, CancelDelete %>" runat="server" OnClick="btnCancelDelete_Click" />
@@ -77,16 +77,16 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Container %>">
               <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
               <EditItemTemplate><asp:TextBox ID="grdtxtContainersE" runat="server" /></EditItemTemplate>
-              <FooterTemplate>Containers <asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
+              <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Containers %>" /> <asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
               <ItemTemplate><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
-              <FooterTemplate><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnFotter" /></FooterTemplate>
+              <FooterTemplate><asp:Button ID="btnSeals" Text="<%$ Resources:SupplyTrack, Seals %>" runat="server" CausesValidation="false" CommandName="btnSealsOnFotter" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
-              <ItemTemplate><asp:Button ID="btnEditContainer" Text="Edit container" runat="server" CausesValidation="false" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" Text="Delete containers" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate>
-              <EditItemTemplate><asp:Button ID="btnUpdateContainer" Text="Update container" runat="server" CausesValidation="false" CommandName="Update" /><asp:Button ID="btnCancelContainer" Text="Cancel container" runat="server" CausesValidation="false" CommandName="Cancel" /></EditItemTemplate>
-              <FooterTemplate><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" CausesValidation="false" OnClick="btnAddContainer_Click" /></FooterTemplate>
+              <ItemTemplate><asp:Button ID="btnEditContainer" Text="<%$ Resources:SupplyTrack, EditContainer %>" runat="server" CausesValidation="false" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" Text="<%$ Resources:SupplyTrack, DeleteContainers %>" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate>
+              <EditItemTemplate><asp:Button ID="btnUpdateContainer" Text="<%$ Resources:SupplyTrack, UpdateContainer %>" runat="server" CausesValidation="false" CommandName="Update" /><asp:Button ID="btnCancelContainer" Text="<%$ Resources:SupplyTrack, CancelContainer %>" runat="server" CausesValidation="false" CommandName="Cancel" /></EditItemTemplate>
+              <FooterTemplate><asp:Button ID="btnAddContainers" Text="<%$ Resources:SupplyTrack, AddContainers %>" runat="server" CausesValidation="false" OnClick="btnAddContainer_Click" /></FooterTemplate>
             </asp:TemplateField>
           </Columns>
         </asp:GridView>
@@ -98,13 +98,13 @@
     <dramwind:Dialog ID="dlgSeals" runat="server">
         <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting">
           <Columns>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Seal %>">
               <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate>
               <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
-              <ItemTemplate><asp:Button ID="btnDeleteSeal" Text="Delete seal" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate>
-              <FooterTemplate><asp:Button ID="btnAddSeal" Text="Add seal" runat="server" CausesValidation="false" OnClick="btnAddSeal_Click" /></FooterTemplate>
+              <ItemTemplate><asp:Button ID="btnDeleteSeal" Text="<%$ Resources:SupplyTrack, DeleteSeal %>" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate>
+              <FooterTemplate><asp:Button ID="btnAddSeal" Text="<%$ Resources:SupplyTrack, AddSeal %>" runat="server" CausesValidation="false" OnClick="btnAddSeal_Click" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Visible="false" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
           </Columns>

@@ -19,7 +19,7 @@
     <asp:Button ID="btnContinueCB" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueCB_Click" />
     <asp:UpdatePanel ID="udpForm" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPartIINumber" runat="server" />
-    Part II number <asp:TextBox ID="txtPartIINumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartIINumber %>" /> <asp:TextBox ID="txtPartIINumber" runat="server" />
     <asp:Label ID="lblShipmentNumber" runat="server" />
     <asp:Label ID="lblIdShipmentNumber" runat="server" />
     <asp:Label ID="lblEntryNumber" runat="server" />
@@ -37,7 +37,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, VehicleModel %>" /> <asp:TextBox ID="txtVehicleModel" runat="server" />
     <asp:RequiredFieldValidator ID="reqtxtVehicleModel" runat="server" ValidationGroup="Shipment" ControlToValidate="txtVehicleModel" Text="*" />
     <asp:Label ID="lblSerieNo" runat="server" />
-    Serie no <asp:TextBox ID="txtSerieNo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumber %>" /> <asp:TextBox ID="txtSerieNo" runat="server" />
     <asp:RequiredFieldValidator ID="reqtxtSerieNo" runat="server" ValidationGroup="Shipment" ControlToValidate="txtSerieNo" Text="*" />
     <asp:Label ID="lblDatosVehiculo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, VehicleData %>" /> <asp:TextBox ID="txtDatosVehiculo" runat="server" />
@@ -76,7 +76,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPedimento %>" /> <asp:TextBox ID="acPedimento" runat="server" />
     <asp:HiddenField ID="hdfAcIdPedimento" runat="server" />
     <asp:HiddenField ID="hdIsParteII" runat="server" />
-    <asp:Button ID="btnPedimento" Text="Pedimento" runat="server" OnClick="btnPedimento_OnClick" />
+    <asp:Button ID="btnPedimento" Text="<%$ Resources:SupplyTrack, Pediment %>" runat="server" OnClick="btnPedimento_OnClick" />
     <asp:Label ID="lblRemesa" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Remittance %>" /> <asp:DropDownList ID="ddlRemesa" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRemesa_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnIdRemesaSelected" runat="server" Value="-1" />
@@ -140,11 +140,11 @@
     <asp:Button ID="btnOpenShipment" Text="<%$ Resources:SupplyTrack, OpenShipment %>" runat="server" OnClick="btnOpenShipment_Click" />
     <asp:Button ID="btnITNLog" Text="<%$ Resources:SupplyTrack, ITNLog %>" runat="server" OnClick="btnITNLog_OnClick" />
     <asp:Button ID="btnLiberacionMercancia" Text="<%$ Resources:SupplyTrack, MerchandiseRelease %>" runat="server" />
-    <asp:Button ID="btnSentToOPTIMA" Text="Sent to OPTIMA" runat="server" />
+    <asp:Button ID="btnSentToOPTIMA" Text="<%$ Resources:SupplyTrack, SendToOPTIMA %>" runat="server" />
     <asp:Button ID="btnComplementShipment" Text="<%$ Resources:SupplyTrack, ComplementShipment %>" runat="server" OnClientClick="window.open('Pop_ComplementShipment.aspx?IdPartialShipment=' + document.getElementById('ctl00_ContentPlaceHolder1_hdnIdPartialShipment').value + (location.search.indexOf('Compra=1') &gt;= 0 ? '&amp;Compra=1' : ''),'ComplementShipment','width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
-    <asp:Button ID="btnDescargarXMLITN" Text="Descargar XMLITN" runat="server" OnClick="btnDescargarXMLITN_OnClick" />
-    <asp:Button ID="btnDescargarXMLRBS" Text="Descargar XMLRBS" runat="server" OnClick="btnDescargarRBSXMLITN_OnClick" />
-    <asp:Button ID="btnEnvioEmailXMLITN" Text="Envio email XMLITN" runat="server" OnClientClick="dlgEnvioEmailXMLITN.Open(); return false;" />
+    <asp:Button ID="btnDescargarXMLITN" Text="<%$ Resources:SupplyTrack, DownloadITNXML %>" runat="server" OnClick="btnDescargarXMLITN_OnClick" />
+    <asp:Button ID="btnDescargarXMLRBS" Text="<%$ Resources:SupplyTrack, DownloadRBSXML %>" runat="server" OnClick="btnDescargarRBSXMLITN_OnClick" />
+    <asp:Button ID="btnEnvioEmailXMLITN" Text="<%$ Resources:SupplyTrack, EmailITNXML %>" runat="server" OnClientClick="dlgEnvioEmailXMLITN.Open(); return false;" />
     <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgContainer" runat="server">
         <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowCommand="grdContainers_RowCommand" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">
@@ -157,12 +157,12 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Container %>">
               <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
               <EditItemTemplate><asp:TextBox ID="grdtxtContainersE" runat="server" /></EditItemTemplate>
-              <FooterTemplate>Containers <asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
+              <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Containers %>" /> <asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
-              <ItemTemplate><asp:Button ID="btnEditContainer" Text="Edit container" runat="server" CausesValidation="false" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" Text="Delete containers" runat="server" CausesValidation="false" CommandName="Delete" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
-              <EditItemTemplate><asp:Button ID="btnUpdateContainer" Text="Update container" runat="server" CausesValidation="false" CommandName="Update" /><asp:Button ID="btnCancelContainer" Text="Cancel container" runat="server" CausesValidation="false" CommandName="Cancel" /></EditItemTemplate>
-              <FooterTemplate><asp:Button ID="btnAddContainers" Text="Add containers" runat="server" CausesValidation="false" CommandName="AddContainer" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnFotter" /></FooterTemplate>
+              <ItemTemplate><asp:Button ID="btnEditContainer" Text="<%$ Resources:SupplyTrack, EditContainer %>" runat="server" CausesValidation="false" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" Text="<%$ Resources:SupplyTrack, DeleteContainers %>" runat="server" CausesValidation="false" CommandName="Delete" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
+              <EditItemTemplate><asp:Button ID="btnUpdateContainer" Text="<%$ Resources:SupplyTrack, UpdateContainer %>" runat="server" CausesValidation="false" CommandName="Update" /><asp:Button ID="btnCancelContainer" Text="<%$ Resources:SupplyTrack, CancelContainer %>" runat="server" CausesValidation="false" CommandName="Cancel" /></EditItemTemplate>
+              <FooterTemplate><asp:Button ID="btnAddContainers" Text="<%$ Resources:SupplyTrack, AddContainers %>" runat="server" CausesValidation="false" CommandName="AddContainer" /><asp:Button ID="btnSeals" Text="<%$ Resources:SupplyTrack, Seals %>" runat="server" CausesValidation="false" CommandName="btnSealsOnFotter" /></FooterTemplate>
             </asp:TemplateField>
           </Columns>
         </asp:GridView>
@@ -174,15 +174,15 @@
     <dramwind:Dialog ID="dlgSeals" runat="server">
         <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnRowDeleting="grdSeals_RowDeleting" OnPageIndexChanging="grdSeals_PageIndexChanging">
           <Columns>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Seal %>">
               <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate>
               <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
-              <ItemTemplate><asp:Button ID="btnDeleteSeal" Text="Delete seal" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate>
-              <FooterTemplate><asp:Button ID="btnAddSeal" Text="Add seal" runat="server" CausesValidation="false" OnClick="btnAddSeal_Click" /></FooterTemplate>
+              <ItemTemplate><asp:Button ID="btnDeleteSeal" Text="<%$ Resources:SupplyTrack, DeleteSeal %>" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate>
+              <FooterTemplate><asp:Button ID="btnAddSeal" Text="<%$ Resources:SupplyTrack, AddSeal %>" runat="server" CausesValidation="false" OnClick="btnAddSeal_Click" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Container %>"><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
           </Columns>
         </asp:GridView>
         <span id="lblErrorText"></span>
@@ -256,7 +256,7 @@
     <asp:Button ID="btnContinuaDescargarXMLITN" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinuaDescargarXMLITN_OnClick" />
     <asp:Button ID="btnClosedlgXMLFileContainers" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnClosedlgXMLFileContainers_OnClick" />
     </dramwind:Dialog>
-    <asp:Button ID="btnPedimentos" Text="Pedimentos" runat="server" OnClick="btnPedimentos_OnClick" />
+    <asp:Button ID="btnPedimentos" Text="<%$ Resources:SupplyTrack, Pedimentos %>" runat="server" OnClick="btnPedimentos_OnClick" />
     <asp:UpdatePanel ID="UpdPedimentos" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgPedimentos" runat="server">
     <asp:GridView ID="grdPedimentos" runat="server" AutoGenerateColumns="false">

@@ -30,7 +30,7 @@
                 <EditItemTemplate><asp:TextBox ID="txtPermissionNumber" runat="server" Text='<%# Bind("NumeroPermiso") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtPermissionNumberN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, DischargeSignature %>">
                 <ItemTemplate><%# Eval("FirmaDescargo") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtDischargeSignature" runat="server" Text='<%# Bind("FirmaDescargo") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtDischargeSignatureN" runat="server" /></FooterTemplate>
@@ -40,15 +40,15 @@
                 <EditItemTemplate><asp:TextBox ID="txtComercialValue" runat="server" Text='<%# Bind("ValorComercialDolares") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtComercialValueN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, QuantityUMTUMC %>">
                 <ItemTemplate><%# Eval("CantidadUMTUMC") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtTUMCUMQuantity" runat="server" Text='<%# Bind("CantidadUMTUMC") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtTUMCUMQuantityN" runat="server" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
-                <ItemTemplate><asp:LinkButton ID="lnkEdit" runat="server" CommandName="Edit" Text="Edit" /> <asp:LinkButton ID="lnkDelete" runat="server" CommandName="Delete" Text="Delete" /></ItemTemplate>
-                <EditItemTemplate><asp:LinkButton ID="lnkUpdate" runat="server" CommandName="Update" Text="Update" /> <asp:LinkButton ID="lnkCancel" runat="server" CommandName="Cancel" Text="Cancel" /></EditItemTemplate>
-                <FooterTemplate><asp:LinkButton ID="lnkAdd" runat="server" CommandName="AddNew" Text="Add" /> <asp:LinkButton ID="lnkCancelNew" runat="server" CommandName="CancelNew" Text="Cancel" /></FooterTemplate>
+                <ItemTemplate><asp:LinkButton ID="lnkEdit" runat="server" CommandName="Edit" Text="<%$ Resources:SupplyTrack, Edit %>" /> <asp:LinkButton ID="lnkDelete" runat="server" CommandName="Delete" Text="<%$ Resources:SupplyTrack, Delete %>" /></ItemTemplate>
+                <EditItemTemplate><asp:LinkButton ID="lnkUpdate" runat="server" CommandName="Update" Text="<%$ Resources:SupplyTrack, Update %>" /> <asp:LinkButton ID="lnkCancel" runat="server" CommandName="Cancel" Text="<%$ Resources:SupplyTrack, Cancel %>" /></EditItemTemplate>
+                <FooterTemplate><asp:LinkButton ID="lnkAdd" runat="server" CommandName="AddNew" Text="<%$ Resources:SupplyTrack, Add %>" /> <asp:LinkButton ID="lnkCancelNew" runat="server" CommandName="CancelNew" Text="Cancel" /></FooterTemplate>
             </asp:TemplateField>
         </Columns>
     </asp:GridView>

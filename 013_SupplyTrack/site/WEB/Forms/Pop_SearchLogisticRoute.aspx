@@ -25,9 +25,9 @@
     <asp:Label ID="lblPaisDestino" runat="server" />
     <table><tr id="trCiudades" runat="server"><td></td></tr></table>
     <input type="hidden" id="txtIdCdOrigen" runat="server" />
-    Cd origen <asp:TextBox ID="txtCdOrigen" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginCity %>" /> <asp:TextBox ID="txtCdOrigen" runat="server" />
     <input type="hidden" id="txtIdCdDestino" runat="server" />
-    Cd destino <asp:TextBox ID="txtCdDestino" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationCity %>" /> <asp:TextBox ID="txtCdDestino" runat="server" />
     <script type="text/javascript">
     function rutaCiudad(box, hidden) {
         $('#' + box).autocomplete({
@@ -62,7 +62,7 @@
             <asp:BoundColumn DataField="Origen" HeaderText="<%$ Resources:SupplyTrack, Origin %>" />
             <asp:BoundColumn DataField="Via" />
             <asp:BoundColumn DataField="Destino" HeaderText="<%$ Resources:SupplyTrack, Destination %>" />
-            <asp:TemplateColumn><ItemTemplate> <asp:Button ID="btnQuotation" Text="Quotation" runat="server" CommandName="Quotation" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate> <asp:Button ID="btnQuotation" Text="<%$ Resources:SupplyTrack, Quotation %>" runat="server" CommandName="Quotation" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdRutaLogistica" />
             <asp:BoundColumn DataField="Tabuladores" HeaderText="<%$ Resources:SupplyTrack, RateTables %>" />
             <asp:BoundColumn DataField="Tabuladores" HeaderText="<%$ Resources:SupplyTrack, RateTables %>" />

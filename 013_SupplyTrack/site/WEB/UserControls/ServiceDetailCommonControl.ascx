@@ -50,7 +50,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Name %>"><ItemTemplate><asp:TextBox ID="txtName" runat="server" Text='<%# Eval("Name") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Rate %>"><ItemTemplate><asp:TextBox ID="txtRate" runat="server" Text='<%# Eval("Rate") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TaxOverTax %>"><ItemTemplate><asp:CheckBox ID="chkTaxOverTax" runat="server" Checked='<%# Eval("TaxOverTax") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblInitialEffectiveDate" runat="server" Text='<%# Eval("InitialEffectiveDate") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, EffectiveDateFrom %>"><ItemTemplate><asp:Label ID="lblInitialEffectiveDate" runat="server" Text='<%# Eval("InitialEffectiveDate") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:TextBox ID="txtTPSInvoiceNumber" runat="server" />
@@ -58,11 +58,11 @@
     <asp:Button ID="btnTPSNationality" runat="server" CausesValidation="false" OnClick="btnTPSNationality_Click" style="display:none" />
     <asp:GridView ID="grdTPSInvoice" runat="server" AutoGenerateColumns="false" OnRowCommand="grdTPSInvoice_RowCommand" OnRowCreated="grdTPSInvoice_RowCreated">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdTPS" runat="server" Text='<%# Eval("IdTPSInvoice") %>' style="display:none" /><%# Eval("NumeroFactura") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TPSInvoice %>"><ItemTemplate><asp:Label ID="lblIdTPS" runat="server" Text='<%# Eval("IdTPSInvoice") %>' style="display:none" /><%# Eval("NumeroFactura") %></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" />
             <asp:BoundField DataField="ProveedorNombre" HeaderText="<%$ Resources:SupplyTrack, SupplierName %>" />
             <asp:BoundField DataField="ValorServicios" HeaderText="<%$ Resources:SupplyTrack, ServicesValue %>" />
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnTPSDelete" Text="TPS delete" runat="server" CommandName="deleteTPS" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnTPSDelete" Text="<%$ Resources:SupplyTrack, DeleteTPS %>" runat="server" CommandName="deleteTPS" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:HiddenField ID="hdnTPSInvoices" runat="server" />
