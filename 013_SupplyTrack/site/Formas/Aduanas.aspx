@@ -44,7 +44,7 @@
     <asp:DataGrid ID="grdAduanas" runat="server" AutoGenerateColumns="false" DataKeyField="IdAduana" AllowPaging="true" AllowSorting="true" OnSelectedIndexChanged="grdAduanas_SelectedIndexChanged" OnItemCreated="grdAduanas_ItemCreated">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
             <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" SortExpression="Pais" />
             <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" SortExpression="Clave" />
             <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" SortExpression="Nombre" />

@@ -44,7 +44,7 @@
     <asp:DataGrid ID="grdIdentificadores" runat="server" OnItemCreated="grdIdentificadores_ItemCreated" OnEditCommand="grdIdentificadores_EditCommand" OnCancelCommand="grdIdentificadores_CancelCommand" OnUpdateCommand="grdIdentificadores_UpdateCommand" OnDeleteCommand="grdIdentificadores_DeleteCommand" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn Visible="false" DataField="IdClave" ReadOnly="true" />
-            <asp:BoundColumn DataField="IdIdentificador" HeaderText="<%$ Resources:SupplyTrack, Identifier %>" ReadOnly="true" />
+            <asp:BoundColumn Visible="false" DataField="IdIdentificador" HeaderText="<%$ Resources:SupplyTrack, Identifier %>" ReadOnly="true" />
             <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" ReadOnly="true" />
             <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" ReadOnly="true" />
             <asp:TemplateColumn><ItemTemplate><%# Eval("Complemento1") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtComplemento1" runat="server" Text='<%# Eval("Complemento1") %>' /></EditItemTemplate></asp:TemplateColumn>
@@ -72,7 +72,7 @@
     <asp:DataGrid ID="grdClaves" runat="server" DataKeyField="IdClave" OnSelectedIndexChanged="grdClaves_SelectedIndexChanged" OnItemCreated="grdClaves_ItemCreated" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
             <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
             <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" />
             <asp:BoundColumn DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />

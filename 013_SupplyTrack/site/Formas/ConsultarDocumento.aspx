@@ -17,7 +17,7 @@
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:DataGrid ID="grdDocumento" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnSelectedIndexChanged="grdDocumento_SelectedIndexChanged">
         <Columns>
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ReferenceId %>" DataField="IDREFERENCIA" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, ReferenceId %>" DataField="IDREFERENCIA" />
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text='<%# Eval("REFERENCIA") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="DESCRIPCION" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         </Columns>

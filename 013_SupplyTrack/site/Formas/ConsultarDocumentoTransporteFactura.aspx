@@ -96,7 +96,7 @@
             <asp:BoundColumn DataField="TotalPrepaid" HeaderText="<%$ Resources:SupplyTrack, TotalPrepaid %>" />
             <asp:BoundColumn DataField="Equipo" HeaderText="<%$ Resources:SupplyTrack, Equipment %>" />
             <asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TransportDocumentId %>" DataField="IdDocumentoTransporte" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, TransportDocumentId %>" DataField="IdDocumentoTransporte" />
             <asp:HyperLinkColumn DataNavigateUrlField="Liga" DataNavigateUrlFormatString="DocumentoTransporte.aspx?IdDocumentoTransporte={0}" />
             <asp:BoundColumn DataField="Plantilla" HeaderText="<%$ Resources:SupplyTrack, Template %>" />
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbCreateInvoice" Text="Create invoice" runat="server" /></ItemTemplate></asp:TemplateColumn>

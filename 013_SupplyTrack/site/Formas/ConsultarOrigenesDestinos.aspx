@@ -13,7 +13,7 @@
             <asp:ButtonColumn DataTextField="Puerto" CommandName="Select" />
             <asp:BoundColumn DataField="Funciones" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, IATA %>" DataField="IATA" />
-            <asp:BoundColumn DataField="ID" HeaderText="<%$ Resources:SupplyTrack, ID %>" />
+            <asp:BoundColumn Visible="false" DataField="ID" HeaderText="<%$ Resources:SupplyTrack, ID %>" />
         </Columns>
     </asp:DataGrid>
     <asp:CustomValidator ID="cust" runat="server" />

@@ -11,12 +11,12 @@
     <asp:DataGrid ID="grdParte" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdParte_SelectedIndexChanged">
         <Columns>
             <asp:ButtonColumn CommandName="Select" DataTextField="NumeroParteCompania" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Part %>" DataField="IdParte" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Part %>" DataField="IdParte" />
             <asp:BoundColumn DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, PlantTariffItem %>" DataField="FraccionPlanta" />
             <asp:BoundColumn DataField="NumeroParteXProveedor" HeaderText="<%$ Resources:SupplyTrack, SupplierPartNumber %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, UMC %>" DataField="IdUMC" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, UMP %>" DataField="IdUMP" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, UMC %>" DataField="IdUMC" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, UMP %>" DataField="IdUMP" />
             <asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
             <asp:BoundColumn DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
         </Columns>

@@ -68,9 +68,9 @@
             <asp:BoundColumn />
             <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
             <asp:BoundColumn DataField="Comprador" HeaderText="<%$ Resources:SupplyTrack, Buyer %>" />
-            <asp:BoundColumn DataField="IdIncoterm" HeaderText="<%$ Resources:SupplyTrack, Incoterm %>" />
-            <asp:BoundColumn DataField="IdFormaPago" HeaderText="<%$ Resources:SupplyTrack, PaymentForm %>" />
-            <asp:BoundColumn DataField="IdMoneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
+            <asp:BoundColumn Visible="false" DataField="IdIncoterm" HeaderText="<%$ Resources:SupplyTrack, Incoterm %>" />
+            <asp:BoundColumn Visible="false" DataField="IdFormaPago" HeaderText="<%$ Resources:SupplyTrack, PaymentForm %>" />
+            <asp:BoundColumn Visible="false" DataField="IdMoneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
         </Columns>
     </asp:DataGrid>
 </form>

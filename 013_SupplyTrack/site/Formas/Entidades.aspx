@@ -169,10 +169,10 @@
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Contratos.aspx?IdEntidad={0}" />
             <asp:HyperLinkColumn />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Servicios.aspx?IdEntidad={0}" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EntityId %>" DataField="IDENTIDAD" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, EntityId %>" DataField="IDENTIDAD" />
             <asp:BoundColumn DataField="Dir1" HeaderText="<%$ Resources:SupplyTrack, Address %>" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Address2 %>" DataField="Dir2" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
             <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
             <asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" />
             <asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, CP %>" />
@@ -188,7 +188,7 @@
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Abbreviation %>" DataField="Siglas" />
             <asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" />
             <asp:BoundColumn DataField="CURP" HeaderText="<%$ Resources:SupplyTrack, Curp %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, LineOfBusiness %>" DataField="IdGiro" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, LineOfBusiness %>" DataField="IdGiro" />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Patentes.aspx?IdEntidad={0}" />
             <asp:HyperLinkColumn />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="PerfilAduaneroEntidad.aspx?IdEntidad={0}" />
@@ -202,10 +202,10 @@
             <asp:BoundColumn />
             <asp:BoundColumn Visible="false" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TimeZone %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, DefaultLocation %>" DataField="IdDefaultLocation" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, DefaultLocation %>" DataField="IdDefaultLocation" />
             <asp:BoundColumn Visible="false" />
             <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, DefaultInvoiceType %>" DataField="IdDefaultInvoiceType" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, DefaultInvoiceType %>" DataField="IdDefaultInvoiceType" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, NEEC %>" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CTPAT %>" />
             <asp:BoundColumn DataField="CAAT" HeaderText="<%$ Resources:SupplyTrack, CAAT %>" />

@@ -29,7 +29,7 @@
             <asp:BoundColumn DataField="Codigo" HeaderText="<%$ Resources:SupplyTrack, Code %>" />
             <asp:BoundColumn DataField="DescripcionEs" />
             <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TransportType %>" DataField="IdTipoTransporte" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" DataField="IdTipoTransporte" />
             <asp:BoundColumn DataField="TipoTransporte" HeaderText="<%$ Resources:SupplyTrack, TransportType %>" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Active %>" DataField="ActivoTexto" />
         </Columns>

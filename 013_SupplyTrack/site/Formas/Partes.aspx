@@ -184,24 +184,24 @@
         <asp:BoundColumn DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
         <asp:BoundColumn DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
         <asp:BoundColumn DataField="DescParteIngles" HeaderText="<%$ Resources:SupplyTrack, PartDescriptionEng %>" />
-        <asp:BoundColumn DataField="IdUMP" HeaderText="<%$ Resources:SupplyTrack, UMP %>" />
+        <asp:BoundColumn Visible="false" DataField="IdUMP" HeaderText="<%$ Resources:SupplyTrack, UMP %>" />
         <asp:BoundColumn DataField="UMP" HeaderText="<%$ Resources:SupplyTrack, UMP %>" />
         <asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
-        <asp:BoundColumn DataField="IdAnexo" HeaderText="<%$ Resources:SupplyTrack, Annex %>" />
+        <asp:BoundColumn Visible="false" DataField="IdAnexo" HeaderText="<%$ Resources:SupplyTrack, Annex %>" />
         <asp:BoundColumn DataField="NumeroSerie" HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>" />
         <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Anexo" HeaderText="<%$ Resources:SupplyTrack, Annex %>" />
         <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Type %>" DataField="TipoP" />
-        <asp:BoundColumn DataField="IdProyecto" HeaderText="<%$ Resources:SupplyTrack, Project %>" />
-        <asp:BoundColumn DataField="IdTipoMaterial" HeaderText="<%$ Resources:SupplyTrack, MaterialType %>" />
+        <asp:BoundColumn Visible="false" DataField="IdProyecto" HeaderText="<%$ Resources:SupplyTrack, Project %>" />
+        <asp:BoundColumn Visible="false" DataField="IdTipoMaterial" HeaderText="<%$ Resources:SupplyTrack, MaterialType %>" />
         <asp:BoundColumn DataField="DescripcionMaterial" HeaderText="<%$ Resources:SupplyTrack, MaterialDescription %>" />
-        <asp:BoundColumn DataField="IdPais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+        <asp:BoundColumn Visible="false" DataField="IdPais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
         <asp:BoundColumn DataField="DescripcionFraccion" HeaderText="<%$ Resources:SupplyTrack, FractionDescription %>" />
         <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TIGI %>" DataField="TIGI" />
         <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TIGE %>" DataField="TIGE" />
         <asp:BoundColumn DataField="Peso" HeaderText="<%$ Resources:SupplyTrack, Weight %>" />
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EquivalentModel %>" DataField="IdModeloEquivalente" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, EquivalentModel %>" DataField="IdModeloEquivalente" />
         <asp:BoundColumn DataField="NumerosSerie" HeaderText="<%$ Resources:SupplyTrack, SerialNumbers %>" />
         <asp:BoundColumn DataField="Vehiculo" HeaderText="<%$ Resources:SupplyTrack, Vehicle %>" />
         <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Bulk %>" DataField="AGranel" />

@@ -64,7 +64,7 @@
     <asp:DataGrid ID="grdPatentes" runat="server" DataKeyField="IdPatent" OnSelectedIndexChanged="grdPatentes_SelectedIndexChanged" OnItemCreated="grdPatentes_ItemCreated" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="IdCountry" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
+            <asp:BoundColumn Visible="false" DataField="IdCountry" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
             <asp:BoundColumn DataField="CountryName" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
             <asp:BoundColumn DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
             <asp:BoundColumn DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />

@@ -43,9 +43,9 @@
     <asp:DataGrid ID="grdPerfiles" runat="server" DataKeyField="IdPerfil" OnSelectedIndexChanged="grdPerfiles_SelectedIndexChanged" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
             <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Identifier %>" DataField="IdIdentificador" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Identifier %>" DataField="IdIdentificador" />
             <asp:BoundColumn DataField="Identificador" HeaderText="<%$ Resources:SupplyTrack, Identifier %>" />
             <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />

@@ -383,7 +383,7 @@
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Shipment %>"><ItemTemplate><asp:LinkButton ID="lkbShipmentTrafico" runat="server" Text='<%# Eval("IdPartialShipment") %>' /><asp:Label ID="lblIdShipmentTrafico" runat="server" Visible="false" Text='<%# Eval("IdPartialShipment") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:HyperLinkColumn DataTextField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Fraction %>"><ItemTemplate><asp:TextBox ID="txtFraccion" runat="server" Text='<%# Eval("Fraccion") %>' /></ItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceDetailId %>" DataField="IdDetalleFactura" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, InvoiceDetailId %>" DataField="IdDetalleFactura" />
         <asp:HyperLinkColumn DataTextField="NumeroParte" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>"><ItemTemplate><asp:TextBox ID="txtCantidadUMC" runat="server" Text='<%# Eval("CantidadUMC") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
@@ -395,30 +395,30 @@
         <asp:HyperLinkColumn DataTextField="CertificadoOrigen" HeaderText="<%$ Resources:SupplyTrack, CertificateOfOrigin %>" />
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, TaxRate %>"><ItemTemplate><asp:Label ID="lblIGI_IGE" runat="server" /><input type="radio" id="radIGI_IGE" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IGI_IGE %>" /><input type="text" id="txtIGI" runat="server" /><input type="radio" id="radTL" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TL %>" /><input type="text" id="txtTL" runat="server" /><input type="radio" id="radAL" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AL %>" /><input type="text" id="txtAL" runat="server" /><input type="radio" id="radPS" runat="server" name="radTasa" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PS %>" /><input type="text" id="txtPS" runat="server" /><asp:DropDownList ID="cmbSectores" runat="server" DataSource='<%# ConsultarSectores() %>' DataValueField="IdCatalogo" DataTextField="StringVar1" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, UMT %>" DataField="IdUMT" />
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CountryOrigin %>" DataField="IdPaisOrigen" />
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceId %>" DataField="IdFactura" />
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ConsolidatedInvoiceDetailId %>" DataField="IdDetFactConsol" />
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Part %>" DataField="IdParte" />
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, DocumentId %>" DataField="IdDocumento" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, CountryOrigin %>" DataField="IdPaisOrigen" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, InvoiceId %>" DataField="IdFactura" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, ConsolidatedInvoiceDetailId %>" DataField="IdDetFactConsol" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Part %>" DataField="IdParte" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, DocumentId %>" DataField="IdDocumento" />
         <asp:BoundColumn DataField="FactorUMCaUMP" HeaderText="<%$ Resources:SupplyTrack, FactorUMCToUMP %>" />
         <asp:BoundColumn DataField="FactorMoneda" HeaderText="<%$ Resources:SupplyTrack, CurrencyFactor %>" />
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SellerCountry %>" DataField="IdPaisVendedor" />
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Treaty %>" DataField="IdTratado" />
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Sector %>" DataField="IdSector" />
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CertificateOfOriginId %>" DataField="IdCertificadoOrigen" />
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SupplierPartId %>" DataField="IdParteProveedor" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, SellerCountry %>" DataField="IdPaisVendedor" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Treaty %>" DataField="IdTratado" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Sector %>" DataField="IdSector" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, CertificateOfOriginId %>" DataField="IdCertificadoOrigen" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, SupplierPartId %>" DataField="IdParteProveedor" />
         <asp:BoundColumn DataField="NumeroPartida" HeaderText="<%$ Resources:SupplyTrack, ItemNumber %>" />
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, UMC %>" DataField="IdUMC" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, UMC %>" DataField="IdUMC" />
         <asp:BoundColumn DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Supplier %>" DataField="IdProveedor" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" DataField="IdProveedor" />
         <asp:BoundColumn DataField="ValorAgregadoUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitValueAdded %>" />
         <asp:BoundColumn DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
         <asp:BoundColumn DataField="TipoFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceType %>" />
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblOriginalIdUnit" runat="server" /><asp:Label ID="lblOriginalQty" runat="server" /><asp:Label ID="lblUnitSuggested" runat="server" /><asp:Label ID="lblIdParte" runat="server" /><asp:Label ID="lblIdFacturaParaId" runat="server" /><asp:HiddenField ID="hdUpdateSuggested" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><HeaderTemplate><input type="button" id="btnMetodoValoracionAll" value="<%$ Resources:SupplyTrack, ApplyValuationMethodToAll %>" runat="server" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbMetodoValoracion" runat="server" DataSource='<%# ConsultarMetodoValoracion() %>' DataValueField="IdMetodoValoracion" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkDetalleFactura" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ValuationMethod %>" DataField="IdMetodoValoracion" />
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, PartialShipmentDetailId %>" DataField="IdPartialShipmentDetail" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, ValuationMethod %>" DataField="IdMetodoValoracion" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, PartialShipmentDetailId %>" DataField="IdPartialShipmentDetail" />
       </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblerrorMessagesGrid" runat="server" />
@@ -489,8 +489,8 @@
     <table id="tblGrdDetalles" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdDetalles" runat="server" AutoGenerateColumns="false" ShowFooter="true">
       <Columns>
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, PrepedimentoDetailId %>" DataField="IdDetallePrepedimento" />
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceId %>" DataField="IdFactura" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, PrepedimentoDetailId %>" DataField="IdDetallePrepedimento" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, InvoiceId %>" DataField="IdFactura" />
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Label ID="lblIdFactura" runat="server" Visible="false" Text='<%# Eval("IdFactura") %>' /><asp:Label ID="lbleDocument" runat="server" Visible="false" Text='<%# Eval("EDocument") %>' /><asp:Label ID="lblShowEDocument" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
         <asp:BoundColumn DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
@@ -515,7 +515,7 @@
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEmbarques" Text="Embarques" runat="server" OnClick="btnEmbarques_Click" CommandArgument='<%# Eval("IdDetallePrepedimento") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="FraccionFactura" />
         <asp:BoundColumn DataField="FraccionPartida" HeaderText="<%$ Resources:SupplyTrack, FraccionPartida %>" />
-        <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Supplier %>" DataField="IdProveedor" />
+        <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" DataField="IdProveedor" />
         <asp:BoundColumn DataField="TipoFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceType %>" />
         <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="cheEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
       </Columns>
@@ -902,7 +902,7 @@
     <asp:HiddenField ID="hdnShowDlgEmbarque" runat="server" />
     <asp:GridView ID="grdEmbarques" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, PartialShipmentId %>" DataField="IdPartialShipment" />
+        <asp:BoundField Visible="false" HeaderText="<%$ Resources:SupplyTrack, PartialShipmentId %>" DataField="IdPartialShipment" />
         <asp:BoundField DataField="ShipmentNumber" HeaderText="<%$ Resources:SupplyTrack, ShipmentNumber %>" />
         <asp:BoundField DataField="PlateNumber" HeaderText="<%$ Resources:SupplyTrack, PlateNumber %>" />
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
@@ -915,7 +915,7 @@
     <asp:HiddenField ID="hdnIdRemesaEmbarques" runat="server" />
     <asp:GridView ID="grdEmbarquesRemesas" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, PartialShipmentId %>" DataField="IdPartialShipment" />
+        <asp:BoundField Visible="false" HeaderText="<%$ Resources:SupplyTrack, PartialShipmentId %>" DataField="IdPartialShipment" />
         <asp:BoundField DataField="ShipmentNumber" HeaderText="<%$ Resources:SupplyTrack, ShipmentNumber %>" />
         <asp:BoundField DataField="PlateNumber" HeaderText="<%$ Resources:SupplyTrack, PlateNumber %>" />
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>

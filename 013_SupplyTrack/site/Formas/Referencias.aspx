@@ -4,7 +4,7 @@
     <asp:DataGrid ID="grdReferencia" runat="server" AutoGenerateColumns="False" DataKeyField="IdReferencia" OnSelectedIndexChanged="grdReferencia_SelectedIndexChanged">
         <Columns>
             <asp:ButtonColumn DataTextField="Referencia" CommandName="Select" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ReferenceId %>" DataField="IdReferencia" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, ReferenceId %>" DataField="IdReferencia" />
             <asp:BoundColumn DataField="Referencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
             <asp:BoundColumn DataField="Fecha" HeaderText="<%$ Resources:SupplyTrack, Date %>" DataFormatString="{0:d}" />
             <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />

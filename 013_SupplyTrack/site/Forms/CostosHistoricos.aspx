@@ -40,7 +40,7 @@
     <asp:DataGrid ID="grdCostosHistoricos" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdCostosHistoricos_SelectedIndexChanged">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="Select" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, HistoricalCostId %>" DataField="IdCostoHistorico" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, HistoricalCostId %>" DataField="IdCostoHistorico" />
             <asp:BoundColumn DataField="Entidad" HeaderText="<%$ Resources:SupplyTrack, Entity %>" />
             <asp:BoundColumn DataField="VigenciaIni" />
             <asp:BoundColumn DataField="VigenciaFin" />
@@ -49,8 +49,8 @@
             <asp:BoundColumn DataField="ValorAgregado" HeaderText="<%$ Resources:SupplyTrack, ValueAdded %>" />
             <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
             <asp:TemplateColumn><ItemTemplate> Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EntityId %>" DataField="IdEntidad" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Currency %>" DataField="IdMoneda" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, EntityId %>" DataField="IdEntidad" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Currency %>" DataField="IdMoneda" />
             <asp:BoundColumn DataField="Diferencia" Visible="false" />
         </Columns>
     </asp:DataGrid>

@@ -48,7 +48,7 @@
     <asp:DataGrid ID="grdCuotas" runat="server" OnSelectedIndexChanged="grdCuotas_SelectedIndexChanged" OnItemCreated="grdCuotas_ItemCreated" AutoGenerateColumns="false">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, QuotaId %>" DataField="IdCuota" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, QuotaId %>" DataField="IdCuota" />
             <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CustomsCode %>" DataField="CodigoAduana" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, NumericCode %>" DataField="CodigoNumerico" />
@@ -57,9 +57,9 @@
             <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ApplicationType %>" DataField="TipoAplicacion" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Application %>" DataField="Aplicacion" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Currency %>" DataField="IdMoneda" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Currency %>" DataField="IdMoneda" />
             <asp:BoundColumn DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
             <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
         </Columns>
     </asp:DataGrid>

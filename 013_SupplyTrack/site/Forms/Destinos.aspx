@@ -47,11 +47,11 @@
     <asp:DataGrid ID="grdDestinos" runat="server" OnSelectedIndexChanged="grdDestinos_SelectedIndexChanged" AutoGenerateColumns="false" DataKeyField="IdDestino">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
             <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, State %>" DataField="IdEstado" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, State %>" DataField="IdEstado" />
             <asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, City %>" DataField="IdCiudad" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, City %>" DataField="IdCiudad" />
             <asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" />
             <asp:BoundColumn DataField="LOCODE" HeaderText="<%$ Resources:SupplyTrack, LOCODE %>" />
             <asp:BoundColumn DataField="IATA" />

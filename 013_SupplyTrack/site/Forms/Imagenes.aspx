@@ -15,7 +15,7 @@
     <asp:DataGrid ID="grdImagenes" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ImageId %>" DataField="IdImagen" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, ImageId %>" DataField="IdImagen" />
             <asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:HyperLinkColumn DataTextField="Archivo" HeaderText="<%$ Resources:SupplyTrack, File %>" DataNavigateUrlField="IdImagen" DataNavigateUrlFormatString="VisorImagenes.aspx?IdImagen={0}" Target="_blank" />
         </Columns>

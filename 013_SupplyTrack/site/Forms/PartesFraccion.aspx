@@ -50,7 +50,7 @@
                 <asp:BoundColumn Visible="false" />
                 <asp:ButtonColumn CommandName="Select" Text="&lt;img border=0 src='../Recursos/Imagenes/scrolldown_active.gif'&gt;" />
                 <asp:BoundColumn DataField="Restricciones" />
-                <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Part %>" DataField="IdParte" />
+                <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Part %>" DataField="IdParte" />
             </Columns>
         </asp:DataGrid>
     </div>

@@ -205,7 +205,7 @@
     <asp:DataGrid ID="grdPartesProveedores" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdPartesProveedores_SelectedIndexChanged">
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SupplierPartId %>" DataField="IdParteProveedor" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, SupplierPartId %>" DataField="IdParteProveedor" />
             <asp:BoundColumn DataField="Entidad" HeaderText="<%$ Resources:SupplyTrack, Entity %>" />
             <asp:BoundColumn DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" />
             <asp:BoundColumn DataField="NumeroParteProveedor" HeaderText="<%$ Resources:SupplyTrack, SupplierPartNumber %>" />
@@ -217,10 +217,10 @@
             <asp:BoundColumn DataField="Alto" HeaderText="<%$ Resources:SupplyTrack, Height %>" />
             <asp:BoundColumn DataField="Ancho" HeaderText="<%$ Resources:SupplyTrack, Width %>" />
             <asp:BoundColumn DataField="Largo" HeaderText="<%$ Resources:SupplyTrack, Length %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EntityId %>" DataField="IdEntidad" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, EntityId %>" DataField="IdEntidad" />
             <asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, UMC %>" DataField="IdUMC" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, UMC %>" DataField="IdUMC" />
             <asp:BoundColumn DataField="DescripcionFraccion" HeaderText="<%$ Resources:SupplyTrack, FractionDescription %>" />
             <asp:BoundColumn DataField="Planner" HeaderText="<%$ Resources:SupplyTrack, Planner %>" />
             <asp:BoundColumn DataField="Buyer" HeaderText="<%$ Resources:SupplyTrack, Buyer %>" />
@@ -238,8 +238,8 @@
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, REV %>" DataField="REV" />
             <asp:BoundColumn DataField="Status" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SupplierData %>" DataField="SupplierData" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SpecialProgram %>" DataField="IdSpecialProgram" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EligibilityStatus %>" DataField="IdEligibilityStatus" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, SpecialProgram %>" DataField="IdSpecialProgram" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, EligibilityStatus %>" DataField="IdEligibilityStatus" />
             <asp:BoundColumn DataField="CertificateNumber" HeaderText="<%$ Resources:SupplyTrack, CertificateNumber %>" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EligibilityStartDate %>" DataField="EligibilityStartDate" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EligibilityEndDate %>" DataField="EligibilityEndDate" />

@@ -9,7 +9,7 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdRestricciones" runat="server" AutoGenerateColumns="false" AllowSorting="true">
         <Columns>
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Part %>" DataField="IdParte" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Part %>" DataField="IdParte" />
             <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="NumParte" HeaderText="<%$ Resources:SupplyTrack, Part %>" SortExpression="NumParte" />
             <asp:BoundColumn DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" SortExpression="DescParte" />

@@ -127,7 +127,7 @@
     <asp:GridView ID="grdDestination" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundField DataField="IdUbicacion" />
-            <asp:BoundField DataField="IdEntidad" />
+            <asp:BoundField Visible="false" DataField="IdEntidad" />
             <asp:BoundField DataField="RazonSocial" />
             <asp:BoundField DataField="NumeroUbicacion" />
             <asp:BoundField DataField="TipoUbicacion" />
@@ -153,11 +153,11 @@
         <Columns>
             <asp:BoundField DataField="IdPackinglist" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" /><asp:Button ID="btnApply" runat="server" /><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="IdDestinationLocation" />
+            <asp:BoundField Visible="false" DataField="IdDestinationLocation" />
             <asp:TemplateField />
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstCargoReleaseDetails") %>' OnRowDataBound="grdDetails_RowDataBound">
                 <Columns>
-                    <asp:BoundField DataField="IdCargoReleaseDetail" />
+                    <asp:BoundField Visible="false" DataField="IdCargoReleaseDetail" />
                     <asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
                     <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModelNumber %>" />
                     <asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, Description %>" />

@@ -368,7 +368,7 @@
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Exception %>"><TemplateSettings TemplateId="ExceptionTemplate" /></obougrid:Column>
             <obougrid:Column HeaderText="" />
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, InvoiceId %>" DataField="IdFactura" />
-            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, InvoiceDetailId %>" DataField="IdDetalleFactura" />
+            <obougrid:Column Visible="false" HeaderText="<%$ Resources:SupplyTrack, InvoiceDetailId %>" DataField="IdDetalleFactura" />
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Item %>" DataField="Item" />
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, ReferenceNumber %>" DataField="ReferenceNumber" />
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Order %>" DataField="NumeroOrden"><TemplateSettings TemplateId="OrderTemplate" /></obougrid:Column>

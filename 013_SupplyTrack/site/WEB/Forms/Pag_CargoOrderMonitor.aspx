@@ -11,7 +11,7 @@
     <asp:DataGrid ID="grdCOM" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdCOM_ItemDataBound">
         <Columns>
             <asp:BoundColumn DataField="Office" HeaderText="<%$ Resources:SupplyTrack, Office %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ID %>" DataField="IdCargoOrder" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, ID %>" DataField="IdCargoOrder" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CargoOrderNumber %>"><ItemTemplate><asp:LinkButton ID="lkbCargoOrderNumber" runat="server" Text='<%# Eval("CargoOrderNumber") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Carrier" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" />
             <asp:BoundColumn DataField="Customer" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />
@@ -30,7 +30,7 @@
     <asp:DataGrid ID="grdScan" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdScan_ItemDataBound">
         <Columns>
             <asp:BoundColumn DataField="Office" HeaderText="<%$ Resources:SupplyTrack, Office %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ID %>" DataField="IdCargoOrder" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, ID %>" DataField="IdCargoOrder" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CargoOrderNumber %>"><ItemTemplate><asp:LinkButton ID="lkbCargoOrderNumber" runat="server" Text='<%# Eval("CargoOrderNumber") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Carrier" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" />
             <asp:BoundColumn DataField="Customer" HeaderText="<%$ Resources:SupplyTrack, Customer %>" />

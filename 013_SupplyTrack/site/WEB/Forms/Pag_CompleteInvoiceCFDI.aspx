@@ -205,7 +205,7 @@
     <asp:Label ID="lblInvoiceStatus" runat="server" />
     <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound" OnSelect="grdPurchaseInvoiceItems_Select">
         <Columns>
-            <obougrid:Column DataField="IdInvoiceDetailCFD" HeaderText="<%$ Resources:SupplyTrack, InvoiceDetailId %>" />
+            <obougrid:Column Visible="false" DataField="IdInvoiceDetailCFD" HeaderText="<%$ Resources:SupplyTrack, InvoiceDetailId %>" />
             <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
             <obougrid:Column DataField="NoIdentificacion" HeaderText="<%$ Resources:SupplyTrack, IdentificationNumber %>" />
             <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />

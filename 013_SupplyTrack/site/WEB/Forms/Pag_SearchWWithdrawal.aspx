@@ -99,9 +99,9 @@
     <asp:GridView ID="grdWWithdrawal" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdWWithdrawal_OnRowDataBound" OnPreRender="grdWWithdrawal_PreRender">
       <Columns>
         <asp:TemplateField />
-        <asp:BoundField DataField="IdLocation" HeaderText="<%$ Resources:SupplyTrack, Location %>" />
+        <asp:BoundField Visible="false" DataField="IdLocation" HeaderText="<%$ Resources:SupplyTrack, Location %>" />
         <asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
-        <asp:BoundField DataField="IdCostCenter" HeaderText="<%$ Resources:SupplyTrack, CostCenter %>" />
+        <asp:BoundField Visible="false" DataField="IdCostCenter" HeaderText="<%$ Resources:SupplyTrack, CostCenter %>" />
         <asp:BoundField DataField="Login" HeaderText="<%$ Resources:SupplyTrack, User %>" />
         <asp:TemplateField><ItemTemplate><asp:GridView ID="grdWWithdrawalDetails" runat="server" AutoGenerateColumns="false" ShowHeader="false" DataSource='<%# Eval("LstWWithdrawalDetailGroup") %>' OnRowDataBound="grdWWithdrawalDetails_OnRowDataBound"><Columns>
 <asp:BoundField DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
