@@ -7,7 +7,7 @@
     <asp:Panel ID="pnlAppList" runat="server">
         <asp:GridView ID="grdApps" runat="server" AutoGenerateColumns="false">
             <Columns>
-                <asp:BoundField Visible="false" DataField="ApplicationID" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, ApplicationIdentifier %>" DataField="ApplicationID" />
                 <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, ApplicationName %>" DataField="ApplicationName" />
                 <asp:BoundField DataField="StartDateUTC" HeaderText="<%$ Resources:SupplyTrack, StartDate %>" />
                 <asp:BoundField DataField="EndDateUTC" HeaderText="<%$ Resources:SupplyTrack, EndDate %>" />
@@ -18,7 +18,7 @@
         <asp:Button ID="btnAppNew" runat="server" OnClick="btnAppNew_Click" Text="New" />
     </asp:Panel>
     <asp:Panel ID="pnlAppEdit" runat="server">
-        <asp:TextBox ID="txtAppID" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationIdentifier %>" /> <asp:TextBox ID="txtAppID" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationName %>" /> <asp:TextBox ID="txtAppName" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationEntity %>" /> <asp:DropDownList ID="ddlAppEntity" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SymmetricKey %>" /> <asp:TextBox ID="txtAppSymKey" runat="server" />
