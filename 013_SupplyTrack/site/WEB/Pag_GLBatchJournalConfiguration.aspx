@@ -18,23 +18,24 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyCode %>" /> <asp:TextBox ID="txtCurrencyCode" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Vendor %>" /> <asp:TextBox ID="txtVendor" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentType %>" /> <asp:TextBox ID="txtDocumentType" runat="server" />
-    GL account 1 <asp:TextBox ID="txtGLAccount1" runat="server" />
-    Debit credit 1 <asp:TextBox ID="txtDebitCredit1" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GLAccount1 %>" /> <asp:TextBox ID="txtGLAccount1" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DebitCredit1 %>" /> <asp:TextBox ID="txtDebitCredit1" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ItemText %>" /> <asp:TextBox ID="txtItemText" runat="server" />
-    GL account 2 <asp:TextBox ID="txtGLAccount2" runat="server" />
-    Debit credit 2 <asp:TextBox ID="txtDebitCredit2" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GLAccount2 %>" /> <asp:TextBox ID="txtGLAccount2" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DebitCredit2 %>" /> <asp:TextBox ID="txtDebitCredit2" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TaxCode %>" /> <asp:TextBox ID="txtTaxCode" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CostCenter %>" /> <asp:TextBox ID="txtCostCenter" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, VATTaxCode %>" /> <asp:TextBox ID="txtVatTaxCode" runat="server" />
-    Debit credit 3 <asp:TextBox ID="txtDebitCredit3" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DebitCredit3 %>" /> <asp:TextBox ID="txtDebitCredit3" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SalesTaxCode %>" /> <asp:TextBox ID="txtSalesTaxCode" runat="server" />
     <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
     <asp:Button ID="btnStartSearch" Text="<%$ Resources:SupplyTrack, StartSearch %>" runat="server" CausesValidation="false" OnClick="btnStartSearch_Click" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
     <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CausesValidation="false" OnClick="btnDelete_Click" />
-    <asp:GridView ID="grdItems" runat="server" AutoGenerateColumns="false" DataKeyNames="IdRow" AutoGenerateSelectButton="true" AllowPaging="true" OnSelectedIndexChanged="grdItems_SelectedIndexChanged" OnPageIndexChanging="grdItems_PageIndexChanging">
+    <asp:GridView ID="grdItems" runat="server" AutoGenerateColumns="false" DataKeyNames="IdRow" AllowPaging="true" OnSelectedIndexChanged="grdItems_SelectedIndexChanged" OnPageIndexChanging="grdItems_PageIndexChanging">
         <Columns>
+            <asp:CommandField ShowSelectButton="true" HeaderText="<%$ Resources:SupplyTrack, Select %>" SelectText="<%$ Resources:SupplyTrack, Select %>" />
             <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patent %>" />
             <asp:BoundField DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
             <asp:BoundField DataField="Company" HeaderText="<%$ Resources:SupplyTrack, Company %>" />

@@ -22,15 +22,15 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Options %>" /> <asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged"><asp:ListItem Value="Release" Text="<%$ Resources:SupplyTrack, Release %>" Selected="True" /><asp:ListItem Value="OrderClosed" Text="<%$ Resources:SupplyTrack, OrderClosed %>" /></asp:RadioButtonList>
     </td></tr></table>
     <table><tr id="trFilters" runat="server"><td>
-    Release <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Release %>" /> <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseDate %>" /> <asp:TextBox ID="txtReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteRelease" runat="server" DatePickerMode="true" TextBoxId="txtReleaseDate" />
     <ajax:MaskedEditExtender ID="meeReleaseDate" runat="server" TargetControlID="txtReleaseDate" Mask="99/99/9999" MaskType="Date" />
-    Supplier <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConfirmedDate %>" /> <asp:TextBox ID="txtConfirmedDate" runat="server" />
     <dramcale:Calendar ID="dteConfirmed" runat="server" DatePickerMode="true" TextBoxId="txtConfirmedDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtConfirmedDate" Mask="99/99/9999" MaskType="Date" />
-    Part model <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <asp:DropDownList ID="cmbFilterCarrier" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:TextBox ID="txtUbicacion" runat="server" />
@@ -63,8 +63,8 @@
     <asp:Button ID="btnApplyFilterCargoRelease" Text="<%$ Resources:SupplyTrack, ApplyFilter %>" runat="server" OnClick="btnApplyFilterCargoRelease_OnClick" />
     </td></tr></table>
     <table><tr id="trFiltersOrderClosed" runat="server" Visible="false"><td>
-    Order <uc:SupplyTrackSearchOrder ID="ctrlSearchOrder" runat="server" />
-    Invoice <uc:SupplyTrackSearchInvoice ID="ctrlSearchInvoice" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Order %>" /> <uc:SupplyTrackSearchOrder ID="ctrlSearchOrder" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="ctrlSearchInvoice" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierOrderClosed" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <uc:SupplyTrackSearchLocation ID="ctrlSearchLocationOrderClosed" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <asp:DropDownList ID="ddlCarrierOrderClosed" runat="server" />
@@ -76,7 +76,7 @@
     <table><tr id="trException" runat="server" Visible="false"><td>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddlCausa" runat="server" />
     <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" Text="*" />
-    Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CauseFactor %>" /> <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
     <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Critical %>" /> <asp:CheckBox ID="chkCritical" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObservations" runat="server" />
@@ -136,7 +136,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>"><ItemTemplate><%# Eval("OrderNumber") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>"><ItemTemplate><%# Eval("DeliveryDate") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Supplier %>"><ItemTemplate><%# Eval("Supplier") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" ShowHeader="false"><Columns><asp:BoundField DataField="PartNumber" ItemStyle-Width="35%" /><asp:BoundField DataField="Description" ItemStyle-Width="65%" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Parts %>"><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" ShowHeader="false"><Columns><asp:BoundField DataField="PartNumber" ItemStyle-Width="35%" /><asp:BoundField DataField="Description" ItemStyle-Width="65%" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Destination %>"><ItemTemplate><%# Eval("Destination") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><%# Eval("InvoiceNumber") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField Visible="false" />

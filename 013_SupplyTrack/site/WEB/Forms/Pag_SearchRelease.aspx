@@ -18,8 +18,8 @@
     <asp:Button ID="btnNew" runat="server" Text="+" OnClientClick="location.href = 'Pag_AddRelease.aspx' + location.search; return false;" CausesValidation="false" />
     <asp:Button ID="btnClearFields" runat="server" Text="X" OnClick="btnClearFields_Click" CausesValidation="false" />
     <table>
-        <tr><td>Release number</td><td><asp:TextBox ID="txtReleaseNumber" runat="server" /></td></tr>
-        <tr><td>Initial date</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseNumber %>" /></td><td><asp:TextBox ID="txtReleaseNumber" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /></td><td>
             <asp:TextBox ID="txtInitialDate" runat="server" />
             <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
@@ -29,14 +29,14 @@
             <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" Text="*" />
         </td></tr>
-        <tr><td>Supplier location</td><td><uc:SupplyTrackSearchLocation ID="searchSupplierLocation" runat="server" /></td></tr>
-        <tr><td>Customer location</td><td><uc:SupplyTrackSearchLocation ID="searchCustomerLocation" runat="server" /></td></tr>
-        <tr><td>Origin location</td><td><uc:SupplyTrackSearchLocation ID="searchOriginLocation" runat="server" OnValidated="searchOriginLocation_Validated" /></td></tr>
-        <tr><td>Destination location</td><td><uc:SupplyTrackSearchLocation ID="searchDestinationLocation" runat="server" OnValidated="searchDestinationLocation_Validated" /></td></tr>
-        <tr><td>Order</td><td><uc:SupplyTrackSearchOrder ID="searchOrder" runat="server" OnValidated="searchOrder_Validated" /></td></tr>
-        <tr><td>Part model</td><td><uc:SupplyTrackSearchPartModel ID="searchPartModel" runat="server" OnValidated="searchPartModel_Validated" /></td></tr>
-        <tr><td>Incoterm</td><td><asp:DropDownList ID="ddlIncoterm" runat="server" /></td></tr>
-        <tr><td>Event initial date</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierLocation %>" /></td><td><uc:SupplyTrackSearchLocation ID="searchSupplierLocation" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomerLocation %>" /></td><td><uc:SupplyTrackSearchLocation ID="searchCustomerLocation" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginLocation %>" /></td><td><uc:SupplyTrackSearchLocation ID="searchOriginLocation" runat="server" OnValidated="searchOriginLocation_Validated" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationLocation %>" /></td><td><uc:SupplyTrackSearchLocation ID="searchDestinationLocation" runat="server" OnValidated="searchDestinationLocation_Validated" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Order %>" /></td><td><uc:SupplyTrackSearchOrder ID="searchOrder" runat="server" OnValidated="searchOrder_Validated" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /></td><td><uc:SupplyTrackSearchPartModel ID="searchPartModel" runat="server" OnValidated="searchPartModel_Validated" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Incoterm %>" /></td><td><asp:DropDownList ID="ddlIncoterm" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EventInitialDate %>" /></td><td>
             <asp:TextBox ID="txtEventInitialDate" runat="server" />
             <dramcale:Calendar ID="calEventInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtEventInitialDate" />
             <ajaxToolkit:MaskedEditExtender ID="meeEventInitialDate" runat="server" TargetControlID="txtEventInitialDate" Mask="99/99/9999" MaskType="Date" />
@@ -46,20 +46,20 @@
             <ajaxToolkit:MaskedEditExtender ID="meeEventEndDate" runat="server" TargetControlID="txtEventEndDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevEventEndDate" runat="server" ControlExtender="meeEventEndDate" ControlToValidate="txtEventEndDate" Text="*" />
         </td></tr>
-        <tr><td>ERP transfer number</td><td><asp:TextBox ID="txtERPTransferNumber" runat="server" /></td></tr>
-        <tr><td>From</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ERPTransferNumber %>" /></td><td><asp:TextBox ID="txtERPTransferNumber" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, From %>" /></td><td>
             <asp:TextBox ID="txtFrom" runat="server" />
             <dramcale:Calendar ID="CalendarFrom" runat="server" DatePickerMode="true" TextBoxId="txtFrom" />
             <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFrom" Operator="DataTypeCheck" Type="Date" Text="*" />
             <ajaxToolkit:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtFrom" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFrom" Text="*" />
-            To <asp:TextBox ID="txtTo" runat="server" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtTo" runat="server" />
             <dramcale:Calendar ID="CalendarTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" />
             <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtTo" ControlToCompare="txtFrom" Operator="GreaterThanEqual" Type="Date" Text="*" />
             <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtTo" Text="*" />
         </td></tr>
-        <tr><td>Status</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /></td><td>
             <asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal">
                 <asp:ListItem Value="-1" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
                 <asp:ListItem Value="true" Text="<%$ Resources:SupplyTrack, WithBalance %>" />

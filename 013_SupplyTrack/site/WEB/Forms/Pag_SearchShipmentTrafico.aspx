@@ -119,9 +119,9 @@
     <asp:GridView ID="grdBusqueda" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdBusqueda_OnPageIndexChanging">
         <Columns>
             <asp:BoundField DataField="TrackingNumber" HeaderText="<%$ Resources:SupplyTrack, TrackingNumber %>" />
-            <asp:BoundField DataField="OperationType" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
-            <asp:BoundField DataField="Inbound" HeaderText="<%$ Resources:SupplyTrack, Inbound %>" />
-            <asp:BoundField DataField="Status" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, OperationType %>"><ItemTemplate><%# (rblOperationType.Items.FindByValue("E".Equals(Eval("OperationType")) ? "O" : Convert.ToString(Eval("OperationType"))) ?? new ListItem()).Text %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Inbound %>"><ItemTemplate><%# (rblInbound.Items.FindByValue(Convert.ToString(Eval("Inbound"))) ?? new ListItem()).Text %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Status %>"><ItemTemplate><%# (rblEstatus.Items.FindByValue(Convert.ToString(Eval("Status"))) ?? new ListItem()).Text %></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="ReceivedBy" HeaderText="<%$ Resources:SupplyTrack, ReceivedBy %>" />
             <asp:BoundField DataField="CreatedDate" HeaderText="<%$ Resources:SupplyTrack, CreationDate %>" />
         </Columns>

@@ -28,7 +28,7 @@
     <asp:ImageButton ID="imgbtnMensajes" runat="server" />
     <asp:LinkButton ID="lkbMessages" Text="<%$ Resources:SupplyTrack, Messages %>" runat="server" />
     <img id="imgMessage" runat="server" alt="" />
-    <button id="btnMarkUrgent" runat="server" onclick="openUrgent(); return false;">Mark urgent</button>
+    <button id="btnMarkUrgent" runat="server" onclick="openUrgent(); return false;"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MarkUrgent %>" /></button>
     <img id="imgurgent" runat="server" alt="" />
     <button id="btnMarkUrgentInactive" runat="server"></button>
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
@@ -130,7 +130,7 @@
     <asp:RequiredFieldValidator ID="RequiredSubjectUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtAsunto" Text="*" />
     <asp:Label ID="lblDestintario" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Recipient %>" /> <uc:Autocomplete_Recipients ID="RecipientsDash" runat="server" />
-    Recipients <asp:TextBox ID="TextRecipients" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Recipients %>" /> <asp:TextBox ID="TextRecipients" runat="server" />
     <asp:CompareValidator ID="ValidatorRecipients" runat="server" ValidationGroup="Urgent" ControlToValidate="TextRecipients" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Button ID="btnAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" ValidationGroup="Urgent" OnClientClick="markUrgent(); return false;" />
     <asp:Button ID="btnCancelar" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClientClick="window['dlgTraficoUrgente'].Close(); return false;" />
