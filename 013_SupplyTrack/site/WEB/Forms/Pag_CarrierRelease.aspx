@@ -136,7 +136,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>"><ItemTemplate><%# Eval("OrderNumber") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>"><ItemTemplate><%# Eval("DeliveryDate") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Supplier %>"><ItemTemplate><%# Eval("Supplier") %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Parts %>"><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" ShowHeader="false"><Columns><asp:BoundField DataField="PartNumber" ItemStyle-Width="35%" /><asp:BoundField DataField="Description" ItemStyle-Width="65%" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" ShowHeader="false"><Columns><asp:BoundField DataField="PartNumber" ItemStyle-Width="35%" /><asp:BoundField DataField="Description" ItemStyle-Width="65%" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Destination %>"><ItemTemplate><%# Eval("Destination") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><%# Eval("InvoiceNumber") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField Visible="false" />
