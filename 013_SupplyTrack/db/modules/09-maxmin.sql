@@ -22,7 +22,7 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (1163, 1159, 'R', 'Rechazar solicitudes de mercancía', 'Reject merchandise requests', NULL),
   (1232, 1159, 'R', 'Excepciones de solicitudes de mercancía', 'Exceptions of merchandise requests', NULL),
   (10902, NULL, 'P', 'Buscar solicitudes de mercancía', 'Search merchandise requests', '/WEB/Forms/Pag_SearchMaxMinMerchandiseRequest.aspx'),
-  (1164, NULL, 'P', 'Máximo mínimo console', 'Max min console', '/WEB/Forms/Pag_MaxMinConsole.aspx'),
+  (1164, NULL, 'P', 'Consola de máximos y mínimos', 'Max min console', '/WEB/Forms/Pag_MaxMinConsole.aspx'),
   (1561, NULL, 'P', 'Inventario objetivo', 'Target inventory', '/WEB/Forms/Pag_TargetInventory.aspx'),
   (1562, 1561, 'R', 'Editar la cantidad objetivo', 'Edit the target quantity', NULL),
   (1566, NULL, 'P', 'Inventario objetivo contra inventario físico', 'Target against physical inventory', '/WEB/Reports/TargetInventoryReport.aspx'),

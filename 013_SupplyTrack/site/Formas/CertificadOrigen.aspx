@@ -16,18 +16,18 @@
     <input type="hidden" id="hdnExport" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <div id="h1TypeOfDocument" runat="server"></div>
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <asp:Button ID="btnBuscar" Text="Buscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
-    <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
-    <asp:Button ID="btnSendNotification" Text="Send notification" runat="server" OnClick="btnSendNotification_Click" CausesValidation="false" />
-    <input type="button" id="btnCerrar" value="Cerrar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <input type="button" id="btnImprimir" value="<%$ Resources:SupplyTrack, Print %>" runat="server" />
+    <asp:Button ID="btnSendNotification" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnSendNotification_Click" CausesValidation="false" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:RadioButtonList ID="rbtnTipoCertifShow" runat="server" Enabled="false"><asp:ListItem Value="Exp" Selected="True" /><asp:ListItem Value="Imp" /></asp:RadioButtonList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CertificateType %>" /> <asp:RadioButtonList ID="rbtnTipoCertif" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoCertif_SelectedIndexChanged"><asp:ListItem Value="Exp" Selected="True" /><asp:ListItem Value="Imp" /></asp:RadioButtonList>
-    Activo <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <asp:Label ID="lblHistorial" runat="server" />
     <input type="text" id="txtReferencia" runat="server" />
     <asp:RequiredFieldValidator ID="reqReferencia" runat="server" ControlToValidate="txtReferencia" />
-    Vigencia <asp:CheckBox ID="chkVigencia" runat="server" AutoPostBack="true" OnCheckedChanged="chkVigencia_CheckedChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Validity %>" /> <asp:CheckBox ID="chkVigencia" runat="server" AutoPostBack="true" OnCheckedChanged="chkVigencia_CheckedChanged" />
     <input type="hidden" id="txtIdCertificadoOrigen" runat="server" />
     <input type="hidden" id="txtNuevo" runat="server" />
     <input type="hidden" id="txtCertificadoVigencia" runat="server" />
@@ -51,8 +51,8 @@
     <input type="button" id="btnPaisOperacion" value="<%$ Resources:SupplyTrack, OperationCountry %>" runat="server" onclick="document.getElementById('txtCatalogo').value = 'O'; window.open('Catalogos.aspx?IdDominio=1&amp;ctlReturn=1&amp;ReturnId=1', 'Catalogos', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportCountry %>" /> <asp:DropDownList ID="cmbPaisImportacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaisImportacion_SelectedIndexChanged" />
     <input type="button" id="btnPaisImportacion" value="<%$ Resources:SupplyTrack, ImportCountry %>" runat="server" onclick="document.getElementById('txtCatalogo').value = 'I'; window.open('Catalogos.aspx?IdDominio=1&amp;ctlReturn=1&amp;ReturnId=1', 'Catalogos', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
-    Exportador <asp:DropDownList ID="cmbExportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbExportador_SelectedIndexChanged" />
-    <input type="button" id="btnExportador" value="Exportador" runat="server" onclick="document.getElementById('txtCatalogo').value = 'E'; window.open('Entidades.aspx?ActCatalogo=1&amp;Tipo=P', 'Entidades', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Exporter %>" /> <asp:DropDownList ID="cmbExportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbExportador_SelectedIndexChanged" />
+    <input type="button" id="btnExportador" value="<%$ Resources:SupplyTrack, Exporter %>" runat="server" onclick="document.getElementById('txtCatalogo').value = 'E'; window.open('Entidades.aspx?ActCatalogo=1&amp;Tipo=P', 'Entidades', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     <asp:CompareValidator ID="compExportador" runat="server" ControlToValidate="cmbExportador" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblNumeroExportador" runat="server" />
     <asp:Label ID="lblRazonSocialExportador" runat="server" />
@@ -74,19 +74,19 @@
     <asp:Label ID="lblEstadoImportador" runat="server" />
     <asp:Label ID="lblPaisImportador" runat="server" />
     </td></tr></table>
-    <input type="button" id="btnImportador" value="Importador" runat="server" onclick="window.open('Entidades.aspx?ActCatalogo=1&amp;Tipo=L', 'Entidades', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnImportador" value="<%$ Resources:SupplyTrack, Importer %>" runat="server" onclick="window.open('Entidades.aspx?ActCatalogo=1&amp;Tipo=L', 'Entidades', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     <table id="tbImportadoresExportacion" runat="server"><tr><td>
     <asp:CheckBoxList ID="chkImportadores" runat="server" />
     <asp:CustomValidator ID="custImportadores" runat="server" />
     </td></tr></table>
     <div id="div1" runat="server"></div>
     
-    Tratados <asp:DropDownList ID="cmbTratados" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Treaty %>" /> <asp:DropDownList ID="cmbTratados" runat="server" />
     <asp:RangeValidator ID="ranTratado" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbTratados" MinimumValue="0" MaximumValue="999999999" Type="Integer" />
     <asp:Label ID="lblParticipant" runat="server" />
     <div id="divProductores" runat="server"></div>
     <asp:CheckBoxList ID="ChkListProducers" runat="server" />
-    <input type="button" id="btnProductores" value="Productores" runat="server" onclick="document.getElementById('txtCatalogo').value = 'P'; window.open('Entidades.aspx?ActCatalogo=1&amp;Tipo=P', 'Entidades', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnProductores" value="<%$ Resources:SupplyTrack, Producers %>" runat="server" onclick="document.getElementById('txtCatalogo').value = 'P'; window.open('Entidades.aspx?ActCatalogo=1&amp;Tipo=P', 'Entidades', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     <asp:CustomValidator ID="custProductores" runat="server" />
     <textarea id="txtObserv" runat="server"></textarea>
     <input type="button" id="btnObserv" value="<%$ Resources:SupplyTrack, Observations %>" runat="server" />
@@ -109,7 +109,7 @@
     <table><tr><td id="tdOriginCertificate_02" runat="server"></td></tr></table>
     Fax <asp:TextBox ID="txtFax" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SignatureDate %>" /> <asp:TextBox ID="txtFechaFirma" runat="server" />
-    <asp:Button ID="btnSign" Text="Sign" runat="server" OnClick="btSign_click_ok" CausesValidation="false" />
+    <asp:Button ID="btnSign" Text="<%$ Resources:SupplyTrack, Sign %>" runat="server" OnClick="btSign_click_ok" CausesValidation="false" />
     <table><tr><td id="tdOriginCertificate_03" runat="server"></td></tr></table>
     <table><tr><td id="tdOriginCertificate_04" runat="server">
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberOfSheets %>" /> <asp:TextBox ID="txtNumHojas" runat="server" />
@@ -118,7 +118,7 @@
     </td></tr></table>
     
     <asp:Label ID="lblImagen" runat="server" />
-    <input type="button" id="btnImagen" value="Imagen" runat="server" />
+    <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cusError" runat="server" />
     <asp:Label ID="lblMensajes2" runat="server" />
@@ -126,7 +126,7 @@
     <asp:Button ID="btnDetalle" runat="server" OnClick="btnDetalle_Click" />
     <asp:DataGrid ID="grdCertificadOrigen" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" AllowSorting="true" OnSelectedIndexChanged="grdCertificadOrigen_SelectedIndexChanged">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text="<%$ Resources:SupplyTrack, Select %>" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCompania" Visible="false" />
             <asp:BoundColumn DataField="IdCertificadoOrigen" Visible="false" />
             <asp:BoundColumn DataField="TipoCertificado" SortExpression="TipoCertificado" />
@@ -177,7 +177,7 @@
             <asp:TemplateColumn><ItemTemplate><asp:DataGrid ID="grdLstOtrosPaises" runat="server" ShowHeader="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="RazonSocial" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, TraceValue %>"><ItemTemplate><asp:Label ID="lblTraceValue" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" /> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:Button ID="btnNuevoDetalle" runat="server" OnClientClick="__doPostBack('ShowPartsXPart', 'Part'); return false;" />

@@ -91,11 +91,11 @@
                 <asp:CompareValidator ID="cmvServicio" runat="server" ControlToValidate="cboServicio" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
             </ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate>
-                Anexo <asp:DropDownList ID="cboAnexo" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Annex %>" /> <asp:DropDownList ID="cboAnexo" runat="server" />
                 <asp:CompareValidator ID="cmvAnexo" runat="server" ControlToValidate="cboAnexo" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
             </ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtDe" runat="server" Text='<%# Eval("De") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, From %>"><ItemTemplate><asp:TextBox ID="txtDe" runat="server" Text='<%# Eval("De") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, To %>"><ItemTemplate>
                 <asp:TextBox ID="txtHasta" runat="server" Text='<%# Eval("Hasta") %>' />
                 <asp:RequiredFieldValidator ID="rfvHastaToAddRange" runat="server" ControlToValidate="txtHasta" Enabled="false" ValidationGroup="AddRange" ErrorMessage="*" />
             </ItemTemplate></asp:TemplateField>
@@ -103,7 +103,7 @@
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" Text="X" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnAgregarRango" Text="Agregar rango" runat="server" ValidationGroup="AddRange" OnClick="btnAgregarRango_Click" />
+    <asp:Button ID="btnAgregarRango" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" ValidationGroup="AddRange" OnClick="btnAgregarRango_Click" />
     </td></tr></table>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdCargosExtra" runat="server" DataSource='<%# Surcharges %>' AutoGenerateColumns="false" OnRowDataBound="grdCargosExtra_RowDataBound" OnRowDeleting="grdCargosExtra_RowDeleting">
@@ -112,7 +112,7 @@
                 <asp:HiddenField ID="hdnID" runat="server" Value='<%# Eval("Id") %>' />
                 <asp:DropDownList ID="cboCargoExtra" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboCargoExtra_SelectedIndexChanged" />
             </ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate>Anexo <asp:DropDownList ID="cboAnexo" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Annex %>" /> <asp:DropDownList ID="cboAnexo" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate>
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
                 <asp:CustomValidator ID="custPuerto" runat="server" />
@@ -123,10 +123,10 @@
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" Text="X" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnAgregarCargoExtra" Text="Agregar cargo extra" runat="server" OnClick="btnAgregarCargoExtra_Click" />
+    <asp:Button ID="btnAgregarCargoExtra" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAgregarCargoExtra_Click" />
     <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lblTotalFlete" runat="server" />
-    Valida <asp:CheckBox ID="chkValida" runat="server" />
+    <asp:CheckBox ID="chkValida" runat="server" />
     <asp:Label ID="lblTotalCargosExtra" runat="server" />
     <asp:Label ID="lblTotal" runat="server" />
     <asp:Button ID="btnCalcularTotal" Text="<%$ Resources:SupplyTrack, CalculateTotal %>" runat="server" OnClick="btnCalcularTotal_Click" />

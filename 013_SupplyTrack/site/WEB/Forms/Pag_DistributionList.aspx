@@ -26,7 +26,7 @@
                         <Columns>
                             <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
                             <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-                            <asp:TemplateField><ItemTemplate><asp:Label ID="lblActive" runat="server" /></ItemTemplate></asp:TemplateField>
+                            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Active %>"><ItemTemplate><asp:Label ID="lblActive" runat="server" /></ItemTemplate></asp:TemplateField>
                             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Name %>"><ItemTemplate><asp:LinkButton ID="lnkEdit" runat="server" CommandName="EditDistributionList"
                                 CommandArgument='<%# Eval("IdDistributionList") %>' CausesValidation="false" Text='<%# Eval("Name") %>' /></ItemTemplate></asp:TemplateField>
                         </Columns>
@@ -66,17 +66,17 @@
                     OnRowUpdating="grdDistributionListItems_RowUpdating" OnRowDeleting="grdDistributionListsItems_RowDeleting"
                     OnPageIndexChanging="grdDistributionListsItems_PageIndexChanging" OnSelectedIndexChanging="grdDistributionListsItems_SelectedIndexChanging">
                     <Columns>
-                        <asp:TemplateField>
+                        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Recipient %>">
                             <ItemTemplate><asp:Label ID="lblRecipient" runat="server" /></ItemTemplate>
                             <EditItemTemplate><uc:SupplyTrackAutoCompleteUserEmail ID="txtAutoCompEditRecipient" runat="server" WebServiceType="UserAndEmail" /></EditItemTemplate>
                             <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Recipient %>" /> <uc:SupplyTrackAutoCompleteUserEmail ID="txtAutoCompAddRecipient" runat="server" WebServiceType="UserAndEmail" /></FooterTemplate>
                         </asp:TemplateField>
-                        <asp:TemplateField>
+                        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Active %>">
                             <ItemTemplate><asp:Label ID="lblActiveItem" runat="server" /></ItemTemplate>
                             <EditItemTemplate><asp:DropDownList ID="ddlActiveItem" runat="server"><asp:ListItem Value="1" Text="&#10003;" /><asp:ListItem Value="0" Text="&#10007;" /></asp:DropDownList></EditItemTemplate>
                             <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:DropDownList ID="ddlAddActiveItem" runat="server"><asp:ListItem Value="1" Text="&#10003;" /><asp:ListItem Value="0" Text="&#10007;" /></asp:DropDownList></FooterTemplate>
                         </asp:TemplateField>
-                        <asp:TemplateField>
+                        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Options %>">
                             <ItemTemplate><asp:Button ID="btnEditItem" runat="server" CommandName="Edit" CausesValidation="false" Text="&#9998;" />
                                 <asp:Button ID="btnDeleteItem" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdDistributionItem") %>' CausesValidation="false" Text="&#10007;" /></ItemTemplate>
                             <EditItemTemplate><asp:Button ID="btnApplyItem" runat="server" CommandName="Update" CommandArgument='<%# Eval("IdDistributionItem") %>' CausesValidation="false" Text="&#10003;" />
