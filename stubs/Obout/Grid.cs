@@ -366,6 +366,7 @@ namespace Obout.Grid
                 writer.WriteEncodedText(col.HeaderText ?? col.DataField ?? "");
                 writer.RenderEndTag();
             }
+            if (UpdateCommand != null || DeleteCommand != null) { writer.RenderBeginTag(HtmlTextWriterTag.Th); writer.WriteEncodedText(Caption("Action", "Action")); writer.RenderEndTag(); }   // the header of the rows' Edit and Delete
             writer.RenderEndTag();
             foreach (GridRow row in rows)
             {
@@ -398,10 +399,17 @@ namespace Obout.Grid
                     if (cell.Column.Visible) cell.RenderControl(writer);
                 // Obout's Edit and Delete of the row, where the page handles them: Edit fills the edit row with the record, Delete sends it (obGridCall)
                 if (UpdateCommand != null || DeleteCommand != null)
-                    writer.Write("<td>" + (UpdateCommand != null ? "<a href=\"#\" onclick=\"event.stopPropagation();return obGridEdit('" + ClientID + "','update',this.parentNode.parentNode);\">Edit</a> " : "")
-                        + (DeleteCommand != null ? "<a href=\"#\" onclick=\"event.stopPropagation();return obGridCall('" + ClientID + "','" + UniqueID + "','delete|'+this.parentNode.parentNode.getAttribute('data-record'));\">Delete</a>" : "") + "</td>");
+                    writer.Write("<td>" + (UpdateCommand != null ? "<a href=\"#\" onclick=\"event.stopPropagation();return obGridEdit('" + ClientID + "','update',this.parentNode.parentNode);\">" + HttpUtility.HtmlEncode(Caption("Edit", "Edit")) + "</a> " : "")
+                        + (DeleteCommand != null ? "<a href=\"#\" onclick=\"event.stopPropagation();return obGridCall('" + ClientID + "','" + UniqueID + "','delete|'+this.parentNode.parentNode.getAttribute('data-record'));\">" + HttpUtility.HtmlEncode(Caption("Delete", "Delete")) + "</a>" : "") + "</td>");
                 writer.RenderEndTag();
             }
+        }
+
+        // the grid's own texts in the page's culture, from the site's resources (SupplyTrack.resx), as Obout's grid reads its localization files
+        private static string Caption(string key, string fallback)
+        {
+            try { return HttpContext.GetGlobalResourceObject("SupplyTrack", key) as string ?? fallback; }
+            catch (Exception) { return fallback; }
         }
 
         private int recordCount = -1;
@@ -443,8 +451,8 @@ namespace Obout.Grid
                         }
                         else writer.Write("<input type=\"text\" data-field=\"" + HttpUtility.HtmlAttributeEncode(col.DataField) + "\" /> ");
                     }
-                writer.Write("<a href=\"#\" onclick=\"return obGridSave('" + ClientID + "','" + UniqueID + "');\">Save</a> <a href=\"#\" onclick=\"document.getElementById('"
-                    + ClientID + "_edit').style.display='none';return false;\">Cancel</a></div>");
+                writer.Write("<a href=\"#\" onclick=\"return obGridSave('" + ClientID + "','" + UniqueID + "');\">" + HttpUtility.HtmlEncode(Caption("Save", "Save")) + "</a> <a href=\"#\" onclick=\"document.getElementById('"
+                    + ClientID + "_edit').style.display='none';return false;\">" + HttpUtility.HtmlEncode(Caption("Cancel", "Cancel")) + "</a></div>");
             }
             writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
             writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);

@@ -153,9 +153,9 @@
         <Columns>
             <asp:BoundField DataField="IdPackinglist" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" /><asp:Button ID="btnApply" runat="server" /><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField Visible="false" DataField="IdDestinationLocation" />
-            <asp:TemplateField />
-            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstCargoReleaseDetails") %>' OnRowDataBound="grdDetails_RowDataBound">
+            <asp:BoundField DataField="DestinationLocation" />
+            <asp:BoundField DataField="EquipmentNumber" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Items %>"><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstCargoReleaseDetails") %>' OnRowDataBound="grdDetails_RowDataBound">
                 <Columns>
                     <asp:BoundField Visible="false" DataField="IdCargoReleaseDetail" />
                     <asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
@@ -174,9 +174,9 @@
                 </Columns>
             </asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeDetails" Text="<%$ Resources:SupplyTrack, SeeDetails %>" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblComments" runat="server" /><asp:GridView ID="grdSee" runat="server" AutoGenerateColumns="false" Visible="false" DataSource='<%# Eval("LstCargoReleaseDetails") %>' OnPreRender="grdSee_PreRender"><Columns><asp:BoundField DataField="Remarks" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSeeComments" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstCargoReleaseDetails") %>' OnPreRender="grdSeeComments_PreRender" OnRowDataBound="grdSeeComments_RowDataBound">
-                <Columns><asp:TemplateField><ItemTemplate><asp:Label ID="lblComments" runat="server" /><asp:Button ID="btnComments" Text="<%$ Resources:SupplyTrack, Comments %>" runat="server" Visible="false" OnClientClick="return false;" /><asp:Panel ID="pnlComments" runat="server" style="display:none"><asp:Label ID="lblContentComments" runat="server" Text='<%# Eval("Remarks") %>' /></asp:Panel></ItemTemplate></asp:TemplateField></Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblComments" runat="server" /><asp:GridView ID="grdSee" runat="server" AutoGenerateColumns="false" Visible="false" DataSource='<%# Eval("LstCargoReleaseDetails") %>' OnPreRender="grdSee_PreRender"><Columns><asp:BoundField DataField="Remarks" HeaderText="<%$ Resources:SupplyTrack, Observations %>" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Comments %>"><ItemTemplate><asp:GridView ID="grdSeeComments" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstCargoReleaseDetails") %>' OnPreRender="grdSeeComments_PreRender" OnRowDataBound="grdSeeComments_RowDataBound">
+                <Columns><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Comments %>"><ItemTemplate><asp:Label ID="lblComments" runat="server" /><asp:Button ID="btnComments" Text="<%$ Resources:SupplyTrack, Comments %>" runat="server" Visible="false" OnClientClick="return false;" /><asp:Panel ID="pnlComments" runat="server" style="display:none"><asp:Label ID="lblContentComments" runat="server" Text='<%# Eval("Remarks") %>' /></asp:Panel></ItemTemplate></asp:TemplateField></Columns>
             </asp:GridView></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -202,7 +202,7 @@
                     <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /><asp:TextBox ID="grdtxtContainersE" runat="server" Visible="false" /><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" Visible="false" /></ItemTemplate>
                     <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentType %>" /> <asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Containers %>" /> <asp:TextBox ID="grdtxtContainers" runat="server" /><asp:Button ID="btnSeals" Text="<%$ Resources:SupplyTrack, Seals %>" runat="server" CausesValidation="false" CommandName="btnSealsOnFotter" /><asp:Button ID="btnAddContainers" Text="<%$ Resources:SupplyTrack, AddContainers %>" runat="server" CausesValidation="false" OnClick="btnAddContainer_Click" /></FooterTemplate>
                 </asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditContainer" Text="<%$ Resources:SupplyTrack, EditContainer %>" runat="server" CausesValidation="false" /><asp:Button ID="btnDeleteContainers" Text="<%$ Resources:SupplyTrack, DeleteContainers %>" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Options %>"><ItemTemplate><asp:Button ID="btnEditContainer" Text="<%$ Resources:SupplyTrack, EditContainer %>" runat="server" CausesValidation="false" /><asp:Button ID="btnDeleteContainers" Text="<%$ Resources:SupplyTrack, DeleteContainers %>" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>
         <span id="lblErrorTextCont"></span>
@@ -217,7 +217,7 @@
                     <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate>
                     <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /><asp:Button ID="btnAddSeal" Text="<%$ Resources:SupplyTrack, AddSeal %>" runat="server" CausesValidation="false" OnClick="btnAddSeal_Click" /></FooterTemplate>
                 </asp:TemplateField>
-                <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteSeal" Text="<%$ Resources:SupplyTrack, DeleteSeal %>" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Options %>"><ItemTemplate><asp:Button ID="btnDeleteSeal" Text="<%$ Resources:SupplyTrack, DeleteSeal %>" runat="server" CausesValidation="false" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Container %>"><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>

@@ -48,7 +48,7 @@
       <Templates>
         <obougrid:GridTemplate ID="SelectTax" runat="server"><Template><asp:CheckBox ID="chkSelectTax" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="RateNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="TaxOverTaxNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="TaxOverTaxNormalView" runat="server"><Template><%# GetGlobalResourceObject("SupplyTrack", Container.Value == "True" ? "Yes" : "No") %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
     <asp:Button ID="ButtonAdd" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="ButtonAdd_Click" />

@@ -6,12 +6,12 @@
     <tr>
         <td id="FCFR" runat="server"><asp:Label ID="lblDateTime" runat="server" /></td>
         <td>
-            <asp:RadioButton ID="rdbCompany" runat="server" GroupName="TimeZone" Checked="true" AutoPostBack="true" OnCheckedChanged="rdbCompany_CheckedChanged" />
-            <asp:RadioButton ID="rdbOther" runat="server" GroupName="TimeZone" AutoPostBack="true" OnCheckedChanged="rdbOther_CheckedChanged" />
+            <asp:RadioButton ID="rdbCompany" runat="server" Text="<%$ Resources:SupplyTrack, CompanyTimeZone %>" GroupName="TimeZone" Checked="true" AutoPostBack="true" OnCheckedChanged="rdbCompany_CheckedChanged" />
+            <asp:RadioButton ID="rdbOther" runat="server" Text="<%$ Resources:SupplyTrack, OtherTimeZone %>" GroupName="TimeZone" AutoPostBack="true" OnCheckedChanged="rdbOther_CheckedChanged" />
         </td>
     </tr>
     <tr>
-        <td id="FCSR" runat="server">Time</td>
+        <td id="FCSR" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Time %>" /></td>
         <td>
             <asp:TextBox ID="txtTime" runat="server" OnTextChanged="btnCompanyTime_Click" />
             <dc:Calendar ID="calTime" runat="server" DatePickerMode="true" TextBoxId="txtTime" />
