@@ -30,7 +30,7 @@
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtEdo" runat="server" Text='<%# Eval("Estado") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCd" runat="server" Text='<%# Eval("Ciudad") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtPuerto" runat="server" Text='<%# Eval("Puerto") %>' /><asp:TextBox ID="txtHdnIdPuerto" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" Text="Delete" runat="server" CommandName="Delete" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:LinkButton ID="lnkAgregar" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="lnkAgregar_Click" CausesValidation="false" />

@@ -71,7 +71,7 @@
     <asp:Button ID="btnDetalle" Text="Detalle" runat="server" OnClick="btnDetalle_Click" />
     <asp:DataGrid ID="grdCertificadOrigen" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text="<%$ Resources:SupplyTrack, Select %>" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCompania" Visible="false" />
             <asp:BoundColumn DataField="IdCertificadoOrigen" Visible="false" />
             <asp:BoundColumn DataField="TipoCertificado" HeaderText="<%$ Resources:SupplyTrack, CertificateType %>" />

@@ -52,8 +52,8 @@
             <asp:TemplateColumn><ItemTemplate><%# Eval("Complemento3") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtComplemento3" runat="server" Text='<%# Eval("Complemento3") %>' /></EditItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="TipoOperacion" ReadOnly="true" Visible="false" />
             <asp:BoundColumn DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" ReadOnly="true" />
-            <asp:EditCommandColumn EditText="Edit" UpdateText="Update" CancelText="Cancel" />
-            <asp:ButtonColumn CommandName="Delete" Text="Delete" />
+            <asp:EditCommandColumn EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
+            <asp:ButtonColumn CommandName="Delete" Text="<%$ Resources:SupplyTrack, Delete %>" />
         </Columns>
     </asp:DataGrid>
     <input type="button" id="btnIdentificadores" value="<%$ Resources:SupplyTrack, Identifiers %>" runat="server" onclick="window.open('AgregarIdentificadores.aspx?IdPais=' + document.getElementById('ctl00_ContentPlaceHolder1_cboPais').value + '&IdClave=' + document.getElementById('ctl00_ContentPlaceHolder1_txtIdClave').value + '&TipoOperacion=' + document.getElementById('ctl00_ContentPlaceHolder1_cboTipoOperacion').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes');" />

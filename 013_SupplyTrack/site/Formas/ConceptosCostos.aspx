@@ -30,7 +30,7 @@
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdConceptos" runat="server" AutoGenerateColumns="false" DataKeyField="IdCatalogo" OnSelectedIndexChanged="grdConceptos_SelectedIndexChanged">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="Select" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="<%$ Resources:SupplyTrack, Select %>" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Code %>" DataField="StringVar1" />
             <asp:TemplateColumn><ItemTemplate><%# DescripcionTipo(Eval("StringVar1")) %></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />

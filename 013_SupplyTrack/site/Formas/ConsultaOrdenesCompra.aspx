@@ -17,7 +17,7 @@
     <table><tr id="trContenido" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udpFields" runat="server" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblOrdenesCompraVenta" runat="server" />
-    <asp:Button ID="ButtonNew" Text="New" runat="server" />
+    <asp:Button ID="ButtonNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" />
     <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderType %>" /> <asp:RadioButtonList ID="rbtnTipoOrden" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoOrden_SelectedIndexChanged"><asp:ListItem Value="Venta" /><asp:ListItem Value="Compra" /></asp:RadioButtonList>
     <input type="hidden" id="txtTipoOrden" runat="server" />

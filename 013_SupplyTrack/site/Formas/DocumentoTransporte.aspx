@@ -243,7 +243,7 @@
     <asp:Button ID="btnNuevoEquipo" Text="Nuevo equipo" runat="server" OnClick="btnNuevoEquipo_Click" />
     <asp:Button ID="btnAgregarEquipo" runat="server" OnClick="btnAgregarEquipo_Click" />
     <asp:Button ID="btnLinkToCargoRelease" Text="<%$ Resources:SupplyTrack, LinkToCargoRelease %>" runat="server" OnClick="btnLinkToCargoRelease_Click" />
-    <asp:Button ID="btnUpdate" Text="Update" runat="server" OnClick="btnUpdate_Click" />
+    <asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdate_Click" />
     <asp:Button ID="btnRefresh" Text="Refresh" runat="server" OnClick="btnRefresh_Click" />
     <asp:Button ID="btnReload" Text="Reload" runat="server" />
     <input type="button" id="btnTabulador" runat="server" />
@@ -374,14 +374,14 @@
             <asp:BoundColumn ReadOnly="true" DataField="IdQuote" Visible="false" />
             <asp:BoundColumn ReadOnly="true" DataField="IdInvoiceNumber" Visible="false" />
             <asp:BoundColumn ReadOnly="true" DataField="IdMoneda" Visible="false" />
-            <asp:EditCommandColumn EditText="Edit" UpdateText="Update" CancelText="Cancel" />
+            <asp:EditCommandColumn EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
             <asp:BoundColumn ReadOnly="true" DataField="OriginalQuantity" HeaderText="<%$ Resources:SupplyTrack, Original %>" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><%# Eval("Quantity") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></EditItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>"><ItemTemplate><%# Eval("Monto") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtUnitaryPrice" runat="server" Text='<%# Eval("Monto") %>' /></EditItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn ReadOnly="true" DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
             <asp:BoundColumn ReadOnly="true" DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
             <asp:BoundColumn ReadOnly="true" DataField="IdPackingList" Visible="false" />
-            <asp:ButtonColumn CommandName="Delete" Text="Delete" />
+            <asp:ButtonColumn CommandName="Delete" Text="<%$ Resources:SupplyTrack, Delete %>" />
             <asp:BoundColumn ReadOnly="true" Visible="false" />
             <asp:BoundColumn ReadOnly="true" Visible="false" />
             <asp:BoundColumn ReadOnly="true" DataField="Quantity" Visible="false" />

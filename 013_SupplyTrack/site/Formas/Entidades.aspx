@@ -160,7 +160,7 @@
     <table id="tblEntities" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdEntidades" runat="server" OnSelectedIndexChanged="grdEntidades_SelectedIndexChanged" OnItemCreated="grdEntidades_ItemCreated" AutoGenerateColumns="false" DataKeyField="IDENTIDAD">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" Text="Select" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Select %>" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" />
             <asp:BoundColumn DataField="NumeroCorporativo" HeaderText="<%$ Resources:SupplyTrack, CorporateNumber %>" />
             <asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />

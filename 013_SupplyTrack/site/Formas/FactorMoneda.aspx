@@ -35,7 +35,7 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdFactorMoneda" runat="server" AutoGenerateColumns="false" DataKeyField="IdFactorMoneda" OnSelectedIndexChanged="grdFactorMoneda_SelectedIndexChanged" OnItemCreated="grdFactorMoneda_ItemCreated">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="Select" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="<%$ Resources:SupplyTrack, Select %>" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdMoneda" Visible="false" />
             <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
             <asp:BoundColumn DataField="Factor" />

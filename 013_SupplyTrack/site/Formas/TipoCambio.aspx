@@ -44,7 +44,7 @@
     <asp:DataGrid ID="grdTipoCambio" runat="server" AutoGenerateColumns="false" DataKeyField="IdTipoCambio" AllowPaging="true" PageSize="10"
         OnSelectedIndexChanged="grdTipoCambio_SelectedIndexChanged" OnItemCreated="grdTipoCambio_ItemCreated">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="Select" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="<%$ Resources:SupplyTrack, Select %>" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdMonedaOrigen" Visible="false" />
             <asp:BoundColumn DataField="MonedaOrigen" />
             <asp:BoundColumn DataField="IdMonedaDestino" Visible="false" />

@@ -44,7 +44,7 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdCostosEstandar" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdCostosEstandar_SelectedIndexChanged">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="Select" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton Text="<%$ Resources:SupplyTrack, Select %>" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn Visible="false" DataField="IdCostoEstandar" />
             <asp:BoundColumn DataField="CostoEstandar" />
             <asp:BoundColumn DataField="VigenciaIni" />

@@ -9,7 +9,7 @@
     <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" Text="*" />
     <asp:Label ID="lblMessageFileExtension" runat="server" />
     <asp:LinkButton ID="lnkLayout" Text="<%$ Resources:SupplyTrack, Layout %>" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
-    <asp:Button ID="ButtonApply" Text="Apply" runat="server" OnClick="ButtonApply_Click" />
+    <asp:Button ID="ButtonApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="ButtonApply_Click" />
     <table><tr id="trLayoutWrongMessage" runat="server"><td></td></tr></table>
     <table id="tableConversionMeasureUnitBySupplierLoaded" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdConversionMeasureUnitBySupplierLoaded" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdConversionMeasureUnitBySupplierLoaded_RowDataBound" OnPageIndexChanging="grdConversionMeasureUnitBySupplierLoaded_PageIndexChanging"><Columns><asp:BoundField DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" /><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartNumber %>"><ItemTemplate><asp:Label ID="lblIdParte" runat="server" Text='<%# Eval("IdParte") %>' Visible="false" /><asp:LinkButton ID="lkbParte" runat="server" Text='<%# Eval("NumeroParteCompania") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField><asp:BoundField DataField="UnidadOrigen" HeaderText="<%$ Resources:SupplyTrack, CommercializationMeasurementUnit %>" /><asp:BoundField DataField="UnidadDestino" HeaderText="<%$ Resources:SupplyTrack, UnitPlant %>" /><asp:BoundField DataField="Factor" HeaderText="<%$ Resources:SupplyTrack, ConversionFactor %>" /></Columns></asp:GridView>

@@ -49,7 +49,7 @@
             <asp:TemplateField>
                 <ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" Text="<%$ Resources:SupplyTrack, Edit %>" /><asp:Button ID="btnDelete" runat="server" CommandName="Delete" Text="<%$ Resources:SupplyTrack, Delete %>" /></ItemTemplate>
                 <EditItemTemplate><asp:Button ID="btnUpdate" runat="server" CommandName="Update" Text="<%$ Resources:SupplyTrack, Update %>" /><asp:Button ID="btnCancel" runat="server" CommandName="Cancel" Text="<%$ Resources:SupplyTrack, Cancel %>" /></EditItemTemplate>
-                <FooterTemplate><asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" Text="+" /><asp:Button ID="btnInsert" runat="server" OnClick="btnInsert_Click" Visible="false" Text="<%$ Resources:SupplyTrack, Insert %>" /><asp:Button ID="btnAddCancel" runat="server" OnClick="btnAddCancel_Click" Visible="false" Text="Cancel" /></FooterTemplate>
+                <FooterTemplate><asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" Text="+" /><asp:Button ID="btnInsert" runat="server" OnClick="btnInsert_Click" Visible="false" Text="<%$ Resources:SupplyTrack, Insert %>" /><asp:Button ID="btnAddCancel" runat="server" OnClick="btnAddCancel_Click" Visible="false" Text="<%$ Resources:SupplyTrack, Cancel %>" /></FooterTemplate>
             </asp:TemplateField>
         </Columns>
     </asp:GridView>

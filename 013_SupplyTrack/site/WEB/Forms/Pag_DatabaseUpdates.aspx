@@ -5,7 +5,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" Text="New" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <table><tr id="trLoad" runat="server"><td></td></tr></table>
     <asp:Label ID="lblSelectFile" runat="server" />
@@ -29,7 +29,7 @@
     <asp:Label ID="lblWarnings" runat="server" />
     <asp:Panel ID="pnlTrvLocation" runat="server" />
     <asp:Literal ID="trvTables" runat="server" />
-    <asp:Button ID="btnCancel" Text="Cancel" runat="server" OnClick="btnCancel_Click" />
+    <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancel_Click" />
     <table><tr id="trResults" runat="server"><td></td></tr></table>
     <asp:Label ID="lblActions" runat="server" />
     <asp:Label ID="lblUpdatedCount" runat="server" />

@@ -15,7 +15,7 @@
                 <asp:TemplateField><ItemTemplate><asp:Button ID="btnAppEdit" runat="server" OnClick="btnAppEdit_Click" CommandArgument='<%# Eval("IdExternalApplication") %>' Text="Edit" /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>
-        <asp:Button ID="btnAppNew" runat="server" OnClick="btnAppNew_Click" Text="New" />
+        <asp:Button ID="btnAppNew" runat="server" OnClick="btnAppNew_Click" Text="<%$ Resources:SupplyTrack, New %>" />
     </asp:Panel>
     <asp:Panel ID="pnlAppEdit" runat="server">
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationIdentifier %>" /> <asp:TextBox ID="txtAppID" runat="server" />
@@ -25,9 +25,9 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationStart %>" /> <uc:DateTimePicker ID="dtpAppStart" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationEnd %>" /> <uc:DateTimePicker ID="dtpAppEnd" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationActive %>" /> <asp:CheckBox ID="chkAppActive" runat="server" />
-        <asp:Button ID="btnAppApply" runat="server" OnClick="btnAppApply_Click" Text="Apply" />
-        <asp:Button ID="btnAppDelete" runat="server" OnClick="btnAppDelete_Click" Text="Delete" />
-        <asp:Button ID="btnAppCancel" runat="server" OnClick="btnAppCancel_Click" Text="Cancel" />
+        <asp:Button ID="btnAppApply" runat="server" OnClick="btnAppApply_Click" Text="<%$ Resources:SupplyTrack, Apply %>" />
+        <asp:Button ID="btnAppDelete" runat="server" OnClick="btnAppDelete_Click" Text="<%$ Resources:SupplyTrack, Delete %>" />
+        <asp:Button ID="btnAppCancel" runat="server" OnClick="btnAppCancel_Click" Text="<%$ Resources:SupplyTrack, Cancel %>" />
         <asp:GridView ID="grdUsers" runat="server" AutoGenerateColumns="false">
             <Columns>
                 <asp:BoundField DataField="UserName" HeaderText="<%$ Resources:SupplyTrack, UserName %>" />
@@ -38,7 +38,7 @@
                 <asp:TemplateField><ItemTemplate><asp:Button ID="btnUserEdit" runat="server" OnClick="btnUserEdit_Click" CommandArgument='<%# Eval("IdExternalUser") %>' Text="Edit" /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>
-        <asp:Button ID="btnUserNew" runat="server" OnClick="btnUserNew_Click" Text="New" />
+        <asp:Button ID="btnUserNew" runat="server" OnClick="btnUserNew_Click" Text="<%$ Resources:SupplyTrack, New %>" />
     </asp:Panel>
     <asp:Panel ID="pnlUserEdit" runat="server">
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UserName %>" /> <asp:TextBox ID="txtUserName" runat="server" />
@@ -47,8 +47,8 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UserStart %>" /> <uc:DateTimePicker ID="dtpUserStart" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UserEnd %>" /> <uc:DateTimePicker ID="dtpUserEnd" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UserActive %>" /> <asp:CheckBox ID="chkUserActive" runat="server" />
-        <asp:Button ID="btnUserApply" runat="server" OnClick="btnUserApply_Click" Text="Apply" />
-        <asp:Button ID="btnUserDelete" runat="server" OnClick="btnUserDelete_Click" Text="Delete" />
-        <asp:Button ID="btnUserCancel" runat="server" OnClick="btnUserCancel_Click" Text="Cancel" />
+        <asp:Button ID="btnUserApply" runat="server" OnClick="btnUserApply_Click" Text="<%$ Resources:SupplyTrack, Apply %>" />
+        <asp:Button ID="btnUserDelete" runat="server" OnClick="btnUserDelete_Click" Text="<%$ Resources:SupplyTrack, Delete %>" />
+        <asp:Button ID="btnUserCancel" runat="server" OnClick="btnUserCancel_Click" Text="<%$ Resources:SupplyTrack, Cancel %>" />
     </asp:Panel>
 </asp:Content>

@@ -8,7 +8,7 @@
     <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" Text="*" />
     <asp:Label ID="lblMessageFileExtension" runat="server" />
     <asp:LinkButton ID="lnkLayout" Text="<%$ Resources:SupplyTrack, Layout %>" runat="server" OnClick="lnkLayout_OnClick" CausesValidation="false" />
-    <asp:Button ID="ButtonApply" Text="Apply" runat="server" OnClick="ButtonApply_Click" />
+    <asp:Button ID="ButtonApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="ButtonApply_Click" />
     <asp:Label ID="lblMessagesDTS" runat="server" />
     <table><tr id="trLayoutWrongMessage" runat="server"><td></td></tr></table>
     <table id="tableGrdConversionesUnidadesMedida" runat="server"><tr><td></td></tr></table>

@@ -15,7 +15,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Company %>" /> <asp:DropDownList ID="drpListCompany" runat="server" AutoPostBack="true" OnSelectedIndexChanged="drpListCompany_OnChanged" />
     <asp:Label ID="lblTypeTransaction" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransactionType %>" /> <asp:DropDownList ID="drpListTypeTransaction" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, AllItemsCmb %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Inbound %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Outbound %>" /></asp:DropDownList>
-    <asp:Button ID="BtnSearch" Text="Search" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
+    <asp:Button ID="BtnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:PlaceHolder ID="phResults" runat="server" />
     <asp:Repeater ID="rpterMilestoneConfiguration" runat="server"><ItemTemplate>

@@ -17,7 +17,7 @@
       <Columns>
         <asp:BoundField DataField="DescripcionPedType" HeaderText="<%$ Resources:SupplyTrack, PedimentoType %>" />
         <asp:BoundField DataField="Value" HeaderText="<%$ Resources:SupplyTrack, Value %>" />
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" Text="Delete" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdPedimentoUSA") %>' OnClick="btnDelete_Click" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdPedimentoUSA") %>' OnClick="btnDelete_Click" /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
 </asp:Content>

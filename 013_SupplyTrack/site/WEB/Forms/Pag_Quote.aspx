@@ -76,7 +76,7 @@
     <asp:Label ID="lblSupplierAddressD" runat="server" />
     <asp:Label ID="lblCustomerAddress" runat="server" />
     <asp:Label ID="lblCustomerAddressD" runat="server" />
-    <asp:Button ID="BtnApply" Text="Apply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="BtnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <table><tr id="trFilters" runat="server"><td></td></tr></table>
     <img id="img1" runat="server" alt="" />
     <asp:Label ID="Label1" runat="server" />
@@ -105,7 +105,7 @@
         <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, MeasureType %>" DataField="MeasureType" />
         <asp:BoundField DataField="Cost" HeaderText="<%$ Resources:SupplyTrack, Cost %>" />
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblPremium" runat="server" /><asp:Image ID="imgSupplier" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="Edit" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnEdit_Click" /><asp:Label ID="LabelEdit" runat="server" /><asp:LinkButton ID="lnkCopy" Text="Copy" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnSameItem_Click" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnEdit_Click" /><asp:Label ID="LabelEdit" runat="server" /><asp:LinkButton ID="lnkCopy" Text="Copy" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnSameItem_Click" /></ItemTemplate></asp:TemplateField>
     </Columns></asp:GridView>
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UpdateMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -36,7 +36,7 @@
                     <%# Eval("StartQuoteDate", "{0:d}") %> <%# Eval("EndQuoteDate", "{0:d}") %>
                     <asp:Label ID="lblTotalHeader" runat="server" />
                     <asp:LinkButton ID="lbViewMore" runat="server" OnClientClick="return false;" Text="..." />
-                    <asp:Button ID="btnEdit" runat="server" CommandName="Edit" CausesValidation="false" Text="Edit" />
+                    <asp:Button ID="btnEdit" runat="server" CommandName="Edit" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Edit %>" />
                     <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="Copy" CommandArgument='<%# Eval("IdQuote") %>' />
                     <asp:GridView ID="grdServices" runat="server" AutoGenerateColumns="false">
                         <Columns>

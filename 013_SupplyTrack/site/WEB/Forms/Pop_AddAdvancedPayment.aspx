@@ -31,13 +31,13 @@
                     <asp:LinkButton ID="lnkUpdate" runat="server" CommandName="UpdateRow" CommandArgument='<%# Eval("IdAdvancedPayment") %>' Text="Update" />
                     <asp:LinkButton ID="lnkCancel" runat="server" CommandName="CancelEdit" Text="<%$ Resources:SupplyTrack, Cancel %>" />
                 </EditItemTemplate>
-                <FooterTemplate><asp:LinkButton ID="lnkInsert" runat="server" CommandName="InsertRow" Text="Add" /></FooterTemplate>
+                <FooterTemplate><asp:LinkButton ID="lnkInsert" runat="server" CommandName="InsertRow" Text="<%$ Resources:SupplyTrack, Add %>" /></FooterTemplate>
             </asp:TemplateField>
         </Columns>
         <EmptyDataTemplate>
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FirstReference %>" /> <asp:TextBox ID="txtFirstReference" runat="server" />
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FirstQuantity %>" /> <asp:TextBox ID="txtFirstQuantity" runat="server" />
-            <asp:Button ID="btnAddFirstRecord" runat="server" Text="Add" OnClick="btnAddFirstRecord_OnClick" />
+            <asp:Button ID="btnAddFirstRecord" runat="server" Text="<%$ Resources:SupplyTrack, Add %>" OnClick="btnAddFirstRecord_OnClick" />
         </EmptyDataTemplate>
     </asp:GridView>
     <asp:Label ID="lblTotalAdvancedPayment" runat="server" />

@@ -14,10 +14,10 @@
     <asp:Label ID="lblRecordsNotFound" runat="server" />
     <asp:DataGrid ID="grdFDACode" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdFDACode_SelectedIndexChanged" OnDeleteCommand="grdFDACode_DeleteCommand" OnItemDataBound="grdFDACode_ItemDataBound">
       <Columns>
-        <asp:ButtonColumn CommandName="Select" Text="Select" />
+        <asp:ButtonColumn CommandName="Select" Text="<%$ Resources:SupplyTrack, Select %>" />
         <asp:BoundColumn Visible="false" DataField="IdCatalogo" />
         <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-        <asp:ButtonColumn CommandName="Delete" Text="Delete" />
+        <asp:ButtonColumn CommandName="Delete" Text="<%$ Resources:SupplyTrack, Delete %>" />
       </Columns>
     </asp:DataGrid>
 </asp:Content>

@@ -48,7 +48,7 @@
             <asp:TemplateField>
                 <ItemTemplate><asp:LinkButton ID="lnkEdit" runat="server" CommandName="Edit" Text="<%$ Resources:SupplyTrack, Edit %>" /> <asp:LinkButton ID="lnkDelete" runat="server" CommandName="Delete" Text="<%$ Resources:SupplyTrack, Delete %>" /></ItemTemplate>
                 <EditItemTemplate><asp:LinkButton ID="lnkUpdate" runat="server" CommandName="Update" Text="<%$ Resources:SupplyTrack, Update %>" /> <asp:LinkButton ID="lnkCancel" runat="server" CommandName="Cancel" Text="<%$ Resources:SupplyTrack, Cancel %>" /></EditItemTemplate>
-                <FooterTemplate><asp:LinkButton ID="lnkAdd" runat="server" CommandName="AddNew" Text="<%$ Resources:SupplyTrack, Add %>" /> <asp:LinkButton ID="lnkCancelNew" runat="server" CommandName="CancelNew" Text="Cancel" /></FooterTemplate>
+                <FooterTemplate><asp:LinkButton ID="lnkAdd" runat="server" CommandName="AddNew" Text="<%$ Resources:SupplyTrack, Add %>" /> <asp:LinkButton ID="lnkCancelNew" runat="server" CommandName="CancelNew" Text="<%$ Resources:SupplyTrack, Cancel %>" /></FooterTemplate>
             </asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -11,7 +11,7 @@
     <asp:Label ID="lblMessage" runat="server" />
     <st:RowIndexGridView ID="grdEntryNumbers" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdEntryNumbers_PageIndexChanging" OnRowCommand="grdEntryNumbers_RowCommand">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSelect" Text="Select" runat="server" CommandName="Select" CommandArgument='<%# Eval("IdEntryNumber") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSelect" Text="<%$ Resources:SupplyTrack, Select %>" runat="server" CommandName="Select" CommandArgument='<%# Eval("IdEntryNumber") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="EntryNumber" HeaderText="<%$ Resources:SupplyTrack, EntryNumber %>" />
             <asp:BoundField DataField="NumeroPatente" HeaderText="<%$ Resources:SupplyTrack, PatentNumber %>" />
             <asp:BoundField DataField="Origin" HeaderText="<%$ Resources:SupplyTrack, Origin %>" />

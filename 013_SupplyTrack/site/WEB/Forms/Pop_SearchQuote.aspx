@@ -9,7 +9,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customer %>" /> <uc:SupplyTrackSearchEntity ID="STCustomerSearchControl" runat="server" OnValidated="STCustomerValidated_Control" OnCleared="STCustomerCleared_Control" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="STSupplierSearchControl" runat="server" OnValidated="STSupplierValidated_Control" OnCleared="STSupplierCleared_Control" />
     </ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="BtnSearch" Text="Search" runat="server" OnClick="SearchQuotes" />
+    <asp:Button ID="BtnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="SearchQuotes" />
     <asp:Label ID="lblMessages" runat="server" />
     <script type="text/javascript">
     function onSelectRecordGridObout(records) { var id; for (var i = 0; i < records.length; i++) id = records[i].IdQuote;
