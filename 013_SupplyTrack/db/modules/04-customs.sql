@@ -1561,8 +1561,9 @@ SET u.KeyFile = f.KeyFile, u.CertificateFile = f.CertificateFile, u.PasswordFiel
 WHERE u.IdFIELXUser = 10101 AND u.CertificateFile IS NULL;
 
 -- The value manifest's print (clsPrepedimento.GetReporteManifestacionValor, ST_GetReporteManifestacionValor): for the
--- pedimento (and supplier, NULL all) the importer and supplier a row (Group1), their invoices (Group1Detail) and the
--- signature (Firma: the user and the date of elaboration, yyyyMMdd)
+-- pedimento (and supplier, NULL all) the importer and supplier a row (Group1), their invoices (Group1Detail), the
+-- signature (Firma: the user and the date of elaboration, yyyyMMdd), the price paid by supplier (PrecioPagado, as
+-- GT_ManifestacionValor) and the taxable base, different values and annexed documents (none kept)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_GetReporteManifestacionValor(IN idPrepedimento INT, IN fechaElaboracion VARCHAR(20),
   IN userLogin VARCHAR(50), IN idProveedor INT, IN IdManifestacionValorXPeriodo INT)
@@ -1585,6 +1586,13 @@ BEGIN
   FROM GT_USERS u WHERE u.Login = userLogin
   UNION ALL SELECT userLogin, userLogin, STR_TO_DATE(fechaElaboracion, '%Y%m%d') FROM DUAL
   WHERE NOT EXISTS (SELECT 1 FROM GT_USERS u WHERE u.Login = userLogin);
+  SELECT f.IdProveedor, SUM(f.Total) AS Total, CAST(SUM(f.Total) AS CHAR) AS TotalLetra, MIN(f.IdMoneda) AS IdMoneda,
+    MIN(s.RazonSocial) AS Total_ProveedorRazonSocial
+  FROM FacturaXPedimento fx JOIN Factura f ON f.IdFactura = fx.IdFactura JOIN GT_ENTIDADES s ON s.IdEntidad = f.IdProveedor
+  WHERE fx.IdPrepedimento = idPrepedimento AND (idProveedor IS NULL OR f.IdProveedor = idProveedor) GROUP BY f.IdProveedor;
+  SELECT 0 AS Importe FROM DUAL WHERE 1 = 0;
+  SELECT 0 AS Importe FROM DUAL WHERE 1 = 0;
+  SELECT '' AS Documento FROM DUAL WHERE 1 = 0;
 END //
 DELIMITER ;
 

@@ -801,7 +801,8 @@ DELIMITER ;
 -- files are still to be generated: those with no active attached file of that kind (ST_AttachedFile, GALDARIO as the page
 -- attaches them, DODA its DODA XML files, by the attachment type's key the page attaches), among those that have what the
 -- page makes the file from (a consolidated pedimento's remittances for its consolidated notices, one COVE file each; a list
--- of documents, a DODA, digitalization files, DODA files); the invoices: INV by the attachment type's id
+-- of documents, a DODA with its integration number, digitalization files, DODA files); the invoices: INV by the attachment
+-- type's id
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_PedimentosSinArchivoRK(IN TypeKey VARCHAR(50))
 BEGIN
@@ -811,7 +812,8 @@ BEGIN
                      WHERE a.DocumentType = IF(TypeKey LIKE 'DODAXML%', 'DODA', 'GALDARIO') AND a.DocumentID = p.IdPrepedimento AND a.Active = 1 AND t.TypeKey = TypeKey))
     AND CASE TypeKey WHEN 'COVE' THEN p.Consolidated = 1
       WHEN 'ListOfDocuments' THEN EXISTS (SELECT 1 FROM ST_ListDocumentDetail l WHERE l.IdPrepedimento = p.IdPrepedimento)
-      WHEN 'DODA' THEN EXISTS (SELECT 1 FROM DODADetail x WHERE x.IdPrepedimento = p.IdPrepedimento AND x.Active = 1)
+      WHEN 'DODA' THEN EXISTS (SELECT 1 FROM DODADetail x JOIN ST_DODA d ON d.IdDoda = x.IdDODA
+                               WHERE x.IdPrepedimento = p.IdPrepedimento AND x.Active = 1 AND d.IntegrationNumber <> '')
       WHEN 'DigitalXMLResponse' THEN EXISTS (SELECT 1 FROM ST_DigitalizationFiles g WHERE g.IdPrepedimento = p.IdPrepedimento)
       WHEN 'DODAXMLRequest' THEN EXISTS (SELECT 1 FROM DODADetail x JOIN ST_DODA d ON d.IdDoda = x.IdDODA JOIN DODAFiles f ON f.IdDODA = x.IdDODA
                                           WHERE x.IdPrepedimento = p.IdPrepedimento AND x.Active = 1 AND d.Active = 1)
