@@ -516,7 +516,7 @@
     <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
     <asp:Button ID="btnOpenInvoice" Text="<%$ Resources:SupplyTrack, OpenInvoice %>" runat="server" OnClick="btnOpenInvoice_Click" />
     <asp:Button ID="ButtonCancelInvoice" runat="server" OnClick="ButtonCancelInvoice_Click" />
-    <asp:Button ID="btnRebilling" runat="server" CausesValidation="false" OnClientClick="stControl('hdnReinvoiceType').value = 'Rebilling'; __doPostBack('reinvoicePostBack', ''); return false;" />
+    <asp:Button ID="btnRebilling" runat="server" Visible="false" CausesValidation="false" OnClientClick="stControl('hdnReinvoiceType').value = 'Rebilling'; __doPostBack('reinvoicePostBack', ''); return false;" />
     <asp:Button ID="btnPrePacking" Text="<%$ Resources:SupplyTrack, PrePacking %>" runat="server" OnClick="btnPrePacking_Click" />
     <asp:Button ID="btnPackingRelease" Text="<%$ Resources:SupplyTrack, PackingRelease %>" runat="server" OnClick="btnPackingRelease_Click" />
     <input type="button" id="btnBarCodeLabel" runat="server" onclick="OpenBarCodePrint()" />
