@@ -53,10 +53,10 @@
     <table id="tblDeterminacionMetodo" runat="server" visible="false"><tr><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Yes %>" /> <asp:CheckBox ID="chkResp1Si" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, No %>" /> <asp:CheckBox ID="chkResp1No" runat="server" />
-    Respuesta 2 <asp:RadioButtonList ID="rblRespuesta2" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
-    Respuesta 3 <asp:RadioButtonList ID="rblRespuesta3" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
-    Respuesta 4 <asp:RadioButtonList ID="rblRespuesta4" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
-    Respuesta 5 <asp:RadioButtonList ID="rblRespuesta5" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Answer %>" /> 2 <asp:RadioButtonList ID="rblRespuesta2" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Answer %>" /> 3 <asp:RadioButtonList ID="rblRespuesta3" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Answer %>" /> 4 <asp:RadioButtonList ID="rblRespuesta4" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Answer %>" /> 5 <asp:RadioButtonList ID="rblRespuesta5" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <table id="tblValorTransaccion" runat="server" visible="false"><tr><td></td></tr></table>
     <asp:Label ID="Label1" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransactionValue %>" /> <asp:RadioButtonList ID="rblVTRespuesta" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>

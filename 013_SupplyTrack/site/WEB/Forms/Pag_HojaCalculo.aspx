@@ -139,7 +139,8 @@
         <asp:RadioButton ID="rdbWord" runat="server" GroupName="format" />
         <asp:Button ID="btnContinuar" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnDlgPrintContinue_Click" CausesValidation="false" />
     </dramwind:Dialog>
-    <dramwind:Dialog ID="dlgConfirmHC" runat="server">
+    <dramwind:Dialog ID="dlgConfirmHC" Title="<%$ Resources:SupplyTrack, Worksheet %>" runat="server">
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConfirmWorksheetReview %>" />
         <asp:Button ID="btnDlgConfirmHCAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnDlgConfirmHCAceptar_Click" />
         <asp:Button ID="btnDlgConfirmHCCancelar" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnDlgConfirmHCCancelar_Click" CausesValidation="false" />
     </dramwind:Dialog>
