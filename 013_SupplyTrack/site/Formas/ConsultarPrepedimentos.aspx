@@ -130,7 +130,7 @@
         <Columns>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PrepedimentoId %>"><ItemTemplate><asp:Label ID="lblIdPrepedimento" runat="server" Text='<%# Eval("IdPrepedimento") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Referencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
-            <asp:CommandField ShowDeleteButton="true" />
+            <asp:CommandField ShowDeleteButton="true" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnCreateFromPediments" Text="<%$ Resources:SupplyTrack, CreateFromPedimentos %>" runat="server" />

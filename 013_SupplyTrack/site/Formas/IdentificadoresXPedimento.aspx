@@ -67,7 +67,7 @@
           <ItemTemplate><%# Eval("Complemento3") %></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtComplemento3" runat="server" Text='<%# Bind("Complemento3") %>' /></EditItemTemplate>
         </asp:TemplateField>
-        <asp:CommandField ShowEditButton="true" />
+        <asp:CommandField ShowEditButton="true" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
         <asp:TemplateField>
           <ItemTemplate><asp:CheckBox ID="chkIdentifier" runat="server" /></ItemTemplate>
         </asp:TemplateField>

@@ -24,7 +24,7 @@
     <table><tr id="trCausesResults" runat="server" visible="false"><td>
         <asp:GridView ID="grdCausesResult" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" OnPageIndexChanging="grdCausesResult_PageIndexChanging" OnSelectedIndexChanged="grdCausesResult_SelectedIndexChanged" OnRowDataBound="grdCausesResult_RowDataBound">
             <Columns>
-                <asp:CommandField ShowSelectButton="true" />
+                <asp:CommandField ShowSelectButton="true" SelectText="<%$ Resources:SupplyTrack, Select %>" />
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ID %>"><ItemTemplate><asp:Label ID="lblIdCausa" runat="server" Text='<%# Eval("IdCausa") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Name %>"><ItemTemplate><asp:Label ID="lblName" runat="server" Text='<%# Eval("Name") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><asp:Label ID="lblDescription" runat="server" Text='<%# Eval("Description") %>' /></ItemTemplate></asp:TemplateField>

@@ -47,7 +47,7 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="HFIdCorpCompany" runat="server" Value='<%# Eval("ID") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Value" HeaderText="<%$ Resources:SupplyTrack, Value %>" />
-            <asp:CommandField ShowDeleteButton="true" />
+            <asp:CommandField ShowDeleteButton="true" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
         </Columns>
     </asp:GridView>
     </dramwind:Dialog>

@@ -11,7 +11,7 @@
     <asp:UpdatePanel ID="udpGrdNotificationCopy" runat="server"><ContentTemplate>
         <asp:GridView ID="grdUser" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" OnSelectedIndexChanged="grdUser_SelectedIndexChanged" OnPageIndexChanging="grdUser_PageIndexChanging">
             <Columns>
-                <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
+                <asp:CommandField ShowSelectButton="true" CausesValidation="false" SelectText="<%$ Resources:SupplyTrack, Select %>" />
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, User %>"><ItemTemplate><asp:Label ID="lblLogin" runat="server" Text='<%# Eval("Login") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:BoundField DataField="UserName" HeaderText="<%$ Resources:SupplyTrack, UserName %>" />
                 <asp:BoundField DataField="Email" HeaderText="<%$ Resources:SupplyTrack, EMail %>" />

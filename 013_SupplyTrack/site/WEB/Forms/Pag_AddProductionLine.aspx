@@ -17,7 +17,7 @@
         <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
         <asp:GridView ID="grdLines" runat="server" AutoGenerateColumns="false" DataKeyNames="IdLine" AllowPaging="true" OnRowDataBound="grdLines_OnRowDataBound" OnSelectedIndexChanged="grdLines_SelectedIndexChanged" OnPageIndexChanging="grdLines_PageIndexChanging">
             <Columns>
-                <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
+                <asp:CommandField ShowSelectButton="true" CausesValidation="false" SelectText="<%$ Resources:SupplyTrack, Select %>" />
                 <asp:BoundField DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
                 <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             </Columns>

@@ -574,8 +574,8 @@
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, RetentionAmount %>"><ItemTemplate><asp:Label ID="lblGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></EditItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="IdRetention" ReadOnly="true" Visible="false" />
-        <asp:CommandField ShowEditButton="true" />
-        <asp:CommandField ShowDeleteButton="true" />
+        <asp:CommandField ShowEditButton="true" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
+        <asp:CommandField ShowDeleteButton="true" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
       </Columns>
     </asp:GridView>
     <table><tr id="trRetentionMessage" runat="server"><td></td></tr></table>

@@ -60,7 +60,7 @@
     <asp:GridView ID="grdHistoricServiceRates" runat="server" AutoGenerateColumns="false" DataKeyNames="IdServiceRate" AllowPaging="true"
         OnRowDataBound="grdHistoricServiceRates_RowDataBound" OnSelectedIndexChanged="grdHistoricServiceRates_SelectedIndexChanged" OnPageIndexChanging="grdHistoricServiceRates_PageIndexChanging">
         <Columns>
-            <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
+            <asp:CommandField ShowSelectButton="true" CausesValidation="false" SelectText="<%$ Resources:SupplyTrack, Select %>" />
             <asp:BoundField Visible="false" DataField="IdServiceRate" />
             <asp:BoundField Visible="false" DataField="IdService" />
             <asp:BoundField DataField="Cost" HeaderText="<%$ Resources:SupplyTrack, Cost %>" DataFormatString="{0:F5}" />

@@ -69,7 +69,7 @@
                                         <asp:Button ID="btnGrdAddInvoice" Text="Add invoice" runat="server" OnClick="btnGrdAddInvoice_Click" />
                                     </FooterTemplate>
                                 </asp:TemplateField>
-                                <asp:CommandField ShowDeleteButton="true" />
+                                <asp:CommandField ShowDeleteButton="true" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
                             </Columns>
                         </asp:GridView>
                         <asp:Label ID="lblErrorInvoiceRelation" runat="server" />
@@ -152,7 +152,7 @@
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Model %>"><ItemTemplate><%# Eval("Modelo") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdModelo" runat="server" Text='<%# Eval("Modelo") %>' /></EditItemTemplate></asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Submodel %>"><ItemTemplate><%# Eval("Submodelo") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdSubmodelo" runat="server" Text='<%# Eval("Submodelo") %>' /></EditItemTemplate></asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>"><ItemTemplate><%# Eval("SerialNumber") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtGrdSerie" runat="server" Text='<%# Eval("SerialNumber") %>' /></EditItemTemplate></asp:TemplateField>
-                    <asp:CommandField ShowEditButton="true" CausesValidation="false" />
+                    <asp:CommandField ShowEditButton="true" CausesValidation="false" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
                   </Columns>
                 </asp:GridView>
             </asp:TableCell></asp:TableRow>

@@ -193,7 +193,7 @@
         <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSealXContainer" ShowFooter="true" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting">
             <Columns>
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Seal %>"><ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate><FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate></asp:TemplateField>
-                <asp:CommandField ShowDeleteButton="true" />
+                <asp:CommandField ShowDeleteButton="true" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Container %>"><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>

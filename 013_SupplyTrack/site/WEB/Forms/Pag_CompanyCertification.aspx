@@ -32,7 +32,7 @@
     <asp:Button ID="btnSearch" runat="server" OnClick="OnClicK_Search" CausesValidation="false" />
     <asp:GridView ID="grdCompanyCertification" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdCompanyCertification_OnSelectedIndexChanged">
         <Columns>
-            <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
+            <asp:CommandField ShowSelectButton="true" CausesValidation="false" SelectText="<%$ Resources:SupplyTrack, Select %>" />
             <asp:BoundField DataField="Code" HeaderText="<%$ Resources:SupplyTrack, Code %>" />
             <asp:BoundField DataField="StartDate" HeaderText="<%$ Resources:SupplyTrack, StartDate %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="EndDate" HeaderText="<%$ Resources:SupplyTrack, EndDate %>" DataFormatString="{0:d}" />

@@ -57,7 +57,7 @@
     <asp:Label ID="lblErrorConversiones" runat="server" />
     <asp:GridView ID="grdConversiones" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdConversiones_RowDataBound" OnSelectedIndexChanged="grdConversiones_SelectedIndexChanged">
         <Columns>
-            <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
+            <asp:CommandField ShowSelectButton="true" CausesValidation="false" SelectText="<%$ Resources:SupplyTrack, Select %>" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ID %>"><ItemTemplate><asp:Label ID="lblGrdIdConversion" runat="server" Text='<%# Eval("IdConversion") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdAgenteAduanal" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdParte" runat="server" /></ItemTemplate></asp:TemplateField>

@@ -76,7 +76,7 @@
         <asp:HiddenField ID="hdnRegistroCartaPorte" runat="server" />
         <asp:GridView ID="grdCartaPorte" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowDeleting="grdCartaPorte_RowDeleting" OnRowCommand="grdCartaPorte_RowCommand" OnRowCancelingEdit="grdCartaPorte_RowCancelingEdit" OnRowUpdating="grdCartaPorte_RowUpdating" OnRowEditing="grdCartaPorte_RowEditing">
           <Columns>
-            <asp:CommandField ShowDeleteButton="true" CausesValidation="false" />
+            <asp:CommandField ShowDeleteButton="true" CausesValidation="false" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Folio %>">
               <ItemTemplate><asp:Label ID="grdlblCartaPorte" runat="server" Text='<%# Eval("Folio") %>' /></ItemTemplate>
               <FooterTemplate><asp:TextBox ID="grdtxtCartaPorte" runat="server" /> <asp:Button ID="btnAddCartaPorte" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CausesValidation="false" OnClick="btnAddCartaPorte_Click" /></FooterTemplate>

@@ -20,7 +20,7 @@
                 <tr id="trGrdDischargeScenarios" runat="server"><td>
                     <asp:GridView ID="grdScenarios" runat="server" AutoGenerateColumns="false" DataKeyNames="IdScenario" OnSelectedIndexChanged="grdScenarios_SelectIndexChanged">
                         <Columns>
-                            <asp:CommandField ShowSelectButton="true" />
+                            <asp:CommandField ShowSelectButton="true" SelectText="<%$ Resources:SupplyTrack, Select %>" />
                             <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
                             <asp:TemplateField><ItemTemplate>
                                 <asp:Button ID="btnScenarioDelete" runat="server" Text="X" OnClick="btnScenarioDelete_Click" CausesValidation="false" CommandArgument='<%# Eval("IdScenario") %>' />

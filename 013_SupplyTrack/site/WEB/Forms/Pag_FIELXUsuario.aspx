@@ -42,13 +42,13 @@
         <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFIELXUser"
             OnSelectedIndexChanged="grdResult_SelectedIndexChanged" OnRowDeleting="grdResult_OnRowDeleting">
             <Columns>
-                <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
+                <asp:CommandField ShowSelectButton="true" CausesValidation="false" SelectText="<%$ Resources:SupplyTrack, Select %>" />
                 <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, RFC %>" DataField="RFC" />
                 <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Name %>" DataField="Name" />
                 <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, KeyFile %>" DataField="KeyFileName" />
                 <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, CertificateFile %>" DataField="CertificateFileName" />
                 <asp:CheckBoxField HeaderText="<%$ Resources:SupplyTrack, Active %>" DataField="Active" />
-                <asp:CommandField ShowDeleteButton="true" />
+                <asp:CommandField ShowDeleteButton="true" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
             </Columns>
         </asp:GridView>
     </td></tr></table>

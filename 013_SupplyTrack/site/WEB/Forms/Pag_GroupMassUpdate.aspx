@@ -41,7 +41,7 @@
                 </FooterTemplate>
             </asp:TemplateField>
             <asp:BoundField DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
-            <asp:CommandField ShowDeleteButton="true" />
+            <asp:CommandField ShowDeleteButton="true" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblMessages" runat="server" />

@@ -104,12 +104,12 @@
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInvoiceTemplate" AllowPaging="true" OnRowDeleting="grdResults_OnRowDeletingClick" OnPageIndexChanging="grdResults_PageIndexChanging" OnSelectedIndexChanged="grdResults_SelectedIndexChanged">
         <Columns>
-            <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
+            <asp:CommandField ShowSelectButton="true" CausesValidation="false" SelectText="<%$ Resources:SupplyTrack, Select %>" />
             <asp:BoundField DataField="TemplateName" HeaderText="<%$ Resources:SupplyTrack, Template %>" />
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, SupplierClientLocation %>" DataField="SupplierClientLocation" />
             <asp:BoundField DataField="DestinationLocation" HeaderText="<%$ Resources:SupplyTrack, DestinationLocation %>" />
             <asp:BoundField DataField="PatternPrefix" HeaderText="<%$ Resources:SupplyTrack, Prefix %>" />
-            <asp:CommandField ShowDeleteButton="true" Visible="false" />
+            <asp:CommandField ShowDeleteButton="true" Visible="false" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
         </Columns>
     </asp:GridView>
     <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server">

@@ -49,7 +49,7 @@
             <asp:BoundField DataField="Date" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
             <asp:BoundField DataField="Currency" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
             <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
-            <asp:CommandField ShowEditButton="true" />
+            <asp:CommandField ShowEditButton="true" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />

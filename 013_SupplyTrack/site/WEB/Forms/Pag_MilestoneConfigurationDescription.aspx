@@ -22,7 +22,7 @@
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblDescription" runat="server" /></ItemTemplate>
                 <EditItemTemplate>Description <asp:TextBox ID="txtDescription" runat="server" />
                     <asp:Button ID="btnApplyItem" Text="Apply item" runat="server" CommandArgument='<%# Eval("IdMilestoneConfig") %>' Visible="false" /></EditItemTemplate></asp:TemplateField>
-            <asp:CommandField ShowEditButton="true" />
+            <asp:CommandField ShowEditButton="true" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
         </Columns>
     </asp:GridView>
     </ContentTemplate></asp:UpdatePanel>

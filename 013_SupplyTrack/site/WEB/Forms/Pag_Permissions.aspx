@@ -21,7 +21,7 @@
     <asp:GridView ID="grdPermissions" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPermiso" AllowPaging="true" PageSize="20"
         OnSelectedIndexChanged="SelectPermission" OnPageIndexChanging="grdPermissions_PageIndexChanging">
         <Columns>
-            <asp:CommandField ShowSelectButton="true" />
+            <asp:CommandField ShowSelectButton="true" SelectText="<%$ Resources:SupplyTrack, Select %>" />
             <asp:BoundField DataField="ClavePermiso" HeaderText="<%$ Resources:SupplyTrack, KeyPermission %>" />
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, ProvidedBy %>" DataField="ProporcionadPor" />
             <asp:BoundField DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />

@@ -225,8 +225,8 @@
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Amount %>"><ItemTemplate><asp:Label ID="lblGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></EditItemTemplate></asp:TemplateField>
         <asp:BoundField Visible="false" DataField="IdRetention" ReadOnly="true" />
-        <asp:CommandField ShowEditButton="true" />
-        <asp:CommandField ShowDeleteButton="true" />
+        <asp:CommandField ShowEditButton="true" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
+        <asp:CommandField ShowDeleteButton="true" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
       </Columns>
     </asp:GridView>
     <dramflyo:Flyout ID="Flyout" runat="server" />

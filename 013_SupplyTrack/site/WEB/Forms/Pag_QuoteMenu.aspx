@@ -45,7 +45,7 @@
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" Visible="false" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="false" DataKeyNames="IdQuote" AllowPaging="true" OnPageIndexChanging="grdQuote_PageIndexChanging" OnSelectedIndexChanged="grdQuote_SelectedIndexChanged" OnRowDataBound="grdQuote_DataBound">
         <Columns>
-            <asp:CommandField ShowSelectButton="true" />
+            <asp:CommandField ShowSelectButton="true" SelectText="<%$ Resources:SupplyTrack, Select %>" />
             <asp:BoundField DataField="QuoteNumber" HeaderText="<%$ Resources:SupplyTrack, QuoteNumber %>" />
             <asp:BoundField DataField="SupplierQuoteNumber" HeaderText="<%$ Resources:SupplyTrack, SupplierQuoteNumber %>" />
             <asp:BoundField DataField="SupplierName" HeaderText="<%$ Resources:SupplyTrack, SupplierName %>" />

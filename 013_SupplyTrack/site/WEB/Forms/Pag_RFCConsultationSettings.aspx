@@ -25,7 +25,7 @@
             <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
             <asp:BoundField DataField="UserLogin" HeaderText="<%$ Resources:SupplyTrack, User %>" />
-            <asp:CommandField ShowDeleteButton="true" />
+            <asp:CommandField ShowDeleteButton="true" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
         </Columns>
     </asp:GridView>
     </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="btnSearchRFC" EventName="Click" /></Triggers></asp:UpdatePanel>

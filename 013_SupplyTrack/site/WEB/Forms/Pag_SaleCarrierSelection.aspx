@@ -117,7 +117,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, DestinationCompany %>"><ItemTemplate><%# Eval("CompaniaDestino") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PackQuantity %>"><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CarrierName %>"><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate></asp:TemplateField>
-            <asp:CommandField ShowEditButton="true" />
+            <asp:CommandField ShowEditButton="true" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
         </Columns>
     </asp:GridView>
 </asp:Content>

@@ -40,8 +40,8 @@
                 <ItemTemplate><%# Eval("Tasa") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtRate" runat="server" Text='<%# Eval("Tasa") %>' /></EditItemTemplate>
             </asp:TemplateField>
-            <asp:CommandField ShowEditButton="true" CausesValidation="false" />
-            <asp:CommandField ShowDeleteButton="true" CausesValidation="false" />
+            <asp:CommandField ShowEditButton="true" CausesValidation="false" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
+            <asp:CommandField ShowDeleteButton="true" CausesValidation="false" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Month %>"><ItemTemplate><asp:Label ID="lblMonthNumber" runat="server" Text='<%# Eval("Month") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

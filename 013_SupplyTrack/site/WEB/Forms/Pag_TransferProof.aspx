@@ -58,7 +58,7 @@
                 <ItemTemplate><%# Eval("QuantityText") %></ItemTemplate>
                 <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtquantity" runat="server" /></FooterTemplate>
             </asp:TemplateField>
-            <asp:CommandField ShowDeleteButton="true" />
+            <asp:CommandField ShowDeleteButton="true" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
         </Columns>
         <EmptyDataTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destiny %>" /> <asp:DropDownList ID="ddlDestiny" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="txtPartModel" runat="server" WebServiceType="Part" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtQty" runat="server" /><asp:Button ID="btnAddNewItem" Text="<%$ Resources:SupplyTrack, AddNewItem %>" runat="server" OnClick="btnAddNewItem_Click" CausesValidation="false" /></EmptyDataTemplate>
     </asp:GridView>

@@ -31,7 +31,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:Label ID="lblIdTransferProofSettling" runat="server" Text='<%# Eval("IdTransferProofSettling") %>' Visible="false" /><a id="tpInvoice" runat="server"><%# Eval("InvoiceNumber") %></a></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="InvoiceItem" HeaderText="<%$ Resources:SupplyTrack, InvoiceItem %>" />
             <asp:BoundField DataField="SettledQuantity" HeaderText="<%$ Resources:SupplyTrack, SettledQuantity %>" />
-            <asp:CommandField ShowDeleteButton="true" />
+            <asp:CommandField ShowDeleteButton="true" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblReferenceTitle" runat="server" />

@@ -78,7 +78,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartNumber %>"><ItemTemplate><a id="tpPartModel" runat="server"><%# Eval("PartNumber") %></a></ItemTemplate></asp:TemplateField>
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, DestinationCode %>" DataField="DestinationCode" />
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Quantity %>" DataField="QuantityText" />
-            <asp:CommandField ShowDeleteButton="true" />
+            <asp:CommandField ShowDeleteButton="true" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
         </Columns>
     </asp:GridView>
 <script type="text/javascript">

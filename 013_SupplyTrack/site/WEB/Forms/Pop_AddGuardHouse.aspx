@@ -20,7 +20,7 @@
     <table><tr id="trGridStatus" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTransportEquipment" runat="server" />
     <asp:GridView ID="grdGuardHouse" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanging="grdGuardHouse_SelectedIndexChanging">
-      <Columns><asp:BoundField DataField="IdCatalog" /><asp:CommandField ShowSelectButton="true" /><asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /></Columns>
+      <Columns><asp:BoundField DataField="IdCatalog" /><asp:CommandField ShowSelectButton="true" SelectText="<%$ Resources:SupplyTrack, Select %>" /><asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /></Columns>
     </asp:GridView>
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <asp:HiddenField ID="hdnIdCatalog" runat="server" />

@@ -100,7 +100,7 @@
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdPartialShipment" runat="server" Value='<%# Eval("IdPartialShipment") %>' />
           <asp:HyperLink ID="ShipmentNumber" runat="server" Text='<%# Eval("IdPartialShipment") %>' /></ItemTemplate></asp:TemplateField>
-        <asp:CommandField ShowSelectButton="true" />
+        <asp:CommandField ShowSelectButton="true" SelectText="<%$ Resources:SupplyTrack, Select %>" />
       </Columns>
     </asp:GridView>
     </dramwind:Dialog>

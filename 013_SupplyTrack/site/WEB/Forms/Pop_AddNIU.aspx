@@ -14,7 +14,7 @@
                 <ItemTemplate><%# Eval("DTANIU") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtNIU" runat="server" Text='<%# Eval("DTANIU") %>' /></EditItemTemplate>
             </asp:TemplateField>
-            <asp:CommandField ShowEditButton="true" />
+            <asp:CommandField ShowEditButton="true" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
         </Columns>
     </asp:GridView>
     <asp:Panel ID="pnlPopup" runat="server" />

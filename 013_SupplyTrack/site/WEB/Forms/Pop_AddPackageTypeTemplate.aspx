@@ -59,7 +59,7 @@
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdPackageTypeTemplate" runat="server" AutoGenerateColumns="false" DataKeyNames="IdCatalog" OnSelectedIndexChanged="grdPackageTypeTemplate_SelectedIndexChanged">
         <Columns>
-            <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
+            <asp:CommandField ShowSelectButton="true" CausesValidation="false" SelectText="<%$ Resources:SupplyTrack, Select %>" />
             <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, UseType %>" DataField="UseType" />
             <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModel %>" />

@@ -25,7 +25,7 @@
     <asp:UpdatePanel ID="udpReleaseConfigurations" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdReleaseConfigurations" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="10" DataSource='<%# SearchResults %>' OnSelectedIndexChanged="grdReleaseConfiguration_SelectedIndexChanged" OnPageIndexChanging="grdReleaseConfigurations_PageIndexChanging">
         <Columns>
-            <asp:CommandField ShowSelectButton="true" />
+            <asp:CommandField ShowSelectButton="true" SelectText="<%$ Resources:SupplyTrack, Select %>" />
             <asp:BoundField Visible="false" DataField="IdReleaseConfiguration" />
             <asp:BoundField DataField="InitialDate" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="NumberFirmEvents" HeaderText="<%$ Resources:SupplyTrack, NumberFirmEvents %>" />

@@ -99,7 +99,7 @@
             <asp:BoundField DataField="ValorMateriales" HeaderText="<%$ Resources:SupplyTrack, MaterialsValue %>" />
             <asp:BoundField DataField="ValorServicios" HeaderText="<%$ Resources:SupplyTrack, ServicesValue %>" />
             <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
-            <asp:CommandField ShowDeleteButton="true" />
+            <asp:CommandField ShowDeleteButton="true" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
         </Columns>
     </asp:GridView>
     <asp:CheckBox ID="checkGroupDetails" runat="server" />

@@ -18,17 +18,17 @@
             <td><asp:TextBox ID="txtRFC" runat="server" /><asp:RequiredFieldValidator ID="rfvRFC" runat="server" ControlToValidate="txtRFC" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblName" Text="<%$ Resources:SupplyTrack, Name %>" runat="server" AssociatedControlID="txtName" /></td>
             <td><asp:TextBox ID="txtName" runat="server" /><asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblPrivateKey" Text="Upload key file" runat="server" /></td>
+        <tr><td><asp:Label ID="lblPrivateKey" Text="<%$ Resources:SupplyTrack, KeyFile %>" runat="server" /></td>
             <td><asp:FileUpload ID="UploadKeyFile" runat="server" />
                 <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="UploadKeyFile" ValidationExpression="^.+\.(key|KEY)$" Text="*" />
                 <asp:RequiredFieldValidator ID="rfvKeyFile" runat="server" ControlToValidate="UploadKeyFile" Text="*" />
                 <asp:Label ID="lblKeyFile" runat="server" /><asp:Label ID="lblVKeyFile" runat="server" /></td></tr>
-        <tr><td><asp:Label ID="lblCertificate" runat="server" /></td>
+        <tr><td><asp:Label ID="lblCertificate" Text="<%$ Resources:SupplyTrack, CertificateFile %>" runat="server" /></td>
             <td><asp:FileUpload ID="UploadCertificateFile" runat="server" />
                 <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="UploadCertificateFile" ValidationExpression="^.+\.(cer|CER)$" Text="*" />
                 <asp:RequiredFieldValidator ID="rfvCertificateFile" runat="server" ControlToValidate="UploadCertificateFile" Text="*" />
                 <asp:Label ID="lblCertificateFile" runat="server" /><asp:Label ID="lblVCertificateFile" runat="server" /></td></tr>
-        <tr><td><asp:Label ID="lblPasswordFIEL" runat="server" AssociatedControlID="txtPasswordFIEL" /></td>
+        <tr><td><asp:Label ID="lblPasswordFIEL" Text="<%$ Resources:SupplyTrack, FIELPassword %>" runat="server" AssociatedControlID="txtPasswordFIEL" /></td>
             <td><asp:TextBox ID="txtPasswordFIEL" runat="server" TextMode="Password" /><asp:RequiredFieldValidator ID="rfvPasswordFIEL" runat="server" ControlToValidate="txtPasswordFIEL" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblPasswordWS" Text="<%$ Resources:SupplyTrack, WebServicePassword %>" runat="server" AssociatedControlID="txtPasswordWS" /></td>
             <td><asp:TextBox ID="txtPasswordWS" runat="server" TextMode="Password" /><asp:RequiredFieldValidator ID="rfvPasswordWS" runat="server" ControlToValidate="txtPasswordWS" Text="*" /></td></tr>
@@ -44,13 +44,13 @@
         <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFIELXUser"
             OnSelectedIndexChanged="grdResult_SelectedIndexChanged" OnRowDeleting="grdResult_OnRowDeleting">
             <Columns>
-                <asp:CommandField ShowSelectButton="true" CausesValidation="false" />
+                <asp:CommandField ShowSelectButton="true" CausesValidation="false" SelectText="<%$ Resources:SupplyTrack, Select %>" />
                 <asp:BoundField DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
                 <asp:BoundField DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
                 <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, KeyFile %>" DataField="KeyFileName" />
                 <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, CertificateFileHeader %>" DataField="CertificateFileName" />
                 <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
-                <asp:CommandField ShowDeleteButton="true" />
+                <asp:CommandField ShowDeleteButton="true" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
             </Columns>
         </asp:GridView>
     </td></tr></table>

@@ -18,7 +18,7 @@
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Warehouse %>"><ItemTemplate><%# Eval("StorehouseName") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txbStoreHouseNameEdit" runat="server" Text='<%# Eval("StorehouseName") %>' /></EditItemTemplate></asp:TemplateField>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Status %>"><ItemTemplate><%# Eval("StatusWMSName") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlStatusEdit" runat="server" /></EditItemTemplate></asp:TemplateField>
         <asp:TemplateField Visible="false"><ItemTemplate><asp:CheckBox runat="server" Checked='<%# Eval("IsDefault") %>' Enabled="false" /></ItemTemplate><EditItemTemplate><asp:CheckBox ID="chkDefaultEdit" runat="server" Checked='<%# Eval("IsDefault") %>' /></EditItemTemplate></asp:TemplateField>
-        <asp:CommandField ShowEditButton="true" ShowDeleteButton="true" />
+        <asp:CommandField ShowEditButton="true" ShowDeleteButton="true" EditText="<%$ Resources:SupplyTrack, Edit %>" DeleteText="<%$ Resources:SupplyTrack, Delete %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
       </Columns>
     </asp:GridView>
 </asp:Content>
