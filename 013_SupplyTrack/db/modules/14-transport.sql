@@ -1484,3 +1484,11 @@ INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Ti
   (13002, 'E', 1, 9003), (13002, 'R', 901, 1201);
 INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, Active) VALUES
   (13002, 1, 13002, 'PL-13002', 10312, 'CAJA-13-002', 1);
+-- The causes of a transport document's issues and the factors they are put down to (IdModule 'DT': DocumentoTransporte's
+-- Add forums lists, loadCauses / loadCauseFactor), the factor's actor as DocumentoTransporteDAL.SelectCompany takes it:
+-- 'T' the carrier, 'E' the shipper, 'R' the receiver
+INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, Activo, IdModule) VALUES
+  (1401, 144, 'Retraso en la salida del embarque', 'Shipment departure delay', 1, 1, 'DT'),
+  (1402, 144, 'Documentación de transporte incompleta', 'Incomplete transport documents', 0, 1, 'DT');
+INSERT IGNORE INTO ST_CauseFactor (IdCauseFactor, IdModule, IdActor, Nombre, Name) VALUES
+  (1401, 'DT', 'T', 'Transportista', 'Carrier'), (1402, 'DT', 'E', 'Embarcador', 'Shipper'), (1403, 'DT', 'R', 'Receptor', 'Receiver');

@@ -14,7 +14,8 @@
 //   writes it into txtIdRutaNueva) is shown and taken (DesplegarDatosRuta, which moves it to txtIdRuta);
 // - first load: the rights (Restricciones); the empty location tables (GenerarTabla); the transport type's logo and
 //   guide names (ConsultarAtributosTipoDocumento) and lists (PantallaEdicionDT: services, cargo types, currencies,
-//   equipments; the BL currency); the carriers' filter; for a new document only the general data section open
+//   equipments; the BL currency; the Add forums causes and cause factors of module DT: loadCauses, loadCauseFactor, as
+//   Pag_AddRelease's first load fills its own); the carriers' filter; for a new document only the general data section open
 //   (the next sections open as btnSiguienteDG/DI/RT go on) and the user's default location (DesplegarUbicacionDefault);
 //   for a stored one its shippers, receivers and final location, carrier, guides, dates, route, equipments, packing list,
 //   invoices, extra charges, insurances and summary (clsDocumentoTransporte.Consultar, as PackingList.ConsultarDocumento reads it).
@@ -80,6 +81,8 @@ namespace SupplyTrack.Formas
                 LlenarCombo(cmbMonedas, catalogos.Tables[4], "Nombre", "IdCatalogo", true);
                 LlenarCombo(cmbEquipos, catalogos.Tables[5], "Nombre", "IdCatalogo", true);
                 LlenarCombo(ddlBLCurrency, clsCatalogos.ConsultaCatalogo(ApplicationSettings.ConnectionString, 2, string.Empty, true, Session["culture"].ToString()).Tables[0], "stringVar2", "IdCatalogo", true);
+                loadCauses();
+                loadCauseFactor();
                 txtPerfil.Value = Session["Tipo"].ToString();
                 trEmbarcarRecibir.Visible = false;
                 if (catalogos.Tables[0].Rows.Count > 0)

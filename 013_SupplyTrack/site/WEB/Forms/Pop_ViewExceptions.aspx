@@ -25,7 +25,7 @@
                     <asp:HiddenField ID="hdfIdFactorEntity" runat="server" Value='<%# Eval("IdFactorEntity") %>' /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CausativeEntity %>" /> <asp:DropDownList ID="ddlEntityFactor" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Observaciones" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Observations %>" />
             <asp:BoundField DataField="Status" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
-            <asp:BoundField DataField="Critico" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Critical %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Critical %>"><ItemTemplate><%# GetGlobalResourceObject("SupplyTrack", true.Equals(Eval("Critico")) ? "Yes" : "No") %></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Actor" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Actor %>" />
             <asp:BoundField DataField="Login" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, User %>" />
             <asp:BoundField DataField="CreatedBy" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Createdby %>" />
