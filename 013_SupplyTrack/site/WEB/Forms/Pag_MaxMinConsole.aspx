@@ -129,7 +129,7 @@
                     <asp:BoundField DataField="LastShipmentDate" />
                     <asp:BoundField DataField="LastShipmentInvoice" />
                     <asp:BoundField DataField="LastShipmentBL" />
-                    <asp:BoundField Visible="false" DataField="IdYMS" />
+                    <asp:BoundField DataField="IdYMS" />
                     <asp:BoundField DataField="YMSDate" />
                     <asp:BoundField DataField="ReceivedQty" />
                     <asp:BoundField DataField="WMSNumber" />
