@@ -35,7 +35,7 @@
     <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CausesValidation="false" OnClick="btnDelete_Click" />
     <asp:GridView ID="grdItems" runat="server" AutoGenerateColumns="false" DataKeyNames="IdRow" AllowPaging="true" OnSelectedIndexChanged="grdItems_SelectedIndexChanged" OnPageIndexChanging="grdItems_PageIndexChanging">
         <Columns>
-            <asp:CommandField ShowSelectButton="true" HeaderText="<%$ Resources:SupplyTrack, Select % SelectText="<%$ Resources:SupplyTrack, Select %>">" SelectText="<%$ Resources:SupplyTrack, Select %>" />
+            <asp:CommandField ShowSelectButton="true" HeaderText="<%$ Resources:SupplyTrack, Select %>" SelectText="<%$ Resources:SupplyTrack, Select %>" />
             <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patent %>" />
             <asp:BoundField DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
             <asp:BoundField DataField="Company" HeaderText="<%$ Resources:SupplyTrack, Company %>" />

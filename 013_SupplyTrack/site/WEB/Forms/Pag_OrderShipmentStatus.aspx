@@ -39,7 +39,7 @@
             <asp:BoundField DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, Description %>" ReadOnly="true" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><asp:Label ID="lblOrderedQ" runat="server" Text='<%# Eval("CantidadOrden") %>' /></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtOrderedQ" runat="server" Text='<%# Eval("CantidadOrden") %>' /></EditItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="NombreUM" HeaderText="<%$ Resources:SupplyTrack, UnitOfMeasure %>" ReadOnly="true" />
-            <asp:CommandField ShowEditButton="true" EditText="<%$ Resources:SupplyTrack, Edit % UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>">" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
+            <asp:CommandField ShowEditButton="true" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
         </Columns>
     </asp:GridView>
 </asp:Content>

@@ -34,7 +34,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SixSPKYK %>"><ItemTemplate><input type="button" id="btnPKYK" value="PKYK" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, View %>"><ItemTemplate><input type="button" id="lnkView" value="<%$ Resources:SupplyTrack, View %>" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Dispute %>"><ItemTemplate><input type="button" id="lnkViewDispute" value="<%$ Resources:SupplyTrack, View %>" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:CommandField ShowEditButton="true" HeaderText="<%$ Resources:SupplyTrack, Action % EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>">" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
+            <asp:CommandField ShowEditButton="true" HeaderText="<%$ Resources:SupplyTrack, Action %>" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
         </Columns>
     </asp:GridView>
     <%-- "Nuevo" (bNew) calls openException___Page(): it shows the new exception of the popup's document (its cause, cause factor,
