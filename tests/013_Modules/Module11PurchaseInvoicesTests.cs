@@ -508,5 +508,31 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(9102, Convert.ToInt32(Scalar("SELECT r.IdTPSInvoice FROM RelFacturaDetalleServicioDocumento r " +
                 "JOIN InvoiceServiceDetail d ON d.IdInvoiceServiceDetail = r.IdDetalleServicio WHERE d.IdInvoice = " + id)));
         }
+
+        // Pag_AddPurchaseInvoice's rebilling of a closed invoice (FAC-54402, its button shown): the copy opened says which
+        // invoice it replaces, and the rebilled one, cancelled, says which replaced it
+        [Fact]
+        public void AClosedInvoiceRebilledLinksItsCopyBothWays()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddPurchaseInvoice.aspx?IdInvoice=54402");
+            Assert.Contains("btnRebilling", c.Html);
+            try
+            {
+                c.Post(new Dictionary<string, string> { { "hdnReinvoiceType", "Rebilling" } }, "reinvoicePostBack");
+                int copy = System.Convert.ToInt32(Scalar("SELECT IdFactura FROM Factura WHERE IdFacturaAscendente = 54402"));
+                Assert.Equal("C", System.Convert.ToString(Scalar("SELECT IndicadorEstado FROM Factura WHERE IdFactura = 54402")));
+                Assert.Contains("Pag_AddPurchaseInvoice.aspx?IdInvoice=54402\"", c.Html);
+                c.Get("/WEB/Forms/Pag_AddPurchaseInvoice.aspx?IdInvoice=54402");
+                Assert.Contains("Pag_AddPurchaseInvoice.aspx?IdInvoice=" + copy + "\"", c.Html);
+                Assert.DoesNotContain("btnRebilling", c.Html);
+            }
+            finally
+            {
+                Scalar("UPDATE ST_FacturaXOrdenCompra x JOIN FacturaDetalle d ON d.IdDetalleFactura = x.IdDetalleFactura JOIN Factura n ON n.IdFactura = d.IdFactura "
+                    + "SET x.IdDetalleFactura = 54402 WHERE n.IdFacturaAscendente = 54402; DELETE d FROM FacturaDetalle d JOIN Factura n ON n.IdFactura = d.IdFactura "
+                    + "WHERE n.IdFacturaAscendente = 54402; DELETE FROM Factura WHERE IdFacturaAscendente = 54402; UPDATE Factura SET IndicadorEstado = 'F' WHERE IdFactura = 54402");
+            }
+        }
     }
 }

@@ -386,5 +386,19 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("Prepagado: 346.1333", totals);
             Assert.Contains("Total por cobrar: 0.0000", totals);
         }
+
+        // DocumentoTransporte's forum lists: its load fills the causes and their factors of transport documents, named
+        // in the user's language (the culture es-MX compared with "es" by StartsWith)
+        [Fact]
+        public void TheBLsCauseListsReadTheUsersLanguage()
+        {
+            foreach (var lang in new[] { new[] { "es-MX", "Retraso en la salida del embarque", "Transportista" }, new[] { "en-US", "Shipment departure delay", "Carrier" } })
+            {
+                var c = new SiteClient(site, culture: lang[0]);
+                c.Get("/Formas/DocumentoTransporte.aspx?IdDocumentoTransporte=13002");
+                Assert.Matches("id=\"[^\"]*ddlCausa\"[^>]*>.*>" + lang[1] + "</option>", c.Html.Replace("\n", " "));
+                Assert.Matches("id=\"[^\"]*DropDownCauseFactor\"[^>]*>.*>" + lang[2] + "</option>", c.Html.Replace("\n", " "));
+            }
+        }
     }
 }

@@ -197,5 +197,31 @@ namespace SupplyTrack.Tests.Modules
                 Scalar("DELETE FROM ST_AttachedFileRK WHERE IdAttachedFile > " + lastFile + "; DELETE FROM ST_AttachedFile WHERE IdAttachedFile > " + lastFile);
             }
         }
+
+        // the value manifests of pedimentos with invoices (the third pending, 901) are generated and attached as the
+        // others: the print's procedure gives every data set the manifest is made from
+        [Fact]
+        public void ValueManifestsGeneratedForPedimentosWithInvoicesLeaveAsManyLessPending()
+        {
+            long lastFile = System.Convert.ToInt64(Scalar("SELECT COALESCE(MAX(IdAttachedFile), 0) FROM ST_AttachedFile"));
+            long lastManifest = System.Convert.ToInt64(Scalar("SELECT COALESCE(MAX(IdManifestacionValor), 0) FROM ST_ManifestacionValorPeriodo"));
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_GenerateRKDocumentsForHistoricOperations.aspx");
+            int before = Pending(c.Html, "lblNumeroManifestacion");
+            Assert.True(before >= 3, "three pedimentos have their value manifest still to generate");
+            try
+            {
+                c.Post(new Dictionary<string, string> { { "txtNumeroManifestacion", "3" }, { "btnManifestacionValor", "Generar manifestación de valor" } });
+                Assert.Equal(3L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_AttachedFile a JOIN ST_AttachmentType t ON t.IdAttachmentType = a.IdAttachmentType "
+                    + "WHERE a.IdAttachedFile > " + lastFile + " AND a.DocumentType = 'GALDARIO' AND t.TypeKey = 'ValueManifest' AND a.Active = 1")));
+                c.Get("/WEB/Forms/Pag_GenerateRKDocumentsForHistoricOperations.aspx");
+                Assert.Equal(before - 3, Pending(c.Html, "lblNumeroManifestacion"));
+            }
+            finally
+            {
+                Scalar("DELETE FROM ST_AttachedFileRK WHERE IdAttachedFile > " + lastFile + "; DELETE FROM ST_AttachedFile WHERE IdAttachedFile > " + lastFile
+                    + "; DELETE FROM ST_ManifestacionValorPeriodo WHERE IdManifestacionValor > " + lastManifest);
+            }
+        }
     }
 }
