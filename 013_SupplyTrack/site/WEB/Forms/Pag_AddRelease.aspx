@@ -17,14 +17,18 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Order %>" /> <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" OnValidated="soOrder_Validated" OnCleared="soOrder_Cleared" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderItem %>" /> <uc:SupplyTrackSearchOrderItem ID="soiOrderItem" runat="server" OnValidated="soiOrderItem_Validated" OnCleared="soiOrderItem_Cleared" />
     <uc:ManualException ID="exception" runat="server" />
-    <dramwind:Window ID="wdwInvalidDates" runat="server" />
-    <asp:UpdatePanel ID="udpDates" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdDates" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="ConfirmedDate" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, ConfirmedDate %>" /><asp:BoundField DataField="FinalConfirmedDate" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, FinalConfirmedDate %>" /><asp:BoundField DataField="ConfirmedQuantity" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, ConfirmedQuantity %>" /><asp:BoundField DataField="FinalConfirmedQuantity" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, FinalConfirmedQuantity %>" /></Columns></asp:GridView>
-    <asp:Button ID="btnContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinue_Click" />
-    <dramwind:Window ID="wdwInvalidFinalDates" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel3" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdDatesFinal" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="ConfirmedDate" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, ConfirmedDate %>" /><asp:BoundField DataField="FinalConfirmedDate" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, FinalConfirmedDate %>" /><asp:BoundField DataField="FinalConfirmedQuantity" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, FinalConfirmedQuantity %>" /></Columns></asp:GridView>
-    <asp:Button ID="btnContinueFinal" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueFinal_Click" />
+    <dramwind:Window ID="wdwInvalidDates" runat="server">
+        <asp:UpdatePanel ID="udpDates" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:GridView ID="grdDates" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="ConfirmedDate" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, ConfirmedDate %>" /><asp:BoundField DataField="FinalConfirmedDate" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, FinalConfirmedDate %>" /><asp:BoundField DataField="ConfirmedQuantity" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, ConfirmedQuantity %>" /></Columns></asp:GridView>
+        <asp:Button ID="btnContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinue_Click" />
+        </ContentTemplate></asp:UpdatePanel>
+    </dramwind:Window>
+    <dramwind:Window ID="wdwInvalidFinalDates" runat="server">
+        <asp:UpdatePanel ID="UpdatePanel3" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:GridView ID="grdDatesFinal" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="ConfirmedDate" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, ConfirmedDate %>" /><asp:BoundField DataField="FinalConfirmedDate" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, FinalConfirmedDate %>" /><asp:BoundField DataField="FinalConfirmedQuantity" DataFormatString="{0:N3}" HeaderText="<%$ Resources:SupplyTrack, FinalConfirmedQuantity %>" /></Columns></asp:GridView>
+        <asp:Button ID="btnContinueFinal" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueFinal_Click" />
+        </ContentTemplate></asp:UpdatePanel>
+    </dramwind:Window>
     <dramwind:Window ID="wdwSheduleNEvents" runat="server">
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberOfEvents %>" /> <asp:TextBox ID="txtNoEvents" runat="server" />
         <asp:RequiredFieldValidator ID="rfvNoEvents" runat="server" ControlToValidate="txtNoEvents" ValidationGroup="schedule" Text="*" />

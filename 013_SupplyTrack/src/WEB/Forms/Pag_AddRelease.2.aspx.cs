@@ -753,9 +753,9 @@ namespace SupplyTrack.WEB.Forms
                     }
                     if (lstInvalidDates.Count > 0)
                     {
-                        this.grdDates.DataSource = lstInvalidDates;
-                        this.grdDates.DataBind();
-                        ScriptManager.RegisterStartupScript(this.Page, this.GetType(), DateTime.Now.ToString(), "wdwInvalidDates.Open();", true);
+                        this.grdDatesFinal.DataSource = lstInvalidDates;
+                        this.grdDatesFinal.DataBind();
+                        ScriptManager.RegisterStartupScript(this.Page, this.GetType(), DateTime.Now.ToString(), "wdwInvalidFinalDates.Open();", true);
                     }
                     else
                     {
