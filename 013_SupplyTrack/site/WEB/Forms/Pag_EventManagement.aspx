@@ -85,9 +85,9 @@
             <asp:TemplateField><ItemTemplate><a id="lnkWW" runat="server"><%# Eval("WWithdrawalNumber") %></a><asp:Label ID="lblWW" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><a id="lnkPrepedimento" runat="server"><%# Eval("PrepedimentNumber") %></a><asp:Label ID="lblPrepedimento" runat="server" Visible="false" /><asp:Label ID="lbllnkPrepedimento" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdPrepedimentoSCM" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPedimentoSCM") %>'><Columns><asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" /><asp:TemplateField><ItemTemplate><asp:Label ID="lblInvoiceNumber" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Label ID="lblIdInvoice" runat="server" Text='<%# Eval("IdFactura") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView><asp:Label ID="lblPrepedimentoSCM" runat="server" /><asp:Button ID="btnPrepedimentoSCM" Text="<%$ Resources:SupplyTrack, PrepedimentoSCM %>" runat="server" Visible="false" /><asp:Panel ID="pnlPrepedimentoSCM" runat="server" /><asp:Panel ID="pnlPrepedimentoSCMServices" runat="server" /><asp:HyperLink ID="hlkPrepedimentoSCMNumber" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdReleaseDetail" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdCargoReleaseDetail" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Total", "{0:0.##}") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblIdReleaseDetail" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblIdCargoReleaseDetail" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <dramflyo:Flyout ID="Flyout" runat="server" />
