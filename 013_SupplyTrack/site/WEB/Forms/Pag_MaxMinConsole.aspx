@@ -68,9 +68,9 @@
             <dramcale:Calendar ID="cldFinalLastDeliveryWMSDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalLastDeliveryWMSDate" />
         </td></tr>
         <tr><td></td><td>
-            <dramcomb:Combobox ID="cmbStatus" runat="server"><dramcomb:Option Value="" Text="(---)" /><dramcomb:Option Value="0" Text="<%$ Resources:SupplyTrack, UnderStock %>" /><dramcomb:Option Value="1" Text="<%$ Resources:SupplyTrack, UnderSafetyStock %>" /><dramcomb:Option Value="2" Text="<%$ Resources:SupplyTrack, Ok %>" /><dramcomb:Option Value="3" Text="<%$ Resources:SupplyTrack, OverStock %>" /></dramcomb:Combobox>
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <dramcomb:Combobox ID="cmbStatus" runat="server"><dramcomb:Option Value="" Text="(---)" /><dramcomb:Option Value="0" Text="<%$ Resources:SupplyTrack, UnderStock %>" /><dramcomb:Option Value="1" Text="<%$ Resources:SupplyTrack, UnderSafetyStock %>" /><dramcomb:Option Value="2" Text="<%$ Resources:SupplyTrack, Ok %>" /><dramcomb:Option Value="3" Text="<%$ Resources:SupplyTrack, OverStock %>" /></dramcomb:Combobox>
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderBy %>" /> <asp:DropDownList ID="cmbOrderBy" runat="server" />
-            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderBy %>" /> <asp:RadioButtonList ID="rblOrderBy" runat="server" RepeatDirection="Horizontal" />
+            <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Order %>" /> <asp:RadioButtonList ID="rblOrderBy" runat="server" RepeatDirection="Horizontal" />
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Confirmation %>" /> <asp:RadioButtonList ID="rblWithConf" runat="server" RepeatDirection="Horizontal">
                 <asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
                 <asp:ListItem Value="true" Text="<%$ Resources:SupplyTrack, WithConfirmation %>" />
