@@ -73,10 +73,10 @@
     <input type="button" id="btnPendingSerialNumbers" value="<%$ Resources:SupplyTrack, PendingSerialNumbers %>" runat="server" />
     <div id="divAuthorized" runat="server"></div>
     <div id="divReject" runat="server"></div>
-    <asp:RadioButton ID="rdbFiscalInvoice" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
-    <asp:RadioButton ID="rdbTemporaryInvoice" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
-    <asp:RadioButton ID="rbdTransitType" runat="server" />
-    <asp:RadioButton ID="rdbMiscelaneous" runat="server" AutoPostBack="true" OnCheckedChanged="rdbMiscelaneous_CheckedChanged" />
+    <asp:RadioButton ID="rdbFiscalInvoice" Text="<%$ Resources:SupplyTrack, Fiscal %>" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
+    <asp:RadioButton ID="rdbTemporaryInvoice" Text="<%$ Resources:SupplyTrack, Temporal %>" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
+    <asp:RadioButton ID="rbdTransitType" Text="<%$ Resources:SupplyTrack, Transit %>" runat="server" />
+    <asp:RadioButton ID="rdbMiscelaneous" Text="<%$ Resources:SupplyTrack, Miscellaneous %>" runat="server" AutoPostBack="true" OnCheckedChanged="rdbMiscelaneous_CheckedChanged" />
     <asp:Label ID="lblInvoiceTemplate" runat="server" />
     <asp:DropDownList ID="ddlInvoiceTemplate" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
     <asp:HiddenField ID="hdnIdInvoiceTemplate" runat="server" Value="-1" />
@@ -85,7 +85,7 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Other" ControlToValidate="txtNumeroExportadorAutorizado" ValidationExpression=".*" />
     <asp:Label ID="lblFechaLiberacion" runat="server" />
-    <asp:Label ID="lblInvoiceNumber" runat="server" />
+    <asp:Label ID="lblInvoiceNumber" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" runat="server" />
     <div id="divInvoiceNumber" runat="server"></div>
     <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceNumberAuto" runat="server" />
@@ -308,7 +308,7 @@
     <asp:Button ID="btnValidateOrder" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
     <input type="button" id="btnOpenSearchOrder" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchOrder()" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
-    <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
     <asp:Button ID="btnValidateCurrency" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
     <input type="button" id="btnOpenSearchCurrency" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchCurrency()" />
     <asp:CompareValidator ID="vldCurrency" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
@@ -330,7 +330,7 @@
     <asp:RequiredFieldValidator ID="vldCurrencyFactor" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCurrencyFactor" />
     <table><tr><td id="TDlblIcoterm" runat="server"></td></tr></table>
     <table id="tableIcoterm" runat="server"><tr><td></td></tr></table>
-    <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Incoterm %>" /> <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
     <asp:Button ID="btnValidateIncoterm" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
     <input type="button" id="btnOpenSearchIncoterm" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchIncoterm()" />
     <asp:CompareValidator ID="vldIncoterms" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" />
@@ -342,7 +342,7 @@
     <asp:RequiredFieldValidator ID="rfvCurrencyChange" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCurrencyChange" />
     <asp:Label ID="lblBank" runat="server" />
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
-    <webc:DropDownListEx ID="cmbBank" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bank %>" /> <webc:DropDownListEx ID="cmbBank" runat="server" />
     <asp:Button ID="btnValidateBank" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
     <input type="button" id="btnOpenSearchBank" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="OpenWindowSearchBank()" />
     <asp:TextBox ID="txtContract" runat="server" />
@@ -574,8 +574,8 @@
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, RetentionAmount %>"><ItemTemplate><asp:Label ID="lblGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></EditItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="IdRetention" ReadOnly="true" Visible="false" />
-        <asp:CommandField ShowEditButton="true" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
-        <asp:CommandField ShowDeleteButton="true" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
+        <asp:CommandField ShowEditButton="true" HeaderText="<%$ Resources:SupplyTrack, Edit %>" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
+        <asp:CommandField ShowDeleteButton="true" HeaderText="<%$ Resources:SupplyTrack, Delete %>" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
       </Columns>
     </asp:GridView>
     <table><tr id="trRetentionMessage" runat="server"><td></td></tr></table>
