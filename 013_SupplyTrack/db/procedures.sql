@@ -994,7 +994,7 @@ DELIMITER ;
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ObtenerPedimentosXFactura(IN IdPortEntryDetail INT)
 BEGIN
-  SELECT f.NumeroFactura AS Factura, p.IdPrepedimento, CAST(p.IdPrepedimento AS CHAR) AS Pedimento, p.TipoOperacion,
+  SELECT f.NumeroFactura AS Factura, p.IdPrepedimento, p.NumeroPedimento AS Pedimento, p.TipoOperacion,
          '' AS Remesa, p.FechaPago, f.IdFactura, p.FechaPago AS FechaDesaduanamiento, '' AS Aduana,
          CASE WHEN p.FechaPago IS NULL THEN 'False' ELSE 'True' END AS Modulado, CAST(p.IdPrepedimento AS CHAR) AS IdPedimento
   FROM ST_PortEntryDetail d

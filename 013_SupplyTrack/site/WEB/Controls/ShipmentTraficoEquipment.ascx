@@ -33,8 +33,8 @@
 <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdEquipment" runat="server" AutoGenerateColumns="false" DataKeyNames="IdShipmentEquipment" OnRowDeleting="grdEquipment_RowDeleting" OnRowCommand="grdEquipment_RowCommand" OnRowDataBound="grdEquipment_RowDataBound">
         <Columns>
-            <asp:ButtonField CommandName="Select" Text="&raquo;" />
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteEquipment" Text="Delete equipment" runat="server" CommandName="ParaEliminar" CommandArgument='<%# Eval("IdShipmentEquipment") %>' OnClick="btnDeleteEquipment_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:ButtonField CommandName="Select" Text="&raquo;" HeaderText="<%$ Resources:SupplyTrack, Select %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Delete %>"><ItemTemplate><asp:Button ID="btnDeleteEquipment" Text="<%$ Resources:SupplyTrack, DeleteEquipment %>" runat="server" CommandName="ParaEliminar" CommandArgument='<%# Eval("IdShipmentEquipment") %>' OnClick="btnDeleteEquipment_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
             <asp:BoundField DataField="EquipmentType" HeaderText="<%$ Resources:SupplyTrack, EquipmentType %>" />
             <asp:BoundField DataField="CargoType" HeaderText="<%$ Resources:SupplyTrack, CargoType %>" />

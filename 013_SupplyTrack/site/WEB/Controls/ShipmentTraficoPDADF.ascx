@@ -11,47 +11,47 @@
     <asp:Label ID="lblAddCargoOrder" runat="server" />
     <asp:DataGrid ID="grdPDADFPreAduanas" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdPDADFPreAduanas_ItemDataBound" OnItemCommand="grdPDADFPreAduanas_Command">
         <Columns>
-            <asp:TemplateColumn></asp:TemplateColumn>
+            <asp:TemplateColumn Visible="false"></asp:TemplateColumn>
             <asp:BoundColumn Visible="false" DataField="IdShipmentTraficoPDADF" />
             <asp:BoundColumn Visible="false" DataField="IdPortEntryDetail" />
-            <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:TemplateColumn></asp:TemplateColumn>
+            <asp:TemplateColumn Visible="false"></asp:TemplateColumn>
+            <asp:TemplateColumn Visible="false"></asp:TemplateColumn>
             <asp:BoundColumn Visible="false" DataField="IdCargoOrder" />
             <asp:BoundColumn DataField="Bulks" HeaderText="<%$ Resources:SupplyTrack, Bulks %>" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, PortEntry %>"><ItemTemplate><asp:LinkButton ID="lkbEntryItem" runat="server" Text='<%# Eval("PortEntry") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoice" Text="<%$ Resources:SupplyTrack, Invoice %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbPedimento" Text="<%$ Resources:SupplyTrack, Pediment %>" runat="server" /><asp:Button ID="btnPedimentos" Text="<%$ Resources:SupplyTrack, Pedimentos %>" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblPedimentoPaymentDate" runat="server" /><asp:Button ID="btnPedimentosPayment" Text="<%$ Resources:SupplyTrack, PedimentosPayment %>" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Invoice %>"><ItemTemplate><asp:LinkButton ID="lkbInvoice" Text="<%$ Resources:SupplyTrack, Invoice %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn Visible="false"></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Pediment %>"><ItemTemplate><asp:LinkButton ID="lkbPedimento" Text="<%$ Resources:SupplyTrack, Pediment %>" runat="server" /><asp:Button ID="btnPedimentos" Text="<%$ Resources:SupplyTrack, Pedimentos %>" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, PedimentoPaymentDate %>"><ItemTemplate><asp:Label ID="lblPedimentoPaymentDate" runat="server" /><asp:Button ID="btnPedimentosPayment" Text="<%$ Resources:SupplyTrack, PedimentosPayment %>" runat="server" CommandName="PedimentosPre" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CargoOrder %>"><ItemTemplate><asp:LinkButton ID="lkbCargoOrder" runat="server" Text='<%# Eval("CargoOrder") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn></asp:TemplateColumn>
+            <asp:TemplateColumn Visible="false"></asp:TemplateColumn>
             <asp:BoundColumn DataField="SpecialInstructions" HeaderText="<%$ Resources:SupplyTrack, SpecialInstructions %>" />
-            <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:TemplateColumn></asp:TemplateColumn>
+            <asp:TemplateColumn Visible="false"></asp:TemplateColumn>
+            <asp:TemplateColumn Visible="false"></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblNoDataPreAduanas" runat="server" />
     <asp:Label ID="Label1" runat="server" />
     <asp:DataGrid ID="grdPDADFDes" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdPDADFDes_ItemDataBound" OnItemCommand="grdPDADFDes_Command">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="IdShipmentTraficoPDADFHidden" runat="server" Value='<%# Eval("IdShipmentTraficoPDADF") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn Visible="false"><ItemTemplate><asp:HiddenField ID="IdShipmentTraficoPDADFHidden" runat="server" Value='<%# Eval("IdShipmentTraficoPDADF") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn Visible="false" DataField="IdShipmentTraficoPDADF" />
             <asp:BoundColumn Visible="false" DataField="IdPortEntryDetail" />
-            <asp:TemplateColumn></asp:TemplateColumn>
+            <asp:TemplateColumn Visible="false"></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, PortEntry %>"><ItemTemplate><asp:LinkButton ID="lkbEntryItem" runat="server" Text='<%# Eval("PortEntry") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Bulks" HeaderText="<%$ Resources:SupplyTrack, Bulks %>" />
             <asp:BoundColumn DataField="CargoOrder" HeaderText="<%$ Resources:SupplyTrack, CargoOrder %>" />
             <asp:BoundColumn DataField="QuantityBundlesScanned" HeaderText="<%$ Resources:SupplyTrack, ScannedBundles %>" />
-            <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:TemplateColumn></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblDesaduanamiento" runat="server" /><asp:Button ID="btnPedimentos" Text="<%$ Resources:SupplyTrack, Pedimentos %>" runat="server" CommandName="PedimentosDes" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn></asp:TemplateColumn>
+            <asp:TemplateColumn Visible="false"></asp:TemplateColumn>
+            <asp:TemplateColumn Visible="false"></asp:TemplateColumn>
+            <asp:TemplateColumn Visible="false"></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CustomsClearanceDate %>"><ItemTemplate><asp:Label ID="lblDesaduanamiento" runat="server" /><asp:Button ID="btnPedimentos" Text="<%$ Resources:SupplyTrack, Pedimentos %>" runat="server" CommandName="PedimentosDes" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn Visible="false"></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, ReceiptDate %>"><ItemTemplate><asp:Image ID="imgStatus" runat="server" /><asp:Label ID="lblReceiptDate" runat="server" Text='<%# Eval("ReceiptDate") %>' /><asp:HiddenField ID="hdnModulated" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="ReceivedBy" HeaderText="<%$ Resources:SupplyTrack, ReceivedBy %>" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, EIRNumber %>"><ItemTemplate><asp:LinkButton ID="lkbEIR" runat="server" Text='<%# Eval("EIRNumber") %>' /><asp:HiddenField ID="hdnEIRNumber" runat="server" Value='<%# Eval("EIRNumber") %>' /><asp:HiddenField ID="hdnEIRDate" runat="server" Value='<%# Eval("EIRDate") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccion" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEIA" Text="EIA" runat="server" CausesValidation="false" /><asp:HiddenField ID="hdnEIA" runat="server" Value='<%# Eval("SpecialInstructions") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Select %>"><ItemTemplate><asp:CheckBox ID="chkSeleccion" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, SpecialInstructions %>"><ItemTemplate><asp:Button ID="btnEIA" Text="EIA" runat="server" CausesValidation="false" /><asp:HiddenField ID="hdnEIA" runat="server" Value='<%# Eval("SpecialInstructions") %>' /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblNoDataDes" runat="server" />
@@ -102,9 +102,9 @@
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CargoOrderNumber %>"><ItemTemplate><asp:LinkButton ID="lkbNumeroOrden" runat="server" Text='<%# Eval("CargoOrderNumber") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, ReceiptDate %>"><ItemTemplate><asp:TextBox ID="txtFechaRecibo" runat="server" Text='<%# Eval("ReceiptDate") %>' /><dramcale:Calendar ID="calFechaRecibo" runat="server" DatePickerMode="true" TextBoxId="txtFechaRecibo" Visible="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CarrierOutDate %>"><ItemTemplate><asp:TextBox ID="txtFechaFechaSalidaTransportista" runat="server" Text='<%# Eval("CarrierOutDate") %>' /><dramcale:Calendar ID="calFechaSalidaTransportista" runat="server" DatePickerMode="true" TextBoxId="txtFechaFechaSalidaTransportista" Visible="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:ImageButton ID="imgbtnEditarGrid" runat="server" CommandName="Edit" Visible="false" CausesValidation="false" /><asp:ImageButton ID="imgbtnUpdateGrid" runat="server" CommandName="Update" Visible="false" /><asp:ImageButton ID="imgbtnCancelGrid" runat="server" CommandName="Cancel" Visible="false" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="OperationType" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
-            <asp:BoundColumn DataField="Editable" HeaderText="<%$ Resources:SupplyTrack, Editable %>" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Edit %>"><ItemTemplate><asp:ImageButton ID="imgbtnEditarGrid" runat="server" CommandName="Edit" Visible="false" CausesValidation="false" /><asp:ImageButton ID="imgbtnUpdateGrid" runat="server" CommandName="Update" Visible="false" /><asp:ImageButton ID="imgbtnCancelGrid" runat="server" CommandName="Cancel" Visible="false" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn Visible="false" DataField="OperationType" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
+            <asp:BoundColumn Visible="false" DataField="Editable" HeaderText="<%$ Resources:SupplyTrack, Editable %>" />
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblBultosTotales" runat="server" />

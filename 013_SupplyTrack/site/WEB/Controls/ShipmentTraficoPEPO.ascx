@@ -79,8 +79,8 @@
 <asp:UpdatePanel ID="updEquiposPEPO" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdEquipmentPEPO" runat="server" AutoGenerateColumns="false" DataKeyNames="IdShipmentEquipment" OnRowCommand="grdEquipmentPEPO_RowCommand" OnRowDataBound="grdEquipmentPEPO_RowDataBound">
         <Columns>
-            <asp:ButtonField CommandName="Select" Text="&raquo;" />
-            <asp:TemplateField><ItemTemplate><input type="button" id="btnDeleteEquipmentPEPO" value="<%$ Resources:SupplyTrack, DeleteEquipment %>" runat="server" onclick='<%# "document.getElementById(\"" + hdnIdSEDeletePEPO.ClientID + "\").value=\"" + Eval("IdShipmentEquipment") + "\";dlgEliminarEquipmentPEPO.Open();" %>' /></ItemTemplate></asp:TemplateField>
+            <asp:ButtonField CommandName="Select" Text="&raquo;" HeaderText="<%$ Resources:SupplyTrack, Select %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Delete %>"><ItemTemplate><input type="button" id="btnDeleteEquipmentPEPO" value="<%$ Resources:SupplyTrack, DeleteEquipment %>" runat="server" onclick='<%# "document.getElementById(\"" + hdnIdSEDeletePEPO.ClientID + "\").value=\"" + Eval("IdShipmentEquipment") + "\";dlgEliminarEquipmentPEPO.Open();" %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
             <asp:BoundField DataField="EquipmentType" HeaderText="<%$ Resources:SupplyTrack, EquipmentType %>" />
             <asp:BoundField DataField="CargoType" HeaderText="<%$ Resources:SupplyTrack, CargoType %>" />

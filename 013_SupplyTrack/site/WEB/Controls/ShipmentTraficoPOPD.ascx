@@ -79,8 +79,8 @@
 <asp:UpdatePanel ID="updEquiposPOPD" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:GridView ID="grdEquipmentPOPD" runat="server" AutoGenerateColumns="false" DataKeyNames="IdShipmentEquipment" OnRowCommand="grdEquipmentPOPD_RowCommand" OnRowDataBound="grdEquipmentPOPD_RowDataBound">
         <Columns>
-            <asp:ButtonField CommandName="Select" Text="&raquo;" />
-            <asp:TemplateField><ItemTemplate><input type="button" id="btnDeleteEquipmentPOPD" value="Delete equipment POPD" runat="server" onclick='<%# "document.getElementById(\"" + hdnIdSEDeletePOPD.ClientID + "\").value=\"" + Eval("IdShipmentEquipment") + "\";dlgEliminarEquipmentPOPD.Open();" %>' /></ItemTemplate></asp:TemplateField>
+            <asp:ButtonField CommandName="Select" Text="&raquo;" HeaderText="<%$ Resources:SupplyTrack, Select %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Delete %>"><ItemTemplate><input type="button" id="btnDeleteEquipmentPOPD" value="<%$ Resources:SupplyTrack, DeleteEquipment %>" runat="server" onclick='<%# "document.getElementById(\"" + hdnIdSEDeletePOPD.ClientID + "\").value=\"" + Eval("IdShipmentEquipment") + "\";dlgEliminarEquipmentPOPD.Open();" %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="EquipmentNumber" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />
             <asp:BoundField DataField="EquipmentType" HeaderText="<%$ Resources:SupplyTrack, EquipmentType %>" />
             <asp:BoundField DataField="CargoType" HeaderText="<%$ Resources:SupplyTrack, CargoType %>" />
