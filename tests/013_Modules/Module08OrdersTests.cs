@@ -288,6 +288,31 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(remarks, Scalar("SELECT Remarks FROM ST_ReleaseHistoricalStatus WHERE IdRelease = 53801 ORDER BY IdReleaseHistoricalStatus DESC LIMIT 1"));
         }
 
+        // a final confirmation on a Saturday, which PLANTA01 does not work, opens the final invalid dates window with its date and
+        // quantity, and its Continue stores it (before: the first confirmation's window, whose Continue lost the final confirmation)
+        [Fact]
+        public void AFinalConfirmationOnAnInvalidDateIsListedAndContinueStoresIt()
+        {
+            Scalar("REPLACE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,"
+                 + " IdDestinationLocation, IdPreviousRelease, Date, Type, Status, CreationMode, Closed, Accumulated, OrderQuantity, CreatedBy)"
+                 + " VALUES (10893, 1, 'REL-10893', 10821, 9002, 9003, 9002, 9003, -1, '2026-03-12', 'P', 'A', 'M', 0, 0, 400, 'admin')");
+            Scalar("REPLACE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetailP, Item, Date, Quantity, Firm, Status, ConfirmedDate,"
+                 + " ConfirmedQuantity, CreatedBy) VALUES (10893, 10893, -1, 1, '2026-03-26 09:00:00', 200, 1, 'A', '2026-03-26 09:00:00', 200, 'admin')");
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddRelease.aspx?Tipo=P&IdRelease=10893");
+            c.Post(new Dictionary<string, string> { { "btnEditFirmEvent", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtConfirmedDate", "28/03/2026" }, { "txtConfirmedTime", "11:00" },
+                                                         { "txtConfirmedQuantity", "185" }, { "btnUpdateFirmEvent", "x" } });
+            c.Post(new Dictionary<string, string> { { "btnFinalConfirm", "x" } });
+            Assert.Contains("wdwInvalidFinalDates.Open();", c.Html);
+            Assert.Matches("(?s)id=\"[^\"]*grdDatesFinal\"(?:(?!</table>).)*>28/03/2026<(?:(?!</table>).)*>185.000<", c.Html);
+            c.Post(new Dictionary<string, string> { { "btnContinueFinal", "x" } });
+
+            Assert.Equal(185m, Convert.ToDecimal(Scalar("SELECT FinalConfirmedQuantity FROM ST_ReleaseDetail WHERE IdReleaseDetail = 10893")));
+            Assert.Equal(new DateTime(2026, 3, 28, 11, 0, 0), Convert.ToDateTime(Scalar("SELECT FinalConfirmedDate FROM ST_ReleaseDetail WHERE IdReleaseDetail = 10893")));
+        }
+
         // the company location picked finds the orders stored at it (OrdenesCompra keeps it in IdUbicacion)
         [Fact]
         public void TheCompanyLocationPickedFindsTheOrdersAtIt()
