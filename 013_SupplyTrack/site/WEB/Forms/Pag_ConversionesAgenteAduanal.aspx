@@ -57,14 +57,14 @@
     <asp:Label ID="lblErrorConversiones" runat="server" />
     <asp:GridView ID="grdConversiones" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdConversiones_RowDataBound" OnSelectedIndexChanged="grdConversiones_SelectedIndexChanged">
         <Columns>
-            <asp:CommandField ShowSelectButton="true" CausesValidation="false" SelectText="<%$ Resources:SupplyTrack, Select %>" />
-            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ID %>"><ItemTemplate><asp:Label ID="lblGrdIdConversion" runat="server" Text='<%# Eval("IdConversion") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdAgenteAduanal" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdParte" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdSourceUnit" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdTargetUnit" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:CommandField ShowSelectButton="true" CausesValidation="false" HeaderText="<%$ Resources:SupplyTrack, Options %>" SelectText="<%$ Resources:SupplyTrack, Select %>" />
+            <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblGrdIdConversion" runat="server" Text='<%# Eval("IdConversion") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CustomsBroker %>"><ItemTemplate><asp:Label ID="lblGrdAgenteAduanal" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Part %>"><ItemTemplate><asp:Label ID="lblGrdParte" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Origin %>"><ItemTemplate><asp:Label ID="lblGrdSourceUnit" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Destination %>"><ItemTemplate><asp:Label ID="lblGrdTargetUnit" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Factor %>" DataField="Factor" />
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkGrdActive" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Active %>"><ItemTemplate><asp:CheckBox ID="chkGrdActive" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
