@@ -15,14 +15,14 @@
     <asp:UpdatePanel ID="UpdateGridItems" runat="server"><ContentTemplate>
     <asp:GridView ID="grdDescriptions" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" OnRowDataBound="grdDescriptions_Databound" OnRowEditing="grdDescriptions_RowEditing" OnRowCancelingEdit="grdDescriptions_RowCancelingEdit" OnRowUpdating="grdDescriptions_RowUpdating" OnPageIndexChanging="grdDescriptions_PageIndexChanging">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblMilestone" runat="server" /><asp:Label ID="lblIdMilestoneConfigCustom" runat="server" Visible="false" /></ItemTemplate>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Milestone %>"><ItemTemplate><asp:Label ID="lblMilestone" runat="server" /><asp:Label ID="lblIdMilestoneConfigCustom" runat="server" Visible="false" /></ItemTemplate>
                 <EditItemTemplate><asp:Label ID="lblMilestoneEdit" runat="server" /><asp:Label ID="lblIdMilestoneConfigCustomEdit" runat="server" Visible="false" /></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSameAsCompany" runat="server" /></ItemTemplate>
-                <EditItemTemplate>Same as company edit <asp:CheckBox ID="chkSameAsCompanyEdit" runat="server" /></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblDescription" runat="server" /></ItemTemplate>
-                <EditItemTemplate>Description <asp:TextBox ID="txtDescription" runat="server" />
-                    <asp:Button ID="btnApplyItem" Text="Apply item" runat="server" CommandArgument='<%# Eval("IdMilestoneConfig") %>' Visible="false" /></EditItemTemplate></asp:TemplateField>
-            <asp:CommandField ShowEditButton="true" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SameAsCompany %>"><ItemTemplate><asp:CheckBox ID="chkSameAsCompany" runat="server" /></ItemTemplate>
+                <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SameAsCompany %>" /> <asp:CheckBox ID="chkSameAsCompanyEdit" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><asp:Label ID="lblDescription" runat="server" /></ItemTemplate>
+                <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
+                    <asp:Button ID="btnApplyItem" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" CommandArgument='<%# Eval("IdMilestoneConfig") %>' Visible="false" /></EditItemTemplate></asp:TemplateField>
+            <asp:CommandField ShowEditButton="true" HeaderText="<%$ Resources:SupplyTrack, Options %>" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
         </Columns>
     </asp:GridView>
     </ContentTemplate></asp:UpdatePanel>
