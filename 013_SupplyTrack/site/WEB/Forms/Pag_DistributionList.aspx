@@ -13,7 +13,7 @@
     <table width="100%">
         <tr id="trSearch" runat="server"><td>
             <asp:UpdatePanel ID="UpdatePanelSearch" runat="server"><ContentTemplate>
-                <asp:TextBox ID="txtName" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
                 <input type="radio" id="rdbYes" runat="server" name="rdbActive" checked="true" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Yes %>" />
                 <input type="radio" id="rdbNo" runat="server" name="rdbActive" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, No %>" />
@@ -36,13 +36,13 @@
         </td></tr>
         <tr id="trNew" runat="server" visible="false"><td>
             <asp:UpdatePanel ID="UpdatePanelCreate" runat="server" UpdateMode="Conditional"><ContentTemplate>
-                <asp:TextBox ID="txtNewName" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtNewName" runat="server" />
                 <asp:RequiredFieldValidator ID="rfvtextNewName" runat="server" ControlToValidate="txtNewName" Text="*" ValidationGroup="New" />
                 <asp:Label ID="lblValidNewName" runat="server" />
-                <asp:CheckBox ID="chkCompany" runat="server" AutoPostBack="true" OnCheckedChanged="chkCompany_Checked" />
+                <asp:CheckBox ID="chkCompany" Text="<%$ Resources:SupplyTrack, Company %>" runat="server" AutoPostBack="true" OnCheckedChanged="chkCompany_Checked" />
                 <asp:DropDownList ID="ddlCompanies" runat="server" Visible="false" />
                 <asp:CheckBox ID="chkProfile" runat="server" AutoPostBack="true" OnCheckedChanged="chkProfile_Checked" Visible="false" />
-                <span id="lblProfile" runat="server" visible="false"></span>
+                <span id="lblProfile" runat="server" visible="false"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Profile %>" /></span>
                 <asp:DropDownList ID="ddlProfiles" runat="server" Visible="false" />
                 <asp:Button ID="btnCreateList" Text="<%$ Resources:SupplyTrack, CreateList %>" runat="server" OnClick="btnCreateList_Click" ValidationGroup="New" />
             </ContentTemplate></asp:UpdatePanel>
@@ -52,7 +52,7 @@
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtEditName" runat="server" />
                 <asp:RequiredFieldValidator ID="rfvtxtEditName" runat="server" ControlToValidate="txtEditName" Text="*" ValidationGroup="Edit" />
                 <asp:Label ID="lblValidEditName" runat="server" />
-                <asp:TextBox ID="txtEditDescription" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtEditDescription" runat="server" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" />
                 <asp:Button ID="btnApplyEdit" Text="<%$ Resources:SupplyTrack, ApplyEdit %>" runat="server" OnClick="btnApplyEdit_Click" ValidationGroup="Edit" />
             </ContentTemplate></asp:UpdatePanel>
