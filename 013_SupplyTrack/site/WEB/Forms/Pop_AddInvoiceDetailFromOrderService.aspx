@@ -9,11 +9,13 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchTPSInvoice" Src="~/WEB/UserControls/SupplyTrackSearchTPSInvoice.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchInsurance" Src="~/WEB/UserControls/SupplyTrackSearchInsurance.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <%-- the select check boxes' text is the order line's id their handlers parse (int.Parse(cb.Text)): kept, not shown --%>
+    <style type="text/css">.stIdText label { display: none; }</style>
     <asp:GridView ID="grdPurchaseOrderDetails" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseOrderDetails_OnRowDataBound">
       <Columns>
-        <asp:TemplateField><ItemTemplate>
-          <asp:CheckBox ID="cbSelect_grdPurchaseOrderDetails" runat="server" AutoPostBack="true" OnCheckedChanged="cbSelect_grdPurchaseOrderDetails_OnCheckedChanged" Text='<%# Eval("IdOrderDetail") %>' />
-          <asp:Label ID="lblIdOrderDetail" runat="server" Text='<%# Eval("IdOrderDetail") %>' />
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Select %>"><ItemTemplate>
+          <asp:CheckBox ID="cbSelect_grdPurchaseOrderDetails" CssClass="stIdText" runat="server" AutoPostBack="true" OnCheckedChanged="cbSelect_grdPurchaseOrderDetails_OnCheckedChanged" Text='<%# Eval("IdOrderDetail") %>' />
+          <asp:Label ID="lblIdOrderDetail" runat="server" Visible="false" Text='<%# Eval("IdOrderDetail") %>' />
         </ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="OrderNumber" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
         <asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
@@ -25,30 +27,30 @@
     </asp:GridView>
     <asp:GridView ID="grdPurchaseOrderDetailsSelected" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseOrderDetailsSelected_OnRowDataBound">
       <Columns>
-        <asp:TemplateField><ItemTemplate>
-          <asp:CheckBox ID="cbSelect_grdPurchaseOrderDetailsSelected" runat="server" Checked="true" AutoPostBack="true" OnCheckedChanged="cbSelect_grdPurchaseOrderDetailsSelected_OnCheckedChanged" Text='<%# Eval("IdOrderDetail") %>' />
-          <asp:Label ID="lblIdOrderDetail" runat="server" Text='<%# Eval("IdOrderDetail") %>' />
-          <asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' />
-          <asp:Label ID="lblIdPart" runat="server" Text='<%# Eval("IdPart") %>' />
-          <asp:Label ID="lblIdService" runat="server" Text='<%# Eval("IdService") %>' />
-          <asp:Label ID="lblIdAnexo" runat="server" Text='<%# Eval("IdAnexo") %>' />
-          <asp:Label ID="lblIdCurrency" runat="server" Text='<%# Eval("IdCurrency") %>' />
-          <asp:Label ID="lblIdTax" runat="server" Text='<%# Eval("IdTax") %>' />
-          <asp:Label ID="lblTaxes" runat="server" Text='<%# Eval("Tax") %>' />
-          <asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' />
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Select %>"><ItemTemplate>
+          <asp:CheckBox ID="cbSelect_grdPurchaseOrderDetailsSelected" CssClass="stIdText" runat="server" Checked="true" AutoPostBack="true" OnCheckedChanged="cbSelect_grdPurchaseOrderDetailsSelected_OnCheckedChanged" Text='<%# Eval("IdOrderDetail") %>' />
+          <asp:Label ID="lblIdOrderDetail" runat="server" Visible="false" Text='<%# Eval("IdOrderDetail") %>' />
+          <asp:Label ID="lblItem" runat="server" Visible="false" Text='<%# Eval("Item") %>' />
+          <asp:Label ID="lblIdPart" runat="server" Visible="false" Text='<%# Eval("IdPart") %>' />
+          <asp:Label ID="lblIdService" runat="server" Visible="false" Text='<%# Eval("IdService") %>' />
+          <asp:Label ID="lblIdAnexo" runat="server" Visible="false" Text='<%# Eval("IdAnexo") %>' />
+          <asp:Label ID="lblIdCurrency" runat="server" Visible="false" Text='<%# Eval("IdCurrency") %>' />
+          <asp:Label ID="lblIdTax" runat="server" Visible="false" Text='<%# Eval("IdTax") %>' />
+          <asp:Label ID="lblTaxes" runat="server" Visible="false" Text='<%# Eval("Tax") %>' />
+          <asp:Label ID="lblDate" runat="server" Visible="false" Text='<%# Eval("Date") %>' />
         </ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="OrderNumber" HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>" />
         <asp:BoundField DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
         <asp:BoundField DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-        <asp:TemplateField><ItemTemplate>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate>
           <asp:TextBox ID="txtAmount" runat="server" />
           <asp:Label ID="lblAmmount" runat="server" />
         </ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>"><ItemTemplate>
           <asp:TextBox ID="txtUnitaryPrice" runat="server" />
         </ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate>
-          <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MethodType %>" /> <asp:DropDownList ID="cmbMethodType" runat="server" />
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, MethodType %>"><ItemTemplate>
+          <asp:DropDownList ID="cmbMethodType" runat="server" />
           <div id="divInsurance" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Insurance %>" /> <uc:SupplyTrackSearchInsurance ID="ssInsurance" runat="server" /></div>
           <div id="divTPSInvoice" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TPSInvoice %>" /> <uc:SupplyTrackSearchTPSInvoice ID="ssTPSInvoice" runat="server" /></div>
           <div id="divBL" runat="server">BL <uc:SupplyTrackSearchBL ID="ssBL" runat="server" /></div>
