@@ -172,7 +172,7 @@
       <Columns>
         <obougrid:Column Visible="false" DataField="IdDetalleFactura"><TemplateSettings TemplateId="IdDetalleFactura" /></obougrid:Column>
         <obougrid:Column DataField="Hazmat" HeaderText="<%$ Resources:SupplyTrack, Hazmat %>"><TemplateSettings TemplateId="Hazmat" /></obougrid:Column>
-        <obougrid:Column DataField=""><TemplateSettings TemplateId="Exception" /></obougrid:Column>
+        <obougrid:Column DataField="" HeaderText="<%$ Resources:SupplyTrack, Exception %>"><TemplateSettings TemplateId="Exception" /></obougrid:Column>
         <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>"></obougrid:Column>
         <obougrid:Column DataField="NumeroOrdenCompra" HeaderText="<%$ Resources:SupplyTrack, PurchaseOrderNumber %>"><TemplateSettings TemplateId="NumeroOrdenCompra" /></obougrid:Column>
         <obougrid:Column DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>"><TemplateSettings TemplateId="Fraccion" /></obougrid:Column>
@@ -180,8 +180,8 @@
         <obougrid:Column DataField="CantidadUMT" HeaderText="<%$ Resources:SupplyTrack, QtyUMT %>"></obougrid:Column>
         <obougrid:Column DataField="UMT" HeaderText="<%$ Resources:SupplyTrack, UMT %>"></obougrid:Column>
         <obougrid:Column DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>"><TemplateSettings TemplateId="NumeroParteCompania" /></obougrid:Column>
-        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>"></obougrid:Column>
-        <obougrid:Column DataField="DescripcionEN" HeaderText="<%$ Resources:SupplyTrack, Description %>"></obougrid:Column>
+        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, DescriptionSpanish %>"></obougrid:Column>
+        <obougrid:Column DataField="DescripcionEN" HeaderText="<%$ Resources:SupplyTrack, DescriptionEnglish %>"></obougrid:Column>
         <obougrid:Column DataField="TotalWeight" HeaderText="<%$ Resources:SupplyTrack, TotalWeight %>"></obougrid:Column>
         <obougrid:Column DataField="NetWeight" HeaderText="<%$ Resources:SupplyTrack, NetWeight %>"></obougrid:Column>
         <obougrid:Column DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, QuantityUMC %>"></obougrid:Column>
