@@ -11,5 +11,6 @@ namespace SupplyTrack.Objects
         public int IdDocumentoTransporte { get; set; } = -1;
         public int IdInsurance { get; set; } = -1;
         public string InsuranceType { get; set; }
+        public string InsuranceNumber { get; set; }
     }
 }

@@ -104,7 +104,7 @@
     <asp:UpdatePanel ID="udpGrdShippers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblEmbarcadores" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdEmbarcadores" runat="server" OnItemCommand="grdEmbarcadores_ItemCommand"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="Domicilio" HeaderText="<%$ Resources:SupplyTrack, Address %>" /><asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, ZipCode %>" /><asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" /><asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" /><asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" /><asp:BoundColumn Visible="false" DataField="IdEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityId %>" /><asp:BoundColumn DataField="IdUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationId %>" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate><FooterTemplate><asp:LinkButton ID="lnkEliminar" Text="Eliminar" runat="server" CommandName="Eliminar" /></FooterTemplate></asp:TemplateColumn></Columns>
+        <Columns><asp:BoundColumn DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="Domicilio" HeaderText="<%$ Resources:SupplyTrack, Address %>" /><asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, ZipCode %>" /><asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" /><asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" /><asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" /><asp:BoundColumn Visible="false" DataField="IdEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityId %>" /><asp:BoundColumn Visible="false" DataField="IdUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationId %>" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Delete %>"><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate><FooterTemplate><asp:LinkButton ID="lnkEliminar" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Eliminar" /></FooterTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
     <table><tr id="trContacto1" runat="server"><td></td></tr></table>
     <div id="lblContactoEmisor" runat="server"></div>
@@ -118,7 +118,7 @@
     <asp:UpdatePanel ID="udpGrdReceivers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblReceptores" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdReceptores" runat="server" OnItemCommand="grdReceptores_ItemCommand"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="Domicilio" HeaderText="<%$ Resources:SupplyTrack, Address %>" /><asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, ZipCode %>" /><asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" /><asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" /><asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" /><asp:BoundColumn Visible="false" DataField="IdEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityId %>" /><asp:BoundColumn DataField="IdUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationId %>" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:TemplateColumn><ItemTemplate>Eliminar receptor <asp:CheckBox ID="chkEliminarReceptor" runat="server" /></ItemTemplate><FooterTemplate><asp:LinkButton ID="lnkEliminarReceptor" Text="Eliminar receptor" runat="server" CommandName="Eliminar" /></FooterTemplate></asp:TemplateColumn></Columns>
+        <Columns><asp:BoundColumn DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="Domicilio" HeaderText="<%$ Resources:SupplyTrack, Address %>" /><asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, ZipCode %>" /><asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" /><asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" /><asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" /><asp:BoundColumn Visible="false" DataField="IdEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityId %>" /><asp:BoundColumn Visible="false" DataField="IdUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationId %>" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, DeleteReceiver %>"><ItemTemplate><asp:CheckBox ID="chkEliminarReceptor" runat="server" /></ItemTemplate><FooterTemplate><asp:LinkButton ID="lnkEliminarReceptor" Text="<%$ Resources:SupplyTrack, DeleteReceiver %>" runat="server" CommandName="Eliminar" /></FooterTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
     <table><tr id="trContacto2" runat="server"><td></td></tr></table>
     <div id="lblContactoReceptor" runat="server"></div>
@@ -147,7 +147,7 @@
     <asp:TextBox ID="txtGuia1" runat="server" />
     <asp:RegularExpressionValidator ID="revGuia1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtGuia1" ValidationExpression=".*" />
     <asp:UpdatePanel ID="udpCurrency" runat="server" OnPreRender="udpCurrency_PreRender"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    BL currency <asp:DropDownList ID="ddlBLCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBLCurrency_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLCurrency %>" /> <asp:DropDownList ID="ddlBLCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBLCurrency_SelectedIndexChanged" />
     <table><tr id="trGuia2" runat="server"><td></td></tr></table>
     <asp:Label ID="lblGuia2" runat="server" />
     <asp:TextBox ID="txtGuia2" runat="server" />
@@ -182,7 +182,7 @@
     <asp:UpdatePanel ID="udpGrdFinalReceiver" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblUbicacionFinal" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdUbicacionFinal" runat="server" AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="Domicilio" HeaderText="<%$ Resources:SupplyTrack, Address %>" /><asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, ZipCode %>" /><asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" /><asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" /><asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" /><asp:BoundColumn Visible="false" DataField="IdEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityId %>" /><asp:BoundColumn DataField="IdUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationId %>" /></Columns>
+        <Columns><asp:BoundColumn DataField="NumeroEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityNumber %>" /><asp:BoundColumn DataField="TipoEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityType %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="Domicilio" HeaderText="<%$ Resources:SupplyTrack, Address %>" /><asp:BoundColumn DataField="CP" HeaderText="<%$ Resources:SupplyTrack, ZipCode %>" /><asp:BoundColumn DataField="Ciudad" HeaderText="<%$ Resources:SupplyTrack, City %>" /><asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" /><asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" /><asp:BoundColumn Visible="false" DataField="IdEntidad" HeaderText="<%$ Resources:SupplyTrack, EntityId %>" /><asp:BoundColumn Visible="false" DataField="IdUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationId %>" /></Columns>
     </asp:DataGrid>
     <table><tr><td id="trPatentes" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpPatents" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -252,7 +252,7 @@
     <table id="tblgrdEquipos" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdEquipos" runat="server" OnPreRender="grdEquipos_PreRender" OnSelectedIndexChanged="grdEquipos_SelectedIndexChanged" OnItemDataBound="grdEquipos_ItemDataBound"  AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:ButtonColumn CommandName="Select" HeaderText="<%$ Resources:SupplyTrack, Select %>" />
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, PackingListId %>" DataField="IdPackingList" />
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Equipment %>" DataField="IdEquipo" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" DataField="NumeroEquipo" />
@@ -264,7 +264,7 @@
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TotalAmountUSD %>" DataField="TotalImporteUSD" />
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Currency %>" DataField="IdMoneda" />
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, RateTable %>" DataField="IdTabulador" />
-            <asp:TemplateColumn><ItemTemplate> <asp:HyperLink ID="hlkImporte" runat="server" /> </ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Amount %>"><ItemTemplate> <asp:HyperLink ID="hlkImporte" runat="server" /> </ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, TotalAmountUSD %>"><ItemTemplate> <asp:Label ID="lblImporteUSD" runat="server" Text='<%# Eval("TotalImporteUSD") %>' /> </ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Freight %>" DataField="Flete" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TotalAmountUSD %>" DataField="TotalImporteUSD" />
@@ -272,10 +272,10 @@
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>" DataField="NumeroSerie" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, State %>" DataField="EntidadFederativa" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Bulks %>" DataField="Bultos" />
-            <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkEmpaques" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Delete %>"><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, PackingList %>"><ItemTemplate><asp:HyperLink ID="hlkEmpaques" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="TotalImporte" Visible="false" />
-            <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkQuotation" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Quotation %>"><ItemTemplate><asp:HyperLink ID="hlkQuotation" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn Visible="false" />
             <asp:BoundColumn Visible="false" DataField="IdTipoCarga" />
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, ServiceType %>" DataField="IdTipoServicio" />
@@ -325,19 +325,19 @@
     <table id="tblgrdPackingList" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdPackingList" runat="server" OnDeleteCommand="grdPackingList_DeleteCommand" OnSelectedIndexChanged="grdPackingList_SelectedIndexChanged" OnItemDataBound="grdPackingList_ItemDataBound"  AutoGenerateColumns="false">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><uc:ManualException ID="btnExceptionDetail" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, ExceptionDetail %>"><ItemTemplate><uc:ManualException ID="btnExceptionDetail" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, PackingListDetailId %>" DataField="IdDetallePackingList" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, DeliverTo %>" DataField="EntregarEn" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" DataField="NumeroEquipo" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CargoRelease %>" DataField="CargoRelease" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Supplier %>" DataField="Proveedor" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Order %>" DataField="Orden" />
-            <asp:TemplateColumn><ItemTemplate> <a id="aRelease" runat="server" href="#"></a> <asp:Label ID="lblNoRelease" runat="server" Visible="false" /> </ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" Text="<%$ Resources:SupplyTrack, MaxMinEvent %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Release %>"><ItemTemplate> <a id="aRelease" runat="server" href="#"></a> <asp:Label ID="lblNoRelease" runat="server" Visible="false" /> </ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, MaxMinEvent %>"><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" Text="<%$ Resources:SupplyTrack, MaxMinEvent %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" DataField="NumeroFactura" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" DataField="NumeroParte" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Description %>" DataField="Descripcion" />
-            <asp:HyperLinkColumn />
+            <asp:HyperLinkColumn HeaderText="<%$ Resources:SupplyTrack, Image %>" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Quantity %>" DataField="Cantidad" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, UMC %>" DataField="UMC" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Amount %>" DataField="Importe" />
@@ -346,10 +346,10 @@
             <asp:ButtonColumn CommandName="Select" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" DataField="NumeroFactura" />
             <asp:BoundColumn Visible="false" DataField="IdPartesXOrdenCompra" />
-            <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Delete %>"><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Received %>" DataField="Recibida" />
             <asp:BoundColumn Visible="false" />
-            <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Exception %>" /> <asp:CheckBox ID="ckbException" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, CriticalException %>"><ItemTemplate><asp:CheckBox ID="ckbException" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn Visible="false" DataField="IdDetalleFactura" />
         </Columns>
     </asp:DataGrid>
@@ -361,9 +361,9 @@
     <table id="Table3" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpSurchargesData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblCargosExtra" runat="server"></div>
-    <asp:Button ID="btnNuevoCargo" Text="Nuevo cargo" runat="server" OnClick="btnNuevoCargo_Click" />
-    <asp:Button ID="btnAddService" Text="Add service" runat="server" OnClientClick="window.open('../WEB/Forms/Pop_AddServiceBL.aspx?IdDocumentoTransporte=' + document.getElementById('txtIdDocumento').value + '&ctrlRefresh=btnRefresh', 'AddServiceBL'); return false;" />
-    <asp:Button ID="btnAddServiceOrder" Text="Add service order" runat="server" OnClientClick="OpenOrdersServices(document.getElementById('txtIdDocumento').value); return false;" />
+    <asp:Button ID="btnNuevoCargo" Text="<%$ Resources:SupplyTrack, NewCharge %>" runat="server" OnClick="btnNuevoCargo_Click" />
+    <asp:Button ID="btnAddService" Text="<%$ Resources:SupplyTrack, AddService %>" runat="server" OnClientClick="window.open('../WEB/Forms/Pop_AddServiceBL.aspx?IdDocumentoTransporte=' + document.getElementById('txtIdDocumento').value + '&ctrlRefresh=btnRefresh', 'AddServiceBL'); return false;" />
+    <asp:Button ID="btnAddServiceOrder" Text="<%$ Resources:SupplyTrack, AddServiceOrder %>" runat="server" OnClientClick="OpenOrdersServices(document.getElementById('txtIdDocumento').value); return false;" />
     <asp:UpdatePanel ID="udpShipmentDataGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblSurcharges" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdServices" runat="server" OnEditCommand="grdServices_EditCommand" OnCancelCommand="grdServices_CancelCommand" OnUpdateCommand="grdServices_UpdateCommand" OnDeleteCommand="grdServices_DeleteCommand" OnItemDataBound="grdServices_ItemDataBound"  AutoGenerateColumns="false">
@@ -421,14 +421,14 @@
     </asp:DataGrid>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpInsurances" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnAddInsurance" value="Add insurance" runat="server" onclick="AddInsurance()" />
+    <input type="button" id="btnAddInsurance" value="<%$ Resources:SupplyTrack, AddInsurance %>" runat="server" onclick="AddInsurance()" />
     <asp:Button ID="btnRefreshInsurances" Text="Refresh insurances" runat="server" OnClick="btnRefresh_Click" />
     <table id="tblInsurances" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdInsurances" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInsuranceXBillLading"><Columns><asp:BoundField Visible="false" DataField="IdInsurance" HeaderText="<%$ Resources:SupplyTrack, Insurance %>" /><asp:BoundField DataField="InsuranceType" HeaderText="<%$ Resources:SupplyTrack, Type %>" /><asp:TemplateField><ItemTemplate><a href="#" onclick="DeleteInsurance(<%# Eval("IdInsuranceXBillLading") %>); return false;"><%# GetGlobalResourceObject("SupplyTrack", "Delete") %></a></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
+    <asp:GridView ID="grdInsurances" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInsuranceXBillLading"><Columns><asp:BoundField Visible="false" DataField="IdInsurance" HeaderText="<%$ Resources:SupplyTrack, Insurance %>" /><asp:BoundField DataField="InsuranceNumber" HeaderText="<%$ Resources:SupplyTrack, Insurance %>" /><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InsuranceType %>"><ItemTemplate><%# GetGlobalResourceObject("SupplyTrack", (string)Eval("InsuranceType") == "O" ? "ByOperation" : "ByMaterialsInvoice") %></ItemTemplate></asp:TemplateField><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Delete %>"><ItemTemplate><a href="#" onclick="DeleteInsurance(<%# Eval("IdInsuranceXBillLading") %>); return false;"><%# GetGlobalResourceObject("SupplyTrack", "Delete") %></a></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentData %>" /> <asp:TextBox ID="txtDatosEmbarque" runat="server" />
     Activo <asp:CheckBox ID="cheActivo" runat="server" />
     <asp:UpdatePanel ID="udpShipmentDataTotals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Total prepaid <asp:TextBox ID="txtTotalPrepaid" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalPrepaid %>" /> <asp:TextBox ID="txtTotalPrepaid" runat="server" />
     Total collect <asp:TextBox ID="txtTotalCollect" runat="server" />
     <asp:Label ID="lblMoneda" runat="server" />
     <table><tr id="tblMostrarOcultarTodo" runat="server"><td></td></tr></table>
@@ -438,9 +438,9 @@
     <asp:Button ID="btnRecepción" runat="server" OnClick="btnRecepción_Click" />
     <input type="button" id="btnRegresarAFactura" value="<%$ Resources:SupplyTrack, BackToInvoice %>" runat="server" />
     <input type="button" id="btnCartaInstrucciones" value="<%$ Resources:SupplyTrack, InstructionLetter %>" runat="server" />
-    <asp:Button ID="ButtonCancelBL" Text="Cancel BL" runat="server" />
+    <asp:Button ID="ButtonCancelBL" Text="<%$ Resources:SupplyTrack, CancelBL %>" runat="server" />
     <asp:Button ID="btnEEI" Text="EEI" runat="server" />
-    <asp:Button ID="btnIssues" Text="Issues" runat="server" OnClick="btnIssues_Click" />
+    <asp:Button ID="btnIssues" Text="<%$ Resources:SupplyTrack, Issues %>" runat="server" OnClick="btnIssues_Click" />
     <asp:UpdatePanel ID="udpValidationSummary" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:ValidationSummary ID="valError2" runat="server" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
@@ -453,8 +453,8 @@
     <asp:CompareValidator ID="CmvCauseFactor" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
     <asp:UpdatePanel ID="UpdForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ForumCreate %>" /> <asp:CheckBox ID="chkForumCreate" runat="server" />
-    Observations <asp:TextBox ID="txtObservations" runat="server" />
-    <asp:Button ID="btnAddForums" Text="Add forums" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Button ID="btnAddForums" Text="<%$ Resources:SupplyTrack, AddForums %>" runat="server" />
     <asp:Label ID="lblMessageCritical" runat="server" />
 <script type="text/javascript">
 function PackIssues(idProvider) { stOpenWindow('../WEB/Forms/Pag_PackIssues.aspx?IdProvider=' + idProvider, 900, 600); }
