@@ -67,14 +67,14 @@
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <st:RowIndexGridView ID="grdFraccionAutorizada" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFraccionAutorizada" OnRowDataBound="grdFraccionAutorizada_RowDataBound" OnRowCommand="grdFraccionAutorizada_RowCommand">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkSelect" runat="server" CausesValidation="false" CommandName="Select" CommandArgument='<%# Eval("IdFraccionAutorizada") %>' Text='<%# Eval("NumeroAutorizacion") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:BoundField DataField="HTSCode" />
-            <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblStartDate" runat="server" Text='<%# Eval("FechaInicio", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblEndDate" runat="server" Text='<%# Eval("FechaFin", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblCUM" runat="server" Text='<%# Eval("CUM") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblCantidad" runat="server" Text='<%# Eval("Cantidad") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblValue_Dollars" runat="server" Text='<%# Eval("ValorDolaresFactura") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblDescription" runat="server" Text='<%# Eval("Descripcion") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, AuthorizationNumber %>"><ItemTemplate><asp:LinkButton ID="lnkSelect" runat="server" CausesValidation="false" CommandName="Select" CommandArgument='<%# Eval("IdFraccionAutorizada") %>' Text='<%# Eval("NumeroAutorizacion") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, HTSCode %>" DataField="HTSCode" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, StartDate %>"><ItemTemplate><asp:Label ID="grdlblStartDate" runat="server" Text='<%# Eval("FechaInicio", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, EndDate %>"><ItemTemplate><asp:Label ID="grdlblEndDate" runat="server" Text='<%# Eval("FechaFin", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CUM %>"><ItemTemplate><asp:Label ID="grdlblCUM" runat="server" Text='<%# Eval("CUM") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><asp:Label ID="grdlblCantidad" runat="server" Text='<%# Eval("Cantidad") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, DollarValue %>"><ItemTemplate><asp:Label ID="grdlblValue_Dollars" runat="server" Text='<%# Eval("ValorDolaresFactura") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><asp:Label ID="grdlblDescription" runat="server" Text='<%# Eval("Descripcion") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </st:RowIndexGridView>
     <dramwind:Dialog ID="dlgDelete" runat="server" />

@@ -61,7 +61,7 @@
                         <Columns>
                             <asp:BoundField DataField="Service" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
                             <asp:BoundField DataField="Range" HeaderText="<%$ Resources:SupplyTrack, Range %>" />
-                            <asp:TemplateField><ItemTemplate><asp:Label ID="hdnIdQuoteDetail" runat="server" Visible="false" Text='<%# Eval("IdQuoteDetail") %>' /><asp:TextBox ID="txtUnitPrice" runat="server" Text='<%# Eval("UnitPrice") %>' /></ItemTemplate></asp:TemplateField>
+                            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>"><ItemTemplate><asp:Label ID="hdnIdQuoteDetail" runat="server" Visible="false" Text='<%# Eval("IdQuoteDetail") %>' /><asp:TextBox ID="txtUnitPrice" runat="server" Text='<%# Eval("UnitPrice") %>' /></ItemTemplate></asp:TemplateField>
                             <asp:BoundField DataField="Minimum" HeaderText="<%$ Resources:SupplyTrack, Minimum %>" />
                             <asp:BoundField DataField="SubTotal" HeaderText="<%$ Resources:SupplyTrack, SubTotal %>" />
                         </Columns>

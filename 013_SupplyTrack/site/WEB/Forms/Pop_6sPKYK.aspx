@@ -24,8 +24,8 @@
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, UserName %>"><ItemTemplate><%# Eval("UserName") %></ItemTemplate><EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ProcessOwner %>" /> <uc:UserName ID="txtProceOw" runat="server" WebServiceType="User" /></EditItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ProcessOwner %>" /> <uc:UserName ID="txtProceOw" runat="server" WebServiceType="User" /></FooterTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Involved %>" /> <uc:UserNameList ID="AutoComInvolvedProcess" runat="server" /></ItemTemplate><EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Involved %>" /> <uc:UserNameList ID="AutoComInvolvedProcess" runat="server" Edit="true" /></EditItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Involved %>" /> <uc:UserNameList ID="AutoComInvolvedProcess" runat="server" Edit="true" /></FooterTemplate></asp:TemplateField>
         <asp:BoundField DataField="Happened" HeaderText="<%$ Resources:SupplyTrack, ProcessHappened %>" />
-        <asp:BoundField DataField="Afected" />
-        <asp:BoundField DataField="Actor" />
+        <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Affected %>" DataField="Afected" />
+        <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Actor %>" DataField="Actor" />
         <asp:BoundField DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
       </Columns>
     </asp:GridView>

@@ -10,7 +10,7 @@
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' /></ItemTemplate>
                 <EditItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' /></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><%# Eval("CauseDescription") %> / <%# Eval("CauseFactorDescription") %> <%# Eval("DefaultCause") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Cause %>"><ItemTemplate><%# Eval("CauseDescription") %> / <%# Eval("CauseFactorDescription") %> <%# Eval("DefaultCause") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField>
                 <EditItemTemplate>
                     <asp:HiddenField ID="hdfIdCause" runat="server" Value='<%# Eval("IdCausa") %>' /><asp:DropDownList ID="ddpDescCausa" runat="server" />

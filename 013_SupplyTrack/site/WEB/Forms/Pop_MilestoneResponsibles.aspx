@@ -8,7 +8,7 @@
     <asp:Label ID="lblErrorMessage" runat="server" />
     <asp:GridView ID="grdResponsibles" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnSelectedIndexChanging="grdResponsibles_SelectedIndexChanging" OnRowDeleting="grdResponsibles_RowDeleting">
         <Columns>
-            <asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, User %>">
                 <ItemTemplate><asp:Label ID="lblIdMilestoneResponsible" runat="server" Text='<%# Eval("IdMilestoneResponsible") %>' /> <%# Eval("Login") %></ItemTemplate>
                 <FooterTemplate><uc:SupplyTrackAutoCompleteUserEmail ID="txtUser" runat="server" WebServiceType="UserAndEmail" /></FooterTemplate>
             </asp:TemplateField>

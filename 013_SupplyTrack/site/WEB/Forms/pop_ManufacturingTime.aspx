@@ -47,8 +47,8 @@
     <asp:GridView ID="grdMT" runat="server" AutoGenerateColumns="false" OnRowDeleting="grdMT_RowDeleting" OnRowCommand="grdMT_RowCommand">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdRelPartModelSupplierCustomerLocation" runat="server" Text='<%# Eval("IdRelPartModelSupplierCustomerLocation") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:ButtonField CommandName="Select" DataTextField="LocationDescription" CausesValidation="false" />
-            <asp:BoundField DataField="PiecesPerDay" />
+            <asp:ButtonField HeaderText="<%$ Resources:SupplyTrack, Location %>" CommandName="Select" DataTextField="LocationDescription" CausesValidation="false" />
+            <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, PiecesPerDay %>" DataField="PiecesPerDay" />
             <asp:BoundField DataField="RequiredStock" HeaderText="<%$ Resources:SupplyTrack, RequiredStock %>" />
             <asp:BoundField DataField="InitialDate" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="FinalDate" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" DataFormatString="{0:d}" />

@@ -51,7 +51,7 @@
     <asp:Button ID="btnSaveFilters" Text="<%$ Resources:SupplyTrack, SaveFilters %>" runat="server" OnClick="btnSaveFilters_Onclick" Visible="false" />
     <asp:GridView ID="grdSchedule" runat="server" AutoGenerateColumns="false" DataKeyNames="IdScheduledReportConfig" AllowPaging="true" OnRowCommand="grdSchedule_RowCommand" OnPageIndexChanging="grdSchedule_PageIndexChanging">
         <Columns>
-            <asp:ButtonField CommandName="select" DataTextField="report" CausesValidation="false" />
+            <asp:ButtonField HeaderText="<%$ Resources:SupplyTrack, Report %>" CommandName="select" DataTextField="report" CausesValidation="false" />
             <asp:BoundField DataField="time" HeaderText="<%$ Resources:SupplyTrack, Time %>" />
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Frequency %>" DataField="frequency" />
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Parameters %>" DataField="parameters" HtmlEncode="false" />
