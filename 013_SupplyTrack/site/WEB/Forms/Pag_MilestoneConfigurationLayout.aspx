@@ -51,27 +51,27 @@
                 OnRowEditing="grdNotification_RowEditing" OnRowUpdating="grdNotification_RowUpdating" OnRowDeleting="grdNotification_RowDeleting"
                 OnSelectedIndexChanging="grdNotification_SelectedIndexChanging" OnRowDataBound="grdNotification_OnRowDataBound" OnRowCancelingEdit="grdNotification_RowCancelingEdit">
                 <Columns>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Code %>">
                         <ItemTemplate><%# Eval("CodeNotificationTemplate") %></ItemTemplate>
                         <EditItemTemplate>Code <asp:DropDownList ID="ddpCode" runat="server" /><asp:HiddenField ID="hdfEditCode" runat="server" Value='<%# Eval("IdNotificationTemplate") %>' /></EditItemTemplate>
                         <FooterTemplate>Add code <asp:DropDownList ID="ddpAddCode" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, DistributionList %>">
                         <ItemTemplate><%# Eval("NameDistributionList") %></ItemTemplate>
                         <EditItemTemplate>Name distribution list <asp:DropDownList ID="ddpNameDistributionList" runat="server" /><asp:HiddenField ID="hdfNameDistributionList" runat="server" Value='<%# Eval("IdDistributionList") %>' /></EditItemTemplate>
                         <FooterTemplate>Add name distribution list <asp:DropDownList ID="ddpAddNameDistributionList" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Cause %>">
                         <ItemTemplate><%# Eval("NameCausa") %></ItemTemplate>
                         <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddpNameCausa" runat="server" /><asp:HiddenField ID="hdfNameCausa" runat="server" Value='<%# Eval("IdCausa") %>' /></EditItemTemplate>
                         <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddpAddNameCausa" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, BusinessEvent %>">
                         <ItemTemplate><%# Eval("NameBussinesEvent") %></ItemTemplate>
                         <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BusinessEvent %>" /> <asp:DropDownList ID="ddpNameBussinesEvent" runat="server" /><asp:HiddenField ID="hdfNameBussinesEvent" runat="server" Value='<%# Eval("IdBussinesEvent") %>' /></EditItemTemplate>
                         <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BusinessEvent %>" /> <asp:DropDownList ID="ddpAddNameBussinesEvent" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Active %>">
                         <ItemTemplate><%# Eval("Active") %></ItemTemplate>
                         <EditItemTemplate>Active <asp:DropDownList ID="ddpActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfActive" runat="server" Value='<%# Eval("Active") %>' /></EditItemTemplate>
                         <FooterTemplate>Add active <asp:DropDownList ID="ddpAddActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
@@ -89,17 +89,17 @@
                 OnRowEditing="grdExceptionCauses_RowEditing" OnRowUpdating="grdExceptionCauses_RowUpdating" OnRowDeleting="grdExceptionCauses_RowDeleting"
                 OnSelectedIndexChanging="grdExceptionCauses_SelectedIndexChanging" OnRowDataBound="grdExceptionCauses_OnRowDataBound" OnRowCancelingEdit="grdExceptionCauses_RowCancelingEdit">
                 <Columns>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Cause %>">
                         <ItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' /><%# Eval("CauseDescription") %></ItemTemplate>
                         <EditItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddpDescCausa" runat="server" /><asp:HiddenField ID="hdfIdCause" runat="server" Value='<%# Eval("IdCausa") %>' /></EditItemTemplate>
                         <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddpAddDescCausa" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, CauseFactor %>">
                         <ItemTemplate><%# Eval("CauseFactorDescription") %></ItemTemplate>
                         <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CauseFactor %>" /> <asp:DropDownList ID="ddpDescCausaFactor" runat="server" /><asp:HiddenField ID="hdfIdCauseFactor" runat="server" Value='<%# Eval("IdCauseFactor") %>' /></EditItemTemplate>
                         <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CauseFactor %>" /> <asp:DropDownList ID="ddpAddDescCausaFactor" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, IsDefault %>">
                         <ItemTemplate><%# Eval("DefaultCause") %></ItemTemplate>
                         <EditItemTemplate>Is default <asp:DropDownList ID="ddpIsDefault" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfIsDefault" runat="server" Value='<%# Eval("DefaultCause") %>' /></EditItemTemplate>
                         <FooterTemplate>Add is default <asp:DropDownList ID="ddpAddIsDefault" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
@@ -117,14 +117,14 @@
                 OnRowEditing="grdEvent_RowEditing" OnRowUpdating="grdEvent_RowUpdating" OnRowDeleting="grdEvent_RowDeleting"
                 OnSelectedIndexChanging="grdEvent_SelectedIndexChanging" OnRowDataBound="grdEvent_OnRowDataBound" OnRowCancelingEdit="grdEvent_RowCancelingEdit">
                 <Columns>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Event %>">
                         <ItemTemplate><%# Eval("EventCode") %></ItemTemplate>
                         <EditItemTemplate>Event code <asp:DropDownList ID="ddpEventCode" runat="server" /><asp:HiddenField ID="hdfEventCode" runat="server" Value='<%# Eval("IdBusinessEvent") %>' /></EditItemTemplate>
                         <FooterTemplate>Add event code <asp:DropDownList ID="ddpAddEventCode" runat="server" />Event add active <asp:DropDownList ID="ddpEventAddActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate><%# Eval("Description") %></ItemTemplate></asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate><%# Eval("EventClass") %></ItemTemplate></asp:TemplateField>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><%# Eval("Description") %></ItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Class %>"><ItemTemplate><%# Eval("EventClass") %></ItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Active %>">
                         <ItemTemplate><%# Eval("Active") %></ItemTemplate>
                         <EditItemTemplate>Event active <asp:DropDownList ID="ddpEventActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfEventActive" runat="server" Value='<%# Eval("Active") %>' /></EditItemTemplate>
                     </asp:TemplateField>
