@@ -64,7 +64,7 @@
     <asp:Button ID="btnResSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearchRecon_Click" />
     <asp:GridView ID="grdResItems" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="OnPageIndexChanging_grdResItems">
         <Columns>
-            <asp:BoundField DataField="InputDocument" HeaderText="<%$ Resources:SupplyTrack, InputDocument %>" /><asp:BoundField DataField="OutputInvoice" /><asp:BoundField DataField="Part" HeaderText="<%$ Resources:SupplyTrack, Part %>" />
+            <asp:BoundField DataField="InputDocument" HeaderText="<%$ Resources:SupplyTrack, InputDocument %>" /><asp:BoundField HeaderText="<%$ Resources:SupplyTrack, OutputInvoice %>" DataField="OutputInvoice" /><asp:BoundField DataField="Part" HeaderText="<%$ Resources:SupplyTrack, Part %>" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, AvaiableQuantity %>"><ItemTemplate><asp:Label ID="AvailableQuantity" runat="server" Text='<%# Eval("AvailableQuantity") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="OutputDocument" HeaderText="<%$ Resources:SupplyTrack, OutputDocument %>" />
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCantidadSeleccionada" runat="server" /></ItemTemplate></asp:TemplateField>
