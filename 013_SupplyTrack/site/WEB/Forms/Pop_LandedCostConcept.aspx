@@ -19,7 +19,7 @@
     <table id="tblInvoiceLevel" runat="server"><tr><td>
         <st:LiveRowsGridView ID="grdInvoiceLevel" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnPreRender="grdInvoiceLevel_PreRender" OnRowDataBound="grdInvoiceLevel_RowDataBound">
             <Columns>
-                <asp:BoundField DataField="ServiceName" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Service %>" DataField="ServiceName" />
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Number %>">
                     <ItemTemplate>
                         <asp:LinkButton ID="lkbDocument" runat="server" Text='<%# Eval("Number") %>' />
@@ -33,13 +33,13 @@
                         </asp:Panel>
                     </ItemTemplate>
                 </asp:TemplateField>
-                <asp:BoundField DataField="CostByPrice" DataFormatString="{0:N2}" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, CostByPrice %>" DataField="CostByPrice" DataFormatString="{0:N2}" />
                 <asp:BoundField DataField="Value" HeaderText="<%$ Resources:SupplyTrack, Value %>" DataFormatString="{0:N2}" />
-                <asp:BoundField DataField="AccumulatedValue" DataFormatString="{0:N2}" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Accumulated %>" DataField="AccumulatedValue" DataFormatString="{0:N2}" />
                 <asp:BoundField DataField="DocumentName" HeaderText="<%$ Resources:SupplyTrack, DocumentName %>" />
-                <asp:BoundField DataField="OriginCharge" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, ChargeOrigin %>" DataField="OriginCharge" />
                 <asp:BoundField DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
-                <asp:BoundField DataField="CostByWeight" DataFormatString="{0:N2}" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, CostByWeight %>" DataField="CostByWeight" DataFormatString="{0:N2}" />
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lkbBill" runat="server" Text='<%# Eval("InvoiceNumber") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:BoundField DataField="PaymentType" HeaderText="<%$ Resources:SupplyTrack, PaymentType %>" />
             </Columns>
