@@ -33,10 +33,10 @@
                 </asp:TemplateField>
                 <asp:BoundField DataField="DocumentName" HeaderText="<%$ Resources:SupplyTrack, DocumentName %>" />
                 <asp:BoundField DataField="Value" HeaderText="<%$ Resources:SupplyTrack, Value %>" DataFormatString="{0:N2}" />
-                <asp:BoundField DataField="AccumulatedValue" DataFormatString="{0:N2}" />
-                <asp:BoundField DataField="Participant" />
-                <asp:BoundField DataField="OriginCharge" />
-                <asp:BoundField DataField="AmountByOrigin" DataFormatString="{0:N2}" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Accumulated %>" DataField="AccumulatedValue" DataFormatString="{0:N2}" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Participant %>" DataField="Participant" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, ChargeOrigin %>" DataField="OriginCharge" />
+                <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, AmountByOrigin %>" DataField="AmountByOrigin" DataFormatString="{0:N2}" />
                 <asp:BoundField DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>"><ItemTemplate><asp:LinkButton ID="lkbBill" runat="server" Text='<%# Eval("InvoiceNumber") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:BoundField DataField="PaymentType" HeaderText="<%$ Resources:SupplyTrack, PaymentType %>" />
