@@ -35,7 +35,7 @@
                             <asp:LinkButton ID="btnCancel" runat="server" CommandName="Cancel" CausesValidation="false" Text="X" />
                         </EditItemTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PickupRequest %>">
                         <ItemTemplate>
                             <asp:Label ID="lblPickupRequest" runat="server" Text='<%# Eval("IdPickupRequest") %>' />
                             <asp:LinkButton ID="lbtViewPDF" runat="server" CommandArgument='<%# Eval("IdPickupRequest") %>' Text="PDF" />
@@ -47,9 +47,9 @@
                             <asp:Label ID="lblSent" runat="server" Visible="false" Text="&#10003;" />
                         </ItemTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField><ItemTemplate><%# Eval("IdPickupRequest") %></ItemTemplate></asp:TemplateField>
+                    <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdPickupRequest") %></ItemTemplate></asp:TemplateField>
                     <asp:TemplateField />
-                    <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdCarrier" runat="server" Text='<%# Eval("IdCarrier") %>' /></ItemTemplate></asp:TemplateField>
+                    <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblIdCarrier" runat="server" Text='<%# Eval("IdCarrier") %>' /></ItemTemplate></asp:TemplateField>
                 </Columns>
             </asp:GridView>
         </td>
