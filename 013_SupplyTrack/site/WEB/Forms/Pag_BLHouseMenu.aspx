@@ -38,7 +38,7 @@
             <asp:BoundField DataField="CarrierName" HeaderText="<%$ Resources:SupplyTrack, CarrierName %>" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnBL" Text="BL" runat="server" OnClientClick="return false;" /><dramflyo:Flyout ID="flyoutLstBls" runat="server">
                 <asp:GridView ID="grdFlyOutBL" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstBL") %>' OnRowDataBound="grdFlyOutBL_RowDataBound">
-                    <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDocument" runat="server" Text='<%# Eval("Guia1") %>' /></ItemTemplate></asp:TemplateField></Columns>
+                    <Columns><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, WaybillHeader %>"><ItemTemplate><asp:LinkButton ID="lkbDocument" runat="server" Text='<%# Eval("Guia1") %>' /></ItemTemplate></asp:TemplateField></Columns>
                 </asp:GridView></dramflyo:Flyout></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
