@@ -5,7 +5,7 @@
     <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:GridView ID="grdOrdersService" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" />
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Select %>"><ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" />
           <asp:Label ID="lblIdOrder" runat="server" Text='<%# Eval("IdOrder") %>' /><asp:Label ID="lblIdOrderDetail" runat="server" Text='<%# Eval("IdOrderDetail") %>' />
           <asp:Label ID="lblIdQuote" runat="server" Text='<%# Eval("IdQuote") %>' /><asp:Label ID="lblIdQuoteDetail" runat="server" Text='<%# Eval("IdQuoteDetail") %>' /></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="QuoteNumber" HeaderText="<%$ Resources:SupplyTrack, QuoteNumber %>" />
