@@ -14,7 +14,7 @@
                     <asp:BoundField DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
                     <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Location %>" DataField="StrLocation" />
                     <asp:BoundField DataField="Email" HeaderText="<%$ Resources:SupplyTrack, EMail %>" />
-                    <asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, MaxMinEvent %>">
                         <ItemTemplate>
                             <asp:HiddenField ID="hdnIdRelMaxMinConfigLocation" runat="server" Value='<%# Eval("IdRelMaxMinConfigLocation") %>' />
                             <asp:DropDownList ID="ddlCurrentMerchandiseRequests" runat="server" DataSource='<%# Eval("LstCurrentMaxMinEvents") %>' DataValueField="IdMaxMinEvent" DataTextField="FullDescription" AppendDataBoundItems="true">
