@@ -12,7 +12,7 @@
                 <asp:BoundField DataField="Country" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
                 <asp:BoundField DataField="HTS" HeaderText="<%$ Resources:SupplyTrack, HTSCode %>" />
                 <asp:BoundField DataField="HTSDescription" HeaderText="<%$ Resources:SupplyTrack, HTSDescription %>" />
-                <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkBlocked" runat="server" Checked='<%# Eval("Blocked") %>' AutoPostBack="true" OnCheckedChanged="chkBlocked_OnCheckedChanged" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Blocked %>"><ItemTemplate><asp:CheckBox ID="chkBlocked" runat="server" Checked='<%# Eval("Blocked") %>' AutoPostBack="true" OnCheckedChanged="chkBlocked_OnCheckedChanged" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblIdFraccion" runat="server" Text='<%# Eval("IdHTSCode") %>' /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblIdCountry" runat="server" Text='<%# Eval("IdCountry") %>' /></ItemTemplate></asp:TemplateField>
             </Columns>
