@@ -8,7 +8,7 @@
     <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="window.close(); return false;" />
     <asp:GridView ID="grdNIU" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowEditing="grdNIU_RowEditing" OnRowUpdating="grdNIU_RowUpdating" OnRowCancelingEdit="grdNIU_RowCancelingEdit" OnPageIndexChanging="grdNIU_PageIndexChanging">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdDODADetail" runat="server" Text='<%# Eval("IdDODADetail") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblIdDODADetail" runat="server" Text='<%# Eval("IdDODADetail") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="PedimentNumber" HeaderText="<%$ Resources:SupplyTrack, PedimentNumber %>" ReadOnly="true" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, NIU %>">
                 <ItemTemplate><%# Eval("DTANIU") %></ItemTemplate>
