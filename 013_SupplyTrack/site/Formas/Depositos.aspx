@@ -89,7 +89,7 @@
             <asp:BoundColumn Visible="false" DataField="IdCuenta" />
             <asp:BoundColumn DataField="Sucursal" HeaderText="<%$ Resources:SupplyTrack, Branch %>" />
             <asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
-            <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+            <asp:BoundColumn Visible="false" DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
             <asp:BoundColumn DataField="Concepto" HeaderText="<%$ Resources:SupplyTrack, Concept %>" />
         </Columns>
     </asp:DataGrid>

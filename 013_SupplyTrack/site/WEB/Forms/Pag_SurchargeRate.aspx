@@ -40,9 +40,9 @@
                 <ItemTemplate><%# Eval("Tasa") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtRate" runat="server" Text='<%# Eval("Tasa") %>' /></EditItemTemplate>
             </asp:TemplateField>
-            <asp:CommandField ShowEditButton="true" CausesValidation="false" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
-            <asp:CommandField ShowDeleteButton="true" CausesValidation="false" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
-            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Month %>"><ItemTemplate><asp:Label ID="lblMonthNumber" runat="server" Text='<%# Eval("Month") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:CommandField ShowEditButton="true" CausesValidation="false" HeaderText="<%$ Resources:SupplyTrack, Edit %>" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
+            <asp:CommandField ShowDeleteButton="true" CausesValidation="false" HeaderText="<%$ Resources:SupplyTrack, Delete %>" DeleteText="<%$ Resources:SupplyTrack, Delete %>" />
+            <asp:TemplateField Visible="false" HeaderText="<%$ Resources:SupplyTrack, Month %>"><ItemTemplate><asp:Label ID="lblMonthNumber" runat="server" Text='<%# Eval("Month") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:HiddenField ID="hdnIdSurchargeRateDelete" runat="server" />
@@ -51,8 +51,9 @@
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UpdDelete" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <dramwind:Dialog ID="dlgConfirmDelete" runat="server" Visible="false">
-    <asp:Button ID="BtnConfirmDelete" Text="Confirm delete" runat="server" OnClick="BtnConfirmDelete_Click" CausesValidation="false" />
-    <asp:Button ID="BtnCancelDelete" Text="Cancel delete" runat="server" OnClick="BtnCancelDelete_Click" CausesValidation="false" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AreYouSureDeleteSelectedElement %>" />
+    <asp:Button ID="BtnConfirmDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="BtnConfirmDelete_Click" CausesValidation="false" />
+    <asp:Button ID="BtnCancelDelete" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="BtnCancelDelete_Click" CausesValidation="false" />
     </dramwind:Dialog>
     </ContentTemplate></asp:UpdatePanel>
 </asp:Content>
