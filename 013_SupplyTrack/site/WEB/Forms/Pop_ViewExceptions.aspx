@@ -5,7 +5,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="sm" runat="server" />
     <input type="button" id="bNew" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <table><tr id="trMsgeAdvMilestoneConfig" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMsgeAdvMilestoneConfig" runat="server" />
     <asp:Label ID="Label1" runat="server" />
