@@ -53,7 +53,7 @@
     <asp:CompareValidator ID="cmvTipoUnidadMedida" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboTipoUnidadMedida" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RouteType %>" /> <asp:DropDownList ID="cboTipoRuta" runat="server" />
     <asp:CompareValidator ID="cmvTipoRuta" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboTipoRuta" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    UC <asp:DropDownList ID="cboUC" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboUC_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitOfMeasurement %>" /> <asp:DropDownList ID="cboUC" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboUC_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmvUM" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboUC" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     <asp:Button ID="lnkSiguienteTab" runat="server" ValidationGroup="Tabulador" OnClick="lnkSiguienteTab_Click" />
     <table><tr id="trCostos" runat="server"><td></td></tr></table>
