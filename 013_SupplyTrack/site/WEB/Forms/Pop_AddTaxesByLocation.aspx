@@ -10,5 +10,5 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblLanguage" runat="server" />
     <webc:DropDownListEx ID="cmbLanguage" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
-    <obougrid:Grid ID="grdTaxesByLocation" runat="server" OnInsertCommand="grdTaxesByLocation_InsertCommand" OnUpdateCommand="grdTaxesByLocation_UpdateCommand" OnRebind="grdTaxesByLocation_Rebind" />
+    <obougrid:Grid ID="grdTaxesByLocation" runat="server" OnInsertCommand="grdTaxesByLocation_InsertCommand" OnUpdateCommand="grdTaxesByLocation_UpdateCommand" OnRebind="grdTaxesByLocation_Rebind" ClientSideEvents-OnClientSelect="onSelectRecordGridObout" />
 </asp:Content>

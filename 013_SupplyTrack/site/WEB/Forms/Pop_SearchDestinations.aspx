@@ -7,8 +7,9 @@
     <asp:UpdatePanel ID="udpConsultarOrigenesDestinos" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdOriginsDestinations" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdOriginsDestinations" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
+        <obougrid:Column Visible="false" DataField="IdDestination" />
         <obougrid:Column DataField="Locode" HeaderText="<%$ Resources:SupplyTrack, LOCODE %>" />
         <obougrid:Column DataField="Country" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
         <obougrid:Column DataField="State" HeaderText="<%$ Resources:SupplyTrack, State %>" />

@@ -15,19 +15,19 @@
     </ogrid:Grid>
     </td></tr></table>
     <table id="Second" runat="server"><tr><td>
-    <ogrid:Grid ID="grdModelCustomers" runat="server" AutoGenerateColumns="false">
+    <ogrid:Grid ID="grdModelCustomers" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectedRecord">
       <Columns>
-        <ogrid:Column Visible="false" DataField="IdParte" />
-        <ogrid:Column Visible="false" DataField="IdCliente" />
-        <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
-        <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-        <ogrid:Column DataField="NumeroCliente" HeaderText="<%$ Resources:SupplyTrack, CustomerNumber %>" />
-        <ogrid:Column DataField="Cliente" HeaderText="<%$ Resources:SupplyTrack, Client %>" />
+        <ogrid:Column Visible="false" DataField="IdModel" />
+        <ogrid:Column Visible="false" DataField="IdCustomer" />
+        <ogrid:Column DataField="NumberModel" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <ogrid:Column DataField="DescriptionModel" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <ogrid:Column DataField="NumberCustomer" HeaderText="<%$ Resources:SupplyTrack, CustomerNumber %>" />
+        <ogrid:Column DataField="Customer" HeaderText="<%$ Resources:SupplyTrack, Client %>" />
       </Columns>
     </ogrid:Grid>
     </td></tr></table>
     <table id="Third" runat="server"><tr><td>
-    <ogrid:Grid ID="grdModels2" runat="server" AutoGenerateColumns="false">
+    <ogrid:Grid ID="grdModels2" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <ogrid:Column Visible="false" DataField="IdCatalog" />
         <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />

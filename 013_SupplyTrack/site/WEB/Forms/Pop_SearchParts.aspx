@@ -14,14 +14,14 @@
     </ogrid:Grid>
     </td></tr></table>
     <table id="Second" runat="server"><tr><td>
-    <ogrid:Grid ID="grdPartsSuppliers" runat="server" AutoGenerateColumns="false">
+    <ogrid:Grid ID="grdPartsSuppliers" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectedRecord">
       <Columns>
-        <ogrid:Column Visible="false" DataField="IdParte" />
-        <ogrid:Column Visible="false" DataField="IdProveedor" />
-        <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
-        <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-        <ogrid:Column DataField="NumeroProveedor" HeaderText="<%$ Resources:SupplyTrack, SupplierNumber %>" />
-        <ogrid:Column DataField="Proveedor" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
+        <ogrid:Column Visible="false" DataField="IdPart" />
+        <ogrid:Column Visible="false" DataField="IdSupplier" />
+        <ogrid:Column DataField="NumberPart" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+        <ogrid:Column DataField="DescriptionPart" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <ogrid:Column DataField="NumberSupplier" HeaderText="<%$ Resources:SupplyTrack, SupplierNumber %>" />
+        <ogrid:Column DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Vendor %>" />
       </Columns>
     </ogrid:Grid>
     </td></tr></table>

@@ -14,10 +14,10 @@
     </ogrid:Grid>
     </td></tr></table>
     <table id="Second" runat="server"><tr><td>
-    <ogrid:Grid ID="grdPartsModelsSuppliers" runat="server" AutoGenerateColumns="false">
+    <ogrid:Grid ID="grdPartsModelsSuppliers" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectedRecord">
       <Columns>
-        <ogrid:Column Visible="false" DataField="IdParte" />
-        <ogrid:Column Visible="false" DataField="IdProveedor" />
+        <ogrid:Column Visible="false" DataField="IdPart" />
+        <ogrid:Column Visible="false" DataField="IdSupplier" />
         <ogrid:Column DataField="NumeroCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
         <ogrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <ogrid:Column DataField="NumeroProveedor" HeaderText="<%$ Resources:SupplyTrack, SupplierNumber %>" />

@@ -4,7 +4,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdPatents" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdPatents" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <obougrid:Column Visible="false" DataField="IdPatent" />
         <obougrid:Column DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" />

@@ -4,7 +4,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <span id="lblTitulo" runat="server"></span>
     <asp:Label ID="lblMessages" runat="server" />
-    <ogrid:Grid ID="grdUsers" runat="server" AutoGenerateColumns="false">
+    <ogrid:Grid ID="grdUsers" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
         <Columns>
             <ogrid:Column DataField="Login" Visible="false" />
             <ogrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
