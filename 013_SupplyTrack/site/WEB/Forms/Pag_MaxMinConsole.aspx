@@ -122,18 +122,18 @@
                 OnRowDataBound="grdConsole2_RowDataBound" OnPreRender="grdConsole2_PreRender">
                 <Columns>
                     <asp:BoundField DataField="RequiredQty" HeaderText="<%$ Resources:SupplyTrack, RequiredQuantity %>" />
-                    <asp:BoundField DataField="PackageQty" />
-                    <asp:BoundField DataField="LastLocationStockQty" />
-                    <asp:BoundField DataField="ConfirmedQty" />
-                    <asp:BoundField DataField="LastShipmentQty" />
-                    <asp:BoundField DataField="LastShipmentDate" />
-                    <asp:BoundField DataField="LastShipmentInvoice" />
-                    <asp:BoundField DataField="LastShipmentBL" />
-                    <asp:BoundField DataField="IdYMS" />
-                    <asp:BoundField DataField="YMSDate" />
-                    <asp:BoundField DataField="ReceivedQty" />
-                    <asp:BoundField DataField="WMSNumber" />
-                    <asp:BoundField DataField="WMSDate" />
+                    <asp:BoundField DataField="PackageQty" ItemStyle-Width="75px" />
+                    <asp:BoundField DataField="LastLocationStockQty" ItemStyle-Width="75px" />
+                    <asp:BoundField DataField="ConfirmedQty" ItemStyle-Width="75px" />
+                    <asp:BoundField DataField="LastShipmentQty" ItemStyle-Width="75px" />
+                    <asp:BoundField DataField="LastShipmentDate" ItemStyle-Width="100px" />
+                    <asp:BoundField DataField="LastShipmentInvoice" ItemStyle-Width="100px" />
+                    <asp:BoundField DataField="LastShipmentBL" ItemStyle-Width="100px" />
+                    <asp:BoundField DataField="IdYMS" ItemStyle-Width="100px" />
+                    <asp:BoundField DataField="YMSDate" ItemStyle-Width="100px" />
+                    <asp:BoundField DataField="ReceivedQty" ItemStyle-Width="100px" />
+                    <asp:BoundField DataField="WMSNumber" ItemStyle-Width="100px" />
+                    <asp:BoundField DataField="WMSDate" ItemStyle-Width="100px" />
                 </Columns>
             </asp:GridView>
             </div>
