@@ -801,7 +801,7 @@ DELIMITER ;
 -- files are still to be generated: those with no active attached file of that kind (ST_AttachedFile, GALDARIO as the page
 -- attaches them, DODA its DODA XML files, by the attachment type's key the page attaches), among those that have what the
 -- page makes the file from (a consolidated pedimento's remittances for its consolidated notices, one COVE file each; a list
--- of documents, a DODA with its integration number, digitalization files, DODA files); the invoices: INV by the attachment
+-- of documents, a DODA with its integration number, digitalization files, DODA files, a numbered AVC); the invoices: INV by the attachment
 -- type's id
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_PedimentosSinArchivoRK(IN TypeKey VARCHAR(50))
@@ -810,7 +810,7 @@ BEGIN
   WHERE p.FechaPago <= NOW()
     AND (TypeKey IS NULL OR NOT EXISTS (SELECT 1 FROM ST_AttachedFile a JOIN ST_AttachmentType t ON t.IdAttachmentType = a.IdAttachmentType
                      WHERE a.DocumentType = IF(TypeKey LIKE 'DODAXML%', 'DODA', 'GALDARIO') AND a.DocumentID = p.IdPrepedimento AND a.Active = 1 AND t.TypeKey = TypeKey))
-    AND CASE TypeKey WHEN 'COVE' THEN p.Consolidated = 1
+    AND CASE TypeKey WHEN 'COVE' THEN p.Consolidated = 1 AND EXISTS (SELECT 1 FROM GT_Remesa r WHERE r.IdPrepedimento = p.IdPrepedimento)
       WHEN 'ListOfDocuments' THEN EXISTS (SELECT 1 FROM ST_ListDocumentDetail l WHERE l.IdPrepedimento = p.IdPrepedimento)
       WHEN 'DODA' THEN EXISTS (SELECT 1 FROM DODADetail x JOIN ST_DODA d ON d.IdDoda = x.IdDODA
                                WHERE x.IdPrepedimento = p.IdPrepedimento AND x.Active = 1 AND d.IntegrationNumber <> '')
@@ -818,6 +818,7 @@ BEGIN
       WHEN 'DODAXMLRequest' THEN EXISTS (SELECT 1 FROM DODADetail x JOIN ST_DODA d ON d.IdDoda = x.IdDODA JOIN DODAFiles f ON f.IdDODA = x.IdDODA
                                           WHERE x.IdPrepedimento = p.IdPrepedimento AND x.Active = 1 AND d.Active = 1)
       WHEN 'DODAXMLResponse' THEN EXISTS (SELECT 1 FROM DODADetail x JOIN DODAFiles f ON f.IdDODA = x.IdDODA WHERE x.IdPrepedimento = p.IdPrepedimento AND x.Active = 1)
+      WHEN 'AVC' THEN EXISTS (SELECT 1 FROM AVCDetalle d JOIN AVC a ON a.IdAVC = d.IdAVC WHERE d.IdPedimento = p.IdPrepedimento AND a.NumeroAVC <> '')
       ELSE TRUE END
   ORDER BY p.IdPrepedimento;
 END //
