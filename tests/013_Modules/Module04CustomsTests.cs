@@ -435,7 +435,7 @@ namespace SupplyTrack.Tests.Modules
         }
 
         // the print of a value manifest made on Pag_ValueManifestByPed (ImpresionDocumentos Tipo MVD) carries its COVE line, its
-        // pedimento, the prices paid typed in its dialog and their total (#182 item 4)
+        // pedimento, the prices paid typed in its dialog and their total in pesos (#182 item 4, #192 item 2)
         [Fact]
         public void AValueManifestsPrintCarriesItsCoveAndPrices()
         {
@@ -466,7 +466,7 @@ namespace SupplyTrack.Tests.Modules
             Assert.Matches("name=\"Total\">1200.250<", pdf);
             Assert.Matches("name=\"Total\">300.500<", pdf);
             Assert.Matches("name=\"FormaPago\">Carta de crédito<|name=\"FormaPago\">Carta de cr", pdf);
-            Assert.Matches("name=\"TotalPrecioPagado\">1500.750<", pdf);
+            Assert.Matches("name=\"TotalPrecioPagado\">25887.937<", pdf); // each price at its exchange rate, as the page totals them (#192 item 2)
         }
     }
 }

@@ -188,7 +188,7 @@ namespace SupplyTrack.Tests.Modules
             Scalar("DELETE q, qd FROM ST_PickupRequest q JOIN ST_PickupRequestDetail qd ON qd.IdPickupRequest = q.IdPickupRequest WHERE qd.IdCargoReleaseDetail = 54900");
         }
 
-        // Pag_SearchCargoRelease by a typed customer: the customer's button fills the customer alone, and the search lists its releases
+        // Pag_SearchCargoRelease by a typed customer: the customer's button fills the customer alone, and the search lists its releases, by the header or by a line (CR-54800)
         [Fact]
         public void TheCargoReleaseSearchByATypedCustomerListsThatCustomersReleases()
         {
@@ -202,6 +202,7 @@ namespace SupplyTrack.Tests.Modules
                 Assert.DoesNotMatch("name=\"[^\"]*txtSupplier\"[^>]*value=\"CL901\"", c.Html);
                 c.Post(new Dictionary<string, string> { { "btnSearch", "" } });
                 Assert.Contains("Pag_AddCargoRelease.aspx?idCargoRelease=54600", c.Html);
+                Assert.Contains("Pag_AddCargoRelease.aspx?idCargoRelease=54800", c.Html); // a line of that customer's, none on the header
                 Assert.DoesNotContain("CR-16901", c.Html);
             }
             finally

@@ -223,5 +223,32 @@ namespace SupplyTrack.Tests.Modules
                     + "; DELETE FROM ST_ManifestacionValorPeriodo WHERE IdManifestacionValor > " + lastManifest);
             }
         }
+
+        // the AVC and consolidated notices pending are the pedimentos their generation makes a file for: a numbered AVC (901,
+        // 902), a consolidated pedimento's remittances; as many as are pending are generated and none is left (#192 item 3)
+        [Fact]
+        public void AVCAndConsolidatedNoticesPendingAreAllGenerated()
+        {
+            long lastFile = System.Convert.ToInt64(Scalar("SELECT COALESCE(MAX(IdAttachedFile), 0) FROM ST_AttachedFile"));
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_GenerateRKDocumentsForHistoricOperations.aspx");
+            int notices = Pending(c.Html, "lblNumeroAvisoConsolidado");
+            try
+            {
+                c.Post(new Dictionary<string, string> { { "txtNumeroAVC", "2" }, { "btnGenerarAVC", "Generar AVC" } });
+                Assert.Equal(0, Pending(c.Html, "lblNumeroAVC"));
+                c.Post(new Dictionary<string, string> { { "txtNumeroAvisoConsolidado", notices.ToString() }, { "btnGenerarAvisoConsolidado", "Generar aviso consolidado" } });
+                Assert.Equal("AVC:901,AVC:902", Scalar("SELECT GROUP_CONCAT(CONCAT(t.TypeKey, ':', a.DocumentID) ORDER BY a.DocumentID) FROM ST_AttachedFile a JOIN ST_AttachmentType t "
+                    + "ON t.IdAttachmentType = a.IdAttachmentType WHERE a.IdAttachedFile > " + lastFile + " AND t.TypeKey = 'AVC'"));
+                Assert.Equal((long)notices, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_AttachedFile a JOIN ST_AttachmentType t ON t.IdAttachmentType = a.IdAttachmentType "
+                    + "WHERE a.IdAttachedFile > " + lastFile + " AND t.TypeKey = 'COVE'")));
+                c.Get("/WEB/Forms/Pag_GenerateRKDocumentsForHistoricOperations.aspx");
+                Assert.Equal(0, Pending(c.Html, "lblNumeroAvisoConsolidado"));
+            }
+            finally
+            {
+                Scalar("DELETE FROM ST_AttachedFileRK WHERE IdAttachedFile > " + lastFile + "; DELETE FROM ST_AttachedFile WHERE IdAttachedFile > " + lastFile);
+            }
+        }
     }
 }
