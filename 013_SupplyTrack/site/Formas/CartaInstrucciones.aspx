@@ -45,12 +45,12 @@
                     <FooterTemplate><asp:TextBox ID="txtInstruccionNueva" runat="server" TextMode="MultiLine" /></FooterTemplate>
                 </asp:TemplateColumn>
                 <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Status %>">
-                    <ItemTemplate><%# DescripcionEstatus(Eval("Estatus")) %> <asp:LinkButton ID="lnkEditar" Text="Editar" runat="server" CommandName="Edit" CausesValidation="false" /></ItemTemplate>
-                    <EditItemTemplate><asp:LinkButton ID="lnkActualizar" Text="Actualizar" runat="server" CommandName="Update" CausesValidation="false" /><asp:LinkButton ID="lnkCancelar" Text="Cancelar" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
-                    <FooterTemplate><asp:LinkButton ID="lnkAgregar" Text="Agregar" runat="server" CommandName="Agregar" /></FooterTemplate>
+                    <ItemTemplate><%# DescripcionEstatus(Eval("Estatus")) %> <asp:LinkButton ID="lnkEditar" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" CausesValidation="false" /></ItemTemplate>
+                    <EditItemTemplate><asp:LinkButton ID="lnkActualizar" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" CausesValidation="false" /><asp:LinkButton ID="lnkCancelar" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                    <FooterTemplate><asp:LinkButton ID="lnkAgregar" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="Agregar" /></FooterTemplate>
                 </asp:TemplateColumn>
                 <asp:BoundColumn DataField="Estatus" ReadOnly="true" Visible="false" />
-                <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+                <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" /> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             </Columns>
         </asp:DataGrid>
     </td></tr></table>

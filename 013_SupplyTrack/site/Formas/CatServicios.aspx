@@ -16,7 +16,7 @@
     <asp:Button ID="btnCerrar" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" Visible="false" OnClientClick="window.close(); return false;" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ServiceNumber %>" /> <asp:TextBox ID="txtNumeroServicio" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumeroServicio" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumeroServicio" />
-    Lenguaje <asp:DropDownList ID="cmbLenguaje" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Language %>" /> <asp:DropDownList ID="cmbLenguaje" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvName" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtName" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionSpanish %>" /> <asp:TextBox ID="txtDescripcionEs" runat="server" />

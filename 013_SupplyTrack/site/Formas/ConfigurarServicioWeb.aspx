@@ -4,8 +4,8 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CompanyLocations %>" /> <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
     SAAIM3 <asp:CheckBox ID="chkSAAIM3" runat="server" />
-    Autorizados <asp:CheckBox ID="chkAutorizados" runat="server" />
-    Pagados <asp:CheckBox ID="chkPagados" runat="server" />
+    <asp:CheckBox ID="chkAutorizados" runat="server" />
+    <asp:CheckBox ID="chkPagados" runat="server" />
     <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />

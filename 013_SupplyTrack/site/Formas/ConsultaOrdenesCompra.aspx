@@ -58,7 +58,7 @@
     <asp:TextBox ID="txtNumParte" runat="server" />
     <input type="button" id="btnPartes" value="<%$ Resources:SupplyTrack, Parts %>" runat="server" CausesValidation="false" OnServerClick="btnPartes_ServerClick" />
     <asp:Label ID="lblRequisition" runat="server" />
-    Requisition <asp:TextBox ID="txtRequisition" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Requisition %>" /> <asp:TextBox ID="txtRequisition" runat="server" />
     <table><tr id="tdUnidadN" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BusinessUnit %>" /> <asp:TextBox ID="txtUnidadN" runat="server" />
     <input type="button" id="btnUnidadN" value="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnServerClick="btnUnidadN_ServerClick" />
@@ -82,11 +82,11 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialsServices %>" /> <asp:RadioButtonList ID="rblMaterials_Services" runat="server"><asp:ListItem Value="M" Text="<%$ Resources:SupplyTrack, Materials %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Services %>" /></asp:RadioButtonList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SubAccount %>" /> <asp:DropDownList ID="ddlSubAccount" runat="server" />
     <asp:Label ID="Label1" runat="server" />
-    Area <asp:TextBox ID="txtArea" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Area %>" /> <asp:TextBox ID="txtArea" runat="server" />
     <asp:Label ID="lblPetitioner" runat="server" />
-    Petitioner <asp:TextBox ID="txtPetitioner" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Petitioner %>" /> <asp:TextBox ID="txtPetitioner" runat="server" />
     <asp:Label ID="lblFlexField" runat="server" />
-    Flex field <asp:TextBox ID="txtFlexField" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FlexField %>" /> <asp:TextBox ID="txtFlexField" runat="server" />
     <table><tr id="tdModoCreacion" runat="server"><td></td></tr></table>
     <asp:CustomValidator ID="custValidator" runat="server" />
     <asp:Button ID="btnBusqueda" Text="<%$ Resources:SupplyTrack, SearchFem %>" runat="server" OnClick="btnBusqueda_Click" />
@@ -95,7 +95,7 @@
     <asp:DataGrid ID="grdOrdenesCompra" runat="server" AutoGenerateColumns="false" AllowPaging="true" AllowSorting="true" PageSize="20" OnSelectedIndexChanged="grdOrdenesCompra_SelectedIndexChanged">
         <Columns>
             <asp:BoundColumn DataField="IdOrden" Visible="false" />
-            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="<%$ Resources:SupplyTrack, Image %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:HyperLinkColumn DataTextField="Numero" HeaderText="<%$ Resources:SupplyTrack, Number %>" DataNavigateUrlField="IdOrden" DataNavigateUrlFormatString="DetalleOrdenCompra.aspx?IdOrden={0}" SortExpression="Numero" />
             <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
             <asp:BoundColumn DataField="FechaOrden" HeaderText="<%$ Resources:SupplyTrack, OrderDate %>" DataFormatString="{0:d}" SortExpression="FechaOrden" />
@@ -106,7 +106,7 @@
             <asp:BoundColumn DataField="FechaEntrega" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" DataFormatString="{0:d}" />
             <asp:BoundColumn DataField="Comprador" HeaderText="<%$ Resources:SupplyTrack, Buyer %>" />
             <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" />
-            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnInvoice" Text="Invoice" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnInvoice" Text="<%$ Resources:SupplyTrack, Invoice %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:ButtonColumn CommandName="Select" DataTextField="Numero" />
         </Columns>
     </asp:DataGrid>

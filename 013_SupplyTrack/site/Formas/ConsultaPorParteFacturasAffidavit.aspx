@@ -32,7 +32,7 @@
                 <asp:TextBox ID="txtAssignedPercentagePC" runat="server" Text="100" />
             </ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Name %>"><ItemTemplate>
-                Otros paises <asp:DropDownList ID="cboOtrosPaises" runat="server" DataSource='<%# getLstPaises() %>' DataTextField="Nombre" DataValueField="IdCatalogo" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OtherCountries %>" /> <asp:DropDownList ID="cboOtrosPaises" runat="server" DataSource='<%# getLstPaises() %>' DataTextField="Nombre" DataValueField="IdCatalogo" />
                 <asp:Button ID="btnAddOtherCountry" runat="server" Text="+" OnCommand="btnAddOtherCountry_OnCommand" />
                 <asp:GridView ID="grdDynamicCheckBoxList" runat="server" AutoGenerateColumns="false" ShowHeader="false">
                     <Columns>

@@ -62,7 +62,7 @@
             <asp:BoundColumn DataField="Origen" HeaderText="<%$ Resources:SupplyTrack, Origin %>" />
             <asp:BoundColumn DataField="Via" />
             <asp:BoundColumn DataField="Destino" HeaderText="<%$ Resources:SupplyTrack, Destination %>" />
-            <asp:TemplateColumn><ItemTemplate> <asp:Button ID="btnQuotation" Text="Quotation" runat="server" CommandName="Quotation" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate> <asp:Button ID="btnQuotation" Text="<%$ Resources:SupplyTrack, Quotation %>" runat="server" CommandName="Quotation" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdRutaLogistica" />
             <asp:BoundColumn DataField="Tabuladores" HeaderText="<%$ Resources:SupplyTrack, RateTables %>" />
             <asp:BoundColumn DataField="Tabuladores" HeaderText="<%$ Resources:SupplyTrack, RateTables %>" />

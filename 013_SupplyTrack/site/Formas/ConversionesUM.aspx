@@ -12,7 +12,7 @@
         <asp:CompareValidator ID="compUnidadOrigen" runat="server" ControlToValidate="cboUnidadOrigen" Operator="NotEqual" ValueToCompare="-1" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitDestiny %>" /> <asp:DropDownList ID="cboUnidadDestino" runat="server" />
         <asp:CompareValidator ID="compUnidadDestino" runat="server" ControlToValidate="cboUnidadDestino" Operator="NotEqual" ValueToCompare="-1" />
-        Factor <asp:TextBox ID="txtFactor" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Factor %>" /> <asp:TextBox ID="txtFactor" runat="server" />
         <asp:RequiredFieldValidator ID="reqFactor" runat="server" ControlToValidate="txtFactor" />
         <asp:CompareValidator ID="compFactor" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="Double" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierPartNumber %>" /> <uc:SupplyTrackAutocompleteAdd ID="acNumParteProveedor" runat="server" WebServiceType="NumeroParteProveedor" />

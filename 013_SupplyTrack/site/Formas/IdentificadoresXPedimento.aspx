@@ -26,7 +26,7 @@
     <asp:HiddenField ID="hdnCulture" runat="server" />
     <asp:CheckBoxList ID="chlItems" runat="server" DataTextField="Descripcion" DataValueField="IdPartida" />
     <asp:Label ID="lblIdentifierCode" runat="server" />
-    Identifier code <asp:DropDownList ID="ddlIdentifierCode" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlIdentificador_SelectedIndexChanged" DataTextField="Identificador" DataValueField="IdIdentificador" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClaveIdentificador %>" /> <asp:DropDownList ID="ddlIdentifierCode" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlIdentificador_SelectedIndexChanged" DataTextField="Identificador" DataValueField="IdIdentificador" />
     <asp:CompareValidator ID="cvIdentifierCode" runat="server" ControlToValidate="ddlIdentifierCode" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblIdentifierDescription" runat="server" />
     <asp:Label ID="lblIdentifierDescriptionStr" runat="server" />
@@ -42,7 +42,7 @@
       <Columns>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>">
           <ItemTemplate><%# Eval("Partida") %></ItemTemplate>
-          <EditItemTemplate>Item level <asp:DropDownList ID="ddlItemLevel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPartida_SelectedIndexChanged" DataSource='<%# lstPartidasXPedimentos() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
+          <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Item %>" /> <asp:DropDownList ID="ddlItemLevel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPartida_SelectedIndexChanged" DataSource='<%# lstPartidasXPedimentos() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
         </asp:TemplateField>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Fraction %>">
           <ItemTemplate><asp:HyperLink ID="Fraccion" runat="server" Text='<%# Eval("Fraccion") %>' /></ItemTemplate>

@@ -78,9 +78,9 @@
     <asp:RangeValidator ID="RangeValidator4" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtPesoNeto" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="trMaterialNonDutiable" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HTSNonDutiable %>" /> <asp:TextBox ID="txtHTSNonDutiable" runat="server" />
-    Non dutiable unit value <asp:TextBox ID="txtNonDutiableUnitValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NonDutiableUnitValue %>" /> <asp:TextBox ID="txtNonDutiableUnitValue" runat="server" />
     <asp:RangeValidator ID="rngNonDutiableUnitValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtNonDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    Dutiable unit value <asp:TextBox ID="txtDutiableUnitValue" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DutiableUnitValue %>" /> <asp:TextBox ID="txtDutiableUnitValue" runat="server" />
     <asp:RangeValidator ID="rngDutiableUnitValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr7" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Annex %>" /> <asp:DropDownList ID="cmbAnexo" runat="server" />
@@ -102,16 +102,16 @@
     <table><tr id="tr12" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ProductionLines %>" /> <asp:CheckBoxList ID="chklLineasProduccion" runat="server" />
     <table><tr id="tr13" runat="server"><td></td></tr></table>
-    Familias <asp:CheckBoxList ID="chklFamilias" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Families %>" /> <asp:CheckBoxList ID="chklFamilias" runat="server" />
     <table><tr id="trGroup" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlGroup" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Group %>" /> <asp:DropDownList ID="ddlGroup" runat="server" />
     <table><tr id="trFamily" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlFamily" runat="server" />
-    Family <asp:DropDownList ID="ddlFamily" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Family %>" /> <asp:DropDownList ID="ddlFamily" runat="server" />
     <table><tr id="trCriticalLevel" runat="server"><td></td></tr></table>
     <asp:Literal ID="Literal1" runat="server" />
-    Critical level <asp:DropDownList ID="cmbCriticalLevel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CriticalLevel %>" /> <asp:DropDownList ID="cmbCriticalLevel" runat="server" />
     <table><tr id="trECCN" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlECCN" runat="server" />
     ECCN <asp:TextBox ID="txtECCN" runat="server" />
@@ -120,17 +120,17 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LicenseType %>" /> <asp:DropDownList ID="ddlTypeLicense" runat="server" />
     <table><tr id="trPartType" runat="server"><td></td></tr></table>
     <asp:Literal ID="Literal3" runat="server" />
-    US material type <asp:DropDownList ID="ddlUSMaterialType" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, USMaterialType %>" /> <asp:DropDownList ID="ddlUSMaterialType" runat="server" />
     <table><tr id="ProcurementType" runat="server"><td></td></tr></table>
     <asp:Literal ID="ltlProcurementType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ProcurementType %>" /> <asp:DropDownList ID="ddlProcurementType" runat="server" />
     <table><tr id="tr19" runat="server"><td></td></tr></table>
-    A granel <asp:CheckBox ID="chkAGranel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bulk %>" /> <asp:CheckBox ID="chkAGranel" runat="server" />
     <table><tr id="tr16" runat="server"><td></td></tr></table>
-    Commodity <asp:CheckBox ID="chkCommodity" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Commodity %>" /> <asp:CheckBox ID="chkCommodity" runat="server" />
     <table><tr id="trLineStopper" runat="server"><td></td></tr></table>
     <asp:Literal ID="Literal2" runat="server" />
-    Line stopper <asp:CheckBox ID="chkLineStopper" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LineStopper %>" /> <asp:CheckBox ID="chkLineStopper" runat="server" />
     <table><tr id="trService" runat="server" visible="false"><td>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvName" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtName" />
@@ -142,7 +142,7 @@
     </td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lblSensitiveMaterial" runat="server" />
-    Sensitive material <asp:CheckBox ID="chkSensitiveMaterial" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SensitiveMaterial %>" /> <asp:CheckBox ID="chkSensitiveMaterial" runat="server" />
     <asp:Label ID="lblRouteLogistic" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Route %>" /> <uc:SupplyTrackAutoCompleteRoutes ID="AutoCompleteRoutes" runat="server" />
     <asp:Label ID="lblInfoRouteLogistic" runat="server" />
@@ -162,7 +162,7 @@
     <asp:Button ID="btnCostoEstandar" Text="<%$ Resources:SupplyTrack, StandardCost %>" runat="server" OnClick="btnCostoEstandar_Click" />
     <asp:Button ID="btnCostoHistorico" Text="Costo historico" runat="server" OnClick="btnCostoHistorico_Click" />
     <asp:Button ID="btnInspeccion" Text="<%$ Resources:SupplyTrack, Inspection %>" runat="server" OnClick="btnInspeccion_Click" />
-    <asp:Button ID="btnHistoricHTS" Text="Historic HTS" runat="server" OnClick="btnHistoricHTS_Click" />
+    <asp:Button ID="btnHistoricHTS" Text="<%$ Resources:SupplyTrack, HTSHistory %>" runat="server" OnClick="btnHistoricHTS_Click" />
     <asp:Button ID="btnPemissions" Text="<%$ Resources:SupplyTrack, Permissions %>" runat="server" OnClick="btnPermissions_Click" CausesValidation="false" />
     <asp:Button ID="btnIdentifiers" Text="<%$ Resources:SupplyTrack, Identifiers %>" runat="server" OnClick="btnIdentifiers_Click" />
     <asp:Button ID="btnFDA" Text="FDA" runat="server" OnClick="btnFDA_Click" />
@@ -190,7 +190,7 @@
         <asp:BoundColumn Visible="false" DataField="IdAnexo" HeaderText="<%$ Resources:SupplyTrack, Annex %>" />
         <asp:BoundColumn DataField="NumeroSerie" HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>" />
         <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="Image" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" Text="<%$ Resources:SupplyTrack, Image %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Anexo" HeaderText="<%$ Resources:SupplyTrack, Annex %>" />
         <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Type %>" DataField="TipoP" />
         <asp:BoundColumn Visible="false" DataField="IdProyecto" HeaderText="<%$ Resources:SupplyTrack, Project %>" />

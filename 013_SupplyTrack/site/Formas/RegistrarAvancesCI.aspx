@@ -15,7 +15,7 @@
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Date %>">
                 <ItemTemplate><%# Eval("Fecha") %></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtFecha" runat="server" Text='<%# Eval("FechaCorta") %>' /><asp:TextBox ID="txtHora" runat="server" Text='<%# Eval("Hora") %>' /></EditItemTemplate>
-                <FooterTemplate><asp:TextBox ID="txtFechaNueva" runat="server" />Hora nueva <asp:TextBox ID="txtHoraNueva" runat="server" /></FooterTemplate>
+                <FooterTemplate><asp:TextBox ID="txtFechaNueva" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Time %>" /> <asp:TextBox ID="txtHoraNueva" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Register %>">
                 <ItemTemplate><%# Eval("Registro") %></ItemTemplate>
@@ -33,14 +33,14 @@
                 <FooterTemplate><asp:TextBox ID="txtNotaNueva" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Reference %>">
-                <ItemTemplate><%# DescripcionTipoReferencia(Eval("TipoReferencia")) %> <%# Eval("Referencia") %> Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate>
-                <EditItemTemplate>Tipo referencia <asp:DropDownList ID="cboTipoReferencia" runat="server" DataSource='<%# dtTiposReferencia() %>' DataValueField="Tipo" DataTextField="Descripcion" /><asp:TextBox ID="txtReferencia" runat="server" Text='<%# Eval("Referencia") %>' /><input type="hidden" id="txtIdReferencia" runat="server" value='<%# Eval("IdReferencia") %>' /><asp:CustomValidator ID="custReferencia" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" /></EditItemTemplate>
+                <ItemTemplate><%# DescripcionTipoReferencia(Eval("TipoReferencia")) %> <%# Eval("Referencia") %> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" /> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate>
+                <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReferenceType %>" /> <asp:DropDownList ID="cboTipoReferencia" runat="server" DataSource='<%# dtTiposReferencia() %>' DataValueField="Tipo" DataTextField="Descripcion" /><asp:TextBox ID="txtReferencia" runat="server" Text='<%# Eval("Referencia") %>' /><input type="hidden" id="txtIdReferencia" runat="server" value='<%# Eval("IdReferencia") %>' /><asp:CustomValidator ID="custReferencia" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" /></EditItemTemplate>
                 <FooterTemplate><asp:DropDownList ID="cboTipoReferenciaNuevo" runat="server" DataSource='<%# dtTiposReferencia() %>' DataValueField="Tipo" DataTextField="Descripcion" /><asp:TextBox ID="txtReferenciaNuevo" runat="server" /><input type="hidden" id="txtIdReferenciaNuevo" runat="server" /><asp:CustomValidator ID="custReferenciaNuevo" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
             <asp:TemplateColumn>
-                <ItemTemplate><asp:LinkButton ID="lnkEditar" Text="Editar" runat="server" CommandName="Edit" CausesValidation="false" /></ItemTemplate>
-                <EditItemTemplate><asp:LinkButton ID="lnkActualizar" Text="Actualizar" runat="server" CommandName="Update" /><asp:LinkButton ID="lnkCancelar" Text="Cancelar" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
-                <FooterTemplate><asp:LinkButton ID="lnkAgregar" Text="Agregar" runat="server" CommandName="Agregar" /></FooterTemplate>
+                <ItemTemplate><asp:LinkButton ID="lnkEditar" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" CausesValidation="false" /></ItemTemplate>
+                <EditItemTemplate><asp:LinkButton ID="lnkActualizar" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:LinkButton ID="lnkCancelar" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                <FooterTemplate><asp:LinkButton ID="lnkAgregar" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="Agregar" /></FooterTemplate>
             </asp:TemplateColumn>
             <asp:BoundColumn DataField="TipoReferencia" ReadOnly="true" Visible="false" />
         </Columns>

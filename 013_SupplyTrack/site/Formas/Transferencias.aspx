@@ -31,7 +31,7 @@
     <div id="lblTipoEntidadE" runat="server"></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Shipper %>" /> <asp:RadioButtonList ID="radlTiposEntidadesE" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidadesE_SelectedIndexChanged" />
     <table><tr id="CombosSeleccion" runat="server"><td></td></tr></table>
-    Receptores <asp:DropDownList ID="cmbReceptores" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbReceptores_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Receivers %>" /> <asp:DropDownList ID="cmbReceptores" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbReceptores_SelectedIndexChanged" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Shippers %>" /> <asp:DropDownList ID="cmbEmbarcadores" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEmbarcadores_SelectedIndexChanged" />
     <div id="lblDatosReceptor" runat="server"></div>
     <div id="lblDatosEmisor" runat="server"></div>

@@ -17,7 +17,7 @@
     <asp:CompareValidator ID="compTipoUbicacion" runat="server" ControlToValidate="cboTipoUbicacion" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Number %>" /> <asp:TextBox ID="txtNumero" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtDomicilio" Text="*" />
-    Consecutivo <asp:CheckBox ID="chkConsecutivo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Consecutive %>" /> <asp:CheckBox ID="chkConsecutivo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtDomicilio" runat="server" />
@@ -39,20 +39,20 @@
     CP <asp:TextBox ID="txtCP" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Aduana %>" /> <asp:DropDownList ID="cboAduana" runat="server" />
     <webc:DropDownListEx ID="ddlTimeZone" runat="server" />
-    Can receive <asp:CheckBox ID="chkCanReceive" runat="server" AutoPostBack="true" OnCheckedChanged="chkCanReceive_CheckedChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CanReceive %>" /> <asp:CheckBox ID="chkCanReceive" runat="server" AutoPostBack="true" OnCheckedChanged="chkCanReceive_CheckedChanged" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, National %>" /> <asp:CheckBox ID="chkNacional" runat="server" />
     <table><tr id="trActivateYMS" runat="server"><td></td></tr></table>
-    Activate YMS <asp:CheckBox ID="chkActivateYMS" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ActivateYMS %>" /> <asp:CheckBox ID="chkActivateYMS" runat="server" />
     <div id="timelimit"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TimeLimit %>" /> <asp:TextBox ID="txtTimeLimit" runat="server" />
     <ajax:MaskedEditExtender ID="meeHour" runat="server" TargetControlID="txtTimeLimit" Mask="99:99" MaskType="Time" />
     <ajax:MaskedEditValidator ID="mevHour" runat="server" ControlToValidate="txtTimeLimit" ControlExtender="meeHour" Text="*" /></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bank %>" /> <asp:CheckBox ID="chkBank" runat="server" />
     <table><tr id="trActivateWMS" runat="server"><td></td></tr></table>
-    Activate WMS <asp:CheckBox ID="chkActivateWMS" runat="server" AutoPostBack="true" OnCheckedChanged="chkActivateWMS_CheckedChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ActivateWMS %>" /> <asp:CheckBox ID="chkActivateWMS" runat="server" AutoPostBack="true" OnCheckedChanged="chkActivateWMS_CheckedChanged" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <table><tr id="trAutomaticRelease" runat="server"><td></td></tr></table>
     <asp:Label ID="lblRecintoFiscal" runat="server" />
-    Recinto fiscal <asp:CheckBox ID="chkRecintoFiscal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BondedWarehouse %>" /> <asp:CheckBox ID="chkRecintoFiscal" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutoReleaseConfirmation %>" /> <asp:CheckBox ID="chkAutoReleaseConfirmation" runat="server" />
     <table><tr id="trInspection" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Inspection %>" /> <asp:CheckBox ID="chkInspection" runat="server" AutoPostBack="true" OnCheckedChanged="chkInspection_CheckedChanged" />

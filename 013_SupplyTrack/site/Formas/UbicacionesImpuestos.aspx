@@ -27,7 +27,7 @@
             <asp:BoundColumn DataField="Rate" HeaderText="<%$ Resources:SupplyTrack, Rate %>" />
             <asp:BoundColumn DataField="TaxOverTax" Visible="false" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkTaxOverTax" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate>Default <asp:CheckBox ID="chkDefault" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Default %>" /> <asp:CheckBox ID="chkDefault" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Update" Text="X" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>

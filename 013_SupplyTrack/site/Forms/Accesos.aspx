@@ -17,7 +17,7 @@
     <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <input type="button" id="btnInviteCollaborate" value="Invite collaborate" runat="server" />
-    List <asp:RadioButtonList ID="rbList" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rbList_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, View %>" /> <asp:RadioButtonList ID="rbList" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rbList_SelectedIndexChanged" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="cheActivo" runat="server" AutoPostBack="true" Checked="true" OnCheckedChanged="cheActivo_CheckedChanged" />
     <asp:Button ID="btnShowFilter" Text="Show filter" runat="server" OnClick="btnShowFilter_Click" CausesValidation="false" />
     <asp:Button ID="btnUndoFilter" Text="Undo filter" runat="server" OnClick="btnUndoFilter_Click" CausesValidation="false" />
@@ -114,7 +114,7 @@
     <table>
         <tr id="trAtributos6" runat="server"><td></td></tr>
         <tr id="trAtributos7" runat="server"><td><asp:ListBox ID="lstRelEntidadesXUsuario" runat="server" AutoPostBack="true" OnSelectedIndexChanged="lstRelEntidadesXUsuario_SelectedIndexChanged" /></td></tr>
-        <tr id="trAtributos8" runat="server"><td>Ubicaciones <asp:ListBox ID="lstUbicaciones" runat="server" /></td></tr>
+        <tr id="trAtributos8" runat="server"><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Locations %>" /> <asp:ListBox ID="lstUbicaciones" runat="server" /></td></tr>
         <tr id="trAtributos9" runat="server"><td></td></tr>
         <tr id="trAtributos10" runat="server"><td></td></tr>
         <tr id="trAtributos1" runat="server"><td><asp:Label ID="lblGruposUsuarios" runat="server" /></td><td><asp:Label ID="lblGruposUsuariosTiene" runat="server" /></td></tr>
@@ -128,7 +128,7 @@
         <tr id="trAtributos3" runat="server"><td>Objetos <asp:DropDownList ID="dropObjetos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropObjetos_SelectedIndexChanged" /></td>
             <td><asp:Label ID="lblAtributosTiene" runat="server" /></td></tr>
         <tr id="trAtributos4" runat="server">
-            <td><asp:UpdatePanel ID="updObjects" runat="server"><ContentTemplate>Objetos <asp:ListBox ID="lstObjetos" runat="server" /></ContentTemplate></asp:UpdatePanel></td>
+            <td><asp:UpdatePanel ID="updObjects" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Objects %>" /> <asp:ListBox ID="lstObjetos" runat="server" /></ContentTemplate></asp:UpdatePanel></td>
             <td><asp:Button ID="btnAgregaObjeto" runat="server" Text="&#8594;" OnClick="btnAgregaObjeto_Click" CausesValidation="false" />
                 <asp:CustomValidator ID="custValAgregaObjeto" runat="server" />
                 <asp:Button ID="btnEliminaObjeto" runat="server" Text="&#8592;" OnClick="btnEliminaObjeto_Click" CausesValidation="false" />

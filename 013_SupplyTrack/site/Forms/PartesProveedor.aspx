@@ -114,14 +114,14 @@
     <asp:Label ID="lblHandlingTime" runat="server" />
     <asp:Literal ID="Literal7" runat="server" />
     <asp:UpdatePanel ID="updateHandling" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Handling <asp:TextBox ID="txtHandling" runat="server" AutoPostBack="true" OnTextChanged="txtHandling_textChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Handling %>" /> <asp:TextBox ID="txtHandling" runat="server" AutoPostBack="true" OnTextChanged="txtHandling_textChanged" />
     <asp:Label ID="Label3" runat="server" />
     <asp:Label ID="lblRequiredHandaling" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtParteProveedor" ValidationExpression=".*" Text="*" />
     <table><tr id="tr23" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTotalLeadTime" runat="server" />
     <asp:Literal ID="Literal4" runat="server" />
-    Total <asp:TextBox ID="txtTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Total %>" /> <asp:TextBox ID="txtTotal" runat="server" />
     <asp:Label ID="Label6" runat="server" />
     <asp:Label ID="lblRequiredTotal" runat="server" />
     <table><tr id="tr30" runat="server"><td></td></tr></table>
@@ -145,7 +145,7 @@
     Users my company <asp:DropDownList ID="dropDownUsersMyCompany" runat="server" />
     <table><tr id="tr28" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTransport" runat="server" />
-    Transport <asp:DropDownList ID="cmbTransport" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Transport %>" /> <asp:DropDownList ID="cmbTransport" runat="server" />
     <asp:Label ID="Label5" runat="server" />
     <table><tr id="tr29" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEquipment" runat="server" />
@@ -153,38 +153,38 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Equipment %>" /> <asp:DropDownList ID="cmbEquipment" runat="server" />
     <asp:Label ID="Label4" runat="server" />
     <asp:Literal ID="lblSpecialProgram" runat="server" />
-    Special program <asp:DropDownList ID="ddlSpecialProgram" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SpecialProgram %>" /> <asp:DropDownList ID="ddlSpecialProgram" runat="server" />
     <asp:Literal ID="lblCertificateNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CertificateNumber %>" /> <asp:TextBox ID="txtCertificateNumber" runat="server" />
     <asp:Literal ID="lblEligibilityStatus" runat="server" />
-    Eligibility status <asp:DropDownList ID="ddlEligibilityStatus" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EligibilityStatus %>" /> <asp:DropDownList ID="ddlEligibilityStatus" runat="server" />
     <asp:Label ID="lblEligibilityPeriod" runat="server" />
     <asp:Literal ID="literal12" runat="server" />
     <asp:Label ID="lblEligibilityStartDate" runat="server" />
     <asp:Literal ID="literal13" runat="server" />
-    Eligibility start date <asp:TextBox ID="txtEligibilityStartDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EligibilityStartDate %>" /> <asp:TextBox ID="txtEligibilityStartDate" runat="server" />
     <dramcale:Calendar ID="dteEligibilityStartDate" runat="server" DatePickerMode="true" TextBoxId="txtEligibilityStartDate" />
     <ajax:MaskedEditExtender ID="meeEligibilityStartDate" runat="server" TargetControlID="txtEligibilityStartDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEligibilityStartDate" runat="server" ControlExtender="meeEligibilityStartDate" ControlToValidate="txtEligibilityStartDate" Text="*" />
     <asp:Label ID="lblEligibilityEndDate" runat="server" />
     <asp:Literal ID="literal14" runat="server" />
-    Eligibility end date <asp:TextBox ID="txtEligibilityEndDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EligibilityEndDate %>" /> <asp:TextBox ID="txtEligibilityEndDate" runat="server" />
     <dramcale:Calendar ID="dteEligibilityEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEligibilityEndDate" />
     <ajax:MaskedEditExtender ID="meeEligibilityEndDate" runat="server" TargetControlID="txtEligibilityEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEligibilityEndDate" runat="server" ControlExtender="meeEligibilityEndDate" ControlToValidate="txtEligibilityEndDate" Text="*" />
     <asp:Label ID="lblDefaultCarrier" runat="server" />
     <asp:Literal ID="literalCarrier" runat="server" />
-    Default carrier <asp:DropDownList ID="ddlDefaultCarrier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultCarrier %>" /> <asp:DropDownList ID="ddlDefaultCarrier" runat="server" />
     <asp:Label ID="lblCarrierExpiration" runat="server" />
     <asp:Literal ID="literalCarrierExp" runat="server" />
-    Carrier expiration <asp:TextBox ID="txtCarrierExpiration" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CarrierExpirationDate %>" /> <asp:TextBox ID="txtCarrierExpiration" runat="server" />
     <dramcale:Calendar ID="dteCarrierExpiration" runat="server" DatePickerMode="true" TextBoxId="txtCarrierExpiration" />
     <ajax:MaskedEditExtender ID="meeCarrierExpiration" runat="server" TargetControlID="txtCarrierExpiration" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevCarrierExpiration" runat="server" ControlExtender="meeCarrierExpiration" ControlToValidate="txtCarrierExpiration" Text="*" />
     <asp:Label ID="lbFormatoFechaCarrier" runat="server" />
     <asp:Label ID="lbDefaultCustomBroker" runat="server" />
     <asp:Literal ID="literal9" runat="server" />
-    Default custom broker <asp:DropDownList ID="ddlDefaultCustomBroker" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DefaultCustomsBroker %>" /> <asp:DropDownList ID="ddlDefaultCustomBroker" runat="server" />
     <asp:Label ID="ltCustomBrokerExpiration" runat="server" />
     <asp:Literal ID="literal10" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomBrokerExpiration %>" /> <asp:TextBox ID="txtCustomBrokerExpiration" runat="server" />

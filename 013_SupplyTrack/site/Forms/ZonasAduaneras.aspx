@@ -21,17 +21,17 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:Label ID="lblEstados" runat="server" />
     <oboulist:ListBox ID="lstEstados" runat="server" />
-    <asp:Button ID="btnAgregarEstado" Text="Agregar estado" runat="server" OnClick="btnAgregarEstado_Click" />
-    <asp:Button ID="btnAgregarEstados" Text="Agregar estados" runat="server" OnClick="btnAgregarEstados_Click" />
-    <asp:Button ID="btnQuitarEstado" Text="Quitar estado" runat="server" OnClick="btnQuitarEstado_Click" />
-    <asp:Button ID="btnQuitarEstados" Text="Quitar estados" runat="server" OnClick="btnQuitarEstados_Click" />
+    <asp:Button ID="btnAgregarEstado" Text="<%$ Resources:SupplyTrack, AddState %>" runat="server" OnClick="btnAgregarEstado_Click" />
+    <asp:Button ID="btnAgregarEstados" Text="<%$ Resources:SupplyTrack, AddStates %>" runat="server" OnClick="btnAgregarEstados_Click" />
+    <asp:Button ID="btnQuitarEstado" Text="<%$ Resources:SupplyTrack, RemoveState %>" runat="server" OnClick="btnQuitarEstado_Click" />
+    <asp:Button ID="btnQuitarEstados" Text="<%$ Resources:SupplyTrack, RemoveStates %>" runat="server" OnClick="btnQuitarEstados_Click" />
     <oboulist:ListBox ID="lstEstadosZona" runat="server" />
     <asp:Button ID="btnCiudades" Text="Ciudades" runat="server" OnClick="btnCiudades_Click" />
     <oboulist:ListBox ID="lstCiudades" runat="server" />
-    <asp:Button ID="btnAgregarCiudad" Text="Agregar ciudad" runat="server" OnClick="btnAgregarCiudad_Click" />
-    <asp:Button ID="btnAgregarCiudades" Text="Agregar ciudades" runat="server" OnClick="btnAgregarCiudades_Click" />
-    <asp:Button ID="btnQuitarCiudad" Text="Quitar ciudad" runat="server" OnClick="btnQuitarCiudad_Click" />
-    <asp:Button ID="btnQuitarCiudades" Text="Quitar ciudades" runat="server" OnClick="btnQuitarCiudades_Click" />
+    <asp:Button ID="btnAgregarCiudad" Text="<%$ Resources:SupplyTrack, AddCity %>" runat="server" OnClick="btnAgregarCiudad_Click" />
+    <asp:Button ID="btnAgregarCiudades" Text="<%$ Resources:SupplyTrack, AddCities %>" runat="server" OnClick="btnAgregarCiudades_Click" />
+    <asp:Button ID="btnQuitarCiudad" Text="<%$ Resources:SupplyTrack, RemoveCity %>" runat="server" OnClick="btnQuitarCiudad_Click" />
+    <asp:Button ID="btnQuitarCiudades" Text="<%$ Resources:SupplyTrack, RemoveCities %>" runat="server" OnClick="btnQuitarCiudades_Click" />
     <oboulist:ListBox ID="lstCiudadesZona" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />

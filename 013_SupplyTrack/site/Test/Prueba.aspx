@@ -7,5 +7,5 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Test %>" /> <asp:TextBox ID="txtTest" runat="server" />
     <uc:NotificationBody ID="nbTest" runat="server" />
     <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="Aplicar" />
-    Le <uc:BusinessEvent_DDL_Autocomplete_Relations ID="le" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BusinessEvent %>" /> <uc:BusinessEvent_DDL_Autocomplete_Relations ID="le" runat="server" />
 </asp:Content>

@@ -13,8 +13,8 @@
     <asp:Label ID="lblAgenteAduanal" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /> <asp:DropDownList ID="ddlAgenteAduanal" runat="server" />
     <asp:RequiredFieldValidator ID="CompareValidatorCB" runat="server" ControlToValidate="ddlAgenteAduanal" InitialValue="-1" Text="*" />
-    <asp:Label ID="lblRFCFIEL" runat="server" />
-    Fiel <asp:DropDownList ID="ddlFiel" runat="server" />
+    <asp:Label ID="lblRFCFIEL" runat="server" Text="<%$ Resources:SupplyTrack, RFCFIEL %>" />
+    <asp:DropDownList ID="ddlFiel" runat="server" />
     <asp:RequiredFieldValidator ID="CompareValidatorRFCFiel" runat="server" ControlToValidate="ddlFiel" InitialValue="-1" Text="*" />
     <asp:Label ID="lblRFCConsulta" runat="server" />
     <asp:Button ID="btnRFCs" Text="<%$ Resources:SupplyTrack, RFCsConsulta %>" runat="server" OnClientClick="dlgRFcsConsulta.Open(); return false;" />

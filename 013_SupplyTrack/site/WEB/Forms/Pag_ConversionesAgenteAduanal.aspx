@@ -15,7 +15,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destination %>" /> <asp:DropDownList ID="ddlDestino" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDestino" runat="server" ControlToValidate="ddlDestino" InitialValue="-1" Text="*" />
     <asp:Label ID="lblFactor" runat="server" />
-    Factor <asp:TextBox ID="txtFactor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Factor %>" /> <asp:TextBox ID="txtFactor" runat="server" />
     <asp:RequiredFieldValidator ID="rfvFactor" runat="server" ControlToValidate="txtFactor" Text="*" />
     <asp:CompareValidator ID="cvFactor" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="lblAgenteAduanal" runat="server" />

@@ -8,7 +8,7 @@
     <asp:Button ID="btnGoNew" runat="server" Text="+" OnClick="btnGoNew_Click" CausesValidation="false" />
     <asp:Button ID="btnGoSearch" runat="server" Text="?" OnClick="btnGoSearch_Click" CausesValidation="false" />
     <table>
-        <tr><td><asp:Label ID="lblName" Text="Scenario name" runat="server" /></td>
+        <tr><td><asp:Label ID="lblName" Text="<%$ Resources:SupplyTrack, ScenarioName %>" runat="server" /></td>
             <td><asp:TextBox ID="txtScenarioName" runat="server" />
                 <asp:RequiredFieldValidator ID="rfvtxtScenarioName" runat="server" ControlToValidate="txtScenarioName" Enabled="false" Text="*" /></td></tr>
     </table>

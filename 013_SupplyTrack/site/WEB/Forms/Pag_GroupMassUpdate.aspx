@@ -37,7 +37,7 @@
                 <ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate>
                 <FooterTemplate>
                     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialNumber %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoMaterialNumber" runat="server" WebServiceType="Part" />
-                    <asp:Button ID="btnAddMaterial" Text="Add material" runat="server" OnClick="btnAddMaterial_Click" CausesValidation="false" />
+                    <asp:Button ID="btnAddMaterial" Text="<%$ Resources:SupplyTrack, AddMaterial %>" runat="server" OnClick="btnAddMaterial_Click" CausesValidation="false" />
                 </FooterTemplate>
             </asp:TemplateField>
             <asp:BoundField DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />

@@ -39,7 +39,7 @@
     <asp:Button ID="btnGenerateValidationFile" Text="<%$ Resources:SupplyTrack, GenerateValidationFile %>" runat="server" OnClick="btnGenerateValidationFile_Click" />
     <asp:Button ID="btnConsultAnswer" Text="<%$ Resources:SupplyTrack, ConsultAnswer %>" runat="server" OnClick="btnConsultarAnswer_Click" CausesValidation="false" />
     <dramwind:Dialog ID="dlgMovementType" runat="server">
-        Movement type <asp:RadioButtonList ID="rblMovementType" runat="server" DataSource='<%# getMovementType() %>' DataTextField="Description" DataValueField="IdMovementNoticeLng" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MovementType %>" /> <asp:RadioButtonList ID="rblMovementType" runat="server" DataSource='<%# getMovementType() %>' DataTextField="Description" DataValueField="IdMovementNoticeLng" />
         <asp:Button ID="btnApplyMessage" Text="<%$ Resources:SupplyTrack, ApplyMessage %>" runat="server" OnClick="btnApplyMessage_Click" />
         <asp:Button ID="btnCancelMessage" Text="<%$ Resources:SupplyTrack, CancelMessage %>" runat="server" OnClientClick="dlgMovementType.Close(); return false;" />
     </dramwind:Dialog>

@@ -28,7 +28,7 @@
     <asp:Label ID="lblModel" runat="server" />
     <asp:TextBox ID="txtModel" runat="server" />
     <asp:Button ID="btnModel" Text="<%$ Resources:SupplyTrack, Model %>" runat="server" OnClick="btnModel_Click" />
-    <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
+    <input type="button" id="btnSearchModel" value="<%$ Resources:SupplyTrack, SearchModel %>" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:RequiredFieldValidator ID="rfvModel" runat="server" Enabled="false" ControlToValidate="txtModel" Text="*" />
     <asp:Label ID="lblModelDescription" runat="server" />
     <asp:HiddenField ID="hdnModel" runat="server" />

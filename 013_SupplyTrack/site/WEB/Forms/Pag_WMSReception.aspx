@@ -129,7 +129,7 @@
     <asp:GridView ID="grdReceivedPackage" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdReceivedPackage_RowDataBound" OnPreRender="grdReceivedPackage_PreRender">
       <Columns>
         <asp:TemplateField />
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:TextBox ID="txtNumber" runat="server" />Serial number <asp:TextBox ID="txtSerialNumber" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" /> <asp:CheckBox ID="ckbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:TextBox ID="txtNumber" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumber %>" /> <asp:TextBox ID="txtSerialNumber" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" /> <asp:CheckBox ID="ckbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />

@@ -23,7 +23,7 @@
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFinalDate" Text="*" />
     <div id="divCalculate" runat="server">
-    Cycle time <asp:TextBox ID="txtCycleTime" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CycleTime %>" /> <asp:TextBox ID="txtCycleTime" runat="server" />
     <asp:RegularExpressionValidator ID="revCycleTime" runat="server" ControlToValidate="txtCycleTime" ValidationExpression="^\d+(\.\d+)?$" Text="*" />
     <asp:CustomValidator ID="custCycleTime" runat="server" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitOfMeasure %>" /> <asp:DropDownList ID="ddlCycleTimeUM" runat="server"><asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Days %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Hours %>" /></asp:DropDownList>
