@@ -2,6 +2,18 @@
 <%@ Register TagPrefix="uc" TagName="DateTimePicker" Src="~/WEB/UserControls/DateTimePicker.ascx" %>
 <%-- Pag_ExternalApplication (module 25): the external applications that call the web services (id, name, key, validity)
      and their users, listed, added, changed and deleted. --%>
+<script runat="server">
+    // a plain Page (not a SupplyTrackPage): it takes the signed-in user's culture, as SupplyTrackPage.InitializeCulture does, before its captions are read
+    protected override void InitializeCulture()
+    {
+        base.InitializeCulture();
+        if (Session["culture"] is string)
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture((string)Session["culture"]);
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo((string)Session["culture"]);
+        }
+    }
+</script>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblErrorMessage" runat="server" />
     <asp:Panel ID="pnlAppList" runat="server">
@@ -12,7 +24,7 @@
                 <asp:BoundField DataField="StartDateUTC" HeaderText="<%$ Resources:SupplyTrack, StartDate %>" />
                 <asp:BoundField DataField="EndDateUTC" HeaderText="<%$ Resources:SupplyTrack, EndDate %>" />
                 <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
-                <asp:TemplateField><ItemTemplate><asp:Button ID="btnAppEdit" runat="server" OnClick="btnAppEdit_Click" CommandArgument='<%# Eval("IdExternalApplication") %>' Text="Edit" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Button ID="btnAppEdit" runat="server" OnClick="btnAppEdit_Click" CommandArgument='<%# Eval("IdExternalApplication") %>' Text="<%$ Resources:SupplyTrack, Edit %>" /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>
         <asp:Button ID="btnAppNew" runat="server" OnClick="btnAppNew_Click" Text="<%$ Resources:SupplyTrack, New %>" />
@@ -31,11 +43,11 @@
         <asp:GridView ID="grdUsers" runat="server" AutoGenerateColumns="false">
             <Columns>
                 <asp:BoundField DataField="UserName" HeaderText="<%$ Resources:SupplyTrack, UserName %>" />
-                <asp:BoundField Visible="false" DataField="IdUser" />
+                <asp:BoundField DataField="IdUser" HeaderText="<%$ Resources:SupplyTrack, UserOwner %>" />
                 <asp:BoundField DataField="StartDateUTC" HeaderText="<%$ Resources:SupplyTrack, StartDate %>" />
                 <asp:BoundField DataField="EndDateUTC" HeaderText="<%$ Resources:SupplyTrack, EndDate %>" />
                 <asp:CheckBoxField DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
-                <asp:TemplateField><ItemTemplate><asp:Button ID="btnUserEdit" runat="server" OnClick="btnUserEdit_Click" CommandArgument='<%# Eval("IdExternalUser") %>' Text="Edit" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Button ID="btnUserEdit" runat="server" OnClick="btnUserEdit_Click" CommandArgument='<%# Eval("IdExternalUser") %>' Text="<%$ Resources:SupplyTrack, Edit %>" /></ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>
         <asp:Button ID="btnUserNew" runat="server" OnClick="btnUserNew_Click" Text="<%$ Resources:SupplyTrack, New %>" />
