@@ -6,7 +6,7 @@
 -- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: Pag_AddShippingNotice
 -- 1391 (1392 edit, 1393 close, 1394 delete in the search, 1478, 1523, 1528, 1542 its other buttons), 1402 the shipping
 -- notices before by region (not granted to group 1: holding it hides the "new" button of the shipping notice pages;
--- granted to admin below),
+-- granted to desarrollo below),
 -- Pag_Shipment 1749 (1750 the tracking number generated from the office's pattern, not granted to group 1 so that
 -- the user types it; 1751 the date, 1788 apply changes on the shipment controls),
 -- Pag_SearchShipment 1648 (1649 the purchase shipments), Pag_CustomsClearance 1774 (1775 clear), Pag_PortEntry 1727;
@@ -56,9 +56,11 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1727),
   (1, 1634), (1, 1667), (1, 1684), (1, 1691), (1, 1692), (1, 1716), (1, 1717), (1, 1718), (1, 1719), (1, 1723),
   (1, 1724), (1, 1752), (1, 1754), (1, 1766);
--- 1402 to the seeded administrator alone (the Apply of Pag_ShippingNoticeBeforeByRegion): holding it hides the "new" and
--- apply buttons of a stored shipping notice for admin, while group 1's other login (desarrollo) keeps them
-INSERT IGNORE INTO GT_OBJECTSXUSERS (Login, IdObject) VALUES ('admin', 1402);
+-- 1402 to group 1's other login (desarrollo) alone (the Apply of Pag_ShippingNoticeBeforeByRegion): holding it hides the
+-- "new" and apply buttons of the shipping notice pages, which the seeded administrator keeps (a stored notice's transport
+-- type, container changes and lines are stored by its Apply)
+DELETE FROM GT_OBJECTSXUSERS WHERE Login = 'admin' AND IdObject = 1402;
+INSERT IGNORE INTO GT_OBJECTSXUSERS (Login, IdObject) VALUES ('desarrollo', 1402);
 
 -- The purchase orders of a shipment's invoice (ShipmentTraficoInvoices: taken from the invoice when it is added, typed
 -- again in its grid; IdOrder -1 for a number no order holds)
