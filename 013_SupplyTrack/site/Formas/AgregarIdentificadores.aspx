@@ -14,7 +14,7 @@
             <asp:BoundColumn DataField="Nivel" HeaderText="<%$ Resources:SupplyTrack, Level %>" />
             <asp:BoundColumn DataField="Complemento" HeaderText="<%$ Resources:SupplyTrack, Complement %>" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkImportacion" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate>Exportacion <asp:CheckBox ID="chkExportacion" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkExportacion" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:CustomValidator ID="cust" runat="server" />

@@ -38,7 +38,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LegalBasisIn %>" /> <asp:TextBox ID="txtFundamentoEn" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Regimes %>" /> <asp:CheckBoxList ID="chklRegimenes" runat="server" />
     <asp:CustomValidator ID="custRegimenes" runat="server" />
-    Anexos <asp:CheckBoxList ID="chklAnexos" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Annexes %>" /> <asp:CheckBoxList ID="chklAnexos" runat="server" />
     <asp:CustomValidator ID="custAnexos" runat="server" />
     <asp:UpdatePanel ID="updIdentificadores" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DataGrid ID="grdIdentificadores" runat="server" OnItemCreated="grdIdentificadores_ItemCreated" OnEditCommand="grdIdentificadores_EditCommand" OnCancelCommand="grdIdentificadores_CancelCommand" OnUpdateCommand="grdIdentificadores_UpdateCommand" OnDeleteCommand="grdIdentificadores_DeleteCommand" AutoGenerateColumns="false">
@@ -61,11 +61,11 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    Virtual <asp:CheckBox ID="chkVirtual" runat="server" />
-    Fixed asset <asp:CheckBox ID="chkFixedAsset" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Virtual %>" /> <asp:CheckBox ID="chkVirtual" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FixedAsset %>" /> <asp:CheckBox ID="chkFixedAsset" runat="server" />
     <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
-    <asp:Button ID="CargarIdentificadores" Text="Cargar identificadores" runat="server" />
+    <asp:Button ID="CargarIdentificadores" Text="<%$ Resources:SupplyTrack, LoadIdentifiers %>" runat="server" />
     <input type="hidden" id="txtCerrar" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="lnkPerfilesAduaneros" runat="server"></div>

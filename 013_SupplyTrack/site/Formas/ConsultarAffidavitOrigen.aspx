@@ -16,7 +16,7 @@
     <div id="Encabezado" runat="server"></div>
     <input type="hidden" id="txtCatalogo" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:Button ID="btnCleanFields" Text="Clean fields" runat="server" OnClick="btnCleanFields_Click" />
+    <asp:Button ID="btnCleanFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnCleanFields_Click" />
     <asp:Label ID="lblTypeAffidavit" runat="server" />
     <asp:RadioButtonList ID="rbtnTipoAffidavit" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbtnTipoAffidavit_SelectedIndexChanged"><asp:ListItem Value="Exp" Text="<%$ Resources:SupplyTrack, Export %>" /><asp:ListItem Value="Imp" Selected="True" Text="<%$ Resources:SupplyTrack, Import %>" /></asp:RadioButtonList>
     <asp:Label ID="lblFechaInicial" runat="server" />
@@ -84,7 +84,7 @@
             <asp:BoundColumn DataField="MetodoUtilizado" />
             <asp:BoundColumn DataField="PaisOrigen" HeaderText="<%$ Resources:SupplyTrack, OriginCountry %>" />
             <asp:BoundColumn DataField="OtrasInstancias" />
-            <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" /> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCertificadoOrigenDetalle" Visible="false" />
         </Columns>
     </asp:DataGrid>

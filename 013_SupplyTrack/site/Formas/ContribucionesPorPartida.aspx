@@ -29,7 +29,7 @@
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, RateType %>"><ItemTemplate><%# Eval("TipoTasa") %></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtRateType" runat="server" Text='<%# Eval("TipoTasa") %>' /></EditItemTemplate>
           <FooterTemplate><asp:TextBox ID="txtRateTypeN" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><FooterTemplate><asp:LinkButton ID="lnkAddNew" Text="Add new" runat="server" CommandName="AddNew" /><asp:LinkButton ID="lnkCancelNew" Text="Cancel new" runat="server" CommandName="CancelNew" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><FooterTemplate><asp:LinkButton ID="lnkAddNew" Text="<%$ Resources:SupplyTrack, AddNew %>" runat="server" CommandName="AddNew" /><asp:LinkButton ID="lnkCancelNew" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="CancelNew" /></FooterTemplate></asp:TemplateField>
         <asp:CommandField ShowEditButton="true" ShowDeleteButton="true" EditText="<%$ Resources:SupplyTrack, Edit %>" DeleteText="<%$ Resources:SupplyTrack, Delete %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
       </Columns>
     </asp:GridView>

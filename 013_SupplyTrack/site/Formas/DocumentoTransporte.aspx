@@ -26,14 +26,14 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblLogoTipoTransporte" runat="server"></div>
-    <asp:Button ID="btnNuevo" Text="Nuevo" runat="server" />
-    <asp:Button ID="btnConsultar" Text="Consultar" runat="server" />
+    <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <asp:Button ID="btnConsultar" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" />
     <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
     <input type="button" id="btnViewMapMenu" value="<%$ Resources:SupplyTrack, ViewMap %>" runat="server" />
-    <asp:Button ID="btnCreateSCMInvoice" Text="Create SCM invoice" runat="server" OnClick="btnCreateSCMInvoice_Click" />
+    <asp:Button ID="btnCreateSCMInvoice" Text="<%$ Resources:SupplyTrack, CreateSCMInvoice %>" runat="server" OnClick="btnCreateSCMInvoice_Click" />
     <asp:Button ID="btnEnviarNotificacion" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnEnviarNotificacion_Click" />
-    <asp:Button ID="btnSCMInvoice" Text="SCM invoice" runat="server" />
-    <asp:Button ID="btnEventManagement" Text="Event management" runat="server" OnClientClick="window.open('../WEB/Forms/Pag_EventManagement.aspx?MasterType=pop&IdBL=' + document.getElementById('txtIdDocumento').value, null, 'width=1000,height=300,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
+    <asp:Button ID="btnSCMInvoice" Text="<%$ Resources:SupplyTrack, SCMInvoice %>" runat="server" />
+    <asp:Button ID="btnEventManagement" Text="<%$ Resources:SupplyTrack, EventManagement %>" runat="server" OnClientClick="window.open('../WEB/Forms/Pag_EventManagement.aspx?MasterType=pop&IdBL=' + document.getElementById('txtIdDocumento').value, null, 'width=1000,height=300,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
     <uc:ManualException ID="exception" runat="server" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
     <asp:Panel ID="pnlSCMInvoice" runat="server" />
@@ -128,7 +128,7 @@
     <table><tr id="EncabezadoDI" runat="server"><td></td></tr></table>
     <img id="btnDatosInformativos" runat="server" alt="" />
     <asp:Label ID="lblDtInformativos" runat="server" />
-    Preembarcado por <asp:TextBox ID="txtPreembarcadoPor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PreCarriageBy %>" /> <asp:TextBox ID="txtPreembarcadoPor" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PlaceOfReceipt %>" /> <asp:TextBox ID="txtLugarRecepcion" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PlaceOfDelivery %>" /> <asp:TextBox ID="txtLugarEntrega" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotifyParty1 %>" /> <asp:TextBox ID="txtNotificar1" runat="server" />
@@ -159,10 +159,10 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IsBLMaster %>" /> <asp:CheckBox ID="chkIsMaster" runat="server" />
     <table><tr id="trMaster" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMaster" runat="server" />
-    Master <asp:TextBox ID="txtMaster" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLMaster %>" /> <asp:TextBox ID="txtMaster" runat="server" />
     <asp:UpdatePanel ID="udpBLHouse" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    BL house <asp:TextBox ID="txtBLHouse" runat="server" />
-    <asp:Button ID="btnBLHouse" Text="BL house" runat="server" OnClick="btnValidateBLHouse_Click" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLHouse %>" /> <asp:TextBox ID="txtBLHouse" runat="server" />
+    <asp:Button ID="btnBLHouse" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValidateBLHouse_Click" />
     <input type="button" id="btnSearchBLHouse" value="Search BL house" runat="server" />
     <asp:Label ID="lblBLHouseDescription" runat="server" />
     <asp:UpdatePanel ID="udpCarrierInformation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -231,21 +231,21 @@
     <table><tr id="trTiposCarga" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoType %>" /> <asp:DropDownList ID="cmbTiposCarga" runat="server" />
     <asp:Label ID="lblEntidadFederativa" runat="server" />
-    Entidad federativa <asp:TextBox ID="txtEntidadFederativa" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:TextBox ID="txtEntidadFederativa" runat="server" />
     <table><tr id="trTiposCarga2" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ServiceType %>" /> <asp:DropDownList ID="cmbTiposServicios" runat="server" />
     <asp:Label ID="lblBultos" runat="server" />
-    Bultos <asp:TextBox ID="txtBultos" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bulks %>" /> <asp:TextBox ID="txtBultos" runat="server" />
     <asp:RangeValidator ID="ranBultos" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtBultos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <div id="lblDatosTabulador" runat="server"></div>
     <table><tr id="trPackingList" runat="server"><td></td></tr></table>
     <div id="lblPackingList" runat="server"></div>
-    <asp:Button ID="btnNuevoEquipo" Text="Nuevo equipo" runat="server" OnClick="btnNuevoEquipo_Click" />
+    <asp:Button ID="btnNuevoEquipo" Text="<%$ Resources:SupplyTrack, NewEquipment %>" runat="server" OnClick="btnNuevoEquipo_Click" />
     <asp:Button ID="btnAgregarEquipo" runat="server" OnClick="btnAgregarEquipo_Click" />
     <asp:Button ID="btnLinkToCargoRelease" Text="<%$ Resources:SupplyTrack, LinkToCargoRelease %>" runat="server" OnClick="btnLinkToCargoRelease_Click" />
     <asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdate_Click" />
-    <asp:Button ID="btnRefresh" Text="Refresh" runat="server" OnClick="btnRefresh_Click" />
-    <asp:Button ID="btnReload" Text="Reload" runat="server" />
+    <asp:Button ID="btnRefresh" Text="<%$ Resources:SupplyTrack, Refresh %>" runat="server" OnClick="btnRefresh_Click" />
+    <asp:Button ID="btnReload" Text="<%$ Resources:SupplyTrack, Reload %>" runat="server" />
     <input type="button" id="btnTabulador" runat="server" />
     <input type="button" id="btnEliminarEquipo" runat="server" />
     <asp:Label ID="lblMensajeEquipos" runat="server" />
@@ -281,7 +281,7 @@
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, ServiceType %>" DataField="IdTipoServicio" />
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnEliminarEquipos" Text="Eliminar equipos" runat="server" OnClick="btnEliminarEquipos_Click" />
+    <asp:Button ID="btnEliminarEquipos" Text="<%$ Resources:SupplyTrack, DeleteEquipment %>" runat="server" OnClick="btnEliminarEquipos_Click" />
     <table><tr id="trFacturas" runat="server"><td></td></tr></table>
     <asp:LinkButton ID="lnkLigarFactura" runat="server" OnClick="lnkLigarFactura_Click" />
     <asp:DropDownList ID="cmbFacturas" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbFacturas_SelectedIndexChanged" />
@@ -343,7 +343,7 @@
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Amount %>" DataField="Importe" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Currency %>" DataField="Moneda" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, NetWeight %>" DataField="PesoNeto" />
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:ButtonColumn CommandName="Select" Text="<%$ Resources:SupplyTrack, Select %>" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" DataField="NumeroFactura" />
             <asp:BoundColumn Visible="false" DataField="IdPartesXOrdenCompra" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Delete %>"><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
@@ -422,18 +422,18 @@
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpInsurances" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="btnAddInsurance" value="<%$ Resources:SupplyTrack, AddInsurance %>" runat="server" onclick="AddInsurance()" />
-    <asp:Button ID="btnRefreshInsurances" Text="Refresh insurances" runat="server" OnClick="btnRefresh_Click" />
+    <asp:Button ID="btnRefreshInsurances" Text="<%$ Resources:SupplyTrack, Refresh %>" runat="server" OnClick="btnRefresh_Click" />
     <table id="tblInsurances" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdInsurances" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInsuranceXBillLading"><Columns><asp:BoundField Visible="false" DataField="IdInsurance" HeaderText="<%$ Resources:SupplyTrack, Insurance %>" /><asp:BoundField DataField="InsuranceNumber" HeaderText="<%$ Resources:SupplyTrack, Insurance %>" /><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InsuranceType %>"><ItemTemplate><%# GetGlobalResourceObject("SupplyTrack", (string)Eval("InsuranceType") == "O" ? "ByOperation" : "ByMaterialsInvoice") %></ItemTemplate></asp:TemplateField><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Delete %>"><ItemTemplate><a href="#" onclick="DeleteInsurance(<%# Eval("IdInsuranceXBillLading") %>); return false;"><%# GetGlobalResourceObject("SupplyTrack", "Delete") %></a></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentData %>" /> <asp:TextBox ID="txtDatosEmbarque" runat="server" />
     Activo <asp:CheckBox ID="cheActivo" runat="server" />
     <asp:UpdatePanel ID="udpShipmentDataTotals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalPrepaid %>" /> <asp:TextBox ID="txtTotalPrepaid" runat="server" />
-    Total collect <asp:TextBox ID="txtTotalCollect" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalCollect %>" /> <asp:TextBox ID="txtTotalCollect" runat="server" />
     <asp:Label ID="lblMoneda" runat="server" />
     <table><tr id="tblMostrarOcultarTodo" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udpButtons2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAplicar" Text="Aplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnCloseSend" Text="<%$ Resources:SupplyTrack, CloseSendNotification %>" runat="server" OnClick="btnCloseSend_Click" />
     <asp:Button ID="btnRecepción" runat="server" OnClick="btnRecepción_Click" />
     <input type="button" id="btnRegresarAFactura" value="<%$ Resources:SupplyTrack, BackToInvoice %>" runat="server" />

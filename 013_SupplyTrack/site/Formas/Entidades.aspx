@@ -70,7 +70,7 @@
     <asp:RequiredFieldValidator ID="reqTelefono1" runat="server" ControlToValidate="txtTelefono1" />
     Telefono 2 <asp:TextBox ID="txtTelefono2" runat="server" />
     <table><tr id="tr6" runat="server"><td></td></tr></table>
-    Fax <asp:TextBox ID="txtFax" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Fax %>" /> <asp:TextBox ID="txtFax" runat="server" />
     RFC <asp:TextBox ID="txtRFC" runat="server" />
     <asp:RequiredFieldValidator ID="reqRFC" runat="server" ControlToValidate="txtRFC" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtRepresentanteLegal" ValidationExpression=".*" />
@@ -97,10 +97,10 @@
     <asp:RegularExpressionValidator ID="regPgWeb2" runat="server" ControlToValidate="txtPgWeb2" ValidationExpression=".*" />
     <table><tr id="tr9" runat="server"><td></td></tr></table>
     <input type="text" id="txtURLLogo" runat="server" />
-    Siglas <asp:TextBox ID="txtSiglas" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Abbreviation %>" /> <asp:TextBox ID="txtSiglas" runat="server" />
     <table><tr id="tr10" runat="server"><td></td></tr></table>
-    Curp <asp:TextBox ID="txtCurp" runat="server" />
-    Giros <asp:DropDownList ID="cboGiros" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Curp %>" /> <asp:TextBox ID="txtCurp" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LineOfBusiness %>" /> <asp:DropDownList ID="cboGiros" runat="server" />
     <input type="button" id="btnGiro" value="Giro" runat="server" />
     <asp:RangeValidator ID="ranGiro" runat="server" ControlToValidate="cboGiros" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr15" runat="server"><td></td></tr></table>
@@ -115,7 +115,7 @@
     <table><tr><td id="tdEmitsCTM" runat="server"></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EmitsCTM %>" /> <asp:CheckBox ID="chkBoxEmitsCTM" runat="server" />
     <div id="lblSector" runat="server"></div>
-    Sectores <asp:CheckBoxList ID="chklSectores" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Sector %>" /> <asp:CheckBoxList ID="chklSectores" runat="server" />
     <table><tr id="trRFC" runat="server"><td></td></tr></table>
     <div id="lblTax" runat="server"></div>
     TAXID <asp:TextBox ID="txtTAXID" runat="server" />
@@ -135,7 +135,7 @@
     <asp:CompareValidator ID="ddlEntity" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="ddlEntityType" Operator="DataTypeCheck" Type="String" />
     <table><tr id="tr16" runat="server"><td></td></tr></table>
     <div id="lblProducer" runat="server"></div>
-    Productor <asp:CheckBox ID="chkProductor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Producer %>" /> <asp:CheckBox ID="chkProductor" runat="server" />
     <table><tr id="tr17" runat="server"><td></td></tr></table>
     <div id="divLogo" runat="server"></div>
     <table><tr id="tr18" runat="server"><td></td></tr></table>

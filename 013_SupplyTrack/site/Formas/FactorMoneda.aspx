@@ -10,7 +10,7 @@
     <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="cboMoneda" runat="server" />
     <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cboMoneda" ValueToCompare="-1" Operator="NotEqual" Text="*" />
-    Factor <asp:TextBox ID="txtFactor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Factor %>" /> <asp:TextBox ID="txtFactor" runat="server" />
     <asp:RequiredFieldValidator ID="reqFactor" runat="server" ControlToValidate="txtFactor" Text="*" />
     <asp:CompareValidator ID="compFactor" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInitial %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" />

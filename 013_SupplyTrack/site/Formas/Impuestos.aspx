@@ -13,10 +13,10 @@
     <asp:TextBox ID="txtTasa" runat="server" />
     <asp:RequiredFieldValidator ID="reqTasa" runat="server" ControlToValidate="txtTasa" Text="*" />
     <asp:CompareValidator ID="compRate" runat="server" ControlToValidate="txtNombre" Operator="DataTypeCheck" Type="String" Text="*" />
-    Redondeo <asp:CheckBox ID="chkRedondeo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Rounding %>" /> <asp:CheckBox ID="chkRedondeo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Name %>" /> <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" Text="*" />
-    Impuesto sobre impuesto <asp:CheckBox ID="chkImpuestoSobreImpuesto" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TaxOverTax %>" /> <asp:CheckBox ID="chkImpuestoSobreImpuesto" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInitial %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="cldInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />

@@ -29,7 +29,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Incremental %>" /> <asp:DropDownList ID="cboIncrementable" runat="server" />
     <asp:CompareValidator ID="compIncrementable" runat="server" ControlToValidate="cboIncrementable" ValueToCompare="-1" Operator="NotEqual" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InsuranceNumber %>" /> <asp:TextBox ID="txtInsuranceNumber" runat="server" />
-    <asp:Button ID="btnInsuranceValidation" Text="Insurance validation" runat="server" />
+    <asp:Button ID="btnInsuranceValidation" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:Label ID="lblInsuranceDescription" runat="server" />
     <asp:Label ID="lblInsuranceSupplier" runat="server" />

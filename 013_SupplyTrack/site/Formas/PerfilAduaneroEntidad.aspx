@@ -17,7 +17,7 @@
     <asp:RequiredFieldValidator ID="reqFechaAutorizacion" runat="server" ControlToValidate="txtFechaAutorizacion" />
     <ajax:MaskedEditValidator ID="mevAuthorizationDate" runat="server" ControlToValidate="txtFechaAutorizacion" ControlExtender="meeAuthorizationDate" />
     <table><tr id="trSector" runat="server"><td></td></tr></table>
-    Sector <asp:DropDownList ID="cboSector" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Sector %>" /> <asp:DropDownList ID="cboSector" runat="server" />
     <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />

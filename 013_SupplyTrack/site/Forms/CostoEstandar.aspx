@@ -51,7 +51,7 @@
             <asp:BoundColumn DataField="VigenciaFin" />
             <asp:BoundColumn DataField="IdMoneda" Visible="false" />
             <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" />
-            <asp:TemplateColumn><ItemTemplate> Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" /><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:ValidationSummary ID="valErrores" runat="server" />

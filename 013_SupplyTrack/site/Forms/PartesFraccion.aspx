@@ -22,7 +22,7 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <asp:TextBox ID="txtNumParte" runat="server" />
         <input type="button" id="btnPartes" value="<%$ Resources:SupplyTrack, Parts %>" runat="server" CausesValidation="false" onserverclick="btnPartes_ServerClick" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Fraction %>" /> <asp:TextBox ID="txtFraccion" runat="server" />
-        Ver <asp:DropDownList ID="cmbVer" runat="server">
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, View %>" /> <asp:DropDownList ID="cmbVer" runat="server">
             <asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" />
         </asp:DropDownList>
         <asp:Button ID="btnAceptar" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnAceptar_Click" />

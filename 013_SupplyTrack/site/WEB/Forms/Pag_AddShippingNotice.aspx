@@ -24,7 +24,7 @@
     <div id="lblAttachedFile" runat="server"></div>
     <asp:HiddenField ID="hdnIdShippingNotice" runat="server" />
     <asp:Button ID="btnAttachedFiles" Text="<%$ Resources:SupplyTrack, AttachedFiles %>" runat="server" OnClick="btnAttachedFiles_Click" />
-    Folio <asp:TextBox ID="txtFolio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Folio %>" /> <asp:TextBox ID="txtFolio" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldFolio" runat="server" ControlToValidate="txtFolio" Text="*" />
     <div id="lblTransportType" runat="server"></div>
     <asp:HiddenField ID="hdnIdTransportType" runat="server" />
@@ -177,7 +177,7 @@
               <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Containers %>" /> <asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
-              <ItemTemplate><asp:Button ID="btnEditContainer" Text="<%$ Resources:SupplyTrack, EditContainer %>" runat="server" CausesValidation="false" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" Text="<%$ Resources:SupplyTrack, DeleteContainers %>" runat="server" CausesValidation="false" CommandName="Delete" /><asp:Button ID="btnSeals" Text="Seals" runat="server" CausesValidation="false" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
+              <ItemTemplate><asp:Button ID="btnEditContainer" Text="<%$ Resources:SupplyTrack, EditContainer %>" runat="server" CausesValidation="false" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" Text="<%$ Resources:SupplyTrack, DeleteContainers %>" runat="server" CausesValidation="false" CommandName="Delete" /><asp:Button ID="btnSeals" Text="<%$ Resources:SupplyTrack, Seals %>" runat="server" CausesValidation="false" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
               <EditItemTemplate><asp:Button ID="btnUpdateContainer" Text="<%$ Resources:SupplyTrack, UpdateContainer %>" runat="server" CausesValidation="false" CommandName="Update" /><asp:Button ID="btnCancelContainer" Text="<%$ Resources:SupplyTrack, CancelContainerEdit %>" runat="server" CausesValidation="false" CommandName="Cancel" /></EditItemTemplate>
               <FooterTemplate><asp:Button ID="btnAddContainers" Text="<%$ Resources:SupplyTrack, AddContainers %>" runat="server" CausesValidation="false" OnClick="btnAddContainer_Click" /><asp:Button ID="btnSeals" Text="<%$ Resources:SupplyTrack, Seals %>" runat="server" CausesValidation="false" CommandName="btnSealsOnFotter" /></FooterTemplate>
             </asp:TemplateField>

@@ -40,7 +40,7 @@
             <asp:TableRow><asp:TableCell>
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /> <asp:DropDownList ID="ddlAgenteAduanal" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAgenteAduanal_SelectedIndexChanged" />
                 FIEL <asp:DropDownList ID="ddlFIEL" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlFIEL_SelectedIndexChanged" />
-                <asp:RadioButton ID="rbIndividual" Text="Individual" GroupName="TipoAdenda" AutoPostBack="true" runat="server" OnCheckedChanged="rbIndividual_CheckedChanged" />
+                <asp:RadioButton ID="rbIndividual" Text="<%$ Resources:SupplyTrack, Individual_ %>" GroupName="TipoAdenda" AutoPostBack="true" runat="server" OnCheckedChanged="rbIndividual_CheckedChanged" />
                 <asp:RadioButton ID="rbRelacion" Text="<%$ Resources:SupplyTrack, InvoiceRelation %>" GroupName="TipoAdenda" AutoPostBack="true" runat="server" OnCheckedChanged="rbIndividual_CheckedChanged" />
             </asp:TableCell></asp:TableRow>
             <asp:TableRow><asp:TableCell>

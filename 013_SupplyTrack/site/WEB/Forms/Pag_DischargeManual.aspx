@@ -8,9 +8,9 @@
     <table>
         <tr id="trControlsPage" runat="server"><td>
             <table>
-                <tr><td><asp:Label ID="lblPatente" runat="server" /></td><td><asp:TextBox ID="txtPatente" runat="server" /></td>
+                <tr><td><asp:Label ID="lblPatente" Text="<%$ Resources:SupplyTrack, Patente %>" runat="server" /></td><td><asp:TextBox ID="txtPatente" runat="server" /></td>
                     <td><asp:Label ID="lblClaveDocumento" Text="<%$ Resources:SupplyTrack, ClaveDocumento %>" runat="server" /></td><td><asp:TextBox ID="txtClaveDocumento" runat="server" /></td></tr>
-                <tr><td><asp:Label ID="lblPedimento" Text="Pedimento" runat="server" /></td><td><asp:TextBox ID="txtPedimento" runat="server" /></td>
+                <tr><td><asp:Label ID="lblPedimento" Text="<%$ Resources:SupplyTrack, Pediment %>" runat="server" /></td><td><asp:TextBox ID="txtPedimento" runat="server" /></td>
                     <td><asp:Label ID="lblStatus" Text="<%$ Resources:SupplyTrack, Status %>" runat="server" /></td><td><asp:DropDownList ID="ddlStatus" runat="server" /></td></tr>
                 <tr><td><asp:Label ID="lblAduana" Text="<%$ Resources:SupplyTrack, Aduana %>" runat="server" /></td><td><asp:TextBox ID="txtAduana" runat="server" /></td></tr>
             </table>

@@ -6,7 +6,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Label ID="lblSector" runat="server" />
-    Sector <asp:DropDownList ID="ddlSector" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlSector_OnSelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Sector %>" /> <asp:DropDownList ID="ddlSector" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlSector_OnSelectedIndexChanged" />
     <asp:UpdatePanel ID="updGrdFraccionesXSector" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Label ID="lblErrorSector" runat="server" />
     <asp:GridView ID="grdFraccionesXSector" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdFraccionesXSectoresEsp"

@@ -25,7 +25,7 @@
     <dundcharwebc:Chart ID="chLandedCostYear" runat="server" />
     <asp:GridView ID="grdAnnualSummary" runat="server" AutoGenerateColumns="false" OnRowCreated="grdAnnualSummary_RowCreated" OnRowDataBound="grdAnnualSummary_RowDataBound">
         <Columns>
-            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><%# Eval("Description") %> <asp:Button ID="btnCharts" Text="Charts" runat="server" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><%# Eval("Description") %> <asp:Button ID="btnCharts" Text="<%$ Resources:SupplyTrack, Charts %>" runat="server" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Cost" HeaderText="<%$ Resources:SupplyTrack, Cost %>" />
         </Columns>
     </asp:GridView>

@@ -53,13 +53,13 @@
                 <Columns>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Code %>">
                         <ItemTemplate><%# Eval("CodeNotificationTemplate") %></ItemTemplate>
-                        <EditItemTemplate>Code <asp:DropDownList ID="ddpCode" runat="server" /><asp:HiddenField ID="hdfEditCode" runat="server" Value='<%# Eval("IdNotificationTemplate") %>' /></EditItemTemplate>
-                        <FooterTemplate>Add code <asp:DropDownList ID="ddpAddCode" runat="server" /></FooterTemplate>
+                        <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Code %>" /> <asp:DropDownList ID="ddpCode" runat="server" /><asp:HiddenField ID="hdfEditCode" runat="server" Value='<%# Eval("IdNotificationTemplate") %>' /></EditItemTemplate>
+                        <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Code %>" /> <asp:DropDownList ID="ddpAddCode" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, DistributionList %>">
                         <ItemTemplate><%# Eval("NameDistributionList") %></ItemTemplate>
-                        <EditItemTemplate>Name distribution list <asp:DropDownList ID="ddpNameDistributionList" runat="server" /><asp:HiddenField ID="hdfNameDistributionList" runat="server" Value='<%# Eval("IdDistributionList") %>' /></EditItemTemplate>
-                        <FooterTemplate>Add name distribution list <asp:DropDownList ID="ddpAddNameDistributionList" runat="server" /></FooterTemplate>
+                        <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DistributionList %>" /> <asp:DropDownList ID="ddpNameDistributionList" runat="server" /><asp:HiddenField ID="hdfNameDistributionList" runat="server" Value='<%# Eval("IdDistributionList") %>' /></EditItemTemplate>
+                        <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DistributionList %>" /> <asp:DropDownList ID="ddpAddNameDistributionList" runat="server" /></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Cause %>">
                         <ItemTemplate><%# Eval("NameCausa") %></ItemTemplate>
@@ -73,12 +73,12 @@
                     </asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Active %>">
                         <ItemTemplate><%# Eval("Active") %></ItemTemplate>
-                        <EditItemTemplate>Active <asp:DropDownList ID="ddpActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfActive" runat="server" Value='<%# Eval("Active") %>' /></EditItemTemplate>
-                        <FooterTemplate>Add active <asp:DropDownList ID="ddpAddActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
+                        <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:DropDownList ID="ddpActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfActive" runat="server" Value='<%# Eval("Active") %>' /></EditItemTemplate>
+                        <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:DropDownList ID="ddpAddActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><asp:ImageButton ID="btnEdit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:ImageButton ID="btnDelete" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdNotificationRecipient") %>' CausesValidation="false" /></ItemTemplate>
-                        <EditItemTemplate><asp:Button ID="btnApplyItem" Text="Apply item" runat="server" CommandName="Update" CommandArgument='<%# Eval("IdNotificationRecipient") %>' CausesValidation="false" /><asp:ImageButton ID="btnCancelItem" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                        <EditItemTemplate><asp:Button ID="btnApplyItem" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" CommandName="Update" CommandArgument='<%# Eval("IdNotificationRecipient") %>' CausesValidation="false" /><asp:ImageButton ID="btnCancelItem" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
                         <FooterTemplate><asp:ImageButton ID="btnAddItem" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
                     </asp:TemplateField>
                 </Columns>
@@ -101,8 +101,8 @@
                     </asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, IsDefault %>">
                         <ItemTemplate><%# Eval("DefaultCause") %></ItemTemplate>
-                        <EditItemTemplate>Is default <asp:DropDownList ID="ddpIsDefault" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfIsDefault" runat="server" Value='<%# Eval("DefaultCause") %>' /></EditItemTemplate>
-                        <FooterTemplate>Add is default <asp:DropDownList ID="ddpAddIsDefault" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
+                        <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IsDefault %>" /> <asp:DropDownList ID="ddpIsDefault" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfIsDefault" runat="server" Value='<%# Eval("DefaultCause") %>' /></EditItemTemplate>
+                        <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IsDefault %>" /> <asp:DropDownList ID="ddpAddIsDefault" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><asp:ImageButton ID="btnExceptionEdit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:ImageButton ID="btnExceptionDelete" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdMilestoneConfigCause") %>' CausesValidation="false" /></ItemTemplate>
@@ -119,18 +119,18 @@
                 <Columns>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Event %>">
                         <ItemTemplate><%# Eval("EventCode") %></ItemTemplate>
-                        <EditItemTemplate>Event code <asp:DropDownList ID="ddpEventCode" runat="server" /><asp:HiddenField ID="hdfEventCode" runat="server" Value='<%# Eval("IdBusinessEvent") %>' /></EditItemTemplate>
-                        <FooterTemplate>Add event code <asp:DropDownList ID="ddpAddEventCode" runat="server" />Event add active <asp:DropDownList ID="ddpEventAddActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
+                        <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Event %>" /> <asp:DropDownList ID="ddpEventCode" runat="server" /><asp:HiddenField ID="hdfEventCode" runat="server" Value='<%# Eval("IdBusinessEvent") %>' /></EditItemTemplate>
+                        <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Event %>" /> <asp:DropDownList ID="ddpAddEventCode" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:DropDownList ID="ddpEventAddActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><%# Eval("Description") %></ItemTemplate></asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Class %>"><ItemTemplate><%# Eval("EventClass") %></ItemTemplate></asp:TemplateField>
                     <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Active %>">
                         <ItemTemplate><%# Eval("Active") %></ItemTemplate>
-                        <EditItemTemplate>Event active <asp:DropDownList ID="ddpEventActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfEventActive" runat="server" Value='<%# Eval("Active") %>' /></EditItemTemplate>
+                        <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:DropDownList ID="ddpEventActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfEventActive" runat="server" Value='<%# Eval("Active") %>' /></EditItemTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
                         <ItemTemplate><asp:ImageButton ID="btnEventEdit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:ImageButton ID="btnEventDelete" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdBusinessEvent") %>' CausesValidation="false" /></ItemTemplate>
-                        <EditItemTemplate><asp:Button ID="btnEventApplyItem" Text="Event apply item" runat="server" CommandName="Update" CausesValidation="false" /><asp:ImageButton ID="btnEventCancel" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                        <EditItemTemplate><asp:Button ID="btnEventApplyItem" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" CommandName="Update" CausesValidation="false" /><asp:ImageButton ID="btnEventCancel" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
                         <FooterTemplate><asp:ImageButton ID="btnEventAdd" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
                     </asp:TemplateField>
                 </Columns>

@@ -5,7 +5,7 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:ValidationSummary ID="vsMovementNotice" runat="server" />
     <table>
-      <tr><td><asp:Label ID="lblFolio" runat="server" AssociatedControlID="txtFolio" Text="Folio" /></td>
+      <tr><td><asp:Label ID="lblFolio" runat="server" AssociatedControlID="txtFolio" Text="<%$ Resources:SupplyTrack, Folio %>" /></td>
           <td><asp:TextBox ID="txtFolio" runat="server" /><asp:RequiredFieldValidator ID="rfvFolio" runat="server" ControlToValidate="txtFolio" Text="*" ErrorMessage="Folio" /></td></tr>
       <tr><td><asp:Label ID="lblControlNumber" runat="server" AssociatedControlID="txtControlNumber" /></td><td><asp:TextBox ID="txtControlNumber" runat="server" /></td></tr>
       <tr><td><asp:Label ID="lblCreationDate" runat="server" AssociatedControlID="txtCreationDate" /></td>

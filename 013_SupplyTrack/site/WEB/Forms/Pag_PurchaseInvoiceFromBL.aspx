@@ -196,10 +196,10 @@
               <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Cantidad") %>' /></ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtUnitaryPrice" runat="server" /></ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate>
-                <asp:Button ID="btnRelatedBLs" Text="Related BLs" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedBLs" runat="server" style="display:none"><asp:GridView ID="grdRelatedBLs" runat="server" /></asp:Panel>
-                <asp:Button ID="btnRelatedImportForms" Text="Related import forms" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedImportForms" runat="server" style="display:none"><asp:GridView ID="grdRelatedImportForms" runat="server" /></asp:Panel>
-                <asp:Button ID="btnRelatedExportForms" Text="Related export forms" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedExportForms" runat="server" style="display:none"><asp:GridView ID="grdRelatedExportForms" runat="server" /></asp:Panel>
-                <asp:Button ID="btnRelatedInsurances" Text="Related insurances" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedInsurances" runat="server" style="display:none"><asp:GridView ID="grdRelatedInsurances" runat="server" /></asp:Panel>
+                <asp:Button ID="btnRelatedBLs" Text="<%$ Resources:SupplyTrack, RelatedBLs %>" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedBLs" runat="server" style="display:none"><asp:GridView ID="grdRelatedBLs" runat="server" /></asp:Panel>
+                <asp:Button ID="btnRelatedImportForms" Text="<%$ Resources:SupplyTrack, RelatedImportForms %>" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedImportForms" runat="server" style="display:none"><asp:GridView ID="grdRelatedImportForms" runat="server" /></asp:Panel>
+                <asp:Button ID="btnRelatedExportForms" Text="<%$ Resources:SupplyTrack, RelatedExportForms %>" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedExportForms" runat="server" style="display:none"><asp:GridView ID="grdRelatedExportForms" runat="server" /></asp:Panel>
+                <asp:Button ID="btnRelatedInsurances" Text="<%$ Resources:SupplyTrack, RelatedInsurances %>" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlRelatedInsurances" runat="server" style="display:none"><asp:GridView ID="grdRelatedInsurances" runat="server" /></asp:Panel>
               </ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelected" runat="server" Checked="true" /></ItemTemplate></asp:TemplateField>
             </Columns>

@@ -93,7 +93,7 @@
     <asp:Button ID="btnFilters" Text="<%$ Resources:SupplyTrack, Filters %>" runat="server" OnClick="btnFilters_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="UpdateGrdiDetails" runat="server" UpdateMode="Always"><ContentTemplate>
     <asp:GridView ID="grdListDetail" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdQuoteDetail" OnRowDataBound="grdListDetail_RowDataBound" OnPageIndexChanging="grdListDetail_PageIndexChanging"><Columns>
-        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbVariance" Text="Variance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbVariance" Text="<%$ Resources:SupplyTrack, Variance %>" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
         <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, LibraryNumber %>" DataField="NumberLibrary" />
         <asp:BoundField DataField="Service" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
@@ -105,7 +105,7 @@
         <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, MeasureType %>" DataField="MeasureType" />
         <asp:BoundField DataField="Cost" HeaderText="<%$ Resources:SupplyTrack, Cost %>" />
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblPremium" runat="server" /><asp:Image ID="imgSupplier" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnEdit_Click" /><asp:Label ID="LabelEdit" runat="server" /><asp:LinkButton ID="lnkCopy" Text="Copy" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnSameItem_Click" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnEdit_Click" /><asp:Label ID="LabelEdit" runat="server" /><asp:LinkButton ID="lnkCopy" Text="<%$ Resources:SupplyTrack, Copy %>" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnSameItem_Click" /></ItemTemplate></asp:TemplateField>
     </Columns></asp:GridView>
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UpdateMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -126,8 +126,8 @@
     <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateField><ItemTemplate>
             <asp:GridView ID="grdQuoteDetail" runat="server" AutoGenerateColumns="false"><Columns>
                 <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtItem" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate>Number library <asp:DropDownList ID="ddlNumberLibrary" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate>Service <asp:DropDownList ID="ddlService" runat="server" DataTextField="Service" DataValueField="IdService" AppendDataBoundItems="true" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="ddlService_selectedIndexChanged"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LibraryNumber %>" /> <asp:DropDownList ID="ddlNumberLibrary" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Service %>" /> <asp:DropDownList ID="ddlService" runat="server" DataTextField="Service" DataValueField="IdService" AppendDataBoundItems="true" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="ddlService_selectedIndexChanged"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlQuote" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTransport" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="ddlTransport_selectedIndexChanged"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:HiddenField ID="hdnTrasnport" runat="server" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><uc:SupplyTrackAutocompleteNoRequired ID="AutoCompleteOrigin" runat="server" WebServiceType="OriginDestination" /></ItemTemplate></asp:TemplateField>
@@ -135,7 +135,7 @@
                 <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Route %>" /> <uc:SupplyTrackAutoCompleteRoutes ID="AutoCompleteRoutes" runat="server" /></ItemTemplate></asp:TemplateField>
             </Columns></asp:GridView>
             <asp:GridView ID="grdQuoteOptions" runat="server" AutoGenerateColumns="false"><Columns>
-                <asp:TemplateField><ItemTemplate>Type route <asp:DropDownList ID="ddlTypeRoute" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:CompareValidator ID="validateTypeRoute" runat="server" ControlToValidate="ddlTypeRoute" Operator="NotEqual" ValueToCompare="-1" Enabled="false" ErrorMessage="*" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RouteType %>" /> <asp:DropDownList ID="ddlTypeRoute" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:CompareValidator ID="validateTypeRoute" runat="server" ControlToValidate="ddlTypeRoute" Operator="NotEqual" ValueToCompare="-1" Enabled="false" ErrorMessage="*" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlLineNavy" runat="server" DataTextField="Nombre" DataValueField="IdCarrier3" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:TextBox ID="TransitTime" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitOfMeasure %>" /> <asp:DropDownList ID="ddlMeasuramentTime" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:CompareValidator ID="validateMeasuramentUnit" runat="server" ControlToValidate="ddlMeasuramentTime" Operator="NotEqual" ValueToCompare="-1" Enabled="false" ErrorMessage="*" /></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="ddlEquipment_selectedIndexChanged"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:CompareValidator ID="validateEquipment" runat="server" ControlToValidate="ddlEquipment" Operator="NotEqual" ValueToCompare="-1" Enabled="false" ErrorMessage="*" /></ItemTemplate></asp:TemplateField>
@@ -147,13 +147,13 @@
             </Columns></asp:GridView>
             <asp:Image ID="imgMap" runat="server" />
             <asp:GridView ID="grdQuoteCosts" runat="server" AutoGenerateColumns="false"><Columns>
-                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCost" runat="server" />Time variance <asp:CheckBox ID="cbTimeVariance" runat="server" /><a id="lnkEdit" runat="server"></a></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCost" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TimeVariance %>" /> <asp:CheckBox ID="cbTimeVariance" runat="server" /><a id="lnkEdit" runat="server"></a></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:Label ID="lblCurrencyValue" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate>Type cost <asp:DropDownList ID="ddlTypeCost" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CostType %>" /> <asp:DropDownList ID="ddlTypeCost" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtInitialRange" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate>Final range <asp:TextBox ID="txtFinalRange" runat="server" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate>Minimum <asp:TextBox ID="txtMinimum" runat="server" /><asp:RadioButton ID="rdbUM" runat="server" GroupName="MinimumType" /><asp:RadioButton ID="rdbCost" runat="server" GroupName="MinimumType" /></ItemTemplate></asp:TemplateField>
-                <asp:TemplateField><ItemTemplate>Premium <asp:CheckBox ID="chkPremium" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalRango %>" /> <asp:TextBox ID="txtFinalRange" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Minimum %>" /> <asp:TextBox ID="txtMinimum" runat="server" /><asp:RadioButton ID="rdbUM" runat="server" GroupName="MinimumType" /><asp:RadioButton ID="rdbCost" runat="server" GroupName="MinimumType" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Premium %>" /> <asp:CheckBox ID="chkPremium" runat="server" /></ItemTemplate></asp:TemplateField>
             </Columns></asp:GridView>
     </ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <asp:HiddenField ID="hdnInitialParameters" runat="server" />

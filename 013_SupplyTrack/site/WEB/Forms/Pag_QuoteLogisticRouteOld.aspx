@@ -18,7 +18,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, From %>" /> <asp:TextBox ID="txtFrom" runat="server" />
     <dramcale:Calendar ID="calFrom" runat="server" DatePickerMode="true" TextBoxId="txtFrom" />
     <ajax:MaskedEditExtender ID="mmeFrom" runat="server" TargetControlID="txtFrom" Mask="99/99/9999" MaskType="Date" />
-    To <asp:TextBox ID="txtTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtTo" runat="server" />
     <dramcale:Calendar ID="calTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" />
     <ajax:MaskedEditExtender ID="meeTo" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblInForce" runat="server" />
@@ -37,7 +37,7 @@
                     <asp:Label ID="lblTotalHeader" runat="server" />
                     <asp:LinkButton ID="lbViewMore" runat="server" OnClientClick="return false;" Text="..." />
                     <asp:Button ID="btnEdit" runat="server" CommandName="Edit" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Edit %>" />
-                    <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="Copy" CommandArgument='<%# Eval("IdQuote") %>' />
+                    <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Copy %>" CommandArgument='<%# Eval("IdQuote") %>' />
                     <asp:GridView ID="grdServices" runat="server" AutoGenerateColumns="false">
                         <Columns>
                             <asp:BoundField DataField="Service" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
@@ -56,7 +56,7 @@
                     <asp:Label ID="lblTotalHeader" runat="server" />
                     <asp:Button ID="btnUpdate" runat="server" CommandName="Update" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Update %>" />
                     <asp:Button ID="btnCancel" runat="server" CommandName="Cancel" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Cancel %>" />
-                    <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="Copy" CommandArgument='<%# Eval("IdQuote") %>' />
+                    <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Copy %>" CommandArgument='<%# Eval("IdQuote") %>' />
                     <asp:GridView ID="grdServices" runat="server" AutoGenerateColumns="false">
                         <Columns>
                             <asp:BoundField DataField="Service" HeaderText="<%$ Resources:SupplyTrack, Service %>" />

@@ -9,7 +9,7 @@
     <div id="lblTitle" runat="server"></div>
     <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnNewSearch" Text="<%$ Resources:SupplyTrack, NewSearch %>" runat="server" OnClick="btnNewSearch_Click" />
-    <input type="button" id="btnClose" value="Close" runat="server" visible="false" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" visible="false" />
     <asp:Label ID="lblEntity" runat="server" />
     <asp:Label ID="lblEntityData" runat="server" />
     <asp:Label ID="lblCargoReleaseNumber" runat="server" />
@@ -17,7 +17,7 @@
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
     <asp:Button ID="btnPartNumber" Text="<%$ Resources:SupplyTrack, PartNumber %>" runat="server" OnClick="btnPart_Click" />
-    <input type="button" id="btnSearchPartNumber" value="Search part number" runat="server" onclick="OpenWindowSearchPart()" />
+    <input type="button" id="btnSearchPartNumber" value="<%$ Resources:SupplyTrack, SearchPartNumber %>" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:RequiredFieldValidator ID="rfvPartNumber" runat="server" Enabled="false" ControlToValidate="txtPart" Text="*" />
     <asp:Label ID="lblPartDescription" runat="server" />
     <asp:HiddenField ID="hdnPart" runat="server" />
@@ -28,14 +28,14 @@
     <asp:Label ID="lblModel" runat="server" />
     <asp:TextBox ID="txtModel" runat="server" />
     <asp:Button ID="btnModel" Text="<%$ Resources:SupplyTrack, Model %>" runat="server" OnClick="btnModel_Click" />
-    <input type="button" id="btnSearchModel" value="Search model" runat="server" onclick="OpenWindowSearchModel()" />
+    <input type="button" id="btnSearchModel" value="<%$ Resources:SupplyTrack, SearchModel %>" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:RequiredFieldValidator ID="rfvModel" runat="server" Enabled="false" ControlToValidate="txtModel" Text="*" />
     <asp:Label ID="lblModelDescription" runat="server" />
     <asp:HiddenField ID="hdnModel" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:Button ID="btnLocationNumber" Text="<%$ Resources:SupplyTrack, LocationNumber %>" runat="server" OnClick="btnLocationNumber_Click" />
-    <input type="button" id="btnSearchLocationNumber" value="Search location number" runat="server" onclick="OpenWindowSearchLocationNumber()" />
+    <input type="button" id="btnSearchLocationNumber" value="<%$ Resources:SupplyTrack, SearchLocationNumber %>" runat="server" onclick="OpenWindowSearchLocationNumber()" />
     <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" Enabled="false" ControlToValidate="txtLocationNumber" Text="*" />
     <asp:RequiredFieldValidator ID="rfvLocation" runat="server" Enabled="false" ControlToValidate="txtLocationNumber" Text="*" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
@@ -44,7 +44,7 @@
     <asp:Label ID="lblCarrier" runat="server" />
     <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:Button ID="btnCarrier" Text="<%$ Resources:SupplyTrack, Carrier %>" runat="server" OnClick="btnValidateCarrier_Click" />
-    <input type="button" id="btnSearchCarrier" value="Search carrier" runat="server" onclick="OpenWindowSearchCarrier()" />
+    <input type="button" id="btnSearchCarrier" value="<%$ Resources:SupplyTrack, SearchCarrier %>" runat="server" onclick="OpenWindowSearchCarrier()" />
     <asp:RequiredFieldValidator ID="rfvCarrier" runat="server" Enabled="false" ControlToValidate="txtCarrier" Text="*" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
     <asp:HiddenField ID="hdnCarrier" runat="server" />
@@ -55,7 +55,7 @@
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:TextBox ID="txtSupplier" runat="server" />
     <asp:Button ID="btnSupplier" Text="<%$ Resources:SupplyTrack, Supplier %>" runat="server" OnClick="btnSupplier_Click" />
-    <input type="button" id="btnSearchSupplier" value="Search supplier" runat="server" onclick="OpenWindowSearchSupplier()" />
+    <input type="button" id="btnSearchSupplier" value="<%$ Resources:SupplyTrack, SearchSupplier %>" runat="server" onclick="OpenWindowSearchSupplier()" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" Enabled="false" ControlToValidate="txtSupplier" Text="*" />
     <asp:Label ID="lblSupplierDescription" runat="server" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
@@ -66,7 +66,7 @@
     <asp:Label ID="lblCustomer" runat="server" />
     <asp:TextBox ID="txtCustomer" runat="server" />
     <asp:Button ID="btnCustomer" Text="<%$ Resources:SupplyTrack, Customer %>" runat="server" OnClick="btnCustomer_Click" />
-    <input type="button" id="btnSearchCustomer" value="Search customer" runat="server" onclick="OpenWindowSearchCustomer()" />
+    <input type="button" id="btnSearchCustomer" value="<%$ Resources:SupplyTrack, SearchCustomer %>" runat="server" onclick="OpenWindowSearchCustomer()" />
     <asp:RequiredFieldValidator ID="RrfvCustomer" runat="server" Enabled="false" ControlToValidate="txtCustomer" Text="*" />
     <asp:Label ID="lblCustomerDescription" runat="server" />
     <asp:HiddenField ID="hdnCustomer" runat="server" />
@@ -96,12 +96,12 @@
     <asp:TextBox ID="txtInvoice" runat="server" />
     <asp:Label ID="lblWarehouseRelation" runat="server" />
     <asp:CheckBox ID="chkWarehouseRelation" runat="server" />
-    Entry number <asp:TextBox ID="txtEntryNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryNumber %>" /> <asp:TextBox ID="txtEntryNumber" runat="server" />
     <asp:Label ID="lblSerieInvoice" runat="server" />
     <asp:TextBox ID="txtSerieInvoice" runat="server" />
-    Status <asp:RadioButtonList ID="rblStatus" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="O" Text="<%$ Resources:SupplyTrack, Abierta %>" /><asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, Cerrada %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:RadioButtonList ID="rblStatus" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="O" Text="<%$ Resources:SupplyTrack, Abierta %>" /><asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, Cerrada %>" /></asp:RadioButtonList>
     ITN <asp:TextBox ID="txtITN" runat="server" />
-    Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblInvoiceDateFormat" runat="server" />

@@ -16,7 +16,7 @@
     <asp:Label ID="Label1" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Relationship %>" /> <asp:RadioButtonList ID="rblExistVinculation" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:RadioButtonList>
     <asp:Label ID="lblPedimento" runat="server" />
-    Pedimento <asp:TextBox ID="txtPedimento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pediment %>" /> <asp:TextBox ID="txtPedimento" runat="server" />
     <input type="hidden" id="hdnIdPedimento" runat="server" />
     <asp:Label ID="lblFactura" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bill %>" /> <asp:TextBox ID="txtFactura" runat="server" />

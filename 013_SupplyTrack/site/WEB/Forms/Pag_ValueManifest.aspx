@@ -26,7 +26,7 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblVOperationNumber" runat="server" />
     <asp:Label ID="lblPedimento" runat="server" />
-    Pedimento <asp:TextBox ID="txtPedimento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pediment %>" /> <asp:TextBox ID="txtPedimento" runat="server" />
     <input type="hidden" id="hdnIdPedimento" runat="server" />
     <script type="text/javascript">
     $('#<%= txtPedimento.ClientID %>').autocomplete({

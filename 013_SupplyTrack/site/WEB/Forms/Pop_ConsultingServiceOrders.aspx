@@ -73,7 +73,7 @@
     <asp:DataGrid ID="grdOrdenesCompra" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdOrdenesCompra_SelectedIndexChanged" OnPageIndexChanged="grdOrdenesCompra_PageIndexChanged">
       <Columns>
         <asp:BoundColumn Visible="false" DataField="IdOrden" />
-        <asp:ButtonColumn CommandName="Select" />
+        <asp:ButtonColumn CommandName="Select" Text="<%$ Resources:SupplyTrack, Select %>" />
         <asp:BoundColumn DataField="Numero" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
         <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
         <asp:BoundColumn DataField="FechaOrden" HeaderText="<%$ Resources:SupplyTrack, OrderDate %>" />

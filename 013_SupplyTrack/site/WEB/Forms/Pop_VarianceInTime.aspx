@@ -12,7 +12,7 @@
     <dramcale:Calendar ID="calStart" runat="server" DatePickerMode="true" TextBoxId="txtDateStart" />
     <ajax:MaskedEditExtender ID="meeStart" runat="server" TargetControlID="txtDateStart" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvStart" runat="server" ControlToValidate="txtDateStart" Text="*" />
-    To <asp:TextBox ID="txtTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtTo" runat="server" />
     <dramcale:Calendar ID="calTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" />
     <ajax:MaskedEditExtender ID="meeTo" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvTo" runat="server" ControlToValidate="txtTo" Text="*" />
