@@ -157,7 +157,7 @@ namespace SupplyTrack.Formas
                             grdClaves.Columns[5].Visible = true;
                             grdClaves.Columns[6].Visible = false;
                             break;
-                        case "en":
+                        case "en-US":
                             grdClaves.Columns[5].Visible = false;
                             grdClaves.Columns[6].Visible = true;
                             break;

@@ -105,7 +105,7 @@ namespace SupplyTrack.Formas
                             grdPerfiles.Columns[7].Visible = true;
                             grdPerfiles.Columns[8].Visible = false;
                             break;
-                        case "en":
+                        case "en-US":
                             grdPerfiles.Columns[5].Visible = false;
                             grdPerfiles.Columns[6].Visible = true;
                             grdPerfiles.Columns[7].Visible = false;

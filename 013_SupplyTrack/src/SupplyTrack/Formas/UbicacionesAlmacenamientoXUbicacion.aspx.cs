@@ -73,7 +73,7 @@ namespace SupplyTrack.Formas
 							grdUbicacionesAlmacenamiento.Columns[2].Visible = true;
 							grdUbicacionesAlmacenamiento.Columns[3].Visible = false;
 							break;
-						case "en":
+						case "en-US":
 							grdUbicacionesAlmacenamiento.Columns[2].Visible = false;
 							grdUbicacionesAlmacenamiento.Columns[3].Visible = true;
 							break;

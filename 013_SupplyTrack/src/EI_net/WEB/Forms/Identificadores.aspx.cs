@@ -117,7 +117,7 @@ namespace SupplyTrack.Formas
 							grdIdentificadores.Columns[5].Visible = true;
 							grdIdentificadores.Columns[6].Visible = false;
 							break;
-						case "en":
+						case "en-US":
 							grdIdentificadores.Columns[5].Visible = false;
 							grdIdentificadores.Columns[6].Visible = true;
 							break;				

@@ -109,7 +109,7 @@ namespace SupplyTrack.Formas
                             this.grdMonedas.Columns[2].Visible = false;
                             this.grdMonedas.Columns[4].Visible = false;
                             break;
-                        case "en":
+                        case "en-US":
                             this.grdMonedas.Columns[1].Visible = false;
                             this.grdMonedas.Columns[3].Visible = false;
                             this.grdMonedas.Columns[2].Visible = true;

@@ -32,7 +32,7 @@ namespace SupplyTrack.WEB.UserControls
             foreach(Filter _Filter in archivoXmlFilters.Filters)
             {
                 ListItem _item;
-                if (Session["culture"].ToString() == "En")
+                if (Session["culture"].ToString() == "en-US")
                    _item = new ListItem(_Filter.Name, _Filter.Number.ToString());
                 else
                    _item = new ListItem(_Filter.Nombre, _Filter.Number.ToString());

@@ -86,7 +86,7 @@ namespace SupplyTrack.Formas
                             grdFunciones.Columns[2].Visible = true;
                             grdFunciones.Columns[3].Visible = false;
                             break;
-                        case "en":
+                        case "en-US":
                             grdFunciones.Columns[2].Visible = false;
                             grdFunciones.Columns[3].Visible = true;
                             break;
