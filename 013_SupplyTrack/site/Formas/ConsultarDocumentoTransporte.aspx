@@ -62,7 +62,7 @@
     <table><tr id="Consulta11" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoice" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDate" runat="server" />
-    <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
+    <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" ControlExtender="meeInvoiceDate" />
     <table><tr id="Consulta5" runat="server"><td></td></tr></table>
@@ -81,20 +81,20 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseReference %>" /> <asp:TextBox ID="txtReleaseReference" runat="server" />
     <table><tr id="Consulta9" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DepartureDateFrom %>" /> <asp:TextBox ID="txtFecSalidaIni" runat="server" />
-    <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" DatePickerMode="true" TextBoxId="txtFecSalidaIni" />
+    <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" DatePickerMode="true" TextBoxId="txtFecSalidaIni" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecSalidaIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFecSalidaIni" ControlExtender="MaskedEditExtender1" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DepartureDateTo %>" /> <asp:TextBox ID="txtFecSalidaFin" runat="server" />
-    <dramcale:Calendar ID="cldFecSalidaFin" runat="server" DatePickerMode="true" TextBoxId="txtFecSalidaFin" />
+    <dramcale:Calendar ID="cldFecSalidaFin" runat="server" DatePickerMode="true" TextBoxId="txtFecSalidaFin" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecSalidaFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFecSalidaFin" ControlExtender="meeDate" />
     <table><tr id="Consulta10" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ETAFrom %>" /> <asp:TextBox ID="txtFecETAIni" runat="server" />
-    <dramcale:Calendar ID="CalendarFecETAIni" runat="server" DatePickerMode="true" TextBoxId="txtFecETAIni" />
+    <dramcale:Calendar ID="CalendarFecETAIni" runat="server" DatePickerMode="true" TextBoxId="txtFecETAIni" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFecETAIni" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFecETAIni" ControlExtender="MaskedEditExtender2" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ETATo %>" /> <asp:TextBox ID="txtFecETAFin" runat="server" />
-    <dramcale:Calendar ID="CalendarFecETAFin" runat="server" DatePickerMode="true" TextBoxId="txtFecETAFin" />
+    <dramcale:Calendar ID="CalendarFecETAFin" runat="server" DatePickerMode="true" TextBoxId="txtFecETAFin" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtFecETAFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlToValidate="txtFecETAFin" ControlExtender="MaskedEditExtender3" />
     <table><tr id="Consulta8" runat="server"><td></td></tr></table>

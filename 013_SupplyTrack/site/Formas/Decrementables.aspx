@@ -34,7 +34,7 @@
     <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtOtrosDecrementables" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtDate" runat="server" />
-    <dramcale:Calendar ID="calDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
+    <dramcale:Calendar ID="calDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtDate" Text="*" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtDate" Operator="DataTypeCheck" Type="Date" Text="*" />

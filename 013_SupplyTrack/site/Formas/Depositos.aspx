@@ -34,7 +34,7 @@
     <asp:Label ID="lblSucursal" runat="server" />
     <table id="tblFechaHora" runat="server"><tr><td>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtFecha" runat="server" />
-    <dramcale:Calendar ID="calFecha" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
+    <dramcale:Calendar ID="calFecha" runat="server" DatePickerMode="true" TextBoxId="txtFecha" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFecha" ControlExtender="meeDate" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Hour %>" /> <asp:TextBox ID="txtHora" runat="server" />
@@ -45,12 +45,12 @@
     </td></tr></table>
     <table id="tblRangoFechas" runat="server"><tr><td>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FromDate %>" /> <asp:TextBox ID="txtFromDate" runat="server" />
-    <dramcale:Calendar ID="CalendarFromDate" runat="server" DatePickerMode="true" TextBoxId="txtFromDate" />
+    <dramcale:Calendar ID="CalendarFromDate" runat="server" DatePickerMode="true" TextBoxId="txtFromDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <asp:CompareValidator ID="CompareFromDate" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFromDate" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="MaskEditFromDate" runat="server" TargetControlID="txtFromDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidFromDate" runat="server" ControlToValidate="txtFromDate" ControlExtender="MaskEditFromDate" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ToDate %>" /> <asp:TextBox ID="txtToDate" runat="server" />
-    <dramcale:Calendar ID="CalendarToDate" runat="server" DatePickerMode="true" TextBoxId="txtToDate" />
+    <dramcale:Calendar ID="CalendarToDate" runat="server" DatePickerMode="true" TextBoxId="txtToDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <asp:CompareValidator ID="CompareToDate" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtToDate" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="MaskedEditToDate" runat="server" TargetControlID="txtToDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidToDate" runat="server" ControlToValidate="txtToDate" ControlExtender="MaskedEditToDate" />

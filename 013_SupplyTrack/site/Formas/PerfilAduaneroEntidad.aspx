@@ -12,7 +12,7 @@
     <asp:RequiredFieldValidator ID="reqAutorizacion" runat="server" ControlToValidate="txtAutorizacion" />
     <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AuthorizationDate %>" /> <asp:TextBox ID="txtFechaAutorizacion" runat="server" />
-    <dramcale:Calendar ID="cldAuthorizationDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaAutorizacion" />
+    <dramcale:Calendar ID="cldAuthorizationDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaAutorizacion" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeAuthorizationDate" runat="server" TargetControlID="txtFechaAutorizacion" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFechaAutorizacion" runat="server" ControlToValidate="txtFechaAutorizacion" />
     <ajax:MaskedEditValidator ID="mevAuthorizationDate" runat="server" ControlToValidate="txtFechaAutorizacion" ControlExtender="meeAuthorizationDate" />

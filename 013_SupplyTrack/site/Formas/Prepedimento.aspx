@@ -211,7 +211,7 @@
     <asp:CompareValidator ID="compClaTransArribo" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbClavesTransporteArribo" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblEntrada" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateEntry %>" /> <asp:TextBox ID="txtFechaEntrada" runat="server" />
-    <dramcale:Calendar ID="calFechaEntrada" runat="server" DatePickerMode="true" TextBoxId="txtFechaEntrada" />
+    <dramcale:Calendar ID="calFechaEntrada" runat="server" DatePickerMode="true" TextBoxId="txtFechaEntrada" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeFechaEntrada" runat="server" TargetControlID="txtFechaEntrada" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFechaEntrada" runat="server" ControlExtender="meeFechaEntrada" ControlToValidate="txtFechaEntrada" ValidationGroup="Encabezado" />
     <div id="lblFletes" runat="server"></div>
@@ -226,7 +226,7 @@
     <asp:Button ID="btnSalida" Text="<%$ Resources:SupplyTrack, Outbound %>" runat="server" OnClick="btnSalida_Click" />
     <asp:Label ID="lblFPago" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FechaPago %>" /> <asp:TextBox ID="txtFechaPago" runat="server" />
-    <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPago" />
+    <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPago" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaPago" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFechaPago" ValidationGroup="Encabezado" />
     <asp:RequiredFieldValidator ID="rfvFechaPago" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtFechaPago" ValidationGroup="Encabezado" />
@@ -246,7 +246,7 @@
     <div id="lblDateOriginal" runat="server"></div>
     <table id="tblDateOrignal" runat="server"><tr><td></td></tr></table>
     <asp:TextBox ID="txtDateOriginal" runat="server" />
-    <dramcale:Calendar ID="cldDateOriginal" runat="server" DatePickerMode="true" TextBoxId="txtDateOriginal" />
+    <dramcale:Calendar ID="cldDateOriginal" runat="server" DatePickerMode="true" TextBoxId="txtDateOriginal" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="mskDateOriginal" runat="server" TargetControlID="txtDateOriginal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="validatorDateOriginal" runat="server" ControlExtender="mskDateOriginal" ControlToValidate="txtDateOriginal" ValidationGroup="Encabezado" />
     <asp:Label ID="lblValorSeguros" runat="server" />
@@ -256,7 +256,7 @@
     <asp:Label ID="lblFechaPagoPedimentoOriginal" runat="server" />
     <table id="tbFechaPagoPedimentoOriginal" runat="server"><tr><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginalPedimentoPaymentDate %>" /> <asp:TextBox ID="txtFechaPagoPedimentoOriginal" runat="server" />
-    <dramcale:Calendar ID="cldFechaPagoPedimentoOriginal" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoPedimentoOriginal" />
+    <dramcale:Calendar ID="cldFechaPagoPedimentoOriginal" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoPedimentoOriginal" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="mskFechaPagoPedimentoOriginal" runat="server" TargetControlID="txtFechaPagoPedimentoOriginal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="validatorFechaPagoPedimentoOriginal" runat="server" ControlExtender="mskFechaPagoPedimentoOriginal" ControlToValidate="txtFechaPagoPedimentoOriginal" ValidationGroup="Encabezado" />
     <asp:RequiredFieldValidator ID="rfvFechaPagoPedimentoOriginal" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtFechaPagoPedimentoOriginal" ValidationGroup="Rectificacion" />
@@ -265,7 +265,7 @@
     <div id="lblDateExtraction" runat="server"></div>
     <table id="tblDateExtraction" runat="server"><tr><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExtractionDate %>" /> <asp:TextBox ID="txtDateExtraction" runat="server" />
-    <dramcale:Calendar ID="CalendarExtraction" runat="server" DatePickerMode="true" TextBoxId="txtDateExtraction" />
+    <dramcale:Calendar ID="CalendarExtraction" runat="server" DatePickerMode="true" TextBoxId="txtDateExtraction" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtDateExtraction" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtDateExtraction" ValidationGroup="Encabezado" />
     <div id="lblTotalesIncrementables" runat="server"></div>
@@ -696,7 +696,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentSignature %>" /> <asp:TextBox ID="txtFirmaPago" runat="server" />
     <asp:RegularExpressionValidator ID="REGEXFirmaPago" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFirmaPago" ValidationExpression=".*" ValidationGroup="PagoPedimento" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FechaModulacion %>" /> <asp:TextBox ID="txtFechaModulacion" runat="server" />
-    <dramcale:Calendar ID="calModulacionDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion" />
+    <dramcale:Calendar ID="calModulacionDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeModulacionDate" runat="server" TargetControlID="txtFechaModulacion" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevModulacionDate" runat="server" ControlExtender="meeModulacionDate" ControlToValidate="txtFechaModulacion" ValidationGroup="PagoPedimento" />
     <asp:Button ID="btnContinuarFP" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinuarFP_Click" ValidationGroup="PagoPedimento" />
@@ -753,7 +753,7 @@
     <asp:Label ID="ModulatePedimentoMsg" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceTemplateDlg" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FechaModulacion %>" /> <asp:TextBox ID="txtFechaModulacion2" runat="server" />
-    <dramcale:Calendar ID="calFechaModulacion2" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion2" />
+    <dramcale:Calendar ID="calFechaModulacion2" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion2" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeModulacionDate2" runat="server" TargetControlID="txtFechaModulacion2" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevModulacionDate2" runat="server" ControlExtender="meeModulacionDate2" ControlToValidate="txtFechaModulacion2" ValidationGroup="ModularPedimento" />
     <asp:Button ID="btnYesPedimento" Text="<%$ Resources:SupplyTrack, Yes %>" runat="server" OnClick="btnYesPedimento_Click" ValidationGroup="ModularPedimento" />

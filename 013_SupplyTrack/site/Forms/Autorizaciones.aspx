@@ -13,12 +13,12 @@
         <tr><td colspan="2"><asp:DropDownList ID="cboPatente" runat="server" />
             <asp:CompareValidator ID="compPatente" runat="server" ControlToValidate="cboPatente" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInitial %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" />
-                <dramcale:Calendar ID="cldInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
+                <dramcale:Calendar ID="cldInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
                 <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
                 <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Text="*" />
                 <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtFechaInicial" /></td>
             <td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalDate %>" /> <asp:TextBox ID="txtFechaFinal" runat="server" />
-                <dramcale:Calendar ID="cldFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
+                <dramcale:Calendar ID="cldFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
                 <ajaxToolkit:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
                 <ajaxToolkit:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFechaFinal" /></td></tr>
         <tr><td><asp:Label ID="lblIsDefault" Text="<%$ Resources:SupplyTrack, IsDefault %>" runat="server" AssociatedControlID="chkIsDefault" /></td><td><asp:CheckBox ID="chkIsDefault" runat="server" /></td></tr>

@@ -163,13 +163,13 @@
     <asp:Label ID="lblEligibilityStartDate" runat="server" />
     <asp:Literal ID="literal13" runat="server" />
     Eligibility start date <asp:TextBox ID="txtEligibilityStartDate" runat="server" />
-    <dramcale:Calendar ID="dteEligibilityStartDate" runat="server" DatePickerMode="true" TextBoxId="txtEligibilityStartDate" />
+    <dramcale:Calendar ID="dteEligibilityStartDate" runat="server" DatePickerMode="true" TextBoxId="txtEligibilityStartDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeEligibilityStartDate" runat="server" TargetControlID="txtEligibilityStartDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEligibilityStartDate" runat="server" ControlExtender="meeEligibilityStartDate" ControlToValidate="txtEligibilityStartDate" Text="*" />
     <asp:Label ID="lblEligibilityEndDate" runat="server" />
     <asp:Literal ID="literal14" runat="server" />
     Eligibility end date <asp:TextBox ID="txtEligibilityEndDate" runat="server" />
-    <dramcale:Calendar ID="dteEligibilityEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEligibilityEndDate" />
+    <dramcale:Calendar ID="dteEligibilityEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEligibilityEndDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeEligibilityEndDate" runat="server" TargetControlID="txtEligibilityEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEligibilityEndDate" runat="server" ControlExtender="meeEligibilityEndDate" ControlToValidate="txtEligibilityEndDate" Text="*" />
     <asp:Label ID="lblDefaultCarrier" runat="server" />
@@ -178,7 +178,7 @@
     <asp:Label ID="lblCarrierExpiration" runat="server" />
     <asp:Literal ID="literalCarrierExp" runat="server" />
     Carrier expiration <asp:TextBox ID="txtCarrierExpiration" runat="server" />
-    <dramcale:Calendar ID="dteCarrierExpiration" runat="server" DatePickerMode="true" TextBoxId="txtCarrierExpiration" />
+    <dramcale:Calendar ID="dteCarrierExpiration" runat="server" DatePickerMode="true" TextBoxId="txtCarrierExpiration" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeCarrierExpiration" runat="server" TargetControlID="txtCarrierExpiration" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevCarrierExpiration" runat="server" ControlExtender="meeCarrierExpiration" ControlToValidate="txtCarrierExpiration" Text="*" />
     <asp:Label ID="lbFormatoFechaCarrier" runat="server" />
@@ -188,7 +188,7 @@
     <asp:Label ID="ltCustomBrokerExpiration" runat="server" />
     <asp:Literal ID="literal10" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomBrokerExpiration %>" /> <asp:TextBox ID="txtCustomBrokerExpiration" runat="server" />
-    <dramcale:Calendar ID="dteCustomBrokerExpiration" runat="server" DatePickerMode="true" TextBoxId="txtCustomBrokerExpiration" />
+    <dramcale:Calendar ID="dteCustomBrokerExpiration" runat="server" DatePickerMode="true" TextBoxId="txtCustomBrokerExpiration" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeCustomBrokerExpiration" runat="server" TargetControlID="txtCustomBrokerExpiration" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevCustomBrokerExpiration" runat="server" ControlExtender="meeCustomBrokerExpiration" ControlToValidate="txtCustomBrokerExpiration" Text="*" />
     <asp:Label ID="lbFormatoFechaCustomBroker" runat="server" />

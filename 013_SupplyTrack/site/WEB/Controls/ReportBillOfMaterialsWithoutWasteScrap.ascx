@@ -14,13 +14,13 @@
 <asp:Label ID="lblDateRange" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="txtStartDate" runat="server" />
 <asp:RequiredFieldValidator ID="RequiredFieldValidator_values" runat="server" ControlToValidate="txtStartDate" Text="*" />
-<dramcale:Calendar ID="dtpStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
+<dramcale:Calendar ID="dtpStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="txtStartDateMaskedEdit" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="txtStartDateMaskedEdit_Validator" runat="server" ControlToValidate="txtStartDate" ControlExtender="txtStartDateMaskedEdit" Text="*" />
 <asp:Label ID="lblDateTo" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />
 <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtEndDate" Text="*" />
-<dramcale:Calendar ID="dtpEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
+<dramcale:Calendar ID="dtpEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="txtEndDateMaskedEdit" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="txtEndDateMaskedEdit_Validator" runat="server" ControlToValidate="txtEndDate" ControlExtender="txtEndDateMaskedEdit" Text="*" />
 <asp:Label ID="Label3" runat="server" />
@@ -32,7 +32,7 @@
 <asp:Label ID="lblModelDate" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ModelDate %>" /> <asp:TextBox ID="txtModelDate" runat="server" />
 <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtModelDate" Text="*" />
-<dramcale:Calendar ID="dtpModelDate" runat="server" DatePickerMode="true" TextBoxId="txtModelDate" />
+<dramcale:Calendar ID="dtpModelDate" runat="server" DatePickerMode="true" TextBoxId="txtModelDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtModelDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtModelDate" ControlExtender="MaskedEditExtender1" Text="*" />
 </asp:Panel>

@@ -11,11 +11,11 @@
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="staPartNumber" runat="server" WebServiceType="Part" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PurchaseOrder %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="staPurchaseOrder" runat="server" WebServiceType="PurchaseOrder" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateFrom %>" /> <asp:TextBox ID="txtFromBuyersReport" runat="server" />
-<dramcale:Calendar ID="calFromBuyersReport" runat="server" DatePickerMode="true" TextBoxId="txtFromBuyersReport" />
+<dramcale:Calendar ID="calFromBuyersReport" runat="server" DatePickerMode="true" TextBoxId="txtFromBuyersReport" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="meeFromBuyersReport" runat="server" TargetControlID="txtFromBuyersReport" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFromBuyersReport" runat="server" ControlToValidate="txtFromBuyersReport" ControlExtender="meeFromBuyersReport" Text="*" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateTo %>" /> <asp:TextBox ID="txtToBuyersReport" runat="server" />
-<dramcale:Calendar ID="calToBuyersReport" runat="server" DatePickerMode="true" TextBoxId="txtToBuyersReport" />
+<dramcale:Calendar ID="calToBuyersReport" runat="server" DatePickerMode="true" TextBoxId="txtToBuyersReport" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="meeToBuyersReport" runat="server" TargetControlID="txtToBuyersReport" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevToBuyersReport" runat="server" ControlToValidate="txtToBuyersReport" ControlExtender="meeToBuyersReport" Text="*" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Project %>" /> <uc:SupplyTrackAutocompleteNoRequired ID="staProject" runat="server" />

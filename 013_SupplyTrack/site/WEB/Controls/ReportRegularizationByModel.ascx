@@ -14,7 +14,7 @@
 <asp:Label ID="txtDateMsj" runat="server" />
 <asp:TextBox ID="txtDate" runat="server" />
 <asp:RequiredFieldValidator ID="RequiredFieldValidator_values" runat="server" ControlToValidate="txtDate" Text="*" />
-<dramcale:Calendar ID="cldDateStart" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
+<dramcale:Calendar ID="cldDateStart" runat="server" DatePickerMode="true" TextBoxId="txtDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="txtDateMaskedEdit" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="txtStartDateMaskedEdit_Validator" runat="server" ControlToValidate="txtDate" ControlExtender="txtDateMaskedEdit" Text="*" />
 <asp:Label ID="lblErrorMessage" runat="server" />

@@ -55,20 +55,20 @@ function pageLoad() {
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberPart %>" /> <asp:TextBox ID="txtNumeroParte" runat="server" />
 <asp:Label ID="lblFechaCove" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, COVEDateFrom %>" /> <asp:TextBox ID="txtCoveInicial" runat="server" />
-<dramcale:Calendar ID="cldCoveInicial" runat="server" DatePickerMode="true" TextBoxId="txtCoveInicial" />
+<dramcale:Calendar ID="cldCoveInicial" runat="server" DatePickerMode="true" TextBoxId="txtCoveInicial" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="mskCoveInicial" runat="server" TargetControlID="txtCoveInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldCoveInicial" runat="server" ControlExtender="mskCoveInicial" ControlToValidate="txtCoveInicial" Text="*" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, COVEDateTo %>" /> <asp:TextBox ID="txtCoveFinal" runat="server" />
-<dramcale:Calendar ID="cldCoveFinal" runat="server" DatePickerMode="true" TextBoxId="txtCoveFinal" />
+<dramcale:Calendar ID="cldCoveFinal" runat="server" DatePickerMode="true" TextBoxId="txtCoveFinal" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="mskCoveFinal" runat="server" TargetControlID="txtCoveFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldCoveFinal" runat="server" ControlExtender="mskCoveFinal" ControlToValidate="txtCoveFinal" Text="*" />
 <asp:Label ID="lblFechaFactura" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDateFrom %>" /> <asp:TextBox ID="txtFacturaInicial" runat="server" />
-<dramcale:Calendar ID="cldFacturaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFacturaInicial" />
+<dramcale:Calendar ID="cldFacturaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFacturaInicial" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="mskFacturaInicial" runat="server" TargetControlID="txtFacturaInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldFacturaInicial" runat="server" ControlExtender="mskFacturaInicial" ControlToValidate="txtFacturaInicial" Text="*" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDateTo %>" /> <asp:TextBox ID="txtFacturaFinal" runat="server" />
-<dramcale:Calendar ID="cldFacturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFacturaFinal" />
+<dramcale:Calendar ID="cldFacturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFacturaFinal" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="mskFacturaFinal" runat="server" TargetControlID="txtFacturaFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldFacturaFinal" runat="server" ControlExtender="mskFacturaFinal" ControlToValidate="txtFacturaFinal" Text="*" />
 <asp:Label ID="lblFiltrosPedimento" runat="server" />
@@ -106,38 +106,38 @@ function pageLoad() {
 </asp:RadioButtonList>
 <asp:Label ID="lblFechaPago" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDateFrom %>" /> <asp:TextBox ID="txtPagoInicial" runat="server" />
-<dramcale:Calendar ID="cldPagoInicial" runat="server" DatePickerMode="true" TextBoxId="txtPagoInicial" />
+<dramcale:Calendar ID="cldPagoInicial" runat="server" DatePickerMode="true" TextBoxId="txtPagoInicial" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="mskPagoInicial" runat="server" TargetControlID="txtPagoInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldPagoInicial" runat="server" ControlExtender="mskPagoInicial" ControlToValidate="txtPagoInicial" Text="*" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDateTo %>" /> <asp:TextBox ID="txtPagoFinal" runat="server" />
-<dramcale:Calendar ID="cldPagoFinal" runat="server" DatePickerMode="true" TextBoxId="txtPagoFinal" />
+<dramcale:Calendar ID="cldPagoFinal" runat="server" DatePickerMode="true" TextBoxId="txtPagoFinal" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="mskPagoFinal" runat="server" TargetControlID="txtPagoFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldPagoFinal" runat="server" ControlExtender="mskPagoFinal" ControlToValidate="txtPagoFinal" Text="*" />
 <asp:Label ID="lblFechaApertura" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OpeningDateFrom %>" /> <asp:TextBox ID="txtAperturaInicial" runat="server" />
-<dramcale:Calendar ID="cldAperturaInicial" runat="server" DatePickerMode="true" TextBoxId="txtAperturaInicial" />
+<dramcale:Calendar ID="cldAperturaInicial" runat="server" DatePickerMode="true" TextBoxId="txtAperturaInicial" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="mskAperturaInicial" runat="server" TargetControlID="txtAperturaInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldAperturaInicial" runat="server" ControlExtender="mskAperturaInicial" ControlToValidate="txtAperturaInicial" Text="*" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OpeningDateTo %>" /> <asp:TextBox ID="txtAperturaFinal" runat="server" />
-<dramcale:Calendar ID="cldAperturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtAperturaFinal" />
+<dramcale:Calendar ID="cldAperturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtAperturaFinal" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="mskAperturaFinal" runat="server" TargetControlID="txtAperturaFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldAperturaFinal" runat="server" ControlExtender="mskAperturaFinal" ControlToValidate="txtAperturaFinal" Text="*" />
 <asp:Label ID="lblFechaValidacion" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidationDateFrom %>" /> <asp:TextBox ID="txtValidacionInicial" runat="server" />
-<dramcale:Calendar ID="cldValidacionInicial" runat="server" DatePickerMode="true" TextBoxId="txtValidacionInicial" />
+<dramcale:Calendar ID="cldValidacionInicial" runat="server" DatePickerMode="true" TextBoxId="txtValidacionInicial" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="mskValidacionInicial" runat="server" TargetControlID="txtValidacionInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldValidacionInicial" runat="server" ControlExtender="mskValidacionInicial" ControlToValidate="txtValidacionInicial" Text="*" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidationDateTo %>" /> <asp:TextBox ID="txtValidacionFinal" runat="server" />
-<dramcale:Calendar ID="cldValidacionFinal" runat="server" DatePickerMode="true" TextBoxId="txtValidacionFinal" />
+<dramcale:Calendar ID="cldValidacionFinal" runat="server" DatePickerMode="true" TextBoxId="txtValidacionFinal" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="mskValidacionFinal" runat="server" TargetControlID="txtValidacionFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldValidacionFinal" runat="server" ControlExtender="mskValidacionFinal" ControlToValidate="txtValidacionFinal" Text="*" />
 <asp:Label ID="lblFechaRemesa" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RemittanceDateFrom %>" /> <asp:TextBox ID="txtRemesaInicial" runat="server" />
-<dramcale:Calendar ID="cldRemesaInicial" runat="server" DatePickerMode="true" TextBoxId="txtRemesaInicial" />
+<dramcale:Calendar ID="cldRemesaInicial" runat="server" DatePickerMode="true" TextBoxId="txtRemesaInicial" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="mskRemesaInicial" runat="server" TargetControlID="txtRemesaInicial" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldRemesaInicial" runat="server" ControlExtender="mskRemesaInicial" ControlToValidate="txtRemesaInicial" Text="*" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RemittanceDateTo %>" /> <asp:TextBox ID="txtRemesaFinal" runat="server" />
-<dramcale:Calendar ID="cldRemesaFinal" runat="server" DatePickerMode="true" TextBoxId="txtRemesaFinal" />
+<dramcale:Calendar ID="cldRemesaFinal" runat="server" DatePickerMode="true" TextBoxId="txtRemesaFinal" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="mskRemesaFinal" runat="server" TargetControlID="txtRemesaFinal" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="vldRemesaFinal" runat="server" ControlExtender="mskRemesaFinal" ControlToValidate="txtRemesaFinal" Text="*" />
 </div>

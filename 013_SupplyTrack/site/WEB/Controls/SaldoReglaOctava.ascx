@@ -11,6 +11,6 @@
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescripcion" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CertificateNumber %>" /> <asp:TextBox ID="txtNumeroCertificado" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDate %>" /> <asp:TextBox ID="txtFechaPago" runat="server" />
-<dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaPago" />
+<dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaPago" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
 <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaPago" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtFechaPago" ControlExtender="meeInitialDate" Text="*" />

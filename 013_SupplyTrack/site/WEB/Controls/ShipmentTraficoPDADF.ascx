@@ -71,7 +71,7 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EIRNumber %>" /> <asp:TextBox ID="txtdlgEIRNumber" runat="server" />
         <asp:Label ID="lbldlgEIRDate" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EIRDate %>" /> <asp:TextBox ID="txtdlgEIRDate" runat="server" />
-        <dramcale:Calendar ID="caldlgEIRDate" runat="server" DatePickerMode="true" TextBoxId="txtdlgEIRDate" />
+        <dramcale:Calendar ID="caldlgEIRDate" runat="server" DatePickerMode="true" TextBoxId="txtdlgEIRDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
         <ajax:MaskedEditExtender ID="meedlgEIRDate" runat="server" TargetControlID="txtdlgEIRDate" Mask="99/99/9999" MaskType="Date" />
         <ajax:MaskedEditValidator ID="mevdlgEIRDate" runat="server" ValidationGroup="EIR" ControlExtender="meedlgEIRDate" ControlToValidate="txtdlgEIRDate" Text="*" />
         <asp:HiddenField ID="hdnIdShipmentTraficoPDADFdlgEIR" runat="server" />
@@ -118,7 +118,7 @@
     <dramwind:Dialog ID="dlgReceipt" runat="server">
         <asp:Label ID="lbldlgReceiptDate" runat="server" />
         <asp:TextBox ID="txtdlgReceiptDate" runat="server" />
-        <dramcale:Calendar ID="caldlgReceiptDate" runat="server" DatePickerMode="true" TextBoxId="txtdlgReceiptDate" />
+        <dramcale:Calendar ID="caldlgReceiptDate" runat="server" DatePickerMode="true" TextBoxId="txtdlgReceiptDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
         <ajax:MaskedEditExtender ID="meedlgReceiptDate" runat="server" TargetControlID="txtdlgReceiptDate" Mask="99/99/9999" MaskType="Date" />
         <ajax:MaskedEditValidator ID="mevdlgReceiptDate" runat="server" ValidationGroup="Receipt" ControlExtender="meedlgReceiptDate" ControlToValidate="txtdlgReceiptDate" Text="*" />
         <asp:Label ID="lbldlgNameWhoReceived" runat="server" />

@@ -10,7 +10,7 @@
     <asp:Label ID="lblFullDocumentsDate" runat="server" />
     <asp:Label ID="lblBLDate" runat="server" />
     <asp:TextBox ID="txtBLDate" runat="server" />
-    <dramcale:Calendar ID="calBLDate" runat="server" DatePickerMode="true" TextBoxId="txtBLDate" />
+    <dramcale:Calendar ID="calBLDate" runat="server" DatePickerMode="true" TextBoxId="txtBLDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeBLDate" runat="server" TargetControlID="txtBLDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskBLDate" runat="server" ControlExtender="meeBLDate" ControlToValidate="txtBLDate" Text="*" />
     <input type="button" id="btnImagenBL" value="<%$ Resources:SupplyTrack, BLImage %>" runat="server" />
@@ -20,7 +20,7 @@
     <asp:Label ID="lblLastCoveDate" runat="server" />
     <asp:Label ID="lblApplicationPrevio" runat="server" />
     <asp:TextBox ID="txtApplicationDatePrevio" runat="server" />
-    <dramcale:Calendar ID="calApplicationDatePrevio" runat="server" DatePickerMode="true" TextBoxId="txtApplicationDatePrevio" />
+    <dramcale:Calendar ID="calApplicationDatePrevio" runat="server" DatePickerMode="true" TextBoxId="txtApplicationDatePrevio" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeApplicationDatePrevio" runat="server" TargetControlID="txtApplicationDatePrevio" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskApplicationDatePrevio" runat="server" ControlExtender="meeApplicationDatePrevio" ControlToValidate="txtApplicationDatePrevio" Text="*" />
     <input type="button" id="btnSolPrevio" value="<%$ Resources:SupplyTrack, RequestPrevio %>" runat="server" />
@@ -30,7 +30,7 @@
     <asp:Label ID="lblPaidPedimentoDate" runat="server" />
     <asp:Label ID="lblPrevious" runat="server" />
     <asp:TextBox ID="txtPrevioDate" runat="server" />
-    <dramcale:Calendar ID="calPrevioDate" runat="server" DatePickerMode="true" TextBoxId="txtPrevioDate" />
+    <dramcale:Calendar ID="calPrevioDate" runat="server" DatePickerMode="true" TextBoxId="txtPrevioDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meePrevioDate" runat="server" TargetControlID="txtPrevioDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskPrevioDate" runat="server" ControlExtender="meePrevioDate" ControlToValidate="txtPrevioDate" Text="*" />
     <input type="button" id="btnPrevio" value="<%$ Resources:SupplyTrack, PreliminaryInspection %>" runat="server" />
@@ -40,31 +40,31 @@
     <asp:Label ID="lblLastRemesaDate" runat="server" />
     <asp:Label ID="lblGlosaExpediente" runat="server" />
     <asp:TextBox ID="txtGlosaExpediente" runat="server" />
-    <dramcale:Calendar ID="calGlosaExpediente" runat="server" DatePickerMode="true" TextBoxId="txtGlosaExpediente" />
+    <dramcale:Calendar ID="calGlosaExpediente" runat="server" DatePickerMode="true" TextBoxId="txtGlosaExpediente" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeGlosaExpediente" runat="server" TargetControlID="txtGlosaExpediente" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskGlosaExpediente" runat="server" ControlExtender="meeGlosaExpediente" ControlToValidate="txtGlosaExpediente" Text="*" />
     <input type="button" id="btnGlosaExpediente" value="<%$ Resources:SupplyTrack, FileAudit %>" runat="server" />
     <asp:Label ID="lblAdvanceExpenseRequirement" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationDateAdvance %>" /> <asp:TextBox ID="txtApplicationDateAdvance" runat="server" />
-    <dramcale:Calendar ID="calApplicationDateAdvance" runat="server" DatePickerMode="true" TextBoxId="txtApplicationDateAdvance" />
+    <dramcale:Calendar ID="calApplicationDateAdvance" runat="server" DatePickerMode="true" TextBoxId="txtApplicationDateAdvance" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeApplicationDateAdvance" runat="server" TargetControlID="txtApplicationDateAdvance" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskApplicationDateAdvance" runat="server" ControlExtender="meeApplicationDateAdvance" ControlToValidate="txtApplicationDateAdvance" Text="*" />
     <input type="button" id="btnSolAnt" value="<%$ Resources:SupplyTrack, Advance %>" runat="server" />
     <asp:Label ID="lblCitaDespacho" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DispatchAppoiment %>" /> <asp:TextBox ID="txtCitaDespacho" runat="server" />
-    <dramcale:Calendar ID="calCitaDespacho" runat="server" DatePickerMode="true" TextBoxId="txtCitaDespacho" />
+    <dramcale:Calendar ID="calCitaDespacho" runat="server" DatePickerMode="true" TextBoxId="txtCitaDespacho" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeCitaDespacho" runat="server" TargetControlID="txtCitaDespacho" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskCitaDespacho" runat="server" ControlExtender="meeCitaDespacho" ControlToValidate="txtCitaDespacho" Text="*" />
     <input type="button" id="btnCitaDespacho" value="<%$ Resources:SupplyTrack, DispatchAppoiment %>" runat="server" />
     <asp:Label ID="lblDesconsolidacion" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Desconsolidacion %>" /> <asp:TextBox ID="txtDesconsolidacion" runat="server" />
-    <dramcale:Calendar ID="calDesconsolidacion" runat="server" DatePickerMode="true" TextBoxId="txtDesconsolidacion" />
+    <dramcale:Calendar ID="calDesconsolidacion" runat="server" DatePickerMode="true" TextBoxId="txtDesconsolidacion" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeDesconsolidacion" runat="server" TargetControlID="txtDesconsolidacion" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskDesconsolidacion" runat="server" ControlExtender="meeDesconsolidacion" ControlToValidate="txtDesconsolidacion" Text="*" />
     <input type="button" id="btnDesconsolidacion" value="<%$ Resources:SupplyTrack, Desconsolidacion %>" runat="server" />
     <asp:Label ID="lblRequerimientoTransporte" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportRequirement %>" /> <asp:TextBox ID="txtRequerimientoTransporte" runat="server" />
-    <dramcale:Calendar ID="calRequerimientoTransporte" runat="server" DatePickerMode="true" TextBoxId="txtRequerimientoTransporte" />
+    <dramcale:Calendar ID="calRequerimientoTransporte" runat="server" DatePickerMode="true" TextBoxId="txtRequerimientoTransporte" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeRequerimientoTransporte" runat="server" TargetControlID="txtRequerimientoTransporte" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskRequerimientoTransporte" runat="server" ControlExtender="meeRequerimientoTransporte" ControlToValidate="txtRequerimientoTransporte" Text="*" />
     <input type="button" id="btnRequerimientoTransporte" value="<%$ Resources:SupplyTrack, TransportRequirement %>" runat="server" />

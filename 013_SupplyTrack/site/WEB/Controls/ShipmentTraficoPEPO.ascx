@@ -36,7 +36,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShippingPoint %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtShippingPoint" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblShipmentDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentDate %>" /> <asp:TextBox ID="txtShipmentDate" runat="server" />
-    <dramcale:Calendar ID="calShipmentDate" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" />
+    <dramcale:Calendar ID="calShipmentDate" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeShipmentDate" runat="server" TargetControlID="txtShipmentDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevShipmentDate" runat="server" ValidationGroup="PEPO" ControlExtender="meeShipmentDate" ControlToValidate="txtShipmentDate" Text="*" />
     <asp:Label ID="lblOriginPort" runat="server" />
@@ -45,7 +45,7 @@
     <asp:TextBox ID="txtLinea1" runat="server" />
     <asp:Label ID="lblPOSArrivalDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, POSArrivalDate %>" /> <asp:TextBox ID="txtPOSArrivalDate" runat="server" />
-    <dramcale:Calendar ID="calPOSArrivalDate" runat="server" DatePickerMode="true" TextBoxId="txtPOSArrivalDate" />
+    <dramcale:Calendar ID="calPOSArrivalDate" runat="server" DatePickerMode="true" TextBoxId="txtPOSArrivalDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meePOSArrivalDate" runat="server" TargetControlID="txtPOSArrivalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevPOSArrivalDate" runat="server" ValidationGroup="PEPO" ControlExtender="meePOSArrivalDate" ControlToValidate="txtPOSArrivalDate" Text="*" />
     <asp:Label ID="lblLinea2" runat="server" />

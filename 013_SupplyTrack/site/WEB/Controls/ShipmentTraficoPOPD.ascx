@@ -11,17 +11,17 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationPort %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtDestinationPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblETA" runat="server" />
     ETA <asp:TextBox ID="txtETA" runat="server" />
-    <dramcale:Calendar ID="calETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" />
+    <dramcale:Calendar ID="calETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeETA" runat="server" TargetControlID="txtETA" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevETA" runat="server" ValidationGroup="POPD" ControlExtender="meeETA" ControlToValidate="txtETA" Text="*" />
     <asp:Label ID="lblDateArrivalPort" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateArrivalPort %>" /> <asp:TextBox ID="txtDateArrivalPort" runat="server" />
-    <dramcale:Calendar ID="calDateArrivalPort" runat="server" DatePickerMode="true" TextBoxId="txtDateArrivalPort" />
+    <dramcale:Calendar ID="calDateArrivalPort" runat="server" DatePickerMode="true" TextBoxId="txtDateArrivalPort" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeDateArrivalPort" runat="server" TargetControlID="txtDateArrivalPort" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDateArrivalPort" runat="server" ValidationGroup="POPD" ControlExtender="meeDateArrivalPort" ControlToValidate="txtDateArrivalPort" Text="*" />
     <asp:Label ID="lblETAPreAlert" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ETAPreAlert %>" /> <asp:TextBox ID="txtETAPreAlert" runat="server" />
-    <dramcale:Calendar ID="calETAPreAlert" runat="server" DatePickerMode="true" TextBoxId="txtETAPreAlert" />
+    <dramcale:Calendar ID="calETAPreAlert" runat="server" DatePickerMode="true" TextBoxId="txtETAPreAlert" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeETAPreAlert" runat="server" TargetControlID="txtETAPreAlert" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevETAPreAlert" runat="server" ValidationGroup="POPD" ControlExtender="meeETAPreAlert" ControlToValidate="txtETAPreAlert" Text="*" />
     <input type="button" id="btnImagenPreAlert" value="<%$ Resources:SupplyTrack, PreAlertImage %>" runat="server" />
@@ -33,7 +33,7 @@
     <table><tr id="trTransbordo2" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDepartureDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DepartureDate %>" /> <asp:TextBox ID="txtDepartureDate" runat="server" />
-    <dramcale:Calendar ID="calDepartureDate" runat="server" DatePickerMode="true" TextBoxId="txtDepartureDate" />
+    <dramcale:Calendar ID="calDepartureDate" runat="server" DatePickerMode="true" TextBoxId="txtDepartureDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeDepartureDate" runat="server" TargetControlID="txtDepartureDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDepartureDate" runat="server" ValidationGroup="POPD" ControlExtender="meeDepartureDate" ControlToValidate="txtDepartureDate" Text="*" />
     <asp:Label ID="lblLinea1POPD" runat="server" />

@@ -24,7 +24,7 @@
     <asp:Label ID="lblApDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApprovalDate %>" /> <asp:TextBox ID="txtApprov" runat="server" />
     <ajax:MaskedEditExtender ID="mskTxtApprov" runat="server" TargetControlID="txtApprov" Mask="99/99/9999" MaskType="Date" />
-    <dramcale:Calendar ID="calendarDate" runat="server" DatePickerMode="true" TextBoxId="txtApprov" />
+    <dramcale:Calendar ID="calendarDate" runat="server" DatePickerMode="true" TextBoxId="txtApprov" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtApprov" Text="*" />
     <ajax:MaskedEditValidator ID="mevtxtApprov" runat="server" ControlExtender="mskTxtApprov" ControlToValidate="txtApprov" Text="*" />
     <asp:CompareValidator ID="cmptxtApprov" runat="server" ControlToValidate="txtApprov" Operator="DataTypeCheck" Type="Date" Text="*" />
@@ -40,7 +40,7 @@
     <asp:Label ID="lblVigencia" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Validity %>" /> <asp:TextBox ID="txtValidity" runat="server" />
     <ajax:MaskedEditExtender ID="mskTxtValidity" runat="server" TargetControlID="txtValidity" Mask="99/99/9999" MaskType="Date" />
-    <dramcale:Calendar ID="calendar1" runat="server" DatePickerMode="true" TextBoxId="txtValidity" />
+    <dramcale:Calendar ID="calendar1" runat="server" DatePickerMode="true" TextBoxId="txtValidity" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtValidity" Text="*" />
     <ajax:MaskedEditValidator ID="mevtxtValidity" runat="server" ControlExtender="mskTxtValidity" ControlToValidate="txtValidity" Text="*" />
     <asp:CompareValidator ID="cmptxtValidity" runat="server" ControlToValidate="txtValidity" Operator="DataTypeCheck" Type="Date" Text="*" />

@@ -104,7 +104,7 @@
     <uc:SupplyTrackInvoiceUUID ID="txtUUID" runat="server" />
     <asp:Image ID="imgWarningUUID" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDate" runat="server" />
-    <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" OnDateChanged="dteInvoice_DateChanged1" />
+    <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" OnDateChanged="dteInvoice_DateChanged1" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ValidationGroup="Invoice" ControlToValidate="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ValidationGroup="Invoice" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />

@@ -87,12 +87,12 @@
     <asp:TextBox ID="txtERPTransferNumber" runat="server" />
     <asp:UpdatePanel ID="udpMaxDate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaxDate %>" /> <asp:TextBox ID="txtMaxDate" runat="server" />
-    <dramcale:Calendar ID="calMaxDate" runat="server" DatePickerMode="true" TextBoxId="txtMaxDate" />
+    <dramcale:Calendar ID="calMaxDate" runat="server" DatePickerMode="true" TextBoxId="txtMaxDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <asp:Image ID="imgMaxDateWarning" runat="server" />
     <ajaxToolkit:MaskedEditExtender ID="meeMaxDate" runat="server" TargetControlID="txtMaxDate" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="mevMaxDate" runat="server" ControlExtender="meeMaxDate" ControlToValidate="txtMaxDate" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ERPTransferDate %>" /> <asp:TextBox ID="txtERPTransferDate" runat="server" />
-    <dramcale:Calendar ID="CalendarFrom" runat="server" DatePickerMode="true" TextBoxId="txtERPTransferDate" />
+    <dramcale:Calendar ID="CalendarFrom" runat="server" DatePickerMode="true" TextBoxId="txtERPTransferDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajaxToolkit:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtERPTransferDate" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtERPTransferDate" Text="*" />
     <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtERPTransferDate" Operator="DataTypeCheck" Type="String" Text="*" />

@@ -20,7 +20,7 @@
     <asp:Label ID="lblEstado" runat="server" />
     <asp:TextBox ID="txtDateFrom" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtDateFrom" Mask="99/99/9999" MaskType="Date" />
-    <dramcale:Calendar ID="dteInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtDateFrom" />
+    <dramcale:Calendar ID="dteInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtDateFrom" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <div id="lblAttachedFile" runat="server"></div>
     <asp:HiddenField ID="hdnIdShippingNotice" runat="server" />
     <asp:Button ID="btnAttachedFiles" Text="<%$ Resources:SupplyTrack, AttachedFiles %>" runat="server" OnClick="btnAttachedFiles_Click" />

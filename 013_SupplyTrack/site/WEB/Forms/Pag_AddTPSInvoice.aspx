@@ -28,7 +28,7 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorInvoiceNumber" runat="server" ControlToValidate="TextBoxInvoiceNumber" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ControlNumber %>" /> <asp:TextBox ID="TextBoxControlNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="TextBoxDate" runat="server" />
-    <dramcale:Calendar ID="calendarDate" runat="server" DatePickerMode="true" TextBoxId="TextBoxDate" />
+    <dramcale:Calendar ID="calendarDate" runat="server" DatePickerMode="true" TextBoxId="TextBoxDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="TextBoxDate" Text="*" />
     <ajax:MaskedEditExtender ID="maskedEditExtenderDate" runat="server" TargetControlID="TextBoxDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="maskedEditValidatorDate" runat="server" ControlExtender="maskedEditExtenderDate" ControlToValidate="TextBoxDate" Text="*" />

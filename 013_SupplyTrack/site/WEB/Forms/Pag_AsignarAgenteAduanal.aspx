@@ -30,11 +30,11 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Series %>" /> <asp:TextBox ID="txtSerie" runat="server" />
     <asp:PlaceHolder ID="phDateFilters" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDate" runat="server" />
-    <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
+    <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="mskeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskvInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" ControlExtender="mskeInvoiceDate" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndInvoiceDate %>" /> <asp:TextBox ID="txtEndInvoiceDate" runat="server" />
-    <dramcale:Calendar ID="calEndInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtEndInvoiceDate" />
+    <dramcale:Calendar ID="calEndInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtEndInvoiceDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="mskeEndInvoiceDate" runat="server" TargetControlID="txtEndInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mskvEndInvoiceDate" runat="server" ControlToValidate="txtEndInvoiceDate" ControlExtender="mskeEndInvoiceDate" Text="*" />
     <asp:PlaceHolder ID="phOthersFilters" runat="server" />

@@ -20,7 +20,7 @@
         <tr><td><asp:Label ID="lblIssueDate" runat="server" /></td><td>
             <asp:TextBox ID="txtIssueDateStart" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtIssueDateStart" Mask="99/99/9999" MaskType="Date" />
-            <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtIssueDateStart" />
+            <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtIssueDateStart" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtIssueDateStart" Text="*" />
             <asp:Label ID="lblIssueDateError" runat="server" Visible="false" />
         </td></tr>

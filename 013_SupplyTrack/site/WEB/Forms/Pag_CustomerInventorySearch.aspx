@@ -15,12 +15,12 @@
             <asp:Label ID="lblIssueDateFrom" runat="server" />
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssueDateFrom %>" /> <asp:TextBox ID="txtIssueDateStart" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtIssueDateStart" Mask="99/99/9999" MaskType="Date" />
-            <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtIssueDateStart" />
+            <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtIssueDateStart" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtIssueDateStart" Text="*" />
             <asp:Label ID="lblIssueDateTo" runat="server" />
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssueDateTo %>" /> <asp:TextBox ID="txtIssueDateEnd" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="meeFechaFinal" runat="server" TargetControlID="txtIssueDateEnd" Mask="99/99/9999" MaskType="Date" />
-            <dramcale:Calendar ID="calFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtIssueDateEnd" />
+            <dramcale:Calendar ID="calFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtIssueDateEnd" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="txtIssueDateEnd" Text="*" />
             <asp:Label ID="lblIssueDateError" runat="server" Visible="false" />
         </td></tr>

@@ -14,7 +14,7 @@
         <tr><td>Folio</td><td><asp:TextBox ID="txtFolio" runat="server" />
             <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFolio" ValidationGroup="Header" Text="*" /></td></tr>
         <tr><td>Date</td><td><asp:TextBox ID="txtDate" runat="server" />
-            <dramcale:Calendar ID="calDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
+            <dramcale:Calendar ID="calDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <asp:RequiredFieldValidator ID="rfvDate" runat="server" ControlToValidate="txtDate" ValidationGroup="Header" Text="*" />
             <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtDate" ValidationGroup="Header" Text="*" /></td></tr>

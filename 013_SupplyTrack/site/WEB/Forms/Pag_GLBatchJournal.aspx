@@ -19,14 +19,14 @@
     <uc:ReportFormatSelector ID="reportFromatSelector" runat="server" />
     <asp:Label ID="LabelInitialDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInitial %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" />
-    <dramcale:Calendar ID="CalendarFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
+    <dramcale:Calendar ID="CalendarFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderFechaInicial" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidatorFechaInicial" runat="server" ControlExtender="MaskedEditExtenderFechaInicial" ControlToValidate="txtFechaInicial" Text="*" />
     <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtFechaFinal" Text="*" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Label ID="LabelFinalDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalDate %>" /> <asp:TextBox ID="txtFechaFinal" runat="server" />
-    <dramcale:Calendar ID="CalendarFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
+    <dramcale:Calendar ID="CalendarFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtenderFechaFinal" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidatorFechaFinal" runat="server" ControlExtender="MaskedEditExtenderFechaFinal" ControlToValidate="txtFechaFinal" Text="*" />
     <asp:RequiredFieldValidator ID="Requiredfieldvalidator1" runat="server" ControlToValidate="txtFechaFinal" Text="*" />

@@ -41,31 +41,31 @@
             <asp:TextBox ID="txtInitialLastDeliveryYMSDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskInitialLastDeliveryYMSDate" runat="server" TargetControlID="txtInitialLastDeliveryYMSDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldInitialLastDeliveryYMSDate" runat="server" ControlExtender="mskInitialLastDeliveryYMSDate" ControlToValidate="txtInitialLastDeliveryYMSDate" Text="*" />
-            <dramcale:Calendar ID="cldrInitialLastDeliveryYMSDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialLastDeliveryYMSDate" />
+            <dramcale:Calendar ID="cldrInitialLastDeliveryYMSDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialLastDeliveryYMSDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFinalLastDeliveryYMSDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskFinalLastDeliveryYMSDate" runat="server" TargetControlID="txtFinalLastDeliveryYMSDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldFinalLastDeliveryYMSDate" runat="server" ControlExtender="mskFinalLastDeliveryYMSDate" ControlToValidate="txtFinalLastDeliveryYMSDate" Text="*" />
-            <dramcale:Calendar ID="cldrFinalLastDeliveryYMSDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalLastDeliveryYMSDate" />
+            <dramcale:Calendar ID="cldrFinalLastDeliveryYMSDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalLastDeliveryYMSDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
         </td></tr>
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NextShipmentDate %>" /></td><td>
             <asp:TextBox ID="txtInitialNextDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskInitialNextDate" runat="server" TargetControlID="txtInitialNextDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldInitialNextDate" runat="server" ControlExtender="mskInitialNextDate" ControlToValidate="txtInitialNextDate" Text="*" />
-            <dramcale:Calendar ID="cldrInitialNextDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialNextDate" />
+            <dramcale:Calendar ID="cldrInitialNextDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialNextDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFinalNextDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskFinalNextDate" runat="server" TargetControlID="txtFinalNextDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldFinalNextDate" runat="server" ControlExtender="mskFinalNextDate" ControlToValidate="txtFinalNextDate" Text="*" />
-            <dramcale:Calendar ID="cldrFinalNextDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalNextDate" />
+            <dramcale:Calendar ID="cldrFinalNextDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalNextDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
         </td></tr>
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LastWMSDeliveryDate %>" /></td><td>
             <asp:TextBox ID="txtInitialLastDeliveryWMSDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskInitialLastDeliveryWMSDate" runat="server" TargetControlID="txtInitialLastDeliveryWMSDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldInitialLastDeliveryWMSDate" runat="server" ControlExtender="mskInitialLastDeliveryWMSDate" ControlToValidate="txtInitialLastDeliveryWMSDate" Text="*" />
-            <dramcale:Calendar ID="cldInitialLastDeliveryWMSDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialLastDeliveryWMSDate" />
+            <dramcale:Calendar ID="cldInitialLastDeliveryWMSDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialLastDeliveryWMSDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtFinalLastDeliveryWMSDate" runat="server" />
             <ajaxToolkit:MaskedEditExtender ID="mskFinalLastDeliveryWMSDate" runat="server" TargetControlID="txtFinalLastDeliveryWMSDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldFinalLastDeliveryWMSDate" runat="server" ControlExtender="mskFinalLastDeliveryWMSDate" ControlToValidate="txtFinalLastDeliveryWMSDate" Text="*" />
-            <dramcale:Calendar ID="cldFinalLastDeliveryWMSDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalLastDeliveryWMSDate" />
+            <dramcale:Calendar ID="cldFinalLastDeliveryWMSDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalLastDeliveryWMSDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
         </td></tr>
         <tr><td></td><td>
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <dramcomb:Combobox ID="cmbStatus" runat="server"><dramcomb:Option Value="" Text="(---)" /><dramcomb:Option Value="0" Text="<%$ Resources:SupplyTrack, UnderStock %>" /><dramcomb:Option Value="1" Text="<%$ Resources:SupplyTrack, UnderSafetyStock %>" /><dramcomb:Option Value="2" Text="<%$ Resources:SupplyTrack, Ok %>" /><dramcomb:Option Value="3" Text="<%$ Resources:SupplyTrack, OverStock %>" /></dramcomb:Combobox>

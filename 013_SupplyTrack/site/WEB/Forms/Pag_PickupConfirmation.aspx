@@ -13,11 +13,11 @@
     <table id="tbl_Release" runat="server"><tr><td></td></tr></table>
     Release <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
     Release date <asp:TextBox ID="txtReleaseDate" runat="server" />
-    <dramcale:Calendar ID="dteRelease" runat="server" DatePickerMode="true" TextBoxId="txtReleaseDate" />
+    <dramcale:Calendar ID="dteRelease" runat="server" DatePickerMode="true" TextBoxId="txtReleaseDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeRelease" runat="server" TargetControlID="txtReleaseDate" Mask="99/99/9999" MaskType="Date" />
     Supplier <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
     Confirmed date <asp:TextBox ID="txtConfirmedDate" runat="server" />
-    <dramcale:Calendar ID="dteConfirmed" runat="server" DatePickerMode="true" TextBoxId="txtConfirmedDate" />
+    <dramcale:Calendar ID="dteConfirmed" runat="server" DatePickerMode="true" TextBoxId="txtConfirmedDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeConfirmed" runat="server" TargetControlID="txtConfirmedDate" Mask="99/99/9999" MaskType="Date" />
     Part model <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
     Pickup confirmation date <asp:TextBox ID="txtPickupConfirmationDate" runat="server" />
@@ -35,11 +35,11 @@
     <table id="tbl_CargoRelease" runat="server"><tr><td></td></tr></table>
     Cargo release <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
     Cargo release date <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
-    <dramcale:Calendar ID="dteCargoRelease" runat="server" DatePickerMode="true" TextBoxId="txtCargoReleaseDate" />
+    <dramcale:Calendar ID="dteCargoRelease" runat="server" DatePickerMode="true" TextBoxId="txtCargoReleaseDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeCargoRelease" runat="server" TargetControlID="txtCargoReleaseDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierCargoRelease" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConfirmedDate %>" /> <asp:TextBox ID="txtConfirmedDateCargoRelease" runat="server" />
-    <dramcale:Calendar ID="dteConfirmedCargoRelease" runat="server" DatePickerMode="true" TextBoxId="txtConfirmedDateCargoRelease" />
+    <dramcale:Calendar ID="dteConfirmedCargoRelease" runat="server" DatePickerMode="true" TextBoxId="txtConfirmedDateCargoRelease" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeConfirmedCargoRelease" runat="server" TargetControlID="txtConfirmedDateCargoRelease" Mask="99/99/9999" MaskType="Date" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModelCargoRelease" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PickupConfirmationDate %>" /> <asp:TextBox ID="txtPickupConfirmationDateCargoRelease" runat="server" />

@@ -16,10 +16,10 @@
     <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Supplier %>" />
     <asp:Label ID="lblEfectiveDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, From %>" /> <asp:TextBox ID="txtFrom" runat="server" />
-    <dramcale:Calendar ID="calFrom" runat="server" DatePickerMode="true" TextBoxId="txtFrom" />
+    <dramcale:Calendar ID="calFrom" runat="server" DatePickerMode="true" TextBoxId="txtFrom" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="mmeFrom" runat="server" TargetControlID="txtFrom" Mask="99/99/9999" MaskType="Date" />
     To <asp:TextBox ID="txtTo" runat="server" />
-    <dramcale:Calendar ID="calTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" />
+    <dramcale:Calendar ID="calTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeTo" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblInForce" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InForce %>" /> <asp:RadioButtonList ID="rbInForce" runat="server"><asp:ListItem Value="0" Selected="True">*</asp:ListItem><asp:ListItem Value="1">1</asp:ListItem></asp:RadioButtonList>

@@ -25,14 +25,14 @@
     <asp:Label ID="lblValQuote" runat="server" Visible="false" />
     <asp:Label ID="lblFrom" runat="server" Visible="false" />
     <asp:TextBox ID="txtValFrom" runat="server" Visible="false" />
-    <dramcale:Calendar ID="calValFrom" runat="server" DatePickerMode="true" TextBoxId="txtValFrom" Visible="false" />
+    <dramcale:Calendar ID="calValFrom" runat="server" DatePickerMode="true" TextBoxId="txtValFrom" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" Visible="false" />
     <asp:Label ID="lblReqValFrom" runat="server" />
     <ajax:MaskedEditExtender ID="meeFromDateQuote" runat="server" TargetControlID="txtValFrom" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFromDateQuote" runat="server" ControlExtender="meeFromDateQuote" ControlToValidate="txtValFrom" Text="*" />
     <asp:Label ID="lblFormatoFrom" runat="server" Visible="false" />
     <asp:Label ID="lblTo" runat="server" Visible="false" />
     <asp:TextBox ID="txtValTo" runat="server" Visible="false" />
-    <dramcale:Calendar ID="calValTo" runat="server" DatePickerMode="true" TextBoxId="txtValTo" Visible="false" />
+    <dramcale:Calendar ID="calValTo" runat="server" DatePickerMode="true" TextBoxId="txtValTo" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" Visible="false" />
     <asp:Label ID="lblReqValTo" runat="server" />
     <ajax:MaskedEditExtender ID="meeToDateQuote" runat="server" TargetControlID="txtValTo" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevToDateQuote" runat="server" ControlExtender="meeToDateQuote" ControlToValidate="txtValTo" Text="*" />

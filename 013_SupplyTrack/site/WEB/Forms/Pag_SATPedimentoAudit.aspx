@@ -12,10 +12,10 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="Label1" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDateFrom %>" /> <asp:TextBox ID="calFechaPagoInicio" runat="server" />
-    <dramcale:Calendar ID="calFrom" runat="server" DatePickerMode="true" TextBoxId="calFechaPagoInicio" />
+    <dramcale:Calendar ID="calFrom" runat="server" DatePickerMode="true" TextBoxId="calFechaPagoInicio" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeDateTo" runat="server" TargetControlID="calFechaPagoInicio" Mask="99/99/9999" MaskType="Date" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentDateTo %>" /> <asp:TextBox ID="calFechaPagoFin" runat="server" />
-    <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="calFechaPagoFin" />
+    <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="calFechaPagoFin" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="calFechaPagoFin" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="Label2" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="grpTipoOperacion" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>

@@ -20,11 +20,11 @@
     <asp:Label ID="lblDateEmision" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IssueDate %>" /> <asp:TextBox ID="txtFechaEmision" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFechaEmision" Mask="99/99/9999" MaskType="Date" />
-    <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaEmision" />
+    <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaEmision" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <asp:Label ID="lblDateValidity" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidityDate %>" /> <asp:TextBox ID="txtFechaVigencia" runat="server" />
     <ajax:MaskedEditExtender ID="meeDateVigenci" runat="server" TargetControlID="txtFechaVigencia" Mask="99/99/9999" MaskType="Date" />
-    <dramcale:Calendar ID="calFechaVigencia" runat="server" DatePickerMode="true" TextBoxId="txtFechaVigencia" />
+    <dramcale:Calendar ID="calFechaVigencia" runat="server" DatePickerMode="true" TextBoxId="txtFechaVigencia" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <asp:Label ID="lblConsolidated" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Consolidated %>" /> <asp:CheckBox ID="chkConsolidated" runat="server" />
     <table id="tblCruceCartaPorte" runat="server"><tr><td></td></tr></table>

@@ -76,12 +76,12 @@
     <asp:TextBox ID="txtOrder" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
     <asp:TextBox ID="txtInitialDate" runat="server" />
-    <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
+    <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" Text="*" />
     <asp:Label ID="lblAl" runat="server" />
     <asp:TextBox ID="txtEndDate" runat="server" />
-    <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
+    <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" Text="*" />
     <asp:Label ID="lblDateFormat" runat="server" />
@@ -102,7 +102,7 @@
     Status <asp:RadioButtonList ID="rblStatus" runat="server"><asp:ListItem Value="" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="O" Text="<%$ Resources:SupplyTrack, Abierta %>" /><asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, Cerrada %>" /></asp:RadioButtonList>
     ITN <asp:TextBox ID="txtITN" runat="server" />
     Invoice date <asp:TextBox ID="txtInvoiceDate" runat="server" />
-    <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
+    <dramcale:Calendar ID="calInvoiceDate" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblInvoiceDateFormat" runat="server" />
     <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" ControlExtender="meeInvoiceDate" ControlToValidate="txtInvoiceDate" Text="*" />

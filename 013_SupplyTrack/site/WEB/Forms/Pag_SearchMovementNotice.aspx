@@ -11,7 +11,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FolioOfNotice %>" /> <asp:TextBox ID="txtFolioOfNotice" runat="server" />
     <asp:Label ID="Label2" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CreationDate %>" /> <asp:TextBox ID="txtCreationDate" runat="server" />
-    <dramcale:Calendar ID="calCreationDate" runat="server" DatePickerMode="true" TextBoxId="txtCreationDate" />
+    <dramcale:Calendar ID="calCreationDate" runat="server" DatePickerMode="true" TextBoxId="txtCreationDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtCreationDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:DropDownList ID="ddlOperationType" runat="server" />
     <asp:Label ID="Label3" runat="server" />

@@ -21,11 +21,11 @@
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseNumber %>" /></td><td><asp:TextBox ID="txtReleaseNumber" runat="server" /></td></tr>
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /></td><td>
             <asp:TextBox ID="txtInitialDate" runat="server" />
-            <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
+            <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" Text="*" />
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />
-            <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
+            <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" Text="*" />
         </td></tr>
@@ -38,23 +38,23 @@
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Incoterm %>" /></td><td><asp:DropDownList ID="ddlIncoterm" runat="server" /></td></tr>
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EventInitialDate %>" /></td><td>
             <asp:TextBox ID="txtEventInitialDate" runat="server" />
-            <dramcale:Calendar ID="calEventInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtEventInitialDate" />
+            <dramcale:Calendar ID="calEventInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtEventInitialDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="meeEventInitialDate" runat="server" TargetControlID="txtEventInitialDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevEventInitialDate" runat="server" ControlExtender="meeEventInitialDate" ControlToValidate="txtEventInitialDate" Text="*" />
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EventEndDate %>" /> <asp:TextBox ID="txtEventEndDate" runat="server" />
-            <dramcale:Calendar ID="calEventEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEventEndDate" />
+            <dramcale:Calendar ID="calEventEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEventEndDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="meeEventEndDate" runat="server" TargetControlID="txtEventEndDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevEventEndDate" runat="server" ControlExtender="meeEventEndDate" ControlToValidate="txtEventEndDate" Text="*" />
         </td></tr>
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ERPTransferNumber %>" /></td><td><asp:TextBox ID="txtERPTransferNumber" runat="server" /></td></tr>
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, From %>" /></td><td>
             <asp:TextBox ID="txtFrom" runat="server" />
-            <dramcale:Calendar ID="CalendarFrom" runat="server" DatePickerMode="true" TextBoxId="txtFrom" />
+            <dramcale:Calendar ID="CalendarFrom" runat="server" DatePickerMode="true" TextBoxId="txtFrom" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFrom" Operator="DataTypeCheck" Type="Date" Text="*" />
             <ajaxToolkit:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtFrom" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFrom" Text="*" />
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtTo" runat="server" />
-            <dramcale:Calendar ID="CalendarTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" />
+            <dramcale:Calendar ID="CalendarTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtTo" ControlToCompare="txtFrom" Operator="GreaterThanEqual" Type="Date" Text="*" />
             <ajaxToolkit:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtTo" Text="*" />

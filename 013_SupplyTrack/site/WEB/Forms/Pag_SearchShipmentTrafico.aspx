@@ -22,11 +22,11 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Inbound %>" /> <asp:RadioButtonList ID="rblInbound" runat="server"><asp:ListItem Value="A" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Inbound %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Outbound %>" /></asp:RadioButtonList>
     <asp:Label ID="lblCreatedDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtFecha" runat="server" />
-    <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
+    <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblFechaA" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateTo %>" /> <asp:TextBox ID="txtFechaA" runat="server" />
-    <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaA" />
+    <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaA" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtFechaA" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblReceivedBy" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
@@ -54,19 +54,19 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginPort %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtOriginPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblDepartureDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DepartureDateFrom %>" /> <asp:TextBox ID="txtDepertureDate" runat="server" />
-    <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="txtDepertureDate" />
+    <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="txtDepertureDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtDepertureDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblDepertureDateTo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DepartureDateTo %>" /> <asp:TextBox ID="txtDepertureDateTo" runat="server" />
-    <dramcale:Calendar ID="Calendar2" runat="server" DatePickerMode="true" TextBoxId="txtDepertureDateTo" />
+    <dramcale:Calendar ID="Calendar2" runat="server" DatePickerMode="true" TextBoxId="txtDepertureDateTo" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtDepertureDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblShipmentDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentDate %>" /> <asp:TextBox ID="txtShipmentDate" runat="server" />
-    <dramcale:Calendar ID="Calendar3" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" />
+    <dramcale:Calendar ID="Calendar3" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtShipmentDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="Label1" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentDateTo %>" /> <asp:TextBox ID="txtShipmentDateTo" runat="server" />
-    <dramcale:Calendar ID="Calendar4" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDateTo" />
+    <dramcale:Calendar ID="Calendar4" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDateTo" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender4" runat="server" TargetControlID="txtShipmentDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblDatosPDA" runat="server" />
     <asp:Label ID="lblTransportTypePOPD" runat="server" />
@@ -75,19 +75,19 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationPort %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtDestinationPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblDateArrivalPort" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateArrivalPort %>" /> <asp:TextBox ID="txtDateArrivalPort" runat="server" />
-    <dramcale:Calendar ID="Calendar5" runat="server" DatePickerMode="true" TextBoxId="txtDateArrivalPort" />
+    <dramcale:Calendar ID="Calendar5" runat="server" DatePickerMode="true" TextBoxId="txtDateArrivalPort" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender5" runat="server" TargetControlID="txtDateArrivalPort" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblDateArrivalPortTo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateArrivalPortTo %>" /> <asp:TextBox ID="txtDateArrivalPortTo" runat="server" />
-    <dramcale:Calendar ID="Calendar6" runat="server" DatePickerMode="true" TextBoxId="txtDateArrivalPortTo" />
+    <dramcale:Calendar ID="Calendar6" runat="server" DatePickerMode="true" TextBoxId="txtDateArrivalPortTo" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender6" runat="server" TargetControlID="txtDateArrivalPortTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblWarehouseDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WarehouseDate %>" /> <asp:TextBox ID="txtWarehouseDate" runat="server" />
-    <dramcale:Calendar ID="Calendar7" runat="server" DatePickerMode="true" TextBoxId="txtWarehouseDate" />
+    <dramcale:Calendar ID="Calendar7" runat="server" DatePickerMode="true" TextBoxId="txtWarehouseDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender7" runat="server" TargetControlID="txtWarehouseDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblWarehouseDateTo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WarehouseDateTo %>" /> <asp:TextBox ID="txtWarehouseDateTo" runat="server" />
-    <dramcale:Calendar ID="Calendar8" runat="server" DatePickerMode="true" TextBoxId="txtWarehouseDateTo" />
+    <dramcale:Calendar ID="Calendar8" runat="server" DatePickerMode="true" TextBoxId="txtWarehouseDateTo" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender8" runat="server" TargetControlID="txtWarehouseDateTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblCargoOrderNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoOrderNumber %>" /> <asp:TextBox ID="txtCargoOrderNumber" runat="server" />

@@ -11,10 +11,10 @@
     <asp:Panel ID="Panel1" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateFrom %>" /> <asp:TextBox ID="txtDateFrom" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtDateFrom" Mask="99/99/9999" MaskType="Date" />
-    <dramcale:Calendar ID="dteInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtDateFrom" />
+    <dramcale:Calendar ID="dteInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtDateFrom" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateTo %>" /> <asp:TextBox ID="txtDateTo" runat="server" />
     <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" TargetControlID="txtDateTo" Mask="99/99/9999" MaskType="Date" />
-    <dramcale:Calendar ID="dteFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtDateTo" />
+    <dramcale:Calendar ID="dteFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtDateTo" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryNumber %>" /> <asp:TextBox ID="txtEntryNumber" runat="server" />
     Folio <asp:TextBox ID="txtFolio" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DriverName %>" /> <asp:TextBox ID="txtDriverName" runat="server" />

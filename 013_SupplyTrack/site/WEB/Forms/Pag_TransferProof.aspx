@@ -26,7 +26,7 @@
     <asp:RegularExpressionValidator ID="revYear" runat="server" ControlToValidate="txtYear" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblIssueDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExpeditionDate %>" /> <asp:TextBox ID="txtExpeditionDate" runat="server" />
-    <dramcale:Calendar ID="calExpDate" runat="server" DatePickerMode="true" TextBoxId="txtExpeditionDate" />
+    <dramcale:Calendar ID="calExpDate" runat="server" DatePickerMode="true" TextBoxId="txtExpeditionDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <asp:RequiredFieldValidator ID="rfvDate" runat="server" ControlToValidate="txtExpeditionDate" Text="*" />
     <ajax:MaskedEditExtender ID="meeExpDate" runat="server" TargetControlID="txtExpeditionDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldDate" runat="server" ControlToValidate="txtExpeditionDate" ControlExtender="meeExpDate" Text="*" />

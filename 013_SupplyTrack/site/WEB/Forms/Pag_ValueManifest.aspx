@@ -53,7 +53,7 @@
     <asp:Label ID="lblVSATStatus" runat="server" />
     <asp:Label ID="lblFPP" runat="server" />
     FPP <asp:TextBox ID="txtFPP" runat="server" />
-    <dramcale:Calendar ID="calFPP" runat="server" DatePickerMode="true" TextBoxId="txtFPP" />
+    <dramcale:Calendar ID="calFPP" runat="server" DatePickerMode="true" TextBoxId="txtFPP" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtFPP" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvtxtFFP" runat="server" ControlToValidate="txtTCP" Text="*" />
     <asp:Label ID="lblAttachedDocuments" runat="server" />

@@ -15,7 +15,7 @@
     <asp:Label ID="lblDDocumentNumber" runat="server" />
     <asp:Label ID="lblCreationDate" runat="server" />
     <asp:TextBox ID="txtFecha" runat="server" />
-    <dramcale:Calendar ID="calCreatedDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
+    <dramcale:Calendar ID="calCreatedDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlToValidate="txtFecha" ControlExtender="meeCreatedDate" Text="*" />
     <asp:Label ID="lblReceivedBy" runat="server" />

@@ -9,11 +9,11 @@
     <input type="button" id="btnNew" value="<%$ Resources:SupplyTrack, New %>" runat="server" OnServerClick="btnNew_Click" CausesValidation="false" />
     <table><tr id="trControls" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateStart %>" /> <asp:TextBox ID="txtDateStart" runat="server" />
-    <dramcale:Calendar ID="calStart" runat="server" DatePickerMode="true" TextBoxId="txtDateStart" />
+    <dramcale:Calendar ID="calStart" runat="server" DatePickerMode="true" TextBoxId="txtDateStart" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeStart" runat="server" TargetControlID="txtDateStart" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvStart" runat="server" ControlToValidate="txtDateStart" Text="*" />
     To <asp:TextBox ID="txtTo" runat="server" />
-    <dramcale:Calendar ID="calTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" />
+    <dramcale:Calendar ID="calTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeTo" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="rfvTo" runat="server" ControlToValidate="txtTo" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cost %>" /> <asp:TextBox ID="txtCost" runat="server" />

@@ -14,7 +14,7 @@
         <tr><td>Number MM</td><td><asp:TextBox ID="txtNumberMM" runat="server" /></td></tr>
         <tr><td>Initial date</td><td>
             <asp:TextBox ID="txtInitialDate" runat="server" />
-            <dramcale:Calendar ID="InitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
+            <dramcale:Calendar ID="InitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" Text="*" />
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EndDate %>" /> <asp:TextBox ID="txtEndDate" runat="server" />

@@ -12,19 +12,19 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginLocation %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionOrigen" runat="server" WebServiceType="Locations" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationLocation %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionDestino" runat="server" WebServiceType="Locations" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotificationDateFrom %>" /> <asp:TextBox ID="dtpFechaInicioN" runat="server" />
-    <dramcale:Calendar ID="calInitialDateN" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicioN" />
+    <dramcale:Calendar ID="calInitialDateN" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicioN" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeInitialDateN" runat="server" TargetControlID="dtpFechaInicioN" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDateN" runat="server" ControlToValidate="dtpFechaInicioN" ControlExtender="meeInitialDateN" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotificationDateTo %>" /> <asp:TextBox ID="dtpFechaFinN" runat="server" />
-    <dramcale:Calendar ID="calEndDateN" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFinN" />
+    <dramcale:Calendar ID="calEndDateN" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFinN" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeEndDateN" runat="server" TargetControlID="dtpFechaFinN" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEndDateN" runat="server" ControlToValidate="dtpFechaFinN" ControlExtender="meeEndDateN" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseDateFrom %>" /> <asp:TextBox ID="dtpFechaInicioL" runat="server" />
-    <dramcale:Calendar ID="calInitialDateL" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicioL" />
+    <dramcale:Calendar ID="calInitialDateL" runat="server" DatePickerMode="true" TextBoxId="dtpFechaInicioL" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeInitialDateL" runat="server" TargetControlID="dtpFechaInicioL" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevInitialDateL" runat="server" ControlToValidate="dtpFechaInicioL" ControlExtender="meeInitialDateL" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseDateTo %>" /> <asp:TextBox ID="dtpFechaFinL" runat="server" />
-    <dramcale:Calendar ID="calEndDateL" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFinL" />
+    <dramcale:Calendar ID="calEndDateL" runat="server" DatePickerMode="true" TextBoxId="dtpFechaFinL" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeEndDateL" runat="server" TargetControlID="dtpFechaFinL" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEndDateL" runat="server" ControlToValidate="dtpFechaFinL" ControlExtender="meeEndDateL" Text="*" />
 </asp:Content>

@@ -14,7 +14,7 @@
         <td id="FCSR" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Time %>" /></td>
         <td>
             <asp:TextBox ID="txtTime" runat="server" OnTextChanged="btnCompanyTime_Click" />
-            <dc:Calendar ID="calTime" runat="server" DatePickerMode="true" TextBoxId="txtTime" />
+            <dc:Calendar ID="calTime" runat="server" DatePickerMode="true" TextBoxId="txtTime" DateFormat="<%$ Resources:SupplyTrack, DateTimeFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="meeTime" runat="server" TargetControlID="txtTime" Mask="99/99/9999 99:99" MaskType="DateTime" />
             <ajaxToolkit:MaskedEditValidator ID="mevTime" runat="server" ControlExtender="meeTime" ControlToValidate="txtTime" Display="Dynamic" Text="*" />
             <asp:RequiredFieldValidator ID="rfvTime" runat="server" ControlToValidate="txtTime" Display="Dynamic" Text="*" />

@@ -31,12 +31,12 @@
         <asp:Label ID="lblModificationTime" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, From %>" /> <asp:TextBox ID="textboxFrom" runat="server" />
         <ajax:MaskedEditExtender ID="mask" runat="server" TargetControlID="textboxFrom" Mask="99/99/9999" MaskType="Date" />
-        <dramcale:Calendar ID="dtpModifTimeFrom" runat="server" DatePickerMode="true" TextBoxId="textboxFrom" />
+        <dramcale:Calendar ID="dtpModifTimeFrom" runat="server" DatePickerMode="true" TextBoxId="textboxFrom" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
         <asp:CustomValidator ID="validator" runat="server" Text="*" />
         <asp:Label ID="Label1" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="textboxTo" runat="server" />
         <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="textboxTo" Mask="99/99/9999" MaskType="Date" />
-        <dramcale:Calendar ID="dtpModifTimeTo" runat="server" DatePickerMode="true" TextBoxId="textboxTo" />
+        <dramcale:Calendar ID="dtpModifTimeTo" runat="server" DatePickerMode="true" TextBoxId="textboxTo" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
         <asp:CustomValidator ID="CustomValidator1" runat="server" Text="*" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Paused %>" /> <asp:CheckBox ID="chkPaused" runat="server" Checked="true" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Queued %>" /> <asp:CheckBox ID="chkQueued" runat="server" Checked="true" />

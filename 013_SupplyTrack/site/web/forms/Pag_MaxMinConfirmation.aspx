@@ -45,7 +45,7 @@
         <tr><td>Shipment date</td><td>
             <asp:TextBox ID="txtShipmentDate" runat="server" />
             <asp:Button ID="btnDateChanged" runat="server" OnClick="btnDateChanged_Click" CausesValidation="false" style="display: none" />
-            <dramcale:Calendar ID="calShipmentDate" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" />
+            <dramcale:Calendar ID="calShipmentDate" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="meeShipmentDate" runat="server" TargetControlID="txtShipmentDate" Mask="99/99/9999" MaskType="Date" />
             <asp:RequiredFieldValidator ID="rfvShipmentDate" runat="server" ControlToValidate="txtShipmentDate" Text="*" ValidationGroup="Confirm" />
             <ajaxToolkit:MaskedEditValidator ID="mevShipmentDate" runat="server" ControlExtender="meeShipmentDate" ControlToValidate="txtShipmentDate" ValidationGroup="Confirm" Text="*" />
