@@ -562,7 +562,7 @@ namespace SupplyTrack.Formas
             {
                 string connStr = ApplicationSettings.ConnectionString;
                 DataTable dtOrdenes = clsDocumentoTransporte.ConsultarOrdenesXDetallePacking
-                                            (connStr, int.Parse(grdPackingList.SelectedItem.Cells[0].Text.Trim()),
+                                            (connStr, int.Parse(grdPackingList.SelectedItem.Cells[1].Text.Trim()),
                                              Session["culture"].ToString()).Tables[0];
                 if (dtOrdenes.Rows.Count > 0)
                 {
@@ -585,10 +585,10 @@ namespace SupplyTrack.Formas
                             fecha.ToShortDateString() + "</td></tr>";
                     }
 
-                    grdPackingList.SelectedItem.Cells[5].Text = tblOrden + tblDatosOrden + tblOrden2;
+                    grdPackingList.SelectedItem.Cells[6].Text = tblOrden + tblDatosOrden + tblOrden2;
                 }
                 else
-                    grdPackingList.SelectedItem.Cells[5].Text = "<font color='red'>" + LocRM.GetString("NoHayOrdenes") + "</font>";
+                    grdPackingList.SelectedItem.Cells[6].Text = "<font color='red'>" + LocRM.GetString("NoHayOrdenes") + "</font>";
 
                 grdPackingList.SelectedIndex = -1;
             }
