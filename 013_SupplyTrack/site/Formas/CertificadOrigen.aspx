@@ -107,7 +107,7 @@
     
     <table><tr><td id="tdOriginCertificate_01" runat="server"></td></tr></table>
     <table><tr><td id="tdOriginCertificate_02" runat="server"></td></tr></table>
-    Fax <asp:TextBox ID="txtFax" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Fax %>" /> <asp:TextBox ID="txtFax" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SignatureDate %>" /> <asp:TextBox ID="txtFechaFirma" runat="server" />
     <asp:Button ID="btnSign" Text="<%$ Resources:SupplyTrack, Sign %>" runat="server" OnClick="btSign_click_ok" CausesValidation="false" />
     <table><tr><td id="tdOriginCertificate_03" runat="server"></td></tr></table>

@@ -9,9 +9,9 @@
     <input type="button" id="btnConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />
-    <input type="button" id="ButtonNuevo" value="Nuevo" runat="server" />
-    <input type="button" id="ButtonConsultar" value="Consultar" runat="server" />
-    <input type="button" id="btnNuevaCI" value="Nueva CI" runat="server" />
+    <input type="button" id="ButtonNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <input type="button" id="ButtonConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" />
+    <input type="button" id="btnNuevaCI" value="<%$ Resources:SupplyTrack, NewInstructionLetter %>" runat="server" />
     <asp:Button ID="btnNuevaBusqueda" Text="<%$ Resources:SupplyTrack, NewSearch %>" runat="server" OnClick="btnNuevaBusqueda_Click" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:DropDownList ID="cboTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTipoEntidad_SelectedIndexChanged" />
     <div id="lblDatosUbicacion" runat="server"></div>
@@ -51,7 +51,7 @@
         <Columns>
             <asp:TemplateColumn>
                 <ItemTemplate>
-                    <asp:Label ID="lblInstruccionG" runat="server" Text='<%# Eval("Instruccion") %>' /> <%# DescripcionEstatus(Eval("Estatus")) %> <asp:LinkButton ID="lnkCerrar" Text="Cerrar" runat="server" CommandName="Cerrar" />
+                    <asp:Label ID="lblInstruccionG" runat="server" Text='<%# Eval("Instruccion") %>' /> <%# DescripcionEstatus(Eval("Estatus")) %> <asp:LinkButton ID="lnkCerrar" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" CommandName="Cerrar" />
                     <asp:Repeater ID="repAvancesG" runat="server" DataSource='<%# GetChildView(Container.DataItem, "AvancesGXInstruccion") %>'>
                         <ItemTemplate><div><%# Eval("Fecha") %> <%# Eval("Registro") %> <%# Eval("Avance") %> <%# Eval("Nota") %> <asp:HyperLink ID="lnkReferenciaG" runat="server" Text='<%# Eval("Referencia") %>' NavigateUrl='<%# Eval("IdReferencia") %>' /><input type="hidden" id="txtTipoReferenciaG" runat="server" value='<%# Eval("TipoReferencia") %>' /></div></ItemTemplate>
                     </asp:Repeater>

@@ -29,7 +29,7 @@
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFinalDate" />
     <asp:CompareValidator ID="comFechas" runat="server" ControlToValidate="txtFinalDate" ControlToCompare="txtInitialDate" Operator="GreaterThanEqual" Type="Date" />
-    Tratados <asp:DropDownList ID="cmbTratados" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTratados_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Treaty %>" /> <asp:DropDownList ID="cmbTratados" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTratados_SelectedIndexChanged" />
     <asp:RangeValidator ID="ranTratado" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbTratados" MinimumValue="-1" MaximumValue="999999999" Type="Integer" />
     <div id="divProductores" runat="server"></div>
     <asp:DataGrid ID="grdProductores" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkSeleccionado" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="IdEntidad" Visible="false" /></Columns></asp:DataGrid>
@@ -47,8 +47,8 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Importer %>" /> <asp:DropDownList ID="cmbImportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbImportador_SelectedIndexChanged" />
     <input type="button" id="btnImportador" value="<%$ Resources:SupplyTrack, Importer %>" runat="server" />
     <div id="lstRZExport" runat="server"></div>
-    Productores <asp:DropDownList ID="DropDownListProductores" runat="server" />
-    <input type="button" id="btnProductores" value="Productores" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Producers %>" /> <asp:DropDownList ID="DropDownListProductores" runat="server" />
+    <input type="button" id="btnProductores" value="<%$ Resources:SupplyTrack, Producers %>" runat="server" />
     <asp:CustomValidator ID="custProductores" runat="server" />
     <div id="lstRZImport" runat="server"></div>
     <asp:ValidationSummary ID="valError" runat="server" />
@@ -85,7 +85,7 @@
     <asp:Label ID="lblDetalleCertificado" runat="server" />
     <asp:DataGrid ID="grdDetalleCertificado" runat="server" AutoGenerateColumns="false" ShowFooter="true">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><%# Eval("Factura") %></ItemTemplate><FooterTemplate>Factura <asp:TextBox ID="txtFactura" runat="server" /></FooterTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("Factura") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <asp:TextBox ID="txtFactura" runat="server" /></FooterTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><%# Eval("PartePlanta") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="ParteProveedor" HeaderText="<%$ Resources:SupplyTrack, PartSupplier %>" />
             <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
@@ -97,7 +97,7 @@
             <asp:BoundColumn DataField="MetodoUtilizado" />
             <asp:BoundColumn DataField="PaisOrigen" HeaderText="<%$ Resources:SupplyTrack, OriginCountry %>" />
             <asp:BoundColumn DataField="OtrasInstancias" />
-            <asp:TemplateColumn><ItemTemplate>Eliminar <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" /> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCertificadoOrigenDetalle" Visible="false" />
         </Columns>
     </asp:DataGrid>

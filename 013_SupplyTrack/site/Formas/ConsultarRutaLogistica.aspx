@@ -7,8 +7,8 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />
-    <input type="button" id="ButtonNuevo" value="Nuevo" runat="server" />
-    <input type="button" id="ButtonConsultar" value="Consultar" runat="server" />
+    <input type="button" id="ButtonNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <input type="button" id="ButtonConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeTransport %>" /> <asp:DropDownList ID="cboTipoTransporte" runat="server" />
     <input type="button" id="btnContinuar" value="<%$ Resources:SupplyTrack, Continue %>" runat="server" onclick="var c = document.querySelector('select[id$=cboTipoTransporte]'); location.href = 'RutasLogisticas.aspx?IdTipoTransporte=' + c.value + '&amp;TipoTransporte=' + encodeURIComponent(c.options[c.selectedIndex].text);" />
     <input type="button" id="btnCancelarNuevo" value="<%$ Resources:SupplyTrack, CancelNew %>" runat="server" />
@@ -62,7 +62,7 @@
             <asp:BoundColumn DataField="Origen" HeaderText="<%$ Resources:SupplyTrack, Origin %>" />
             <asp:BoundColumn DataField="Via" />
             <asp:BoundColumn DataField="Destino" HeaderText="<%$ Resources:SupplyTrack, Destination %>" />
-            <asp:TemplateColumn><ItemTemplate> <asp:Button ID="btnQuotation" Text="Quotation" runat="server" CommandName="Quotation" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate> <asp:Button ID="btnQuotation" Text="<%$ Resources:SupplyTrack, Quotation %>" runat="server" CommandName="Quotation" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdRutaLogistica" />
             <asp:BoundColumn DataField="Tabuladores" HeaderText="<%$ Resources:SupplyTrack, RateTables %>" />
             <asp:BoundColumn DataField="Tabuladores" HeaderText="<%$ Resources:SupplyTrack, RateTables %>" />

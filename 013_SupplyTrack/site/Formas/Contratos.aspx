@@ -23,7 +23,7 @@
     <asp:TextBox ID="txtNumero" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumero" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumero" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
-    Incoterm <asp:DropDownList ID="cmbIncoterm" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Incoterm %>" /> <asp:DropDownList ID="cmbIncoterm" runat="server" />
     <table><tr id="trEntregado" runat="server"><td></td></tr></table>
     <table><tr id="trTipoEntidad" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:DropDownList ID="cmbTipoEntidad" runat="server" />

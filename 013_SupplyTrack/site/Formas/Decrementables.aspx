@@ -30,7 +30,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Unloading %>" /> <asp:TextBox ID="txtDecrementablesXDescarga" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator3" runat="server" ControlToValidate="txtDecrementablesXDescarga" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblOtrosDecrementables" runat="server" />
-    Otros decrementables <asp:TextBox ID="txtOtrosDecrementables" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OtherDecrementables %>" /> <asp:TextBox ID="txtOtrosDecrementables" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtOtrosDecrementables" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtDate" runat="server" />

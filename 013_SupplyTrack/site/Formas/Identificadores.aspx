@@ -8,7 +8,7 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
-    <asp:Button ID="ButtonClearFields" Text="Clear fields" runat="server" OnClick="ButtonClearFields_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="ButtonClearFields_Click" CausesValidation="false" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cboPais" runat="server" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Clave %>" /> <asp:TextBox ID="txtClave" runat="server" />
@@ -18,7 +18,7 @@
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
-    Niveles <asp:CheckBoxList ID="chklNiveles" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Levels %>" /> <asp:CheckBoxList ID="chklNiveles" runat="server" />
     <asp:CustomValidator ID="custNivel" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Complement %>" /> <asp:TextBox ID="txtComplemento" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Complement %>" /> <asp:TextBox ID="txtComplementoEn" runat="server" />

@@ -18,7 +18,7 @@
     <asp:Button ID="lnkNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="lnkNuevo_Click" />
     <asp:Button ID="lnkConsultar" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" OnClick="lnkConsultar_Click" />
     <asp:Button ID="btnSendNotification" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnSendNotification_Click" />
-    <asp:Button ID="btnCreateSCM" Text="Create SCM" runat="server" OnClick="btnCreateSCM_Click" />
+    <asp:Button ID="btnCreateSCM" Text="<%$ Resources:SupplyTrack, CreateSCMInvoice %>" runat="server" OnClick="btnCreateSCM_Click" />
     <asp:Button ID="btnEventManagement" Text="<%$ Resources:SupplyTrack, EventManagement %>" runat="server" OnClientClick="window.open('../WEB/Forms/Pag_EventManagement.aspx?MasterType=pop&IdPrepediment=' + Prepedimento.txtIdPrepedimento.value, null, 'width=790,height=600,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes'); return false;" />
     <asp:Button ID="btnSCMInvoice" Text="<%$ Resources:SupplyTrack, SCMInvoice %>" runat="server" OnClientClick="var p = Prepedimento.pnlSCMInvoice; p.style.display = p.style.display == 'none' ? '' : 'none'; return false;" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" TargetControlID="btnSCMInvoice" />
@@ -159,7 +159,7 @@
     <asp:CompareValidator ID="compAduana" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbAduanas" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patents %>" /> <asp:DropDownList ID="cmbPatentes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPatentes_SelectedIndexChanged" />
     <input type="button" id="btnPatente" value="<%$ Resources:SupplyTrack, Patente %>" runat="server" />
-    <asp:Button ID="btnEditarAgente" Text="Editar agente" runat="server" OnClick="btnEditAgente_Click" />
+    <asp:Button ID="btnEditarAgente" Text="<%$ Resources:SupplyTrack, EditCustomsBroker %>" runat="server" OnClick="btnEditAgente_Click" />
     <asp:HiddenField ID="hdfAgenteNombre" runat="server" />
     <asp:HiddenField ID="hdfAgenteRFC" runat="server" />
     <asp:HiddenField ID="hdfAgenteCurp" runat="server" />
@@ -181,12 +181,12 @@
     <asp:RequiredFieldValidator ID="reqTipoCambio" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtTipoCambio" ValidationGroup="Encabezado" />
     <asp:CompareValidator ID="compTxtTipoCambio" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtTipoCambio" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
     <asp:Label ID="lblPesoBruto" runat="server" />
-    Peso bruto <asp:TextBox ID="txtPesoBrutoTxt" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GrossWeight %>" /> <asp:TextBox ID="txtPesoBrutoTxt" runat="server" />
     <asp:Label ID="lblRegimen" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Regimes %>" /> <asp:DropDownList ID="cmbRegimenes" runat="server" />
     <input type="button" id="btnRegimen" value="<%$ Resources:SupplyTrack, Regimen %>" runat="server" />
     <asp:Label ID="lblBulks" runat="server" />
-    Bulks <asp:TextBox ID="txtBulksTxt" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bulks %>" /> <asp:TextBox ID="txtBulksTxt" runat="server" />
     <asp:Label ID="lblAduanas" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryExitCustoms %>" /> <asp:TextBox ID="txtAduanaES" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryExitCustomsKeys %>" /> <asp:DropDownList ID="cmbClavesAduanaES" runat="server" />
@@ -457,7 +457,7 @@
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:ImageButton ID="btnEditPartida" runat="server" CommandName="Edit" /><asp:ImageButton ID="btnDeleteGrd" runat="server" CommandName="Delete" /></ItemTemplate></asp:TemplateColumn>
-        <asp:EditCommandColumn />
+        <asp:EditCommandColumn EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
@@ -512,7 +512,7 @@
         <asp:BoundColumn DataField="Tasa" HeaderText="<%$ Resources:SupplyTrack, TaxRate %>" />
         <asp:BoundColumn DataField="Seccion" HeaderText="<%$ Resources:SupplyTrack, Section %>" />
         <asp:BoundColumn DataField="BlockDischarge" HeaderText="<%$ Resources:SupplyTrack, BlockDischarge %>" />
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEmbarques" Text="Embarques" runat="server" OnClick="btnEmbarques_Click" CommandArgument='<%# Eval("IdDetallePrepedimento") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEmbarques" Text="<%$ Resources:SupplyTrack, Shipments %>" runat="server" OnClick="btnEmbarques_Click" CommandArgument='<%# Eval("IdDetallePrepedimento") %>' /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="FraccionFactura" />
         <asp:BoundColumn DataField="FraccionPartida" HeaderText="<%$ Resources:SupplyTrack, FraccionPartida %>" />
         <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" DataField="IdProveedor" />
@@ -888,10 +888,10 @@
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TrackingType %>"><ItemTemplate><asp:Label ID="grdlblTrackingType" runat="server" Text='<%# Eval("TrackingType") %>' /></ItemTemplate>
           <EditItemTemplate><asp:DropDownList ID="ddlTrackingTypeDlgE" runat="server" /></EditItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TrackingType %>" /> <asp:DropDownList ID="ddlTrackingTypeDlg" runat="server" /></FooterTemplate></asp:TemplateField>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TrackingNumber %>"><ItemTemplate><asp:Label ID="grdlblTrackingNumber" runat="server" Text='<%# Eval("TrackingNumber") %>' /></ItemTemplate>
-          <EditItemTemplate><asp:TextBox ID="grdtxtTrackingNumberE" runat="server" /></EditItemTemplate><FooterTemplate>Tracking number <asp:TextBox ID="grdtxtTrackingNumber" runat="server" /></FooterTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditTrackingNumber" Text="Edit tracking number" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteTrackingNumber" Text="Delete tracking number" runat="server" CommandName="Delete" /></ItemTemplate>
-          <EditItemTemplate><asp:Button ID="btnUpdateTrackingNumber" Text="Update tracking number" runat="server" CommandName="Update" /><asp:Button ID="btnCancelTrackingNumber" Text="Cancel tracking number" runat="server" CommandName="Cancel" /></EditItemTemplate>
-          <FooterTemplate><asp:Button ID="btnAddTrackingNumber" Text="Add tracking number" runat="server" OnClick="btnAddTrackingNumber_Click" /></FooterTemplate></asp:TemplateField>
+          <EditItemTemplate><asp:TextBox ID="grdtxtTrackingNumberE" runat="server" /></EditItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TrackingNumber %>" /> <asp:TextBox ID="grdtxtTrackingNumber" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditTrackingNumber" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteTrackingNumber" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateTrackingNumber" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancelTrackingNumber" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" /></EditItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddTrackingNumber" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAddTrackingNumber_Click" /></FooterTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <span id="lblErrorTrackingNumber"></span>

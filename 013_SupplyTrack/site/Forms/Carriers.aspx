@@ -22,7 +22,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Aduana %>" /> <asp:TextBox ID="txtAduana" runat="server" />
     URL <asp:TextBox ID="txtURL" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtAduana" ValidationExpression=".*" />
-    Logo <asp:TextBox ID="txtLogo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Logo %>" /> <asp:TextBox ID="txtLogo" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <table><tr><td id="tdLogo" runat="server"></td></tr></table>
     <asp:ValidationSummary ID="valError" runat="server" />

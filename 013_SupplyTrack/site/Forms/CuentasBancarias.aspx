@@ -32,7 +32,7 @@
             <asp:UpdatePanel ID="updCities" runat="server"><ContentTemplate>
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:DropDownList ID="cboCiudad" runat="server" />
             </ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Telephone %>" /> <asp:TextBox ID="txtTelefono" runat="server" /></td><td>Fax <asp:TextBox ID="txtFax" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Telephone %>" /> <asp:TextBox ID="txtTelefono" runat="server" /></td><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Fax %>" /> <asp:TextBox ID="txtFax" runat="server" /></td></tr>
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EMail %>" /> <asp:TextBox ID="txtEmail" runat="server" /></td><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AccountManager %>" /> <asp:TextBox ID="txtResponsableCuenta" runat="server" /></td></tr>
         <tr><td colspan="2"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="cmbMoneda" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbMoneda_SelectedIndexChanged" />
             <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cmbMoneda" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>

@@ -29,11 +29,11 @@
     <asp:RegularExpressionValidator ID="ValidatxtLongitud" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtLongitud" ValidationExpression=".*" />
     <div id="Label3" runat="server"></div>
     <table><tr><td id="tdfunciones" runat="server"></td></tr></table>
-    Funciones oficiales <asp:CheckBoxList ID="chklFuncionesOficiales" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OfficialFunctions %>" /> <asp:CheckBoxList ID="chklFuncionesOficiales" runat="server" />
     <table><tr><td id="tdfuncionesvalidator" runat="server"></td></tr></table>
     <asp:CustomValidator ID="custFuncionesOficiales" runat="server" />
     <div id="Label2" runat="server"></div>
-    Funciones sin registro <asp:CheckBoxList ID="chklFuncionesSinRegistro" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnregisteredFunctions %>" /> <asp:CheckBoxList ID="chklFuncionesSinRegistro" runat="server" />
     <asp:CustomValidator ID="custFuncionesSinRegistro" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valTabulador" runat="server" />

@@ -41,7 +41,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceType %>" /> <asp:RadioButtonList ID="rbtnlTipo" runat="server" />
     <asp:RequiredFieldValidator ID="reqTipo" runat="server" ControlToValidate="rbtnlTipo" />
     <table><tr id="trFolio" runat="server"><td></td></tr></table>
-    Folio <asp:TextBox ID="txtFolio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Folio %>" /> <asp:TextBox ID="txtFolio" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="cmbUbicacionProveedor" />
     <asp:RegularExpressionValidator ID="revFolio" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFolio" ValidationExpression=".*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtFechaFactura" runat="server" />
@@ -102,7 +102,7 @@
     <table><tr><td id="tdEspacio" runat="server"></td></tr></table>
     <table><tr><td id="tdIncoterm" runat="server"></td></tr></table>
     <img id="imgIncoterm" runat="server" alt="" />
-    Incoterm <asp:DropDownList ID="cboIncoterm" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Incoterm %>" /> <asp:DropDownList ID="cboIncoterm" runat="server" />
     <input type="button" id="btnIncoterms" value="Incoterms" runat="server" />
     <asp:RangeValidator ID="RangeValidator4" runat="server" ControlToValidate="cboIncoterm" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="trValorFactura" runat="server"><td></td></tr></table>
@@ -111,7 +111,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntityType %>" /> <asp:DropDownList ID="cmbTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTipoEntidad_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmpTipEntidad" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbTipoEntidad" Operator="DataTypeCheck" Type="String" />
     <input type="text" id="txtTransportista" runat="server" />
-    <asp:Button ID="btnDesplegarTransportista" Text="Desplegar transportista" runat="server" OnClick="btnDesplegarTransportista_Click" CausesValidation="false" />
+    <asp:Button ID="btnDesplegarTransportista" Text="<%$ Resources:SupplyTrack, SearchCarrier %>" runat="server" OnClick="btnDesplegarTransportista_Click" CausesValidation="false" />
     <asp:Label ID="lblTransportista" runat="server" />
     <input type="hidden" id="txtIdTransportista" runat="server" />
     <asp:HyperLink ID="lnkGuia" runat="server" />
@@ -119,7 +119,7 @@
     <table><tr id="trEntidad" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Entity %>" /> <asp:DropDownList ID="cmbEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEntidad_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="cmpEntidad" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
-    Valor total <asp:TextBox ID="txtValorTotal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalValue %>" /> <asp:TextBox ID="txtValorTotal" runat="server" />
     <table><tr id="trUbicacion" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:DropDownList ID="cmbUbicacion" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbUbicacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator6" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
@@ -176,12 +176,12 @@
             <asp:BoundColumn DataField="CantidadOrdenada" HeaderText="<%$ Resources:SupplyTrack, OrderedQuantity %>" />
             <asp:BoundColumn DataField="CantidadPendiente" HeaderText="<%$ Resources:SupplyTrack, PendingQuantity %>" />
             <asp:BoundColumn DataField="UMP" HeaderText="<%$ Resources:SupplyTrack, UMP %>" />
-            <asp:TemplateColumn><ItemTemplate>Facturar <asp:TextBox ID="txtFacturar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, QuantityToInvoice %>" /> <asp:TextBox ID="txtFacturar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtPrecioUnitario" runat="server" Text='<%# DataBinder.Eval(Container.DataItem, "PrecioUnitario") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtValorAgregadoGrid" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtReleseNumber" runat="server" Text='<%# DataBinder.Eval(Container.DataItem, "ReleaseNumber") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate>Agregar detalle <asp:CheckBox ID="chkAgregarDetalle" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddDetail %>" /> <asp:CheckBox ID="chkAgregarDetalle" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdParte" Visible="false" />
             <asp:BoundColumn DataField="IdOrdenCompra" Visible="false" />
             <asp:BoundColumn DataField="IdUMP" Visible="false" />
@@ -255,7 +255,7 @@
     <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
     <asp:Button ID="btnNuevaBusqueda" Text="<%$ Resources:SupplyTrack, NewSearch %>" runat="server" OnClick="btnNuevaBusqueda_Click" CausesValidation="false" />
     <input type="button" id="btnNuevoDetalle" value="<%$ Resources:SupplyTrack, NewDetail %>" runat="server" />
-    <asp:Button ID="btnDesligar" Text="Desligar" runat="server" CausesValidation="false" OnClick="btnDesligar_Click" />
+    <asp:Button ID="btnDesligar" Text="<%$ Resources:SupplyTrack, Unlink %>" runat="server" CausesValidation="false" OnClick="btnDesligar_Click" />
     <input type="button" id="btnImprimir" value="<%$ Resources:SupplyTrack, btnPrint %>" runat="server" />
     <asp:Button ID="btnEnviarNotificacion" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnEnviarNotificacion_Click" CausesValidation="false" />
     <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />

@@ -58,6 +58,6 @@
     <asp:Button ID="btnFolioYes" Text="<%$ Resources:SupplyTrack, Yes %>" runat="server" OnClick="btnFolioYes_Click" CausesValidation="false" />
 </dramwind:Dialog>
 <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server">
-    <asp:Button ID="btnNo" Text="No" runat="server" OnClick="btnConfirmarLiberarMercanciaNo_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnNo" Text="<%$ Resources:SupplyTrack, No %>" runat="server" OnClick="btnConfirmarLiberarMercanciaNo_OnClick" CausesValidation="false" />
     <asp:Button ID="btnYes" Text="<%$ Resources:SupplyTrack, Yes %>" runat="server" OnClick="btnConfirmarLiberarMercanciaYes_OnClick" CausesValidation="false" />
 </dramwind:Dialog>

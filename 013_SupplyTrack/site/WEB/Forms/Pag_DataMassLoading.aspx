@@ -57,9 +57,9 @@ function SelectAllChkBox() {
                 <asp:BoundField DataField="ProcessType" HeaderText="<%$ Resources:SupplyTrack, ProcessType %>" />
                 <asp:TemplateField><ItemTemplate>
                     <asp:FileUpload ID="fUpload" runat="server" />
-                    <asp:Button ID="btnSaveFile" Text="Save file" runat="server" CommandName="saveFile" CommandArgument='<%# Container.DataItemIndex %>' />
-                    <asp:Button ID="btnDownloadFile" Text="Download file" runat="server" CommandName="downloadFile" CommandArgument='<%# Container.DataItemIndex %>' />
-                    <asp:Button ID="btnSelectProcessingFiles" Text="Select processing files" runat="server" CommandName="SelectProcessingFiles" CommandArgument='<%# Container.DataItemIndex %>' />
+                    <asp:Button ID="btnSaveFile" Text="<%$ Resources:SupplyTrack, SaveFile %>" runat="server" CommandName="saveFile" CommandArgument='<%# Container.DataItemIndex %>' />
+                    <asp:Button ID="btnDownloadFile" Text="<%$ Resources:SupplyTrack, DownloadFile %>" runat="server" CommandName="downloadFile" CommandArgument='<%# Container.DataItemIndex %>' />
+                    <asp:Button ID="btnSelectProcessingFiles" Text="<%$ Resources:SupplyTrack, SelectProcessingFiles %>" runat="server" CommandName="SelectProcessingFiles" CommandArgument='<%# Container.DataItemIndex %>' />
                 </ItemTemplate></asp:TemplateField>
             </Columns>
         </asp:GridView>

@@ -11,7 +11,7 @@
     <asp:Label ID="lblSelectFile" runat="server" />
     <asp:FileUpload ID="uplFile" runat="server" />
     <asp:Label ID="lblUploadError" runat="server" />
-    <asp:Button ID="btnValidate" Text="Validate" runat="server" OnClick="btnValidate_Click" />
+    <asp:Button ID="btnValidate" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValidate_Click" />
     <table><tr id="trValidation" runat="server"><td></td></tr></table>
     <asp:Label ID="lblSelectColumns" runat="server" />
     <asp:GridView ID="grdSelectColumns" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSelectColumns_RowDataBound">
@@ -38,5 +38,5 @@
     <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdResult_RowDataBound" />
     <dramwind:Dialog ID="dlgConfirm" runat="server" />
     <asp:Label ID="lblConfirmMessage" runat="server" />
-    <asp:Button ID="btnAccept" Text="Accept" runat="server" OnClick="btnAccept_Click" />
+    <asp:Button ID="btnAccept" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnAccept_Click" />
 </asp:Content>

@@ -119,7 +119,7 @@
         <obougrid:GridTemplate ID="HeaderSelectTemplate" runat="server"><Template></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnZip" Text="Zip" runat="server" OnClick="btnZip_Click" />
+    <asp:Button ID="btnZip" Text="<%$ Resources:SupplyTrack, ZipFiles %>" runat="server" OnClick="btnZip_Click" />
     <asp:Button ID="btnDigitalizar" Text="<%$ Resources:SupplyTrack, Digitize %>" runat="server" OnClick="btnDigitalizar_Click" />
     <asp:Button ID="btnDigitalizarFielPedimento" runat="server" OnClick="btnDigitalizarFielPedimento_Click" />
     <asp:Button ID="btnActualizarEstatus" Text="<%$ Resources:SupplyTrack, UpdateStatus %>" runat="server" OnClick="btnActualizarEstatus_Click" />

@@ -73,7 +73,7 @@
     <asp:Label ID="lblInitialValue" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialValue %>" /> <asp:TextBox ID="txtInitialValue" runat="server" />
     <asp:Label ID="lblIncoterm" runat="server" />
-    Incoterm <asp:DropDownList ID="ddlIncoterm" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Incoterm %>" /> <asp:DropDownList ID="ddlIncoterm" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     <asp:Label ID="lblCurrency" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="ddlCurrency" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     <asp:Label ID="lblCarrier" runat="server" />

@@ -24,16 +24,16 @@
         <Columns>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Invoice %>"><ItemTemplate><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("invoice") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, DigitalSeal %>"><ItemTemplate><asp:TextBox ID="lblSello" runat="server" Text='<%# Eval("sello") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, File %>"><ItemTemplate><asp:FileUpload ID="btnSearch" runat="server" />Attachment type PDF <asp:DropDownList ID="ddlAttachmentTypePDF" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, File %>"><ItemTemplate><asp:FileUpload ID="btnSearch" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AttachmentType %>" /> <asp:DropDownList ID="ddlAttachmentTypePDF" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, FileName %>"><ItemTemplate><asp:Label ID="lblArchivo" runat="server" Text='<%# Eval("archivo") %>' /><asp:Label ID="lbl1" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnPdf" Text="Pdf" runat="server" OnClick="btnPdf_Click" />
+    <asp:Button ID="btnPdf" Text="<%$ Resources:SupplyTrack, LoadPDF %>" runat="server" OnClick="btnPdf_Click" />
     <asp:Literal ID="xmlLiteral" runat="server" />
     <asp:Label ID="lbMessageError" runat="server" />
     <uc:SupplyTrackSearchInvoice ID="ctrlSearchInvoice" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Invoice %>" />
-    Supplier <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
-    Customer <uc:SupplyTrackSearchEntity ID="ctrlSearchCustomer" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Customer %>" /> <uc:SupplyTrackSearchEntity ID="ctrlSearchCustomer" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtDate1" runat="server" />
     <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtDate1" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="dteDate" runat="server" DatePickerMode="true" TextBoxId="txtDate1" />
@@ -41,7 +41,7 @@
     <asp:Button ID="btnSearchCfdi" Text="<%$ Resources:SupplyTrack, SearchCFDI %>" runat="server" OnClick="btnSearchCFDI_Click" />
     <asp:GridView ID="grdInvoice" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdInvoiceCFD" OnPageIndexChanging="grdInvoice_PageIndexChanging" OnRowEditing="grdInvoice_RowEditing">
         <Columns>
-            <asp:TemplateField><ItemTemplate>Select <asp:CheckBox ID="cbSelect" runat="server" /><asp:Label ID="lblIdInvoiceCFD" runat="server" Text='<%# Eval("IdInvoiceCFD") %>' Visible="false" /><asp:Label ID="lblService" runat="server" Text='<%# Eval("Service") %>' Visible="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="cbSelect" runat="server" /><asp:Label ID="lblIdInvoiceCFD" runat="server" Text='<%# Eval("IdInvoiceCFD") %>' Visible="false" /><asp:Label ID="lblService" runat="server" Text='<%# Eval("Service") %>' Visible="false" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Serie" HeaderText="<%$ Resources:SupplyTrack, Series %>" />
             <asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
             <asp:BoundField DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, Supplier %>" />

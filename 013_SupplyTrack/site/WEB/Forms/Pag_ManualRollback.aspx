@@ -8,7 +8,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Button ID="btnClear" runat="server" Text="X" OnClick="ClearFilters" CausesValidation="false" />
     <table>
-        <tr><td><asp:Label ID="lblType" Text="Operation type" runat="server" /></td><td>
+        <tr><td><asp:Label ID="lblType" Text="<%$ Resources:SupplyTrack, OperationType %>" runat="server" /></td><td>
             <asp:RadioButtonList ID="rdbOperationType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="on_rdnBtnChange" RepeatDirection="Horizontal">
                 <asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, System %>" /><asp:ListItem Value="D" Text="<%$ Resources:SupplyTrack, Destruction %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Export %>" Selected="True" /><asp:ListItem Value="R" Text="<%$ Resources:SupplyTrack, Regularization %>" />
             </asp:RadioButtonList></td></tr>
@@ -27,7 +27,7 @@
         <tr><td><asp:Label ID="lblNumber" Text="<%$ Resources:SupplyTrack, Number %>" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtNumber" runat="server" WebServiceType="ImportExportFilter" /></td></tr>
     </table>
     <table id="tableDestruction" runat="server" visible="false">
-        <tr><td><asp:Label ID="lblFolio" Text="Folio" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtFolio" runat="server" WebServiceType="DestructionFolio" /></td></tr>
+        <tr><td><asp:Label ID="lblFolio" Text="<%$ Resources:SupplyTrack, Folio %>" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtFolio" runat="server" WebServiceType="DestructionFolio" /></td></tr>
     </table>
     <table id="tableSystemFilters" runat="server" visible="false">
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RollbackType %>" /> <asp:RadioButtonList ID="rbRollbackType" runat="server" RepeatDirection="Horizontal">

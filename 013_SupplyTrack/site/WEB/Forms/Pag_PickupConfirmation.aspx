@@ -11,30 +11,30 @@
     <asp:Label ID="lblErrors" runat="server" />
     <asp:RadioButtonList ID="rblSelectReleaseCargo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblSelectReleaseCargo_OnSelectedIndexChanged"><asp:ListItem Value="Release" Text="<%$ Resources:SupplyTrack, Release %>" Selected="True" /><asp:ListItem Value="CargoRelease" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /></asp:RadioButtonList>
     <table id="tbl_Release" runat="server"><tr><td></td></tr></table>
-    Release <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
-    Release date <asp:TextBox ID="txtReleaseDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Release %>" /> <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseDate %>" /> <asp:TextBox ID="txtReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteRelease" runat="server" DatePickerMode="true" TextBoxId="txtReleaseDate" />
     <ajax:MaskedEditExtender ID="meeRelease" runat="server" TargetControlID="txtReleaseDate" Mask="99/99/9999" MaskType="Date" />
-    Supplier <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
-    Confirmed date <asp:TextBox ID="txtConfirmedDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConfirmedDate %>" /> <asp:TextBox ID="txtConfirmedDate" runat="server" />
     <dramcale:Calendar ID="dteConfirmed" runat="server" DatePickerMode="true" TextBoxId="txtConfirmedDate" />
     <ajax:MaskedEditExtender ID="meeConfirmed" runat="server" TargetControlID="txtConfirmedDate" Mask="99/99/9999" MaskType="Date" />
-    Part model <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
-    Pickup confirmation date <asp:TextBox ID="txtPickupConfirmationDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PickupConfirmationDate %>" /> <asp:TextBox ID="txtPickupConfirmationDate" runat="server" />
     <dramcale:Calendar ID="calConfirmationDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeConfirmationDate" runat="server" TargetControlID="txtPickupConfirmationDate" Mask="99/99/9999" MaskType="Date" />
-    Description <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:TextBox ID="txtUbicacion" runat="server" />
     <asp:Button ID="btnValUbicacion" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValUbicacion_Click" />
     <input type="button" id="btnUbicacionEmb" value="<%$ Resources:SupplyTrack, Search %>" runat="server" onclick="stOpenWindow('../../Formas/ConsultarUbicaciones.aspx?SearchDestinyForCarrierRelease=true&amp;Funcion=getDestinyLocation', 800, 500)" />
     <asp:Label ID="lblDestinyLocationDesc" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestino" runat="server" Value="-1" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OnlyEditable %>" /> <asp:CheckBox ID="chkOnlyEditable" runat="server" />
-    <asp:Button ID="btnApplyFilter" Text="Apply filter" runat="server" OnClick="btnApllyFilter_OnClick" />
-    <asp:Button ID="btnClearFilter" Text="Clear filter" runat="server" OnClick="btnClearFilter_OnClick" />
+    <asp:Button ID="btnApplyFilter" Text="<%$ Resources:SupplyTrack, ApplyFilter %>" runat="server" OnClick="btnApllyFilter_OnClick" />
+    <asp:Button ID="btnClearFilter" Text="<%$ Resources:SupplyTrack, ClearFilter %>" runat="server" OnClick="btnClearFilter_OnClick" />
     <table id="tbl_CargoRelease" runat="server"><tr><td></td></tr></table>
-    Cargo release <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
-    Cargo release date <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /> <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoReleaseDate %>" /> <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteCargoRelease" runat="server" DatePickerMode="true" TextBoxId="txtCargoReleaseDate" />
     <ajax:MaskedEditExtender ID="meeCargoRelease" runat="server" TargetControlID="txtCargoReleaseDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierCargoRelease" runat="server" />
@@ -80,7 +80,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PickupConfirmationDate %>"><ItemTemplate><%# Eval("PickupConfirmationDate") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtConfirmation" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ConfirmedQuantity %>"><ItemTemplate><asp:Label ID="lblQtyPackConfirmation" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtQtyPackConfirmation" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ConfirmedPackageType %>"><ItemTemplate><%# Eval("PackTypeConfirmed") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlPackageType" runat="server" DataSource='<%# LoadPackageType() %>' DataTextField="Name" DataValueField="IdCatalog" /></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Edit %>"><ItemTemplate><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Edit %>"><ItemTemplate><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" Text="<%$ Resources:SupplyTrack, CancelEdit %>" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Confirm %>"><ItemTemplate><asp:CheckBox ID="cbConfirm" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblPackType" runat="server" Text='<%# Eval("IdPackTypeConfirmed") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblPickupRequest" runat="server" Text='<%# Eval("IdPickupRequest") %>' /></ItemTemplate></asp:TemplateField>
@@ -109,11 +109,11 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PickupConfirmationDate %>"><ItemTemplate><%# Eval("PickConfirmationDate", "{0:d}") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtConfirmationCargo" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ConfirmedQuantity %>"><ItemTemplate><asp:Label ID="lblQtyPackConfirmation" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtQtyPackConfirmationCargo" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ConfirmedPackageType %>"><ItemTemplate><%# Eval("PackTypeConfirmed") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlPackageTypeCargo" runat="server" DataSource='<%# LoadPackageType() %>' DataTextField="Name" DataValueField="IdCatalog" /></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Edit %>"><ItemTemplate><asp:Button ID="btnEditCargo" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEditCargo" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdateCargo" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEditCargo" Text="Cancel edit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Edit %>"><ItemTemplate><asp:Button ID="btnEditCargo" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEditCargo" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdateCargo" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEditCargo" Text="<%$ Resources:SupplyTrack, CancelEdit %>" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Confirm %>"><ItemTemplate><asp:CheckBox ID="cbConfirmCargo" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblPackType" runat="server" Text='<%# Eval("IdPackTypeConfirmed") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblPickupRequest" runat="server" Text='<%# Eval("IdPickupRequest") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnConfirm" Text="Confirm" runat="server" OnClick="btnConfirm_OnClick" />
+    <asp:Button ID="btnConfirm" Text="<%$ Resources:SupplyTrack, Confirm %>" runat="server" OnClick="btnConfirm_OnClick" />
 </asp:Content>

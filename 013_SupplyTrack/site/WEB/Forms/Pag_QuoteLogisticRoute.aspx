@@ -19,7 +19,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, From %>" /> <asp:TextBox ID="txtFrom" runat="server" />
     <dramcale:Calendar ID="calFrom" runat="server" DatePickerMode="true" TextBoxId="txtFrom" />
     <ajax:MaskedEditExtender ID="mmeFrom" runat="server" TargetControlID="txtFrom" Mask="99/99/9999" MaskType="Date" />
-    To <asp:TextBox ID="txtTo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, To %>" /> <asp:TextBox ID="txtTo" runat="server" />
     <dramcale:Calendar ID="calTo" runat="server" DatePickerMode="true" TextBoxId="txtTo" />
     <ajax:MaskedEditExtender ID="meeTo" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblInForce" runat="server" />
@@ -37,13 +37,13 @@
                     <asp:Label ID="lblTotalHeader" runat="server" />
                     <asp:LinkButton ID="lbViewMore" runat="server" OnClientClick="return false;" Text="..." />
                     <asp:Button ID="btnEdit" runat="server" CommandName="Edit" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Edit %>" />
-                    <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="Copy" CommandArgument='<%# Eval("IdQuote") %>' />
+                    <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="<%$ Resources:SupplyTrack, CopyQuote %>" CommandArgument='<%# Eval("IdQuote") %>' />
                     <asp:GridView ID="grdServices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdServices_RowDataBound">
                         <Columns>
                             <asp:BoundField DataField="Service" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
                             <asp:BoundField DataField="Range" HeaderText="<%$ Resources:SupplyTrack, Range %>" />
                             <asp:BoundField DataField="UnitPrice" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" />
-                            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbVariance" Text="Variance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+                            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbVariance" Text="<%$ Resources:SupplyTrack, Variance %>" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
                             <asp:BoundField DataField="Minimum" HeaderText="<%$ Resources:SupplyTrack, Minimum %>" />
                             <asp:BoundField DataField="SubTotal" HeaderText="<%$ Resources:SupplyTrack, SubTotal %>" />
                         </Columns>
@@ -57,12 +57,12 @@
                     <asp:Label ID="lblTotalHeader" runat="server" />
                     <asp:Button ID="btnUpdate" runat="server" CommandName="Update" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Update %>" />
                     <asp:Button ID="btnCancel" runat="server" CommandName="Cancel" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Cancel %>" />
-                    <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="Copy" CommandArgument='<%# Eval("IdQuote") %>' />
+                    <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="<%$ Resources:SupplyTrack, CopyQuote %>" CommandArgument='<%# Eval("IdQuote") %>' />
                     <asp:GridView ID="grdServices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdServices_RowDataBound">
                         <Columns>
                             <asp:BoundField DataField="Service" HeaderText="<%$ Resources:SupplyTrack, Service %>" />
                             <asp:BoundField DataField="Range" HeaderText="<%$ Resources:SupplyTrack, Range %>" />
-                            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>"><ItemTemplate><asp:Label ID="hdnIdQuoteDetail" runat="server" Visible="false" Text='<%# Eval("IdQuoteDetail") %>' /><asp:TextBox ID="txtUnitPrice" runat="server" Text='<%# Eval("UnitPrice") %>' /><asp:LinkButton ID="lbVariance" Text="Variance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+                            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>"><ItemTemplate><asp:Label ID="hdnIdQuoteDetail" runat="server" Visible="false" Text='<%# Eval("IdQuoteDetail") %>' /><asp:TextBox ID="txtUnitPrice" runat="server" Text='<%# Eval("UnitPrice") %>' /><asp:LinkButton ID="lbVariance" Text="<%$ Resources:SupplyTrack, Variance %>" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
                             <asp:BoundField DataField="Minimum" HeaderText="<%$ Resources:SupplyTrack, Minimum %>" />
                             <asp:BoundField DataField="SubTotal" HeaderText="<%$ Resources:SupplyTrack, SubTotal %>" />
                         </Columns>

@@ -65,7 +65,7 @@
     <asp:Label ID="lblSupplierPartNumber" runat="server" />
     <asp:TextBox ID="txtSupplierPartNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, All %>" /> <asp:CheckBox ID="chkAll" runat="server" />
-    Fiscal <asp:CheckBox ID="chkFiscal" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Fiscal %>" /> <asp:CheckBox ID="chkFiscal" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Transit %>" /> <asp:CheckBox ID="chkTransit" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Miscellaneous %>" /> <asp:CheckBox ID="chkMiscelaneous" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ServiceNumber %>" /> <asp:TextBox ID="txtServiceNumber" runat="server" />

@@ -16,7 +16,7 @@
     <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" TargetControlID="txtDateTo" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="dteFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtDateTo" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EntryNumber %>" /> <asp:TextBox ID="txtEntryNumber" runat="server" />
-    Folio <asp:TextBox ID="txtFolio" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Folio %>" /> <asp:TextBox ID="txtFolio" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DriverName %>" /> <asp:TextBox ID="txtDriverName" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TrailerNumber %>" /> <asp:TextBox ID="txtTrailerNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SealNumber %>" /> <asp:TextBox ID="txtSealNumber" runat="server" />

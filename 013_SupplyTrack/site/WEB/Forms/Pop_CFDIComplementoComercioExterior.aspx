@@ -131,7 +131,7 @@
                 <asp:Repeater ID="RptDescripciones" runat="server"><ItemTemplate><%# Eval("Marca") %> <%# Eval("Modelo") %> <%# Eval("SubModelo") %> <%# Eval("NumeroSerie") %></ItemTemplate></asp:Repeater>
                 <asp:TextBox ID="txtMarcaN" runat="server" /><asp:RequiredFieldValidator ID="reqMarca" runat="server" ControlToValidate="txtMarcaN" ValidationGroup="Descripciones" Text="*" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Model %>" /> <asp:TextBox ID="txtModeloN" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Submodel %>" /> <asp:TextBox ID="txtSubModeloN" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumber %>" /> <asp:TextBox ID="txtNumSerieN" runat="server" />
-                <asp:Button ID="btnAgregarDescripcion" Text="Agregar descripcion" runat="server" CommandName="Agregar" CommandArgument='<%# Container.DataItemIndex %>' ValidationGroup="Descripciones" />
+                <asp:Button ID="btnAgregarDescripcion" Text="<%$ Resources:SupplyTrack, AddDescription %>" runat="server" CommandName="Agregar" CommandArgument='<%# Container.DataItemIndex %>' ValidationGroup="Descripciones" />
             </ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

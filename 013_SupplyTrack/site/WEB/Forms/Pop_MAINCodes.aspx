@@ -13,10 +13,10 @@
     <asp:Label ID="lblRecordsNotFound" runat="server" />
     <asp:DataGrid ID="grdMainCode" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdMainCode_SelectedIndexChanged" OnDeleteCommand="grdMainCode_DeleteCommand" OnItemDataBound="grdMainCode_ItemDataBound">
       <Columns>
-        <asp:ButtonColumn CommandName="Select" ButtonType="PushButton" />
+        <asp:ButtonColumn CommandName="Select" ButtonType="PushButton" Text="<%$ Resources:SupplyTrack, Select %>" />
         <asp:BoundColumn Visible="false" DataField="IdCatalogo" />
         <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-        <asp:ButtonColumn CommandName="Delete" ButtonType="PushButton" />
+        <asp:ButtonColumn CommandName="Delete" ButtonType="PushButton" Text="<%$ Resources:SupplyTrack, Delete %>" />
       </Columns>
     </asp:DataGrid>
 </asp:Content>

@@ -6,9 +6,9 @@
 <body>
 <form id="form1" runat="server">
     <table>
-        <tr><td><asp:Label ID="lblLogin" runat="server" AssociatedControlID="txtLogin" /></td>
+        <tr><td><asp:Label ID="lblLogin" Text="<%$ Resources:SupplyTrack, User %>" runat="server" AssociatedControlID="txtLogin" /></td>
             <td><asp:TextBox ID="txtLogin" runat="server" /><asp:RequiredFieldValidator ID="vldTxtLogin" runat="server" ControlToValidate="txtLogin" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblHash" Text="Hash" runat="server" AssociatedControlID="txtHash" /></td>
+        <tr><td><asp:Label ID="lblHash" Text="<%$ Resources:SupplyTrack, Password %>" runat="server" AssociatedControlID="txtHash" /></td>
             <td><asp:TextBox ID="txtHash" runat="server" TextMode="Password" /><asp:RequiredFieldValidator ID="vldTxtHash" runat="server" ControlToValidate="txtHash" Text="*" /></td></tr>
     </table>
     <asp:Label ID="lblError" runat="server" />
