@@ -7,8 +7,8 @@
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />
-    <input type="button" id="ButtonNuevo" value="Nuevo" runat="server" />
-    <input type="button" id="ButtonConsultar" value="Consultar" runat="server" />
+    <input type="button" id="ButtonNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <input type="button" id="ButtonConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeTransport %>" /> <asp:DropDownList ID="cboTipoTransporte" runat="server" />
     <input type="button" id="btnContinuar" value="<%$ Resources:SupplyTrack, Continue %>" runat="server" onclick="var c = document.querySelector('select[id$=cboTipoTransporte]'); location.href = 'RutasLogisticas.aspx?IdTipoTransporte=' + c.value + '&amp;TipoTransporte=' + encodeURIComponent(c.options[c.selectedIndex].text);" />
     <input type="button" id="btnCancelarNuevo" value="<%$ Resources:SupplyTrack, CancelNew %>" runat="server" />
