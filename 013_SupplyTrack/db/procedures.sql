@@ -376,8 +376,8 @@ BEGIN
     LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = x.IdTipoMoneda WHERE c.IdNManifestacionValor = IdNMV;
   SELECT c.Cove AS COVE, x.Fecha, x.Motivo, x.PrestacionMercancia FROM ST_MVInformacionCove c
     JOIN ST_MVCompensoPago x ON x.IdMVInformacionCove = c.IdMVInformacionCove WHERE c.IdNManifestacionValor = IdNMV;
-  SELECT (SELECT COALESCE(TRUNCATE(SUM(x.Total * x.TipoCambio), 3), 0) FROM ST_MVPrecioPagado x JOIN ST_MVInformacionCove c ON c.IdMVInformacionCove = x.IdMVInformacionCove WHERE c.IdNManifestacionValor = IdNMV) AS TotalPrecioPagado,
-         (SELECT COALESCE(TRUNCATE(SUM(x.Total * x.TipoCambio), 3), 0) FROM ST_MVPrecioPorPagar x JOIN ST_MVInformacionCove c ON c.IdMVInformacionCove = x.IdMVInformacionCove WHERE c.IdNManifestacionValor = IdNMV) AS TotalPrecioPorPagar,
+  SELECT (SELECT COALESCE(TRUNCATE(SUM(x.Total) * (SELECT TRUNCATE(COALESCE(TipoCambioP, 1), 3) FROM ST_NManifestacionValor WHERE IdNManifestacionValor = IdNMV), 3), 0) FROM ST_MVPrecioPagado x JOIN ST_MVInformacionCove c ON c.IdMVInformacionCove = x.IdMVInformacionCove WHERE c.IdNManifestacionValor = IdNMV) AS TotalPrecioPagado,
+         (SELECT COALESCE(TRUNCATE(SUM(x.Total) * (SELECT TRUNCATE(COALESCE(TipoCambioP, 1), 3) FROM ST_NManifestacionValor WHERE IdNManifestacionValor = IdNMV), 3), 0) FROM ST_MVPrecioPorPagar x JOIN ST_MVInformacionCove c ON c.IdMVInformacionCove = x.IdMVInformacionCove WHERE c.IdNManifestacionValor = IdNMV) AS TotalPrecioPorPagar,
          (SELECT COALESCE(SUM(x.Importe), 0) FROM ST_MVIncrementables x JOIN ST_MVInformacionCove c ON c.IdMVInformacionCove = x.IdMVInformacionCove WHERE c.IdNManifestacionValor = IdNMV) AS TotalIncrementables,
          (SELECT COALESCE(SUM(x.Importe), 0) FROM ST_MVDecrementables x JOIN ST_MVInformacionCove c ON c.IdMVInformacionCove = x.IdMVInformacionCove WHERE c.IdNManifestacionValor = IdNMV) AS TotalDecrementables;
   SELECT c.Cove AS COVE, m.eDocument AS EDocument FROM ST_MVInformacionCove c JOIN ST_NManifestacionValor m ON m.IdNManifestacionValor = c.IdNManifestacionValor
