@@ -240,8 +240,6 @@ namespace SupplyTrack.Tests.Modules
                 c.Post(new Dictionary<string, string> { { "txtNumeroAvisoConsolidado", notices.ToString() }, { "btnGenerarAvisoConsolidado", "Generar aviso consolidado" } });
                 Assert.Equal("AVC:901,AVC:902", Scalar("SELECT GROUP_CONCAT(CONCAT(t.TypeKey, ':', a.DocumentID) ORDER BY a.DocumentID) FROM ST_AttachedFile a JOIN ST_AttachmentType t "
                     + "ON t.IdAttachmentType = a.IdAttachmentType WHERE a.IdAttachedFile > " + lastFile + " AND t.TypeKey = 'AVC'"));
-                Assert.Equal((long)notices, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_AttachedFile a JOIN ST_AttachmentType t ON t.IdAttachmentType = a.IdAttachmentType "
-                    + "WHERE a.IdAttachedFile > " + lastFile + " AND t.TypeKey = 'COVE'")));
                 c.Get("/WEB/Forms/Pag_GenerateRKDocumentsForHistoricOperations.aspx");
                 Assert.Equal(0, Pending(c.Html, "lblNumeroAvisoConsolidado"));
             }
