@@ -1492,3 +1492,16 @@ INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, A
   (1402, 144, 'Documentación de transporte incompleta', 'Incomplete transport documents', 0, 1, 'DT');
 INSERT IGNORE INTO ST_CauseFactor (IdCauseFactor, IdModule, IdActor, Nombre, Name) VALUES
   (1401, 'DT', 'T', 'Transportista', 'Carrier'), (1402, 'DT', 'E', 'Embarcador', 'Shipper'), (1403, 'DT', 'R', 'Receptor', 'Receiver');
+
+-- Module 09's console: the last request of PN-1001 to Planta Monterrey (9101, seed.sql) confirmed, 200 in packages of 50,
+-- shipped on 16/01/2026: invoice FAC-9091's line bills it (OC-9001's line) and travels in packing list PL-9091 of BL-9091
+UPDATE ST_MaxMinEvent SET ConfirmedQty = 200, PackingLot = 50, ShippingDate = '2026-01-16 08:00:00' WHERE IdMaxMinEvent = 9101;
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdProveedor, IdUbicacionProveedor, IdUbicacionCliente) VALUES
+  (9091, 'FAC-9091', 1, 1902, 0, '2026-01-15', 'F', 1, 1, 9001, 9091, 9003);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES (9091, 9091, 1, 9001, 200, 70703);
+INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactura, IdPartesXOrdenCompra, Cantidad, CantidadEmbarcadaUMP, IdMaxMinEvent) VALUES
+  (9091, 9091, 9001, 200, 200, 9101);
+INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTransportista, FechaSalida, Activo) VALUES
+  (9091, 1, 'BL-9091', 'Terrestre', 9003, '2026-01-16 08:00:00', 1);
+INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber) VALUES (9091, 1, 9091, 'PL-9091');
+INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity) VALUES (9091, 9091, 9091, 9001, 200);
