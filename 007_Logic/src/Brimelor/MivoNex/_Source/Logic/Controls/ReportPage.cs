@@ -187,6 +187,10 @@ namespace SupplyTrack.Controls
                         throw new Exception(string.Format("The report format '{0}' is not available.", rawFormat));
                     }
                 }
+                catch (System.Threading.ThreadAbortException)
+                {
+                    throw;
+                }
                 catch (Exception ex)
                 {
                     // redirect the browser to the same page with the error in the page parameters
