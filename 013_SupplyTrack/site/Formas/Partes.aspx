@@ -54,7 +54,7 @@
     <input type="button" id="btnPaises" value="<%$ Resources:SupplyTrack, Countries %>" runat="server" CausesValidation="false" OnServerClick="btnPaises_Click" />
     <table><tr id="tr3" runat="server"><td></td></tr></table>
     <input type="text" id="txtFraccion" runat="server" />
-    <a id="lnkSummaryHTS" runat="server">Summary HTS</a>
+    <a id="lnkSummaryHTS" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HTSSummary %>" /></a>
     <table><tr id="tr4" runat="server"><td></td></tr></table>
     <div id="lbl_UMT" runat="server"></div>
     UMT <asp:DropDownList ID="cmbUMT" runat="server" />
@@ -72,7 +72,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Weight %>" /> <asp:TextBox ID="txtPeso" runat="server" />
     <asp:RangeValidator ID="ranPeso" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtPeso" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="hidden" id="txtUnidadPeso" runat="server" />
-    Pesos <asp:RadioButtonList ID="radPesos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radPesos_SelectedIndexChanged"><asp:ListItem Value="K" Selected="True" Text="<%$ Resources:SupplyTrack, Kilograms %>" /><asp:ListItem Value="L" Text="<%$ Resources:SupplyTrack, Pounds %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WeightMeasureUnits %>" /> <asp:RadioButtonList ID="radPesos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radPesos_SelectedIndexChanged"><asp:ListItem Value="K" Selected="True" Text="<%$ Resources:SupplyTrack, Kilograms %>" /><asp:ListItem Value="L" Text="<%$ Resources:SupplyTrack, Pounds %>" /></asp:RadioButtonList>
     <table><tr id="trPesoNeto" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NetWeight %>" /> <asp:TextBox ID="txtPesoNeto" runat="server" />
     <asp:RangeValidator ID="RangeValidator4" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtPesoNeto" MinimumValue="0" MaximumValue="999999999" Type="Double" />
@@ -84,7 +84,7 @@
     <asp:RangeValidator ID="rngDutiableUnitValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr7" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Annex %>" /> <asp:DropDownList ID="cmbAnexo" runat="server" />
-    <input type="button" id="btnAnexos" value="Anexos" runat="server" CausesValidation="false" OnServerClick="btnAnexos_Click" />
+    <input type="button" id="btnAnexos" value="<%$ Resources:SupplyTrack, Annexes %>" runat="server" CausesValidation="false" OnServerClick="btnAnexos_Click" />
     <table><tr id="tr8" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialTypes %>" /> <asp:DropDownList ID="cmbTiposMateriales" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbTiposMateriales_SelectedIndexChanged" />
     <input type="button" id="btnTiposMaterial" value="<%$ Resources:SupplyTrack, MaterialTypes %>" runat="server" />

@@ -16,9 +16,9 @@
     <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" CausesValidation="false" />
     <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
-    <input type="button" id="btnInviteCollaborate" value="Invite collaborate" runat="server" />
+    <input type="button" id="btnInviteCollaborate" value="<%$ Resources:SupplyTrack, InviteCollaborate %>" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, View %>" /> <asp:RadioButtonList ID="rbList" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rbList_SelectedIndexChanged" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="cheActivo" runat="server" AutoPostBack="true" Checked="true" OnCheckedChanged="cheActivo_CheckedChanged" />
+    <asp:CheckBox ID="cheActivo" runat="server" AutoPostBack="true" Checked="true" OnCheckedChanged="cheActivo_CheckedChanged" />
     <asp:Button ID="btnShowFilter" Text="Show filter" runat="server" OnClick="btnShowFilter_Click" CausesValidation="false" />
     <asp:Button ID="btnUndoFilter" Text="Undo filter" runat="server" OnClick="btnUndoFilter_Click" CausesValidation="false" />
     <asp:Button ID="btnVerTodos" Text="<%$ Resources:SupplyTrack, ViewAll %>" runat="server" OnClick="lnkVerTodos_Click" CausesValidation="false" />
@@ -125,7 +125,7 @@
                 <asp:Button ID="btnEliminaUsuariogrupo" runat="server" Text="&#8592;" OnClick="btnEliminaUsuariogrupo_Click" CausesValidation="false" />
                 <asp:CustomValidator ID="cutValEliminaUsuarioGrupo" runat="server" /></td>
             <td><asp:UpdatePanel ID="updGroups" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GroupUsers %>" /> <asp:ListBox ID="lstRelUsuarioGrupo" runat="server" /></ContentTemplate></asp:UpdatePanel></td></tr>
-        <tr id="trAtributos3" runat="server"><td>Objetos <asp:DropDownList ID="dropObjetos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropObjetos_SelectedIndexChanged" /></td>
+        <tr id="trAtributos3" runat="server"><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Objects %>" /> <asp:DropDownList ID="dropObjetos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropObjetos_SelectedIndexChanged" /></td>
             <td><asp:Label ID="lblAtributosTiene" runat="server" /></td></tr>
         <tr id="trAtributos4" runat="server">
             <td><asp:UpdatePanel ID="updObjects" runat="server"><ContentTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Objects %>" /> <asp:ListBox ID="lstObjetos" runat="server" /></ContentTemplate></asp:UpdatePanel></td>

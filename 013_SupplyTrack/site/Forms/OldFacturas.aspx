@@ -28,8 +28,8 @@
     <table><tr><td id="trContenido" runat="server"></td></tr></table>
     <table><tr id="trInterface" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="ButtonNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" CausesValidation="false" />
-    <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="ButtonNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonConsultar" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" OnClick="ButtonConsultar_Click" CausesValidation="false" />
     <asp:Label ID="lblFacturasCompraVenta" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <table><tr id="trTipoFactura" runat="server"><td></td></tr></table>
@@ -88,12 +88,12 @@
     <asp:RangeValidator ID="RangeValidator5" runat="server" ControlToValidate="cboMoneda" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <img id="imgCondicionPago" runat="server" alt="" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentTerms %>" /> <asp:DropDownList ID="cmoCondicionesPago" runat="server" />
-    <input type="button" id="btnCondiciones" value="Condiciones" runat="server" />
+    <input type="button" id="btnCondiciones" value="<%$ Resources:SupplyTrack, PaymentTerms %>" runat="server" />
     <table><tr id="trFactorMoneda" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyFactor %>" /> <asp:TextBox ID="txtFactorMoneda" runat="server" />
     <asp:RangeValidator ID="RangeValidator1" runat="server" ControlToValidate="txtFactorMoneda" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Bank %>" /> <asp:DropDownList ID="cmoBancos" runat="server" />
-    <input type="button" id="btnBancos" value="Bancos" runat="server" />
+    <input type="button" id="btnBancos" value="<%$ Resources:SupplyTrack, Banks %>" runat="server" />
     <table><tr id="trTipoCambio" runat="server"><td></td></tr></table>
     <table><tr><td id="tdTipoCambio" runat="server"></td></tr></table>
     <table><tr><td id="tdTipoCambioText" runat="server"></td></tr></table>
@@ -139,7 +139,7 @@
     <div id="divObservaciones" runat="server"></div>
     <textarea id="txtObserv" runat="server"></textarea>
     <img id="imgActivo" runat="server" alt="" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+    <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <table><tr><td id="tdObsBoton" runat="server"></td></tr></table>
     <table><tr><td id="tdCargosAdicionales" runat="server"></td></tr></table>
     <asp:DataGrid ID="grdCargosAdicionales" runat="server" AutoGenerateColumns="false">
@@ -248,8 +248,8 @@
     <asp:Button ID="btnAplicarDetalle" Text="Aplicar detalle" runat="server" ValidationGroup="Detalle" OnClick="btnAplicarDetalle_Click" />
     <asp:CustomValidator ID="custError" runat="server" />
     <table id="tblBotones" runat="server"><tr><td></td></tr></table>
-    Factura similar <asp:CheckBox ID="cheFacturaSimilar" runat="server" />
-    Misma orden <asp:CheckBox ID="cheMismaOrden" runat="server" />
+    <asp:CheckBox ID="cheFacturaSimilar" runat="server" />
+    <asp:CheckBox ID="cheMismaOrden" runat="server" />
     <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />

@@ -142,7 +142,7 @@
     <table><tr id="tr34" runat="server"><td></td></tr></table>
     <asp:Label ID="lblProgramManager" runat="server" />
     <asp:Literal ID="Literal34" runat="server" />
-    Users my company <asp:DropDownList ID="dropDownUsersMyCompany" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ProgramManager %>" /> <asp:DropDownList ID="dropDownUsersMyCompany" runat="server" />
     <table><tr id="tr28" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTransport" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Transport %>" /> <asp:DropDownList ID="cmbTransport" runat="server" />

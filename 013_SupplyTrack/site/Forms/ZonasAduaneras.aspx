@@ -33,7 +33,7 @@
     <asp:Button ID="btnQuitarCiudad" Text="<%$ Resources:SupplyTrack, RemoveCity %>" runat="server" OnClick="btnQuitarCiudad_Click" />
     <asp:Button ID="btnQuitarCiudades" Text="<%$ Resources:SupplyTrack, RemoveCities %>" runat="server" OnClick="btnQuitarCiudades_Click" />
     <oboulist:ListBox ID="lstCiudadesZona" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
