@@ -20,7 +20,7 @@
     <asp:Label ID="lblHTSCodeValue" runat="server" />
     <a id="lnkFraccion" runat="server"></a>
     <input type="button" id="btnTarifa" value="<%$ Resources:SupplyTrack, Rate %>" runat="server" onserverclick="btnTarifa_ServerClick" CausesValidation="false" />
-    <a id="lnkSummaryHTS" runat="server">Summary HTS</a>
+    <a id="lnkSummaryHTS" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HTSSummary %>" /></a>
     <script type="text/javascript">function OpenPopHTSSummary(id) { window.open('Pop_HTSSummary.aspx?IdGroup=' + id, 'HTSSummary', 'width=800,height=600,scrollbars=yes,resizable=yes'); }</script>
     <asp:Label ID="lblTypeOfMaterial" runat="server" />
     <asp:DropDownList ID="ddlTypeOfMaterial" runat="server" />
