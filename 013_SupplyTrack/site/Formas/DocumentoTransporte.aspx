@@ -28,7 +28,7 @@
     <div id="lblLogoTipoTransporte" runat="server"></div>
     <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" />
     <asp:Button ID="btnConsultar" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" />
-    <input type="button" id="btnImprimir" value="Imprimir" runat="server" />
+    <input type="button" id="btnImprimir" value="<%$ Resources:SupplyTrack, Print %>" runat="server" />
     <input type="button" id="btnViewMapMenu" value="<%$ Resources:SupplyTrack, ViewMap %>" runat="server" />
     <asp:Button ID="btnCreateSCMInvoice" Text="<%$ Resources:SupplyTrack, CreateSCMInvoice %>" runat="server" OnClick="btnCreateSCMInvoice_Click" />
     <asp:Button ID="btnEnviarNotificacion" Text="<%$ Resources:SupplyTrack, SendNotification %>" runat="server" OnClick="btnEnviarNotificacion_Click" />
@@ -38,7 +38,7 @@
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
     <asp:Panel ID="pnlSCMInvoice" runat="server" />
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" />
-    <input type="button" id="btnClose" value="Close" runat="server" />
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <div id="lblGuias" runat="server"></div>
     <div id="Resumen" runat="server"></div>
     <asp:UpdatePanel ID="udpSummary" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -138,11 +138,11 @@
     <table><tr id="trFiltrarPor" runat="server"><td></td></tr></table>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <div id="lblFiltrarPor" runat="server"></div>
-    Filtrar por <asp:RadioButtonList ID="radFiltrarPor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radFiltrarPor_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FilterBy %>" /> <asp:RadioButtonList ID="radFiltrarPor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radFiltrarPor_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarFiltrarPor" runat="server" />
     <asp:UpdatePanel ID="udpCarrier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportSupplier %>" /> <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbProveedoresTransporte_SelectedIndexChanged" />
-    <input type="button" id="btnTransportista" value="Transportista" runat="server" />
+    <input type="button" id="btnTransportista" value="<%$ Resources:SupplyTrack, Carrier %>" runat="server" />
     <asp:Label ID="lblGuia1" runat="server" />
     <asp:TextBox ID="txtGuia1" runat="server" />
     <asp:RegularExpressionValidator ID="revGuia1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtGuia1" ValidationExpression=".*" />
@@ -154,7 +154,7 @@
     <asp:Label ID="lblGuia3" runat="server" />
     <asp:TextBox ID="txtGuia3" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumberOfOriginals %>" /> <asp:TextBox ID="txtNumOriginal" runat="server" />
-    <input type="button" id="btnImagen" value="Imagen" runat="server" onclick="window.open('../Web/Forms/Pag_AttachFile.aspx?DocType=DocumentoTransporte&Id=' + document.getElementById('txtIdDocumento').value, null, 'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');" />
+    <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" onclick="window.open('../Web/Forms/Pag_AttachFile.aspx?DocType=DocumentoTransporte&Id=' + document.getElementById('txtIdDocumento').value, null, 'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');" />
     <table><tr id="trIsMaster" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IsBLMaster %>" /> <asp:CheckBox ID="chkIsMaster" runat="server" />
     <table><tr id="trMaster" runat="server"><td></td></tr></table>
@@ -163,7 +163,7 @@
     <asp:UpdatePanel ID="udpBLHouse" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLHouse %>" /> <asp:TextBox ID="txtBLHouse" runat="server" />
     <asp:Button ID="btnBLHouse" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="btnValidateBLHouse_Click" />
-    <input type="button" id="btnSearchBLHouse" value="Search BL house" runat="server" />
+    <input type="button" id="btnSearchBLHouse" value="<%$ Resources:SupplyTrack, SearchBLHouse %>" runat="server" />
     <asp:Label ID="lblBLHouseDescription" runat="server" />
     <asp:UpdatePanel ID="udpCarrierInformation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblDatosTransportista" runat="server"></div>
@@ -194,11 +194,11 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportPatent %>" /> <asp:DropDownList ID="cmbPatentesImportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:UpdatePanel ID="udpBtnRuta" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="btnRuta" runat="server" />
-    <asp:Button ID="btnRefreshRoute" runat="server" />
+    <asp:Button ID="btnRefreshRoute" Text="<%$ Resources:SupplyTrack, Refresh %>" runat="server" />
     <asp:GridView ID="grdMissingDestinations" runat="server" AutoGenerateColumns="true" />
     <asp:UpdatePanel ID="udpGrdRuta" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblNumeroRuta" runat="server" />
-    <input type="button" id="btnLogisticRouteViewer" value="Logistic route viewer" runat="server" />
+    <input type="button" id="btnLogisticRouteViewer" value="<%$ Resources:SupplyTrack, LogisticRouteViewer %>" runat="server" />
     <div id="lblDatosRuta" runat="server"></div>
     <asp:UpdatePanel ID="udpMasterNumber" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblMasterNumber" runat="server"><tr><td></td></tr></table>
@@ -209,7 +209,7 @@
     <asp:UpdatePanel ID="udpRouteStatus" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblStatusRuta" runat="server" />
     <asp:UpdatePanel ID="udpBtnRouteStatus" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnStatusRuta" runat="server" />
+    <asp:Button ID="btnStatusRuta" Text="<%$ Resources:SupplyTrack, RejectLogisticRoute %>" runat="server" />
     <asp:Button ID="btnSiguienteRT" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" />
     <table><tr id="EncabezadoPL" runat="server"><td></td></tr></table>
     <img id="btnPackingList" runat="server" alt="" />
@@ -241,13 +241,13 @@
     <table><tr id="trPackingList" runat="server"><td></td></tr></table>
     <div id="lblPackingList" runat="server"></div>
     <asp:Button ID="btnNuevoEquipo" Text="<%$ Resources:SupplyTrack, NewEquipment %>" runat="server" OnClick="btnNuevoEquipo_Click" />
-    <asp:Button ID="btnAgregarEquipo" runat="server" OnClick="btnAgregarEquipo_Click" />
+    <asp:Button ID="btnAgregarEquipo" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="btnAgregarEquipo_Click" />
     <asp:Button ID="btnLinkToCargoRelease" Text="<%$ Resources:SupplyTrack, LinkToCargoRelease %>" runat="server" OnClick="btnLinkToCargoRelease_Click" />
     <asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdate_Click" />
     <asp:Button ID="btnRefresh" Text="<%$ Resources:SupplyTrack, Refresh %>" runat="server" OnClick="btnRefresh_Click" />
     <asp:Button ID="btnReload" Text="<%$ Resources:SupplyTrack, Reload %>" runat="server" />
-    <input type="button" id="btnTabulador" runat="server" />
-    <input type="button" id="btnEliminarEquipo" runat="server" />
+    <input type="button" id="btnTabulador" value="<%$ Resources:SupplyTrack, AssignRateTable %>" runat="server" />
+    <input type="button" id="btnEliminarEquipo" value="<%$ Resources:SupplyTrack, DeleteEquipment %>" runat="server" />
     <asp:Label ID="lblMensajeEquipos" runat="server" />
     <table id="tblgrdEquipos" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdEquipos" runat="server" OnPreRender="grdEquipos_PreRender" OnSelectedIndexChanged="grdEquipos_SelectedIndexChanged" OnItemDataBound="grdEquipos_ItemDataBound"  AutoGenerateColumns="false">
@@ -283,7 +283,7 @@
     </asp:DataGrid>
     <asp:Button ID="btnEliminarEquipos" Text="<%$ Resources:SupplyTrack, DeleteEquipment %>" runat="server" OnClick="btnEliminarEquipos_Click" />
     <table><tr id="trFacturas" runat="server"><td></td></tr></table>
-    <asp:LinkButton ID="lnkLigarFactura" runat="server" OnClick="lnkLigarFactura_Click" />
+    <asp:LinkButton ID="lnkLigarFactura" Text="<%$ Resources:SupplyTrack, SeeInvoices %>" runat="server" OnClick="lnkLigarFactura_Click" />
     <asp:DropDownList ID="cmbFacturas" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbFacturas_SelectedIndexChanged" />
     <table><tr id="trGridFacturas" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMensajesFactura" runat="server" />
@@ -317,7 +317,7 @@
     <asp:DropDownList ID="cmbUbicacionOrigen" runat="server" />
     <table><tr id="trLigarFactura" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliveryLocation %>" /> <asp:DropDownList ID="cmbUbicacionesEntrega" runat="server" />
-    <asp:Button ID="btnLigarFactura" runat="server" OnClick="btnLigarFactura_Click" />
+    <asp:Button ID="btnLigarFactura" Text="<%$ Resources:SupplyTrack, LinkToEquipment %>" runat="server" OnClick="btnLigarFactura_Click" />
     <table><tr id="trLigarFacturaDestinationData" runat="server"><td></td></tr></table>
     <div id="lblUbicacionEntrega" runat="server"></div>
     <asp:Label ID="lblMensajePackingList" runat="server" />
@@ -353,7 +353,7 @@
             <asp:BoundColumn Visible="false" DataField="IdDetalleFactura" />
         </Columns>
     </asp:DataGrid>
-    <input type="button" id="btnEmpaques" value="Empaques" runat="server" />
+    <input type="button" id="btnEmpaques" value="<%$ Resources:SupplyTrack, Packagings %>" runat="server" />
     <asp:Button ID="btnEliminarPL" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnEliminarPL_Click" />
     <asp:Button ID="btnSiguientePL" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" />
     <table><tr id="EncabezadoDE" runat="server"><td></td></tr></table>
@@ -426,7 +426,7 @@
     <table id="tblInsurances" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdInsurances" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInsuranceXBillLading"><Columns><asp:BoundField Visible="false" DataField="IdInsurance" HeaderText="<%$ Resources:SupplyTrack, Insurance %>" /><asp:BoundField DataField="InsuranceNumber" HeaderText="<%$ Resources:SupplyTrack, Insurance %>" /><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, InsuranceType %>"><ItemTemplate><%# GetGlobalResourceObject("SupplyTrack", (string)Eval("InsuranceType") == "O" ? "ByOperation" : "ByMaterialsInvoice") %></ItemTemplate></asp:TemplateField><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Delete %>"><ItemTemplate><a href="#" onclick="DeleteInsurance(<%# Eval("IdInsuranceXBillLading") %>); return false;"><%# GetGlobalResourceObject("SupplyTrack", "Delete") %></a></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentData %>" /> <asp:TextBox ID="txtDatosEmbarque" runat="server" />
-    Activo <asp:CheckBox ID="cheActivo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="cheActivo" runat="server" />
     <asp:UpdatePanel ID="udpShipmentDataTotals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalPrepaid %>" /> <asp:TextBox ID="txtTotalPrepaid" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TotalCollect %>" /> <asp:TextBox ID="txtTotalCollect" runat="server" />
@@ -435,7 +435,7 @@
     <asp:UpdatePanel ID="udpButtons2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnCloseSend" Text="<%$ Resources:SupplyTrack, CloseSendNotification %>" runat="server" OnClick="btnCloseSend_Click" />
-    <asp:Button ID="btnRecepción" runat="server" OnClick="btnRecepción_Click" />
+    <asp:Button ID="btnRecepción" Text="<%$ Resources:SupplyTrack, Reception %>" runat="server" OnClick="btnRecepción_Click" />
     <input type="button" id="btnRegresarAFactura" value="<%$ Resources:SupplyTrack, BackToInvoice %>" runat="server" />
     <input type="button" id="btnCartaInstrucciones" value="<%$ Resources:SupplyTrack, InstructionLetter %>" runat="server" />
     <asp:Button ID="ButtonCancelBL" Text="<%$ Resources:SupplyTrack, CancelBL %>" runat="server" />

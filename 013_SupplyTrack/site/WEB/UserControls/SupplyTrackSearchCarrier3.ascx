@@ -6,7 +6,7 @@
     <td><asp:Label ID="ReferenceNumberLabel" runat="server" /></td>
     <td id="tdValue1" runat="server">
       <asp:TextBox ID="txtReferenceNumber" runat="server" onchange="document.getElementById(this.id.replace(/txtReferenceNumber$/, 'ValidateButton')).click()" />
-      <asp:Button ID="ValidateButton" Text="Validate" runat="server" OnClick="Validate_Postback" />
+      <asp:Button ID="ValidateButton" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="Validate_Postback" />
       <input type="button" id="SearchButton" runat="server" value="..." />
       <asp:Button ID="AddCarrier" Text="<%$ Resources:SupplyTrack, AddCarrier %>" runat="server" />
       <asp:TextBox ID="hdnObjectId" runat="server" style="display:none" />
