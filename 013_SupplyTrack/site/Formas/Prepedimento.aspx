@@ -47,7 +47,7 @@
     <table id="tblDatosAutorizacion" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblEstatus" runat="server" />
     <asp:UpdatePanel ID="UpdatePaneLink" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="lnkAutorizadoONo" runat="server" />
+    <input type="button" id="lnkAutorizadoONo" value="<%$ Resources:SupplyTrack, NotAuthorized %>" runat="server" />
     <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" onclick="window.open('../Web/Forms/Pag_AttachFile.aspx?DocType=GALDARIO&Id=' + Prepedimento.txtIdPrepedimento.value, null, 'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');" />
     <asp:Label ID="lblDatosAutorizacion" runat="server" />
     <table id="tblDatosRectificacion" runat="server"><tr><td></td></tr></table>
@@ -349,7 +349,7 @@
             <asp:BoundColumn DataField="NombreUnidadMedidaOriginal" HeaderText="<%$ Resources:SupplyTrack, Unit %>" />
         </Columns>
     </asp:DataGrid>
-    <input type="button" id="btnAddRecord512" value="Add record 512" runat="server" />
+    <input type="button" id="btnAddRecord512" value="<%$ Resources:SupplyTrack, AddRecord512 %>" runat="server" />
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="updPartidasResumen" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="hidden" id="txtDesplegarPartidas" runat="server" />
@@ -653,16 +653,16 @@
     <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" Visible="false" />
     <asp:UpdatePanel ID="udpBotones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdAutorizar" runat="server"></td></tr></table>
-    <input type="button" id="btnGenerateSAAIM3" value="Generate SAAIM3" runat="server" OnServerClick="GenerateSAAIM3_Click" CausesValidation="false" />
-    <asp:Button ID="btnEspejoSAAIM3" Text="Espejo SAAIM3" runat="server" OnClick="GenerateEspejoSAAIM3_Click" />
-    <input type="button" id="btnSendSAAIM3" runat="server" />
+    <input type="button" id="btnGenerateSAAIM3" value="<%$ Resources:SupplyTrack, GenerateSAAIM3 %>" runat="server" OnServerClick="GenerateSAAIM3_Click" CausesValidation="false" />
+    <asp:Button ID="btnEspejoSAAIM3" Text="<%$ Resources:SupplyTrack, SAAIM3Mirror %>" runat="server" OnClick="GenerateEspejoSAAIM3_Click" />
+    <input type="button" id="btnSendSAAIM3" value="<%$ Resources:SupplyTrack, SendSAAIM3 %>" runat="server" />
     <asp:Button ID="btnGenerateDesist" Text="<%$ Resources:SupplyTrack, GenerateDesist %>" runat="server" OnClick="GenerateDesist_Click" />
     <input type="button" id="btnDesistPedimento" value="<%$ Resources:SupplyTrack, DesistPedimento %>" runat="server" />
     <asp:Button ID="btnGenerateDeleteSignature" Text="<%$ Resources:SupplyTrack, GenerateDeleteSignature %>" runat="server" OnClick="GenerateDeleteSignature_Click" />
     <input type="button" id="btnDeleteSignature" value="<%$ Resources:SupplyTrack, DeleteSignature %>" runat="server" />
     <input type="button" id="btnRectificate" value="<%$ Resources:SupplyTrack, Rectify %>" runat="server" />
     <input type="button" id="btnAuthorizeOpenFlyout" value="<%$ Resources:SupplyTrack, Authorize %>" runat="server" />
-    <input type="button" id="btnRechazar" runat="server" />
+    <input type="button" id="btnRechazar" value="<%$ Resources:SupplyTrack, Reject %>" runat="server" />
     <input type="button" id="btnHojaCalculo" value="<%$ Resources:SupplyTrack, Worksheet %>" runat="server" />
     <input type="button" id="btnManifestacionValor" value="<%$ Resources:SupplyTrack, ValueManifest %>" runat="server" />
     <input type="button" id="btnComplemento" value="<%$ Resources:SupplyTrack, Complement %>" runat="server" />
@@ -715,23 +715,23 @@
     <input type="button" id="btnCancelRectificacion" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     <dramwind:Dialog ID="dlgCalcularContribucion" runat="server" />
     <asp:Label ID="Label1" runat="server" />
-    <asp:Button ID="Button3" runat="server" />
+    <asp:Button ID="Button3" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" />
     <dramwind:Dialog ID="dlgAvisoCalculoMayorUnDia" runat="server" />
     <asp:Label ID="Label2" runat="server" />
-    <asp:Button ID="Button5" runat="server" />
-    <input type="button" id="Button6" runat="server" />
+    <asp:Button ID="Button5" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" />
+    <input type="button" id="Button6" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     <dramwind:Dialog ID="dlgConfirmSendSAAIM3" runat="server" />
     <asp:Label ID="lblMessageConfirmSendSAAIM3" runat="server" />
-    <asp:Button ID="btnConfirmSendSAAIM3" Text="Confirm send SAAIM3" runat="server" OnClick="btnConfirmSendSAAIM3_Click" />
-    <input type="button" id="btnCancelSendSAAIM3" value="Cancel send SAAIM3" runat="server" />
+    <asp:Button ID="btnConfirmSendSAAIM3" Text="<%$ Resources:SupplyTrack, ConfirmSendSAAIM3 %>" runat="server" OnClick="btnConfirmSendSAAIM3_Click" />
+    <input type="button" id="btnCancelSendSAAIM3" value="<%$ Resources:SupplyTrack, CancelSendSAAIM3 %>" runat="server" />
     <dramwind:Dialog ID="dlgConfirmDesistPedimento" runat="server" />
     <asp:Label ID="lblMessageConfirmDesistPedimento" runat="server" />
     <asp:Button ID="btnConfirmDesistPedimento" Text="<%$ Resources:SupplyTrack, ConfirmDesistPedimento %>" runat="server" OnClick="btnConfirmDesistPedimento_Click" />
-    <input type="button" id="Button4" runat="server" />
+    <input type="button" id="Button4" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     <dramwind:Dialog ID="dlgConfirmSignatureDelete" runat="server" />
     <asp:Label ID="Label3" runat="server" />
-    <asp:Button ID="Button7" Text="Confirm signature delete" runat="server" OnClick="btnConfirmSignatureDelete_Click" />
-    <input type="button" id="Button8" runat="server" />
+    <asp:Button ID="Button7" Text="<%$ Resources:SupplyTrack, ConfirmSignatureDelete %>" runat="server" OnClick="btnConfirmSignatureDelete_Click" />
+    <input type="button" id="Button8" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     <dramwind:Dialog ID="dlgConfirmPaymentRequisition" runat="server" />
     <asp:Label ID="dlgMsgConfirmPaymentRequisition" runat="server" />
     <asp:Button ID="btnConfirmPaymentRequisition" Text="<%$ Resources:SupplyTrack, ConfirmPaymentRequisition %>" runat="server" OnClick="btnConfirmPaymentRequisition_Click" />
@@ -841,8 +841,8 @@
     <asp:Label ID="lblPrevCod" runat="server" Text="<%$ Resources:SupplyTrack, PrevalidatorCode %>" />
     <asp:TextBox ID="txtPrevCod" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator5" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtPrevCod" ValidationGroup="ElectSigDel" />
-    <asp:Button ID="Button11" Text="Generate delete signature" runat="server" ValidationGroup="ElectSigDel" OnClick="GenerateDeleteSignature_Click" />
-    <asp:Button ID="Button12" runat="server" />
+    <asp:Button ID="Button11" Text="<%$ Resources:SupplyTrack, GenerateDeleteSignature %>" runat="server" ValidationGroup="ElectSigDel" OnClick="GenerateDeleteSignature_Click" />
+    <asp:Button ID="Button12" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:UpdatePanel ID="udpDlgAgente" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditarAgente" runat="server">
     <asp:Label ID="lblEditarAgenteNombre" runat="server" />

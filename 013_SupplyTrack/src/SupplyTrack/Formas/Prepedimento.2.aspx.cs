@@ -92,11 +92,11 @@ namespace SupplyTrack.Formas
             else
                  {
 
-                    lblConsolidado.Text = dtDatos.Rows[0]["Consolidated"].ToString().Equals("True") ? Resources.SupplyTrack.Consolidado : Resources.SupplyTrack.No + Resources.SupplyTrack.Consolidado;
+                    lblConsolidado.Text = dtDatos.Rows[0]["Consolidated"].ToString().Equals("True") ? Resources.SupplyTrack.Consolidado : Resources.SupplyTrack.No + " " + Resources.SupplyTrack.Consolidado;
                     hdConsolidado.Value = dtDatos.Rows[0]["Consolidated"].ToString();
                     if (Request.QueryString["IdPedimentoRectificar"] != null)
                     {
-                        lblConsolidado.Text = Resources.SupplyTrack.No + Resources.SupplyTrack.Consolidado;
+                        lblConsolidado.Text = Resources.SupplyTrack.No + " " + Resources.SupplyTrack.Consolidado;
                         hdConsolidado.Value = "0";
                     }
                     txtReferencia.Text = dtDatos.Rows[0]["Referencia"].ToString();
