@@ -75,9 +75,9 @@ CREATE TABLE IF NOT EXISTS ST_GLBatchJournalConfiguration (
   Patente VARCHAR(10) NOT NULL,
   TipoOperacion VARCHAR(1) NOT NULL,
   Company VARCHAR(10) NULL, PayingCompany VARCHAR(10) NULL, CurrencyCode VARCHAR(3) NULL, Vendor VARCHAR(10) NULL,
-  DocumentType VARCHAR(2) NULL, GLAccount1 VARCHAR(10) NULL, DebitCredit1 VARCHAR(1) NULL, ItemText VARCHAR(50) NULL,
-  GLAccount2 VARCHAR(10) NULL, DebitCredit2 VARCHAR(1) NULL, TaxCode VARCHAR(2) NULL, CostCenter VARCHAR(10) NULL,
-  VatTaxCode VARCHAR(6) NULL, DebitCredit3 VARCHAR(1) NULL, SalesTaxCode VARCHAR(2) NULL,
+  DocumentType VARCHAR(2) NULL, GLAccount1 VARCHAR(10) NULL, DebitCredit1 VARCHAR(2) NULL, ItemText VARCHAR(50) NULL,
+  GLAccount2 VARCHAR(10) NULL, DebitCredit2 VARCHAR(2) NULL, TaxCode VARCHAR(2) NULL, CostCenter VARCHAR(10) NULL,
+  VatTaxCode VARCHAR(6) NULL, DebitCredit3 VARCHAR(2) NULL, SalesTaxCode VARCHAR(2) NULL,
   UNIQUE KEY (Patente, TipoOperacion)
 );
 CREATE TABLE IF NOT EXISTS ST_GLBatchJournal (
@@ -87,12 +87,15 @@ CREATE TABLE IF NOT EXISTS ST_GLBatchJournal (
   Seccion VARCHAR(1) NULL,
   PostingDate DATETIME NULL,
   Company VARCHAR(10) NULL, PayingCompany VARCHAR(10) NULL, CurrencyCode VARCHAR(3) NULL, Vendor VARCHAR(10) NULL,
-  DocumentType VARCHAR(2) NULL, GLAccount1 VARCHAR(10) NULL, DebitCredit1 VARCHAR(1) NULL, ItemText VARCHAR(50) NULL,
-  GLAccount2 VARCHAR(10) NULL, DebitCredit2 VARCHAR(1) NULL, TaxCode VARCHAR(2) NULL, CostCenter VARCHAR(10) NULL,
-  VatTaxCode VARCHAR(6) NULL, DebitCredit3 VARCHAR(1) NULL, SalesTaxCode VARCHAR(2) NULL,
+  DocumentType VARCHAR(2) NULL, GLAccount1 VARCHAR(10) NULL, DebitCredit1 VARCHAR(2) NULL, ItemText VARCHAR(50) NULL,
+  GLAccount2 VARCHAR(10) NULL, DebitCredit2 VARCHAR(2) NULL, TaxCode VARCHAR(2) NULL, CostCenter VARCHAR(10) NULL,
+  VatTaxCode VARCHAR(6) NULL, DebitCredit3 VARCHAR(2) NULL, SalesTaxCode VARCHAR(2) NULL,
   ReportUser VARCHAR(50) NULL, ReportSource VARCHAR(10) NULL, ReportDateStart DATETIME NULL, ReportDateEnd DATETIME NULL,
   PRIMARY KEY (Patente, Pedimento, Aduana)
 );
+-- the debit/credit posting keys are two characters ("40", "50"): a database made when they took one is widened
+ALTER TABLE ST_GLBatchJournalConfiguration MODIFY DebitCredit1 VARCHAR(2) NULL, MODIFY DebitCredit2 VARCHAR(2) NULL, MODIFY DebitCredit3 VARCHAR(2) NULL;
+ALTER TABLE ST_GLBatchJournal MODIFY DebitCredit1 VARCHAR(2) NULL, MODIFY DebitCredit2 VARCHAR(2) NULL, MODIFY DebitCredit3 VARCHAR(2) NULL;
 
 -- Bank statement files uploaded for an account and their lines, each matched to the pedimento its payment names
 CREATE TABLE IF NOT EXISTS ST_BankStatementFile (
