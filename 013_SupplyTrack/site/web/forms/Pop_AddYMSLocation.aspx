@@ -36,7 +36,7 @@
     <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredtxtDescription" runat="server" ControlToValidate="txtDescription" ValidationGroup="Apply" Text="*" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" ValidationGroup="Apply" />
-    <asp:Button ID="btnCreateCopy" Text="Create copy" runat="server" OnClick="btnCreateCopy_Click" ValidationGroup="Copy" />
+    <asp:Button ID="btnCreateCopy" Text="<%$ Resources:SupplyTrack, CreateCopy %>" runat="server" OnClick="btnCreateCopy_Click" CausesValidation="false" />
     <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
     <asp:Panel ID="pnlTrvLocation" runat="server" />
     <asp:Literal ID="treYMSLocation" runat="server" />
