@@ -349,7 +349,7 @@ namespace SupplyTrack.WEB.Forms
 
             lblEntityData.Text = ubicaciones[0].NumeroEntidad;
             lblCompanyNameData.Text = ubicaciones[0].RazonSocial;
-            hdnIdUbicacion.Value = IdLocation.ToString();
+            hdnIdUbicacion.Value = idLocation.ToString();
             txtUbicacion.Text = ubicaciones[0].NumeroUbicacion;
             lblTypeData.Text = ubicaciones[0].TipoUbicacion;
             lblAdressData.Text = ubicaciones[0].Domicilio;
