@@ -37,7 +37,7 @@
         <Columns>
             <asp:CommandField ShowSelectButton="true" HeaderText="<%$ Resources:SupplyTrack, Select %>" SelectText="<%$ Resources:SupplyTrack, Select %>" />
             <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patent %>" />
-            <asp:BoundField DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, OperationType %>"><ItemTemplate><%# GetGlobalResourceObject("SupplyTrack", "2".Equals(Convert.ToString(Eval("TipoOperacion"))) ? "Export" : "Import") %></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Company" HeaderText="<%$ Resources:SupplyTrack, Company %>" />
             <asp:BoundField DataField="PayingCompany" HeaderText="<%$ Resources:SupplyTrack, PayingCompany %>" />
             <asp:BoundField DataField="CurrencyCode" HeaderText="<%$ Resources:SupplyTrack, CurrencyCode %>" />
