@@ -233,7 +233,8 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarCuentasBancarias(IN idEntidad INT, IN id
   IN idcuenta INT, IN SaldoMCero DOUBLE, IN Moneda VARCHAR(10), IN idCompania INT, IN banco VARCHAR(100),
   IN razonSocial VARCHAR(200))
 BEGIN
-  SELECT c.IdCuenta, c.IdBanco, b.Nombre AS Banco, c.Sucursal, c.NumeroCuenta, c.ABA, c.SWIFT, c.Ejecutivo, c.Domicilio,
+  SELECT c.IdCuenta, c.IdBanco, CASE WHEN culture LIKE 'en%' THEN COALESCE(b.Name, b.Nombre) ELSE b.Nombre END AS Banco,
+         c.Sucursal, c.NumeroCuenta, c.ABA, c.SWIFT, c.Ejecutivo, c.Domicilio,
          c.IdPais, c.IdEstado, c.IdCiudad, c.Telefono, c.Fax, c.Email,
          CASE WHEN c.Activo = 1 THEN 'True' ELSE 'False' END AS Activo, c.ResponsableCuenta, c.IdMoneda,
          c.MinimumBalance, c.DayBalance, c.ClaveBanco, c.PECE, c.IdEntidad, e.RazonSocial, e.RFC AS TaxID, e.RFC,
@@ -251,17 +252,18 @@ BEGIN
     AND (numeroCuenta IS NULL OR c.NumeroCuenta LIKE numeroCuenta)
     AND (ABA IS NULL OR c.ABA LIKE ABA)
     AND (SWIFT IS NULL OR c.SWIFT LIKE SWIFT)
-    AND (banco IS NULL OR banco = '' OR b.Nombre LIKE CONCAT('%', banco, '%'))
+    AND (banco IS NULL OR banco = '' OR CASE WHEN culture LIKE 'en%' THEN COALESCE(b.Name, b.Nombre) ELSE b.Nombre END LIKE CONCAT('%', banco, '%'))
     AND (razonSocial IS NULL OR razonSocial = '' OR e.RazonSocial LIKE CONCAT('%', razonSocial, '%'))
     AND (Moneda IS NULL OR Moneda = '' OR m.Codigo = Moneda)
     AND (idcuenta IS NOT NULL OR activo IS NULL OR activo = 0 OR c.Activo = 1)
-  ORDER BY b.Nombre, c.NumeroCuenta;
+  ORDER BY Banco, c.NumeroCuenta;
 END //
 
 -- clsCuentasBancarias.Consultar(CNet, idCuenta, culture): an account with its owner (Autorizaciones' heading)
 CREATE OR REPLACE PROCEDURE ST_ConsultarCuentaBancariaXId(IN idCuenta INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT c.IdCuenta, c.IdEntidad, e.Tipo AS TipoEntidad, e.RazonSocial, b.Nombre AS Banco, c.Sucursal, c.NumeroCuenta,
+  SELECT c.IdCuenta, c.IdEntidad, e.Tipo AS TipoEntidad, e.RazonSocial,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(b.Name, b.Nombre) ELSE b.Nombre END AS Banco, c.Sucursal, c.NumeroCuenta,
          c.IdMoneda, m.Codigo AS Moneda
   FROM ST_CuentasBancarias c
     JOIN GT_ENTIDADES e ON e.IdEntidad = c.IdEntidad
@@ -916,10 +918,11 @@ BEGIN
   DECLARE desde DATE DEFAULT CASE WHEN day IS NULL OR hasta = LAST_DAY(mesIni) THEN mesIni ELSE hasta - INTERVAL 1 MONTH + INTERVAL 1 DAY END;
   DECLARE saldo DECIMAL(18,2) DEFAULT COALESCE((SELECT s.Balance FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
       WHERE f.IdAccount = idCuenta AND s.OperationDate < desde ORDER BY s.OperationDate DESC, s.IdBankStatement DESC LIMIT 1), 0);
-  SELECT c.IdCuenta, c.NumeroCuenta AS Cuenta_NumeroCuenta, b.Nombre AS Cuenta_Banco, e.RazonSocial AS Cuenta_Entidad,
+  SELECT c.IdCuenta, c.NumeroCuenta AS Cuenta_NumeroCuenta, CASE WHEN culture LIKE 'en%' THEN COALESCE(b.Name, b.Nombre) ELSE b.Nombre END AS Cuenta_Banco,
+         e.RazonSocial AS Cuenta_Entidad,
          saldo AS Cuenta_SaldoInicial, desde AS FechaInicial, hasta AS FechaFinal
   FROM ST_CuentasBancarias c LEFT JOIN GT_CATALOGOS b ON b.IdCatalogo = c.IdBanco LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = c.IdEntidad
-  WHERE c.IdCuenta = idCuenta;
+  WHERE c.IdCuenta = idCuenta AND (idCompania IS NULL OR c.IdEntidad = idCompania OR e.IdEntidadP = idCompania);
   SELECT desde AS Fecha, NULL AS Referencia, CASE WHEN culture LIKE 'en%' THEN 'Opening balance' ELSE 'Saldo inicial' END AS Descripcion,
          saldo AS Importe, NULL AS Pedimento, NULL AS Patente, NULL AS Aduana, saldo AS Saldo, NULL AS Tipo, NULL AS IGI, NULL AS IVA,
          NULL AS DTA, NULL AS PRV, NULL AS CNT, NULL AS Otros, NULL AS IdPedimento, NULL AS IdMovimiento, 0 AS Orden
@@ -967,7 +970,8 @@ BEGIN
       WHERE f.IdAccount = IdCuenta AND s.OperationDate < desde ORDER BY s.OperationDate DESC, s.IdBankStatement DESC LIMIT 1), 0);
   DECLARE saldoFinal DECIMAL(18,2) DEFAULT COALESCE((SELECT s.Balance FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
       WHERE f.IdAccount = IdCuenta AND s.OperationDate < hasta + INTERVAL 1 DAY ORDER BY s.OperationDate DESC, s.IdBankStatement DESC LIMIT 1), saldoInicial);
-  SELECT e.RazonSocial, c.NumeroCuenta, b.Nombre AS Banco, c.Sucursal, m.Codigo AS Moneda, s.OperationDate AS Fecha,
+  SELECT e.RazonSocial, c.NumeroCuenta, CASE WHEN Cultura LIKE 'en%' THEN COALESCE(b.Name, b.Nombre) ELSE b.Nombre END AS Banco, c.Sucursal,
+         m.Codigo AS Moneda, s.OperationDate AS Fecha,
          s.Description AS Concepto, COALESCE(s.Withdrawal, 0) AS Retiro, COALESCE(s.Deposits, 0) AS Deposito,
          saldoInicial AS SaldoInicial, saldoFinal AS SaldoFinal, s.Balance AS SaldoAcumulado
   FROM ST_CuentasBancarias c

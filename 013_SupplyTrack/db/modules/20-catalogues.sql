@@ -105,7 +105,8 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_ConsultarAduanas(IN idPais INT, IN clave VARCHAR(50), IN nombre VARCHAR(200),
   IN name VARCHAR(200), IN activo TINYINT, IN culture VARCHAR(10))
 BEGIN
-  SELECT a.IdCatalogo AS IdAduana, p.IdCatalogo AS IdPais, p.Nombre AS Pais, a.StringVar1 AS Clave, a.Nombre, a.Name,
+  SELECT a.IdCatalogo AS IdAduana, p.IdCatalogo AS IdPais, CASE WHEN culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END AS Pais,
+         a.StringVar1 AS Clave, a.Nombre, a.Name,
          CASE WHEN a.Activo = 1 THEN 'True' ELSE 'False' END AS Activo,
          CONCAT(a.StringVar1, ' - ', CASE WHEN culture = 'en-US' THEN COALESCE(a.Name, a.Nombre) ELSE a.Nombre END) AS Aduana
   FROM GT_CATALOGOS a
@@ -192,7 +193,10 @@ END //
 -- clsCatalogos.ConsultarPuertosXAduana / EliminarPuertosXAduana / AplicarPuertosXAduana
 CREATE OR REPLACE PROCEDURE GT_ConsultarPuertosXAduana(IN idAduana INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT pu.Codigo AS Codigos, pa.Nombre AS Pais, pu.StringVar2 AS Estado, pu.StringVar3 AS Ciudad, pu.Nombre AS Puerto,
+  SELECT pu.Codigo AS Codigos, CASE WHEN culture LIKE 'en%' THEN COALESCE(pa.Name, pa.Nombre) ELSE pa.Nombre END AS Pais,
+         COALESCE((SELECT CASE WHEN culture LIKE 'en%' THEN COALESCE(e.Name, e.Nombre) ELSE e.Nombre END FROM GT_CATALOGOS e
+                   WHERE e.IdDominio = 23 AND e.IdCatalogoP = pu.IdCatalogoP AND e.Nombre = pu.StringVar2 LIMIT 1), pu.StringVar2) AS Estado,
+         pu.StringVar3 AS Ciudad, CASE WHEN culture LIKE 'en%' THEN COALESCE(pu.Name, pu.Nombre) ELSE pu.Nombre END AS Puerto,
          pu.IdCatalogo AS IdPuerto
   FROM GT_PuertosXAduana x JOIN GT_CATALOGOS pu ON pu.IdCatalogo = x.IdPuerto
   LEFT JOIN GT_CATALOGOS pa ON pa.IdCatalogo = pu.IdCatalogoP
