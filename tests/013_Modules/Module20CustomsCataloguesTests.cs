@@ -277,5 +277,26 @@ namespace SupplyTrack.Tests.Modules
             Assert.DoesNotContain("Activo fijo", c.Html);
             Assert.DoesNotContain("Programa IMMEX", c.Html);
         }
+
+        // Issue #196 item 8: a second identifier with the same key and country valid in the same period is refused with the
+        // page's "validity overlaps another" message and not stored; one valid after the first's end is stored
+        [Fact]
+        public void IdentifierWhoseValidityOverlapsAnotherIsRefused()
+        {
+            Scalar("DELETE FROM GT_Identificadores WHERE Clave = 'ZV'");
+            var c = new SiteClient(site);
+            foreach (var period in new[] { "01/02/2026|30/06/2026", "01/03/2026|", "01/07/2026|" })
+            {
+                string[] d = period.Split('|');
+                c.Get("/Formas/Identificadores.aspx");
+                c.Post(new Dictionary<string, string> { { "cboPais", "193" }, { "txtClave", "ZV" }, { "cboTipo", "I" },
+                    { "txtDescripcion", "Prueba ZV" }, { "txtDescription", "Test ZV" }, { "chklNiveles$0", "1" },
+                    { "txtFechaInicial", d[0] }, { "txtFechaFinal", d[1] }, { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
+                if (d[0] == "01/03/2026")
+                    Assert.Contains("La vigencia de la clave se cruza con otra.", c.Html);
+            }
+            Assert.Equal("2026-02-01,2026-07-01", Scalar("SELECT GROUP_CONCAT(DATE_FORMAT(FechaInicial, '%Y-%m-%d') ORDER BY FechaInicial) " +
+                "FROM GT_Identificadores WHERE Clave = 'ZV' AND IdPais = 193"));
+        }
     }
 }

@@ -259,13 +259,20 @@ BEGIN
     AND (activo IS NULL OR activo = 0 OR i.Activo = 1)
   ORDER BY i.Clave;
 END //
--- clsCatalogos.AplicarIdentificador: adds (no id) or changes an identifier; dates come as yyyyMMdd
+-- clsCatalogos.AplicarIdentificador: adds (no id) or changes an identifier; dates come as yyyyMMdd; -1 when another
+-- identifier with the same key and country is valid in the same period
 CREATE OR REPLACE PROCEDURE GT_AplicarIdentificador(IN idIdentificador INT, IN idPais INT, IN clave VARCHAR(10), IN tipo VARCHAR(10),
   IN descripcion VARCHAR(250), IN description VARCHAR(250), IN nivel VARCHAR(20), IN complemento VARCHAR(250),
   IN complementoEn VARCHAR(250), IN fechaInicial VARCHAR(20), IN fechaFinal VARCHAR(20), IN fundamento VARCHAR(500),
   IN fundamentoEn VARCHAR(500), IN activo TINYINT)
 BEGIN
-  IF idIdentificador IS NULL OR idIdentificador <= 0 THEN
+  DECLARE fi DATE DEFAULT STR_TO_DATE(NULLIF(fechaInicial, ''), '%Y%m%d');
+  DECLARE ff DATE DEFAULT STR_TO_DATE(NULLIF(fechaFinal, ''), '%Y%m%d');
+  IF EXISTS (SELECT 1 FROM GT_Identificadores k WHERE k.Clave = clave AND k.IdPais <=> idPais
+             AND (idIdentificador IS NULL OR idIdentificador <= 0 OR k.IdIdentificador <> idIdentificador)
+             AND (k.FechaFinal IS NULL OR fi IS NULL OR k.FechaFinal >= fi) AND (ff IS NULL OR k.FechaInicial IS NULL OR k.FechaInicial <= ff)) THEN
+    SELECT -1;
+  ELSEIF idIdentificador IS NULL OR idIdentificador <= 0 THEN
     INSERT INTO GT_Identificadores (IdPais, Clave, Tipo, Descripcion, Description, Nivel, Complemento, ComplementoEn,
       FechaInicial, FechaFinal, Fundamento, FundamentoEn, Activo)
     VALUES (idPais, clave, tipo, descripcion, description, nivel, complemento, complementoEn,
