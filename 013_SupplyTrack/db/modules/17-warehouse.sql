@@ -393,7 +393,9 @@ BEGIN
   SELECT r.Number AS ReceptionNumber, u.Descripcion AS Location, r.Date AS ReceptionDate, r.Login AS Received,
          dt.Guia1 AS TransportDocument, rd.QuantityCUM AS QuantityReceived, pl.Bultos AS Packages, s.RazonSocial AS Supplier,
          o.NumeroOrden AS `Order`, NULL AS `Release`, NULL AS CrossDockNumber, f.NumeroFactura AS Invoice,
-         pa.NumeroParteCompania AS PartNumber, pa.DescParte AS DescriptionMaterial, um.Codigo AS CUM, pld.Quantity AS QuantityShipped,
+         pa.NumeroParteCompania AS PartNumber,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(pa.DescParteIngles, pa.DescParte) ELSE pa.DescParte END AS DescriptionMaterial,
+         um.Codigo AS CUM, pld.Quantity AS QuantityShipped,
          rd.Difference, r.Status, pl.EquipmentNumber AS Vehicle, ped.ClaveAduana AS Custom, ped.Patente AS Patent,
          c.Clave AS ClavePedimento, r.ImportExportFormNumber AS Pedimento, dt.FechaSalida AS DispatchDate, pld.PackagesQuantity AS PackagesQS
   FROM Reception r JOIN ReceptionDetail rd ON rd.IdReception = r.IdReception
@@ -435,8 +437,9 @@ BEGIN
   FROM ST_WWithdrawal w JOIN GT_UBICACIONES u ON u.IdUbicacion = w.IdLocation LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
   WHERE w.IdWWithdrawal = IdWWithdrawal;
   SELECT w.IdWWithdrawal, w.Number, w.Date, w.Login, w.Remarks FROM ST_WWithdrawal w WHERE w.IdWWithdrawal = IdWWithdrawal;
-  SELECT d.Item, p.NumeroParteCompania AS NumeroParte, p.DescParte AS Descripcion, d.RequiredQuantity, d.ShippedQuantity,
-         d.PendingQuantity, d.MissingQuantity, d.Remarks
+  SELECT d.Item, p.NumeroParteCompania AS NumeroParte,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(p.DescParteIngles, p.DescParte) ELSE p.DescParte END AS Descripcion,
+         d.RequiredQuantity, d.ShippedQuantity, d.PendingQuantity, d.MissingQuantity, d.Remarks
   FROM ST_WWithdrawalDetails d LEFT JOIN Parte p ON p.IdParte = COALESCE(d.IdPart, d.IdModel)
   WHERE d.IdWWithdrawal = IdWWithdrawal ORDER BY d.Item;
 END //
@@ -475,7 +478,8 @@ BEGIN
          u.Login AS URG_Login, u.Email AS URG_Email, u.IdiomaNotificacion AS URG_IdiomaNotificacion
   FROM ST_WWithdrawal w LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = w.IdLocation LEFT JOIN GT_USERS u ON u.Login = login
   WHERE w.IdWWithdrawal = id;
-  SELECT d.IdWWithdrawal, d.Item, p.NumeroParteCompania AS NumeroParte, p.DescParte AS Descripcion, d.RequiredQuantity, d.ShippedQuantity
+  SELECT d.IdWWithdrawal, d.Item, p.NumeroParteCompania AS NumeroParte,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(p.DescParteIngles, p.DescParte) ELSE p.DescParte END AS Descripcion, d.RequiredQuantity, d.ShippedQuantity
   FROM ST_WWithdrawalDetails d LEFT JOIN Parte p ON p.IdParte = COALESCE(d.IdPart, d.IdModel)
   WHERE d.IdWWithdrawal = id ORDER BY d.Item;
 END //

@@ -981,6 +981,7 @@ BEGIN
   LEFT JOIN GT_CATALOGOS b ON b.IdCatalogo = c.IdBanco
   LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = c.IdMoneda
   WHERE c.IdCuenta = IdCuenta AND s.OperationDate >= desde AND s.OperationDate < hasta + INTERVAL 1 DAY
+    AND (IdCompany IS NULL OR c.IdEntidad = IdCompany OR e.IdEntidadP = IdCompany)
   ORDER BY s.OperationDate, s.IdBankStatement;
 END //
 DELIMITER ;
@@ -1005,7 +1006,9 @@ BEGIN
                                   WHEN Intervalo = 'AnioActual' THEN DATE_FORMAT(CURDATE(), '%Y-01-01') END;
   SELECT COALESCE(f.IdFactura, -1) AS IdFactura, p.IdPrepedimento AS IdPedimento,
          COALESCE(p.IdPrepedimentoRectificado, -1) AS IdRectificacion, p.TipoOperacion AS Operacion, COALESCE(d.IdParte, -1) AS IdParte,
-         pa.NumeroParteCompania AS Material, d.Descripcion, fd.Marca, fd.Modelo, a.SerialNumber AS NS, a.TagNumber AS TAG,
+         pa.NumeroParteCompania AS Material,
+         CASE WHEN Cultura LIKE 'en%' THEN COALESCE(pa.DescParteIngles, d.Descripcion) ELSE d.Descripcion END AS Descripcion,
+         fd.Marca, fd.Modelo, a.SerialNumber AS NS, a.TagNumber AS TAG,
          d.NumeroFactura AS Factura, d.FechaFactura, p.NumeroPedimento AS Pedimento, p.FechaPago, d.Fraccion,
          d.Cantidad, d.ValorDolares, d.ValorAduana, COALESCE(pr.NumeroPedimento, '') AS PedimentoRectificacion
   FROM GT_DetallePrepedimento d
@@ -1021,6 +1024,7 @@ BEGIN
              WHERE NOT EXISTS (SELECT 1 FROM ST_TagNumberXSerialNumberActivosFijos t WHERE t.IdSerialNumber = s.IdSerialNumber)) a
     ON a.IdDetalleFactura = d.IdDetalleFactura
   WHERE d.ActivoFijo = 1 AND p.IdCompany = IdCompany
+    AND (TipoSesion = 'C' OR COALESCE(IdEntidad, -1) <= 0 OR p.IdEntidadOperacion = IdEntidad OR p.IdEntidadDespacho = IdEntidad)
     AND (NULLIF(Material, '') IS NULL OR pa.NumeroParteCompania LIKE CONCAT(Material, '%'))
     AND (NULLIF(Descripcion, '') IS NULL OR d.Descripcion LIKE CONCAT('%', Descripcion, '%'))
     AND (NULLIF(Factura, '') IS NULL OR d.NumeroFactura LIKE CONCAT(Factura, '%'))

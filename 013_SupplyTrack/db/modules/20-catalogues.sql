@@ -139,7 +139,8 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogoHXDominioP(IN idDominioH INT, IN
   IN name VARCHAR(200), IN description VARCHAR(500), IN activo TINYINT, IN idDominioP INT, IN idCatalogoP INT,
   IN stringVar1 VARCHAR(200), IN culture VARCHAR(10))
 BEGIN
-  SELECT h.IdCatalogo, p.IdCatalogo AS IdPais, p.Nombre AS Pais, h.StringVar1 AS Codigo, h.Nombre, h.Descripcion, h.Name,
+  SELECT h.IdCatalogo, p.IdCatalogo AS IdPais, CASE WHEN culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END AS Pais,
+         h.StringVar1 AS Codigo, h.Nombre, h.Descripcion, h.Name,
          h.Description, CASE WHEN h.Activo = 1 THEN 'True' ELSE 'False' END AS Activo
   FROM GT_CATALOGOS h
   LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = COALESCE((SELECT MIN(r.IdCatalogoP) FROM GT_RelacionCatalogos r
@@ -321,7 +322,8 @@ BEGIN
   WHERE (idPais IS NULL OR k.IdPais IS NULL OR k.IdPais = idPais) AND k.Activo = 1 AND k.IdClave NOT IN (SELECT x.IdClave FROM GT_ClavesPedimentoXPerfilAduanero x WHERE x.IdPerfil = idPerfil)
   ORDER BY k.Clave;
 END //
--- clsCatalogos.ConsultarIdentificadoresParaAgregar: the identifiers a pedimento key does not carry yet
+-- clsCatalogos.ConsultarIdentificadoresParaAgregar: the identifiers a pedimento key does not carry yet for the operation
+-- (1 import, 2 export; 3 both: not yet for both)
 CREATE OR REPLACE PROCEDURE GT_ConsultarIdentificadoresParaAgregar(IN idPais INT, IN idClave INT, IN tipoOperacion VARCHAR(10),
   IN culture VARCHAR(10), IN idCompany INT)
 BEGIN
@@ -330,7 +332,10 @@ BEGIN
   FROM GT_Identificadores i
   WHERE i.Activo = 1 AND (idPais IS NULL OR i.IdPais IS NULL OR i.IdPais = idPais)
     AND i.IdIdentificador NOT IN (SELECT x.IdIdentificador FROM GT_IdentificadoresXClavePedimento x
-                                  WHERE x.IdClave = idClave AND x.IdCompania IN (0, idCompany))
+                                  WHERE x.IdClave = idClave AND x.IdCompania IN (0, idCompany)
+                                    AND (COALESCE(tipoOperacion, '') NOT IN ('1', '2') OR x.TipoOperacion = tipoOperacion)
+                                  GROUP BY x.IdIdentificador
+                                  HAVING COALESCE(tipoOperacion, '') <> '3' OR COUNT(DISTINCT x.TipoOperacion) >= 2)
   ORDER BY i.Clave;
 END //
 -- clsCatalogos.ConsultarPerfilesAduaneros: the customs profiles (domain 46) by name and description
@@ -514,13 +519,15 @@ CREATE TABLE IF NOT EXISTS GT_IdentificadoresXClavePedimento (
   PRIMARY KEY (IdClave, IdIdentificador, TipoOperacion, IdCompania)
 );
 DELIMITER //
--- clsCatalogos.ConsultarRegimenesXPais: a country's regimes (domain 38; a regime with no country serves every one)
+-- clsCatalogos.ConsultarRegimenesXPais: a country's regimes (domain 38; a regime with no country serves every one) of the
+-- operation given (1 imports, codes beginning with I; 2 exports, with E)
 CREATE OR REPLACE PROCEDURE GT_ConsultarRegimenesXPais(IN idPais INT, IN tipoOperacion VARCHAR(10), IN activo TINYINT, IN culture VARCHAR(10))
 BEGIN
   SELECT r.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(r.Name, r.Nombre) ELSE r.Nombre END AS Nombre,
          CONCAT(COALESCE(r.Codigo, ''), ' - ', CASE WHEN culture LIKE 'en%' THEN COALESCE(r.Name, r.Nombre) ELSE r.Nombre END) AS Regimen
   FROM GT_CATALOGOS r
   WHERE r.IdDominio = 38 AND (idPais IS NULL OR r.IdCatalogoP IS NULL OR r.IdCatalogoP = idPais)
+    AND (tipoOperacion IS NULL OR tipoOperacion NOT IN ('1', '2') OR COALESCE(r.StringVar1, r.Codigo) LIKE CONCAT(IF(tipoOperacion = '2', 'E', 'I'), '%'))
     AND (activo IS NULL OR activo = 0 OR r.Activo = 1);
 END //
 -- clsCatalogos.AplicarClavesPedimento: adds (idClave NULL) or changes a pedimento key and returns its id; -1 when
@@ -559,7 +566,8 @@ BEGIN
   INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (idClave, idCatalogo);
 END //
 -- clsCatalogos.ConsultarCatalogosXClavePedimento: the regimes and annexes of a key (of one domain when given); with no
--- key (the report filters, the validation file), the active entries of the domain (38: the regímenes) with their clave
+-- key (the report filters, the validation file), the active entries of the domain (38: the regímenes) with their clave;
+-- the regimes of the operation given (1 imports, codes beginning with I; 2 exports, with E)
 CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogosXClavePedimento(IN idClave INT, IN idDominio INT, IN culture VARCHAR(10), IN tipoOperacion VARCHAR(10))
 BEGIN
   SELECT c.IdCatalogo, c.IdDominio, c.Codigo, c.StringVar1 AS Clave,
@@ -568,6 +576,7 @@ BEGIN
   WHERE (idDominio IS NULL OR c.IdDominio = idDominio)
     AND ((idClave IS NOT NULL AND idClave > 0 AND c.IdCatalogo IN (SELECT x.IdCatalogo FROM GT_CatalogosXClavePedimento x WHERE x.IdClave = idClave))
       OR ((idClave IS NULL OR idClave <= 0) AND c.Activo = 1))
+    AND (tipoOperacion IS NULL OR tipoOperacion NOT IN ('1', '2') OR c.IdDominio <> 38 OR c.StringVar1 LIKE CONCAT(IF(tipoOperacion = '2', 'E', 'I'), '%'))
   ORDER BY c.StringVar1, c.IdCatalogo;
 END //
 -- clsCatalogos.ConsultarIdentificadoresXClavePedimento: the identifiers of a key for the company (its grid's cells:
