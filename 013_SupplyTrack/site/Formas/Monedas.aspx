@@ -31,8 +31,8 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumericISO %>" /> <asp:TextBox ID="txtISONumerico" runat="server" />
-    ISO2 <asp:TextBox ID="txtISO2" runat="server" />
-    ISO3 <asp:TextBox ID="txtISO3" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ISO2 %>" /> <asp:TextBox ID="txtISO2" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ISO3 %>" /> <asp:TextBox ID="txtISO3" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:UpdatePanel ID="udpCountries" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <oboulist:ListBox ID="lstPaises" runat="server" />

@@ -74,10 +74,10 @@
     <dramwind:Dialog ID="dlgRangeConsecutiveNumbersSAAIM3" runat="server">
     <asp:Label ID="lbltitledlgRangeConsecutiveNumbersSAAIM3" runat="server" />
     <asp:Label ID="lblConsecutivoInicialSAAIM3" runat="server" />
-    <asp:TextBox ID="txtConsecutivoInicialSAAIM3" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialConsecutiveSAAIM3 %>" /> <asp:TextBox ID="txtConsecutivoInicialSAAIM3" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblConsecutivoFinalSAAIM3" runat="server" />
-    Consecutivo final SAAIM3 <asp:TextBox ID="txtConsecutivoFinalSAAIM3" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FinalConsecutiveSAAIM3 %>" /> <asp:TextBox ID="txtConsecutivoFinalSAAIM3" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblErrorMessageSAAIM3" runat="server" />
     <asp:Button ID="btnCancelConsecutiveNumbersSAAIM3" Text="Cancel consecutive numbers SAAIM3" runat="server" OnClick="btnCancelConsecutiveNumbersSAAIM3_OnClick" />

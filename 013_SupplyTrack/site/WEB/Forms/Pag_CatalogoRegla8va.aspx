@@ -46,7 +46,7 @@
     <asp:RegularExpressionValidator ID="RegtxtDollarValue" runat="server" ControlToValidate="txtDollarValue" ValidationExpression=".*" Text="*" />
     <asp:RequiredFieldValidator ID="reqtxtDollarValue" runat="server" ControlToValidate="txtDollarValue" Text="*" />
     <asp:Label ID="LblDescripcion" runat="server" />
-    Descripcion <asp:TextBox ID="TxtDescripcion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <asp:TextBox ID="TxtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="RqdDescripcion" runat="server" ControlToValidate="TxtDescripcion" Text="*" />
     <asp:HiddenField ID="hdnIdFraccionAutorizada" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnNumeroAutorizacion" runat="server" />

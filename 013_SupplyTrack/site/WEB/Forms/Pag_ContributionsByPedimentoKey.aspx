@@ -9,6 +9,6 @@
     <asp:Label ID="lblPedimentoCode" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClavePedimento %>" /> <asp:DropDownList ID="ddlPedimentosCodes" runat="server" AutoPostBack="true" DataTextField="Value" DataValueField="ID" OnSelectedIndexChanged="ddlPedimentosCodes_SelectedIndexChanged" />
     <asp:Label ID="lblContributions" runat="server" />
-    Contributions <asp:CheckBoxList ID="chkLstContributions" runat="server" DataTextField="Value" DataValueField="ID" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Contribuciones %>" /> <asp:CheckBoxList ID="chkLstContributions" runat="server" DataTextField="Value" DataValueField="ID" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
 </asp:Content>

@@ -39,7 +39,7 @@
     <div id="milestoneConfig" runat="server" visible="false"><asp:Label ID="lblmilestoneConfig" runat="server" />
         <asp:CheckBox ID="chkShowExceptions" runat="server" AutoPostBack="true" OnCheckedChanged="chkShowExceptions_Check" />
         <asp:Label ID="lblMilestoneChkBox" runat="server" />
-        Milestones config <asp:CheckBoxList ID="chkBoxMilestonesConfig" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MilestoneConfiguration %>" /> <asp:CheckBoxList ID="chkBoxMilestonesConfig" runat="server" />
         <asp:Label ID="lblMilestoneConfigMessages" runat="server" /></div>
     <div id="divconfigProgram" runat="server" visible="false"><asp:Label ID="lblmilestoneConfigProgram" runat="server" />
         <asp:GridView ID="grdConfigProgram" runat="server" AutoGenerateColumns="false">

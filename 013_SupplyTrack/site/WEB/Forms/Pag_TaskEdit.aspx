@@ -6,16 +6,16 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Image ID="imgStatus" runat="server" /> <asp:Label ID="lblStatus" runat="server" />
     <table>
-        <tr><td>TaskCode</td><td><asp:TextBox ID="valTaskCode" runat="server" /></td></tr>
-        <tr><td>TaskData</td><td><asp:TextBox ID="valTaskData" runat="server" /></td></tr>
-        <tr><td>NextExecutionDateUTC</td><td><uc:DateTimePicker ID="valNextExecutionDateUTC" runat="server" /></td></tr>
-        <tr><td>AdditionAmount</td><td><uc:NumberField ID="valAdditionAmount" runat="server" />
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TaskCode %>" /></td><td><asp:TextBox ID="valTaskCode" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TaskData %>" /></td><td><asp:TextBox ID="valTaskData" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NextExecutionDateUTC %>" /></td><td><uc:DateTimePicker ID="valNextExecutionDateUTC" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AdditionAmount %>" /></td><td><uc:NumberField ID="valAdditionAmount" runat="server" />
             <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Unit %>" /> <asp:DropDownList ID="valAdditionUnit" runat="server"><asp:ListItem Value="MONTH" Text="<%$ Resources:SupplyTrack, Month %>" /><asp:ListItem Value="DAY" Text="<%$ Resources:SupplyTrack, Day %>" /><asp:ListItem Value="HOUR" Text="<%$ Resources:SupplyTrack, Hour %>" /><asp:ListItem Value="MIN" Text="<%$ Resources:SupplyTrack, Minute %>" /><asp:ListItem Value="SEC" Text="<%$ Resources:SupplyTrack, Second %>" /></asp:DropDownList></td></tr>
-        <tr><td>HoursRangeUTC</td><td><asp:TextBox ID="valHoursRangeUTC" runat="server" /></td></tr>
-        <tr><td>RecoverySeconds</td><td><uc:NumberField ID="valRecoverySeconds" runat="server" /></td></tr>
-        <tr><td>MaxBusyMinutes</td><td><uc:NumberField ID="valMaxBusyMinutes" runat="server" /></td></tr>
-        <tr><td>MaxErrors</td><td><uc:NumberField ID="valMaxErrors" runat="server" /></td></tr>
-        <tr><td>Active</td><td><asp:CheckBox ID="valActive" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HoursRangeUTC %>" /></td><td><asp:TextBox ID="valHoursRangeUTC" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RecoverySeconds %>" /></td><td><uc:NumberField ID="valRecoverySeconds" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaxBusyMinutes %>" /></td><td><uc:NumberField ID="valMaxBusyMinutes" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaxErrors %>" /></td><td><uc:NumberField ID="valMaxErrors" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /></td><td><asp:CheckBox ID="valActive" runat="server" /></td></tr>
     </table>
     <asp:Button ID="btnApply" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnApply_Click" />
     <asp:Button ID="btnExecute" runat="server" Text="<%$ Resources:SupplyTrack, Execute %>" OnClick="btnExecute_Click" />

@@ -10,8 +10,8 @@
     <asp:Label ID="lblServiceValue" runat="server" />
     <asp:Label ID="lblAnexo" runat="server" />
     <asp:UpdatePanel ID="updFilds" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Supplier <uc:SupplyTrackSearchEntity ID="STSupplier" runat="server" OnValidated="STSupplierValidated_Control" OnCleared="STSupplierCleared_Control" />
-    Quote <uc:SupplyTrackSearchQuote ID="STQuote" runat="server" OnValidated="STQuoteValidated_Control" OnCleared="STQuoteCleared_Control" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="STSupplier" runat="server" OnValidated="STSupplierValidated_Control" OnCleared="STSupplierCleared_Control" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quote %>" /> <uc:SupplyTrackSearchQuote ID="STQuote" runat="server" OnValidated="STQuoteValidated_Control" OnCleared="STQuoteCleared_Control" />
     <table id="tablemiss" runat="server"><tr><td></td></tr></table>
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdAddPremiumException" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdAddPremiumException_RowDataBound">

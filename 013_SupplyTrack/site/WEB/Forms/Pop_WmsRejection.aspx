@@ -7,7 +7,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblRejectionLine" runat="server" />
     <asp:Label ID="lblRejectionWMS" runat="server" />
-    Part model <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModel" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtDate" runat="server" />
     <dramcale:Calendar ID="CalendarDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
@@ -25,7 +25,7 @@
     <div id="dvLine" runat="server"></div>
     <asp:Label ID="lblLine" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Line %>" /> <asp:DropDownList ID="ddlLine" runat="server" DataTextField="Descripcion" DataValueField="Line" />
-    Location <uc:SupplyTrackSearchLocation ID="CtrlSearchLocation" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <uc:SupplyTrackSearchLocation ID="CtrlSearchLocation" runat="server" />
     <asp:Label ID="lblLocal" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Local %>" /> <asp:DropDownList ID="ddlLocal" runat="server" DataTextField="Descripcion" DataValueField="Local" />
     <asp:Label ID="lblOrder" runat="server" />
