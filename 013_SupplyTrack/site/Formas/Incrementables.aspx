@@ -13,7 +13,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" />
+    <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" Visible="false" />
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:Label ID="lblEjecutivo" runat="server" />
     <asp:Label ID="lblUser" runat="server" />

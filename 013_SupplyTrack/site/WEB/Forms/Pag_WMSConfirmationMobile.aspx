@@ -29,7 +29,7 @@
     <asp:Button ID="btnAddItem" Text="<%$ Resources:SupplyTrack, AddItem %>" runat="server" />
     <asp:Button ID="btnDeleteItem" Text="<%$ Resources:SupplyTrack, DeleteItem %>" runat="server" OnClick="btnDeleteItem_Click" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
+    <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" Visible="false" />
 </form>
 </body>
 </html>

@@ -43,7 +43,7 @@
     <asp:Label ID="lblAddToConfig" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddToConfiguration %>" /> <asp:CheckBox ID="chkAddToConfig" runat="server" />
     <asp:HiddenField ID="hdnFraccion" runat="server" />
-    <asp:Button ID="btnAplyIE" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" />
+    <asp:Button ID="btnAplyIE" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" Visible="false" />
     <input type="button" id="btnCancelIE" value="<%$ Resources:SupplyTrack, Cancel %>" runat="server" />
     <dramwind:Dialog ID="dlgDesc" runat="server" />
 </asp:Content>
