@@ -21,15 +21,15 @@
     <asp:Button ID="btnExecute" runat="server" Text="<%$ Resources:SupplyTrack, Execute %>" OnClick="btnExecute_Click" />
     <asp:Label ID="lblActionError" runat="server" />
     <asp:PlaceHolder ID="phDetails" runat="server">
-        <asp:Label ID="lblCountExecutions" runat="server" /> <asp:Label ID="lblCountErrors" runat="server" />
-        <asp:Label ID="lblBusyStartDateUTC" runat="server" /> <asp:Label ID="lblSecondsPerBusyAvg" runat="server" />
-        <asp:Label ID="lblLastTickDateUTC" runat="server" /> <asp:Label ID="lblSecondsPerTickAvg" runat="server" />
-        <asp:Label ID="lblLastExecutionDateUTC" runat="server" /> <asp:Label ID="lblLastExecutionError" runat="server" />
-        <asp:TextBox ID="lblLastExecutionMessage" runat="server" TextMode="MultiLine" ReadOnly="true" />
+        <asp:Label ID="lblCountExecutions" runat="server" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TaskErrors %>" /> <asp:Label ID="lblCountErrors" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BusySinceUTC %>" /> <asp:Label ID="lblBusyStartDateUTC" runat="server" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SecondsPerRunAvg %>" /> <asp:Label ID="lblSecondsPerBusyAvg" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LastTickUTC %>" /> <asp:Label ID="lblLastTickDateUTC" runat="server" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SecondsPerTickAvg %>" /> <asp:Label ID="lblSecondsPerTickAvg" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LastExecution %>" /> <asp:Label ID="lblLastExecutionDateUTC" runat="server" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Error %>" /> <asp:Label ID="lblLastExecutionError" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Message %>" /> <asp:TextBox ID="lblLastExecutionMessage" runat="server" TextMode="MultiLine" ReadOnly="true" />
         <asp:GridView ID="grdLog" runat="server" AutoGenerateColumns="false">
             <Columns>
                 <asp:BoundField DataField="ExecutionDateUTC" HeaderText="<%$ Resources:SupplyTrack, ExecutionDate %>" />
-                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, ExecutionDate %>"><ItemTemplate><%# time((DateTime)Eval("ExecutionDateUTC"), (DateTime?)Eval("EndDateUTC")) %></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Duration %>"><ItemTemplate><%# time((DateTime)Eval("ExecutionDateUTC"), (DateTime?)Eval("EndDateUTC")) %></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Error %>"><ItemTemplate><%# format(Eval("Error")) %></ItemTemplate></asp:TemplateField>
                 <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Result %>"><ItemTemplate><%# format(Eval("ResultMessage")) %></ItemTemplate></asp:TemplateField>
             </Columns>
