@@ -5,8 +5,8 @@
 <%-- Pop_WmsRejection (module 17). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:Label ID="lblRejectionLine" runat="server" />
-    <asp:Label ID="lblRejectionWMS" runat="server" />
+    <asp:Label ID="lblRejectionLine" runat="server" Text="<%$ Resources:SupplyTrack, RejectionLine %>" />
+    <asp:Label ID="lblRejectionWMS" runat="server" Text="<%$ Resources:SupplyTrack, RejectionWMS %>" Visible="false" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModel" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /> <asp:TextBox ID="txtDate" runat="server" />
@@ -20,8 +20,8 @@
     <asp:Label ID="lblDescDesc" runat="server" />
     <asp:Label ID="lblLocationRej" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Location %>" /> <asp:DropDownList ID="ddlLocation" runat="server" DataTextField="Code" DataValueField="IdWMSLocation" />
-    <asp:RadioButton ID="rbPlant" runat="server" AutoPostBack="true" OnCheckedChanged="rbPlantChanged" />
-    <asp:RadioButton ID="rbReturn" runat="server" AutoPostBack="true" OnCheckedChanged="rbReturnChanged" />
+    <asp:RadioButton ID="rbPlant" Text="<%$ Resources:SupplyTrack, Plant %>" runat="server" AutoPostBack="true" OnCheckedChanged="rbPlantChanged" />
+    <asp:RadioButton ID="rbReturn" Text="<%$ Resources:SupplyTrack, Returned %>" runat="server" AutoPostBack="true" OnCheckedChanged="rbReturnChanged" />
     <div id="dvLine" runat="server"></div>
     <asp:Label ID="lblLine" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Line %>" /> <asp:DropDownList ID="ddlLine" runat="server" DataTextField="Descripcion" DataValueField="Line" />
