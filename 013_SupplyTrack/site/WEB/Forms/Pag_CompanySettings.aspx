@@ -696,7 +696,7 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, COAutomotiveVersion %>" /> <asp:CheckBox ID="chkCOAutomotiveVersion" runat="server" />
         <asp:Label ID="lblDateRangeMandatory" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateRangeMandatoryCostMethod %>" /> <asp:CheckBox ID="chkDateRangeMandatoryCostMethod" runat="server" />
-        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UsingSTTASCertificateOfOrigin %>" /> <asp:CheckBox ID="chkUsingSTTASCertificateOfOrigin" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UsingSELVIRIXCertificateOfOrigin %>" /> <asp:CheckBox ID="chkUsingSELVIRIXCertificateOfOrigin" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CertificateOfOriginInterfaceCulture %>" /> <asp:DropDownList ID="ddlCertificateOfOriginInterfaceCulture" runat="server"><asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" /><asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" /></asp:DropDownList>
         <asp:Label ID="lblFTPCertificateOfOriginURL" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FTPCertificateOfOriginURL %>" /> <asp:TextBox ID="txtFTPCertificateOfOriginURL" runat="server" />
@@ -990,7 +990,7 @@
         <asp:Label ID="lblListaPatentesDuplicar" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PatentsToDuplicate %>" /> <asp:TextBox ID="txtListaDePatentesDuplicar" runat="server" />
         <asp:Button ID="btnApplyDuplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyDuplicar_Click" ValidationGroup="DuplicarPedimentos" />
-        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UsingSELVIRIXCertificateOfOrigin %>" /> <asp:CheckBox ID="chkUsingSELVIRIXCertificateOfOrigin" runat="server" />
+        <asp:CheckBox ID="chkUsingSTTASCertificateOfOrigin" runat="server" Visible="false" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UsingSELVIRIXMasterInterface %>" /> <asp:CheckBox ID="chkUsingSELVIRIXMasterInterface" runat="server" />
     </td></tr></table>
 </asp:Content>
