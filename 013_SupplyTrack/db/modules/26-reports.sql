@@ -521,4 +521,30 @@ BEGIN
     AND (NULLIF(IdPart, '') IS NULL OR l.IdParte = IdPart)
   ORDER BY p.NumeroParteCompania, d.Date;
 END //
+-- 62 invoice status: the company's purchase invoices (the temporary one or the invoice picked, of the supplier, series and
+-- invoice dates given) with their ERP status in the user's language: cancelled (3) when no longer active, paid (2) when
+-- a payment is recorded for it, registered (1) otherwise; StatusInvoiceERP (ST_StatusInvoicesERP) keeps only those of it
+CREATE OR REPLACE PROCEDURE ST_ReporteEstatusFacturas(IN IdCompany VARCHAR(20), IN Cultura VARCHAR(10),
+  IN IdInvoice VARCHAR(20), IN StartDate VARCHAR(20), IN EndDate VARCHAR(20), IN IdSupplier VARCHAR(20),
+  IN StatusInvoiceERP VARCHAR(10), IN Serie VARCHAR(20), IN IdInvoiceTemp VARCHAR(20))
+BEGIN
+  SELECT e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS Supplier, f.Serie, f.NumeroFactura AS InvoiceNumber,
+         f.FechaFactura AS InvoiceDate, f.Total, f.FechaEstimadaPago AS EstimatedPaymentDate,
+         COALESCE((SELECT SUM(py.Amount) FROM ST_Payment py WHERE py.IdInvoice = f.IdFactura AND py.Active = 1), 0) AS PaidAmount,
+         CASE WHEN Cultura LIKE 'en%' THEN s.Name ELSE s.Nombre END AS Status
+  FROM (SELECT i.*, CASE WHEN i.Activo = 0 THEN 3
+                         WHEN EXISTS (SELECT 1 FROM ST_Payment py WHERE py.IdInvoice = i.IdFactura AND py.Active = 1) THEN 2
+                         ELSE 1 END AS IdStatusInvoicesERP
+        FROM Factura i WHERE i.IdCompania = IdCompany AND i.Compra = 1) f
+  JOIN ST_StatusInvoicesERP s ON s.IdStatusInvoicesERP = f.IdStatusInvoicesERP
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor
+  WHERE (NULLIF(IdInvoice, '') IS NULL OR f.IdFactura = IdInvoice)
+    AND (NULLIF(IdInvoiceTemp, '') IS NULL OR f.IdFactura = IdInvoiceTemp)
+    AND (NULLIF(IdSupplier, '') IS NULL OR f.IdProveedor = IdSupplier)
+    AND (NULLIF(Serie, '') IS NULL OR f.Serie = Serie)
+    AND (NULLIF(StatusInvoiceERP, '') IS NULL OR f.IdStatusInvoicesERP = StatusInvoiceERP)
+    AND (NULLIF(StartDate, '') IS NULL OR f.FechaFactura >= CAST(StartDate AS DATETIME))
+    AND (NULLIF(EndDate, '') IS NULL OR f.FechaFactura < CAST(EndDate AS DATETIME) + INTERVAL 1 DAY)
+  ORDER BY e.RazonSocial, f.FechaFactura, f.NumeroFactura;
+END //
 DELIMITER ;

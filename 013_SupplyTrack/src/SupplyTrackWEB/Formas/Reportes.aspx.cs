@@ -302,7 +302,7 @@ namespace SupplyTrack.Formas
                     CargaReporte(url, false, "");
                     return;
 
-                case "62": // REPORTE DE REL. PAGO PROVEEDOR RECHAZO REL. PAGO PROVEEDOR
+                case "44": // REPORTE DE REL. PAGO PROVEEDOR RECHAZO REL. PAGO PROVEEDOR
 
                     url += "&IdRelease=" + (CtrlSearchReleaseStatus.ObjectId <= 0 ? string.Empty : CtrlSearchReleaseStatus.ObjectId.ToString());
                     url += "&FechaIniCreacion=" + (!(txtStartDateCreated.Text.Trim() == string.Empty) ? Convert.ToDateTime(txtStartDateCreated.Text).ToString("yyyy/MM/dd") : string.Empty);
@@ -509,7 +509,7 @@ namespace SupplyTrack.Formas
                     CargaReporte(url, false, "");
                     return;
 
-                case "81": //Reportes de Estatus de Factura
+                case "62": //Reportes de Estatus de Factura
                     url += "&IdInvoice=" + (CtrlTrackSearchStatusInvoice.ObjectId <= 0 ? string.Empty : CtrlTrackSearchStatusInvoice.ObjectId.ToString());
                     url += "&StartDate=" + (!(txtFromStatusInvoice.Text.Trim() == string.Empty) ? Convert.ToDateTime(txtFromStatusInvoice.Text).ToString("yyyy/MM/dd") : string.Empty);
                     url += "&EndDate=" + (!(txtToStatusInvoice.Text.Trim() == string.Empty) ? Convert.ToDateTime(txtToStatusInvoice.Text).ToString("yyyy/MM/dd") : string.Empty);
