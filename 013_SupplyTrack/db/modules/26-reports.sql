@@ -197,6 +197,10 @@ INSERT IGNORE INTO ST_ScheduledReportConfigParameters (IdScheduledReportConfigPa
 -- INEGIComplementaryReport (PedimentoBLL.GetInformationForINEGI): the company's pedimentos paid in the period with their
 -- values summed from their invoices (SAT_PedimentoFactura); -1 (or null) filters nothing. The customs office (catalogue
 -- 44 id) and the pedimento code (GT_ClavesPedimento id) are matched by their claves; SAT_Pedimento keeps no added value (0).
+-- The terms (validity, FechaInicial-FechaFinal) of two purchase orders of module 08, which report 22's term dates filter by
+UPDATE ST_OrdenCompra SET FechaInicial = '2026-01-05', FechaFinal = '2026-06-30' WHERE IdOrden = 9001 AND FechaFinal IS NULL;
+UPDATE ST_OrdenCompra SET FechaInicial = '2026-02-01', FechaFinal = '2026-12-31' WHERE IdOrden = 9002 AND FechaFinal IS NULL;
+
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_INEGIComplementaryReport(IN PedimentoNumber VARCHAR(20), IN IdPatent INT, IN IdCustoms INT,
   IN IdPedimentoCode INT, IN StartDate DATETIME, IN EndDate DATETIME, IN IdCompany INT, IN type VARCHAR(5),
@@ -452,15 +456,15 @@ BEGIN
 END //
 
 -- 22 active items by supplier: the lines of the company's active orders (Type P purchase, S service, V sales) by supplier, part,
--- order, order date and the dates of their releases' events (delivery), with their quantity, price and cost; an order
--- has no term date (no column holds one): TermDateIni/TermDateFin filter nothing
+-- order, order date, term (the order's end date, FechaFinal) and the dates of their releases' events (delivery), with their
+-- quantity, price and cost
 CREATE OR REPLACE PROCEDURE ST_ReporteItemsActivosProveedor(IN IdCompany VARCHAR(20), IN Cultura VARCHAR(10),
   IN IdProveedor VARCHAR(20), IN IdParte VARCHAR(20), IN IdOrden VARCHAR(20), IN OrderDateIni VARCHAR(20),
   IN OrderDateFin VARCHAR(20), IN TermDateIni VARCHAR(20), IN TermDateFin VARCHAR(20), IN DeliveryDateIni VARCHAR(20),
   IN DeliveryDateFin VARCHAR(20), IN Type VARCHAR(1))
 BEGIN
   SELECT e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS Supplier, o.NumeroOrden AS OrderNumber, o.FechaOrden AS OrderDate,
-         l.Item, p.NumeroParteCompania AS PartNumber, p.DescParte AS Description, l.CantidadUMC AS Quantity,
+         o.FechaFinal AS TermDate, l.Item, p.NumeroParteCompania AS PartNumber, p.DescParte AS Description, l.CantidadUMC AS Quantity,
          l.PrecioUnitario AS UnitPrice, CAST(l.CantidadUMC * l.PrecioUnitario AS DECIMAL(18,2)) AS Cost
   FROM ST_OrdenCompra o
   JOIN ST_PartesXOrdenCompra l ON l.IdOrden = o.IdOrden
@@ -473,6 +477,8 @@ BEGIN
     AND (NULLIF(IdOrden, '') IS NULL OR o.IdOrden = IdOrden)
     AND (NULLIF(OrderDateIni, '') IS NULL OR o.FechaOrden >= CAST(OrderDateIni AS DATETIME))
     AND (NULLIF(OrderDateFin, '') IS NULL OR o.FechaOrden < CAST(OrderDateFin AS DATETIME) + INTERVAL 1 DAY)
+    AND (NULLIF(TermDateIni, '') IS NULL OR o.FechaFinal >= CAST(TermDateIni AS DATETIME))
+    AND (NULLIF(TermDateFin, '') IS NULL OR o.FechaFinal < CAST(TermDateFin AS DATETIME) + INTERVAL 1 DAY)
     AND (NULLIF(DeliveryDateIni, '') IS NULL AND NULLIF(DeliveryDateFin, '') IS NULL OR EXISTS (SELECT 1 FROM ST_Release r
          JOIN ST_ReleaseDetail d ON d.IdRelease = r.IdRelease WHERE r.IdOrderDetail = l.IdPartesXOrdenCompra
          AND (NULLIF(DeliveryDateIni, '') IS NULL OR d.Date >= CAST(DeliveryDateIni AS DATETIME))
