@@ -474,7 +474,8 @@ BEGIN
   VALUES (IdProcessingFile, MaterialNumber, Descripcion);
 END //
 -- MaterialGroupBLL.UpdateInformacionArancelariaMaterialGroup: the group's tariff data (type of material, HTS code and
--- its country; Parte keeps no tariff unit) given to the group's materials; a value not given (NULL) leaves theirs
+-- its country, and its tariff unit, which a part keeps in GT_PartesUMT) given to the group's materials; a value not given
+-- (NULL) leaves theirs
 CREATE OR REPLACE PROCEDURE UpdateInformacionArancelariaMaterialGroup(IN IdMaterialGroup INT, IN IdTipoMaterialNew INT,
   IN IdFraccionNew INT, IN IdUMTNew INT, IN IdPais INT)
 BEGIN
@@ -483,6 +484,10 @@ BEGIN
       p.Fraccion = COALESCE(f.Fraccion, p.Fraccion), p.DescripcionFraccion = COALESCE(f.Descripcion, p.DescripcionFraccion),
       p.IdPais = CASE WHEN f.IdFraccion IS NULL THEN p.IdPais ELSE COALESCE(IdPais, p.IdPais) END
   WHERE p.IdGroup = IdMaterialGroup;
+  IF IdUMTNew IS NOT NULL THEN
+    DELETE u FROM GT_PartesUMT u JOIN Parte p ON p.IdParte = u.IdParte WHERE p.IdGroup = IdMaterialGroup;
+    INSERT IGNORE INTO GT_PartesUMT (IdParte, IdUMT) SELECT p.IdParte, IdUMTNew FROM Parte p WHERE p.IdGroup = IdMaterialGroup;
+  END IF;
 END //
 -- MaterialGroupTarifaBLL.UpdateRelatedParts / UpdateRelatedInvoices (Pag_GroupMassUpdate's "update materials" and
 -- "update invoices"): the group's tariff data given to its materials (ActualizarPartes, as
@@ -494,8 +499,9 @@ CREATE OR REPLACE PROCEDURE ST_InsertMaterialGroupHistoric(IN IdMaterialGroup IN
 BEGIN
   IF `Option` = 'ActualizarPartes' THEN
     INSERT INTO ST_MaterialGroupHistoric (IdMaterialGroup, IdMaterial, IdFraccionOld, IdFraccionNew, IdTipoMaterialOld,
-      IdTipoMaterialNew, IdUMTNew, IdPaisOld, IdPaisNew, IdTipoMaterialMLNew, UserLogin, ModifiedDate)
-    SELECT IdMaterialGroup, p.IdParte, fo.IdFraccion, IdFraccionNew, p.IdTipoMaterial, IdTipoMaterialNew, IdUMTNew, p.IdPais,
+      IdTipoMaterialNew, IdUMTOld, IdUMTNew, IdPaisOld, IdPaisNew, IdTipoMaterialMLNew, UserLogin, ModifiedDate)
+    SELECT IdMaterialGroup, p.IdParte, fo.IdFraccion, IdFraccionNew, p.IdTipoMaterial, IdTipoMaterialNew,
+           (SELECT MIN(u.IdUMT) FROM GT_PartesUMT u WHERE u.IdParte = p.IdParte), IdUMTNew, p.IdPais,
            IdPais, IdTipoMaterialMLNew, UserLogin, NOW()
     FROM Parte p LEFT JOIN GT_Fracciones fo ON fo.Fraccion = p.Fraccion AND fo.IdPais = p.IdPais
     WHERE p.IdGroup = IdMaterialGroup;
@@ -511,14 +517,20 @@ BEGIN
 END //
 -- GroupMassUpdateHistory (MaterialGroupHistoricBLL.GetMaterialGroupHistory): the changes of the group (NULL: all) made
 -- between the dates (the page passes them as dates), with the group, types of material, HTS codes, units and countries before and after by name
+-- in the user's language (Culture)
 CREATE OR REPLACE PROCEDURE ST_GetMaterialGroupHistory(IN StartDate DATETIME, IN EndDate DATETIME, IN IdGroupMaterial INT,
   IN Culture TEXT)
 BEGIN
   DECLARE fromDate DATETIME DEFAULT StartDate;
   DECLARE toDate DATETIME DEFAULT EndDate;
   SELECT g.Name AS GroupName, NULL AS InvoiceNumber, NULL AS InvoiceItem, p.NumeroParteCompania AS MaterialNumber,
-         tmo.Nombre AS OldMaterialType, tmn.Nombre AS NewMaterialType, fo.Fraccion AS OldHTSCode, fn.Fraccion AS NewHTSCode,
-         uo.Nombre AS OldTUM, un.Nombre AS NewTUM, po.Nombre AS OldCountry, pn.Nombre AS NewCountry, h.UserLogin AS `User`,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(tmo.Name, tmo.Nombre) ELSE tmo.Nombre END AS OldMaterialType,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(tmn.Name, tmn.Nombre) ELSE tmn.Nombre END AS NewMaterialType,
+         fo.Fraccion AS OldHTSCode, fn.Fraccion AS NewHTSCode,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(uo.Name, uo.Nombre) ELSE uo.Nombre END AS OldTUM,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(un.Name, un.Nombre) ELSE un.Nombre END AS NewTUM,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(po.Name, po.Nombre) ELSE po.Nombre END AS OldCountry,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(pn.Name, pn.Nombre) ELSE pn.Nombre END AS NewCountry, h.UserLogin AS `User`,
          h.ModifiedDate
   FROM ST_MaterialGroupHistoric h JOIN MaterialGroup g ON g.IdMaterial = h.IdMaterialGroup
     LEFT JOIN Parte p ON p.IdParte = h.IdMaterial
