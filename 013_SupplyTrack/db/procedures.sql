@@ -253,12 +253,15 @@ BEGIN
 END //
 
 -- clsPrepedimento.ST_ReportInvoiceDischarge: the company's export invoices of the customer (or invoice) between the dates
--- with the model shipped (Output), and the pedimento items each discharged (Input); customer or invoice 0: any
+-- with the model shipped (Output, its description in the user's language), and the pedimento items each discharged
+-- (Input); customer or invoice 0: any
 CREATE OR REPLACE PROCEDURE ST_ReportInvoiceDischarge(IN IdCustomer INT, IN IdInvoice INT, IN InitDate DATETIME, IN EndDate DATETIME,
   IN IdCompany INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT DISTINCT f.IdFactura, f.NumeroFactura AS Invoice, f.FechaFactura AS InvoiceDate, c.RazonSocial AS Customer,
-         c.RFC AS TaxId, m.NumeroParteCompania AS Model, m.DescParte AS Description, x.ModelQuantity AS Quantity
+         c.RFC AS TaxId, m.NumeroParteCompania AS Model,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(NULLIF(m.DescParteIngles, ''), m.DescParte) ELSE m.DescParte END AS Description,
+         x.ModelQuantity AS Quantity
   FROM Factura f JOIN ST_InvoiceDischarge x ON x.IdFactura = f.IdFactura JOIN Parte m ON m.IdParte = x.IdModel
     LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = f.IdCliente
   WHERE f.IdCompania = IdCompany AND f.FechaFactura >= InitDate AND f.FechaFactura < DATE_ADD(EndDate, INTERVAL 1 DAY)
@@ -790,8 +793,8 @@ BEGIN
 END //
 
 -- ReportImportInventoryBalances: the balances of the imported lines (company, or RFC when idCompany is -1), by
--- supplier, part, clave (a virtual one, when Virtual), HTS code, patent, pedimento, customs and the entry / payment /
--- invoice dates
+-- supplier, part, clave (a virtual one, when Virtual; a temporary one, with a term, when Temporal is 1, a definitive one
+-- when 0), HTS code, patent, pedimento, customs and the entry / payment / invoice dates
 CREATE OR REPLACE PROCEDURE ST_ReportImportInventoryBalances(IN idCompany INT, IN RFC VARCHAR(20), IN IdSupplier INT,
   IN IdPart INT, IN IdCode INT, IN Virtual TINYINT, IN Temporal TINYINT, IN HTSCode VARCHAR(10), IN Patent VARCHAR(4),
   IN Document VARCHAR(7), IN Customs VARCHAR(3), IN EntryDateStart DATETIME, IN EntryDateEnd DATETIME,
@@ -811,6 +814,7 @@ BEGIN
     AND (IdSupplier IS NULL OR IdSupplier <= 0 OR f.IdProveedor = IdSupplier) AND (IdPart IS NULL OR IdPart <= 0 OR f.IdParte = IdPart)
     AND (IdCode IS NULL OR IdCode <= 0 OR c.IdClave = IdCode) AND (HTSCode IS NULL OR f.Fraccion = HTSCode)
     AND (COALESCE(Virtual, 0) = 0 OR c.Virtual = 1)
+    AND (Temporal IS NULL OR (Temporal = 1 AND COALESCE(c.CantidadTemporalidad, 0) > 0) OR (Temporal = 0 AND COALESCE(c.CantidadTemporalidad, 0) = 0))
     AND (Patent IS NULL OR p.PatenteAduanal = Patent) AND (Document IS NULL OR p.NumeroPedimento = Document)
     AND (Customs IS NULL OR p.AduanaDespacho = Customs)
     AND (EntryDateStart IS NULL OR p.FechaPago >= EntryDateStart) AND (EntryDateEnd IS NULL OR p.FechaPago < EntryDateEnd + INTERVAL 1 DAY)

@@ -109,6 +109,10 @@ CREATE TABLE IF NOT EXISTS ST_StatusInvoicesERP (
 INSERT IGNORE INTO ST_StatusInvoicesERP (IdStatusInvoicesERP, Nombre, Name) VALUES
   (1, 'Registrada', 'Registered'), (2, 'Pagada', 'Paid'), (3, 'Cancelada', 'Cancelled');
 
+-- The terms (validity, FechaInicial-FechaFinal) of two purchase orders of module 08, which report 22's term dates filter by
+UPDATE ST_OrdenCompra SET FechaInicial = '2026-01-05', FechaFinal = '2026-06-30' WHERE IdOrden = 9001 AND FechaFinal IS NULL;
+UPDATE ST_OrdenCompra SET FechaInicial = '2026-02-01', FechaFinal = '2026-12-31' WHERE IdOrden = 9002 AND FechaFinal IS NULL;
+
 -- Regions and their countries (RegionDAL: the part list test page reads them)
 CREATE TABLE IF NOT EXISTS ST_Region (
   IdRegion INT NOT NULL PRIMARY KEY,
@@ -197,10 +201,6 @@ INSERT IGNORE INTO ST_ScheduledReportConfigParameters (IdScheduledReportConfigPa
 -- INEGIComplementaryReport (PedimentoBLL.GetInformationForINEGI): the company's pedimentos paid in the period with their
 -- values summed from their invoices (SAT_PedimentoFactura); -1 (or null) filters nothing. The customs office (catalogue
 -- 44 id) and the pedimento code (GT_ClavesPedimento id) are matched by their claves; SAT_Pedimento keeps no added value (0).
--- The terms (validity, FechaInicial-FechaFinal) of two purchase orders of module 08, which report 22's term dates filter by
-UPDATE ST_OrdenCompra SET FechaInicial = '2026-01-05', FechaFinal = '2026-06-30' WHERE IdOrden = 9001 AND FechaFinal IS NULL;
-UPDATE ST_OrdenCompra SET FechaInicial = '2026-02-01', FechaFinal = '2026-12-31' WHERE IdOrden = 9002 AND FechaFinal IS NULL;
-
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_INEGIComplementaryReport(IN PedimentoNumber VARCHAR(20), IN IdPatent INT, IN IdCustoms INT,
   IN IdPedimentoCode INT, IN StartDate DATETIME, IN EndDate DATETIME, IN IdCompany INT, IN type VARCHAR(5),
@@ -354,8 +354,8 @@ INSERT IGNORE INTO MaterialStructure (IdMaterialStructure, IdCompany, IdPartMode
   (2601, 1, 903, 901, 10, 2.5, 0.05, 0.1, 102, '2026-01-01'), (2602, 1, 903, 902, 20, 12, 0.5, 0, 102, '2026-01-01');
 
 -- The reports of Formas/Reportes.aspx whose section its filter switch shows and whose values Reportes.GeneraURL hands to
--- their procedure (Recursos/xmlReportes.xml 5, 17, 18, 22, 35, 50), in GeneraURL's order; a value not typed comes empty
--- (no filter), dates as yyyy/MM/dd.
+-- their procedure (Recursos/xmlReportes.xml 5, 17, 18, 22, 35, 50, 62), in GeneraURL's order; a value not typed comes empty
+-- (no filter), dates as yyyy/MM/dd; the parts' descriptions in the culture given (English when it has one).
 DELIMITER //
 -- 5 certificates of origin: the company's certificates of the operation (Imp/Exp) by exporter, importer, part of a line
 -- and period (the certificate's validity or its creation), certificates (COFilter 0), the others (1) or all (2)
@@ -389,7 +389,8 @@ CREATE OR REPLACE PROCEDURE ST_ReporteComportamientoDemanda(IN ReleaseType VARCH
   IN IdCompany VARCHAR(20), IN Culture VARCHAR(10), IN InitialDate VARCHAR(20), IN EndDate VARCHAR(20))
 BEGIN
   SELECT r.Number AS ReleaseNumber, r.Type, o.NumeroOrden AS OrderNumber, p.NumeroParteCompania AS PartModel,
-         p.DescParte AS Description, us.NumeroUbicacion AS Supplier, uc.NumeroUbicacion AS Customer,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS Description,
+         us.NumeroUbicacion AS Supplier, uc.NumeroUbicacion AS Customer,
          uo.NumeroUbicacion AS Origin, ud.NumeroUbicacion AS Destination, d.Date, d.Quantity, d.ConfirmedQuantity,
          d.ReceivedQuantity, r.Status
   FROM ST_Release r
@@ -404,6 +405,8 @@ BEGIN
   WHERE r.IdCompany = IdCompany
     AND (NULLIF(ReleaseType, '') IS NULL OR r.Type = ReleaseType)
     AND (NULLIF(IdPartModel, '') IS NULL OR l.IdParte = IdPartModel)
+    AND (NULLIF(PartModelNumber, '') IS NULL OR p.NumeroParteCompania = PartModelNumber)
+    AND (NULLIF(OrderNumber, '') IS NULL OR o.NumeroOrden = OrderNumber)
     AND (NULLIF(IdOrder, '') IS NULL OR o.IdOrden = IdOrder)
     AND (NULLIF(IdSupplierLocation, '') IS NULL OR r.IdSupplierLocation = IdSupplierLocation)
     AND (NULLIF(IdCustomerLocation, '') IS NULL OR r.IdCustomerLocation = IdCustomerLocation)
@@ -428,7 +431,9 @@ BEGIN
          us.NumeroUbicacion AS SupplierNumber, us.Descripcion AS SupplierName, uc.NumeroUbicacion AS CustomerNumber,
          uc.Descripcion AS CustomerName, uo.NumeroUbicacion AS OriginNumber, uo.Descripcion AS OriginName,
          ud.NumeroUbicacion AS DestinationNumber, ud.Descripcion AS DestinationName, o.NumeroOrden AS NumeroOrdenCompra,
-         p.NumeroParteCompania AS PartNumber, p.DescParte AS PartDescription, r.Type AS ReleaseType,
+         p.NumeroParteCompania AS PartNumber,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS PartDescription,
+         r.Type AS ReleaseType,
          r.Number AS ReleaseNumber, r.Date AS ReleaseDate, r.Status, h.Date AS StatusDate, COALESCE(h.Login, r.CreatedBy) AS StatusLogin
   FROM ST_Release r
   JOIN ST_PartesXOrdenCompra l ON l.IdPartesXOrdenCompra = r.IdOrderDetail
@@ -443,6 +448,8 @@ BEGIN
   WHERE r.IdCompany = IdCompany
     AND (NULLIF(ReleaseType, '') IS NULL OR r.Type = ReleaseType)
     AND (NULLIF(IdPartModel, '') IS NULL OR l.IdParte = IdPartModel)
+    AND (NULLIF(PartModelNumber, '') IS NULL OR p.NumeroParteCompania = PartModelNumber)
+    AND (NULLIF(OrderNumber, '') IS NULL OR o.NumeroOrden = OrderNumber)
     AND (NULLIF(IdOrder, '') IS NULL OR o.IdOrden = IdOrder)
     AND (NULLIF(IdSupplierLocation, '') IS NULL OR r.IdSupplierLocation = IdSupplierLocation)
     AND (NULLIF(IdCustomerLocation, '') IS NULL OR r.IdCustomerLocation = IdCustomerLocation)
@@ -464,7 +471,9 @@ CREATE OR REPLACE PROCEDURE ST_ReporteItemsActivosProveedor(IN IdCompany VARCHAR
   IN DeliveryDateFin VARCHAR(20), IN Type VARCHAR(1))
 BEGIN
   SELECT e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS Supplier, o.NumeroOrden AS OrderNumber, o.FechaOrden AS OrderDate,
-         o.FechaFinal AS TermDate, l.Item, p.NumeroParteCompania AS PartNumber, p.DescParte AS Description, l.CantidadUMC AS Quantity,
+         o.FechaFinal AS TermDate, l.Item, p.NumeroParteCompania AS PartNumber,
+         CASE WHEN Cultura LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS Description,
+         l.CantidadUMC AS Quantity,
          l.PrecioUnitario AS UnitPrice, CAST(l.CantidadUMC * l.PrecioUnitario AS DECIMAL(18,2)) AS Cost
   FROM ST_OrdenCompra o
   JOIN ST_PartesXOrdenCompra l ON l.IdOrden = o.IdOrden
@@ -492,7 +501,9 @@ CREATE OR REPLACE PROCEDURE ST_ReporteBackOrderDiario(IN IdCompany VARCHAR(20), 
   IN NumeroAlmacen VARCHAR(50), IN Planner VARCHAR(50))
 BEGIN
   SELECT ud.NumeroUbicacion AS Warehouse, o.NumeroOrden AS OrderNumber, r.Number AS ReleaseNumber,
-         p.NumeroParteCompania AS PartNumber, p.DescParte AS Description, e.RazonSocial AS Supplier, d.Date AS DueDate,
+         p.NumeroParteCompania AS PartNumber,
+         CASE WHEN Cultura LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS Description,
+         e.RazonSocial AS Supplier, d.Date AS DueDate,
          d.Quantity, d.ReceivedQuantity, d.Quantity - d.ReceivedQuantity AS BackOrder,
          (SELECT x.Login FROM GT_PartesProveedor pp JOIN ST_PartXPlanner x ON x.IdParteProveedor = pp.IdParteProveedor
           WHERE pp.IdParte = l.IdParte AND pp.IdEntidad = o.IdProveedor LIMIT 1) AS Planner
@@ -513,7 +524,9 @@ END //
 -- 50 part number transit log: the part's release events confirmed and not all received (in transit), by part
 CREATE OR REPLACE PROCEDURE ST_ReporteBitacoraTransito(IN IdCompany VARCHAR(20), IN Cultura VARCHAR(10), IN IdPart VARCHAR(20))
 BEGIN
-  SELECT p.NumeroParteCompania AS PartNumber, p.DescParte AS Description, o.NumeroOrden AS OrderNumber,
+  SELECT p.NumeroParteCompania AS PartNumber,
+         CASE WHEN Cultura LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS Description,
+         o.NumeroOrden AS OrderNumber,
          r.Number AS ReleaseNumber, d.Date, d.ConfirmedQuantity, d.ReceivedQuantity,
          d.ConfirmedQuantity - d.ReceivedQuantity AS InTransit, uo.NumeroUbicacion AS Origin, ud.NumeroUbicacion AS Destination
   FROM ST_Release r

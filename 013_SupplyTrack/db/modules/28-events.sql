@@ -1791,6 +1791,8 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, De
 INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave, IdPais, TipoOperacion, Descripcion, Description, FechaInicial, Activo) VALUES
   (54500, 'AF', 193, 1, 'Importación temporal de activo fijo', 'Temporary import of fixed assets', '2020-01-01', 1),
   (54501, 'BO', 193, 1, 'Importación temporal de mercancías del anexo IV', 'Temporary import of annex IV goods', '2020-01-01', 1);
+-- the temporary import keys' term (18 months), which tells them from the definitive ones (the import balances report's Temporal)
+UPDATE GT_ClavesPedimento SET CantidadTemporalidad = 18, PeriodoTemporalidad = 'M' WHERE IdClave IN (2, 54500, 54501) AND CantidadTemporalidad IS NULL;
 -- and the regime their pedimentos hold, IMD (7), in the pedimento search's regime list (ConsultarPrepedimentos)
 INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (54500, 54502), (54501, 54501), (54500, 7), (54501, 7);
 -- an importer of the demo company certified AAA (customs profile, domain 46)
