@@ -521,7 +521,9 @@ CREATE TABLE IF NOT EXISTS ST_ReporteCoberturas (
 ALTER TABLE ST_WMSRejection ADD COLUMN IF NOT EXISTS IdReporteCoberturas INT NULL;
 -- OperationsAnalysis.GetOperations / GetExceptions (OperationsAnalysisDAL, the operations analysis of BrimelorD's dashboards):
 -- a company's operations in a window, by supplier (all, or the one asked): its purchase orders, purchase invoices and
--- releases; and its exceptions raised in the window, one row each, then a count by cause
+-- releases; and its exceptions raised in the window (when one is asked, the supplier's: the entity it blames or the
+-- purchase order, POR, it was raised on), one row each,
+-- then a count by cause
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_GetOperationsDashboard(IN idcompany INT, IN dateini DATETIME, IN dateend DATETIME, IN idsupplier INT, IN culture VARCHAR(10))
 BEGIN
@@ -543,11 +545,15 @@ BEGIN
          CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Cause
   FROM ST_ExceptionTrack x LEFT JOIN ST_Causa c ON c.IdCausa = x.IdCausa
   WHERE x.Compania = idcompany AND x.Fecha >= dateini AND x.Fecha < DATE_ADD(dateend, INTERVAL 1 DAY)
+    AND (idsupplier IS NULL OR idsupplier <= 0 OR x.IdFactorEntity = idsupplier
+         OR (x.DocumentType = 'POR' AND EXISTS (SELECT 1 FROM ST_OrdenCompra o WHERE o.IdOrden = x.IdDocument AND o.IdProveedor = idsupplier)))
   ORDER BY x.Fecha;
   SELECT CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Cause,
          COUNT(*) AS Exceptions, SUM(x.Critico) AS Critical
   FROM ST_ExceptionTrack x LEFT JOIN ST_Causa c ON c.IdCausa = x.IdCausa
   WHERE x.Compania = idcompany AND x.Fecha >= dateini AND x.Fecha < DATE_ADD(dateend, INTERVAL 1 DAY)
+    AND (idsupplier IS NULL OR idsupplier <= 0 OR x.IdFactorEntity = idsupplier
+         OR (x.DocumentType = 'POR' AND EXISTS (SELECT 1 FROM ST_OrdenCompra o WHERE o.IdOrden = x.IdDocument AND o.IdProveedor = idsupplier)))
   GROUP BY 1 ORDER BY 2 DESC;
 END //
 DELIMITER ;

@@ -1727,7 +1727,8 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
   (54700, 54700, 10, 54700, 60, 60, 70703, 70703, 12, 'AN-BUJ-547');
 -- clsOrdenesCompra.Consultar / Aplicar (the partners' logistic invoices, WSTransfer LogisticInvoices: FacturaCompraBLL.LoadXML
 -- looks for the service order a line bills by its number and makes it when missing, InsertedPurchaseOrderEvent): the
--- company's orders by number, supplier and kind; an order made (or changed when its id is given), its id answered
+-- company's orders by number, supplier, kind, login, order and delivery dates (yyyyMMdd), currency, payment, location and
+-- incoterm; an order made (or changed when its id is given) with its term and confirmation dates, its id answered
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_OrdenCompraConsultar(IN IdOrdenCompra INT, IN Login VARCHAR(50), IN IdProveedor INT, IN IdCompania INT,
   IN FechaCreacion VARCHAR(30), IN FechaEntrega VARCHAR(30), IN IdTipoOrden VARCHAR(10), IN NumeroOrdenCompra VARCHAR(50), IN IdMoneda INT,
@@ -1742,6 +1743,11 @@ BEGIN
     AND (Activo IS NULL OR o.Activo = Activo)
     AND (Compra IS NULL OR (Compra = 1 AND o.Tipo IN ('P', 'S')) OR (Compra = 0 AND o.Tipo = 'V'))
     AND (Servicio IS NULL OR (Servicio = 1 AND o.Tipo = 'S') OR (Servicio = 0 AND o.Tipo <> 'S'))
+    AND (NULLIF(Login, '') IS NULL OR o.Login = Login)
+    AND (NULLIF(FechaCreacion, '') IS NULL OR DATE(o.FechaOrden) = STR_TO_DATE(FechaCreacion, '%Y%m%d'))
+    AND (NULLIF(FechaEntrega, '') IS NULL OR DATE(o.FechaEntrega) = STR_TO_DATE(FechaEntrega, '%Y%m%d'))
+    AND (IdMoneda IS NULL OR IdMoneda <= 0 OR o.IdMoneda = IdMoneda) AND (IdFormaPago IS NULL OR IdFormaPago <= 0 OR o.IdFormaPago = IdFormaPago)
+    AND (IdUbicacion IS NULL OR IdUbicacion <= 0 OR o.IdUbicacion = IdUbicacion) AND (IdIncoterm IS NULL OR IdIncoterm <= 0 OR o.IdIncoterm = IdIncoterm)
   ORDER BY o.IdOrden;
 END //
 CREATE OR REPLACE PROCEDURE ST_OrdenCompraAplicar(IN IdOrdenCompra INT, IN Login VARCHAR(50), IN IdProveedor INT, IN IdCompania INT,
@@ -1758,19 +1764,22 @@ BEGIN
   IF vOrden IS NULL OR vOrden <= 0 THEN
     INSERT INTO ST_OrdenCompra (IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo, IdUbicacionCompania,
       IdUbicacionProveedor, IdUbicacion, IdMoneda, IdFormaPago, FechaEntrega, Login, Observaciones, ModoCreacion, NoRequisicion, SpotBuy,
-      IdCauseSpotBuy, FechaCreacion, Service, IdCostCenter, IdLedgerAccount, IdSubLedgerAccount)
+      IdCauseSpotBuy, FechaCreacion, Service, IdCostCenter, IdLedgerAccount, IdSubLedgerAccount, FechaInicial, FechaFinal, FechaConfirmacion)
     VALUES (IdCompania, NumeroOrdenCompra, CASE WHEN Compra = 0 THEN 'V' WHEN Service = 1 THEN 'S' ELSE 'P' END,
       CASE WHEN Compra = 0 THEN NULL ELSE NULLIF(IdProveedor, -1) END, CASE WHEN Compra = 0 THEN NULLIF(IdProveedor, -1) END,
       NULLIF(IdIncoterm, -1), vFecha, 1, COALESCE(Activo, 1), NULLIF(IdUbicacionCompania, -1), NULLIF(IdUbicacionProveedor, -1),
       NULLIF(IdUbicacion, -1), NULLIF(IdMoneda, -1), NULLIF(IdFormaPago, -1), vEntrega, Login, Observaciones, ModoCreacion, Requisition,
-      COALESCE(SpotBuy, 0), IdCausaSpotBuy, NOW(), COALESCE(Service, 0), IdCostCenter, IdLedgerAccount, IdSubLedgerAccount);
+      COALESCE(SpotBuy, 0), IdCausaSpotBuy, NOW(), COALESCE(Service, 0), IdCostCenter, IdLedgerAccount, IdSubLedgerAccount,
+      STR_TO_DATE(FechaInicial, '%Y%m%d'), STR_TO_DATE(FechaFinal, '%Y%m%d'), STR_TO_DATE(FechaConfirmacion, '%Y%m%d'));
     SET vOrden = LAST_INSERT_ID();
   ELSE
     UPDATE ST_OrdenCompra o SET o.NumeroOrden = COALESCE(NumeroOrdenCompra, o.NumeroOrden), o.IdProveedor = CASE WHEN Compra = 0 THEN o.IdProveedor ELSE COALESCE(NULLIF(IdProveedor, -1), o.IdProveedor) END,
       o.IdCliente = CASE WHEN Compra = 0 THEN COALESCE(NULLIF(IdProveedor, -1), o.IdCliente) ELSE o.IdCliente END, o.FechaEntrega = COALESCE(STR_TO_DATE(FechaEntrega, '%Y%m%d'), o.FechaEntrega),
       o.IdMoneda = COALESCE(NULLIF(IdMoneda, -1), o.IdMoneda), o.IdFormaPago = COALESCE(NULLIF(IdFormaPago, -1), o.IdFormaPago),
       o.IdUbicacion = COALESCE(NULLIF(IdUbicacion, -1), o.IdUbicacion), o.IdIncoterm = COALESCE(NULLIF(IdIncoterm, -1), o.IdIncoterm),
-      o.Activo = COALESCE(Activo, o.Activo), o.Observaciones = COALESCE(Observaciones, o.Observaciones), o.Login = COALESCE(Login, o.Login)
+      o.Activo = COALESCE(Activo, o.Activo), o.Observaciones = COALESCE(Observaciones, o.Observaciones), o.Login = COALESCE(Login, o.Login),
+      o.FechaInicial = COALESCE(STR_TO_DATE(FechaInicial, '%Y%m%d'), o.FechaInicial), o.FechaFinal = COALESCE(STR_TO_DATE(FechaFinal, '%Y%m%d'), o.FechaFinal),
+      o.FechaConfirmacion = COALESCE(STR_TO_DATE(FechaConfirmacion, '%Y%m%d'), o.FechaConfirmacion)
     WHERE o.IdOrden = vOrden;
   END IF;
   SELECT vOrden;
