@@ -725,6 +725,19 @@ CREATE TABLE IF NOT EXISTS ST_ImportExportFormLayout (
   Seccion VARCHAR(1) NOT NULL,
   NumeroPedimento VARCHAR(7) NOT NULL
 );
+-- The names of a processing file's statuses (ProcessingFiles.ProcessStatusType, the codes ProcessStatusTool writes) in both
+-- languages, which the mass loading searches show
+CREATE TABLE IF NOT EXISTS ProcessStatusName (
+  ProcessStatusType VARCHAR(30) NOT NULL PRIMARY KEY,
+  Nombre VARCHAR(50) NOT NULL,
+  Name VARCHAR(50) NOT NULL
+);
+INSERT IGNORE INTO ProcessStatusName (ProcessStatusType, Nombre, Name) VALUES
+  ('Pending', 'Pendiente', 'Pending'), ('Queue', 'En cola', 'Queued'), ('InProgress', 'En proceso', 'In progress'),
+  ('Running', 'En proceso', 'In progress'), ('Processing', 'En proceso', 'In progress'), ('Paused', 'Pausado', 'Paused'),
+  ('Cancelled', 'Cancelado', 'Cancelled'), ('Canceled', 'Cancelado', 'Cancelled'), ('CANCEL', 'Cancelado', 'Cancelled'),
+  ('Completed', 'Completado', 'Completed'), ('Complete', 'Completado', 'Completed'), ('Finished', 'Terminado', 'Finished'),
+  ('Processed', 'Procesado', 'Processed'), ('Error', 'Error', 'Error'), ('Failed', 'Fallido', 'Failed');
 -- Two processing files of the seeded company: a parts-by-line file processed (its good row and its bad one) and a
 -- target quantities file not started
 INSERT IGNORE INTO ProcessingFiles (IdProcessingFile, ProcessStatusType, IdCompany, IdTableByProcessType, IdProcessParent,

@@ -71,14 +71,14 @@
         <Columns>
             <asp:BoundColumn Visible="false" DataField="IdCuenta" /><asp:BoundColumn DataField="NumeroCuenta" HeaderText="<%$ Resources:SupplyTrack, AccountNumber %>" /><asp:BoundColumn DataField="Banco" HeaderText="<%$ Resources:SupplyTrack, Bank %>" />
             <asp:BoundColumn DataField="Sucursal" HeaderText="<%$ Resources:SupplyTrack, Branch %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="Saldo" HeaderText="<%$ Resources:SupplyTrack, Saldo %>" />
-            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" /><asp:BoundColumn DataField="IdBanco" /><asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" Text="Seleccionar" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" /><asp:BoundColumn DataField="IdBanco" Visible="false" /><asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" Text="<%$ Resources:SupplyTrack, Select %>" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:DataGrid ID="grdProveedores" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdProveedores_SelectedIndexChanged">
         <Columns>
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, AccountId %>" DataField="IdCuenta" /><asp:BoundColumn DataField="NumeroCuenta" HeaderText="<%$ Resources:SupplyTrack, AccountNumber %>" /><asp:BoundColumn DataField="Banco" HeaderText="<%$ Resources:SupplyTrack, Bank %>" />
             <asp:BoundColumn DataField="Sucursal" HeaderText="<%$ Resources:SupplyTrack, Branch %>" /><asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" /><asp:BoundColumn DataField="Saldo" HeaderText="<%$ Resources:SupplyTrack, Saldo %>" />
-            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" /><asp:BoundColumn DataField="IdBanco" /><asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" Text="Seleccionar" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="Moneda" HeaderText="<%$ Resources:SupplyTrack, Currency %>" /><asp:BoundColumn DataField="IdBanco" Visible="false" /><asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" Text="<%$ Resources:SupplyTrack, Select %>" runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblImporteDeclarado" runat="server" />

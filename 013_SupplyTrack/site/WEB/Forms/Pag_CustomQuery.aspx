@@ -37,8 +37,8 @@
             <asp:BoundField DataField="ModifiedBy" HeaderText="<%$ Resources:SupplyTrack, ModifiedBy %>" />
             <asp:BoundField DataField="ModifiedDate" HeaderText="<%$ Resources:SupplyTrack, ModifiedDate %>" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, DisplayName %>"><ItemTemplate><asp:LinkButton ID="lbExecute" runat="server" Text='<%# Eval("DisplayName") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" OnClick="btnEdit_Click" CommandArgument='<%# Eval("IdCustomQuery") %>' Text="Edit" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnCustomQuery" runat="server" CommandName="DeleteQuery" CommandArgument='<%# Eval("IdCustomQuery") %>' Text="Delete" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" OnClick="btnEdit_Click" CommandArgument='<%# Eval("IdCustomQuery") %>' Text="<%$ Resources:SupplyTrack, Edit %>" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnCustomQuery" runat="server" CommandName="DeleteQuery" CommandArgument='<%# Eval("IdCustomQuery") %>' Text="<%$ Resources:SupplyTrack, Delete %>" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
 </asp:Content>

@@ -27,7 +27,7 @@
     <asp:Label ID="lblUSMaterialType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, USMaterialType %>" /> <asp:DropDownList ID="ddlUSMaterialType" runat="server" />
     <asp:Label ID="lblUMT" runat="server" />
-    TUM <asp:DropDownList ID="ddlTUM" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TUM %>" /> <asp:DropDownList ID="ddlTUM" runat="server" />
     <asp:Label ID="lblHTSDescription" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, HTSDescription %>" /> <asp:TextBox ID="txtHTSDescription" runat="server" />
     <asp:GridView ID="grdRelatedParts" runat="server" AutoGenerateColumns="false" DataKeyNames="IdParte" AllowPaging="true"

@@ -8,7 +8,7 @@
     <asp:HiddenField ID="hdfPasswordCeic" runat="server" />
     <asp:HiddenField ID="hdfPasswordANAM" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonConsultar" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" OnClick="ButtonConsultar_Click" CausesValidation="false" />
     <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNueva_Click" CausesValidation="false" />
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Code %>" /> <asp:TextBox ID="txtCode" runat="server" />
@@ -37,7 +37,7 @@
     <asp:Label ID="lblCertificateFile" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Password %>" /> <asp:TextBox ID="textPassword" runat="server" TextMode="Password" />
     <asp:Label ID="lblPassword" runat="server" />
-    Password web service SAT <asp:TextBox ID="TextPasswordWebServiceSAT" runat="server" TextMode="Password" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SATWebServicePassword %>" /> <asp:TextBox ID="TextPasswordWebServiceSAT" runat="server" TextMode="Password" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AutomotiveIndustry %>" /> <asp:CheckBox ID="chkAutomotiveIndustry" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ImportKind %>" /> <asp:DropDownList ID="ddlImportKind" runat="server" />

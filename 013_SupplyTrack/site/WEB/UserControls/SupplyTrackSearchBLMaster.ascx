@@ -4,7 +4,7 @@
 <table id="tblGeneral" runat="server">
     <tr><td><asp:Label ID="ReferenceNumberLabel" runat="server" /></td>
         <td><asp:TextBox ID="txtReferenceNumber" runat="server" />
-            <asp:Button ID="ValidateButton" runat="server" Text="Ok" OnClick="Validate_Postback" CausesValidation="false" />
+            <asp:Button ID="ValidateButton" runat="server" Text="<%$ Resources:SupplyTrack, Ok %>" OnClick="Validate_Postback" CausesValidation="false" />
             <input type="button" id="SearchButton" runat="server" value="..." /></td></tr>
     <tr><td></td><td><asp:Label ID="lblTransportType" runat="server" /> <asp:Label ID="lblCarrier" runat="server" /> <asp:Label ID="lblRoute" runat="server" /></td></tr>
     <tr><td></td><td><asp:Label ID="lblError" runat="server" /></td></tr>

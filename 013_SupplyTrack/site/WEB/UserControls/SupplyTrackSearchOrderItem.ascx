@@ -6,7 +6,7 @@
     <tr>
         <td id="tdLabel1" runat="server"><asp:Label ID="ReferenceNumberLabel" runat="server" /></td>
         <td id="tdValue1" runat="server"><asp:TextBox ID="txtReferenceNumber" runat="server" />
-            <asp:Button ID="ValidateButton" runat="server" Text="Ok" OnClick="Validate_Postback" CausesValidation="false" />
+            <asp:Button ID="ValidateButton" runat="server" Text="<%$ Resources:SupplyTrack, Ok %>" OnClick="Validate_Postback" CausesValidation="false" />
             <input type="button" id="SearchButton" runat="server" value="..." /></td>
     </tr>
     <tr id="trPartModel" runat="server">

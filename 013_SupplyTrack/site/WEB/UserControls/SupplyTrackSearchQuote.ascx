@@ -5,7 +5,7 @@
     <td id="tdLabel1" runat="server"><asp:Label ID="ReferenceNumberLabel" runat="server" /></td>
     <td id="tdValue1" runat="server">
       <asp:TextBox ID="txtReferenceNumber" runat="server" onchange="document.getElementById(this.id.replace(/txtReferenceNumber$/, 'ValidateButton')).click()" />
-      <asp:Button ID="ValidateButton" Text="Validate" runat="server" OnClick="Validate_Postback" />
+      <asp:Button ID="ValidateButton" Text="<%$ Resources:SupplyTrack, Validate %>" runat="server" OnClick="Validate_Postback" />
       <input type="button" id="SearchButton" runat="server" value="..." />
       <asp:TextBox ID="hdnObjectId" runat="server" style="display:none" />
       <asp:Button ID="ClearButton" runat="server" OnClick="Clear_Postback" style="display:none" />

@@ -2,13 +2,13 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.TargetInventoryFilter" %>
 <table>
   <tr><td><asp:Label ID="lblMaterial" Text="<%$ Resources:SupplyTrack, Material %>" runat="server" /></td><td><asp:TextBox ID="txtMaterial" runat="server" /></td>
-      <td><asp:Label ID="lblGroup" Text="Type material" runat="server" /></td>
+      <td><asp:Label ID="lblGroup" Text="<%$ Resources:SupplyTrack, MaterialType %>" runat="server" /></td>
       <td><asp:DropDownList ID="ddlTypeMaterial" runat="server" AppendDataBoundItems="true" DataTextField="Value" DataValueField="Key"><asp:ListItem Value="-1" Text="(-----)" /></asp:DropDownList></td></tr>
   <tr><td><asp:Label ID="lblProductionLine" Text="<%$ Resources:SupplyTrack, ProductionLine %>" runat="server" /></td>
       <td><asp:DropDownList ID="ddlProductionLine" runat="server" AppendDataBoundItems="true" DataTextField="Value" DataValueField="Key"><asp:ListItem Value="-1" Text="(-----)" /></asp:DropDownList></td>
       <td><asp:Label ID="lblCompanyLocation" Text="<%$ Resources:SupplyTrack, CompanyLocation %>" runat="server" /></td>
       <td><asp:DropDownList ID="ddlCompanyLocation" runat="server" AppendDataBoundItems="true" DataTextField="Value" DataValueField="Key"><asp:ListItem Value="-1" Text="(-----)" /></asp:DropDownList></td></tr>
-  <tr><td><asp:Label ID="lblTargetQuantity" Text="Target qty from" runat="server" /></td>
+  <tr><td><asp:Label ID="lblTargetQuantity" Text="<%$ Resources:SupplyTrack, TargetQuantityFrom %>" runat="server" /></td>
       <td><asp:TextBox ID="txtTargetQtyFrom" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TargetQuantityTo %>" /> <asp:TextBox ID="txtTargetQtyTo" runat="server" /></td>
       <td><asp:Label ID="lblStorageLocation" Text="<%$ Resources:SupplyTrack, StorageLocation %>" runat="server" /></td>
       <td><asp:DropDownList ID="ddlStorageLocation" runat="server" AppendDataBoundItems="true" DataTextField="StorageLocation" DataValueField="StorageLocation"><asp:ListItem Value="-1" Text="(-----)" /></asp:DropDownList></td></tr>

@@ -6,11 +6,11 @@
 <table>
   <tr><td><asp:Label ID="lblUserEmail" Text="<%$ Resources:SupplyTrack, UserEmail %>" runat="server" /></td><td><asp:TextBox ID="txtUserEmail" runat="server" /></td>
       <td><asp:Label ID="lblAction" Text="<%$ Resources:SupplyTrack, Action %>" runat="server" /></td><td><asp:DropDownList ID="ddlAction" runat="server" /></td></tr>
-  <tr><td><asp:Label ID="lblActionDate" Text="Action date start" runat="server" /></td>
+  <tr><td><asp:Label ID="lblActionDate" Text="<%$ Resources:SupplyTrack, ActionDateStart %>" runat="server" /></td>
       <td><asp:TextBox ID="txtActionDateStart" runat="server" /><dramcale:Calendar ID="dteActionDateStart" runat="server" DatePickerMode="true" TextBoxId="txtActionDateStart" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
           <ajax:MaskedEditExtender ID="meeActionDateStart" runat="server" TargetControlID="txtActionDateStart" Mask="99/99/9999" MaskType="Date" />
           <ajax:MaskedEditValidator ID="mevFecIniValidacion" runat="server" ControlExtender="meeActionDateStart" ControlToValidate="txtActionDateStart" Text="*" /></td>
-      <td><asp:Label ID="Label2" Text="Action date end" runat="server" /></td>
+      <td><asp:Label ID="Label2" Text="<%$ Resources:SupplyTrack, ActionDateEnd %>" runat="server" /></td>
       <td><asp:TextBox ID="txtActionDateEnd" runat="server" /><dramcale:Calendar ID="dteActionDateEnd" runat="server" DatePickerMode="true" TextBoxId="txtActionDateEnd" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
           <ajax:MaskedEditExtender ID="meeActionDateEnd" runat="server" TargetControlID="txtActionDateEnd" Mask="99/99/9999" MaskType="Date" />
           <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="meeActionDateEnd" ControlToValidate="txtActionDateEnd" Text="*" /></td></tr>

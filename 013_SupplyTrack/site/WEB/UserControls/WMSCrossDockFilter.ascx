@@ -13,11 +13,11 @@
 <asp:Label ID="lblMessage" runat="server" />
 <table><tr id="trWMSReception" runat="server"><td></td></tr></table>
 <uc:SupplyTrackSearchOrder ID="CtrlSearchOrderWMSReception" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Order %>" />
-Release WMS reception <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseWMSReception" runat="server" />
-Invoice WMS reception <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceWMSReception" runat="server" />
-Part model WMS reception <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelWMSReception" runat="server" />
-BLWMS reception <uc:SupplyTrackSearchBL ID="CtrlSearchBLWMSReception" runat="server" />
-WMS reception <uc:SupplyTrackSearchWMSReception ID="CtrlSearchWMSReception" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseWMSReception %>" /> <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseWMSReception" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceWMSReception %>" /> <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceWMSReception" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModelWMSReception %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelWMSReception" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLWMSReception %>" /> <uc:SupplyTrackSearchBL ID="CtrlSearchBLWMSReception" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReception %>" /> <uc:SupplyTrackSearchWMSReception ID="CtrlSearchWMSReception" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceSeries %>" /> <asp:TextBox ID="txtSerieInvoiceWMSReception" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSReceptionInvoiceDate %>" /> <asp:TextBox ID="txtInvoiceDateWMSReception" runat="server" />
 <dramcale:Calendar ID="calInvoiceDateWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateWMSReception" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
@@ -33,7 +33,7 @@ WMS reception <uc:SupplyTrackSearchWMSReception ID="CtrlSearchWMSReception" runa
 <ajax:MaskedEditExtender ID="meeToWMSReception" runat="server" TargetControlID="txtToWMSReception" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevToWMSReception" runat="server" ControlExtender="meeToWMSReception" ControlToValidate="txtToWMSReception" Text="*" />
 <asp:RequiredFieldValidator ID="reqTxtToWMSReception" runat="server" ControlToValidate="txtToWMSReception" Text="*" />
-Invoice temporary WMS reception <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryWMSReception" runat="server" />
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceTemporaryWMSReception %>" /> <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryWMSReception" runat="server" />
 <asp:Label ID="lblStatus" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="All" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
 <asp:Label ID="lblVehicle" runat="server" />
