@@ -2386,8 +2386,10 @@ BEGIN
 END //
 
 -- A pre-pedimento of a mass loading stored (PedimentoBLL.AplicarPrepedimentoDTML): the one of that id changed, else a
--- new one of the company (status P, created by D); dates come as dd/MM/yyyy. The header's snapshots of the entities and
--- locations (the parameters after the header's own columns) are taken and not kept. Returns the pre-pedimento's id.
+-- new one of the company (status P, created by D); dates come as dd/MM/yyyy; the extraction date, multi-location,
+-- electronic payment, the complete pedimento's acknowledgment and the rectification's reason are kept too. The header's
+-- snapshots of the entities and locations (the parameters after the header's own columns) are taken and not kept.
+-- Returns the pre-pedimento's id.
 CREATE OR REPLACE PROCEDURE ST_AplicarPrepedimentoDML(IN idPrepedimento VARCHAR(500), IN tipoOperacion VARCHAR(500), IN referencia VARCHAR(500), IN idEntidadOperacion VARCHAR(500),
   IN idEntidadDespacho VARCHAR(500), IN idUbicacion VARCHAR(500), IN tipoCambio VARCHAR(500), IN activo VARCHAR(500),
   IN numeroPedimento VARCHAR(500), IN idClavePedimento VARCHAR(500), IN idRegimen VARCHAR(500), IN idPatente VARCHAR(500),
@@ -2436,7 +2438,9 @@ BEGIN
       pesoBruto AS v_pesoBruto, valorUSD AS v_valorUSD, fechaVencimiento AS v_fechaVencimiento, Observaciones AS v_Observaciones,
       incrementables AS v_incrementables, valorComercial AS v_valorComercial, valorAduana AS v_valorAduana, seguros AS v_seguros,
       fletes AS v_fletes, embalajes AS v_embalajes, otrosIncrementables AS v_otrosIncrementables, marcasBultos AS v_marcasBultos,
-      IdPedimentoARectificar AS v_IdPedimentoARectificar, FechaOriginal AS v_FechaOriginal, bulks AS v_bulks, Rectificacion AS v_Rectificacion) v
+      IdPedimentoARectificar AS v_IdPedimentoARectificar, FechaOriginal AS v_FechaOriginal, bulks AS v_bulks, Rectificacion AS v_Rectificacion,
+      DateExtraction AS v_DateExtraction, multiLocation AS v_multiLocation, ElectronicPayment AS v_ElectronicPayment,
+      ElectronicAcknowledgePedComplete AS v_ElectronicAcknowledgePedComplete, MotivoRectificacion AS v_MotivoRectificacion) v
   SET p.TipoOperacion = CAST(v.v_tipoOperacion AS SIGNED), p.Referencia = v.v_referencia,
       p.IdEntidadOperacion = CAST(v.v_idEntidadOperacion AS SIGNED), p.IdEntidadDespacho = NULLIF(CAST(v.v_idEntidadDespacho AS SIGNED), 0),
       p.IdUbicacion = NULLIF(CAST(v.v_idUbicacion AS SIGNED), 0), p.TipoCambio = CAST(v.v_tipoCambio AS DECIMAL(18,4)),
@@ -2462,7 +2466,12 @@ BEGIN
       p.Observaciones = v.v_Observaciones, p.Bultos = CAST(v.v_bulks AS SIGNED),
       p.Rectificacion = COALESCE(CAST(v.v_Rectificacion AS SIGNED), 0),
       p.IdPrepedimentoRectificado = NULLIF(CAST(v.v_IdPedimentoARectificar AS SIGNED), 0),
-      p.FechaOriginal = STR_TO_DATE(v.v_FechaOriginal, '%d/%m/%Y')
+      p.FechaOriginal = STR_TO_DATE(v.v_FechaOriginal, '%d/%m/%Y'),
+      p.FechaExtraccion = COALESCE(CAST(NULLIF(v.v_DateExtraction, '') AS DATETIME), p.FechaExtraccion),
+      p.MultiUbicacion = CASE WHEN v.v_multiLocation IN ('1', 'True', 'true') THEN 1 WHEN v.v_multiLocation IN ('0', 'False', 'false') THEN 0 ELSE p.MultiUbicacion END,
+      p.ElectronicPayment = CASE WHEN v.v_ElectronicPayment IN ('1', 'True', 'true') THEN 1 WHEN v.v_ElectronicPayment IN ('0', 'False', 'false') THEN 0 ELSE p.ElectronicPayment END,
+      p.ElectronicAcknowledgePedComplete = COALESCE(NULLIF(TRIM(v.v_ElectronicAcknowledgePedComplete), ''), p.ElectronicAcknowledgePedComplete),
+      p.MotivoRectificacion = COALESCE(NULLIF(TRIM(v.v_MotivoRectificacion), ''), p.MotivoRectificacion)
   WHERE p.IdPrepedimento = vId;
   SELECT vId;
 END //
