@@ -2286,6 +2286,33 @@ BEGIN
       x.ValorAgregado = COALESCE(ValorAgregado, 0), x.IdFormaPago = COALESCE(IdCatalogoFormaPago, IdCatalogoFormaPagoSugerida),
       x.Tasa = COALESCE(Tasa, x.Tasa), x.TipoTasa = COALESCE(TipoTasa, x.TipoTasa), x.Observaciones = Observaciones
   WHERE x.IdPartida = vId;
+  -- the row's identifier (with its complements) and its contribution (quota, amount, payment form, rate), each kept once
+  -- on the partida: a row of the layout that repeats them changes their complements or amount
+  IF NULLIF(TRIM(Identificador), '') IS NOT NULL THEN
+    UPDATE GT_IdentificadoresXPedimento i SET i.Complemento1 = NULLIF(Complemento1, ''), i.Complemento2 = NULLIF(Complemento2, ''),
+        i.Complemento3 = NULLIF(Complemento3, '')
+      WHERE i.IdPrepedimento = IdPrepedimento AND i.IdPartida = vId AND i.Identificador = TRIM(Identificador);
+    IF ROW_COUNT() = 0 AND NOT EXISTS (SELECT 1 FROM GT_IdentificadoresXPedimento i WHERE i.IdPrepedimento = IdPrepedimento
+        AND i.IdPartida = vId AND i.Identificador = TRIM(Identificador)) THEN
+      INSERT INTO GT_IdentificadoresXPedimento (IdPrepedimento, IdPartida, Identificador, Complemento1, IdIdentificador,
+          Complemento2, Complemento3, Origen)
+        VALUES (IdPrepedimento, vId, TRIM(Identificador), NULLIF(Complemento1, ''),
+          COALESCE(IdIdentificador, (SELECT MIN(c.IdIdentificador) FROM GT_Identificadores c WHERE c.Clave = TRIM(Identificador))),
+          NULLIF(Complemento2, ''), NULLIF(Complemento3, ''), 'S');
+    END IF;
+  END IF;
+  IF IdCuotaContribucion IS NOT NULL THEN
+    UPDATE GT_ContribucionesXPedimentoSAAIM3 c SET c.Importe = COALESCE(Importe, c.Importe),
+        c.IdFormaPago = COALESCE(IdCatalogoFormaPago, IdCatalogoFormaPagoSugerida, c.IdFormaPago), c.TipoTasa = COALESCE(TipoTasa, c.TipoTasa),
+        c.Tasa = COALESCE(Tasa, c.Tasa)
+      WHERE c.IdPrepedimento = IdPrepedimento AND c.IdPartida = vId AND c.IdCuota = IdCuotaContribucion;
+    IF NOT EXISTS (SELECT 1 FROM GT_ContribucionesXPedimentoSAAIM3 c WHERE c.IdPrepedimento = IdPrepedimento AND c.IdPartida = vId
+        AND c.IdCuota = IdCuotaContribucion) THEN
+      INSERT INTO GT_ContribucionesXPedimentoSAAIM3 (IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa)
+        VALUES (IdPrepedimento, vId, IdCuotaContribucion, COALESCE(IdCatalogoFormaPago, IdCatalogoFormaPagoSugerida, 0),
+          COALESCE(Importe, 0), TipoTasa, Tasa);
+    END IF;
+  END IF;
   SELECT NumeroPartida;
 END //
 DELIMITER ;
