@@ -2255,7 +2255,8 @@ END //
 
 -- A partida of a mass loading stored on its pedimento (GT_PartidasXPedimentoSAAIM3): the one of that number changed,
 -- else a new one; the value in dollars is the customs value of an import and the dollar value of an export. Returns
--- the partida's number (PartidaXPedimentoBLL.AplicarPartidasDTML reads it as a short).
+-- the partida's number (PartidaXPedimentoBLL.AplicarPartidasDTML reads it as a short). DividirObs (set by the BLL for an
+-- observation of 120 characters or more) keeps its first 120, as the BLL's comment says.
 CREATE OR REPLACE PROCEDURE ST_AplicarPartidasDML(IN IdPrepedimento INT, IN NumeroPartida INT, IN IdFraccion INT,
   IN Descripcion VARCHAR(500), IN Subdivision INT, IN Vinculacion INT, IN IdCatalogoMetVal INT, IN IdCatalogoUMC INT,
   IN CantidadUMC DECIMAL(18,4), IN IdCatalogoUMT INT, IN CantidadUMT DECIMAL(18,4), IN IdCatalogoPaisVC INT,
@@ -2284,7 +2285,8 @@ BEGIN
       x.ValorUSD = CASE WHEN vImpo = 1 THEN x.ValorUSD ELSE COALESCE(ValorAduana_USD, 0) END,
       x.ValorComercial = COALESCE(ValorComercial, 0), x.PrecioUnitario = COALESCE(PrecioUnitario, 0),
       x.ValorAgregado = COALESCE(ValorAgregado, 0), x.IdFormaPago = COALESCE(IdCatalogoFormaPago, IdCatalogoFormaPagoSugerida),
-      x.Tasa = COALESCE(Tasa, x.Tasa), x.TipoTasa = COALESCE(TipoTasa, x.TipoTasa), x.Observaciones = Observaciones
+      x.Tasa = COALESCE(Tasa, x.Tasa), x.TipoTasa = COALESCE(TipoTasa, x.TipoTasa),
+      x.Observaciones = CASE WHEN DividirObs = 1 THEN LEFT(Observaciones, 120) ELSE Observaciones END
   WHERE x.IdPartida = vId;
   -- the row's identifier (with its complements) and its contribution (quota, amount, payment form, rate), each kept once
   -- on the partida: a row of the layout that repeats them changes their complements or amount
