@@ -977,9 +977,13 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_Material(IN MaterialNumber VARCHA
   IN IdProcessingFile INT)
 BEGIN
   INSERT INTO DataMassLoading_Material (IdProcessingFile, Company, Type, MaterialNumber, SpanishDescription, EnglishDescription,
-    PUM, Country, MexicanHTS, SupplierPartNumber, Deleted)
+    PUM, Country, MexicanHTS, SupplierPartNumber, Deleted,
+    IntercompanyMaterialSupplierCustomer, TypeResearch, Classification, Category, NorteAmericano, Umc, Good, UpgUsd,
+    UpgMnx, FechaUltimaModificacionDolares, FechaUltimaModificacionMN)
   VALUES (IdProcessingFile, Company, Type, MaterialNumber, COALESCE(DescriptionSpanish, Description), DescriptionEnglish, Udm,
-    CountryResearch, MexicanHTS, SupplierPartNumber, Deleted);
+    CountryResearch, MexicanHTS, SupplierPartNumber, Deleted,
+    IntercompanyMaterialSupplierCustomer, TypeResearch, Classification, Category, NorteAmericano, Umc, Good, UpgUsd,
+    UpgMnx, FechaUltimaModificacionDolares, FechaUltimaModificacionMN);
 END //
 DELIMITER ;
 
@@ -1039,9 +1043,11 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_UOMConversions(IN ConversionType 
   IN IdProcessingFile INT)
 BEGIN
   INSERT INTO DataMassLoading_UOMConversions (IdProcessingFile, OriginUnit, DestinationUnit, Factor, PartNumber, SupplierNumber,
-    ModelNumber, CustomerNumber)
+    ModelNumber, CustomerNumber,
+    ConversionType, ConversionSystem)
   VALUES (IdProcessingFile, OriginUnit, DestinationUnit, CAST(FinalQuantity / NULLIF(InitialQuantity, 0) AS VARCHAR(50)),
-    PartNumber, SupplierNumber, MaterialNumber, CustomerNumber);
+    PartNumber, SupplierNumber, MaterialNumber, CustomerNumber,
+    ConversionType, ConversionSystem);
 END //
 DELIMITER ;
 
@@ -1087,8 +1093,10 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ComentariosXPartida(IN Pedimento 
   IN Partida VARCHAR(10), IN CompanyNumber VARCHAR(50), IN MaterialNumber VARCHAR(50), IN Comment VARCHAR(4000),
   IN Deleted CHAR(1), IN Patente VARCHAR(10), IN Aduana VARCHAR(10), IN IdProcessingFile INT)
 BEGIN
-  INSERT INTO DataMassLoading_ComentariosXPartida (IdProcessingFile, NumeroPedimento, Patente, Aduana, Item, Comentario)
-  VALUES (IdProcessingFile, Pedimento, Patente, Aduana, Partida, Comment);
+  INSERT INTO DataMassLoading_ComentariosXPartida (IdProcessingFile, NumeroPedimento, Patente, Aduana, Item, Comentario,
+    Empresa, CompanyNumber, MaterialNumber, Deleted)
+  VALUES (IdProcessingFile, Pedimento, Patente, Aduana, Partida, Comment,
+    Empresa, CompanyNumber, MaterialNumber, Deleted);
 END //
 DELIMITER ;
 
@@ -1117,8 +1125,10 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_MaterialVariances(IN MaterialNumb
   IN AmountNew DECIMAL(18,4), IN DateVariation DATETIME, IN ModificationType VARCHAR(50), IN Deleted CHAR(1),
   IN WorkOrder VARCHAR(50), IN UnitOfMeasurement VARCHAR(50), IN IdProcessingFile INT)
 BEGIN
-  INSERT INTO DataMassLoading_MaterialVariances (IdProcessingFile, PartNumber, VarianceQuantity, WorkOrder, UnitOfMeasurement)
-  VALUES (IdProcessingFile, MaterialNumber, AmountNew - COALESCE(AmountOld, 0), WorkOrder, UnitOfMeasurement);
+  INSERT INTO DataMassLoading_MaterialVariances (IdProcessingFile, PartNumber, VarianceQuantity, WorkOrder, UnitOfMeasurement,
+    DateVariation, ModificationType, Deleted)
+  VALUES (IdProcessingFile, MaterialNumber, AmountNew - COALESCE(AmountOld, 0), WorkOrder, UnitOfMeasurement,
+    DateVariation, ModificationType, Deleted);
 END //
 DELIMITER ;
 
@@ -1149,9 +1159,13 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_MaterialsSupplierCustomer(IN Mate
   IN Deleted CHAR(1), IN Company VARCHAR(50), IN EntityType CHAR(1), IN IdProcessingFile INT)
 BEGIN
   INSERT INTO DataMassLoading_MaterialsSupplierCustomer (IdProcessingFile, Company, MaterialNumber, EntityType, SupplierCustomer,
-    SupplierCustomerMaterialNumber, CUM, OriginCountry)
+    SupplierCustomerMaterialNumber, CUM, OriginCountry,
+    Description, TypeResearch, Classification, DescriptionSpanish, DescriptionEnglish, Category, NorteAmericano,
+    Deleted)
   VALUES (IdProcessingFile, Company, MaterialNumber, COALESCE(NULLIF(EntityType, ''), 'P'), RFCSupplierCustomer,
-    SupplierPartNumber, NULLIF(Umc, ''), NULLIF(CountryResearch, ''));
+    SupplierPartNumber, NULLIF(Umc, ''), NULLIF(CountryResearch, ''),
+    Description, TypeResearch, Classification, DescriptionSpanish, DescriptionEnglish, Category, NorteAmericano,
+    Deleted);
 END //
 DELIMITER ;
 
@@ -1194,8 +1208,26 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_EntryNumbers(IN Pedimento VARCHAR
   IN TOTALPBCONTRIBUCIONESValue DECIMAL(18,6), IN TOTALPBCONTRIBUCIONESCurrency VARCHAR(50), IN FACTURA VARCHAR(50),
   IN MONVAL VARCHAR(50), IN NumeroPatente VARCHAR(50), IN IdProcessingFile INT)
 BEGIN
-  INSERT INTO DataMassLoading_EntryNumbers (IdProcessingFile, EntryNumber, NumeroPatente)
-  VALUES (IdProcessingFile, NULLIF(TRIM(Pedimento), ''), NULLIF(TRIM(NumeroPatente), ''));
+  INSERT INTO DataMassLoading_EntryNumbers (IdProcessingFile, EntryNumber, NumeroPatente,
+    FechaPedimento, Empresa, ClaveDoc, ClaveEstructura, ComplementoEstructura, TIPOCAMBIO, PRECIOPAGADOValue,
+    PRECIOPAGADOCurrency, TOTALVALORESValue, TOTALVALORESCurrency, TOTALINCREMENTABLESValue,
+    TOTALINCREMENTABLESCurrency, TOTALDECREMENTABLESValue, TOTALDECREMENTABLESCurrency, COMPENSACIONESValue,
+    COMPENSACIONESCurrency, TOTALCONTRIBUCIONESValue, TOTALCONTRIBUCIONESCurrency, PAIS, TIPOCAMBIOBASE,
+    TOTALDTAVALORESValue, TOTALDTAVALORESCurrency, TOTALDTAINCREMENTABLESValue, TOTALDTAINCREMENTABLESCurrency,
+    COMPENSACIONESDTAValue, COMPENSACIONESDTACurrency, TOTALDTACONTRIBUCIONESValue, TOTALDTACONTRIBUCIONESCurrency,
+    TOTALPBVALORESValue, TOTALPBVALORESCurrency, TOTALPBINCREMENTABLESValue, TOTALPBINCREMENTABLESCurrency,
+    TOTALPBDECREMENTABLESValue, TOTALPBDECREMENTABLESCurrency, COMPENSACIONESPBValue, COMPENSACIONESPBCurrency,
+    TOTALPBCONTRIBUCIONESValue, TOTALPBCONTRIBUCIONESCurrency, FACTURA, MONVAL)
+  VALUES (IdProcessingFile, NULLIF(TRIM(Pedimento), ''), NULLIF(TRIM(NumeroPatente), ''),
+    FechaPedimento, Empresa, ClaveDoc, ClaveEstructura, ComplementoEstructura, TIPOCAMBIO, PRECIOPAGADOValue,
+    PRECIOPAGADOCurrency, TOTALVALORESValue, TOTALVALORESCurrency, TOTALINCREMENTABLESValue,
+    TOTALINCREMENTABLESCurrency, TOTALDECREMENTABLESValue, TOTALDECREMENTABLESCurrency, COMPENSACIONESValue,
+    COMPENSACIONESCurrency, TOTALCONTRIBUCIONESValue, TOTALCONTRIBUCIONESCurrency, PAIS, TIPOCAMBIOBASE,
+    TOTALDTAVALORESValue, TOTALDTAVALORESCurrency, TOTALDTAINCREMENTABLESValue, TOTALDTAINCREMENTABLESCurrency,
+    COMPENSACIONESDTAValue, COMPENSACIONESDTACurrency, TOTALDTACONTRIBUCIONESValue, TOTALDTACONTRIBUCIONESCurrency,
+    TOTALPBVALORESValue, TOTALPBVALORESCurrency, TOTALPBINCREMENTABLESValue, TOTALPBINCREMENTABLESCurrency,
+    TOTALPBDECREMENTABLESValue, TOTALPBDECREMENTABLESCurrency, COMPENSACIONESPBValue, COMPENSACIONESPBCurrency,
+    TOTALPBCONTRIBUCIONESValue, TOTALPBCONTRIBUCIONESCurrency, FACTURA, MONVAL);
 END //
 DELIMITER ;
 
@@ -1256,11 +1288,15 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ActualBOM(IN PartNumber VARCHAR(5
   IN Subassembly VARCHAR(10), IN FlexField VARCHAR(255), IN Scrap DECIMAL(18,6), IN IdProcessingFile INT)
 BEGIN
   INSERT INTO DataMassLoading_ActualBOM (IdProcessingFile, LineNumber, PartNumber, ModelNumber, SalesOrderNumber, Item, REV,
-    RequiredQuantity, Scrap, UOM, TypeUOM, StartDate, Subassembly, FlexField)
+    RequiredQuantity, Scrap, UOM, TypeUOM, StartDate, Subassembly, FlexField,
+    DestinationCountry, Silicon, MaterialProcessed, IsValidTariffAssignment, IsValidAlternativeMaterial,
+    GroupItemReference, QuantityItemsForBox, AmountItemsForBox)
   VALUES (IdProcessingFile,
     (SELECT COUNT(*) + 1 FROM DataMassLoading_ActualBOM b WHERE b.IdProcessingFile = IdProcessingFile),
     PartNumber, MaterialNumber, SalesOrderNumber, Item, NULLIF(REV, ''), COALESCE(Quantity, 0), COALESCE(Scrap, 0), UOM,
-    TypeUOM, StartDate, CASE WHEN UPPER(Subassembly) IN ('1', 'Y', 'S', 'TRUE') THEN 1 ELSE 0 END, FlexField);
+    TypeUOM, StartDate, CASE WHEN UPPER(Subassembly) IN ('1', 'Y', 'S', 'TRUE') THEN 1 ELSE 0 END, FlexField,
+    DestinationCountry, Silicon, MaterialProcessed, IsValidTariffAssignment, IsValidAlternativeMaterial,
+    GroupItemReference, QuantityItemsForBox, AmountItemsForBox);
 END //
 DELIMITER ;
 
@@ -1307,9 +1343,11 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ConsumptionOrders(IN PartNumber V
   IN IdProcessingFile INT)
 BEGIN
   INSERT INTO DataMassLoading_ConsumptionOrders (IdProcessingFile, WorkOrderNumber, SalesOrderNumber, ModelNumber,
-    ModelUnitOfMeasure, PartNumber, PartUnitOfMeasure, ProductQuantity, Incorporated, Scrap, Wastage, Variance, Date)
+    ModelUnitOfMeasure, PartNumber, PartUnitOfMeasure, ProductQuantity, Incorporated, Scrap, Wastage, Variance, Date,
+    CertificateOfOrigin)
   VALUES (IdProcessingFile, WorkOrderNumber, NULLIF(SalesOrderNumber, ''), MaterialNumber, ModelUnitOfMeasure, PartNumber,
-    PartUnitOfMeasure, Quantity, Incorporated, Scrap, Wastage, Variance, DATE_FORMAT(OrderDate, '%Y-%m-%d'));
+    PartUnitOfMeasure, Quantity, Incorporated, Scrap, Wastage, Variance, DATE_FORMAT(OrderDate, '%Y-%m-%d'),
+    CertificateOfOrigin);
 END //
 DELIMITER ;
 
@@ -1368,10 +1406,12 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ConsumptionsByScrap(IN InvoiceNum
 BEGIN
   INSERT INTO DataMassLoading_ConsumptionsByScrap (IdProcessingFile, Company, SalesInvoiceNumber, SalesInvoiceItem,
     SalesOrderNumber, SalesOrderItem, ReferenceNumber, ModelNumber, Material, MaterialType, RequiredQty, ScrapQty, UOM,
-    RevisionDate, StartDate, EndDate, Identifier, FlexField)
+    RevisionDate, StartDate, EndDate, Identifier, FlexField,
+    Amount, Silicon, GrupoArticulo, ValorReferencia, CantidadConversion, QuantityItemsForBox, AmountItemsForBox)
   VALUES (IdProcessingFile, Company, InvoiceNumber, SalesInvoiceItem, NULLIF(SalesOrderNumber, ''), NULLIF(SalesOrderItem, ''),
     NULLIF(ReferenceNumber, ''), MaterialNumber, PartNumber, MaterialType, CAST(Quantity AS VARCHAR(50)), ScrapQty, UOM,
-    DATE_FORMAT(Date, '%Y-%m-%d'), NULLIF(StartDate, ''), NULLIF(EndDate, ''), Identifier, FlexField);
+    DATE_FORMAT(Date, '%Y-%m-%d'), NULLIF(StartDate, ''), NULLIF(EndDate, ''), Identifier, FlexField,
+    Amount, Silicon, GrupoArticulo, ValorReferencia, CantidadConversion, QuantityItemsForBox, AmountItemsForBox);
 END //
 DELIMITER ;
 
@@ -1432,10 +1472,12 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ActualBOMConsumptionByInvoice(IN 
 BEGIN
   INSERT INTO DataMassLoading_ActualBOMConsumptionsByInvoice (IdProcessingFile, SalesInvoiceNumber, SalesInvoiceItem,
     SalesOrderNumber, SalesOrderItem, ModelNumber, PartNumber, RequiredQty, ScrapQty, UOM, RevisionDate, StartDate, EndDate,
-    Identifier, FlexField)
+    Identifier, FlexField,
+    InvoiceDate, DestinationCountry, Silicon, MaterialProcessed, IsValidTariffAssignment, IsValidAlternativeMaterial)
   VALUES (IdProcessingFile, InvoiceNumber, SalesInvoiceItem, SalesOrderNumber, NULLIF(SalesOrderItem, ''), MaterialNumber,
     PartNumber, COALESCE(Quantity, 0), COALESCE(ScrapQty, 0), UOM, NULLIF(RevisionDate, ''), NULLIF(StartDate, ''),
-    NULLIF(EndDate, ''), Identifier, FlexField);
+    NULLIF(EndDate, ''), Identifier, FlexField,
+    InvoiceDate, DestinationCountry, Silicon, MaterialProcessed, IsValidTariffAssignment, IsValidAlternativeMaterial);
 END //
 DELIMITER ;
 
@@ -1800,9 +1842,21 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_InvoiceXImportExportForm(IN Invoi
   IN TaxIdClientSupplier VARCHAR(50), IN IdProcessingFile INT)
 BEGIN
   INSERT INTO DataMassLoading_InvoiceXImportExportForm (IdProcessingFile, InvoiceNumber, ImportExportForm, Patent, Customs,
-    OperationType, InvoiceDate, TotalInvoice, Currency, EmailClientSupplier, TaxIdClientSupplier, CountryClientSupplier)
+    OperationType, InvoiceDate, TotalInvoice, Currency, EmailClientSupplier, TaxIdClientSupplier, CountryClientSupplier,
+    CompanyNumberPed, Hour, ClaveDoc, ClaveEstructura, ComplementoEstructura, TrackingNumber, ExchangeRate,
+    TotalValuesValue, TotalValuesCurrency, TotalIncreasableValue, TotalIncreasableCurrency, TotalDecreasableValue,
+    TotalDecreasableCurrency, Compensations, TotalContributionsValue, TotalContributionsCurrency, ExchangeRateBase,
+    TotalDtaValuesValue, TotalDtaValuesCurrency, TotalDtaIncreasableValue, TotalDtaIncreasableCurrency,
+    TotalDtaDecreasableValue, TotalDtaDecreasableCurrency, TotalDtaCompensationsValue, TotalDtaCompensationsCurrency,
+    TotalDtaContributionsValue, TotalDtaContributionsCurrency)
   VALUES (IdProcessingFile, CONCAT(COALESCE(TRIM(PrefixInvoice), ''), TRIM(Invoice)), TRIM(Pedimento), Patent, Customs,
-    OperationType, DatePed, PriceValue, PriceCurrency, EmailClientSupplier, TaxIdClientSupplier, Country);
+    OperationType, DatePed, PriceValue, PriceCurrency, EmailClientSupplier, TaxIdClientSupplier, Country,
+    CompanyNumberPed, Hour, ClaveDoc, ClaveEstructura, ComplementoEstructura, TrackingNumber, ExchangeRate,
+    TotalValuesValue, TotalValuesCurrency, TotalIncreasableValue, TotalIncreasableCurrency, TotalDecreasableValue,
+    TotalDecreasableCurrency, Compensations, TotalContributionsValue, TotalContributionsCurrency, ExchangeRateBase,
+    TotalDtaValuesValue, TotalDtaValuesCurrency, TotalDtaIncreasableValue, TotalDtaIncreasableCurrency,
+    TotalDtaDecreasableValue, TotalDtaDecreasableCurrency, TotalDtaCompensationsValue, TotalDtaCompensationsCurrency,
+    TotalDtaContributionsValue, TotalDtaContributionsCurrency);
 END //
 DELIMITER ;
 
@@ -2680,3 +2734,123 @@ ALTER TABLE FacturaDetalleNumerosSerie
   ADD COLUMN IF NOT EXISTS TagNumber VARCHAR(100) NULL,
   ADD COLUMN IF NOT EXISTS Sent TINYINT(1) NOT NULL DEFAULT 0,
   ADD COLUMN IF NOT EXISTS IdTransportDocument INT NULL;
+
+-- The layout columns the mass loading uploads keep in their staging rows besides those their processing reads (each
+-- upload procedure stores every column of its layout)
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS IntercompanyMaterialSupplierCustomer VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS TypeResearch VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS Classification CHAR(1) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS Category VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS NorteAmericano CHAR(1) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS Umc CHAR(5) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS Good VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS UpgUsd DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS UpgMnx DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS FechaUltimaModificacionDolares DATETIME NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS FechaUltimaModificacionMN DATETIME NULL;
+ALTER TABLE DataMassLoading_UOMConversions ADD COLUMN IF NOT EXISTS ConversionType VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_UOMConversions ADD COLUMN IF NOT EXISTS ConversionSystem VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ComentariosXPartida ADD COLUMN IF NOT EXISTS Empresa VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ComentariosXPartida ADD COLUMN IF NOT EXISTS CompanyNumber VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ComentariosXPartida ADD COLUMN IF NOT EXISTS MaterialNumber VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ComentariosXPartida ADD COLUMN IF NOT EXISTS Deleted CHAR(1) NULL;
+ALTER TABLE DataMassLoading_MaterialVariances ADD COLUMN IF NOT EXISTS DateVariation DATETIME NULL;
+ALTER TABLE DataMassLoading_MaterialVariances ADD COLUMN IF NOT EXISTS ModificationType VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_MaterialVariances ADD COLUMN IF NOT EXISTS Deleted CHAR(1) NULL;
+ALTER TABLE DataMassLoading_MaterialsSupplierCustomer ADD COLUMN IF NOT EXISTS Description VARCHAR(500) NULL;
+ALTER TABLE DataMassLoading_MaterialsSupplierCustomer ADD COLUMN IF NOT EXISTS TypeResearch VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_MaterialsSupplierCustomer ADD COLUMN IF NOT EXISTS Classification CHAR(1) NULL;
+ALTER TABLE DataMassLoading_MaterialsSupplierCustomer ADD COLUMN IF NOT EXISTS DescriptionSpanish VARCHAR(500) NULL;
+ALTER TABLE DataMassLoading_MaterialsSupplierCustomer ADD COLUMN IF NOT EXISTS DescriptionEnglish VARCHAR(500) NULL;
+ALTER TABLE DataMassLoading_MaterialsSupplierCustomer ADD COLUMN IF NOT EXISTS Category VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_MaterialsSupplierCustomer ADD COLUMN IF NOT EXISTS NorteAmericano CHAR(1) NULL;
+ALTER TABLE DataMassLoading_MaterialsSupplierCustomer ADD COLUMN IF NOT EXISTS Deleted CHAR(1) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS FechaPedimento DATETIME NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS Empresa VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS ClaveDoc VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS ClaveEstructura VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS ComplementoEstructura VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TIPOCAMBIO DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS PRECIOPAGADOValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS PRECIOPAGADOCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALVALORESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALVALORESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALINCREMENTABLESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALINCREMENTABLESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALDECREMENTABLESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALDECREMENTABLESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS COMPENSACIONESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS COMPENSACIONESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALCONTRIBUCIONESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALCONTRIBUCIONESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS PAIS VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TIPOCAMBIOBASE DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALDTAVALORESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALDTAVALORESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALDTAINCREMENTABLESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALDTAINCREMENTABLESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS COMPENSACIONESDTAValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS COMPENSACIONESDTACurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALDTACONTRIBUCIONESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALDTACONTRIBUCIONESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALPBVALORESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALPBVALORESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALPBINCREMENTABLESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALPBINCREMENTABLESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALPBDECREMENTABLESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALPBDECREMENTABLESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS COMPENSACIONESPBValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS COMPENSACIONESPBCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALPBCONTRIBUCIONESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALPBCONTRIBUCIONESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS FACTURA VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS MONVAL VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ActualBOM ADD COLUMN IF NOT EXISTS DestinationCountry VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ActualBOM ADD COLUMN IF NOT EXISTS Silicon VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ActualBOM ADD COLUMN IF NOT EXISTS MaterialProcessed VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ActualBOM ADD COLUMN IF NOT EXISTS IsValidTariffAssignment VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ActualBOM ADD COLUMN IF NOT EXISTS IsValidAlternativeMaterial VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ActualBOM ADD COLUMN IF NOT EXISTS GroupItemReference VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ActualBOM ADD COLUMN IF NOT EXISTS QuantityItemsForBox DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_ActualBOM ADD COLUMN IF NOT EXISTS AmountItemsForBox DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_ConsumptionOrders ADD COLUMN IF NOT EXISTS CertificateOfOrigin VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ConsumptionsByScrap ADD COLUMN IF NOT EXISTS Amount DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_ConsumptionsByScrap ADD COLUMN IF NOT EXISTS Silicon VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ConsumptionsByScrap ADD COLUMN IF NOT EXISTS GrupoArticulo VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ConsumptionsByScrap ADD COLUMN IF NOT EXISTS ValorReferencia VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ConsumptionsByScrap ADD COLUMN IF NOT EXISTS CantidadConversion DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_ConsumptionsByScrap ADD COLUMN IF NOT EXISTS QuantityItemsForBox DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_ConsumptionsByScrap ADD COLUMN IF NOT EXISTS AmountItemsForBox DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_ActualBOMConsumptionsByInvoice ADD COLUMN IF NOT EXISTS InvoiceDate DATETIME NULL;
+ALTER TABLE DataMassLoading_ActualBOMConsumptionsByInvoice ADD COLUMN IF NOT EXISTS DestinationCountry VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ActualBOMConsumptionsByInvoice ADD COLUMN IF NOT EXISTS Silicon VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ActualBOMConsumptionsByInvoice ADD COLUMN IF NOT EXISTS MaterialProcessed VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ActualBOMConsumptionsByInvoice ADD COLUMN IF NOT EXISTS IsValidTariffAssignment VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ActualBOMConsumptionsByInvoice ADD COLUMN IF NOT EXISTS IsValidAlternativeMaterial VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS CompanyNumberPed VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS Hour DATETIME NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS ClaveDoc VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS ClaveEstructura VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS ComplementoEstructura VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TrackingNumber VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS ExchangeRate VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalValuesValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalValuesCurrency VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalIncreasableValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalIncreasableCurrency VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDecreasableValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDecreasableCurrency VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS Compensations VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalContributionsValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalContributionsCurrency VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS ExchangeRateBase DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaValuesValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaValuesCurrency DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaIncreasableValue VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaIncreasableCurrency VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaDecreasableValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaDecreasableCurrency VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaCompensationsValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaCompensationsCurrency VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaContributionsValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaContributionsCurrency VARCHAR(10) NULL;
