@@ -2,6 +2,18 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%-- Pag_CompanyCertification (module 25): the company's certifications (period, active) with the temporality of each pedimento key. --%>
+<script runat="server">
+    // its code-behind is a plain Page: the signed-in user's culture (Session["culture"]), as SupplyTrackPage's pages read it
+    protected override void InitializeCulture()
+    {
+        if (Session["culture"] is string)
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture((string)Session["culture"]);
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo((string)Session["culture"]);
+        }
+        base.InitializeCulture();
+    }
+</script>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
