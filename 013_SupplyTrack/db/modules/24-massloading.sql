@@ -474,7 +474,8 @@ BEGIN
   VALUES (IdProcessingFile, MaterialNumber, Descripcion);
 END //
 -- MaterialGroupBLL.UpdateInformacionArancelariaMaterialGroup: the group's tariff data (type of material, HTS code and
--- its country; Parte keeps no tariff unit) given to the group's materials; a value not given (NULL) leaves theirs
+-- its country, and its tariff unit, which a part keeps in GT_PartesUMT) given to the group's materials; a value not given
+-- (NULL) leaves theirs
 CREATE OR REPLACE PROCEDURE UpdateInformacionArancelariaMaterialGroup(IN IdMaterialGroup INT, IN IdTipoMaterialNew INT,
   IN IdFraccionNew INT, IN IdUMTNew INT, IN IdPais INT)
 BEGIN
@@ -483,6 +484,10 @@ BEGIN
       p.Fraccion = COALESCE(f.Fraccion, p.Fraccion), p.DescripcionFraccion = COALESCE(f.Descripcion, p.DescripcionFraccion),
       p.IdPais = CASE WHEN f.IdFraccion IS NULL THEN p.IdPais ELSE COALESCE(IdPais, p.IdPais) END
   WHERE p.IdGroup = IdMaterialGroup;
+  IF IdUMTNew IS NOT NULL THEN
+    DELETE u FROM GT_PartesUMT u JOIN Parte p ON p.IdParte = u.IdParte WHERE p.IdGroup = IdMaterialGroup;
+    INSERT IGNORE INTO GT_PartesUMT (IdParte, IdUMT) SELECT p.IdParte, IdUMTNew FROM Parte p WHERE p.IdGroup = IdMaterialGroup;
+  END IF;
 END //
 -- MaterialGroupTarifaBLL.UpdateRelatedParts / UpdateRelatedInvoices (Pag_GroupMassUpdate's "update materials" and
 -- "update invoices"): the group's tariff data given to its materials (ActualizarPartes, as
@@ -494,8 +499,9 @@ CREATE OR REPLACE PROCEDURE ST_InsertMaterialGroupHistoric(IN IdMaterialGroup IN
 BEGIN
   IF `Option` = 'ActualizarPartes' THEN
     INSERT INTO ST_MaterialGroupHistoric (IdMaterialGroup, IdMaterial, IdFraccionOld, IdFraccionNew, IdTipoMaterialOld,
-      IdTipoMaterialNew, IdUMTNew, IdPaisOld, IdPaisNew, IdTipoMaterialMLNew, UserLogin, ModifiedDate)
-    SELECT IdMaterialGroup, p.IdParte, fo.IdFraccion, IdFraccionNew, p.IdTipoMaterial, IdTipoMaterialNew, IdUMTNew, p.IdPais,
+      IdTipoMaterialNew, IdUMTOld, IdUMTNew, IdPaisOld, IdPaisNew, IdTipoMaterialMLNew, UserLogin, ModifiedDate)
+    SELECT IdMaterialGroup, p.IdParte, fo.IdFraccion, IdFraccionNew, p.IdTipoMaterial, IdTipoMaterialNew,
+           (SELECT MIN(u.IdUMT) FROM GT_PartesUMT u WHERE u.IdParte = p.IdParte), IdUMTNew, p.IdPais,
            IdPais, IdTipoMaterialMLNew, UserLogin, NOW()
     FROM Parte p LEFT JOIN GT_Fracciones fo ON fo.Fraccion = p.Fraccion AND fo.IdPais = p.IdPais
     WHERE p.IdGroup = IdMaterialGroup;
@@ -511,14 +517,20 @@ BEGIN
 END //
 -- GroupMassUpdateHistory (MaterialGroupHistoricBLL.GetMaterialGroupHistory): the changes of the group (NULL: all) made
 -- between the dates (the page passes them as dates), with the group, types of material, HTS codes, units and countries before and after by name
+-- in the user's language (Culture)
 CREATE OR REPLACE PROCEDURE ST_GetMaterialGroupHistory(IN StartDate DATETIME, IN EndDate DATETIME, IN IdGroupMaterial INT,
   IN Culture TEXT)
 BEGIN
   DECLARE fromDate DATETIME DEFAULT StartDate;
   DECLARE toDate DATETIME DEFAULT EndDate;
   SELECT g.Name AS GroupName, NULL AS InvoiceNumber, NULL AS InvoiceItem, p.NumeroParteCompania AS MaterialNumber,
-         tmo.Nombre AS OldMaterialType, tmn.Nombre AS NewMaterialType, fo.Fraccion AS OldHTSCode, fn.Fraccion AS NewHTSCode,
-         uo.Nombre AS OldTUM, un.Nombre AS NewTUM, po.Nombre AS OldCountry, pn.Nombre AS NewCountry, h.UserLogin AS `User`,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(tmo.Name, tmo.Nombre) ELSE tmo.Nombre END AS OldMaterialType,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(tmn.Name, tmn.Nombre) ELSE tmn.Nombre END AS NewMaterialType,
+         fo.Fraccion AS OldHTSCode, fn.Fraccion AS NewHTSCode,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(uo.Name, uo.Nombre) ELSE uo.Nombre END AS OldTUM,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(un.Name, un.Nombre) ELSE un.Nombre END AS NewTUM,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(po.Name, po.Nombre) ELSE po.Nombre END AS OldCountry,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(pn.Name, pn.Nombre) ELSE pn.Nombre END AS NewCountry, h.UserLogin AS `User`,
          h.ModifiedDate
   FROM ST_MaterialGroupHistoric h JOIN MaterialGroup g ON g.IdMaterial = h.IdMaterialGroup
     LEFT JOIN Parte p ON p.IdParte = h.IdMaterial
@@ -713,6 +725,19 @@ CREATE TABLE IF NOT EXISTS ST_ImportExportFormLayout (
   Seccion VARCHAR(1) NOT NULL,
   NumeroPedimento VARCHAR(7) NOT NULL
 );
+-- The names of a processing file's statuses (ProcessingFiles.ProcessStatusType, the codes ProcessStatusTool writes) in both
+-- languages, which the mass loading searches show
+CREATE TABLE IF NOT EXISTS ProcessStatusName (
+  ProcessStatusType VARCHAR(30) NOT NULL PRIMARY KEY,
+  Nombre VARCHAR(50) NOT NULL,
+  Name VARCHAR(50) NOT NULL
+);
+INSERT IGNORE INTO ProcessStatusName (ProcessStatusType, Nombre, Name) VALUES
+  ('Pending', 'Pendiente', 'Pending'), ('Queue', 'En cola', 'Queued'), ('InProgress', 'En proceso', 'In progress'),
+  ('Running', 'En proceso', 'In progress'), ('Processing', 'En proceso', 'In progress'), ('Paused', 'Pausado', 'Paused'),
+  ('Cancelled', 'Cancelado', 'Cancelled'), ('Canceled', 'Cancelado', 'Cancelled'), ('CANCEL', 'Cancelado', 'Cancelled'),
+  ('Completed', 'Completado', 'Completed'), ('Complete', 'Completado', 'Completed'), ('Finished', 'Terminado', 'Finished'),
+  ('Processed', 'Procesado', 'Processed'), ('Error', 'Error', 'Error'), ('Failed', 'Fallido', 'Failed');
 -- Two processing files of the seeded company: a parts-by-line file processed (its good row and its bad one) and a
 -- target quantities file not started
 INSERT IGNORE INTO ProcessingFiles (IdProcessingFile, ProcessStatusType, IdCompany, IdTableByProcessType, IdProcessParent,
@@ -952,9 +977,13 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_Material(IN MaterialNumber VARCHA
   IN IdProcessingFile INT)
 BEGIN
   INSERT INTO DataMassLoading_Material (IdProcessingFile, Company, Type, MaterialNumber, SpanishDescription, EnglishDescription,
-    PUM, Country, MexicanHTS, SupplierPartNumber, Deleted)
+    PUM, Country, MexicanHTS, SupplierPartNumber, Deleted,
+    IntercompanyMaterialSupplierCustomer, TypeResearch, Classification, Category, NorteAmericano, Umc, Good, UpgUsd,
+    UpgMnx, FechaUltimaModificacionDolares, FechaUltimaModificacionMN)
   VALUES (IdProcessingFile, Company, Type, MaterialNumber, COALESCE(DescriptionSpanish, Description), DescriptionEnglish, Udm,
-    CountryResearch, MexicanHTS, SupplierPartNumber, Deleted);
+    CountryResearch, MexicanHTS, SupplierPartNumber, Deleted,
+    IntercompanyMaterialSupplierCustomer, TypeResearch, Classification, Category, NorteAmericano, Umc, Good, UpgUsd,
+    UpgMnx, FechaUltimaModificacionDolares, FechaUltimaModificacionMN);
 END //
 DELIMITER ;
 
@@ -1014,9 +1043,11 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_UOMConversions(IN ConversionType 
   IN IdProcessingFile INT)
 BEGIN
   INSERT INTO DataMassLoading_UOMConversions (IdProcessingFile, OriginUnit, DestinationUnit, Factor, PartNumber, SupplierNumber,
-    ModelNumber, CustomerNumber)
+    ModelNumber, CustomerNumber,
+    ConversionType, ConversionSystem)
   VALUES (IdProcessingFile, OriginUnit, DestinationUnit, CAST(FinalQuantity / NULLIF(InitialQuantity, 0) AS VARCHAR(50)),
-    PartNumber, SupplierNumber, MaterialNumber, CustomerNumber);
+    PartNumber, SupplierNumber, MaterialNumber, CustomerNumber,
+    ConversionType, ConversionSystem);
 END //
 DELIMITER ;
 
@@ -1062,8 +1093,10 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ComentariosXPartida(IN Pedimento 
   IN Partida VARCHAR(10), IN CompanyNumber VARCHAR(50), IN MaterialNumber VARCHAR(50), IN Comment VARCHAR(4000),
   IN Deleted CHAR(1), IN Patente VARCHAR(10), IN Aduana VARCHAR(10), IN IdProcessingFile INT)
 BEGIN
-  INSERT INTO DataMassLoading_ComentariosXPartida (IdProcessingFile, NumeroPedimento, Patente, Aduana, Item, Comentario)
-  VALUES (IdProcessingFile, Pedimento, Patente, Aduana, Partida, Comment);
+  INSERT INTO DataMassLoading_ComentariosXPartida (IdProcessingFile, NumeroPedimento, Patente, Aduana, Item, Comentario,
+    Empresa, CompanyNumber, MaterialNumber, Deleted)
+  VALUES (IdProcessingFile, Pedimento, Patente, Aduana, Partida, Comment,
+    Empresa, CompanyNumber, MaterialNumber, Deleted);
 END //
 DELIMITER ;
 
@@ -1092,8 +1125,10 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_MaterialVariances(IN MaterialNumb
   IN AmountNew DECIMAL(18,4), IN DateVariation DATETIME, IN ModificationType VARCHAR(50), IN Deleted CHAR(1),
   IN WorkOrder VARCHAR(50), IN UnitOfMeasurement VARCHAR(50), IN IdProcessingFile INT)
 BEGIN
-  INSERT INTO DataMassLoading_MaterialVariances (IdProcessingFile, PartNumber, VarianceQuantity, WorkOrder, UnitOfMeasurement)
-  VALUES (IdProcessingFile, MaterialNumber, AmountNew - COALESCE(AmountOld, 0), WorkOrder, UnitOfMeasurement);
+  INSERT INTO DataMassLoading_MaterialVariances (IdProcessingFile, PartNumber, VarianceQuantity, WorkOrder, UnitOfMeasurement,
+    DateVariation, ModificationType, Deleted)
+  VALUES (IdProcessingFile, MaterialNumber, AmountNew - COALESCE(AmountOld, 0), WorkOrder, UnitOfMeasurement,
+    DateVariation, ModificationType, Deleted);
 END //
 DELIMITER ;
 
@@ -1124,9 +1159,13 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_MaterialsSupplierCustomer(IN Mate
   IN Deleted CHAR(1), IN Company VARCHAR(50), IN EntityType CHAR(1), IN IdProcessingFile INT)
 BEGIN
   INSERT INTO DataMassLoading_MaterialsSupplierCustomer (IdProcessingFile, Company, MaterialNumber, EntityType, SupplierCustomer,
-    SupplierCustomerMaterialNumber, CUM, OriginCountry)
+    SupplierCustomerMaterialNumber, CUM, OriginCountry,
+    Description, TypeResearch, Classification, DescriptionSpanish, DescriptionEnglish, Category, NorteAmericano,
+    Deleted)
   VALUES (IdProcessingFile, Company, MaterialNumber, COALESCE(NULLIF(EntityType, ''), 'P'), RFCSupplierCustomer,
-    SupplierPartNumber, NULLIF(Umc, ''), NULLIF(CountryResearch, ''));
+    SupplierPartNumber, NULLIF(Umc, ''), NULLIF(CountryResearch, ''),
+    Description, TypeResearch, Classification, DescriptionSpanish, DescriptionEnglish, Category, NorteAmericano,
+    Deleted);
 END //
 DELIMITER ;
 
@@ -1169,8 +1208,26 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_EntryNumbers(IN Pedimento VARCHAR
   IN TOTALPBCONTRIBUCIONESValue DECIMAL(18,6), IN TOTALPBCONTRIBUCIONESCurrency VARCHAR(50), IN FACTURA VARCHAR(50),
   IN MONVAL VARCHAR(50), IN NumeroPatente VARCHAR(50), IN IdProcessingFile INT)
 BEGIN
-  INSERT INTO DataMassLoading_EntryNumbers (IdProcessingFile, EntryNumber, NumeroPatente)
-  VALUES (IdProcessingFile, NULLIF(TRIM(Pedimento), ''), NULLIF(TRIM(NumeroPatente), ''));
+  INSERT INTO DataMassLoading_EntryNumbers (IdProcessingFile, EntryNumber, NumeroPatente,
+    FechaPedimento, Empresa, ClaveDoc, ClaveEstructura, ComplementoEstructura, TIPOCAMBIO, PRECIOPAGADOValue,
+    PRECIOPAGADOCurrency, TOTALVALORESValue, TOTALVALORESCurrency, TOTALINCREMENTABLESValue,
+    TOTALINCREMENTABLESCurrency, TOTALDECREMENTABLESValue, TOTALDECREMENTABLESCurrency, COMPENSACIONESValue,
+    COMPENSACIONESCurrency, TOTALCONTRIBUCIONESValue, TOTALCONTRIBUCIONESCurrency, PAIS, TIPOCAMBIOBASE,
+    TOTALDTAVALORESValue, TOTALDTAVALORESCurrency, TOTALDTAINCREMENTABLESValue, TOTALDTAINCREMENTABLESCurrency,
+    COMPENSACIONESDTAValue, COMPENSACIONESDTACurrency, TOTALDTACONTRIBUCIONESValue, TOTALDTACONTRIBUCIONESCurrency,
+    TOTALPBVALORESValue, TOTALPBVALORESCurrency, TOTALPBINCREMENTABLESValue, TOTALPBINCREMENTABLESCurrency,
+    TOTALPBDECREMENTABLESValue, TOTALPBDECREMENTABLESCurrency, COMPENSACIONESPBValue, COMPENSACIONESPBCurrency,
+    TOTALPBCONTRIBUCIONESValue, TOTALPBCONTRIBUCIONESCurrency, FACTURA, MONVAL)
+  VALUES (IdProcessingFile, NULLIF(TRIM(Pedimento), ''), NULLIF(TRIM(NumeroPatente), ''),
+    FechaPedimento, Empresa, ClaveDoc, ClaveEstructura, ComplementoEstructura, TIPOCAMBIO, PRECIOPAGADOValue,
+    PRECIOPAGADOCurrency, TOTALVALORESValue, TOTALVALORESCurrency, TOTALINCREMENTABLESValue,
+    TOTALINCREMENTABLESCurrency, TOTALDECREMENTABLESValue, TOTALDECREMENTABLESCurrency, COMPENSACIONESValue,
+    COMPENSACIONESCurrency, TOTALCONTRIBUCIONESValue, TOTALCONTRIBUCIONESCurrency, PAIS, TIPOCAMBIOBASE,
+    TOTALDTAVALORESValue, TOTALDTAVALORESCurrency, TOTALDTAINCREMENTABLESValue, TOTALDTAINCREMENTABLESCurrency,
+    COMPENSACIONESDTAValue, COMPENSACIONESDTACurrency, TOTALDTACONTRIBUCIONESValue, TOTALDTACONTRIBUCIONESCurrency,
+    TOTALPBVALORESValue, TOTALPBVALORESCurrency, TOTALPBINCREMENTABLESValue, TOTALPBINCREMENTABLESCurrency,
+    TOTALPBDECREMENTABLESValue, TOTALPBDECREMENTABLESCurrency, COMPENSACIONESPBValue, COMPENSACIONESPBCurrency,
+    TOTALPBCONTRIBUCIONESValue, TOTALPBCONTRIBUCIONESCurrency, FACTURA, MONVAL);
 END //
 DELIMITER ;
 
@@ -1231,11 +1288,15 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ActualBOM(IN PartNumber VARCHAR(5
   IN Subassembly VARCHAR(10), IN FlexField VARCHAR(255), IN Scrap DECIMAL(18,6), IN IdProcessingFile INT)
 BEGIN
   INSERT INTO DataMassLoading_ActualBOM (IdProcessingFile, LineNumber, PartNumber, ModelNumber, SalesOrderNumber, Item, REV,
-    RequiredQuantity, Scrap, UOM, TypeUOM, StartDate, Subassembly, FlexField)
+    RequiredQuantity, Scrap, UOM, TypeUOM, StartDate, Subassembly, FlexField,
+    DestinationCountry, Silicon, MaterialProcessed, IsValidTariffAssignment, IsValidAlternativeMaterial,
+    GroupItemReference, QuantityItemsForBox, AmountItemsForBox)
   VALUES (IdProcessingFile,
     (SELECT COUNT(*) + 1 FROM DataMassLoading_ActualBOM b WHERE b.IdProcessingFile = IdProcessingFile),
     PartNumber, MaterialNumber, SalesOrderNumber, Item, NULLIF(REV, ''), COALESCE(Quantity, 0), COALESCE(Scrap, 0), UOM,
-    TypeUOM, StartDate, CASE WHEN UPPER(Subassembly) IN ('1', 'Y', 'S', 'TRUE') THEN 1 ELSE 0 END, FlexField);
+    TypeUOM, StartDate, CASE WHEN UPPER(Subassembly) IN ('1', 'Y', 'S', 'TRUE') THEN 1 ELSE 0 END, FlexField,
+    DestinationCountry, Silicon, MaterialProcessed, IsValidTariffAssignment, IsValidAlternativeMaterial,
+    GroupItemReference, QuantityItemsForBox, AmountItemsForBox);
 END //
 DELIMITER ;
 
@@ -1282,9 +1343,11 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ConsumptionOrders(IN PartNumber V
   IN IdProcessingFile INT)
 BEGIN
   INSERT INTO DataMassLoading_ConsumptionOrders (IdProcessingFile, WorkOrderNumber, SalesOrderNumber, ModelNumber,
-    ModelUnitOfMeasure, PartNumber, PartUnitOfMeasure, ProductQuantity, Incorporated, Scrap, Wastage, Variance, Date)
+    ModelUnitOfMeasure, PartNumber, PartUnitOfMeasure, ProductQuantity, Incorporated, Scrap, Wastage, Variance, Date,
+    CertificateOfOrigin)
   VALUES (IdProcessingFile, WorkOrderNumber, NULLIF(SalesOrderNumber, ''), MaterialNumber, ModelUnitOfMeasure, PartNumber,
-    PartUnitOfMeasure, Quantity, Incorporated, Scrap, Wastage, Variance, DATE_FORMAT(OrderDate, '%Y-%m-%d'));
+    PartUnitOfMeasure, Quantity, Incorporated, Scrap, Wastage, Variance, DATE_FORMAT(OrderDate, '%Y-%m-%d'),
+    CertificateOfOrigin);
 END //
 DELIMITER ;
 
@@ -1343,10 +1406,12 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ConsumptionsByScrap(IN InvoiceNum
 BEGIN
   INSERT INTO DataMassLoading_ConsumptionsByScrap (IdProcessingFile, Company, SalesInvoiceNumber, SalesInvoiceItem,
     SalesOrderNumber, SalesOrderItem, ReferenceNumber, ModelNumber, Material, MaterialType, RequiredQty, ScrapQty, UOM,
-    RevisionDate, StartDate, EndDate, Identifier, FlexField)
+    RevisionDate, StartDate, EndDate, Identifier, FlexField,
+    Amount, Silicon, GrupoArticulo, ValorReferencia, CantidadConversion, QuantityItemsForBox, AmountItemsForBox)
   VALUES (IdProcessingFile, Company, InvoiceNumber, SalesInvoiceItem, NULLIF(SalesOrderNumber, ''), NULLIF(SalesOrderItem, ''),
     NULLIF(ReferenceNumber, ''), MaterialNumber, PartNumber, MaterialType, CAST(Quantity AS VARCHAR(50)), ScrapQty, UOM,
-    DATE_FORMAT(Date, '%Y-%m-%d'), NULLIF(StartDate, ''), NULLIF(EndDate, ''), Identifier, FlexField);
+    DATE_FORMAT(Date, '%Y-%m-%d'), NULLIF(StartDate, ''), NULLIF(EndDate, ''), Identifier, FlexField,
+    Amount, Silicon, GrupoArticulo, ValorReferencia, CantidadConversion, QuantityItemsForBox, AmountItemsForBox);
 END //
 DELIMITER ;
 
@@ -1407,10 +1472,12 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ActualBOMConsumptionByInvoice(IN 
 BEGIN
   INSERT INTO DataMassLoading_ActualBOMConsumptionsByInvoice (IdProcessingFile, SalesInvoiceNumber, SalesInvoiceItem,
     SalesOrderNumber, SalesOrderItem, ModelNumber, PartNumber, RequiredQty, ScrapQty, UOM, RevisionDate, StartDate, EndDate,
-    Identifier, FlexField)
+    Identifier, FlexField,
+    InvoiceDate, DestinationCountry, Silicon, MaterialProcessed, IsValidTariffAssignment, IsValidAlternativeMaterial)
   VALUES (IdProcessingFile, InvoiceNumber, SalesInvoiceItem, SalesOrderNumber, NULLIF(SalesOrderItem, ''), MaterialNumber,
     PartNumber, COALESCE(Quantity, 0), COALESCE(ScrapQty, 0), UOM, NULLIF(RevisionDate, ''), NULLIF(StartDate, ''),
-    NULLIF(EndDate, ''), Identifier, FlexField);
+    NULLIF(EndDate, ''), Identifier, FlexField,
+    InvoiceDate, DestinationCountry, Silicon, MaterialProcessed, IsValidTariffAssignment, IsValidAlternativeMaterial);
 END //
 DELIMITER ;
 
@@ -1775,9 +1842,21 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_InvoiceXImportExportForm(IN Invoi
   IN TaxIdClientSupplier VARCHAR(50), IN IdProcessingFile INT)
 BEGIN
   INSERT INTO DataMassLoading_InvoiceXImportExportForm (IdProcessingFile, InvoiceNumber, ImportExportForm, Patent, Customs,
-    OperationType, InvoiceDate, TotalInvoice, Currency, EmailClientSupplier, TaxIdClientSupplier, CountryClientSupplier)
+    OperationType, InvoiceDate, TotalInvoice, Currency, EmailClientSupplier, TaxIdClientSupplier, CountryClientSupplier,
+    CompanyNumberPed, Hour, ClaveDoc, ClaveEstructura, ComplementoEstructura, TrackingNumber, ExchangeRate,
+    TotalValuesValue, TotalValuesCurrency, TotalIncreasableValue, TotalIncreasableCurrency, TotalDecreasableValue,
+    TotalDecreasableCurrency, Compensations, TotalContributionsValue, TotalContributionsCurrency, ExchangeRateBase,
+    TotalDtaValuesValue, TotalDtaValuesCurrency, TotalDtaIncreasableValue, TotalDtaIncreasableCurrency,
+    TotalDtaDecreasableValue, TotalDtaDecreasableCurrency, TotalDtaCompensationsValue, TotalDtaCompensationsCurrency,
+    TotalDtaContributionsValue, TotalDtaContributionsCurrency)
   VALUES (IdProcessingFile, CONCAT(COALESCE(TRIM(PrefixInvoice), ''), TRIM(Invoice)), TRIM(Pedimento), Patent, Customs,
-    OperationType, DatePed, PriceValue, PriceCurrency, EmailClientSupplier, TaxIdClientSupplier, Country);
+    OperationType, DatePed, PriceValue, PriceCurrency, EmailClientSupplier, TaxIdClientSupplier, Country,
+    CompanyNumberPed, Hour, ClaveDoc, ClaveEstructura, ComplementoEstructura, TrackingNumber, ExchangeRate,
+    TotalValuesValue, TotalValuesCurrency, TotalIncreasableValue, TotalIncreasableCurrency, TotalDecreasableValue,
+    TotalDecreasableCurrency, Compensations, TotalContributionsValue, TotalContributionsCurrency, ExchangeRateBase,
+    TotalDtaValuesValue, TotalDtaValuesCurrency, TotalDtaIncreasableValue, TotalDtaIncreasableCurrency,
+    TotalDtaDecreasableValue, TotalDtaDecreasableCurrency, TotalDtaCompensationsValue, TotalDtaCompensationsCurrency,
+    TotalDtaContributionsValue, TotalDtaContributionsCurrency);
 END //
 DELIMITER ;
 
@@ -2230,7 +2309,8 @@ END //
 
 -- A partida of a mass loading stored on its pedimento (GT_PartidasXPedimentoSAAIM3): the one of that number changed,
 -- else a new one; the value in dollars is the customs value of an import and the dollar value of an export. Returns
--- the partida's number (PartidaXPedimentoBLL.AplicarPartidasDTML reads it as a short).
+-- the partida's number (PartidaXPedimentoBLL.AplicarPartidasDTML reads it as a short). DividirObs (set by the BLL for an
+-- observation of 120 characters or more) keeps its first 120, as the BLL's comment says.
 CREATE OR REPLACE PROCEDURE ST_AplicarPartidasDML(IN IdPrepedimento INT, IN NumeroPartida INT, IN IdFraccion INT,
   IN Descripcion VARCHAR(500), IN Subdivision INT, IN Vinculacion INT, IN IdCatalogoMetVal INT, IN IdCatalogoUMC INT,
   IN CantidadUMC DECIMAL(18,4), IN IdCatalogoUMT INT, IN CantidadUMT DECIMAL(18,4), IN IdCatalogoPaisVC INT,
@@ -2259,8 +2339,36 @@ BEGIN
       x.ValorUSD = CASE WHEN vImpo = 1 THEN x.ValorUSD ELSE COALESCE(ValorAduana_USD, 0) END,
       x.ValorComercial = COALESCE(ValorComercial, 0), x.PrecioUnitario = COALESCE(PrecioUnitario, 0),
       x.ValorAgregado = COALESCE(ValorAgregado, 0), x.IdFormaPago = COALESCE(IdCatalogoFormaPago, IdCatalogoFormaPagoSugerida),
-      x.Tasa = COALESCE(Tasa, x.Tasa), x.TipoTasa = COALESCE(TipoTasa, x.TipoTasa), x.Observaciones = Observaciones
+      x.Tasa = COALESCE(Tasa, x.Tasa), x.TipoTasa = COALESCE(TipoTasa, x.TipoTasa),
+      x.Observaciones = CASE WHEN DividirObs = 1 THEN LEFT(Observaciones, 120) ELSE Observaciones END
   WHERE x.IdPartida = vId;
+  -- the row's identifier (with its complements) and its contribution (quota, amount, payment form, rate), each kept once
+  -- on the partida: a row of the layout that repeats them changes their complements or amount
+  IF NULLIF(TRIM(Identificador), '') IS NOT NULL THEN
+    UPDATE GT_IdentificadoresXPedimento i SET i.Complemento1 = NULLIF(Complemento1, ''), i.Complemento2 = NULLIF(Complemento2, ''),
+        i.Complemento3 = NULLIF(Complemento3, '')
+      WHERE i.IdPrepedimento = IdPrepedimento AND i.IdPartida = vId AND i.Identificador = TRIM(Identificador);
+    IF ROW_COUNT() = 0 AND NOT EXISTS (SELECT 1 FROM GT_IdentificadoresXPedimento i WHERE i.IdPrepedimento = IdPrepedimento
+        AND i.IdPartida = vId AND i.Identificador = TRIM(Identificador)) THEN
+      INSERT INTO GT_IdentificadoresXPedimento (IdPrepedimento, IdPartida, Identificador, Complemento1, IdIdentificador,
+          Complemento2, Complemento3, Origen)
+        VALUES (IdPrepedimento, vId, TRIM(Identificador), NULLIF(Complemento1, ''),
+          COALESCE(IdIdentificador, (SELECT MIN(c.IdIdentificador) FROM GT_Identificadores c WHERE c.Clave = TRIM(Identificador))),
+          NULLIF(Complemento2, ''), NULLIF(Complemento3, ''), 'S');
+    END IF;
+  END IF;
+  IF IdCuotaContribucion IS NOT NULL THEN
+    UPDATE GT_ContribucionesXPedimentoSAAIM3 c SET c.Importe = COALESCE(Importe, c.Importe),
+        c.IdFormaPago = COALESCE(IdCatalogoFormaPago, IdCatalogoFormaPagoSugerida, c.IdFormaPago), c.TipoTasa = COALESCE(TipoTasa, c.TipoTasa),
+        c.Tasa = COALESCE(Tasa, c.Tasa)
+      WHERE c.IdPrepedimento = IdPrepedimento AND c.IdPartida = vId AND c.IdCuota = IdCuotaContribucion;
+    IF NOT EXISTS (SELECT 1 FROM GT_ContribucionesXPedimentoSAAIM3 c WHERE c.IdPrepedimento = IdPrepedimento AND c.IdPartida = vId
+        AND c.IdCuota = IdCuotaContribucion) THEN
+      INSERT INTO GT_ContribucionesXPedimentoSAAIM3 (IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa)
+        VALUES (IdPrepedimento, vId, IdCuotaContribucion, COALESCE(IdCatalogoFormaPago, IdCatalogoFormaPagoSugerida, 0),
+          COALESCE(Importe, 0), TipoTasa, Tasa);
+    END IF;
+  END IF;
   SELECT NumeroPartida;
 END //
 DELIMITER ;
@@ -2361,8 +2469,10 @@ BEGIN
 END //
 
 -- A pre-pedimento of a mass loading stored (PedimentoBLL.AplicarPrepedimentoDTML): the one of that id changed, else a
--- new one of the company (status P, created by D); dates come as dd/MM/yyyy. The header's snapshots of the entities and
--- locations (the parameters after the header's own columns) are taken and not kept. Returns the pre-pedimento's id.
+-- new one of the company (status P, created by D); dates come as dd/MM/yyyy; the extraction date, multi-location,
+-- electronic payment, the complete pedimento's acknowledgment and the rectification's reason are kept too. The header's
+-- snapshots of the entities and locations (the parameters after the header's own columns) are taken and not kept.
+-- Returns the pre-pedimento's id.
 CREATE OR REPLACE PROCEDURE ST_AplicarPrepedimentoDML(IN idPrepedimento VARCHAR(500), IN tipoOperacion VARCHAR(500), IN referencia VARCHAR(500), IN idEntidadOperacion VARCHAR(500),
   IN idEntidadDespacho VARCHAR(500), IN idUbicacion VARCHAR(500), IN tipoCambio VARCHAR(500), IN activo VARCHAR(500),
   IN numeroPedimento VARCHAR(500), IN idClavePedimento VARCHAR(500), IN idRegimen VARCHAR(500), IN idPatente VARCHAR(500),
@@ -2411,7 +2521,9 @@ BEGIN
       pesoBruto AS v_pesoBruto, valorUSD AS v_valorUSD, fechaVencimiento AS v_fechaVencimiento, Observaciones AS v_Observaciones,
       incrementables AS v_incrementables, valorComercial AS v_valorComercial, valorAduana AS v_valorAduana, seguros AS v_seguros,
       fletes AS v_fletes, embalajes AS v_embalajes, otrosIncrementables AS v_otrosIncrementables, marcasBultos AS v_marcasBultos,
-      IdPedimentoARectificar AS v_IdPedimentoARectificar, FechaOriginal AS v_FechaOriginal, bulks AS v_bulks, Rectificacion AS v_Rectificacion) v
+      IdPedimentoARectificar AS v_IdPedimentoARectificar, FechaOriginal AS v_FechaOriginal, bulks AS v_bulks, Rectificacion AS v_Rectificacion,
+      DateExtraction AS v_DateExtraction, multiLocation AS v_multiLocation, ElectronicPayment AS v_ElectronicPayment,
+      ElectronicAcknowledgePedComplete AS v_ElectronicAcknowledgePedComplete, MotivoRectificacion AS v_MotivoRectificacion) v
   SET p.TipoOperacion = CAST(v.v_tipoOperacion AS SIGNED), p.Referencia = v.v_referencia,
       p.IdEntidadOperacion = CAST(v.v_idEntidadOperacion AS SIGNED), p.IdEntidadDespacho = NULLIF(CAST(v.v_idEntidadDespacho AS SIGNED), 0),
       p.IdUbicacion = NULLIF(CAST(v.v_idUbicacion AS SIGNED), 0), p.TipoCambio = CAST(v.v_tipoCambio AS DECIMAL(18,4)),
@@ -2437,7 +2549,12 @@ BEGIN
       p.Observaciones = v.v_Observaciones, p.Bultos = CAST(v.v_bulks AS SIGNED),
       p.Rectificacion = COALESCE(CAST(v.v_Rectificacion AS SIGNED), 0),
       p.IdPrepedimentoRectificado = NULLIF(CAST(v.v_IdPedimentoARectificar AS SIGNED), 0),
-      p.FechaOriginal = STR_TO_DATE(v.v_FechaOriginal, '%d/%m/%Y')
+      p.FechaOriginal = STR_TO_DATE(v.v_FechaOriginal, '%d/%m/%Y'),
+      p.FechaExtraccion = COALESCE(CAST(NULLIF(v.v_DateExtraction, '') AS DATETIME), p.FechaExtraccion),
+      p.MultiUbicacion = CASE WHEN v.v_multiLocation IN ('1', 'True', 'true') THEN 1 WHEN v.v_multiLocation IN ('0', 'False', 'false') THEN 0 ELSE p.MultiUbicacion END,
+      p.ElectronicPayment = CASE WHEN v.v_ElectronicPayment IN ('1', 'True', 'true') THEN 1 WHEN v.v_ElectronicPayment IN ('0', 'False', 'false') THEN 0 ELSE p.ElectronicPayment END,
+      p.ElectronicAcknowledgePedComplete = COALESCE(NULLIF(TRIM(v.v_ElectronicAcknowledgePedComplete), ''), p.ElectronicAcknowledgePedComplete),
+      p.MotivoRectificacion = COALESCE(NULLIF(TRIM(v.v_MotivoRectificacion), ''), p.MotivoRectificacion)
   WHERE p.IdPrepedimento = vId;
   SELECT vId;
 END //
@@ -2617,3 +2734,123 @@ ALTER TABLE FacturaDetalleNumerosSerie
   ADD COLUMN IF NOT EXISTS TagNumber VARCHAR(100) NULL,
   ADD COLUMN IF NOT EXISTS Sent TINYINT(1) NOT NULL DEFAULT 0,
   ADD COLUMN IF NOT EXISTS IdTransportDocument INT NULL;
+
+-- The layout columns the mass loading uploads keep in their staging rows besides those their processing reads (each
+-- upload procedure stores every column of its layout)
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS IntercompanyMaterialSupplierCustomer VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS TypeResearch VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS Classification CHAR(1) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS Category VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS NorteAmericano CHAR(1) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS Umc CHAR(5) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS Good VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS UpgUsd DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS UpgMnx DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS FechaUltimaModificacionDolares DATETIME NULL;
+ALTER TABLE DataMassLoading_Material ADD COLUMN IF NOT EXISTS FechaUltimaModificacionMN DATETIME NULL;
+ALTER TABLE DataMassLoading_UOMConversions ADD COLUMN IF NOT EXISTS ConversionType VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_UOMConversions ADD COLUMN IF NOT EXISTS ConversionSystem VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ComentariosXPartida ADD COLUMN IF NOT EXISTS Empresa VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ComentariosXPartida ADD COLUMN IF NOT EXISTS CompanyNumber VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ComentariosXPartida ADD COLUMN IF NOT EXISTS MaterialNumber VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ComentariosXPartida ADD COLUMN IF NOT EXISTS Deleted CHAR(1) NULL;
+ALTER TABLE DataMassLoading_MaterialVariances ADD COLUMN IF NOT EXISTS DateVariation DATETIME NULL;
+ALTER TABLE DataMassLoading_MaterialVariances ADD COLUMN IF NOT EXISTS ModificationType VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_MaterialVariances ADD COLUMN IF NOT EXISTS Deleted CHAR(1) NULL;
+ALTER TABLE DataMassLoading_MaterialsSupplierCustomer ADD COLUMN IF NOT EXISTS Description VARCHAR(500) NULL;
+ALTER TABLE DataMassLoading_MaterialsSupplierCustomer ADD COLUMN IF NOT EXISTS TypeResearch VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_MaterialsSupplierCustomer ADD COLUMN IF NOT EXISTS Classification CHAR(1) NULL;
+ALTER TABLE DataMassLoading_MaterialsSupplierCustomer ADD COLUMN IF NOT EXISTS DescriptionSpanish VARCHAR(500) NULL;
+ALTER TABLE DataMassLoading_MaterialsSupplierCustomer ADD COLUMN IF NOT EXISTS DescriptionEnglish VARCHAR(500) NULL;
+ALTER TABLE DataMassLoading_MaterialsSupplierCustomer ADD COLUMN IF NOT EXISTS Category VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_MaterialsSupplierCustomer ADD COLUMN IF NOT EXISTS NorteAmericano CHAR(1) NULL;
+ALTER TABLE DataMassLoading_MaterialsSupplierCustomer ADD COLUMN IF NOT EXISTS Deleted CHAR(1) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS FechaPedimento DATETIME NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS Empresa VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS ClaveDoc VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS ClaveEstructura VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS ComplementoEstructura VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TIPOCAMBIO DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS PRECIOPAGADOValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS PRECIOPAGADOCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALVALORESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALVALORESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALINCREMENTABLESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALINCREMENTABLESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALDECREMENTABLESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALDECREMENTABLESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS COMPENSACIONESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS COMPENSACIONESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALCONTRIBUCIONESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALCONTRIBUCIONESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS PAIS VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TIPOCAMBIOBASE DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALDTAVALORESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALDTAVALORESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALDTAINCREMENTABLESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALDTAINCREMENTABLESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS COMPENSACIONESDTAValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS COMPENSACIONESDTACurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALDTACONTRIBUCIONESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALDTACONTRIBUCIONESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALPBVALORESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALPBVALORESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALPBINCREMENTABLESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALPBINCREMENTABLESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALPBDECREMENTABLESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALPBDECREMENTABLESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS COMPENSACIONESPBValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS COMPENSACIONESPBCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALPBCONTRIBUCIONESValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS TOTALPBCONTRIBUCIONESCurrency VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS FACTURA VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_EntryNumbers ADD COLUMN IF NOT EXISTS MONVAL VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ActualBOM ADD COLUMN IF NOT EXISTS DestinationCountry VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ActualBOM ADD COLUMN IF NOT EXISTS Silicon VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ActualBOM ADD COLUMN IF NOT EXISTS MaterialProcessed VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ActualBOM ADD COLUMN IF NOT EXISTS IsValidTariffAssignment VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ActualBOM ADD COLUMN IF NOT EXISTS IsValidAlternativeMaterial VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ActualBOM ADD COLUMN IF NOT EXISTS GroupItemReference VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ActualBOM ADD COLUMN IF NOT EXISTS QuantityItemsForBox DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_ActualBOM ADD COLUMN IF NOT EXISTS AmountItemsForBox DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_ConsumptionOrders ADD COLUMN IF NOT EXISTS CertificateOfOrigin VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ConsumptionsByScrap ADD COLUMN IF NOT EXISTS Amount DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_ConsumptionsByScrap ADD COLUMN IF NOT EXISTS Silicon VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ConsumptionsByScrap ADD COLUMN IF NOT EXISTS GrupoArticulo VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ConsumptionsByScrap ADD COLUMN IF NOT EXISTS ValorReferencia VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ConsumptionsByScrap ADD COLUMN IF NOT EXISTS CantidadConversion DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_ConsumptionsByScrap ADD COLUMN IF NOT EXISTS QuantityItemsForBox DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_ConsumptionsByScrap ADD COLUMN IF NOT EXISTS AmountItemsForBox DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_ActualBOMConsumptionsByInvoice ADD COLUMN IF NOT EXISTS InvoiceDate DATETIME NULL;
+ALTER TABLE DataMassLoading_ActualBOMConsumptionsByInvoice ADD COLUMN IF NOT EXISTS DestinationCountry VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_ActualBOMConsumptionsByInvoice ADD COLUMN IF NOT EXISTS Silicon VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ActualBOMConsumptionsByInvoice ADD COLUMN IF NOT EXISTS MaterialProcessed VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ActualBOMConsumptionsByInvoice ADD COLUMN IF NOT EXISTS IsValidTariffAssignment VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_ActualBOMConsumptionsByInvoice ADD COLUMN IF NOT EXISTS IsValidAlternativeMaterial VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS CompanyNumberPed VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS Hour DATETIME NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS ClaveDoc VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS ClaveEstructura VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS ComplementoEstructura VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TrackingNumber VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS ExchangeRate VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalValuesValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalValuesCurrency VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalIncreasableValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalIncreasableCurrency VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDecreasableValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDecreasableCurrency VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS Compensations VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalContributionsValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalContributionsCurrency VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS ExchangeRateBase DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaValuesValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaValuesCurrency DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaIncreasableValue VARCHAR(50) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaIncreasableCurrency VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaDecreasableValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaDecreasableCurrency VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaCompensationsValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaCompensationsCurrency VARCHAR(10) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaContributionsValue DECIMAL(18,6) NULL;
+ALTER TABLE DataMassLoading_InvoiceXImportExportForm ADD COLUMN IF NOT EXISTS TotalDtaContributionsCurrency VARCHAR(10) NULL;

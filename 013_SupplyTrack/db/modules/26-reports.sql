@@ -109,6 +109,10 @@ CREATE TABLE IF NOT EXISTS ST_StatusInvoicesERP (
 INSERT IGNORE INTO ST_StatusInvoicesERP (IdStatusInvoicesERP, Nombre, Name) VALUES
   (1, 'Registrada', 'Registered'), (2, 'Pagada', 'Paid'), (3, 'Cancelada', 'Cancelled');
 
+-- The terms (validity, FechaInicial-FechaFinal) of two purchase orders of module 08, which report 22's term dates filter by
+UPDATE ST_OrdenCompra SET FechaInicial = '2026-01-05', FechaFinal = '2026-06-30' WHERE IdOrden = 9001 AND FechaFinal IS NULL;
+UPDATE ST_OrdenCompra SET FechaInicial = '2026-02-01', FechaFinal = '2026-12-31' WHERE IdOrden = 9002 AND FechaFinal IS NULL;
+
 -- Regions and their countries (RegionDAL: the part list test page reads them)
 CREATE TABLE IF NOT EXISTS ST_Region (
   IdRegion INT NOT NULL PRIMARY KEY,
@@ -350,8 +354,8 @@ INSERT IGNORE INTO MaterialStructure (IdMaterialStructure, IdCompany, IdPartMode
   (2601, 1, 903, 901, 10, 2.5, 0.05, 0.1, 102, '2026-01-01'), (2602, 1, 903, 902, 20, 12, 0.5, 0, 102, '2026-01-01');
 
 -- The reports of Formas/Reportes.aspx whose section its filter switch shows and whose values Reportes.GeneraURL hands to
--- their procedure (Recursos/xmlReportes.xml 5, 17, 18, 22, 35, 50), in GeneraURL's order; a value not typed comes empty
--- (no filter), dates as yyyy/MM/dd.
+-- their procedure (Recursos/xmlReportes.xml 5, 17, 18, 22, 35, 50, 62), in GeneraURL's order; a value not typed comes empty
+-- (no filter), dates as yyyy/MM/dd; the parts' descriptions in the culture given (English when it has one).
 DELIMITER //
 -- 5 certificates of origin: the company's certificates of the operation (Imp/Exp) by exporter, importer, part of a line
 -- and period (the certificate's validity or its creation), certificates (COFilter 0), the others (1) or all (2)
@@ -385,7 +389,8 @@ CREATE OR REPLACE PROCEDURE ST_ReporteComportamientoDemanda(IN ReleaseType VARCH
   IN IdCompany VARCHAR(20), IN Culture VARCHAR(10), IN InitialDate VARCHAR(20), IN EndDate VARCHAR(20))
 BEGIN
   SELECT r.Number AS ReleaseNumber, r.Type, o.NumeroOrden AS OrderNumber, p.NumeroParteCompania AS PartModel,
-         p.DescParte AS Description, us.NumeroUbicacion AS Supplier, uc.NumeroUbicacion AS Customer,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS Description,
+         us.NumeroUbicacion AS Supplier, uc.NumeroUbicacion AS Customer,
          uo.NumeroUbicacion AS Origin, ud.NumeroUbicacion AS Destination, d.Date, d.Quantity, d.ConfirmedQuantity,
          d.ReceivedQuantity, r.Status
   FROM ST_Release r
@@ -400,6 +405,8 @@ BEGIN
   WHERE r.IdCompany = IdCompany
     AND (NULLIF(ReleaseType, '') IS NULL OR r.Type = ReleaseType)
     AND (NULLIF(IdPartModel, '') IS NULL OR l.IdParte = IdPartModel)
+    AND (NULLIF(PartModelNumber, '') IS NULL OR p.NumeroParteCompania = PartModelNumber)
+    AND (NULLIF(OrderNumber, '') IS NULL OR o.NumeroOrden = OrderNumber)
     AND (NULLIF(IdOrder, '') IS NULL OR o.IdOrden = IdOrder)
     AND (NULLIF(IdSupplierLocation, '') IS NULL OR r.IdSupplierLocation = IdSupplierLocation)
     AND (NULLIF(IdCustomerLocation, '') IS NULL OR r.IdCustomerLocation = IdCustomerLocation)
@@ -424,7 +431,9 @@ BEGIN
          us.NumeroUbicacion AS SupplierNumber, us.Descripcion AS SupplierName, uc.NumeroUbicacion AS CustomerNumber,
          uc.Descripcion AS CustomerName, uo.NumeroUbicacion AS OriginNumber, uo.Descripcion AS OriginName,
          ud.NumeroUbicacion AS DestinationNumber, ud.Descripcion AS DestinationName, o.NumeroOrden AS NumeroOrdenCompra,
-         p.NumeroParteCompania AS PartNumber, p.DescParte AS PartDescription, r.Type AS ReleaseType,
+         p.NumeroParteCompania AS PartNumber,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS PartDescription,
+         r.Type AS ReleaseType,
          r.Number AS ReleaseNumber, r.Date AS ReleaseDate, r.Status, h.Date AS StatusDate, COALESCE(h.Login, r.CreatedBy) AS StatusLogin
   FROM ST_Release r
   JOIN ST_PartesXOrdenCompra l ON l.IdPartesXOrdenCompra = r.IdOrderDetail
@@ -439,6 +448,8 @@ BEGIN
   WHERE r.IdCompany = IdCompany
     AND (NULLIF(ReleaseType, '') IS NULL OR r.Type = ReleaseType)
     AND (NULLIF(IdPartModel, '') IS NULL OR l.IdParte = IdPartModel)
+    AND (NULLIF(PartModelNumber, '') IS NULL OR p.NumeroParteCompania = PartModelNumber)
+    AND (NULLIF(OrderNumber, '') IS NULL OR o.NumeroOrden = OrderNumber)
     AND (NULLIF(IdOrder, '') IS NULL OR o.IdOrden = IdOrder)
     AND (NULLIF(IdSupplierLocation, '') IS NULL OR r.IdSupplierLocation = IdSupplierLocation)
     AND (NULLIF(IdCustomerLocation, '') IS NULL OR r.IdCustomerLocation = IdCustomerLocation)
@@ -452,15 +463,17 @@ BEGIN
 END //
 
 -- 22 active items by supplier: the lines of the company's active orders (Type P purchase, S service, V sales) by supplier, part,
--- order, order date and the dates of their releases' events (delivery), with their quantity, price and cost; an order
--- has no term date (no column holds one): TermDateIni/TermDateFin filter nothing
+-- order, order date, term (the order's end date, FechaFinal) and the dates of their releases' events (delivery), with their
+-- quantity, price and cost
 CREATE OR REPLACE PROCEDURE ST_ReporteItemsActivosProveedor(IN IdCompany VARCHAR(20), IN Cultura VARCHAR(10),
   IN IdProveedor VARCHAR(20), IN IdParte VARCHAR(20), IN IdOrden VARCHAR(20), IN OrderDateIni VARCHAR(20),
   IN OrderDateFin VARCHAR(20), IN TermDateIni VARCHAR(20), IN TermDateFin VARCHAR(20), IN DeliveryDateIni VARCHAR(20),
   IN DeliveryDateFin VARCHAR(20), IN Type VARCHAR(1))
 BEGIN
   SELECT e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS Supplier, o.NumeroOrden AS OrderNumber, o.FechaOrden AS OrderDate,
-         l.Item, p.NumeroParteCompania AS PartNumber, p.DescParte AS Description, l.CantidadUMC AS Quantity,
+         o.FechaFinal AS TermDate, l.Item, p.NumeroParteCompania AS PartNumber,
+         CASE WHEN Cultura LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS Description,
+         l.CantidadUMC AS Quantity,
          l.PrecioUnitario AS UnitPrice, CAST(l.CantidadUMC * l.PrecioUnitario AS DECIMAL(18,2)) AS Cost
   FROM ST_OrdenCompra o
   JOIN ST_PartesXOrdenCompra l ON l.IdOrden = o.IdOrden
@@ -473,6 +486,8 @@ BEGIN
     AND (NULLIF(IdOrden, '') IS NULL OR o.IdOrden = IdOrden)
     AND (NULLIF(OrderDateIni, '') IS NULL OR o.FechaOrden >= CAST(OrderDateIni AS DATETIME))
     AND (NULLIF(OrderDateFin, '') IS NULL OR o.FechaOrden < CAST(OrderDateFin AS DATETIME) + INTERVAL 1 DAY)
+    AND (NULLIF(TermDateIni, '') IS NULL OR o.FechaFinal >= CAST(TermDateIni AS DATETIME))
+    AND (NULLIF(TermDateFin, '') IS NULL OR o.FechaFinal < CAST(TermDateFin AS DATETIME) + INTERVAL 1 DAY)
     AND (NULLIF(DeliveryDateIni, '') IS NULL AND NULLIF(DeliveryDateFin, '') IS NULL OR EXISTS (SELECT 1 FROM ST_Release r
          JOIN ST_ReleaseDetail d ON d.IdRelease = r.IdRelease WHERE r.IdOrderDetail = l.IdPartesXOrdenCompra
          AND (NULLIF(DeliveryDateIni, '') IS NULL OR d.Date >= CAST(DeliveryDateIni AS DATETIME))
@@ -486,7 +501,9 @@ CREATE OR REPLACE PROCEDURE ST_ReporteBackOrderDiario(IN IdCompany VARCHAR(20), 
   IN NumeroAlmacen VARCHAR(50), IN Planner VARCHAR(50))
 BEGIN
   SELECT ud.NumeroUbicacion AS Warehouse, o.NumeroOrden AS OrderNumber, r.Number AS ReleaseNumber,
-         p.NumeroParteCompania AS PartNumber, p.DescParte AS Description, e.RazonSocial AS Supplier, d.Date AS DueDate,
+         p.NumeroParteCompania AS PartNumber,
+         CASE WHEN Cultura LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS Description,
+         e.RazonSocial AS Supplier, d.Date AS DueDate,
          d.Quantity, d.ReceivedQuantity, d.Quantity - d.ReceivedQuantity AS BackOrder,
          (SELECT x.Login FROM GT_PartesProveedor pp JOIN ST_PartXPlanner x ON x.IdParteProveedor = pp.IdParteProveedor
           WHERE pp.IdParte = l.IdParte AND pp.IdEntidad = o.IdProveedor LIMIT 1) AS Planner
@@ -507,7 +524,9 @@ END //
 -- 50 part number transit log: the part's release events confirmed and not all received (in transit), by part
 CREATE OR REPLACE PROCEDURE ST_ReporteBitacoraTransito(IN IdCompany VARCHAR(20), IN Cultura VARCHAR(10), IN IdPart VARCHAR(20))
 BEGIN
-  SELECT p.NumeroParteCompania AS PartNumber, p.DescParte AS Description, o.NumeroOrden AS OrderNumber,
+  SELECT p.NumeroParteCompania AS PartNumber,
+         CASE WHEN Cultura LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS Description,
+         o.NumeroOrden AS OrderNumber,
          r.Number AS ReleaseNumber, d.Date, d.ConfirmedQuantity, d.ReceivedQuantity,
          d.ConfirmedQuantity - d.ReceivedQuantity AS InTransit, uo.NumeroUbicacion AS Origin, ud.NumeroUbicacion AS Destination
   FROM ST_Release r
@@ -520,5 +539,31 @@ BEGIN
   WHERE r.IdCompany = IdCompany AND d.ConfirmedQuantity > d.ReceivedQuantity
     AND (NULLIF(IdPart, '') IS NULL OR l.IdParte = IdPart)
   ORDER BY p.NumeroParteCompania, d.Date;
+END //
+-- 62 invoice status: the company's purchase invoices (the temporary one or the invoice picked, of the supplier, series and
+-- invoice dates given) with their ERP status in the user's language: cancelled (3) when no longer active, paid (2) when
+-- a payment is recorded for it, registered (1) otherwise; StatusInvoiceERP (ST_StatusInvoicesERP) keeps only those of it
+CREATE OR REPLACE PROCEDURE ST_ReporteEstatusFacturas(IN IdCompany VARCHAR(20), IN Cultura VARCHAR(10),
+  IN IdInvoice VARCHAR(20), IN StartDate VARCHAR(20), IN EndDate VARCHAR(20), IN IdSupplier VARCHAR(20),
+  IN StatusInvoiceERP VARCHAR(10), IN Serie VARCHAR(20), IN IdInvoiceTemp VARCHAR(20))
+BEGIN
+  SELECT e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS Supplier, f.Serie, f.NumeroFactura AS InvoiceNumber,
+         f.FechaFactura AS InvoiceDate, f.Total, f.FechaEstimadaPago AS EstimatedPaymentDate,
+         COALESCE((SELECT SUM(py.Amount) FROM ST_Payment py WHERE py.IdInvoice = f.IdFactura AND py.Active = 1), 0) AS PaidAmount,
+         CASE WHEN Cultura LIKE 'en%' THEN s.Name ELSE s.Nombre END AS Status
+  FROM (SELECT i.*, CASE WHEN i.Activo = 0 THEN 3
+                         WHEN EXISTS (SELECT 1 FROM ST_Payment py WHERE py.IdInvoice = i.IdFactura AND py.Active = 1) THEN 2
+                         ELSE 1 END AS IdStatusInvoicesERP
+        FROM Factura i WHERE i.IdCompania = IdCompany AND i.Compra = 1) f
+  JOIN ST_StatusInvoicesERP s ON s.IdStatusInvoicesERP = f.IdStatusInvoicesERP
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor
+  WHERE (NULLIF(IdInvoice, '') IS NULL OR f.IdFactura = IdInvoice)
+    AND (NULLIF(IdInvoiceTemp, '') IS NULL OR f.IdFactura = IdInvoiceTemp)
+    AND (NULLIF(IdSupplier, '') IS NULL OR f.IdProveedor = IdSupplier)
+    AND (NULLIF(Serie, '') IS NULL OR f.Serie = Serie)
+    AND (NULLIF(StatusInvoiceERP, '') IS NULL OR f.IdStatusInvoicesERP = StatusInvoiceERP)
+    AND (NULLIF(StartDate, '') IS NULL OR f.FechaFactura >= CAST(StartDate AS DATETIME))
+    AND (NULLIF(EndDate, '') IS NULL OR f.FechaFactura < CAST(EndDate AS DATETIME) + INTERVAL 1 DAY)
+  ORDER BY e.RazonSocial, f.FechaFactura, f.NumeroFactura;
 END //
 DELIMITER ;
