@@ -7,7 +7,7 @@
     <asp:Button ID="btnNew" runat="server" Text="+" OnClick="btnNew_Click" CausesValidation="false" />
     <asp:Button ID="btnClear" runat="server" Text="X" OnClick="btnClear_Click" CausesValidation="false" />
     <table>
-        <tr><td><asp:Label ID="lblEntidadDespacho" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtAutoCompEntidadDespacho" runat="server" WebServiceType="AgenciaAduanal" /></td></tr>
+        <tr><td><asp:Label ID="lblEntidadDespacho" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtAutoCompEntidadDespacho" runat="server" WebServiceType="AgenciaAduanal" IsRequired="true" ValidGroup="Apply" /></td></tr>
         <tr><td><asp:Label ID="lblUserFTP" Text="<%$ Resources:SupplyTrack, FTPUser %>" runat="server" /></td><td><asp:TextBox ID="txtUserFTP" runat="server" />
             <asp:RequiredFieldValidator ID="rfvUserFTP" runat="server" ControlToValidate="txtUserFTP" ValidationGroup="Apply" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblPasswordFTP" Text="<%$ Resources:SupplyTrack, FTPPassword %>" runat="server" /></td><td><asp:TextBox ID="txtPasswordFTP" runat="server" />
