@@ -10,7 +10,10 @@
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:TextBox ID="txtSupplier" runat="server" />
     <asp:Button ID="btnValidateSupplier" Text="<%$ Resources:SupplyTrack, ValidateSupplier %>" runat="server" OnClick="btnValidateSupplier_Click" CausesValidation="false" />
-    <input type="button" id="btnSearchSupplier" value="<%$ Resources:SupplyTrack, SearchSupplier %>" runat="server" />
+    <%-- The supplier search hands the picked supplier's IdEntidad to btnValidateSupplier's postback, which the code reads
+         (Page_Load and btnValidateSupplier_Click) --%>
+    <script type="text/javascript">function OpenWindowSearchSupplier() { stOpenWindow('Pop_SearchEntity.aspx?controlClientId=<%= btnValidateSupplier.ClientID %>&Param=P', 700, 500); }</script>
+    <input type="button" id="btnSearchSupplier" value="<%$ Resources:SupplyTrack, SearchSupplier %>" runat="server" onclick="OpenWindowSearchSupplier()" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" Text="*" ControlToValidate="txtSupplier" />
     <asp:HiddenField ID="hdnIdInsuranceSupplier" runat="server" Value="-1" />
     <asp:Label ID="lblPart" runat="server" />
