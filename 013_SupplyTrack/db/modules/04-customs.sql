@@ -1663,3 +1663,7 @@ CREATE TABLE IF NOT EXISTS ST_EspejoCASALog (
   ModifiedDate DATETIME NULL,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
+-- The paid pedimentos seeded so far (seed.sql, 03, 04) passed the prevalidator 010 (PrevalidatorCode, their files'
+-- register C002: Pag_SendNADFileFTP's Send and the schedules write it; none given, the file could not be written)
+UPDATE GT_Prepedimento SET PrevalidatorCode = '010'
+WHERE NumeroPedimento IS NOT NULL AND FechaPago IS NOT NULL AND PrevalidatorCode IS NULL;

@@ -462,6 +462,8 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
   Embalajes, OtrosIncrementables) VALUES
   (50501, 1, 1, 1, '2025-03-03', '2025-03-03', '5000101', 240, '240', 9101, '3420', 'GLOSA-A', 1, 9103, 100, 10, 0, 0),
   (50502, 1, 1, 1, '2025-03-04', '2025-03-04', '5000102', 240, '240', 9101, '3420', 'GLOSA-B', 1, 9103, 60, 5, 0, 0);
+-- paid, so validated by the prevalidator 010 (their import-export file's register C002)
+UPDATE GT_Prepedimento SET PrevalidatorCode = '010' WHERE IdPrepedimento IN (50501, 50502) AND PrevalidatorCode IS NULL;
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
   Descripcion, Fraccion, Cantidad, ValorDolares) VALUES
   (50501, 50501, 1, 'INV-501', '2025-03-01', 'Resistor', '85331001', 100, 1500.00),

@@ -327,6 +327,8 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
   IdEntidadOperacion, IdEntidadDespacho) VALUES
   (603, 1, 1, 603, 0, 0, '2026-03-30', '2026-03-30', '6000603', 240, '240', 9101, '3420', '2026-03-30', 'REF-603', 1, 9103),
   (604, 1, 2, 604, 0, 0, '2026-03-27', '2026-03-27', '6000604', 240, '240', 9101, '3420', '2026-03-27', 'REF-604', 1, 9103);
+-- paid, so validated by the prevalidator 010 (their import-export file's register C002)
+UPDATE GT_Prepedimento SET PrevalidatorCode = '010' WHERE IdPrepedimento IN (603, 604) AND PrevalidatorCode IS NULL;
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
   IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial,
   ValorAduana, FechaVencimiento, NumeroPermiso, ValorDolaresPermiso, CantidadPermiso, ActivoFijo) VALUES
