@@ -72,7 +72,8 @@ CREATE TABLE IF NOT EXISTS ResultDischarge (
   Rollbacked TINYINT(1) NOT NULL DEFAULT 0,
   ModifiedDate DATETIME NOT NULL,
   IdSyncWindow INT NULL,
-  Type CHAR(1) NULL
+  Type CHAR(1) NULL,
+  IdResultReport INT NULL
 );
 CREATE TABLE IF NOT EXISTS ResultNotDischarge (
   IdRow INT AUTO_INCREMENT PRIMARY KEY,
@@ -283,7 +284,8 @@ DELIMITER ;
 
 -- The materials a discharge used (ReporteDescargaV2): each discharged pedimento item (not rolled back) with the
 -- invoice item that took it, between two dates (NULL: open); Tipo NULL all, 'C' system (online/destruction),
--- 'R' regularization
+-- 'R' regularization; of the discharge (result report) chosen, NULL or -1 any. RFC, always the signed-in company's
+-- own with its id, narrows nothing more and is not read.
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_ReporteDescargaV2(IN IdCompany INT, IN RFC VARCHAR(20), IN Tipo VARCHAR(1), IN IdResultReport INT,
   IN FechaInicial DATETIME, IN FechaFinal DATETIME)
@@ -303,6 +305,7 @@ BEGIN
     AND (Tipo IS NULL OR (Tipo = 'C' AND r.Type IN ('O', 'D', 'S')) OR (Tipo = 'R' AND r.Type = 'R'))
     AND (FechaInicial IS NULL OR r.ModifiedDate >= FechaInicial)
     AND (FechaFinal IS NULL OR r.ModifiedDate < FechaFinal + INTERVAL 1 DAY)
+    AND (IdResultReport IS NULL OR IdResultReport = -1 OR r.IdResultReport = IdResultReport)
   ORDER BY r.IdRow;
 END //
 DELIMITER ;
@@ -350,6 +353,8 @@ INSERT IGNORE INTO ResultDischarge (IdRow, IdCompany, IdInputCustomsForm, IdInpu
   OriginalQuantity, IdOriginalUnit, Rollbacked, ModifiedDate, Type) VALUES
   (603, 1, 901, 901, 901, 603, 901, 102, 410.6, 10, 0.4, 0.2, 400, 10.6, 102, 0, '2026-03-20', 'O'),
   (604, 1, 902, 904, 901, 603, 902, 102, 1550, 48, 0, 2, 1500, 50, 102, 0, '2026-03-20', 'O');
+-- both of the discharge the report 'Conciliacion octubre 2026' (seed.sql's ResultReport 1) gave
+UPDATE ResultDischarge SET IdResultReport = 1 WHERE IdRow IN (603, 604) AND IdResultReport IS NULL;
 
 -- OperacionesSinBOM (GT_OperacionesSinBOM): the items of the company's pedimentos paid in the dates whose material has
 -- no bill of materials: imports ('1') whose part no BOM takes, exports ('2') whose model has none; the BOM is the
