@@ -706,8 +706,8 @@ INSERT IGNORE INTO ST_DocumentaryAudit (IdDocumentaryAudit, IdCompany, IdDocumen
 -- quantity (UMT), 6 without dollar value, 7 without unit price, 8 without commercial value, 9 without customs value,
 -- 10 balance above quantity, 11 negative balance, 12 without invoice, 13 without invoice date, 14 balance past its due
 -- date, 15 dollar value above the permit's, 16 quantity above the permit's, 17 pedimentos without items,
--- 18 rectifications, 19 the count and value by clave. ImportForm (1/2 on the page) is taken and not used: the report's
--- layout (.rdlc), which would say what it chooses, is in no file.
+-- 18 rectifications, 19 the count and value by clave. ImportForm (1 import, 2 export on the page) keeps the pedimentos
+-- of that operation (the other's sets come empty); NULL or '' both.
 DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_ReporteAuditoriaPreDescarga(IN IdCompanyActivo INT, IN IdCompanyReport INT, IN RFCActivo VARCHAR(20),
   IN FechaInicialImportacion DATETIME, IN FechaFinalImportacion DATETIME, IN FechaInicialExportacion DATETIME,
@@ -721,7 +721,8 @@ BEGIN
     WHERE (CASE WHEN COALESCE(IdCompanyReport, -1) = -1 THEN e.RFC = RFCActivo OR (RFCActivo IS NULL AND p.IdCompany = IdCompanyActivo)
                 ELSE p.IdCompany = IdCompanyReport END)
       AND ((p.TipoOperacion = 1 AND p.FechaPago >= FechaInicialImportacion AND p.FechaPago < FechaFinalImportacion + INTERVAL 1 DAY)
-        OR (p.TipoOperacion = 2 AND p.FechaPago >= FechaInicialExportacion AND p.FechaPago < FechaFinalExportacion + INTERVAL 1 DAY));
+        OR (p.TipoOperacion = 2 AND p.FechaPago >= FechaInicialExportacion AND p.FechaPago < FechaFinalExportacion + INTERVAL 1 DAY))
+      AND (ImportForm IS NULL OR ImportForm = '' OR p.TipoOperacion = ImportForm);
   CREATE OR REPLACE TEMPORARY TABLE tmpAuditPreItem AS
     SELECT t.TipoOperacion, t.Compania, t.Patente, t.NumeroPedimento, t.Aduana, d.NumeroPartida, d.NumeroFactura, d.FechaFactura,
            d.IdParte, d.Descripcion, d.Fraccion, d.Cantidad, d.CantidadUMT, d.SaldoActual, d.PrecioUnitario, d.ValorDolares,
