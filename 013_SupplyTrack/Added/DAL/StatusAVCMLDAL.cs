@@ -23,7 +23,7 @@ namespace SupplyTrack.DAL
 
         public StatusAVCML SelectStatusAVCML(int idStatusAVCML)
         {
-            return Map.QueryForObject<StatusAVCML>("SelectStatusAVCML", idStatusAVCML);
+            return Map.QueryForObject<StatusAVCML>("SelectStatusAVCML", new StatusAVCML { IdStatusAVCML = idStatusAVCML });
         }
 
         public StatusAVCML SelectStatusAVCMLByCode(string code)
@@ -33,7 +33,8 @@ namespace SupplyTrack.DAL
 
         public IList<StatusAVCML> SelectActiveStatusAVCML(bool active)
         {
-            return Map.QueryForList<StatusAVCML>("SelectActiveStatusAVCML", active);
+            return Map.QueryForList<StatusAVCML>("SelectActiveStatusAVCML", new System.Collections.Hashtable
+                { { "Active", active }, { "Culture", System.Threading.Thread.CurrentThread.CurrentUICulture.Name } });
         }
     }
 }

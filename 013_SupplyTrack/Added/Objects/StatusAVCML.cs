@@ -10,5 +10,7 @@ namespace SupplyTrack.Objects
         public string Code { get; set; }
         public int IdStatusAVCML { get; set; } = -1;
         public string Description { get; set; }
+        /// <summary>The culture of the description the statements read: the request's, the signed-in user's.</summary>
+        public string Culture { get; set; } = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
     }
 }

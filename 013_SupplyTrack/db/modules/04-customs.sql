@@ -101,9 +101,10 @@ INSERT IGNORE INTO ST_MVMetodoValoracion (IdMVMetodoValoracion, Clave, Descripci
 -- Crossing notices (AVC): crossing modes, statuses, and the two seeded notices' aduana, FIEL and statuses
 INSERT IGNORE INTO ModalidadCruce (IdModalidadCruce, Code, Descripcion, Description) VALUES
   (1, 'VEH', 'Vehicular', 'Vehicle'), (2, 'PEA', 'Peatonal', 'Pedestrian'), (3, 'FER', 'Ferroviario', 'Railway');
-INSERT IGNORE INTO StatusAVCML (IdStatusAVCML, Code, Description, Active) VALUES
-  (1, 'NEWNS', 'Nuevo no enviado', 1), (2, 'MODNS', 'Modificado no enviado', 1), (3, 'SENTD', 'Enviado', 1),
-  (4, 'DELTD', 'Eliminado', 1), (5, 'ERROR', 'Error', 1);
+INSERT INTO StatusAVCML (IdStatusAVCML, Code, Description, Active, DescriptionEn) VALUES
+  (1, 'NEWNS', 'Nuevo no enviado', 1, 'New not sent'), (2, 'MODNS', 'Modificado no enviado', 1, 'Modified not sent'),
+  (3, 'SENTD', 'Enviado', 1, 'Sent'), (4, 'DELTD', 'Eliminado', 1, 'Deleted'), (5, 'ERROR', 'Error', 1, 'Error')
+  ON DUPLICATE KEY UPDATE DescriptionEn = VALUES(DescriptionEn);
 UPDATE AVC SET IdAduana = 240, IdPatente = 1, IdRFCFirma = 401, IdModalidadCruce = 1, IdLastStatusAVCML = 3,
   IdLastStatusANAMAVC = -1, FechaVigencia = '2026-12-31', FastID = CONCAT('FAST', IdAVC)
 WHERE IdAVC IN (901, 902) AND IdAduana IS NULL;
