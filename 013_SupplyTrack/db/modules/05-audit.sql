@@ -478,7 +478,7 @@ INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, Numer
 -- stumble on, for the company (IdCompany, -1: any) or the companies of an RFC: 0 the pedimentos paid in the period,
 -- 1 items without a part, 2 items without a tariff fraction, 3 items without quantity, 4 the count by operation type,
 -- 5 items without dollar value, 6 import items whose balance exceeds their quantity, 7 pedimentos without items,
--- 8 rectifications of the period
+-- 8 rectifications of the period; the operation type (0 and 4) by its name in the culture given
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_AuditoriaPreDescargaReport(IN IdCompany INT, IN FechaInicial DATETIME, IN FechaFinal DATETIME,
   IN Culture VARCHAR(10), IN RFC_Company VARCHAR(20))
@@ -491,8 +491,9 @@ BEGIN
     WHERE (IdCompany IS NULL OR IdCompany = -1 OR p.IdCompany = IdCompany)
       AND (RFC_Company IS NULL OR RFC_Company = '' OR e.RFC = RFC_Company)
       AND (FechaInicial IS NULL OR p.FechaPago >= FechaInicial) AND (FechaFinal IS NULL OR p.FechaPago < FechaFinal + INTERVAL 1 DAY);
-  SELECT t.Patente, t.NumeroPedimento, t.Aduana, t.Clave, t.TipoOperacion, t.FechaPago,
-         (SELECT COUNT(*) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = t.IdPrepedimento) AS Partidas
+  SELECT t.Patente, t.NumeroPedimento, t.Aduana, t.Clave,
+         IF(t.TipoOperacion = 1, IF(Culture = 'es-MX', 'Importación', 'Import'), IF(Culture = 'es-MX', 'Exportación', 'Export')) AS TipoOperacion,
+         t.FechaPago, (SELECT COUNT(*) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = t.IdPrepedimento) AS Partidas
   FROM tmpPreDescarga t ORDER BY t.FechaPago, t.NumeroPedimento;
   SELECT t.NumeroPedimento, d.NumeroPartida, d.NumeroFactura, d.Descripcion FROM tmpPreDescarga t
     JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE d.IdParte IS NULL;
@@ -500,7 +501,8 @@ BEGIN
     JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE d.Fraccion IS NULL OR d.Fraccion = '';
   SELECT t.NumeroPedimento, d.NumeroPartida, d.NumeroFactura, d.Descripcion FROM tmpPreDescarga t
     JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE d.Cantidad = 0;
-  SELECT t.TipoOperacion, COUNT(*) AS Pedimentos FROM tmpPreDescarga t GROUP BY t.TipoOperacion;
+  SELECT IF(t.TipoOperacion = 1, IF(Culture = 'es-MX', 'Importación', 'Import'), IF(Culture = 'es-MX', 'Exportación', 'Export')) AS TipoOperacion,
+         COUNT(*) AS Pedimentos FROM tmpPreDescarga t GROUP BY t.TipoOperacion;
   SELECT t.NumeroPedimento, d.NumeroPartida, d.NumeroFactura, d.Descripcion FROM tmpPreDescarga t
     JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE d.ValorDolares = 0;
   SELECT t.NumeroPedimento, d.NumeroPartida, d.Cantidad, d.SaldoActual FROM tmpPreDescarga t
