@@ -165,7 +165,8 @@ INSERT IGNORE INTO ST_Storehouse (IdStorehouse, IdLocation, StorehouseName, IsDe
 -- The volume of operations of a year (Pag_ReporteVolumetrico): the company's pedimentos by month, counted and valued
 -- (USD) as imports and exports; the same two tables again for the charts. The filter's patent, paid or not (Estatus C:
 -- paid), aduana (IdAduanaDespacho, or its clave), transport type (entrada, arribo or salida) and with or without
--- related invoices (FacturaXPedimento); NULL (the filter left on '(-----)' or both): any
+-- related invoices (FacturaXPedimento); NULL (the filter left on '(-----)' or both): any. Culture is not read: the data
+-- sets give month numbers, counts and values, no names.
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_GetVolumeOfOperations(IN Year VARCHAR(4), IN Payed INT, IN IdPatente INT, IN IdCustom INT,
   IN IdTransportType INT, IN RelatedInvoices INT, IN Culture VARCHAR(10), IN IdCompany INT)
@@ -211,7 +212,9 @@ DELIMITER ;
 
 -- The Annex 24 export (A24ExportDAL, Pag_Annex24Export): the company's pedimentos paid between two dates (NULL: open)
 -- as the Annex 24 files list them: pedimento headers, their invoices and invoice items, the items (partidas) and
--- their balances, the materials, and the transfers (CTM: clave V1) with their items
+-- their balances, the materials, and the transfers (CTM: clave V1) with their items; the materials' description in the
+-- culture given (Cultura of the invoice, item and transfer lists is not read: they give numbers, dates, codes and the
+-- description the pedimento declared, no catalogue names)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_EncabezadoPedimentoA24(IN Company INT, IN FechaInicio DATETIME, IN FechaFinal DATETIME)
 BEGIN
@@ -260,7 +263,7 @@ BEGIN
 END //
 CREATE OR REPLACE PROCEDURE ST_MaterialesA24(IN IdCompany INT, IN Culture VARCHAR(10))
 BEGIN
-  SELECT pa.NumeroParteCompania AS NumeroParte, pa.DescParte AS Descripcion, pa.Tipo
+  SELECT pa.NumeroParteCompania AS NumeroParte, IF(Culture LIKE 'es%', pa.DescParte, COALESCE(pa.DescParteIngles, pa.DescParte)) AS Descripcion, pa.Tipo
   FROM Parte pa WHERE pa.IdCompania = IdCompany AND pa.Activo = 1 ORDER BY pa.NumeroParteCompania;
 END //
 CREATE OR REPLACE PROCEDURE ST_CTM_A24(IN IdCompany INT, IN StartDate DATETIME, IN EndDate DATETIME, IN Culture VARCHAR(10))
@@ -385,7 +388,9 @@ BEGIN
 END //
 -- PedimentosSinConsumos (ST_SelectPedimentosSinConsumos): the company's pedimentos of a type (1 imports, 2 exports)
 -- paid in the dates none of whose items a discharge took (ResultDischarge not rolled back: an import item as its input,
--- an export's invoice as its output), then those pedimentos' items; columns named after the report's parameters
+-- an export's invoice as its output), then those pedimentos' items; columns named after the report's parameters; the
+-- pedimento key's description and the material type in the culture given. Screen (on screen or exported) changes nothing
+-- of what the data sets give and is not read.
 CREATE OR REPLACE PROCEDURE ST_SelectPedimentosSinConsumos(IN idCompany INT, IN Screen TINYINT, IN Type INT, IN culture VARCHAR(10),
   IN fechaPagoInicial DATE, IN fechaPagoFinal DATE)
 BEGIN
@@ -399,13 +404,14 @@ BEGIN
                              OR r.IdOutputInvoiceDetail IN (SELECT fd.IdDetalleFactura FROM FacturaDetalle fd JOIN Factura f ON f.IdFactura = fd.IdFactura
                                                             WHERE f.NumeroFactura = d.NumeroFactura AND f.IdCompania = p.IdCompany))
                       WHERE d.IdPrepedimento = p.IdPrepedimento);
-  SELECT p.NumeroPedimento AS Pedimento, p.Patente, c.Descripcion AS Description, p.ClaveAduana AS Aduana,
+  SELECT p.NumeroPedimento AS Pedimento, p.Patente, IF(culture LIKE 'es%', c.Descripcion, COALESCE(c.Description, c.Descripcion)) AS Description, p.ClaveAduana AS Aduana,
          p.IdAduanaDespacho AS Seccion, c.Clave, p.FechaPago, p.FechaPresentacion
   FROM tmpPedSinConsumo t JOIN GT_Prepedimento p ON p.IdPrepedimento = t.IdPrepedimento
     LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
   ORDER BY p.FechaPago, p.NumeroPedimento;
   SELECT p.NumeroPedimento AS Pedimento, d.NumeroFactura, e.RazonSocial AS Proveedor, e.RazonSocial AS Cliente, d.FechaFactura,
-         pa.NumeroParteCompania AS NumerodeParte, pa.NumeroParteCompania AS Modelo, tm.Nombre AS TipoMaterial, d.Fraccion,
+         pa.NumeroParteCompania AS NumerodeParte, pa.NumeroParteCompania AS Modelo,
+         IF(culture LIKE 'es%', tm.Nombre, COALESCE(tm.Name, tm.Nombre)) AS TipoMaterial, d.Fraccion,
          d.Cantidad AS CantidadUMP, ump.Codigo AS UMP, d.Cantidad AS CantidadUMC, umc.Codigo AS UMC, d.CantidadUMT AS CantidadUMT,
          umc.Codigo AS UMT, NULL AS SO
   FROM tmpPedSinConsumo t JOIN GT_Prepedimento p ON p.IdPrepedimento = t.IdPrepedimento
