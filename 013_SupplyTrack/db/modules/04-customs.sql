@@ -1133,12 +1133,14 @@ END //
 
 
 
--- clsPrepedimento.InsertarDiferenciasContribucionXPedimentoSAAIM3: a 702 difference of a contribution
+-- clsPrepedimento.InsertarDiferenciasContribucionXPedimentoSAAIM3: a 702 difference of a contribution (its rate of the
+-- pedimento's country, else of none)
 CREATE OR REPLACE PROCEDURE GT_InsertarDiferenciasContribucionXPedimentoSAAIM3(IN idPrepedimento INT, IN contribucion VARCHAR(10),
   IN formaPago VARCHAR(10), IN importe DECIMAL(18,2), IN idPaisOperacion INT)
 BEGIN
   INSERT INTO GT_DiferenciasContribucionXPedimentoSAAIM3 (IdPrepedimento, IdCuota, Contribucion, FormaPago, Importe)
-  VALUES (idPrepedimento, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion),
+  VALUES (idPrepedimento, (SELECT q.IdCuota FROM GT_Cuotas q WHERE (q.CodigoNumerico = contribucion OR q.IdCuota = contribucion)
+            AND (q.IdPais IS NULL OR q.IdPais = idPaisOperacion) ORDER BY q.IdPais IS NULL, q.IdCuota LIMIT 1),
           contribucion, formaPago, importe);
 END //
 -- PedimentoBLL.CalcularContribuciones of an R1 rectification (clsPrepedimento.InsertaDiferenciasContribucionXPedimentoSAAIM3):
@@ -1208,7 +1210,9 @@ BEGIN
 END //
 
 -- clsPrepedimento.InsertarIdentificadorXPedimentoSAAIM3: an identifier of the pedimento (507) or of a partida (554), from
--- the file (origen S); one already there with that key and first complement is not repeated
+-- the file (origen S), its catalogue key of the pedimento's country (else of none); one already there with that key and
+-- first complement is not repeated (actDetalles, whether the pedimento is new, is not read: GT_AplicarPedimentoSAAIM3
+-- already dropped the file's identifiers of a pedimento loaded again)
 CREATE OR REPLACE PROCEDURE GT_InsertarIdentificadorXPedimentoSAAIM3(IN idPrepedimento INT, IN idPartida INT,
   IN identificador VARCHAR(3), IN complemento1 VARCHAR(50), IN complemento2 VARCHAR(50), IN idPaisOperacion INT,
   IN actDetalles TINYINT, IN complemento3 VARCHAR(50), IN origen CHAR(1))
@@ -1218,7 +1222,8 @@ BEGIN
     INSERT INTO GT_IdentificadoresXPedimento (IdPrepedimento, IdPartida, Identificador, Complemento1, Complemento2, Complemento3,
         IdIdentificador, Origen)
       VALUES (idPrepedimento, idPartida, identificador, NULLIF(complemento1, ''), NULLIF(complemento2, ''), NULLIF(complemento3, ''),
-        (SELECT MIN(i.IdIdentificador) FROM GT_Identificadores i WHERE i.Clave = identificador), COALESCE(origen, 'S'));
+        (SELECT i.IdIdentificador FROM GT_Identificadores i WHERE i.Clave = identificador
+          AND (i.IdPais IS NULL OR i.IdPais = idPaisOperacion) ORDER BY i.IdPais IS NULL, i.IdIdentificador LIMIT 1), COALESCE(origen, 'S'));
   END IF;
 END //
 
@@ -1562,13 +1567,23 @@ SET u.KeyFile = f.KeyFile, u.CertificateFile = f.CertificateFile, u.PasswordFiel
 WHERE u.IdFIELXUser = 10101 AND u.CertificateFile IS NULL;
 
 -- The value manifest's print (clsPrepedimento.GetReporteManifestacionValor, ST_GetReporteManifestacionValor): for the
--- pedimento (and supplier, NULL all) the importer and supplier a row (Group1), their invoices (Group1Detail), the
--- signature (Firma: the user and the date of elaboration, yyyyMMdd), the price paid by supplier (PrecioPagado, as
--- GT_ManifestacionValor) and the taxable base, different values and annexed documents (none kept)
+-- pedimento (and supplier, NULL all), or with no pedimento for the value manifest by period given (Pag_ManifestacionValorXPeriodo's
+-- print: the pedimentos of its supplier paid in its dates, its supplier's invoices), the importer and supplier a row (Group1),
+-- their invoices (Group1Detail), the signature (Firma: the user and the date of elaboration, yyyyMMdd), the price paid by
+-- supplier (PrecioPagado, as GT_ManifestacionValor) and the taxable base, different values and annexed documents (none kept)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_GetReporteManifestacionValor(IN idPrepedimento INT, IN fechaElaboracion VARCHAR(20),
   IN userLogin VARCHAR(50), IN idProveedor INT, IN IdManifestacionValorXPeriodo INT)
 BEGIN
+  DECLARE vIdProveedor INT;
+  SET vIdProveedor = COALESCE(idProveedor, (SELECT m.IdProveedorXPeriodo FROM ST_ManifestacionValorXPeriodo m
+    WHERE idPrepedimento IS NULL AND m.IdManifestacionValorXPeriodo = IdManifestacionValorXPeriodo));
+  CREATE OR REPLACE TEMPORARY TABLE tmpMVPedimento AS
+    SELECT p.IdPrepedimento FROM GT_Prepedimento p WHERE p.IdPrepedimento = idPrepedimento
+    UNION SELECT DISTINCT p.IdPrepedimento FROM ST_ManifestacionValorXPeriodo m
+      JOIN GT_Prepedimento p ON p.IdCompany = m.IdCompany AND p.FechaPago >= m.FechaInicial AND p.FechaPago < m.FechaFinal + INTERVAL 1 DAY
+      JOIN FacturaXPedimento x ON x.IdPrepedimento = p.IdPrepedimento JOIN Factura f ON f.IdFactura = x.IdFactura AND f.IdProveedor = m.IdProveedorXPeriodo
+    WHERE idPrepedimento IS NULL AND m.IdManifestacionValorXPeriodo = IdManifestacionValorXPeriodo;
   SELECT DISTINCT p.IdPrepedimento, p.NumeroPedimento, p.Patente, p.ClaveAduana AS Aduana, p.FechaPago, i.RazonSocial AS Importador,
          i.RFC AS RFCImportador, s.IdEntidad AS IdProveedor, s.RazonSocial AS Proveedor, s.RFC AS IdFiscalProveedor,
          CONCAT_WS(', ', s.Dir1, s.Ciudad, s.Estado, s.Pais) AS DomicilioProveedor
@@ -1576,12 +1591,12 @@ BEGIN
     LEFT JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
     LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = p.IdCompany
     LEFT JOIN GT_ENTIDADES s ON s.IdEntidad = f.IdProveedor
-  WHERE p.IdPrepedimento = idPrepedimento AND (idProveedor IS NULL OR f.IdProveedor = idProveedor);
+  WHERE p.IdPrepedimento IN (SELECT t.IdPrepedimento FROM tmpMVPedimento t) AND (vIdProveedor IS NULL OR f.IdProveedor = vIdProveedor);
   SELECT f.IdProveedor, d.NumeroFactura, d.FechaFactura, SUM(d.ValorDolares) AS ValorDolares, SUM(d.ValorComercial) AS ValorComercial,
          SUM(d.ValorAduana) AS ValorAduana, f.EDocument AS COVE
   FROM GT_DetallePrepedimento d LEFT JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento
     LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = p.IdCompany
-  WHERE d.IdPrepedimento = idPrepedimento AND (idProveedor IS NULL OR f.IdProveedor = idProveedor)
+  WHERE d.IdPrepedimento IN (SELECT t.IdPrepedimento FROM tmpMVPedimento t) AND (vIdProveedor IS NULL OR f.IdProveedor = vIdProveedor)
   GROUP BY f.IdProveedor, d.NumeroFactura, d.FechaFactura, f.EDocument;
   SELECT u.Login, u.UserName AS Nombre, STR_TO_DATE(fechaElaboracion, '%Y%m%d') AS FechaElaboracion
   FROM GT_USERS u WHERE u.Login = userLogin
@@ -1590,10 +1605,12 @@ BEGIN
   SELECT f.IdProveedor, SUM(f.Total) AS Total, CAST(SUM(f.Total) AS CHAR) AS TotalLetra, MIN(f.IdMoneda) AS IdMoneda,
     MIN(s.RazonSocial) AS Total_ProveedorRazonSocial
   FROM FacturaXPedimento fx JOIN Factura f ON f.IdFactura = fx.IdFactura JOIN GT_ENTIDADES s ON s.IdEntidad = f.IdProveedor
-  WHERE fx.IdPrepedimento = idPrepedimento AND (idProveedor IS NULL OR f.IdProveedor = idProveedor) GROUP BY f.IdProveedor;
+  WHERE fx.IdPrepedimento IN (SELECT t.IdPrepedimento FROM tmpMVPedimento t) AND (vIdProveedor IS NULL OR f.IdProveedor = vIdProveedor)
+  GROUP BY f.IdProveedor;
   SELECT 0 AS Importe FROM DUAL WHERE 1 = 0;
   SELECT 0 AS Importe FROM DUAL WHERE 1 = 0;
   SELECT '' AS Documento FROM DUAL WHERE 1 = 0;
+  DROP TEMPORARY TABLE tmpMVPedimento;
 END //
 DELIMITER ;
 
