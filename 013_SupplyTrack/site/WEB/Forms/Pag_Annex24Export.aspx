@@ -38,6 +38,6 @@
             for (var i = 0; i < boxes.length; i++) if (boxes[i].type == 'checkbox' && boxes[i] != all && boxes[i].id.indexOf('chk') >= 0) boxes[i].checked = all.checked;
         }
     </script>
-    <asp:Button ID="btnGenerate" runat="server" Text="OK" OnClick="btnGenerate_Click" />
+    <asp:Button ID="btnGenerate" runat="server" Text="<%$ Resources:SupplyTrack, Generate %>" OnClick="btnGenerate_Click" />
     <asp:Label ID="lblMessage" runat="server" />
 </asp:Content>

@@ -25,7 +25,7 @@
             <asp:RequiredFieldValidator ID="rfvTxtRecipients" runat="server" ControlToValidate="txtRecipients" ValidationGroup="Apply" Enabled="false" Text="*" />
             </ContentTemplate></asp:UpdatePanel></td></tr>
         <tr><td><asp:Label ID="lblSendLog" Text="<%$ Resources:SupplyTrack, SendLog %>" runat="server" /></td><td><asp:CheckBox ID="chkSendLog" runat="server" AutoPostBack="true" OnCheckedChanged="chkSendLog_OnCheckedChanged" /></td></tr>
-        <tr><td><asp:Label ID="Label2" Text="File name" runat="server" /></td><td><asp:TextBox ID="txtFileName" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="Label2" Text="<%$ Resources:SupplyTrack, FileName %>" runat="server" /></td><td><asp:TextBox ID="txtFileName" runat="server" /></td></tr>
     </table>
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" ValidationGroup="Apply" />
@@ -36,7 +36,7 @@
             <asp:BoundField DataField="EntidadDespacho" HeaderText="<%$ Resources:SupplyTrack, EntidadDespacho %>" />
             <asp:BoundField DataField="UserFTP" HeaderText="<%$ Resources:SupplyTrack, FTPUser %>" />
             <asp:BoundField DataField="URLServerFTP" HeaderText="<%$ Resources:SupplyTrack, FTPServerURL %>" />
-            <asp:BoundField DataField="Protocolo" HeaderText="<%$ Resources:SupplyTrack, Protocol %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Protocol %>"><ItemTemplate><%# ddlProtocolo.Items.FindByValue(Eval("Protocolo").ToString()) != null ? ddlProtocolo.Items.FindByValue(Eval("Protocolo").ToString()).Text : Eval("Protocolo") %></ItemTemplate></asp:TemplateField>
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Recipients %>" DataField="Recipients" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SendLog %>"><ItemTemplate><%# ConvertBool(Eval("SendLog").ToString()) %></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="FileName" HeaderText="<%$ Resources:SupplyTrack, FileName %>" />

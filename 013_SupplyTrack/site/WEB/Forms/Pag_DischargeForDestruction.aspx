@@ -9,17 +9,17 @@
     <asp:Label ID="lblTitleDischargeForDestruction" runat="server" />
     <asp:Button ID="btnPrint" runat="server" Text="P" OnClick="btnPrint_Click" CausesValidation="false" />
     <asp:Button ID="btnNew" runat="server" Text="+" OnClick="btnNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnSearch" runat="server" Text="?" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearch" runat="server" Text="<%$ Resources:SupplyTrack, Search %>" OnClick="btnSearch_Click" CausesValidation="false" />
     <table>
-        <tr><td>Folio</td><td><asp:TextBox ID="txtFolio" runat="server" />
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Folio %>" /></td><td><asp:TextBox ID="txtFolio" runat="server" />
             <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFolio" ValidationGroup="Header" Text="*" /></td></tr>
-        <tr><td>Date</td><td><asp:TextBox ID="txtDate" runat="server" />
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Date %>" /></td><td><asp:TextBox ID="txtDate" runat="server" />
             <dramcale:Calendar ID="calDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <asp:RequiredFieldValidator ID="rfvDate" runat="server" ControlToValidate="txtDate" ValidationGroup="Header" Text="*" />
             <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtDate" ValidationGroup="Header" Text="*" /></td></tr>
     </table>
-    <asp:Button ID="btnApply" runat="server" Text="OK" OnClick="btnApply_Click" ValidationGroup="Header" />
+    <asp:Button ID="btnApply" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnApply_Click" ValidationGroup="Header" />
     <asp:CustomValidator ID="cusError" runat="server" Display="Dynamic" ValidationGroup="Header" />
     <asp:UpdatePanel ID="upMaterialsForDestruction" runat="server"><ContentTemplate>
     <asp:GridView ID="grdMaterialsForDestruction" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdMaterialsForDestruction_RowDataBound"
@@ -44,7 +44,7 @@
     </asp:GridView>
     </ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnDeleteMaterials" runat="server" Text="X" OnClick="btnDeleteMaterials_Click" CausesValidation="false" Visible="false" />
-    <asp:Button ID="btnDischarge" runat="server" Text="OK" OnClick="btnDischarge_Click" CausesValidation="false" Visible="false" />
+    <asp:Button ID="btnDischarge" runat="server" Text="<%$ Resources:SupplyTrack, Discharge %>" OnClick="btnDischarge_Click" CausesValidation="false" Visible="false" />
     <asp:UpdatePanel ID="upTitleResultDischarge" runat="server"><ContentTemplate>
         <asp:Label ID="lblDischargeResultTitle" runat="server" Visible="false" />
     </ContentTemplate></asp:UpdatePanel>

@@ -14,7 +14,7 @@
                     <td><asp:Label ID="lblStatus" Text="<%$ Resources:SupplyTrack, Status %>" runat="server" /></td><td><asp:DropDownList ID="ddlStatus" runat="server" /></td></tr>
                 <tr><td><asp:Label ID="lblAduana" Text="<%$ Resources:SupplyTrack, Aduana %>" runat="server" /></td><td><asp:TextBox ID="txtAduana" runat="server" /></td></tr>
             </table>
-            <asp:Button ID="btnSearch" runat="server" Text="?" OnClick="btnSearch_Click" />
+            <asp:Button ID="btnSearch" runat="server" Text="<%$ Resources:SupplyTrack, Search %>" OnClick="btnSearch_Click" />
             <asp:Label ID="lblSearchError" runat="server" />
             <asp:Label ID="lblResults" runat="server" />
             <ogrid:Grid ID="tblResults" runat="server" AutoGenerateColumns="false" Visible="false">

@@ -5,7 +5,7 @@
      the import pedimentos through the bill of materials with the chosen discharge scenario (DischargeEngine). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <h1 id="lblTitle" runat="server"></h1>
+    <h1 id="lblTitle" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OnlineDischarge %>" /></h1>
     <table>
         <tr><td><asp:Label ID="lblCustomer" Text="<%$ Resources:SupplyTrack, Customer %>" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" WebServiceType="Customer" /></td></tr>
         <tr><td><asp:Label ID="lblFinalDestination" runat="server" Text="<%$ Resources:SupplyTrack, FinalDestination %>" /></td><td>
@@ -13,14 +13,14 @@
             <asp:RadioButton ID="rdbFinalDestinationNational" runat="server" GroupName="FinalDestination" Text="<%$ Resources:SupplyTrack, National %>" />
             <asp:RadioButton ID="rdbFinalDestinationForeign" runat="server" GroupName="FinalDestination" Text="<%$ Resources:SupplyTrack, Foreign %>" />
             <asp:RadioButton ID="rdbFinalDestinationNone" runat="server" GroupName="FinalDestination" Text="<%$ Resources:SupplyTrack, NotDefined %>" /></td></tr>
-        <tr><td>Only pending invoices</td><td><asp:CheckBox ID="chkOnlyPendingInvoices" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OnlyPendingInvoices %>" /></td><td><asp:CheckBox ID="chkOnlyPendingInvoices" runat="server" /></td></tr>
     </table>
-    <asp:Button ID="btnSearch" runat="server" Text="?" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearch" runat="server" Text="<%$ Resources:SupplyTrack, Search %>" OnClick="btnSearch_Click" CausesValidation="false" />
     <asp:GridView ID="grdDischargeInvoices" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20"
         OnPageIndexChanging="grdDischargeInvoices_PageIndexChanging" OnRowDataBound="grdDischargeInvoices_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDischarge" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Invoice %>"><ItemTemplate><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("IdFactura") %>' /></ItemTemplate></asp:TemplateField>
+            <%-- lblInvoice keeps the invoice's id, which the discharge reads (btnDischargeScenario_Click); the number is the next column --%>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDischarge" runat="server" /><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("IdFactura") %>' style="display:none" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
             <asp:BoundField DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="CurrentQuantity" HeaderText="<%$ Resources:SupplyTrack, CurrentQty %>" />
@@ -35,10 +35,10 @@
     <script type="text/javascript">function ValidSelections(cb, rfv) { if (typeof ValidatorEnable == 'function') ValidatorEnable(rfv, cb.checked); }</script>
     <table>
         <tr id="trDischarge" runat="server" visible="false"><td>
-            <asp:Label ID="lblDischargeScenario" runat="server" />
+            <asp:Label ID="lblDischargeScenario" runat="server" Text="<%$ Resources:SupplyTrack, DischargeScenarioLbl %>" />
             <asp:DropDownList ID="ddlDischargeScenario" runat="server" />
             <asp:CompareValidator ID="cvDischargeScenario" runat="server" ControlToValidate="ddlDischargeScenario" Operator="NotEqual" ValueToCompare="0" Text="*" />
-            <asp:Button ID="btnDischargeScenario" runat="server" Text="OK" OnClick="btnDischargeScenario_Click" />
+            <asp:Button ID="btnDischargeScenario" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnDischargeScenario_Click" />
         </td></tr>
     </table>
     <asp:Label ID="lblMessage" runat="server" />

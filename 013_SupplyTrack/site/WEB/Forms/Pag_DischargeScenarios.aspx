@@ -6,14 +6,14 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnGoNew" runat="server" Text="+" OnClick="btnGoNew_Click" CausesValidation="false" />
-    <asp:Button ID="btnGoSearch" runat="server" Text="?" OnClick="btnGoSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnGoSearch" runat="server" Text="<%$ Resources:SupplyTrack, Search %>" OnClick="btnGoSearch_Click" CausesValidation="false" />
     <table>
         <tr><td><asp:Label ID="lblName" Text="<%$ Resources:SupplyTrack, ScenarioName %>" runat="server" /></td>
             <td><asp:TextBox ID="txtScenarioName" runat="server" />
                 <asp:RequiredFieldValidator ID="rfvtxtScenarioName" runat="server" ControlToValidate="txtScenarioName" Enabled="false" Text="*" /></td></tr>
     </table>
-    <asp:Button ID="btnApply" runat="server" Text="OK" OnClick="btnApply_Click" Visible="false" />
-    <asp:Button ID="btnSearch" runat="server" Text="?" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Button ID="btnApply" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnApply_Click" Visible="false" />
+    <asp:Button ID="btnSearch" runat="server" Text="<%$ Resources:SupplyTrack, Search %>" OnClick="btnSearch_Click" CausesValidation="false" />
     <table>
         <tr id="trViewScenario" runat="server" visible="false"><td>
             <table id="tblViewScenario" runat="server">

@@ -10,8 +10,8 @@
     <asp:Button ID="btnNewSearch" runat="server" Text="+" OnClick="btnNewSearch_Click" CausesValidation="false" />
     <asp:Button ID="btnClearFields" runat="server" Text="X" OnClick="btnClearFields_Click" CausesValidation="false" />
     <table>
-        <tr><td>Invoice number</td><td><asp:TextBox ID="txtInvoiceNumber" runat="server" /></td></tr>
-        <tr><td>From date</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /></td><td><asp:TextBox ID="txtInvoiceNumber" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FromDate %>" /></td><td>
             <asp:TextBox ID="txtFromDate" runat="server" />
             <dramcale:Calendar ID="CalendarFromDate" runat="server" DatePickerMode="true" TextBoxId="txtFromDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <asp:CompareValidator ID="CompareFromDate" runat="server" ControlToValidate="txtFromDate" Operator="DataTypeCheck" Type="Date" Text="*" />
@@ -29,7 +29,7 @@
         <tr><td><asp:Label ID="lblLocationCustomer" runat="server" /></td><td><asp:Label ID="lblLocationSupplier" runat="server" /></td></tr>
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceType %>" /> <asp:DropDownList ID="ddlTypeInvoice" runat="server" /></td><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <asp:DropDownList ID="ddlCurrency" runat="server" /></td></tr>
     </table>
-    <asp:Button ID="btnSearch" runat="server" Text="?" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" runat="server" Text="<%$ Resources:SupplyTrack, Search %>" OnClick="btnSearch_Click" />
     <table id="tblInvoice" runat="server" visible="false">
         <tr><td>
             <asp:GridView ID="grdSalesInvoices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSalesInvoices_RowDataBound">
@@ -46,8 +46,8 @@
         <tr><td>
             <asp:Label ID="lblInvoiceReverted" runat="server" />
             <asp:Label ID="lblInvoiceNotReverted" runat="server" />
-            <a id="lnkViewDetails" runat="server" visible="false" href="javascript:void(0)">...</a>
-            <asp:Button ID="btnApplyRollback" runat="server" Text="OK" OnClick="btnApplyRollback_Click" Visible="false" />
+            <a id="lnkViewDetails" runat="server" visible="false" href="javascript:void(0)"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ViewDetails %>" /></a>
+            <asp:Button ID="btnApplyRollback" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnApplyRollback_Click" Visible="false" />
         </td></tr>
     </table>
     <dramwind:Dialog ID="dlgResultRollback" runat="server">

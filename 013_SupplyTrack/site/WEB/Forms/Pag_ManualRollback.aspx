@@ -45,5 +45,5 @@
     <dramwind:Dialog ID="DialogFolios" runat="server">
         <div id="divDialogFolios" runat="server"><asp:Label ID="lblDialogFolios" runat="server" /></div>
     </dramwind:Dialog>
-    <asp:Button ID="btnApply" runat="server" Text="OK" OnClick="btnApplyRollback_Click" />
+    <asp:Button ID="btnApply" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnApplyRollback_Click" />
 </asp:Content>

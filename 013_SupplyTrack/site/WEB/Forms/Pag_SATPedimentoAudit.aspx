@@ -20,7 +20,7 @@
     <asp:Label ID="Label2" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="grpTipoOperacion" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="Label3" runat="server" />
-    Import export form code <asp:DropDownList ID="dropDownImportExportFormCode" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClavePedimento %>" /> <asp:DropDownList ID="dropDownImportExportFormCode" runat="server" />
     <asp:Label ID="Label5" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GlosaReference %>" /> <asp:TextBox ID="txtReferenciaGLOSA" runat="server" />
     <asp:Label ID="Label4" runat="server" />

@@ -7,9 +7,9 @@
     <asp:Button ID="btnNew" runat="server" Text="+" OnClick="btnNew_Click" CausesValidation="false" />
     <asp:Button ID="btnClear" runat="server" Text="X" OnClick="ClearFilters" CausesValidation="false" />
     <table>
-        <tr><td>Folio</td><td><asp:TextBox ID="txtFolio" runat="server" />
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Folio %>" /></td><td><asp:TextBox ID="txtFolio" runat="server" />
             <asp:RequiredFieldValidator ID="rfvFolio" runat="server" ControlToValidate="txtFolio" Enabled="false" Text="*" /></td></tr>
-        <tr><td>Initial date</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /></td><td>
             <asp:TextBox ID="txtInitialDate" runat="server" />
             <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
@@ -19,7 +19,7 @@
             <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="vldEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" Text="*" /></td></tr>
     </table>
-    <asp:Button ID="btnSearch" runat="server" Text="?" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnSearch" runat="server" Text="<%$ Resources:SupplyTrack, Search %>" OnClick="btnSearch_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:GridView ID="grdDischargeForDestruction" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDischargeForDestruction_RowDataBound">
         <Columns>

@@ -7,7 +7,7 @@
     <asp:Label ID="lblOperationNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationNumber %>" /> <asp:TextBox ID="txtOperationNumber" runat="server" />
     <asp:Label ID="lbleDocument" runat="server" />
-    eDocument <asp:TextBox ID="txteDocument" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EDocument %>" /> <asp:TextBox ID="txteDocument" runat="server" />
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <asp:TextBox ID="txtSupplier" runat="server" />
     <input type="hidden" id="hdnIdSupplier" runat="server" />

@@ -171,7 +171,7 @@
     <table><tr id="ValorTransaccionMercancias2" runat="server"><td></td></tr></table>
     <asp:Button ID="btnVerTotales" Text="<%$ Resources:SupplyTrack, SeeTotals %>" runat="server" />
     <asp:Label ID="lblInformacionArt66" runat="server" />
-    Informacion art 66 <asp:CheckBoxList ID="cblInformacionArt66" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PrecioPrevistoFactura %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, PrecioOtrosDocumentos %>" /><asp:ListItem Value="3" Text="<%$ Resources:SupplyTrack, ExistenConceptosArt66 %>" /><asp:ListItem Value="4" Text="<%$ Resources:SupplyTrack, ConceptosArticulo66FacturaComercial %>" /></asp:CheckBoxList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InformacionArt66 %>" /> <asp:CheckBoxList ID="cblInformacionArt66" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, PrecioPrevistoFactura %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, PrecioOtrosDocumentos %>" /><asp:ListItem Value="3" Text="<%$ Resources:SupplyTrack, ExistenConceptosArt66 %>" /><asp:ListItem Value="4" Text="<%$ Resources:SupplyTrack, ConceptosArticulo66FacturaComercial %>" /></asp:CheckBoxList>
     <asp:Label ID="lblAnexarDocManifestacionValor" runat="server" />
     <asp:Label ID="lblNumerarAnexos" Text="<%$ Resources:SupplyTrack, NumerarAnexosYRelacionarlos %>" runat="server" />
     <asp:Label ID="lblConceptosPrevistosArt66" Text="<%$ Resources:SupplyTrack, ConceptosPrevistosArt66 %>" runat="server" />
@@ -204,7 +204,7 @@
     <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo3" runat="server" />
     <asp:Label ID="lblInformacionArt65" runat="server" />
     <asp:Label ID="lblPrecioPagadoComprendeImporteConceptosArt65" runat="server" />
-    Precio pagado comprende importe conceptos art 65 <asp:CheckBoxList ID="rblPrecioPagadoComprendeImporteConceptosArt65" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PrecioPagadoComprendeImporteConceptosArt65 %>" /> <asp:CheckBoxList ID="rblPrecioPagadoComprendeImporteConceptosArt65" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Label ID="lblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoicesOrOtherDocumentsAccompanyTheValueManifest %>" /> <asp:CheckBoxList ID="rblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SiAnexaDocumentacionArt65 %>" /> <asp:CheckBox ID="chkSiAnexaDocumentacionArt65" runat="server" AutoPostBack="true" OnCheckedChanged="chkSiAnexaDocumentacionArt65_OnCheckedChanged" />
@@ -248,11 +248,11 @@
     <asp:Label ID="lblValorDeterminadoArt67y71" runat="server" />
     <asp:Label ID="lblMetodoValorArt67y71" runat="server" />
     <asp:Label ID="lblMotivoArt67y71" runat="server" />
-    Numerar anexos y relacionarlos art 67 y 71 <asp:TextBox ID="txtNumerarAnexosYRelacionarlosArt67y71" runat="server" />
-    Mercancias art 67 y 71 <asp:TextBox ID="txtMercanciasArt67y71" runat="server" />
-    Valor determinado art 67 y 71 <asp:TextBox ID="txtValorDeterminadoArt67y71" runat="server" />
-    Metodo valor art 67 y 71 <asp:TextBox ID="txtMetodoValorArt67y71" runat="server" />
-    Motivo art 67 y 71 <asp:TextBox ID="txtMotivoArt67y71" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumerarAnexosYRelacionarlosArt67y71 %>" /> <asp:TextBox ID="txtNumerarAnexosYRelacionarlosArt67y71" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MercanciasArt67y71 %>" /> <asp:TextBox ID="txtMercanciasArt67y71" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValorDeterminadoArt67y71 %>" /> <asp:TextBox ID="txtValorDeterminadoArt67y71" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MetodoValorArt67y71 %>" /> <asp:TextBox ID="txtMetodoValorArt67y71" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MotivoArt67y71 %>" /> <asp:TextBox ID="txtMotivoArt67y71" runat="server" />
     <asp:Label ID="lblDocumentosValorAduana" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsValueDocuments %>" /> <asp:CheckBoxList ID="rblDocumentosValorAduana" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" /></asp:CheckBoxList>
     <asp:Label ID="lblNoDesignadoDocumentoAnexado" runat="server" />
