@@ -1012,10 +1012,11 @@ CREATE TABLE IF NOT EXISTS GT_DiferenciasContribucionXPedimentoSAAIM3 (
 
 DELIMITER //
 -- clsPrepedimento.InsertarPedimentoSAAIM3: the pedimento of a 501 record (with its 506 dates, 511 observations and, for a
--- rectification, its 701 original): its patent (GT_PATENTES), clave (GT_ClavesPedimento), aduanas (catalogue 44) and
--- transports (catalogue 3) looked up by their codes; a pedimento of that number, patent, aduana, company and operation
--- is updated (PedimentoNuevo False; the rates, contributions, identifiers, guides, transport, containers and seals an
--- earlier file gave are dropped, the file gives them again), else one is added (True). Mensaje names what was not found.
+-- rectification, its 701 original): its patent (GT_PATENTES), clave (GT_ClavesPedimento), aduanas (catalogue 44),
+-- transports (catalogue 3) and goods' destination (catalogue 24101, by its SAT code) looked up by their codes; a pedimento
+-- of that number, patent, aduana, company and operation is updated (PedimentoNuevo False; the rates, contributions,
+-- identifiers, guides, transport, containers and seals an earlier file gave are dropped, the file gives them again), else
+-- one is added (True). Mensaje names what was not found.
 CREATE OR REPLACE PROCEDURE GT_AplicarPedimentoSAAIM3(IN idEntidadOperacion INT, IN idEntidadDespacho INT,
   IN numeroPedimento VARCHAR(20), IN patente VARCHAR(4), IN aduanaDespacho VARCHAR(3), IN tipoOperacion VARCHAR(2),
   IN aduanaES VARCHAR(3), IN rfcEntidadOperacion VARCHAR(13), IN curpAgenteAduanal VARCHAR(18), IN tipoCambio DECIMAL(18,6),
@@ -1073,14 +1074,15 @@ proc: BEGIN
         FechaPresentacion, FechaPago, FechaOriginal, NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente,
         FechaEntrada, Referencia, IdEntidadDespacho, Activo, CreatedBy, IdEntidadOperacion, TipoCambio, MultiUbicacion,
         IdTransporteEntrada, IdTransporteArribo, IdTransporteSalida, IdAduanaES, PesoBruto, Fletes, Seguros, Embalajes,
-        OtrosIncrementables, Observaciones, Login, CreationDate)
+        OtrosIncrementables, Observaciones, Login, CreationDate, IdDestinoOrigen)
       VALUES (idCompania, CAST(tipoOperacion AS INT), vIdClave, vIdOriginal, COALESCE(rectificacion, 0),
         COALESCE(vFechaEntrada, vFechaPago), vFechaPago, NULL, numeroPedimento, vIdAduana, aduanaDespacho, vIdPatente, patente,
         vFechaEntrada, NULLIF(referencia, ''), idEntidadDespacho, 1, 'S', idEntidadOperacion, tipoCambio, 0,
         (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteEntrada),
         (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteArribo),
         (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteSalida),
-        vIdAduanaES, pesoBruto, fletes, seguros, embalajes, otrosIncrementables, NULLIF(observaciones, ''), login, NOW());
+        vIdAduanaES, pesoBruto, fletes, seguros, embalajes, otrosIncrementables, NULLIF(observaciones, ''), login, NOW(),
+        (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 24101 AND c.Codigo = destinoOrigen));
     SELECT '' AS Mensaje, LAST_INSERT_ID() AS IdPrepedimento, vIdPais AS IdPaisOperacion, 'True' AS PedimentoNuevo;
   ELSE
     UPDATE GT_Prepedimento g SET g.IdClavePedimento = vIdClave, g.IdPrepedimentoRectificado = COALESCE(vIdOriginal, g.IdPrepedimentoRectificado),
@@ -1090,7 +1092,8 @@ proc: BEGIN
         g.Referencia = COALESCE(NULLIF(referencia, ''), g.Referencia), g.IdEntidadDespacho = idEntidadDespacho,
         g.TipoCambio = tipoCambio, g.IdAduanaES = COALESCE(vIdAduanaES, g.IdAduanaES), g.PesoBruto = pesoBruto,
         g.Fletes = fletes, g.Seguros = seguros, g.Embalajes = embalajes, g.OtrosIncrementables = otrosIncrementables,
-        g.Observaciones = COALESCE(NULLIF(observaciones, ''), g.Observaciones)
+        g.Observaciones = COALESCE(NULLIF(observaciones, ''), g.Observaciones),
+        g.IdDestinoOrigen = COALESCE((SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 24101 AND c.Codigo = destinoOrigen), g.IdDestinoOrigen)
       WHERE g.IdPrepedimento = vIdPrepedimento;
     -- what the file gives again replaces what an earlier file gave
     DELETE FROM GT_TasasXPedimentoSAAIM3 WHERE IdPrepedimento = vIdPrepedimento;
