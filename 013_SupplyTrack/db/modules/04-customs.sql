@@ -101,9 +101,10 @@ INSERT IGNORE INTO ST_MVMetodoValoracion (IdMVMetodoValoracion, Clave, Descripci
 -- Crossing notices (AVC): crossing modes, statuses, and the two seeded notices' aduana, FIEL and statuses
 INSERT IGNORE INTO ModalidadCruce (IdModalidadCruce, Code, Descripcion, Description) VALUES
   (1, 'VEH', 'Vehicular', 'Vehicle'), (2, 'PEA', 'Peatonal', 'Pedestrian'), (3, 'FER', 'Ferroviario', 'Railway');
-INSERT IGNORE INTO StatusAVCML (IdStatusAVCML, Code, Description, Active) VALUES
-  (1, 'NEWNS', 'Nuevo no enviado', 1), (2, 'MODNS', 'Modificado no enviado', 1), (3, 'SENTD', 'Enviado', 1),
-  (4, 'DELTD', 'Eliminado', 1), (5, 'ERROR', 'Error', 1);
+INSERT INTO StatusAVCML (IdStatusAVCML, Code, Description, Active, DescriptionEn) VALUES
+  (1, 'NEWNS', 'Nuevo no enviado', 1, 'New not sent'), (2, 'MODNS', 'Modificado no enviado', 1, 'Modified not sent'),
+  (3, 'SENTD', 'Enviado', 1, 'Sent'), (4, 'DELTD', 'Eliminado', 1, 'Deleted'), (5, 'ERROR', 'Error', 1, 'Error')
+  ON DUPLICATE KEY UPDATE DescriptionEn = VALUES(DescriptionEn);
 UPDATE AVC SET IdAduana = 240, IdPatente = 1, IdRFCFirma = 401, IdModalidadCruce = 1, IdLastStatusAVCML = 3,
   IdLastStatusANAMAVC = -1, FechaVigencia = '2026-12-31', FastID = CONCAT('FAST', IdAVC)
 WHERE IdAVC IN (901, 902) AND IdAduana IS NULL;
@@ -1011,10 +1012,11 @@ CREATE TABLE IF NOT EXISTS GT_DiferenciasContribucionXPedimentoSAAIM3 (
 
 DELIMITER //
 -- clsPrepedimento.InsertarPedimentoSAAIM3: the pedimento of a 501 record (with its 506 dates, 511 observations and, for a
--- rectification, its 701 original): its patent (GT_PATENTES), clave (GT_ClavesPedimento), aduanas (catalogue 44) and
--- transports (catalogue 3) looked up by their codes; a pedimento of that number, patent, aduana, company and operation
--- is updated (PedimentoNuevo False; the rates, contributions, identifiers, guides, transport, containers and seals an
--- earlier file gave are dropped, the file gives them again), else one is added (True). Mensaje names what was not found.
+-- rectification, its 701 original): its patent (GT_PATENTES), clave (GT_ClavesPedimento), aduanas (catalogue 44),
+-- transports (catalogue 3) and goods' destination (catalogue 24101, by its SAT code) looked up by their codes; a pedimento
+-- of that number, patent, aduana, company and operation is updated (PedimentoNuevo False; the rates, contributions,
+-- identifiers, guides, transport, containers and seals an earlier file gave are dropped, the file gives them again), else
+-- one is added (True). Mensaje names what was not found.
 CREATE OR REPLACE PROCEDURE GT_AplicarPedimentoSAAIM3(IN idEntidadOperacion INT, IN idEntidadDespacho INT,
   IN numeroPedimento VARCHAR(20), IN patente VARCHAR(4), IN aduanaDespacho VARCHAR(3), IN tipoOperacion VARCHAR(2),
   IN aduanaES VARCHAR(3), IN rfcEntidadOperacion VARCHAR(13), IN curpAgenteAduanal VARCHAR(18), IN tipoCambio DECIMAL(18,6),
@@ -1072,14 +1074,15 @@ proc: BEGIN
         FechaPresentacion, FechaPago, FechaOriginal, NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente,
         FechaEntrada, Referencia, IdEntidadDespacho, Activo, CreatedBy, IdEntidadOperacion, TipoCambio, MultiUbicacion,
         IdTransporteEntrada, IdTransporteArribo, IdTransporteSalida, IdAduanaES, PesoBruto, Fletes, Seguros, Embalajes,
-        OtrosIncrementables, Observaciones, Login, CreationDate)
+        OtrosIncrementables, Observaciones, Login, CreationDate, IdDestinoOrigen)
       VALUES (idCompania, CAST(tipoOperacion AS INT), vIdClave, vIdOriginal, COALESCE(rectificacion, 0),
         COALESCE(vFechaEntrada, vFechaPago), vFechaPago, NULL, numeroPedimento, vIdAduana, aduanaDespacho, vIdPatente, patente,
         vFechaEntrada, NULLIF(referencia, ''), idEntidadDespacho, 1, 'S', idEntidadOperacion, tipoCambio, 0,
         (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteEntrada),
         (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteArribo),
         (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteSalida),
-        vIdAduanaES, pesoBruto, fletes, seguros, embalajes, otrosIncrementables, NULLIF(observaciones, ''), login, NOW());
+        vIdAduanaES, pesoBruto, fletes, seguros, embalajes, otrosIncrementables, NULLIF(observaciones, ''), login, NOW(),
+        (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 24101 AND c.Codigo = destinoOrigen));
     SELECT '' AS Mensaje, LAST_INSERT_ID() AS IdPrepedimento, vIdPais AS IdPaisOperacion, 'True' AS PedimentoNuevo;
   ELSE
     UPDATE GT_Prepedimento g SET g.IdClavePedimento = vIdClave, g.IdPrepedimentoRectificado = COALESCE(vIdOriginal, g.IdPrepedimentoRectificado),
@@ -1089,7 +1092,8 @@ proc: BEGIN
         g.Referencia = COALESCE(NULLIF(referencia, ''), g.Referencia), g.IdEntidadDespacho = idEntidadDespacho,
         g.TipoCambio = tipoCambio, g.IdAduanaES = COALESCE(vIdAduanaES, g.IdAduanaES), g.PesoBruto = pesoBruto,
         g.Fletes = fletes, g.Seguros = seguros, g.Embalajes = embalajes, g.OtrosIncrementables = otrosIncrementables,
-        g.Observaciones = COALESCE(NULLIF(observaciones, ''), g.Observaciones)
+        g.Observaciones = COALESCE(NULLIF(observaciones, ''), g.Observaciones),
+        g.IdDestinoOrigen = COALESCE((SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 24101 AND c.Codigo = destinoOrigen), g.IdDestinoOrigen)
       WHERE g.IdPrepedimento = vIdPrepedimento;
     -- what the file gives again replaces what an earlier file gave
     DELETE FROM GT_TasasXPedimentoSAAIM3 WHERE IdPrepedimento = vIdPrepedimento;
@@ -1132,12 +1136,14 @@ END //
 
 
 
--- clsPrepedimento.InsertarDiferenciasContribucionXPedimentoSAAIM3: a 702 difference of a contribution
+-- clsPrepedimento.InsertarDiferenciasContribucionXPedimentoSAAIM3: a 702 difference of a contribution (its rate of the
+-- pedimento's country, else of none)
 CREATE OR REPLACE PROCEDURE GT_InsertarDiferenciasContribucionXPedimentoSAAIM3(IN idPrepedimento INT, IN contribucion VARCHAR(10),
   IN formaPago VARCHAR(10), IN importe DECIMAL(18,2), IN idPaisOperacion INT)
 BEGIN
   INSERT INTO GT_DiferenciasContribucionXPedimentoSAAIM3 (IdPrepedimento, IdCuota, Contribucion, FormaPago, Importe)
-  VALUES (idPrepedimento, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion),
+  VALUES (idPrepedimento, (SELECT q.IdCuota FROM GT_Cuotas q WHERE (q.CodigoNumerico = contribucion OR q.IdCuota = contribucion)
+            AND (q.IdPais IS NULL OR q.IdPais = idPaisOperacion) ORDER BY q.IdPais IS NULL, q.IdCuota LIMIT 1),
           contribucion, formaPago, importe);
 END //
 -- PedimentoBLL.CalcularContribuciones of an R1 rectification (clsPrepedimento.InsertaDiferenciasContribucionXPedimentoSAAIM3):
@@ -1207,7 +1213,9 @@ BEGIN
 END //
 
 -- clsPrepedimento.InsertarIdentificadorXPedimentoSAAIM3: an identifier of the pedimento (507) or of a partida (554), from
--- the file (origen S); one already there with that key and first complement is not repeated
+-- the file (origen S), its catalogue key of the pedimento's country (else of none); one already there with that key and
+-- first complement is not repeated (actDetalles, whether the pedimento is new, is not read: GT_AplicarPedimentoSAAIM3
+-- already dropped the file's identifiers of a pedimento loaded again)
 CREATE OR REPLACE PROCEDURE GT_InsertarIdentificadorXPedimentoSAAIM3(IN idPrepedimento INT, IN idPartida INT,
   IN identificador VARCHAR(3), IN complemento1 VARCHAR(50), IN complemento2 VARCHAR(50), IN idPaisOperacion INT,
   IN actDetalles TINYINT, IN complemento3 VARCHAR(50), IN origen CHAR(1))
@@ -1217,7 +1225,8 @@ BEGIN
     INSERT INTO GT_IdentificadoresXPedimento (IdPrepedimento, IdPartida, Identificador, Complemento1, Complemento2, Complemento3,
         IdIdentificador, Origen)
       VALUES (idPrepedimento, idPartida, identificador, NULLIF(complemento1, ''), NULLIF(complemento2, ''), NULLIF(complemento3, ''),
-        (SELECT MIN(i.IdIdentificador) FROM GT_Identificadores i WHERE i.Clave = identificador), COALESCE(origen, 'S'));
+        (SELECT i.IdIdentificador FROM GT_Identificadores i WHERE i.Clave = identificador
+          AND (i.IdPais IS NULL OR i.IdPais = idPaisOperacion) ORDER BY i.IdPais IS NULL, i.IdIdentificador LIMIT 1), COALESCE(origen, 'S'));
   END IF;
 END //
 
@@ -1561,13 +1570,23 @@ SET u.KeyFile = f.KeyFile, u.CertificateFile = f.CertificateFile, u.PasswordFiel
 WHERE u.IdFIELXUser = 10101 AND u.CertificateFile IS NULL;
 
 -- The value manifest's print (clsPrepedimento.GetReporteManifestacionValor, ST_GetReporteManifestacionValor): for the
--- pedimento (and supplier, NULL all) the importer and supplier a row (Group1), their invoices (Group1Detail), the
--- signature (Firma: the user and the date of elaboration, yyyyMMdd), the price paid by supplier (PrecioPagado, as
--- GT_ManifestacionValor) and the taxable base, different values and annexed documents (none kept)
+-- pedimento (and supplier, NULL all), or with no pedimento for the value manifest by period given (Pag_ManifestacionValorXPeriodo's
+-- print: the pedimentos of its supplier paid in its dates, its supplier's invoices), the importer and supplier a row (Group1),
+-- their invoices (Group1Detail), the signature (Firma: the user and the date of elaboration, yyyyMMdd), the price paid by
+-- supplier (PrecioPagado, as GT_ManifestacionValor) and the taxable base, different values and annexed documents (none kept)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_GetReporteManifestacionValor(IN idPrepedimento INT, IN fechaElaboracion VARCHAR(20),
   IN userLogin VARCHAR(50), IN idProveedor INT, IN IdManifestacionValorXPeriodo INT)
 BEGIN
+  DECLARE vIdProveedor INT;
+  SET vIdProveedor = COALESCE(idProveedor, (SELECT m.IdProveedorXPeriodo FROM ST_ManifestacionValorXPeriodo m
+    WHERE idPrepedimento IS NULL AND m.IdManifestacionValorXPeriodo = IdManifestacionValorXPeriodo));
+  CREATE OR REPLACE TEMPORARY TABLE tmpMVPedimento AS
+    SELECT p.IdPrepedimento FROM GT_Prepedimento p WHERE p.IdPrepedimento = idPrepedimento
+    UNION SELECT DISTINCT p.IdPrepedimento FROM ST_ManifestacionValorXPeriodo m
+      JOIN GT_Prepedimento p ON p.IdCompany = m.IdCompany AND p.FechaPago >= m.FechaInicial AND p.FechaPago < m.FechaFinal + INTERVAL 1 DAY
+      JOIN FacturaXPedimento x ON x.IdPrepedimento = p.IdPrepedimento JOIN Factura f ON f.IdFactura = x.IdFactura AND f.IdProveedor = m.IdProveedorXPeriodo
+    WHERE idPrepedimento IS NULL AND m.IdManifestacionValorXPeriodo = IdManifestacionValorXPeriodo;
   SELECT DISTINCT p.IdPrepedimento, p.NumeroPedimento, p.Patente, p.ClaveAduana AS Aduana, p.FechaPago, i.RazonSocial AS Importador,
          i.RFC AS RFCImportador, s.IdEntidad AS IdProveedor, s.RazonSocial AS Proveedor, s.RFC AS IdFiscalProveedor,
          CONCAT_WS(', ', s.Dir1, s.Ciudad, s.Estado, s.Pais) AS DomicilioProveedor
@@ -1575,12 +1594,12 @@ BEGIN
     LEFT JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
     LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = p.IdCompany
     LEFT JOIN GT_ENTIDADES s ON s.IdEntidad = f.IdProveedor
-  WHERE p.IdPrepedimento = idPrepedimento AND (idProveedor IS NULL OR f.IdProveedor = idProveedor);
+  WHERE p.IdPrepedimento IN (SELECT t.IdPrepedimento FROM tmpMVPedimento t) AND (vIdProveedor IS NULL OR f.IdProveedor = vIdProveedor);
   SELECT f.IdProveedor, d.NumeroFactura, d.FechaFactura, SUM(d.ValorDolares) AS ValorDolares, SUM(d.ValorComercial) AS ValorComercial,
          SUM(d.ValorAduana) AS ValorAduana, f.EDocument AS COVE
   FROM GT_DetallePrepedimento d LEFT JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento
     LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = p.IdCompany
-  WHERE d.IdPrepedimento = idPrepedimento AND (idProveedor IS NULL OR f.IdProveedor = idProveedor)
+  WHERE d.IdPrepedimento IN (SELECT t.IdPrepedimento FROM tmpMVPedimento t) AND (vIdProveedor IS NULL OR f.IdProveedor = vIdProveedor)
   GROUP BY f.IdProveedor, d.NumeroFactura, d.FechaFactura, f.EDocument;
   SELECT u.Login, u.UserName AS Nombre, STR_TO_DATE(fechaElaboracion, '%Y%m%d') AS FechaElaboracion
   FROM GT_USERS u WHERE u.Login = userLogin
@@ -1589,10 +1608,12 @@ BEGIN
   SELECT f.IdProveedor, SUM(f.Total) AS Total, CAST(SUM(f.Total) AS CHAR) AS TotalLetra, MIN(f.IdMoneda) AS IdMoneda,
     MIN(s.RazonSocial) AS Total_ProveedorRazonSocial
   FROM FacturaXPedimento fx JOIN Factura f ON f.IdFactura = fx.IdFactura JOIN GT_ENTIDADES s ON s.IdEntidad = f.IdProveedor
-  WHERE fx.IdPrepedimento = idPrepedimento AND (idProveedor IS NULL OR f.IdProveedor = idProveedor) GROUP BY f.IdProveedor;
+  WHERE fx.IdPrepedimento IN (SELECT t.IdPrepedimento FROM tmpMVPedimento t) AND (vIdProveedor IS NULL OR f.IdProveedor = vIdProveedor)
+  GROUP BY f.IdProveedor;
   SELECT 0 AS Importe FROM DUAL WHERE 1 = 0;
   SELECT 0 AS Importe FROM DUAL WHERE 1 = 0;
   SELECT '' AS Documento FROM DUAL WHERE 1 = 0;
+  DROP TEMPORARY TABLE tmpMVPedimento;
 END //
 DELIMITER ;
 
@@ -1663,3 +1684,7 @@ CREATE TABLE IF NOT EXISTS ST_EspejoCASALog (
   ModifiedDate DATETIME NULL,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
+-- The paid pedimentos seeded so far (seed.sql, 03, 04) passed the prevalidator 010 (PrevalidatorCode, their files'
+-- register C002: Pag_SendNADFileFTP's Send and the schedules write it; none given, the file could not be written)
+UPDATE GT_Prepedimento SET PrevalidatorCode = '010'
+WHERE NumeroPedimento IS NOT NULL AND FechaPago IS NOT NULL AND PrevalidatorCode IS NULL;

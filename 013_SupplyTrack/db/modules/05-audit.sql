@@ -462,6 +462,8 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
   Embalajes, OtrosIncrementables) VALUES
   (50501, 1, 1, 1, '2025-03-03', '2025-03-03', '5000101', 240, '240', 9101, '3420', 'GLOSA-A', 1, 9103, 100, 10, 0, 0),
   (50502, 1, 1, 1, '2025-03-04', '2025-03-04', '5000102', 240, '240', 9101, '3420', 'GLOSA-B', 1, 9103, 60, 5, 0, 0);
+-- paid, so validated by the prevalidator 010 (their import-export file's register C002)
+UPDATE GT_Prepedimento SET PrevalidatorCode = '010' WHERE IdPrepedimento IN (50501, 50502) AND PrevalidatorCode IS NULL;
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
   Descripcion, Fraccion, Cantidad, ValorDolares) VALUES
   (50501, 50501, 1, 'INV-501', '2025-03-01', 'Resistor', '85331001', 100, 1500.00),
@@ -476,7 +478,7 @@ INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, Numer
 -- stumble on, for the company (IdCompany, -1: any) or the companies of an RFC: 0 the pedimentos paid in the period,
 -- 1 items without a part, 2 items without a tariff fraction, 3 items without quantity, 4 the count by operation type,
 -- 5 items without dollar value, 6 import items whose balance exceeds their quantity, 7 pedimentos without items,
--- 8 rectifications of the period
+-- 8 rectifications of the period; the operation type (0 and 4) by its name in the culture given
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_AuditoriaPreDescargaReport(IN IdCompany INT, IN FechaInicial DATETIME, IN FechaFinal DATETIME,
   IN Culture VARCHAR(10), IN RFC_Company VARCHAR(20))
@@ -489,8 +491,9 @@ BEGIN
     WHERE (IdCompany IS NULL OR IdCompany = -1 OR p.IdCompany = IdCompany)
       AND (RFC_Company IS NULL OR RFC_Company = '' OR e.RFC = RFC_Company)
       AND (FechaInicial IS NULL OR p.FechaPago >= FechaInicial) AND (FechaFinal IS NULL OR p.FechaPago < FechaFinal + INTERVAL 1 DAY);
-  SELECT t.Patente, t.NumeroPedimento, t.Aduana, t.Clave, t.TipoOperacion, t.FechaPago,
-         (SELECT COUNT(*) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = t.IdPrepedimento) AS Partidas
+  SELECT t.Patente, t.NumeroPedimento, t.Aduana, t.Clave,
+         IF(t.TipoOperacion = 1, IF(Culture = 'es-MX', 'Importación', 'Import'), IF(Culture = 'es-MX', 'Exportación', 'Export')) AS TipoOperacion,
+         t.FechaPago, (SELECT COUNT(*) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = t.IdPrepedimento) AS Partidas
   FROM tmpPreDescarga t ORDER BY t.FechaPago, t.NumeroPedimento;
   SELECT t.NumeroPedimento, d.NumeroPartida, d.NumeroFactura, d.Descripcion FROM tmpPreDescarga t
     JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE d.IdParte IS NULL;
@@ -498,7 +501,8 @@ BEGIN
     JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE d.Fraccion IS NULL OR d.Fraccion = '';
   SELECT t.NumeroPedimento, d.NumeroPartida, d.NumeroFactura, d.Descripcion FROM tmpPreDescarga t
     JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE d.Cantidad = 0;
-  SELECT t.TipoOperacion, COUNT(*) AS Pedimentos FROM tmpPreDescarga t GROUP BY t.TipoOperacion;
+  SELECT IF(t.TipoOperacion = 1, IF(Culture = 'es-MX', 'Importación', 'Import'), IF(Culture = 'es-MX', 'Exportación', 'Export')) AS TipoOperacion,
+         COUNT(*) AS Pedimentos FROM tmpPreDescarga t GROUP BY t.TipoOperacion;
   SELECT t.NumeroPedimento, d.NumeroPartida, d.NumeroFactura, d.Descripcion FROM tmpPreDescarga t
     JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE d.ValorDolares = 0;
   SELECT t.NumeroPedimento, d.NumeroPartida, d.Cantidad, d.SaldoActual FROM tmpPreDescarga t
@@ -704,8 +708,8 @@ INSERT IGNORE INTO ST_DocumentaryAudit (IdDocumentaryAudit, IdCompany, IdDocumen
 -- quantity (UMT), 6 without dollar value, 7 without unit price, 8 without commercial value, 9 without customs value,
 -- 10 balance above quantity, 11 negative balance, 12 without invoice, 13 without invoice date, 14 balance past its due
 -- date, 15 dollar value above the permit's, 16 quantity above the permit's, 17 pedimentos without items,
--- 18 rectifications, 19 the count and value by clave. ImportForm (1/2 on the page) is taken and not used: the report's
--- layout (.rdlc), which would say what it chooses, is in no file.
+-- 18 rectifications, 19 the count and value by clave. ImportForm (1 import, 2 export on the page) keeps the pedimentos
+-- of that operation (the other's sets come empty); NULL or '' both.
 DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_ReporteAuditoriaPreDescarga(IN IdCompanyActivo INT, IN IdCompanyReport INT, IN RFCActivo VARCHAR(20),
   IN FechaInicialImportacion DATETIME, IN FechaFinalImportacion DATETIME, IN FechaInicialExportacion DATETIME,
@@ -719,7 +723,8 @@ BEGIN
     WHERE (CASE WHEN COALESCE(IdCompanyReport, -1) = -1 THEN e.RFC = RFCActivo OR (RFCActivo IS NULL AND p.IdCompany = IdCompanyActivo)
                 ELSE p.IdCompany = IdCompanyReport END)
       AND ((p.TipoOperacion = 1 AND p.FechaPago >= FechaInicialImportacion AND p.FechaPago < FechaFinalImportacion + INTERVAL 1 DAY)
-        OR (p.TipoOperacion = 2 AND p.FechaPago >= FechaInicialExportacion AND p.FechaPago < FechaFinalExportacion + INTERVAL 1 DAY));
+        OR (p.TipoOperacion = 2 AND p.FechaPago >= FechaInicialExportacion AND p.FechaPago < FechaFinalExportacion + INTERVAL 1 DAY))
+      AND (ImportForm IS NULL OR ImportForm = '' OR p.TipoOperacion = ImportForm);
   CREATE OR REPLACE TEMPORARY TABLE tmpAuditPreItem AS
     SELECT t.TipoOperacion, t.Compania, t.Patente, t.NumeroPedimento, t.Aduana, d.NumeroPartida, d.NumeroFactura, d.FechaFactura,
            d.IdParte, d.Descripcion, d.Fraccion, d.Cantidad, d.CantidadUMT, d.SaldoActual, d.PrecioUnitario, d.ValorDolares,

@@ -72,7 +72,8 @@ CREATE TABLE IF NOT EXISTS ResultDischarge (
   Rollbacked TINYINT(1) NOT NULL DEFAULT 0,
   ModifiedDate DATETIME NOT NULL,
   IdSyncWindow INT NULL,
-  Type CHAR(1) NULL
+  Type CHAR(1) NULL,
+  IdResultReport INT NULL
 );
 CREATE TABLE IF NOT EXISTS ResultNotDischarge (
   IdRow INT AUTO_INCREMENT PRIMARY KEY,
@@ -164,7 +165,8 @@ INSERT IGNORE INTO ST_Storehouse (IdStorehouse, IdLocation, StorehouseName, IsDe
 -- The volume of operations of a year (Pag_ReporteVolumetrico): the company's pedimentos by month, counted and valued
 -- (USD) as imports and exports; the same two tables again for the charts. The filter's patent, paid or not (Estatus C:
 -- paid), aduana (IdAduanaDespacho, or its clave), transport type (entrada, arribo or salida) and with or without
--- related invoices (FacturaXPedimento); NULL (the filter left on '(-----)' or both): any
+-- related invoices (FacturaXPedimento); NULL (the filter left on '(-----)' or both): any. Culture is not read: the data
+-- sets give month numbers, counts and values, no names.
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_GetVolumeOfOperations(IN Year VARCHAR(4), IN Payed INT, IN IdPatente INT, IN IdCustom INT,
   IN IdTransportType INT, IN RelatedInvoices INT, IN Culture VARCHAR(10), IN IdCompany INT)
@@ -210,7 +212,9 @@ DELIMITER ;
 
 -- The Annex 24 export (A24ExportDAL, Pag_Annex24Export): the company's pedimentos paid between two dates (NULL: open)
 -- as the Annex 24 files list them: pedimento headers, their invoices and invoice items, the items (partidas) and
--- their balances, the materials, and the transfers (CTM: clave V1) with their items
+-- their balances, the materials, and the transfers (CTM: clave V1) with their items; the materials' description in the
+-- culture given (Cultura of the invoice, item and transfer lists is not read: they give numbers, dates, codes and the
+-- description the pedimento declared, no catalogue names)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_EncabezadoPedimentoA24(IN Company INT, IN FechaInicio DATETIME, IN FechaFinal DATETIME)
 BEGIN
@@ -259,7 +263,7 @@ BEGIN
 END //
 CREATE OR REPLACE PROCEDURE ST_MaterialesA24(IN IdCompany INT, IN Culture VARCHAR(10))
 BEGIN
-  SELECT pa.NumeroParteCompania AS NumeroParte, pa.DescParte AS Descripcion, pa.Tipo
+  SELECT pa.NumeroParteCompania AS NumeroParte, IF(Culture LIKE 'es%', pa.DescParte, COALESCE(pa.DescParteIngles, pa.DescParte)) AS Descripcion, pa.Tipo
   FROM Parte pa WHERE pa.IdCompania = IdCompany AND pa.Activo = 1 ORDER BY pa.NumeroParteCompania;
 END //
 CREATE OR REPLACE PROCEDURE ST_CTM_A24(IN IdCompany INT, IN StartDate DATETIME, IN EndDate DATETIME, IN Culture VARCHAR(10))
@@ -283,7 +287,8 @@ DELIMITER ;
 
 -- The materials a discharge used (ReporteDescargaV2): each discharged pedimento item (not rolled back) with the
 -- invoice item that took it, between two dates (NULL: open); Tipo NULL all, 'C' system (online/destruction),
--- 'R' regularization
+-- 'R' regularization; of the discharge (result report) chosen, NULL or -1 any. RFC, always the signed-in company's
+-- own with its id, narrows nothing more and is not read.
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_ReporteDescargaV2(IN IdCompany INT, IN RFC VARCHAR(20), IN Tipo VARCHAR(1), IN IdResultReport INT,
   IN FechaInicial DATETIME, IN FechaFinal DATETIME)
@@ -303,6 +308,7 @@ BEGIN
     AND (Tipo IS NULL OR (Tipo = 'C' AND r.Type IN ('O', 'D', 'S')) OR (Tipo = 'R' AND r.Type = 'R'))
     AND (FechaInicial IS NULL OR r.ModifiedDate >= FechaInicial)
     AND (FechaFinal IS NULL OR r.ModifiedDate < FechaFinal + INTERVAL 1 DAY)
+    AND (IdResultReport IS NULL OR IdResultReport = -1 OR r.IdResultReport = IdResultReport)
   ORDER BY r.IdRow;
 END //
 DELIMITER ;
@@ -327,6 +333,8 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
   IdEntidadOperacion, IdEntidadDespacho) VALUES
   (603, 1, 1, 603, 0, 0, '2026-03-30', '2026-03-30', '6000603', 240, '240', 9101, '3420', '2026-03-30', 'REF-603', 1, 9103),
   (604, 1, 2, 604, 0, 0, '2026-03-27', '2026-03-27', '6000604', 240, '240', 9101, '3420', '2026-03-27', 'REF-604', 1, 9103);
+-- paid, so validated by the prevalidator 010 (their import-export file's register C002)
+UPDATE GT_Prepedimento SET PrevalidatorCode = '010' WHERE IdPrepedimento IN (603, 604) AND PrevalidatorCode IS NULL;
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
   IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial,
   ValorAduana, FechaVencimiento, NumeroPermiso, ValorDolaresPermiso, CantidadPermiso, ActivoFijo) VALUES
@@ -348,6 +356,8 @@ INSERT IGNORE INTO ResultDischarge (IdRow, IdCompany, IdInputCustomsForm, IdInpu
   OriginalQuantity, IdOriginalUnit, Rollbacked, ModifiedDate, Type) VALUES
   (603, 1, 901, 901, 901, 603, 901, 102, 410.6, 10, 0.4, 0.2, 400, 10.6, 102, 0, '2026-03-20', 'O'),
   (604, 1, 902, 904, 901, 603, 902, 102, 1550, 48, 0, 2, 1500, 50, 102, 0, '2026-03-20', 'O');
+-- both of the discharge the report 'Conciliacion octubre 2026' (seed.sql's ResultReport 1) gave
+UPDATE ResultDischarge SET IdResultReport = 1 WHERE IdRow IN (603, 604) AND IdResultReport IS NULL;
 
 -- OperacionesSinBOM (GT_OperacionesSinBOM): the items of the company's pedimentos paid in the dates whose material has
 -- no bill of materials: imports ('1') whose part no BOM takes, exports ('2') whose model has none; the BOM is the
@@ -378,7 +388,9 @@ BEGIN
 END //
 -- PedimentosSinConsumos (ST_SelectPedimentosSinConsumos): the company's pedimentos of a type (1 imports, 2 exports)
 -- paid in the dates none of whose items a discharge took (ResultDischarge not rolled back: an import item as its input,
--- an export's invoice as its output), then those pedimentos' items; columns named after the report's parameters
+-- an export's invoice as its output), then those pedimentos' items; columns named after the report's parameters; the
+-- pedimento key's description and the material type in the culture given. Screen (on screen or exported) changes nothing
+-- of what the data sets give and is not read.
 CREATE OR REPLACE PROCEDURE ST_SelectPedimentosSinConsumos(IN idCompany INT, IN Screen TINYINT, IN Type INT, IN culture VARCHAR(10),
   IN fechaPagoInicial DATE, IN fechaPagoFinal DATE)
 BEGIN
@@ -392,13 +404,14 @@ BEGIN
                              OR r.IdOutputInvoiceDetail IN (SELECT fd.IdDetalleFactura FROM FacturaDetalle fd JOIN Factura f ON f.IdFactura = fd.IdFactura
                                                             WHERE f.NumeroFactura = d.NumeroFactura AND f.IdCompania = p.IdCompany))
                       WHERE d.IdPrepedimento = p.IdPrepedimento);
-  SELECT p.NumeroPedimento AS Pedimento, p.Patente, c.Descripcion AS Description, p.ClaveAduana AS Aduana,
+  SELECT p.NumeroPedimento AS Pedimento, p.Patente, IF(culture LIKE 'es%', c.Descripcion, COALESCE(c.Description, c.Descripcion)) AS Description, p.ClaveAduana AS Aduana,
          p.IdAduanaDespacho AS Seccion, c.Clave, p.FechaPago, p.FechaPresentacion
   FROM tmpPedSinConsumo t JOIN GT_Prepedimento p ON p.IdPrepedimento = t.IdPrepedimento
     LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
   ORDER BY p.FechaPago, p.NumeroPedimento;
   SELECT p.NumeroPedimento AS Pedimento, d.NumeroFactura, e.RazonSocial AS Proveedor, e.RazonSocial AS Cliente, d.FechaFactura,
-         pa.NumeroParteCompania AS NumerodeParte, pa.NumeroParteCompania AS Modelo, tm.Nombre AS TipoMaterial, d.Fraccion,
+         pa.NumeroParteCompania AS NumerodeParte, pa.NumeroParteCompania AS Modelo,
+         IF(culture LIKE 'es%', tm.Nombre, COALESCE(tm.Name, tm.Nombre)) AS TipoMaterial, d.Fraccion,
          d.Cantidad AS CantidadUMP, ump.Codigo AS UMP, d.Cantidad AS CantidadUMC, umc.Codigo AS UMC, d.CantidadUMT AS CantidadUMT,
          umc.Codigo AS UMT, NULL AS SO
   FROM tmpPedSinConsumo t JOIN GT_Prepedimento p ON p.IdPrepedimento = t.IdPrepedimento

@@ -7,7 +7,7 @@
     <asp:Button ID="btnNew" runat="server" Text="+" OnClick="btnNew_Click" CausesValidation="false" />
     <asp:Button ID="btnClear" runat="server" Text="X" OnClick="btnClear_Click" CausesValidation="false" />
     <table>
-        <tr><td><asp:Label ID="lblEntidadDespacho" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtAutoCompEntidadDespacho" runat="server" WebServiceType="AgenciaAduanal" /></td></tr>
+        <tr><td><asp:Label ID="lblEntidadDespacho" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtAutoCompEntidadDespacho" runat="server" WebServiceType="AgenciaAduanal" IsRequired="true" ValidGroup="Apply" /></td></tr>
         <tr><td><asp:Label ID="lblUserFTP" Text="<%$ Resources:SupplyTrack, FTPUser %>" runat="server" /></td><td><asp:TextBox ID="txtUserFTP" runat="server" />
             <asp:RequiredFieldValidator ID="rfvUserFTP" runat="server" ControlToValidate="txtUserFTP" ValidationGroup="Apply" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblPasswordFTP" Text="<%$ Resources:SupplyTrack, FTPPassword %>" runat="server" /></td><td><asp:TextBox ID="txtPasswordFTP" runat="server" />
@@ -25,7 +25,7 @@
             <asp:RequiredFieldValidator ID="rfvTxtRecipients" runat="server" ControlToValidate="txtRecipients" ValidationGroup="Apply" Enabled="false" Text="*" />
             </ContentTemplate></asp:UpdatePanel></td></tr>
         <tr><td><asp:Label ID="lblSendLog" Text="<%$ Resources:SupplyTrack, SendLog %>" runat="server" /></td><td><asp:CheckBox ID="chkSendLog" runat="server" AutoPostBack="true" OnCheckedChanged="chkSendLog_OnCheckedChanged" /></td></tr>
-        <tr><td><asp:Label ID="Label2" Text="File name" runat="server" /></td><td><asp:TextBox ID="txtFileName" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="Label2" Text="<%$ Resources:SupplyTrack, FileName %>" runat="server" /></td><td><asp:TextBox ID="txtFileName" runat="server" /></td></tr>
     </table>
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_OnClick" ValidationGroup="Apply" />
@@ -36,7 +36,7 @@
             <asp:BoundField DataField="EntidadDespacho" HeaderText="<%$ Resources:SupplyTrack, EntidadDespacho %>" />
             <asp:BoundField DataField="UserFTP" HeaderText="<%$ Resources:SupplyTrack, FTPUser %>" />
             <asp:BoundField DataField="URLServerFTP" HeaderText="<%$ Resources:SupplyTrack, FTPServerURL %>" />
-            <asp:BoundField DataField="Protocolo" HeaderText="<%$ Resources:SupplyTrack, Protocol %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Protocol %>"><ItemTemplate><%# ddlProtocolo.Items.FindByValue(Eval("Protocolo").ToString()) != null ? ddlProtocolo.Items.FindByValue(Eval("Protocolo").ToString()).Text : Eval("Protocolo") %></ItemTemplate></asp:TemplateField>
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Recipients %>" DataField="Recipients" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, SendLog %>"><ItemTemplate><%# ConvertBool(Eval("SendLog").ToString()) %></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="FileName" HeaderText="<%$ Resources:SupplyTrack, FileName %>" />
