@@ -16,13 +16,13 @@
     <asp:Label ID="lblHeaderInfo" runat="server" />
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lbSupplier" runat="server" />
-    <uc:SupplyTrackFilterControl ID="FilterNumberSupplier" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierName %>" /> <uc:SupplyTrackFilterControl ID="FilterNameSupplier" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierNumber %>" /> <uc:SupplyTrackFilterControl ID="FilterNumberSupplier" runat="server" Field="e.NumeroEntidad" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierName %>" /> <uc:SupplyTrackFilterControl ID="FilterNameSupplier" runat="server" Field="e.RazonSocial" />
     <asp:Label ID="lbPart" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CompanyPartNumber %>" /> <uc:SupplyTrackFilterControl ID="FilterNumberPart" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <uc:SupplyTrackFilterControl ID="FilterDescriptionPart" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CompanyPartNumber %>" /> <uc:SupplyTrackFilterControl ID="FilterNumberPart" runat="server" Field="p.NumeroParteCompania" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Description %>" /> <uc:SupplyTrackFilterControl ID="FilterDescriptionPart" runat="server" Field="p.DescParte" />
     <asp:Label ID="lbShippingNoticeBefore" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Days %>" /> <uc:SupplyTrackFilterControl ID="FilterDays" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Days %>" /> <uc:SupplyTrackFilterControl ID="FilterDays" runat="server" Field="pp.DaysNotification" />
     <asp:RegularExpressionValidator ID="rxvFilterDays" runat="server" ControlToValidate="txtDaysNotification" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblMensajesFiltro" runat="server" />
     <asp:Button ID="ButtonSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />

@@ -4,6 +4,6 @@
   <tr>
     <td id="tdLabelFilter" runat="server"><asp:Label ID="LabelFilter" runat="server" /></td>
     <td id="tdDropDownListFilter" runat="server"><asp:DropDownList ID="DropDownListFilter" runat="server" /></td>
-    <td id="tdTextFilter" runat="server">Filter <asp:TextBox ID="TextFilter" runat="server" /><asp:HiddenField ID="hdnFieldFilter" runat="server" /></td>
+    <td id="tdTextFilter" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Filter %>" /> <asp:TextBox ID="TextFilter" runat="server" /><asp:HiddenField ID="hdnFieldFilter" runat="server" /></td>
   </tr>
 </table>
