@@ -1,5 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddEditInvoiceItem" %>
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="st" Namespace="SupplyTrack.WEB.Controls" Assembly="SupplyTrack" %>
 <%-- Pop_AddEditInvoiceItem (module 10): adds or edits an item (part) of an invoice (IdInvoice). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="smButtons" runat="server" />
@@ -51,7 +52,7 @@
     <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtPMUQuantity" ValidationExpression=".*" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitaryPrice %>" /> <asp:TextBox ID="txtUnitaryPrice" runat="server" />
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitaryPrice" ValidationExpression=".*" Text="*" />
-    PIN <asp:TextBox ID="txtPIN" runat="server" />
+    PIN <asp:TextBox ID="txtPIN" runat="server" Visible="false" />
     <table><tr><td id="ValueAddOrRate" runat="server"></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Rate %>" /> <asp:RadioButtonList ID="rbl_Rate" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rbl_Rate_OnSelectedIndexChanged"><asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, Rate %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, ValueAdded %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="hddValueAddOrRate" runat="server" />
@@ -66,8 +67,8 @@
     <asp:HiddenField ID="hdnUMTObligatorio" runat="server" />
     UMT <asp:DropDownList ID="cmbUMT" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbUMT_SelectedIndexChanged" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Brand %>" /> <asp:TextBox ID="txtBrand" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Title %>" /> <asp:TextBox ID="txtTitle" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="ddlState" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Title %>" /> <asp:TextBox ID="txtTitle" runat="server" Visible="false" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="ddlState" runat="server" DataTextField="Name" DataValueField="IdCatalog" Visible="false" />
     <obougrid:Grid ID="grdReleases" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Model %>" /> <asp:TextBox ID="txtModel" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Submodel %>" /> <asp:TextBox ID="txtSubmodel" runat="server" />
@@ -87,7 +88,7 @@
     COO <asp:DropDownList ID="ddlCOO" runat="server" />
     <asp:Label ID="lblCOO" runat="server" />
     <asp:HiddenField ID="hdnIdCOO" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Package %>" /> <asp:DropDownList ID="ddlPackage" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Package %>" /> <st:PostedValueDropDownList ID="ddlPackage" runat="server" />
     <div id="lblSerialNumbersTittle" runat="server"></div>
     <table id="tblServices" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="UpdatePanelTxtSeries" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -179,6 +180,15 @@ function grdTaxes_OnCallbackError(message, command) {
         window.close();
     } else alert(message);
 }
+// the weight mode picked (rblShowWeight: 1 the net weight is the weight less the package percent, 0 it is typed) goes in
+// hdnShowWeight, which the line's save reads; the net weight box opens for the mode that types it
+function SyncShowWeight() {
+    var r = document.querySelector('input[name$="rblShowWeight"]:checked');
+    stControl('hdnShowWeight').value = r ? r.value : '';
+    if (!document.querySelector('input[name$="rblShowWeight"][disabled]')) stControl('txtNetWeight').disabled = !r || r.value == '1';
+}
+document.addEventListener('DOMContentLoaded', SyncShowWeight);
+document.addEventListener('change', function (e) { if (/rblShowWeight/.test(e.target.name || '')) SyncShowWeight(); });
 function BloquearModulado() {
     var fields = document.querySelectorAll('input[type="text"], select, textarea');
     for (var i = 0; i < fields.length; i++) if (fields[i].disabled) fields[i].style.backgroundColor = '#eee';
