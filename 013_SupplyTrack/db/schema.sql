@@ -1435,6 +1435,7 @@ CREATE TABLE IF NOT EXISTS ST_ShipmentTransportType (
   CODE VARCHAR(10) NOT NULL,
   Description VARCHAR(100) NULL
 );
+ALTER TABLE ST_ShipmentTransportType ADD COLUMN IF NOT EXISTS DescriptionEN VARCHAR(100) NULL;  -- the English name (Description: Spanish)
 -- Air and sea carriers (Carrier3, Carrier3DAL; Tipo the transport type) and the carriers' ships (Ship, ShipDAL)
 CREATE TABLE IF NOT EXISTS ST_Carrier3 (
   IdCarrier3 INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -2237,6 +2238,7 @@ ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS NetWeight DECIMAL(18,4) NOT 
 ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS Descripcion VARCHAR(250) NULL;
 ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS DescripcionEN VARCHAR(250) NULL;
 ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS IdFraccion INT NULL;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS ReleaseNumber VARCHAR(50) NULL;  -- module 10: the release number typed on an OldFacturas line
 -- Module 10: an invoice's amounts (FacturaCompraBLL.CalculateInvoice) and its service lines (FacturaDetalleServicioDAL)
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorMateriales DECIMAL(18,4) NOT NULL DEFAULT 0;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorServicios DECIMAL(18,4) NOT NULL DEFAULT 0;

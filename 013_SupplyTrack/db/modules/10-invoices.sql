@@ -468,7 +468,7 @@ BEGIN
          CASE WHEN culture LIKE 'en%' THEN COALESCE(d.DescripcionEN, d.Descripcion) ELSE d.Descripcion END AS Descripcion,
          d.CantidadUMC AS CantidadUMP, u.Nombre AS UMP, d.CantidadUMC, u.Nombre AS UMC, d.PrecioUnitario,
          d.Importe AS ValorMateriales, COALESCE(d.ValorAgregadoUnitario, 0) * d.CantidadUMC AS ValorAgregado, d.Importe,
-         COALESCE(d.Impuesto, 0) AS Impuesto, d.Total, '' AS ReleaseNumber, d.IdParte, o.IdOrden AS IdOrdenCompra,
+         COALESCE(d.Impuesto, 0) AS Impuesto, d.Total, COALESCE(d.ReleaseNumber, '') AS ReleaseNumber, d.IdParte, o.IdOrden AS IdOrdenCompra,
          x.IdPartesXOrdenCompra, d.IdUMC AS IdUMP, d.IdUMC,
          (SELECT SUM(l.Quantity) FROM ST_PackingListDetail l WHERE l.IdDetalleFactura = d.IdDetalleFactura) AS CantidadEmbarcadaUMP,
          COALESCE((SELECT CAST(MIN(l.IdPackingList) AS CHAR) FROM ST_PackingListDetail l WHERE l.IdDetalleFactura = d.IdDetalleFactura), '') AS Numero
@@ -518,6 +518,8 @@ END //
 CREATE OR REPLACE PROCEDURE ST_FacturaBorraDetalle(IN IdDetalleFactura INT, IN IdPartesXOrdenCompra INT)
 BEGIN
   DECLARE vFactura INT DEFAULT (SELECT d.IdFactura FROM FacturaDetalle d WHERE d.IdDetalleFactura = IdDetalleFactura);
+  DELETE FROM ST_FacturaXOrdenCompra WHERE ST_FacturaXOrdenCompra.IdDetalleFactura = IdDetalleFactura
+    AND (IdPartesXOrdenCompra IS NULL OR ST_FacturaXOrdenCompra.IdPartesXOrdenCompra = IdPartesXOrdenCompra);
   DELETE FROM FacturaDetalle WHERE FacturaDetalle.IdDetalleFactura = IdDetalleFactura;
   UPDATE Factura f SET
     f.ValorMateriales = (SELECT COALESCE(SUM(d.Importe), 0) FROM FacturaDetalle d WHERE d.IdFactura = vFactura),
@@ -618,7 +620,7 @@ BEGIN
 END //
 
 -- OldFacturas' lines (clsFacturas.AplicarDetalle): a line of the invoice with its part, unit price, quantities, value
--- added per unit, description and unit; a new line without item takes the next (the invoice's last + 10). Its amount
+-- added per unit, description, unit and release number; a new line without item takes the next (the invoice's last + 10). Its amount
 -- and total are price by quantity, and the invoice's materials, subtotal and total those of its lines with its freight
 -- and others. Returns the line's id.
 CREATE OR REPLACE PROCEDURE ST_AplicaDetalleFactura(IN idDetalleFactura INT, IN idFactura INT, IN item INT, IN idParte INT,
@@ -629,15 +631,16 @@ BEGIN
   DECLARE vImporte DECIMAL(18,4) DEFAULT ROUND(COALESCE(precioUnitario, 0) * COALESCE(cantidadUMC, 0), 4);
   IF vId IS NULL OR vId <= 0 THEN
     INSERT INTO FacturaDetalle (IdFactura, Item, IdParte, CantidadUMC, CantidadActual, IdUMC, CantidadUMP, IdUMP, PrecioUnitario, Importe, Impuesto,
-      ValorAgregadoUnitario, Total, Descripcion)
+      ValorAgregadoUnitario, Total, Descripcion, ReleaseNumber)
     VALUES (idFactura, COALESCE(item, (SELECT COALESCE(MAX(d.Item), 0) + 10 FROM FacturaDetalle d WHERE d.IdFactura = idFactura)),
       idParte, COALESCE(cantidadUMC, 0), COALESCE(cantidadUMC, 0), NULLIF(idUMC, -1), cantidadUMP, NULLIF(idUMP, -1), COALESCE(precioUnitario, 0), vImporte, 0,
-      COALESCE(valorAgregadoUnitario, 0), vImporte, descripcion);
+      COALESCE(valorAgregadoUnitario, 0), vImporte, descripcion, NULLIF(ReleaseNumber, ''));
     SET vId = LAST_INSERT_ID();
   ELSE
     UPDATE FacturaDetalle d SET d.Item = COALESCE(item, d.Item), d.IdParte = idParte, d.CantidadUMC = COALESCE(cantidadUMC, 0),
       d.IdUMC = NULLIF(idUMC, -1), d.CantidadUMP = cantidadUMP, d.IdUMP = NULLIF(idUMP, -1), d.PrecioUnitario = COALESCE(precioUnitario, 0), d.Importe = vImporte,
-      d.ValorAgregadoUnitario = COALESCE(valorAgregadoUnitario, 0), d.Total = vImporte + COALESCE(d.Impuesto, 0), d.Descripcion = descripcion
+      d.ValorAgregadoUnitario = COALESCE(valorAgregadoUnitario, 0), d.Total = vImporte + COALESCE(d.Impuesto, 0), d.Descripcion = descripcion,
+      d.ReleaseNumber = NULLIF(ReleaseNumber, '')
     WHERE d.IdDetalleFactura = vId;
   END IF;
   UPDATE Factura f SET
