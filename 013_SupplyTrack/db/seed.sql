@@ -270,8 +270,9 @@ INSERT IGNORE INTO ST_WWithdrawal (IdWWithdrawal, IdCompany, Number, Date, IdLoc
 INSERT IGNORE INTO ST_MaxMinEvent (IdMaxMinEvent, IdCompany, IdPartModel, IdSupplierCustomer, IdOriginLocation, IdDestinationLocation, Date, DeliveryDate, RequiredQty, Status, Actor) VALUES
   (9101, 1, 9001, 9001, 9091, 9003, '2026-01-12', '2026-01-19', 200, 'P', 'admin'),
   (9102, 1, 9002, 9002, 9002, 9003, '2026-02-09', '2026-02-16', 350, 'P', 'admin');
-INSERT IGNORE INTO ST_ShipmentTransportType (IdShipmentTransportType, CODE, Description) VALUES
-  (1, 'AIR', 'Aéreo'), (2, 'SEA', 'Marítimo'), (3, 'LAND', 'Terrestre');
+INSERT INTO ST_ShipmentTransportType (IdShipmentTransportType, CODE, Description, DescriptionEN) VALUES
+  (1, 'AIR', 'Aéreo', 'Air'), (2, 'SEA', 'Marítimo', 'Sea'), (3, 'LAND', 'Terrestre', 'Land')
+  ON DUPLICATE KEY UPDATE DescriptionEN = VALUES(DescriptionEN);
 INSERT IGNORE INTO ST_Carrier3 (IdCarrier3, IdCompany, NombreCorto, Nombre, Tipo, UrlPage, Activo) VALUES
   (9101, 1, 'MAERSK', 'Maersk Line', 2, 'www.maersk.com', 1),
   (9102, 1, 'MSC', 'Mediterranean Shipping Company', 2, 'www.msc.com', 1),

@@ -492,26 +492,40 @@ ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS CantidadUMT2 DECIM
 -- ImpresionDocumentos ST (ReporteShipmentTrafico, ST_ReporteShipmentTrafico): the shipment's traffic sheet, 14 data sets
 -- in the report's order: page head, head, origin leg (PEPO), equipment, invoices, goods, destination leg (POPD: the
 -- report adds the origin's lines when it has none), the customs leg before and at clearance and its bundles, the
--- equipment of each leg, the dispatch and the goods' head
+-- equipment of each leg, the dispatch and the goods' head; the office, shipper, operation, inbound/outbound, transport types
+-- and transhipment by their names in the user's language (Culture)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_ReporteShipmentTrafico(IN IdShipmentTrafico INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT s.TrackingNumber AS NumeroTrafico, s.CreatedDate AS FechaFormato, e.RazonSocial AS Compania
   FROM ST_ShipmentTrafico s LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdCompany WHERE s.IdShipmentTrafico = IdShipmentTrafico;
-  SELECT s.TrackingNumber AS NumeroTrafico, b.RazonSocial AS AgenciaAduanal, s.IdOfficeLocation AS Oficina, s.IdShipmentOf AS EmbarqueDe,
-         s.OperationType AS TipoOperacion, s.Inbound AS Transito, s.ReceivedBy AS RecibidoYCapturado, s.Status, s.IsUrgent
-  FROM ST_ShipmentTrafico s LEFT JOIN GT_ENTIDADES b ON b.IdEntidad = s.IdCustomsBroker WHERE s.IdShipmentTrafico = IdShipmentTrafico;
+  SELECT s.TrackingNumber AS NumeroTrafico, b.RazonSocial AS AgenciaAduanal, COALESCE(o.Descripcion, CAST(s.IdOfficeLocation AS CHAR)) AS Oficina,
+         COALESCE(so.RazonSocial, CAST(s.IdShipmentOf AS CHAR)) AS EmbarqueDe,
+         CASE s.OperationType WHEN 'I' THEN IF(Culture LIKE 'en%', 'Import', 'Importación')
+                              WHEN 'E' THEN IF(Culture LIKE 'en%', 'Export', 'Exportación') ELSE s.OperationType END AS TipoOperacion,
+         CASE s.Inbound WHEN 'I' THEN IF(Culture LIKE 'en%', 'Inbound', 'Entrada')
+                        WHEN 'E' THEN IF(Culture LIKE 'en%', 'Outbound', 'Salida') ELSE s.Inbound END AS Transito,
+         s.ReceivedBy AS RecibidoYCapturado, s.Status, s.IsUrgent
+  FROM ST_ShipmentTrafico s LEFT JOIN GT_ENTIDADES b ON b.IdEntidad = s.IdCustomsBroker
+    LEFT JOIN GT_UBICACIONES o ON o.IdUbicacion = s.IdOfficeLocation LEFT JOIN GT_ENTIDADES so ON so.IdEntidad = s.IdShipmentOf
+  WHERE s.IdShipmentTrafico = IdShipmentTrafico;
   SELECT p.CarrierName, p.BLMasterGuide, p.BLHouseGuide, p.AmountFreight, p.Bulks, p.GenericDescription, p.ShipmentDate,
-         p.IdShipmentTransportType AS TipoTransporte, p.Linea1, p.Linea2, p.ArrivalPOSDate
+         (SELECT COALESCE(IF(Culture LIKE 'en%', t.DescriptionEN, t.Description), t.CODE) FROM ST_ShipmentTransportType t
+          WHERE t.IdShipmentTransportType = p.IdShipmentTransportType) AS TipoTransporte, p.Linea1, p.Linea2, p.ArrivalPOSDate
   FROM ST_ShipmentTraficoPEPO p WHERE p.IdShipmentTrafico = IdShipmentTrafico;
   SELECT q.IdShipmentTraficoEquipment, q.Transbordo FROM ST_ShipmentTraficoEquipment q WHERE q.IdShipmentTrafico = IdShipmentTrafico;
   SELECT f.NumeroFactura, f.FechaFactura, x.OrderNumber, x.OrderDate
   FROM ST_InvoiceXShipmentTrafico x JOIN Factura f ON f.IdFactura = x.IdInvoice WHERE x.IdShipmentTrafico = IdShipmentTrafico;
-  SELECT f.NumeroFactura, pa.NumeroParteCompania AS NumeroParte, d.Descripcion, d.CantidadUMC AS Cantidad, d.Total
+  SELECT f.NumeroFactura, pa.NumeroParteCompania AS NumeroParte,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(NULLIF(d.DescripcionEN, ''), d.Descripcion) ELSE d.Descripcion END AS Descripcion,
+         d.CantidadUMC AS Cantidad, d.Total
   FROM ST_InvoiceXShipmentTrafico x JOIN FacturaDetalle d ON d.IdFactura = x.IdInvoice JOIN Factura f ON f.IdFactura = x.IdInvoice
     LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
   WHERE x.IdShipmentTrafico = IdShipmentTrafico;
-  SELECT o.Linea1 AS LAB, o.Linea2, o.IdShipmentTransportType AS TipoTransporte, IF(o.Transhipment = 1, 'Si', 'No') AS Transhipment,
+  SELECT o.Linea1 AS LAB, o.Linea2,
+         (SELECT COALESCE(IF(Culture LIKE 'en%', t.DescriptionEN, t.Description), t.CODE) FROM ST_ShipmentTransportType t
+          WHERE t.IdShipmentTransportType = o.IdShipmentTransportType) AS TipoTransporte,
+         IF(o.Transhipment = 1, IF(Culture LIKE 'en%', 'Yes', 'Sí'), 'No') AS Transhipment,
          o.ETA, o.DateArrivalPort, o.DepartureDate
   FROM ST_ShipmentTraficoPOPD o WHERE o.IdShipmentTrafico = IdShipmentTrafico;
   SELECT a.ReceiptDate, a.ReceivedBy, a.EIRNumber, a.EIRDate, a.SpecialInstructions FROM ST_ShipmentTraficoPDADF a
@@ -544,8 +558,9 @@ BEGIN
   SELECT f.NumeroFactura, f.FechaFactura, x.OrderNumber
   FROM ST_PortEntry e JOIN ST_InvoiceXShipmentTrafico x ON x.IdShipmentTrafico = e.IdShipmentTrafico JOIN Factura f ON f.IdFactura = x.IdInvoice
   WHERE e.IdPortEntry = IdPortEntry;
-  SELECT d.Item, d.IdPackingType AS PackingType, d.Quantity, d.GrossWeightKg, d.GrossWeightLb, d.Brand, d.ShipmentsNumber
-  FROM ST_PortEntryDetail d WHERE d.IdPortEntry = IdPortEntry ORDER BY d.Item;
+  SELECT d.Item, COALESCE(CASE WHEN culture LIKE 'en%' THEN k.Name ELSE k.Nombre END, CAST(d.IdPackingType AS CHAR)) AS PackingType,
+         d.Quantity, d.GrossWeightKg, d.GrossWeightLb, d.Brand, d.ShipmentsNumber
+  FROM ST_PortEntryDetail d LEFT JOIN GT_CATALOGOS k ON k.IdCatalogo = d.IdPackingType WHERE d.IdPortEntry = IdPortEntry ORDER BY d.Item;
   SELECT d.Item, q.EquipmentNumber FROM ST_PortEntryDetail d JOIN ST_ShipmentEquipment q ON q.IdShipmentEquipment = d.IdShipmentEquipment
   WHERE d.IdPortEntry = IdPortEntry ORDER BY d.Item;
   SELECT d.Item, d.DamagedMaterial, d.DamagedMaterialComments, d.HazMat, d.HazMatComments
@@ -651,8 +666,9 @@ DELIMITER ;
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ObtenerPedimentosXEmbarque(IN IdPartialShipment INT, IN Culture VARCHAR(10))
 BEGIN
-  SELECT d.IdDetallePrepedimento, -1 AS IdRemesa, p.NumeroPedimento, d.NumeroPartida, d.Descripcion, d.Cantidad
-  FROM GT_DetallePrepedimento d JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento
+  SELECT d.IdDetallePrepedimento, -1 AS IdRemesa, p.NumeroPedimento, d.NumeroPartida,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(pa.DescParteIngles, d.Descripcion) ELSE d.Descripcion END AS Descripcion, d.Cantidad
+  FROM GT_DetallePrepedimento d JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
   WHERE d.IdPrepedimento IN (SELECT s.IdPrepedimento FROM ST_PartialShipment s WHERE s.IdPartialShipment = IdPartialShipment
                              UNION SELECT s.IdPrepedimento FROM ST_PartialShipmentDetail s WHERE s.IdPartialShipment = IdPartialShipment AND s.Active = 1)
   ORDER BY p.NumeroPedimento, d.NumeroPartida;
