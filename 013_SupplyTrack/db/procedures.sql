@@ -471,7 +471,7 @@ BEGIN
       FROM ST_ShipmentTraficoPEPO p LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = p.IdCarrier WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
   END IF;
   IF q IN ('ALL', 'PEPOS', 'EQPEPOS') THEN
-    SELECT se.EquipmentNumber AS EquipmentNumberPEPOS, COALESCE(t.Code, '') AS Equipo, se.EquipmentNumber AS Numero
+    SELECT se.EquipmentNumber AS EquipmentNumberPEPOS, COALESCE(CASE WHEN CULTURE LIKE 'en%' THEN t.Description ELSE t.Descripcion END, t.Code, '') AS Equipo, se.EquipmentNumber AS Numero
       FROM ST_ShipmentEquipment se LEFT JOIN ST_CatEquipmentType t ON t.IdCatalog = se.IdEquipmentType
       WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.IdShipmentTraficoPEPO IS NOT NULL;
   END IF;
@@ -484,7 +484,7 @@ BEGIN
       WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
   END IF;
   IF q IN ('ALL', 'POSPDA', 'PDADF', 'EQPOPDA', 'EQPDADF') THEN
-    SELECT se.EquipmentNumber AS EquipmentNumberPOSPDA, COALESCE(t.Code, '') AS Equipo, se.EquipmentNumber AS Numero
+    SELECT se.EquipmentNumber AS EquipmentNumberPOSPDA, COALESCE(CASE WHEN CULTURE LIKE 'en%' THEN t.Description ELSE t.Descripcion END, t.Code, '') AS Equipo, se.EquipmentNumber AS Numero
       FROM ST_ShipmentEquipment se LEFT JOIN ST_CatEquipmentType t ON t.IdCatalog = se.IdEquipmentType
       WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.IdShipmentTraficoPOPD IS NOT NULL;
   END IF;
@@ -517,7 +517,7 @@ BEGIN
   IF q IN ('ALL', 'PDADF', 'DF', 'COPDADF') THEN
     SELECT c.CargoOrderNumber AS ORDEN, c.IdCargoOrder, c.OperationType, NULL AS ETA, MAX(p.ReceiptDate) AS FECHARECIBO,
            MAX(p.ReceivedBy) AS ReceivedBy, c.GuideNumber AS GUIA, c.EquipmentNumber AS NOEQUIPO,
-           COALESCE((SELECT t.Code FROM ST_ShipmentEquipment se JOIN ST_CatEquipmentType t ON t.IdCatalog = se.IdEquipmentType
+           COALESCE((SELECT CASE WHEN CULTURE LIKE 'en%' THEN t.Description ELSE t.Descripcion END FROM ST_ShipmentEquipment se JOIN ST_CatEquipmentType t ON t.IdCatalog = se.IdEquipmentType
              WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.EquipmentNumber = c.EquipmentNumber LIMIT 1), '') AS TEQUIPO,
            IF(c.Status = 'C', 0, 1) AS ESTATUS
       FROM ST_ShipmentTraficoPDADF p JOIN CargoOrder c ON c.IdCargoOrder = p.IdCargoOrder WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO

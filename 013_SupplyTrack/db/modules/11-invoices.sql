@@ -287,7 +287,8 @@ BEGIN
          o.IdCliente, o.FechaOrden, o.Abierta, o.Activo
   FROM ST_OrdenCompra o LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = o.IdProveedor
   WHERE o.IdOrden = idOrden;
-  SELECT d.IdPartesXOrdenCompra, d.IdOrden, d.Item, d.IdParte, x.NumeroParteCompania, x.DescParte, d.CantidadUMC,
+  SELECT d.IdPartesXOrdenCompra, d.IdOrden, d.Item, d.IdParte, x.NumeroParteCompania,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(x.DescParteIngles, x.DescParte) ELSE x.DescParte END AS DescParte, d.CantidadUMC,
          d.PrecioUnitario, d.CantidadUMC * d.PrecioUnitario AS Importe, d.NumeroParteXProveedor
   FROM ST_PartesXOrdenCompra d LEFT JOIN Parte x ON x.IdParte = d.IdParte
   WHERE d.IdOrden = idOrden
