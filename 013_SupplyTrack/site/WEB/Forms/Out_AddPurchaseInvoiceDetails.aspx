@@ -65,7 +65,7 @@
         <obougrid:Column Visible="false" />
       </Columns>
       <Templates>
-        <obougrid:GridTemplate ID="SelectTemplate" runat="server"><Template><asp:HiddenField ID="hdnEnableSelection" runat="server" Value="true" /><input type="checkbox" name="chkSelect" /> Quantity <input type="text" name="txtQuantity" value='<%# Eval("CantidadPorFacturarUMC") %>' /> Unitary price <input type="text" name="txtUnitaryPrice" value='<%# Eval("PrecioUnitario") %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="SelectTemplate" runat="server"><Template><asp:HiddenField ID="hdnEnableSelection" runat="server" Value="true" /><input type="checkbox" name="chkSelect" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <input type="text" name="txtQuantity" value='<%# Eval("CantidadPorFacturarUMC") %>' /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitaryPrice %>" /> <input type="text" name="txtUnitaryPrice" value='<%# Eval("PrecioUnitario") %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="MaxMinEvent" runat="server"><Template><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaxMinEvent %>" /> <asp:DropDownList ID="cmbMaxMinEvent" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="SelectEventTemplate" runat="server"><Template><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleaseEvent %>" /> <asp:DropDownList ID="cmbReleaseEvent" runat="server" /><asp:Label ID="lblMaxMinEventDate" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>

@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblErrorMessage" runat="server" />
     <div id="lblMainTitle" runat="server"></div>
-    <input type="button" id="Button1" runat="server" />
+    <input type="button" id="Button1" runat="server" style="display:none" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Button ID="btnShowMessages" Text="<%$ Resources:SupplyTrack, ShowMessages %>" runat="server" OnClick="btnShowMessages_Click" />

@@ -84,7 +84,7 @@
         <obougrid:GridTemplate ID="addTemplate" runat="server"><Template></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="deleteEditTemplate" runat="server"><Template><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="EditSNDTemplate" runat="server"><Template></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="templateHistory" runat="server"><Template><a href="#" onclick="event.stopPropagation(); window.open('Pop_HistoryShippingNotice.aspx?IdDetail=<%# Container.Value %>', 'MyOpenWindowHistory', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=800,height=400'); return false;">History</a></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="templateHistory" runat="server"><Template><a href="#" onclick="event.stopPropagation(); window.open('Pop_HistoryShippingNotice.aspx?IdDetail=<%# Container.Value %>', 'MyOpenWindowHistory', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=800,height=400'); return false;"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, History %>" /></a></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="templateModification" runat="server"><Template></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tmpltComment" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="templateSalesOrder" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -133,7 +133,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SKIDNumber %>" /> <asp:TextBox ID="txtSKIDNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TrackingNumber %>" /> <asp:TextBox ID="txtTrackingNumber" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldTrackingNumber" runat="server" ValidationGroup="Detail" ControlToValidate="txtTrackingNumber" Text="*" />
-    BXSSKID <asp:RadioButtonList ID="radBXSSKID" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BXSSKID %>" /> <asp:RadioButtonList ID="radBXSSKID" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="txtComments" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SKIDHeight %>" /> <asp:TextBox ID="txtSKIDHeight" runat="server" />
     <asp:RangeValidator ID="RgvSKIDHeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDHeight" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
@@ -154,8 +154,8 @@
     <obougrid:Grid ID="grdDetailByModel" runat="server" OnRebind="grdDetailByModel_Rebind" OnRowDataBound="grdDetailByModel_DataBound" />
     <obougrid:GridTemplate ID="TmplQtyRequired" runat="server" />
     <obougrid:GridTemplate ID="TmplCustomerPO" runat="server" />
-    <asp:Button ID="Button1" runat="server" />
-    <asp:Button ID="Button2" runat="server" />
+    <asp:Button ID="Button1" runat="server" style="display:none" />
+    <asp:Button ID="Button2" runat="server" style="display:none" />
     <asp:HiddenField ID="hdfResult" runat="server" />
     <dramwind:Dialog ID="owdAutogenerateInvoiceNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtInvoiceNumber" runat="server" />

@@ -76,7 +76,7 @@
     <div id="labelTotalTotals" runat="server"></div>
     <input type="button" id="buttonAttachedFiles" value="<%$ Resources:SupplyTrack, AttachedFiles %>" runat="server" onclick="OpenAddImages()" />
     <asp:UpdatePanel ID="UpdatePanelDetails" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <div id="divTPSDetails" runat="server"><a href="#" onclick="stOpenWindow('Pop_TPSInvoiceDetail.aspx?TPSID=' + stControl('HiddenFieldIdTPSInvoice').value, 750, 550); return false;">Add detail</a></div>
+    <div id="divTPSDetails" runat="server"><a href="#" onclick="stOpenWindow('Pop_TPSInvoiceDetail.aspx?TPSID=' + stControl('HiddenFieldIdTPSInvoice').value, 750, 550); return false;"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddDetail %>" /></a></div>
     <obougrid:Grid ID="gridTPSInvoiceDetails" runat="server" AutoGenerateColumns="false">
       <Columns>
         <obougrid:Column DataField="IdTPSInvoiceDetail" Visible="false" />

@@ -94,7 +94,7 @@
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeOperation %>" /> <asp:TextBox ID="txtTipoOperacion" runat="server" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RFCsConsulta %>" /> <asp:TextBox ID="txtRFCConsulta" runat="server" />
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObservaciones" runat="server" />
-                Numero adenda <asp:TextBox ID="txtAdendaNumber" runat="server" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AdendaNumber %>" /> <asp:TextBox ID="txtAdendaNumber" runat="server" />
                 <asp:Label ID="lblEstatusAdendaValue" runat="server" />
                 <asp:LinkButton ID="lnkEstatusAdenda" Text="<%$ Resources:SupplyTrack, AddendumStatus %>" runat="server" OnClick="lnkEstatusAdenda_Click" />
                 <asp:LinkButton ID="lnkEditarUbicaciones" runat="server" Visible="false" OnClick="lnkEditarUbicaciones_Click" />

@@ -17,6 +17,6 @@
     <asp:Literal ID="LtlGridEEIParties" runat="server" />
     <table><tr id="trRelatedDocuments" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdRelatedDocuments" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRelatedDocuments_RowDataBound">
-      <Columns><asp:BoundField DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" /><asp:TemplateField><ItemTemplate><a id="hrefLinkCargoRelease" runat="server">Cargo release</a><asp:HiddenField ID="hdnIdCargoRelease" runat="server" Value='<%# Eval("IdCargoRelease") %>' /></ItemTemplate></asp:TemplateField></Columns>
+      <Columns><asp:BoundField DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" /><asp:TemplateField><ItemTemplate><a id="hrefLinkCargoRelease" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /></a><asp:HiddenField ID="hdnIdCargoRelease" runat="server" Value='<%# Eval("IdCargoRelease") %>' /></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
 </asp:Content>

@@ -41,7 +41,7 @@
     <asp:HiddenField ID="HiddenFieldInvoiceState" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActive" runat="server" />
-    <input type="button" id="btnSearch" value="OK" onclick="__doPostBack('<%= UpdatePanelResults.UniqueID %>', 'Search');" />
+    <input type="button" id="btnSearch" value="<%= GetGlobalResourceObject("SupplyTrack", "Search") %>" onclick="__doPostBack('<%= UpdatePanelResults.UniqueID %>', 'Search');" />
     <asp:UpdatePanel ID="UpdatePanelResults" runat="server" OnLoad="UpdatePanelResults_Load"><ContentTemplate>
     <obougrid:Grid ID="gridTPSInvoices" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="OnRecordSelected">
       <Columns>

@@ -85,14 +85,14 @@
     <table><tr id="TrPercentWeight" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackagePercentWeight %>" /> <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
     <asp:RegularExpressionValidator ID="revTxtPackagePercentWeight" runat="server" ControlToValidate="txtPackagePercentWeight" ValidationExpression=".*" Text="*" />
-    COO <asp:DropDownList ID="ddlCOO" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CountryOrigin %>" /> <asp:DropDownList ID="ddlCOO" runat="server" />
     <asp:Label ID="lblCOO" runat="server" />
     <asp:HiddenField ID="hdnIdCOO" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Package %>" /> <st:PostedValueDropDownList ID="ddlPackage" runat="server" />
     <div id="lblSerialNumbersTittle" runat="server"></div>
     <table id="tblServices" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="UpdatePanelTxtSeries" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Series <asp:TextBox ID="TxtSeries" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumber %>" /> <asp:TextBox ID="TxtSeries" runat="server" />
     <asp:Button ID="ButtonAddSerie" Text="<%$ Resources:SupplyTrack, AddSerialNumber %>" runat="server" OnClick="ButtonAddSerie_Click" CausesValidation="false" />
     <asp:Button ID="ButtonDeleteAllSerie" Text="<%$ Resources:SupplyTrack, DeleteAllSerialNumbers %>" runat="server" OnClick="ButtonDeleteAllSerie_Click" CausesValidation="false" />
     <asp:Label ID="Label1" runat="server" />

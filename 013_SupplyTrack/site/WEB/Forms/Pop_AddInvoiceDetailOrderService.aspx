@@ -42,7 +42,7 @@
     <dramwind:Dialog ID="dlgForumCreate" runat="server">
     <asp:DropDownList ID="ddlCausa" runat="server" />
     <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" Text="*" />
-    Cause factor <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CauseFactor %>" /> <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
     <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Observations %>" /> <asp:TextBox ID="txtObservations" runat="server" />
     <asp:Button ID="btnApplyEx" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApplyEx_Click" />
