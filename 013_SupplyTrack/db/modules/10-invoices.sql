@@ -124,7 +124,7 @@ CREATE TABLE IF NOT EXISTS ST_RelRetentionInvoice (
 -- invoice's DateRequestCOVE) and the remittance dates, with the pedimento that holds each (FacturaXPedimento); when no
 -- invoice date is given, the invoice date interval picked (IntervalDefaultInvoice SemanaActual: this week, from Sunday;
 -- MesActual: this month); the supplier, customer, sender, receiver and carrier as typed (number / name); an entity's
--- session (IdEntidad, -1 for the company's) sees the invoices it supplies or buys.
+-- session (IdEntidad, -1 for the company's) sees the invoices it supplies or buys. The status reads Open/Closed (Abierta/Cerrada) in the culture (Cultura): open (O) or not, as the Estatus filter takes it.
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_GetInvoicesReport(IN BusquedaAvanzada VARCHAR(10), IN NumeroFactura VARCHAR(50),
   IN Cove VARCHAR(50), IN IdProveedor INT, IN IdCliente INT, IN IdEnviadoPor INT, IN IdEnviadoA INT, IN Estatus VARCHAR(10),
@@ -140,7 +140,9 @@ CREATE OR REPLACE PROCEDURE ST_GetInvoicesReport(IN BusquedaAvanzada VARCHAR(10)
 BEGIN
   DECLARE desde DATE DEFAULT CASE IntervalDefaultInvoice WHEN 'SemanaActual' THEN CURDATE() - INTERVAL DAYOFWEEK(CURDATE()) - 1 DAY
                                                          WHEN 'MesActual' THEN DATE_FORMAT(CURDATE(), '%Y-%m-01') END;
-  SELECT f.IdFactura, f.NumeroFactura, f.IndicadorEstado AS Estatus, f.FechaFactura, f.ValorDolar AS ValorUSD,
+  SELECT f.IdFactura, f.NumeroFactura,
+         CASE WHEN f.IndicadorEstado = 'O' THEN IF(Cultura LIKE 'en%', 'Open', 'Abierta') ELSE IF(Cultura LIKE 'en%', 'Closed', 'Cerrada') END AS Estatus,
+         f.FechaFactura, f.ValorDolar AS ValorUSD,
          p.NumeroEntidad AS Proveedor, c.NumeroEntidad AS Cliente, m.CodigoISO3 AS Moneda, f.Total, f.EDocument AS Cove,
          COALESCE(fp.IdPrepedimento, 0) AS IdPedimento, pe.NumeroPedimento, pe.TipoOperacion AS IdTipoOperacion
   FROM Factura f
