@@ -1257,8 +1257,9 @@ namespace SupplyTrack.WEB.Forms
             UbicacionBLL ubicacionBLL = new UbicacionBLL(SupplyTrackPage.getLoginInfo());
             Ubicacion ubi = ubicacionBLL.Select(ubicacionBLL.SelectLocationByNumber(txt.Text.Trim()));
             hdnId.Value = ubi != null ? ubi.IdUbicacion.ToString() : "-1";
-            lblDesc.Text = ubi != null ? ubi.Descripcion : "-1";
-            txt.Text = ubi != null ? ubi.NumeroUbicacion : string.Empty;
+            lblDesc.Text = ubi != null ? ubi.Descripcion : string.Empty;
+            lblErrors.Text = ubi != null ? string.Empty : Resources.Errors.LocationNotFound;
+            txt.Text = ubi != null ? ubi.NumeroUbicacion : txt.Text;
         }
 
         protected void scCargoRelease_Validated(object sender, WEB.UserControls.SupplyTrackSearchControlEventArgs<SupplyTrack.Objects.CargoRelease> e)

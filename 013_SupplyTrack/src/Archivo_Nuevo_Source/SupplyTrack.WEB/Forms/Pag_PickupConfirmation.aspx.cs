@@ -537,8 +537,9 @@ namespace SupplyTrack.WEB.Forms
                 idUbicacion = ubicacionBLL.SelectLocationByNumber(txtUbicacionCargoRelease.Text.Trim());
             Ubicacion ubi = ubicacionBLL.Select(idUbicacion);
             hdnIdUbicacionDestinoCargoRelease.Value = ubi != null ? ubi.IdUbicacion.ToString() : "-1";
-            lblDestinyLocationDescCargoRelease.Text = ubi != null ? ubi.Descripcion : "-1";
-            txtUbicacionCargoRelease.Text = ubi != null ? ubi.NumeroUbicacion : string.Empty;
+            lblDestinyLocationDescCargoRelease.Text = ubi != null ? ubi.Descripcion : string.Empty;
+            lblErrors.Text = ubi != null ? string.Empty : Errors.LocationNotFound;
+            txtUbicacionCargoRelease.Text = ubi != null ? ubi.NumeroUbicacion : txtUbicacionCargoRelease.Text;
         }
 
         protected void btnApplyFilterCargoRelease_OnClick(object sender, EventArgs e)
