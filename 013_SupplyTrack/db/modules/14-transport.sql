@@ -233,17 +233,22 @@ BEGIN
 END //
 
 -- The transport document searches' grid (ST_ConsultarDocumentosTransporteXGuia and ST_ConsultarDocumentosTransporte):
--- the documents of tmpDocumentosTransporte in the grid's columns, by number (porGuia 1) or latest departure first
-CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporteGrid(IN porGuia TINYINT)
+-- the documents of tmpDocumentosTransporte in the grid's columns, by number (porGuia 1) or latest departure first; the
+-- transport type's name, the operation's and the dates in the user's culture
+CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporteGrid(IN porGuia TINYINT, IN culture VARCHAR(10))
 BEGIN
+  DECLARE en TINYINT DEFAULT COALESCE(culture LIKE 'en%', 0);
   SELECT d.IdDocumentoTransporte, CONCAT(d.IdDocumentoTransporte, '&IdTipoTransporte=', COALESCE(d.IdTipoTransporte, 3)) AS Liga,
-         d.TipoTransporte, d.Guia1,
+         COALESCE(IF(en, COALESCE(tt.Name, tt.Nombre), tt.Nombre), d.TipoTransporte) AS TipoTransporte, d.Guia1,
          (SELECT GROUP_CONCAT(e.RazonSocial) FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
-          WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.Tipo = 'E') AS Embarcador, NULL AS Operacion,
-         DATE_FORMAT(d.FechaSalida, '%d/%m/%Y') AS FechaSalida, t.RazonSocial AS Transportista, t.NumeroEntidad AS Carrier,
+          WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.Tipo = 'E') AS Embarcador,
+         CASE d.TipoOperacion WHEN 1 THEN IF(en, 'Import', 'Importación') WHEN 2 THEN IF(en, 'Export', 'Exportación')
+           WHEN 3 THEN IF(en, 'Domestic purchase', 'Compra nacional') WHEN 4 THEN IF(en, 'Domestic sale', 'Venta nacional')
+           WHEN 5 THEN IF(en, 'Change of location', 'Cambio de ubicación') END AS Operacion,
+         DATE_FORMAT(d.FechaSalida, IF(en, '%m/%d/%Y', '%d/%m/%Y')) AS FechaSalida, t.RazonSocial AS Transportista, t.NumeroEntidad AS Carrier,
          (SELECT o.Name FROM ST_RutaLogistica r JOIN ST_Port o ON o.IdPort = r.IdOrigen WHERE r.IdRutaLogistica = d.IdRutaLogistica) AS Origen,
          (SELECT o.Name FROM ST_RutaLogistica r JOIN ST_Port o ON o.IdPort = r.IdDestinoFinal WHERE r.IdRutaLogistica = d.IdRutaLogistica) AS Destino,
-         DATE_FORMAT(d.FechaETA, '%d/%m/%Y %H:%i') AS FechaETA, NULL AS FechaRTA,
+         DATE_FORMAT(d.FechaETA, IF(en, '%m/%d/%Y %H:%i', '%d/%m/%Y %H:%i')) AS FechaETA, NULL AS FechaRTA,
          (SELECT l.NumeroUbicacion FROM GT_UBICACIONES l WHERE l.IdUbicacion = d.IdUbicacionFinal) AS UbicacionDestino,
          (SELECT GROUP_CONCAT(e.RazonSocial) FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
           WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.Tipo = 'R') AS Receptor,
@@ -253,7 +258,7 @@ BEGIN
          (SELECT MIN(m.BLMasterNumber) FROM ST_RelBLMaster r JOIN ST_BLMaster m ON m.IdBLMaster = r.IdBLMaster
           WHERE r.IdDocumentoTransporte = d.IdDocumentoTransporte) AS BLMasterNumber, d.Invoiced
   FROM tmpDocumentosTransporte x JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = x.IdDocumentoTransporte
-  LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
+  LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista LEFT JOIN GT_CATALOGOS tt ON tt.IdCatalogo = d.IdTipoTransporte
   ORDER BY CASE WHEN porGuia = 1 THEN NULL ELSE d.FechaSalida END DESC, d.Guia1;
 END //
 
@@ -273,7 +278,7 @@ BEGIN
     AND (COALESCE(idTransportista, -1) <= 0 OR d.IdTransportista = idTransportista)
     AND (COALESCE(IdProveedor, -1) <= 0 OR EXISTS (SELECT 1 FROM ST_UbicacionesXDocumentoTransporte s
                                                   WHERE s.IdDocumentoTransporte = d.IdDocumentoTransporte AND s.Tipo = 'E' AND s.IdEntidad = IdProveedor));
-  CALL ST_ConsultarDocumentosTransporteGrid(1);
+  CALL ST_ConsultarDocumentosTransporteGrid(1, culture);
   SELECT u.IdDocumentoTransporte, e.RazonSocial AS Embarcador
   FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
   JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = u.IdDocumentoTransporte
@@ -298,7 +303,7 @@ BEGIN
     AND (COALESCE(idTransportista, -1) <= 0 OR d.IdTransportista = idTransportista)
     AND (COALESCE(IdProveedor, -1) <= 0 OR EXISTS (SELECT 1 FROM ST_UbicacionesXDocumentoTransporte s
                                                   WHERE s.IdDocumentoTransporte = d.IdDocumentoTransporte AND s.Tipo = 'E' AND s.IdEntidad = IdProveedor));
-  CALL ST_ConsultarDocumentosTransporteGrid(1);
+  CALL ST_ConsultarDocumentosTransporteGrid(1, culture);
   SELECT u.IdDocumentoTransporte, e.RazonSocial AS Embarcador
   FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
   JOIN tmpDocumentosTransporte x ON x.IdDocumentoTransporte = u.IdDocumentoTransporte WHERE u.Tipo = 'E';
@@ -553,21 +558,33 @@ BEGIN
   ELSEIF id IS NULL OR id <= 0 THEN
     INSERT INTO ST_DocumentoTransporte (IdCompania, Guia1, Guia2, Guia3, TipoTransporte, IdTipoTransporte, TipoOperacion,
       IdTransportista, FechaSalida, FechaETA, TotalCollect, TotalPrepaid, IdMoneda, CreatedBy, DateCreated, Activo,
-      IdRutaLogistica, IdEntidadFinal, IdUbicacionFinal)
+      IdRutaLogistica, IdEntidadFinal, IdUbicacionFinal, Preembarcador, LugarRecepcion, LugarEntrega, Notificar1, Notificar2,
+      NumeroOriginal, DatosEmbarque, IdPatenteExpo, IdPatenteImpo, IdAduanaExpo, ContactoEmbarcador, ContactoReceptor)
     VALUES (idCompania, COALESCE(Guia1, ''), Guia2, Guia3, tipo, IdTipoTransporte, TipoOperacion, IdTransportista,
       STR_TO_DATE(FechaSalida, '%Y%m%d %H:%i'), STR_TO_DATE(FechaETA, '%Y%m%d %H:%i'), COALESCE(TotalCollect, 0),
       COALESCE(TotalPrepaid, 0), IdMoneda, createdBy, NOW(), 1, NULLIF(IdRutaLogistica, -1), NULLIF(IdEntidadFinal, -1),
-      NULLIF(IdUbicacionFinal, -1));
-    SELECT LAST_INSERT_ID();
+      NULLIF(IdUbicacionFinal, -1), preembarcador, LugarRecepcion, LugarEntrega, Notificar1, Notificar2, NumeroOriginal,
+      DatosEmbarque, IdPatenteExpo, IdPatenteImpo, IdAduanaExpo, NULLIF(ContactoEmbarcador, '-1'), NULLIF(ContactoReceptor, '-1'));
+    SET id = LAST_INSERT_ID();
   ELSE
     UPDATE ST_DocumentoTransporte d SET d.Guia1 = COALESCE(Guia1, ''), d.Guia2 = Guia2, d.Guia3 = Guia3,
       d.TipoOperacion = TipoOperacion, d.IdTransportista = IdTransportista, d.FechaSalida = STR_TO_DATE(FechaSalida, '%Y%m%d %H:%i'),
       d.FechaETA = STR_TO_DATE(FechaETA, '%Y%m%d %H:%i'), d.TotalCollect = COALESCE(TotalCollect, 0),
       d.TotalPrepaid = COALESCE(TotalPrepaid, 0), d.IdMoneda = IdMoneda, d.IdRutaLogistica = NULLIF(IdRutaLogistica, -1),
-      d.IdEntidadFinal = NULLIF(IdEntidadFinal, -1), d.IdUbicacionFinal = NULLIF(IdUbicacionFinal, -1)
+      d.IdEntidadFinal = NULLIF(IdEntidadFinal, -1), d.IdUbicacionFinal = NULLIF(IdUbicacionFinal, -1),
+      d.Preembarcador = preembarcador, d.LugarRecepcion = LugarRecepcion, d.LugarEntrega = LugarEntrega,
+      d.Notificar1 = Notificar1, d.Notificar2 = Notificar2, d.NumeroOriginal = NumeroOriginal, d.DatosEmbarque = DatosEmbarque,
+      d.IdPatenteExpo = IdPatenteExpo, d.IdPatenteImpo = IdPatenteImpo, d.IdAduanaExpo = IdAduanaExpo,
+      d.ContactoEmbarcador = NULLIF(ContactoEmbarcador, '-1'), d.ContactoReceptor = NULLIF(ContactoReceptor, '-1'),
+      d.Activo = COALESCE(Activo, d.Activo)
     WHERE d.IdDocumentoTransporte = id;
-    SELECT id;
   END IF;
+  -- the BL master typed (its number): the document joins the company's BL master of that number
+  IF id > 0 AND COALESCE(strBLMaster, '') <> '' THEN
+    INSERT IGNORE INTO ST_RelBLMaster (IdBLMaster, IdDocumentoTransporte)
+    SELECT m.IdBLMaster, id FROM ST_BLMaster m WHERE m.IdCompany = idCompania AND m.BLMasterNumber = strBLMaster;
+  END IF;
+  SELECT id;
 END //
 
 -- ST_AplicarEmbarcadoresXDocumentoTransporte / ST_AplicarReceptoresXDocumentoTransporte: the document's shippers or
@@ -618,6 +635,10 @@ ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS IdTipoCarga INT NULL, ADD CO
 ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS IdTabulador INT NULL;
 -- and its freight (AplicarPackingList's Flete: the equipment's own amount, which its charges add to; PackingList.Freight)
 ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS Flete DOUBLE NULL;
+-- and its declared amount, in its currency and in USD, and its total in USD (AplicarPackingList's TotalImporteDeclarado,
+-- TotalImporteDeclaradoUSD, TotalImporteUSD: the equipment grid's columns)
+ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS ImporteDeclarado DOUBLE NULL, ADD COLUMN IF NOT EXISTS ImporteDeclaradoUSD DOUBLE NULL,
+  ADD COLUMN IF NOT EXISTS TotalImporteUSD DOUBLE NULL;
 ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS RutaAceptada TINYINT(1) NULL;
 -- The document's logistic route, final location (its entity and location) and arrival by route, which the transport
 -- document and packing list forms save (clsDocumentoTransporte.Aplicar) and read back (Consultar); the third carrier and
@@ -625,6 +646,16 @@ ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS RutaAceptada TINYINT
 ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS IdRutaLogistica INT NULL, ADD COLUMN IF NOT EXISTS IdEntidadFinal INT NULL,
   ADD COLUMN IF NOT EXISTS IdUbicacionFinal INT NULL, ADD COLUMN IF NOT EXISTS IdCarrier3 INT NULL,
   ADD COLUMN IF NOT EXISTS NameShip VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS IdShip INT NULL;
+-- The document's informative data (pre-carriage by, places of receipt and delivery, notify 1 and 2, number of originals,
+-- shipment data), the export and import patents, export customs and the shipper's and receiver's contacts (logins) that
+-- clsDocumentoTransporte.Aplicar saves and Consultar reads back
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS Preembarcador VARCHAR(200) NULL,
+  ADD COLUMN IF NOT EXISTS LugarRecepcion VARCHAR(200) NULL, ADD COLUMN IF NOT EXISTS LugarEntrega VARCHAR(200) NULL,
+  ADD COLUMN IF NOT EXISTS Notificar1 VARCHAR(200) NULL, ADD COLUMN IF NOT EXISTS Notificar2 VARCHAR(200) NULL,
+  ADD COLUMN IF NOT EXISTS NumeroOriginal VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS DatosEmbarque VARCHAR(500) NULL,
+  ADD COLUMN IF NOT EXISTS IdPatenteExpo INT NULL, ADD COLUMN IF NOT EXISTS IdPatenteImpo INT NULL,
+  ADD COLUMN IF NOT EXISTS IdAduanaExpo INT NULL, ADD COLUMN IF NOT EXISTS ContactoEmbarcador VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS ContactoReceptor VARCHAR(50) NULL;
 
 DELIMITER //
 -- clsDocumentoTransporte.AplicarPackingList (PackingList's "add equipment"): adds the document's equipment (IdPackingList
@@ -637,9 +668,11 @@ CREATE OR REPLACE PROCEDURE ST_AplicarPackingList(IN IdPackingList INT, IN IdDoc
 BEGIN
   IF IdPackingList IS NULL OR IdPackingList <= 0 THEN
     INSERT INTO ST_PackingList (IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, SerialNumber,
-      TipoPago, IdMoneda, TotalImporte, EntidadFederativa, Bultos, IdTipoCarga, IdTipoServicio, Flete)
+      TipoPago, IdMoneda, TotalImporte, EntidadFederativa, Bultos, IdTipoCarga, IdTipoServicio, Flete, ImporteDeclarado,
+      ImporteDeclaradoUSD, TotalImporteUSD, IdTabulador)
     SELECT d.IdCompania, d.IdDocumentoTransporte, NumeroEquipo, IdEquipo, NumeroEquipo, NumeroSerie, TipoPago, IdMoneda,
-      TotalImporte, EntidadFederativa, Bultos, NULLIF(idCargoType, -1), NULLIF(idServiceType, -1), Flete
+      TotalImporte, EntidadFederativa, Bultos, NULLIF(idCargoType, -1), NULLIF(idServiceType, -1), Flete, TotalImporteDeclarado,
+      TotalImporteDeclaradoUSD, TotalImporteUSD, NULLIF(IdTabulador, -1)
     FROM ST_DocumentoTransporte d WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
     SELECT LAST_INSERT_ID();
   ELSE
@@ -648,7 +681,9 @@ BEGIN
       p.TipoPago = COALESCE(TipoPago, p.TipoPago), p.IdMoneda = COALESCE(IdMoneda, p.IdMoneda), p.TotalImporte = COALESCE(TotalImporte, p.TotalImporte),
       p.EntidadFederativa = COALESCE(EntidadFederativa, p.EntidadFederativa), p.Bultos = COALESCE(Bultos, p.Bultos),
       p.IdTipoCarga = COALESCE(NULLIF(idCargoType, -1), p.IdTipoCarga), p.IdTipoServicio = COALESCE(NULLIF(idServiceType, -1), p.IdTipoServicio),
-      p.Flete = COALESCE(Flete, p.Flete)
+      p.Flete = COALESCE(Flete, p.Flete), p.ImporteDeclarado = COALESCE(TotalImporteDeclarado, p.ImporteDeclarado),
+      p.ImporteDeclaradoUSD = COALESCE(TotalImporteDeclaradoUSD, p.ImporteDeclaradoUSD),
+      p.TotalImporteUSD = COALESCE(TotalImporteUSD, p.TotalImporteUSD), p.IdTabulador = COALESCE(NULLIF(IdTabulador, -1), p.IdTabulador)
     WHERE p.IdPackingList = IdPackingList;
     SELECT IdPackingList;
   END IF;
@@ -660,8 +695,8 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarPackingListXDocumento(IN IdDocumentoTran
 BEGIN
   SELECT p.IdPackingList, p.IdEquipmentType AS IdEquipo, p.EquipmentNumber AS NumeroEquipo,
          CASE WHEN culture LIKE 'en%' THEN COALESCE(e.Name, e.Nombre) ELSE e.Nombre END AS Equipo,
-         NULL AS ImporteDeclarado, NULL AS ImporteDeclaradoUSD, p.TotalImporte, m.Nombre AS Moneda, NULL AS TotalImporteUSD,
-         COALESCE(p.IdMoneda, -1) AS IdMoneda, NULL AS IdTabulador, p.TipoPago, p.SerialNumber AS NumeroSerie,
+         p.ImporteDeclarado, p.ImporteDeclaradoUSD, p.TotalImporte, CASE WHEN culture LIKE 'en%' THEN COALESCE(m.Name, m.Nombre) ELSE m.Nombre END AS Moneda, p.TotalImporteUSD,
+         COALESCE(p.IdMoneda, -1) AS IdMoneda, p.IdTabulador, p.TipoPago, p.SerialNumber AS NumeroSerie,
          p.EntidadFederativa, p.Bultos
   FROM ST_PackingList p LEFT JOIN GT_CATALOGOS e ON e.IdCatalogo = p.IdEquipmentType LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = p.IdMoneda
   WHERE p.IdTransportDocument = IdDocumentoTransporte AND p.Active = 1
@@ -675,8 +710,9 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarPackingListXDocumentoQuoted(IN IdDocumen
 BEGIN
   SELECT p.IdPackingList, p.IdEquipmentType AS IdEquipo, p.EquipmentNumber AS NumeroEquipo,
          CASE WHEN culture LIKE 'en%' THEN COALESCE(e.Name, e.Nombre) ELSE e.Nombre END AS Equipo,
-         NULL AS ImporteDeclarado, NULL AS ImporteDeclaradoUSD, COALESCE(p.TotalImporte, 0) AS TotalImporte, m.Nombre AS Moneda, NULL AS TotalImporteUSD,
-         COALESCE(p.IdMoneda, -1) AS IdMoneda, NULL AS IdTabulador, p.TipoPago, p.SerialNumber AS NumeroSerie,
+         p.ImporteDeclarado, p.ImporteDeclaradoUSD, COALESCE(p.TotalImporte, 0) AS TotalImporte, CASE WHEN culture LIKE 'en%' THEN COALESCE(m.Name, m.Nombre) ELSE m.Nombre END AS Moneda,
+         p.TotalImporteUSD,
+         COALESCE(p.IdMoneda, -1) AS IdMoneda, p.IdTabulador, p.TipoPago, p.SerialNumber AS NumeroSerie,
          p.EntidadFederativa, p.Bultos, COALESCE(p.IdTipoCarga, -1) AS IdTipoCarga, COALESCE(p.IdTipoServicio, -1) AS IdTipoServicio,
          COALESCE(p.Flete, 0) AS Flete
   FROM ST_PackingList p LEFT JOIN GT_CATALOGOS e ON e.IdCatalogo = p.IdEquipmentType LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = p.IdMoneda
@@ -843,10 +879,14 @@ END //
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentoTransporteXId(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
 BEGIN
   SELECT d.IdDocumentoTransporte, d.Guia1, d.Guia2, d.Guia3, COALESCE(d.TipoOperacion, 1) AS TipoOperacion, d.IdTransportista,
-         '' AS Preembarcador, '' AS LugarEntrega, '' AS LugarRecepcion, '' AS Notificar1, '' AS Notificar2, '' AS NumeroOriginal,
-         '' AS DatosEmbarque, d.IdRutaLogistica, NULL AS FechaRTA, d.FechaSalida, DATE_FORMAT(d.FechaSalida, '%H') AS HoraS,
-         DATE_FORMAT(d.FechaSalida, '%i') AS MinutoS, d.FechaETA, d.Activo, d.IdMoneda, NULL AS IdPatenteExpo, NULL AS IdPatenteImpo,
-         NULL AS IdAduanaExpo, NULL AS ContactoEmbarcador, NULL AS ContactoReceptor
+         COALESCE(d.Preembarcador, '') AS Preembarcador, COALESCE(d.LugarEntrega, '') AS LugarEntrega,
+         COALESCE(d.LugarRecepcion, '') AS LugarRecepcion, COALESCE(d.Notificar1, '') AS Notificar1, COALESCE(d.Notificar2, '') AS Notificar2,
+         COALESCE(d.NumeroOriginal, '') AS NumeroOriginal, COALESCE(d.DatosEmbarque, '') AS DatosEmbarque, d.IdRutaLogistica,
+         NULL AS FechaRTA, d.FechaSalida, DATE_FORMAT(d.FechaSalida, '%H') AS HoraS,
+         DATE_FORMAT(d.FechaSalida, '%i') AS MinutoS, d.FechaETA, d.Activo, d.IdMoneda, d.IdPatenteExpo, d.IdPatenteImpo,
+         d.IdAduanaExpo, d.ContactoEmbarcador, d.ContactoReceptor,
+         (SELECT MIN(m.BLMasterNumber) FROM ST_RelBLMaster r JOIN ST_BLMaster m ON m.IdBLMaster = r.IdBLMaster
+          WHERE r.IdDocumentoTransporte = d.IdDocumentoTransporte) AS BLMasterNumber
   FROM ST_DocumentoTransporte d WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
   SELECT e.NumeroEntidad, e.Tipo AS TipoEntidad, e.RazonSocial, l.NumeroUbicacion, l.Descripcion, l.Domicilio, NULL AS CP, l.Ciudad,
          l.Estado, NULL AS Pais, u.IdEntidad, u.IdUbicacion
@@ -1174,7 +1214,7 @@ BEGIN
              WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND l.Recibida = 1))
          OR (Estatus = 2 AND EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
              WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND l.Recibida = 1)));
-  CALL ST_ConsultarDocumentosTransporteGrid(0);
+  CALL ST_ConsultarDocumentosTransporteGrid(0, culture);
   SELECT u.IdDocumentoTransporte, e.RazonSocial AS Embarcador
   FROM tmpDocumentosTransporte x JOIN ST_UbicacionesXDocumentoTransporte u ON u.IdDocumentoTransporte = x.IdDocumentoTransporte
   JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad WHERE u.Tipo = 'E';

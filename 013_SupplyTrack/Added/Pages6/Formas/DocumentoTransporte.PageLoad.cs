@@ -160,6 +160,7 @@ namespace SupplyTrack.Formas
             txtNotificar2.Text = registro.Rows[0]["Notificar2"].ToString();
             txtNumOriginal.Text = registro.Rows[0]["NumeroOriginal"].ToString();
             txtDatosEmbarque.Text = registro.Rows[0]["DatosEmbarque"].ToString();
+            txtMaster.Text = registro.Rows[0]["BLMasterNumber"].ToString();
             txtGuia1.Text = registro.Rows[0]["Guia1"].ToString();
             txtGuia2.Text = registro.Rows[0]["Guia2"].ToString();
             txtGuia3.Text = registro.Rows[0]["Guia3"].ToString();
