@@ -264,6 +264,7 @@ BEGIN
     AND (DeliverInstructions IS NULL OR o.DeliverInstructions LIKE CONCAT('%', DeliverInstructions, '%'))
     AND (Transfer IS NULL OR o.Transfer LIKE CONCAT('%', Transfer, '%'))
     AND (PDADF IS NULL OR PDADF <= 0 OR o.IdShipmentTransportType = PDADF)
+    AND (ETA IS NULL OR DATE(o.ETA) = DATE(ETA))
     AND (IdFactura IS NULL OR IdFactura <= 0 OR EXISTS (SELECT 1 FROM CargoOrderDetail d JOIN Factura f ON f.NumeroFactura = d.NumeroFactura
          WHERE d.IdCargoOrder = o.IdCargoOrder AND f.IdFactura = IdFactura))
     AND (EntryNumber IS NULL AND TrackingNumber IS NULL OR EXISTS (SELECT 1 FROM CargoOrderDetail d
@@ -497,3 +498,6 @@ INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item
 INSERT IGNORE INTO ST_TaxXInvoiceDetail (IdTaxXInvoiceDetail, IdTax, IdFacturaDetalleServicio, Importe) VALUES (16021, 1, 16021, 128.00);
 INSERT IGNORE INTO RelFacturaDetalleServicioDocumento (IdRelFacturaDetalleServicioDocumento, IdDetalleServicio, IdTipoDocumento, IdDocumento,
   IdCargoRelease, ValorEstimado, Module, Login) VALUES (16021, 16021, 8, 9002, 9002, 800.00, 'SCM', 'admin');
+-- The ETA of the two seeded cargo orders (db/seed.sql), by which Pag_SearchCargoOrder's ETA filter finds them
+UPDATE CargoOrder SET ETA = '2026-11-22 09:00:00' WHERE IdCargoOrder = 1 AND ETA IS NULL;
+UPDATE CargoOrder SET ETA = '2026-11-12 14:00:00' WHERE IdCargoOrder = 2 AND ETA IS NULL;
