@@ -3,7 +3,8 @@
 // RutasLogisticas is stored and found by ConsultarRutaLogistica; a surcharge rate typed in Pag_SurchargeRate is stored,
 // and a month that already has one gets the page's own message; a value rate whose period overlaps another is refused;
 // a line typed into a quote over a logistic route is stored and listed; ConsultarRutaLogistica finds a route by the
-// cities picked as origin and destination; Pag_CopyFreightQuotation finds a carrier's rate tables by the equipment type picked.
+// cities picked as origin and destination; Pag_CopyFreightQuotation finds a carrier's rate tables by the equipment type picked;
+// ConsultarTabuladores shows a route's countries, cargo and service types, equipment and currencies in English to an English user.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -159,6 +160,17 @@ namespace SupplyTrack.Tests.Modules
                                                          { "txtInitialDate", "01/01/2026" }, { "txtFinalDate", "12/31/2026" }, { "btnSearch", "Search" } });
             Assert.Contains(found, c.Html);
             Assert.DoesNotContain(notFound, c.Html);
+        }
+
+        [Fact]
+        public void ARoutesRateTablesReadInEnglishForAnEnglishUser()
+        {
+            var c = new SiteClient(site, culture: "en-US");
+            c.Get("/Formas/ConsultarTabuladores.aspx?IdRuta=1501");
+            foreach (string name in new[] { "United States", "General cargo", "Full truckload", "40 ft high cube container", "US dollar" })
+                Assert.Contains(name, c.Html);
+            foreach (string nombre in new[] { "Estados Unidos", "Carga general", "Caja completa", "Contenedor 40 pies", "DOLAR ESTADOUNIDENSE" })
+                Assert.DoesNotContain(nombre, c.Html);
         }
     }
 }

@@ -513,7 +513,10 @@ BEGIN
   SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
   FROM GT_CATALOGOS c WHERE c.IdDominio = 2 AND c.Activo = 1 ORDER BY 2;
   SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
-  FROM GT_CATALOGOS c WHERE c.IdDominio = 13 AND c.Activo = 1 ORDER BY 2;
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 13 AND c.Activo = 1
+    AND (IdTipoTransporte IS NULL OR IdTipoTransporte <= 0 OR c.IdCatalogoP = IdTipoTransporte
+         OR c.IdCatalogo IN (SELECT r.IdCatalogoP FROM GT_RelacionCatalogos r WHERE r.IdCatalogoH = IdTipoTransporte))
+  ORDER BY 2;
 END //
 
 -- clsDocumentoTransporte.ConsultarAtributosTipoDocumento: the transport type's name and the captions of its guide
@@ -727,7 +730,8 @@ BEGIN
   SELECT l.IdPackingListDetail, l.IdPackingList, p.EquipmentNumber AS NumeroEquipo, pa.NumeroParteCompania AS NumeroParte,
          pa.DescParte AS Descripcion, l.Quantity AS Cantidad, r.NumeroUbicacion AS EntregarEn, cr.Number AS CargoRelease,
          COALESCE(cr.IdCargoRelease, -1) AS IdCargoRelease,
-         f.IdProveedor, e.RazonSocial AS Proveedor, NULL AS Orden, f.NumeroFactura, um.Nombre AS UMC,
+         f.IdProveedor, e.RazonSocial AS Proveedor, NULL AS Orden, f.NumeroFactura,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(um.Name, um.Nombre) ELSE um.Nombre END AS UMC,
          l.Quantity * COALESCE(fd.PrecioUnitario, 0) AS Importe, m.CodigoISO3 AS Moneda,
          CASE WHEN fd.CantidadUMC > 0 THEN fd.NetWeight * l.Quantity / fd.CantidadUMC ELSE NULL END AS PesoNeto,
          -1 AS IdPartesXOrdenCompra, l.Recibida, l.IdPackingListDetail AS IdDetallePackingList, l.IdDetalleFactura, -1 AS IdRelease,
@@ -889,15 +893,18 @@ BEGIN
           WHERE r.IdDocumentoTransporte = d.IdDocumentoTransporte) AS BLMasterNumber
   FROM ST_DocumentoTransporte d WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
   SELECT e.NumeroEntidad, e.Tipo AS TipoEntidad, e.RazonSocial, l.NumeroUbicacion, l.Descripcion, l.Domicilio, NULL AS CP, l.Ciudad,
-         l.Estado, NULL AS Pais, u.IdEntidad, u.IdUbicacion
+         l.Estado, (SELECT CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END FROM GT_CATALOGOS c
+         WHERE c.IdCatalogo = l.IdPais) AS Pais, u.IdEntidad, u.IdUbicacion
   FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = u.IdUbicacion
   WHERE u.IdDocumentoTransporte = IdDocumentoTransporte AND u.Tipo = 'E';
   SELECT e.NumeroEntidad, e.Tipo AS TipoEntidad, e.RazonSocial, l.NumeroUbicacion, l.Descripcion, l.Domicilio, NULL AS CP, l.Ciudad,
-         l.Estado, NULL AS Pais, u.IdEntidad, u.IdUbicacion
+         l.Estado, (SELECT CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END FROM GT_CATALOGOS c
+         WHERE c.IdCatalogo = l.IdPais) AS Pais, u.IdEntidad, u.IdUbicacion
   FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = u.IdUbicacion
   WHERE u.IdDocumentoTransporte = IdDocumentoTransporte AND u.Tipo = 'R';
   SELECT e.NumeroEntidad, e.Tipo AS TipoEntidad, e.RazonSocial, l.NumeroUbicacion, l.Descripcion, l.Domicilio, NULL AS CP, l.Ciudad,
-         l.Estado, NULL AS Pais, d.IdEntidadFinal AS IdEntidad, d.IdUbicacionFinal AS IdUbicacion
+         l.Estado, (SELECT CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END FROM GT_CATALOGOS c
+         WHERE c.IdCatalogo = l.IdPais) AS Pais, d.IdEntidadFinal AS IdEntidad, d.IdUbicacionFinal AS IdUbicacion
   FROM ST_DocumentoTransporte d JOIN GT_ENTIDADES e ON e.IdEntidad = d.IdEntidadFinal LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = d.IdUbicacionFinal
   WHERE d.IdDocumentoTransporte = IdDocumentoTransporte AND d.IdUbicacionFinal IS NOT NULL;
 END //
@@ -1007,8 +1014,8 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarFacturas(IN IdFactura INT, IN IdProveedo
 BEGIN
   SELECT f.IdFactura, f.NumeroFactura, f.IdCompania,
          CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END AS IdProveedor, e.RazonSocial AS Proveedor,
-         e.NumeroEntidad AS NumeroProveedor, CASE WHEN f.Compra = 1 THEN COALESCE(f.IdCliente, f.IdCompania) ELSE f.IdCompania END AS IdCliente, f.FechaFactura, f.IdMoneda, COALESCE(m.CodigoISO3, gm.Nombre) AS Moneda,
-         f.IdIncoterm, COALESCE(i.Name, gi.Nombre) AS Incoterm, f.Subtotal AS ValorFactura, f.Fletes AS FleteOtros,
+         e.NumeroEntidad AS NumeroProveedor, CASE WHEN f.Compra = 1 THEN COALESCE(f.IdCliente, f.IdCompania) ELSE f.IdCompania END AS IdCliente, f.FechaFactura, f.IdMoneda, COALESCE(m.CodigoISO3, IF(culture LIKE 'en%', COALESCE(gm.Name, gm.Nombre), gm.Nombre)) AS Moneda,
+         f.IdIncoterm, COALESCE(i.Name, IF(culture LIKE 'en%', COALESCE(gi.Name, gi.Nombre), gi.Nombre)) AS Incoterm, f.Subtotal AS ValorFactura, f.Fletes AS FleteOtros,
          f.Total AS ValorTotal, f.IdUbicacion AS IdUbicacionEnviara, f.IdBanco, f.IdFormaPago AS IdCondicionesPago, f.TipoCambio,
          f.FactorMoneda, f.ValorDolar, f.Observaciones, d.Tipo AS IdTipoEntidad, u.IdEntidad, f.Login, f.Tipo, f.IdTransportista,
          CASE WHEN f.Compra = 1 THEN f.IdUbicacionProveedor ELSE f.IdUbicacionCliente END AS IdUbicacionProveedor, f.Compra, f.Activo
@@ -1440,10 +1447,11 @@ END //
 -- equipment (its packing lists)
 CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionDocumentoTransporte(IN id INT, IN login VARCHAR(50), IN culture VARCHAR(10))
 BEGIN
-  SELECT d.IdDocumentoTransporte, d.Guia1, d.TipoTransporte, d.FechaSalida, d.FechaETA, t.RazonSocial AS Transportista,
-         u.UserName AS URG_Nombre, u.Email AS URG_Email
+  SELECT d.IdDocumentoTransporte, d.Guia1,
+         COALESCE(CASE WHEN culture LIKE 'en%' THEN COALESCE(tt.Name, tt.Nombre) ELSE tt.Nombre END, d.TipoTransporte) AS TipoTransporte,
+         d.FechaSalida, d.FechaETA, t.RazonSocial AS Transportista, u.UserName AS URG_Nombre, u.Email AS URG_Email
   FROM ST_DocumentoTransporte d
-  LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
+  LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista LEFT JOIN GT_CATALOGOS tt ON tt.IdCatalogo = d.IdTipoTransporte
   LEFT JOIN GT_USERS u ON u.Login = login
   WHERE d.IdDocumentoTransporte = id;
   SELECT x.IdDocumentoTransporte, e.RazonSocial AS Embarcador, l.NumeroUbicacion AS Ubicacion

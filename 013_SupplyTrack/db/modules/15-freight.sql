@@ -109,15 +109,22 @@ CREATE OR REPLACE PROCEDURE ST_AplicarViasXRutaLogistica(IN idRutaLogistica INT,
 BEGIN
   INSERT INTO ST_ViasXRutaLogistica (IdRutaLogistica, Orden, IdPuerto, CP) VALUES (idRutaLogistica, Orden, idPuerto, CP);
 END //
+-- A port's country (ST_Port.Country: its name as written, in Spanish) in the culture: the country catalogue's (domain 1)
+-- English name for an English user
+CREATE OR REPLACE FUNCTION ST_NombrePais(pais VARCHAR(100), culture VARCHAR(10)) RETURNS VARCHAR(100) READS SQL DATA
+BEGIN
+  RETURN CASE WHEN culture LIKE 'en%' THEN COALESCE((SELECT MIN(c.Name) FROM GT_CATALOGOS c WHERE c.IdDominio = 1
+    AND c.Nombre = pais), pais) ELSE pais END;
+END //
 -- clsRutasLogisticas.Consultar: a route with its origin's and destination's port data and its distance's unit and
 -- that unit's kind (IdCatalogoP)
 CREATE OR REPLACE PROCEDURE ST_ConsultarRutaLogistica(IN idRutaLogistica INT, IN culture VARCHAR(10))
 BEGIN
   SELECT r.IdRutaLogistica, r.Numero, r.IdTipoTransporte,
          CASE WHEN culture = 'en-US' THEN COALESCE(t.Name, t.Nombre) ELSE t.Nombre END AS TipoTransporte,
-         r.IdOrigen, r.CPOrigen, o.LOCODE AS CodigosOrigen, o.Country AS PaisOrigen, o.State AS EstadoOrigen,
+         r.IdOrigen, r.CPOrigen, o.LOCODE AS CodigosOrigen, ST_NombrePais(o.Country, culture) AS PaisOrigen, o.State AS EstadoOrigen,
          o.City AS CiudadOrigen, o.Name AS NombreOrigen,
-         r.IdDestinoFinal, r.CPDestinoFinal, d.LOCODE AS CodigosDestino, d.Country AS PaisDestino, d.State AS EstadoDestino,
+         r.IdDestinoFinal, r.CPDestinoFinal, d.LOCODE AS CodigosDestino, ST_NombrePais(d.Country, culture) AS PaisDestino, d.State AS EstadoDestino,
          d.City AS CiudadDestino, d.Name AS NombreDestino,
          o.LOCODE AS LOCODEOrigen, NULL AS IATAOrigen, d.LOCODE AS LOCODEDestino, NULL AS IATADestino,
          r.Distancia, r.IdUMDistancia,
@@ -134,8 +141,8 @@ END //
 -- clsRutasLogisticas.ConsultarViasXRutaLogistica: a route's vias in order (Via: the port's name and place)
 CREATE OR REPLACE PROCEDURE ST_ConsultarViasXRutaLogistica(IN idRutaLogistica INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT v.Orden, v.IdPuerto, v.CP, p.LOCODE AS Codigos, p.Country AS Pais, p.State AS Estado, p.City AS Ciudad,
-         p.Name AS Nombre, CONCAT(p.Name, ', ', COALESCE(p.City, ''), ', ', COALESCE(p.Country, '')) AS Via
+  SELECT v.Orden, v.IdPuerto, v.CP, p.LOCODE AS Codigos, ST_NombrePais(p.Country, culture) AS Pais, p.State AS Estado, p.City AS Ciudad,
+         p.Name AS Nombre, CONCAT(p.Name, ', ', COALESCE(p.City, ''), ', ', COALESCE(ST_NombrePais(p.Country, culture), '')) AS Via
   FROM ST_ViasXRutaLogistica v LEFT JOIN ST_Port p ON p.IdPort = v.IdPuerto
   WHERE v.IdRutaLogistica = idRutaLogistica
   ORDER BY v.Orden;
@@ -150,8 +157,8 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarRutasLogisticas(IN idPaisOrigen INT, IN 
 BEGIN
   SELECT r.IdRutaLogistica, r.Numero,
          CASE WHEN culture = 'en-US' THEN COALESCE(t.Name, t.Nombre) ELSE t.Nombre END AS TipoTransporte,
-         CONCAT(COALESCE(o.Name, ''), ', ', COALESCE(o.City, ''), ', ', COALESCE(o.Country, '')) AS Origen,
-         CONCAT(COALESCE(d.Name, ''), ', ', COALESCE(d.City, ''), ', ', COALESCE(d.Country, '')) AS Destino,
+         CONCAT(COALESCE(o.Name, ''), ', ', COALESCE(o.City, ''), ', ', COALESCE(ST_NombrePais(o.Country, culture), '')) AS Origen,
+         CONCAT(COALESCE(d.Name, ''), ', ', COALESCE(d.City, ''), ', ', COALESCE(ST_NombrePais(d.Country, culture), '')) AS Destino,
          (SELECT COUNT(*) FROM GT_Tabulador tb WHERE tb.IdRutaLogistica = r.IdRutaLogistica) AS Tabuladores
   FROM ST_RutaLogistica r
   LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = r.IdTipoTransporte
@@ -170,6 +177,7 @@ BEGIN
          JOIN GT_CATALOGOS es ON es.IdCatalogo = ci.IdCatalogoP WHERE ci.IdCatalogo = d.IdCity) = idPaisDestino)
     AND (numero IS NULL OR r.Numero LIKE CONCAT(numero, '%'))
     AND (activo IS NULL OR activo = 0 OR r.Activo = 1)
+    AND (COALESCE(includelstIdCities, 0) = 0 OR COALESCE(lstIdCities, '') = '' OR FIND_IN_SET(d.IdCity, REPLACE(lstIdCities, ' ', '')) > 0)
   ORDER BY r.Numero;
 END //
 -- clsRutasLogisticas.ConsultarDocTransporteXRuta: the transport documents that travel the route (none is kept by route
@@ -207,7 +215,8 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarTabuladores(IN idRutaLogistica INT, IN i
   IN culture VARCHAR(10), IN idVerTambien INT, IN numReferencia VARCHAR(50))
 BEGIN
   SELECT t.IdTabulador, t.NumReferencia, t.IdEntidad, t.IdProveedorTransporte, p.RazonSocial AS ProveedorTransporte,
-         t.IdEquipo, e.Nombre AS Equipo, t.IdTipoCarga, t.IdServicio, t.IdMoneda, m.Nombre AS Moneda, t.MontoMinimo,
+         t.IdEquipo, CASE WHEN culture LIKE 'en%' THEN COALESCE(e.Name, e.Nombre) ELSE e.Nombre END AS Equipo, t.IdTipoCarga,
+         t.IdServicio, t.IdMoneda, CASE WHEN culture LIKE 'en%' THEN COALESCE(m.Name, m.Nombre) ELSE m.Nombre END AS Moneda, t.MontoMinimo,
          t.TiempoTransito, t.UMTiempo, t.TipoRango, t.Fecha, t.Activo, t.Valida
   FROM GT_Tabulador t
   LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = t.IdProveedorTransporte
@@ -227,7 +236,8 @@ END //
 CREATE OR REPLACE PROCEDURE ST_ConsultarTabulador(IN idTabulador INT, IN culture VARCHAR(10))
 BEGIN
   SELECT t.IdTabulador, t.NumReferencia, t.IdRutaLogistica, t.IdProveedorTransporte, t.Activo, t.Valida, t.Fecha,
-         t.IdMoneda, t.IdServicio, t.IdTipoCarga, t.TiempoTransito, t.UMTiempo, t.TipoRango, u.Nombre AS UC
+         t.IdMoneda, t.IdServicio, t.IdTipoCarga, t.TiempoTransito, t.UMTiempo, t.TipoRango,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(u.Name, u.Nombre) ELSE u.Nombre END AS UC
   FROM GT_Tabulador t LEFT JOIN GT_CATALOGOS u ON u.IdCatalogo = t.IdUC WHERE t.IdTabulador = idTabulador;
 END //
 -- clsRutasLogisticas.ConsultarPackingListXTabulador: the packing lists charged by a rate table (no packing list names one
@@ -288,6 +298,12 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nom
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, Activo) VALUES
   (71561, 23, 193, 'COL', 'Colima', 'Colima', 1),
   (71562, 10, 71561, 'ZLO', 'Manzanillo', 'Manzanillo', 1);
+-- The English names of the seeded services (CatService of modules 11 and 19; CatServiceLanguage, module 11), which
+-- the services lists (Pag_AddServiceRate, CatService.xml's SelectService) show an English user
+INSERT IGNORE INTO CatServiceLanguage (IdService, Culture, Name, Description) VALUES
+  (1101, 'en-US', 'Handling', 'Loading and unloading handling'), (1102, 'en-US', 'Storage', 'Storage per day'),
+  (1911, 'en-US', 'Cargo insurance', 'Cargo insurance'), (1912, 'en-US', 'Warehousing', 'Warehousing'),
+  (1913, 'en-US', 'Import duties', 'Import duties'), (1914, 'en-US', 'Cargo release', 'Cargo release');
 INSERT IGNORE INTO ST_Port (IdPort, Name, LOCODE, City, State, Country, IdCity) VALUES
   (1501, 'Nuevo Laredo', 'MXNLD', 'Nuevo Laredo', 'Tamaulipas', 'México', NULL),
   (1502, 'Monterrey', 'MXMTY', 'Monterrey', 'Nuevo León', 'México', 1931),

@@ -168,7 +168,8 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_BuscarUbicacionesCompaniaActual(IN Culture VARCHAR(10), IN IdCompania INT)
 BEGIN
   SELECT u.IdUbicacion, u.NumeroUbicacion, u.Descripcion, COALESCE(u.Domicilio, '') AS Domicilio, COALESCE(u.Ciudad, '') AS Ciudad,
-         COALESCE(u.Estado, '') AS Estado, '' AS Pais, u.CP
+         COALESCE(u.Estado, '') AS Estado, COALESCE((SELECT CASE WHEN Culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END
+         FROM GT_CATALOGOS c WHERE c.IdCatalogo = u.IdPais), '') AS Pais, u.CP
   FROM GT_UBICACIONES u WHERE u.IdEntidad = IdCompania AND u.Activo = 1 ORDER BY u.NumeroUbicacion;
 END //
 DELIMITER ;
@@ -178,7 +179,8 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_BuscarUbicacionesShipment(IN IdShipment INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT u.IdUbicacion, u.NumeroUbicacion, u.Descripcion, COALESCE(u.Domicilio, '') AS Domicilio, COALESCE(u.Ciudad, '') AS Ciudad,
-         COALESCE(u.Estado, '') AS Estado, '' AS Pais, u.CP
+         COALESCE(u.Estado, '') AS Estado, COALESCE((SELECT CASE WHEN Culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END
+         FROM GT_CATALOGOS c WHERE c.IdCatalogo = u.IdPais), '') AS Pais, u.CP
   FROM ST_ShipmentTrafico s JOIN GT_UBICACIONES u ON u.IdEntidad = s.IdCompany
   WHERE s.IdShipmentTrafico = IdShipment AND u.Activo = 1 ORDER BY u.NumeroUbicacion;
 END //
@@ -189,7 +191,9 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_BuscarUbicacionesFromTrafico(IN IdShipment INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT u.IdUbicacion, u.NumeroUbicacion, u.Descripcion, COALESCE(u.Domicilio, '') AS Domicilio, COALESCE(u.Ciudad, '') AS Ciudad,
-         COALESCE(u.CP, '') AS CP, COALESCE(u.Estado, '') AS Estado, COALESCE(e.Pais, '') AS Pais, e.RazonSocial, e.RFC
+         COALESCE(u.CP, '') AS CP, COALESCE(u.Estado, '') AS Estado,
+         COALESCE((SELECT CASE WHEN Culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END FROM GT_CATALOGOS c
+                   WHERE c.IdCatalogo = u.IdPais), e.Pais, '') AS Pais, e.RazonSocial, e.RFC
   FROM ST_ShipmentTrafico s JOIN GT_UBICACIONES u ON u.IdUbicacion = s.IdOfficeLocation JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
   WHERE s.IdShipmentTrafico = IdShipment;
 END //

@@ -214,7 +214,7 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogoHXCatalogoP(IN idCatalogo INT, I
 BEGIN
   SELECT c.IdCatalogo, c.IdDominio, c.IdCatalogoP, c.Codigo,
          CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre,
-         c.Descripcion, c.StringVar1, c.Activo
+         c.Descripcion, CASE WHEN culture = 'en-US' AND c.StringVar1 = c.Nombre THEN COALESCE(c.Name, c.StringVar1) ELSE c.StringVar1 END AS StringVar1, c.Activo
   FROM GT_CATALOGOS c
   WHERE (idCatalogo IS NULL OR c.IdCatalogo = idCatalogo)
     AND (idCatalogoP IS NULL OR c.IdCatalogoP = idCatalogoP
