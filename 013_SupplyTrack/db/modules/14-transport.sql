@@ -1073,10 +1073,12 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentoTransporteRutaAceptada(IN IdDoc
 BEGIN
   SELECT COALESCE(d.RutaAceptada, 0) AS RutaAceptada FROM ST_DocumentoTransporte d WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
 END //
--- clsDocumentoTransporte.IsTransportDocumentRelatedToSCMInvoice: the service invoice lines that bill the document (none kept)
+-- clsDocumentoTransporte.IsTransportDocumentRelatedToSCMInvoice (PackingList hides "create SCM invoice" when one bills it):
+-- the service invoice lines that bill the document (RelFacturaDetalleServicioDocumento, module 11: IdTipoDocumento 3 a BL)
 CREATE OR REPLACE PROCEDURE ST_ConsultarRelDetalleFacturaServicioDocumento(IN idDocumentoTransporte INT)
 BEGIN
-  SELECT 0 AS IdDetalleFactura FROM DUAL WHERE 1 = 0;
+  SELECT r.IdDetalleServicio AS IdDetalleFactura FROM RelFacturaDetalleServicioDocumento r
+  WHERE r.IdTipoDocumento = 3 AND r.IdDocumento = idDocumentoTransporte;
 END //
 DELIMITER ;
 
