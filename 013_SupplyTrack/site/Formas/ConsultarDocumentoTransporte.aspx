@@ -11,9 +11,10 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <div id="trOpciones" runat="server"></div>
     <asp:Label ID="lblTitulo" runat="server" />
-    <input type="button" id="ButtonNuevo" value="Nuevo" runat="server" />
-    <input type="button" id="ButtonNuevoPlantilla" value="Nuevo plantilla" runat="server" />
-    <input type="button" id="ButtonConsultar" runat="server" />
+    <%-- ButtonNuevo, ButtonNuevoPlantilla, ButtonConsultar: the code only hides the first two without right 803 and never uses the third (btnNueva is the New, btnBuscar the search) --%>
+    <input type="button" id="ButtonNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" style="display:none" />
+    <input type="button" id="ButtonNuevoPlantilla" value="<%$ Resources:SupplyTrack, NewTemplate %>" runat="server" style="display:none" />
+    <input type="button" id="ButtonConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" style="display:none" />
     <table><tr id="trNuevo" runat="server"><td></td></tr></table>
     <input type="button" id="btnNuevo3" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
     <input type="button" id="btnConsultar3" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />

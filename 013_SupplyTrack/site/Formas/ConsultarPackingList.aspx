@@ -111,9 +111,10 @@
     <input type="button" id="btnConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carriers %>" /> <asp:DropDownList ID="cmbCarriers" runat="server" />
     <input type="button" id="btnNuevoPlantilla" value="<%$ Resources:SupplyTrack, NewTemplate %>" runat="server" />
-    <input type="button" id="ButtonNuevo" value="Nuevo" runat="server" />
-    <input type="button" id="ButtonConsultar" value="Consultar" runat="server" />
-    <input type="button" id="ButtonNuevoPlantilla" value="Nuevo plantilla" runat="server" />
+    <%-- ButtonNuevo, ButtonConsultar, ButtonNuevoPlantilla: declared by the code, which never uses them (btnNueva is the New) --%>
+    <input type="button" id="ButtonNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" style="display:none" />
+    <input type="button" id="ButtonConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" style="display:none" />
+    <input type="button" id="ButtonNuevoPlantilla" value="<%$ Resources:SupplyTrack, NewTemplate %>" runat="server" style="display:none" />
     <asp:Label ID="lblTitulo" runat="server" />
 </form>
 </body>

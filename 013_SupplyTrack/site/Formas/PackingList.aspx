@@ -84,14 +84,14 @@
     <asp:TextBox ID="txtPreembarcadoPor" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PlaceOfReceipt %>" /> <asp:TextBox ID="txtLugarRecepcion" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PlaceOfDelivery %>" /> <asp:TextBox ID="txtLugarEntrega" runat="server" />
-    Notificar 1 <asp:TextBox ID="txtNotificar1" runat="server" />
-    <input type="button" id="btnNotificar_1" value="Notificar 1" runat="server" />
-    Notificar 2 <asp:TextBox ID="txtNotificar2" runat="server" />
-    <input type="button" id="btnNotificar2" value="Notificar 2" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotifyParty1 %>" /> <asp:TextBox ID="txtNotificar1" runat="server" />
+    <input type="button" id="btnNotificar_1" value="<%$ Resources:SupplyTrack, NotifyParty1 %>" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotifyParty2 %>" /> <asp:TextBox ID="txtNotificar2" runat="server" />
+    <input type="button" id="btnNotificar2" value="<%$ Resources:SupplyTrack, NotifyParty2 %>" runat="server" />
     <table><tr id="trFiltrarPor" runat="server"><td></td></tr></table>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <div id="lblFiltrarPor" runat="server"></div>
-    Filtrar por <asp:RadioButtonList ID="radFiltrarPor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radFiltrarPor_SelectedIndexChanged" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FilterBy %>" /> <asp:RadioButtonList ID="radFiltrarPor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radFiltrarPor_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarFiltrarPor" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportSuppliers %>" /> <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbProveedoresTransporte_SelectedIndexChanged" />
     <input type="button" id="btnTransportista" value="<%$ Resources:SupplyTrack, Carrier %>" runat="server" />
@@ -175,7 +175,7 @@
     <div id="EncabezadoGrid2" runat="server"></div>
     <asp:DataGrid ID="grdEquipos" runat="server" OnSelectedIndexChanged="grdEquipos_SelectedIndexChanged" OnItemDataBound="grdEquipos_ItemDataBound" OnPreRender="grdEquipos_PreRender"  AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:ButtonColumn CommandName="Select" Text="<%$ Resources:SupplyTrack, Select %>" />
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, PackingListId %>" DataField="IdPackingList" />
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Equipment %>" DataField="IdEquipo" />
             <asp:BoundColumn DataField="NumeroEquipo" HeaderText="<%$ Resources:SupplyTrack, EquipmentNumber %>" />

@@ -16,32 +16,32 @@
         <SelectParameters><asp:Parameter Name="catalogFinder" Type="Object" /></SelectParameters>
     </asp:ObjectDataSource>
     <asp:Label ID="lblCost" runat="server" />
-    <asp:TextBox ID="txtCost" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cost %>" /> <asp:TextBox ID="txtCost" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCost" runat="server" ControlToValidate="txtCost" ErrorMessage="*" />
     <asp:CompareValidator ID="cmvCost" runat="server" ControlToValidate="txtCost" Operator="DataTypeCheck" Type="Double" ErrorMessage="*" />
     <asp:RegularExpressionValidator ID="revCost" runat="server" ControlToValidate="txtCost" ValidationExpression="\d+(\.\d{1,5})?" ErrorMessage="*" />
     <asp:Label ID="lblType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:DropDownList ID="ddlType" runat="server">
         <asp:ListItem Value="X">(---)</asp:ListItem>
-        <asp:ListItem Value="F">F</asp:ListItem>
-        <asp:ListItem Value="V">V</asp:ListItem>
+        <asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, Fixed %>" />
+        <asp:ListItem Value="V" Text="<%$ Resources:SupplyTrack, Variable %>" />
     </asp:DropDownList>
     <asp:CompareValidator ID="cmvType" runat="server" ControlToValidate="ddlType" Operator="NotEqual" ValueToCompare="X" ErrorMessage="*" />
     <asp:Label ID="lblCountry" runat="server" />
-    <asp:DropDownList ID="ddlCountries" runat="server" DataSourceID="odsCountry" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="ddlCountries" runat="server" DataSourceID="odsCountry" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true">
         <asp:ListItem Value="-1">(---)</asp:ListItem>
     </asp:DropDownList>
     <asp:ObjectDataSource ID="odsCountry" runat="server" TypeName="SupplyTrack.BLL.CatCountryBLL" SelectMethod="Select" OnObjectCreating="odsCountry_ObjectCreating" OnSelecting="odsCatalogs_Selecting" OnSelected="objectDataSources_Selected">
         <SelectParameters><asp:Parameter Name="param" Type="Object" /></SelectParameters>
     </asp:ObjectDataSource>
     <asp:Label ID="lblEquipmentType" runat="server" />
-    <asp:DropDownList ID="ddlEquipmentType" runat="server" DataSourceID="odsEquipmentType" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EquipmentType %>" /> <asp:DropDownList ID="ddlEquipmentType" runat="server" DataSourceID="odsEquipmentType" DataTextField="Description" DataValueField="IdCatalog" AppendDataBoundItems="true">
         <asp:ListItem Value="-1">(---)</asp:ListItem>
     </asp:DropDownList>
     <asp:ObjectDataSource ID="odsEquipmentType" runat="server" TypeName="SupplyTrack.BLL.CatEquipmentTypeBLL" SelectMethod="Select" OnObjectCreating="odsEquipmentType_ObjectCreating" OnSelecting="odsCatalogs_Selecting" OnSelected="objectDataSources_Selected">
         <SelectParameters><asp:Parameter Name="param" Type="Object" /></SelectParameters>
     </asp:ObjectDataSource>
-    <asp:TextBox ID="txtInitialDate" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, StartDate %>" /> <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtInitialDate" ErrorMessage="*" />
@@ -64,7 +64,7 @@
             <asp:BoundField Visible="false" DataField="IdServiceRate" />
             <asp:BoundField Visible="false" DataField="IdService" />
             <asp:BoundField DataField="Cost" HeaderText="<%$ Resources:SupplyTrack, Cost %>" DataFormatString="{0:F5}" />
-            <asp:BoundField DataField="Type" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Type %>"><ItemTemplate><%# Eval("Type").ToString() == "F" ? GetGlobalResourceObject("SupplyTrack", "Fixed") : Eval("Type").ToString() == "V" ? GetGlobalResourceObject("SupplyTrack", "Variable") : Eval("Type") %></ItemTemplate></asp:TemplateField>
             <asp:BoundField Visible="false" DataField="IdEquipment" />
             <asp:BoundField DataField="InitialDate" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" DataFormatString="{0:d}" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblEndDate" runat="server" /></ItemTemplate></asp:TemplateField>

@@ -10,8 +10,8 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitulo" runat="server" />
-    <asp:Button ID="ButtonNuevo" Text="Nuevo" runat="server" OnClick="ButtonNuevo_Click" CausesValidation="false" />
-    <asp:Button ID="ButtonConsultar" Text="Consultar" runat="server" OnClick="ButtonConsultar_Click" />
+    <asp:Button ID="ButtonNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="ButtonNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="ButtonConsultar" Text="<%$ Resources:SupplyTrack, Query %>" runat="server" OnClick="ButtonConsultar_Click" />
     <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" Visible="false" OnClick="btnClearFields_Click" />
     <uc:SupplyTrackSearchQuotationNumber ID="ctrlQuote" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, QuotationNumber %>" Visible="false" />
     <uc:SupplyTrackSearchQuote ID="ctrlReference" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Quote %>" Visible="false" />

@@ -69,7 +69,7 @@
     <asp:Label ID="Label1" runat="server" />
     <asp:TextBox ID="TxtPackingListTrackingNumber" runat="server" />
     <asp:Label ID="lblControlNumber" runat="server" />
-    Packing list control number <asp:TextBox ID="TxtPackingListControlNumber" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackingListControlNumber %>" /> <asp:TextBox ID="TxtPackingListControlNumber" runat="server" />
     <asp:Label ID="lblCum" runat="server" />
     <asp:Label ID="lblCumInfo" runat="server" />
     <asp:Label ID="lblShippedQty" runat="server" />
