@@ -11,13 +11,13 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <div id="trOpciones" runat="server"></div>
     <asp:Label ID="lblTitulo" runat="server" />
-    <%-- ButtonNuevo, ButtonNuevoPlantilla, ButtonConsultar: the code only hides the first two without right 803 and never uses the third (btnNueva is the New, btnBuscar the search) --%>
+    <%-- ButtonNuevo, ButtonNuevoPlantilla, ButtonConsultar and the other area buttons (btnNuevo2, btnNuevo3, btnConsultar3, btnNuevoPlantilla2, btnSearch2, btnNuevo, btnConsultar, btnNuevoPlantilla), hidden: no handler or script; the code only hides some without right 803 (a new document: the document type list and Continue, lnkCreate; the search: btnBuscar) --%>
     <input type="button" id="ButtonNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" style="display:none" />
     <input type="button" id="ButtonNuevoPlantilla" value="<%$ Resources:SupplyTrack, NewTemplate %>" runat="server" style="display:none" />
     <input type="button" id="ButtonConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" style="display:none" />
     <table><tr id="trNuevo" runat="server"><td></td></tr></table>
-    <input type="button" id="btnNuevo3" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
-    <input type="button" id="btnConsultar3" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
+    <input type="button" id="btnNuevo3" value="<%$ Resources:SupplyTrack, New %>" runat="server" style="display:none" />
+    <input type="button" id="btnConsultar3" value="<%$ Resources:SupplyTrack, Search %>" runat="server" style="display:none" />
     <asp:DropDownList ID="cmbTiposDocumentoN" runat="server" OnSelectedIndexChanged="cmbTiposDocumentoN_SelectedIndexChanged" />
     <asp:CompareValidator ID="cmvDocumentType" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cmbTiposDocumentoN" Operator="DataTypeCheck" Type="String" />
     <asp:Button ID="btnLinkCargoRelease" Text="<%$ Resources:SupplyTrack, LinkCargoRelease %>" runat="server" OnClick="btnLinkCargoRelease_Click" />
@@ -25,9 +25,9 @@
     <table><tr id="trConsultar1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDocumentoTransporte" runat="server" />
     <asp:UpdatePanel ID="udpMenu" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnNuevo2" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
-    <input type="button" id="btnNuevoPlantilla2" value="<%$ Resources:SupplyTrack, NewFromTemplate %>" runat="server" />
-    <input type="button" id="btnSearch2" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
+    <input type="button" id="btnNuevo2" value="<%$ Resources:SupplyTrack, New %>" runat="server" style="display:none" />
+    <input type="button" id="btnNuevoPlantilla2" value="<%$ Resources:SupplyTrack, NewFromTemplate %>" runat="server" style="display:none" />
+    <input type="button" id="btnSearch2" value="<%$ Resources:SupplyTrack, Search %>" runat="server" style="display:none" />
     <asp:Button ID="btnNueva" Text="<%$ Resources:SupplyTrack, NewFem %>" runat="server" OnClick="btnNueva_Click" />
     <table><tr id="trConsultar" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -139,10 +139,10 @@
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <asp:ValidationSummary ID="valError" runat="server" />
     <table id="Table3" runat="server"><tr><td></td></tr></table>
-    <input type="button" id="btnNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
-    <input type="button" id="btnConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" />
+    <input type="button" id="btnNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" style="display:none" />
+    <input type="button" id="btnConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" style="display:none" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carriers %>" /> <asp:DropDownList ID="cmbCarriers" runat="server" />
-    <input type="button" id="btnNuevoPlantilla" value="<%$ Resources:SupplyTrack, NewTemplate %>" runat="server" />
+    <input type="button" id="btnNuevoPlantilla" value="<%$ Resources:SupplyTrack, NewTemplate %>" runat="server" style="display:none" />
 <script type="text/javascript">
 function Consultar() { document.getElementById('ButtonConsultar').click(); }
 </script>

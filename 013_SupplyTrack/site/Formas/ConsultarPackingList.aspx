@@ -12,8 +12,8 @@
     <asp:DropDownList ID="cmbTiposDocumentoN" runat="server" OnSelectedIndexChanged="cmbTiposDocumentoN_SelectedIndexChanged" />
     <asp:Button ID="btnLinkCargoRelease" Text="<%$ Resources:SupplyTrack, LinkCargoRelease %>" runat="server" OnClick="btnLinkCargoRelease_Click" />
     <asp:LinkButton ID="lnkCreate" Text="<%$ Resources:SupplyTrack, Create %>" runat="server" OnClick="lnkCreate_Click" />
-    <input type="button" id="btnConsultar2" runat="server" />
-    <input type="button" id="btnNuevoPlantilla2" runat="server" />
+    <input type="button" id="btnConsultar2" runat="server" style="display:none" />
+    <input type="button" id="btnNuevoPlantilla2" runat="server" style="display:none" />
     <asp:Button ID="btnNueva" Text="<%$ Resources:SupplyTrack, NewFem %>" runat="server" OnClick="btnNueva_Click" />
     <div id="lblExplicacion" runat="server"></div>
     <input type="radio" id="radGuia" runat="server" name="radBusqueda" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLGuiaHouse %>" />
@@ -69,7 +69,7 @@
     <asp:CheckBox ID="cheArribanHoy" runat="server" />
     <input type="hidden" id="txtIdOrigen" runat="server" value="-1" />
     <input type="hidden" id="txtIdDestino" runat="server" value="-1" />
-    <input type="button" id="btnNuevo2" runat="server" />
+    <input type="button" id="btnNuevo2" runat="server" style="display:none" />
     <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensaje" runat="server" />
@@ -107,11 +107,11 @@
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <asp:ValidationSummary ID="valError" runat="server" />
     <table id="Table3" runat="server"><tr><td></td></tr></table>
-    <input type="button" id="btnNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
-    <input type="button" id="btnConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" />
+    <input type="button" id="btnNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" style="display:none" />
+    <input type="button" id="btnConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" style="display:none" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carriers %>" /> <asp:DropDownList ID="cmbCarriers" runat="server" />
-    <input type="button" id="btnNuevoPlantilla" value="<%$ Resources:SupplyTrack, NewTemplate %>" runat="server" />
-    <%-- ButtonNuevo, ButtonConsultar, ButtonNuevoPlantilla: declared by the code, which never uses them (btnNueva is the New) --%>
+    <input type="button" id="btnNuevoPlantilla" value="<%$ Resources:SupplyTrack, NewTemplate %>" runat="server" style="display:none" />
+    <%-- ButtonNuevo, ButtonConsultar, ButtonNuevoPlantilla and the other area buttons (btnNuevo2, btnNuevoPlantilla2, btnConsultar2, btnNuevo, btnConsultar, btnNuevoPlantilla), hidden: no handler or script (the code only captions or disables some); a new document: the document type list and lnkCreate; the search: btnBuscar --%>
     <input type="button" id="ButtonNuevo" value="<%$ Resources:SupplyTrack, New %>" runat="server" style="display:none" />
     <input type="button" id="ButtonConsultar" value="<%$ Resources:SupplyTrack, Query %>" runat="server" style="display:none" />
     <input type="button" id="ButtonNuevoPlantilla" value="<%$ Resources:SupplyTrack, NewTemplate %>" runat="server" style="display:none" />
