@@ -168,7 +168,8 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_BuscarUbicacionesCompaniaActual(IN Culture VARCHAR(10), IN IdCompania INT)
 BEGIN
   SELECT u.IdUbicacion, u.NumeroUbicacion, u.Descripcion, COALESCE(u.Domicilio, '') AS Domicilio, COALESCE(u.Ciudad, '') AS Ciudad,
-         COALESCE(u.Estado, '') AS Estado, '' AS Pais, u.CP
+         COALESCE(u.Estado, '') AS Estado, COALESCE((SELECT CASE WHEN Culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END
+         FROM GT_CATALOGOS c WHERE c.IdCatalogo = u.IdPais), '') AS Pais, u.CP
   FROM GT_UBICACIONES u WHERE u.IdEntidad = IdCompania AND u.Activo = 1 ORDER BY u.NumeroUbicacion;
 END //
 DELIMITER ;
@@ -178,7 +179,8 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_BuscarUbicacionesShipment(IN IdShipment INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT u.IdUbicacion, u.NumeroUbicacion, u.Descripcion, COALESCE(u.Domicilio, '') AS Domicilio, COALESCE(u.Ciudad, '') AS Ciudad,
-         COALESCE(u.Estado, '') AS Estado, '' AS Pais, u.CP
+         COALESCE(u.Estado, '') AS Estado, COALESCE((SELECT CASE WHEN Culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END
+         FROM GT_CATALOGOS c WHERE c.IdCatalogo = u.IdPais), '') AS Pais, u.CP
   FROM ST_ShipmentTrafico s JOIN GT_UBICACIONES u ON u.IdEntidad = s.IdCompany
   WHERE s.IdShipmentTrafico = IdShipment AND u.Activo = 1 ORDER BY u.NumeroUbicacion;
 END //
@@ -189,7 +191,9 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_BuscarUbicacionesFromTrafico(IN IdShipment INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT u.IdUbicacion, u.NumeroUbicacion, u.Descripcion, COALESCE(u.Domicilio, '') AS Domicilio, COALESCE(u.Ciudad, '') AS Ciudad,
-         COALESCE(u.CP, '') AS CP, COALESCE(u.Estado, '') AS Estado, COALESCE(e.Pais, '') AS Pais, e.RazonSocial, e.RFC
+         COALESCE(u.CP, '') AS CP, COALESCE(u.Estado, '') AS Estado,
+         COALESCE((SELECT CASE WHEN Culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END FROM GT_CATALOGOS c
+                   WHERE c.IdCatalogo = u.IdPais), e.Pais, '') AS Pais, e.RazonSocial, e.RFC
   FROM ST_ShipmentTrafico s JOIN GT_UBICACIONES u ON u.IdUbicacion = s.IdOfficeLocation JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
   WHERE s.IdShipmentTrafico = IdShipment;
 END //
@@ -264,6 +268,7 @@ BEGIN
     AND (DeliverInstructions IS NULL OR o.DeliverInstructions LIKE CONCAT('%', DeliverInstructions, '%'))
     AND (Transfer IS NULL OR o.Transfer LIKE CONCAT('%', Transfer, '%'))
     AND (PDADF IS NULL OR PDADF <= 0 OR o.IdShipmentTransportType = PDADF)
+    AND (ETA IS NULL OR DATE(o.ETA) = DATE(ETA))
     AND (IdFactura IS NULL OR IdFactura <= 0 OR EXISTS (SELECT 1 FROM CargoOrderDetail d JOIN Factura f ON f.NumeroFactura = d.NumeroFactura
          WHERE d.IdCargoOrder = o.IdCargoOrder AND f.IdFactura = IdFactura))
     AND (EntryNumber IS NULL AND TrackingNumber IS NULL OR EXISTS (SELECT 1 FROM CargoOrderDetail d
@@ -497,3 +502,6 @@ INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item
 INSERT IGNORE INTO ST_TaxXInvoiceDetail (IdTaxXInvoiceDetail, IdTax, IdFacturaDetalleServicio, Importe) VALUES (16021, 1, 16021, 128.00);
 INSERT IGNORE INTO RelFacturaDetalleServicioDocumento (IdRelFacturaDetalleServicioDocumento, IdDetalleServicio, IdTipoDocumento, IdDocumento,
   IdCargoRelease, ValorEstimado, Module, Login) VALUES (16021, 16021, 8, 9002, 9002, 800.00, 'SCM', 'admin');
+-- The ETA of the two seeded cargo orders (db/seed.sql), by which Pag_SearchCargoOrder's ETA filter finds them
+UPDATE CargoOrder SET ETA = '2026-11-22 09:00:00' WHERE IdCargoOrder = 1 AND ETA IS NULL;
+UPDATE CargoOrder SET ETA = '2026-11-12 14:00:00' WHERE IdCargoOrder = 2 AND ETA IS NULL;
