@@ -399,6 +399,12 @@ namespace MELTEMEX.SupplyTrack.Clases
                 if (!TotalImporte.Equals(Double.MinValue))
                     parametros[7].Value = TotalImporte;
 
+                if (!TotalImporteDeclarado.Equals(float.MinValue))
+                    parametros[5].Value = TotalImporteDeclarado;
+
+                if (!TotalImporteDeclaradoUSD.Equals(float.MinValue))
+                    parametros[6].Value = TotalImporteDeclaradoUSD;
+
                 if (!TotalImporteUSD.Equals(float.MinValue))
                     parametros[8].Value = TotalImporteUSD;
 
