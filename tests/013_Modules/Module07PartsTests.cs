@@ -51,6 +51,40 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("PI-NUT-07", c.Html);
         }
 
+        // #197 item 1: what the part's suppliers page is given for a customer's model (CN-ENS-0703) is stored and read back
+        // when the row is picked again: measures, weight, SOLMEREN, REV, status, supplier data, certificate, eligibility,
+        // special program, days before notice, transport type, equipment and buyer (before: none kept, all blank again)
+        [Fact]
+        public void ASupplierPartsFieldsAreKeptAndReadBackWhenItIsPickedAgain()
+        {
+            Scalar("UPDATE GT_PartesProveedor SET Alto = NULL, Peso = NULL, SOLMEREN = NULL, REV = NULL, Status = NULL, SupplierData = NULL, "
+                + "CertificateNumber = NULL, EligibilityStartDate = NULL, IdSpecialProgram = NULL, DaysNotification = NULL, TransportType = NULL, "
+                + "IdEquipment = NULL WHERE IdParteProveedor = 70701");
+            Scalar("DELETE FROM ST_PartXBuyer WHERE IdParteProveedor = 70701");
+            const string page = "/Forms/PartesProveedor.aspx?TipoVentana=M&Tipo=Modelo&IdParte=70703";
+            string row = "grdPartesProveedores$ctl01$ctl00"; // the row's select link
+            var c = new SiteClient(site);
+            c.Get(page);
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "" } }, row);
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "" }, { "cmbUMC", "70703" }, { "txtHeight", "12.5" }, { "txtWeight", "2.75" },
+                { "txtSOLMEREN", "SOL-T07" }, { "txtREV", "B2" }, { "txtStatus", "Liberado" }, { "txtSupplierData", "Lote minimo 100" },
+                { "txtCertificateNumber", "CERT-T07" }, { "txtEligibilityStartDate", "15/01/2026" }, { "ddlSpecialProgram", "70751" }, { "txtDays", "5" },
+                { "cmbTransport", "4" }, { "cmbEquipment", "10312" }, { "txtAutoCompBuyer$txtAutoCompleteAdd", "Administrador SupplyTrack" },
+                { "txtAutoCompBuyer$hfdId", "admin" }, { "btnAplicar", "Aplicar" } });
+            Assert.Equal("12.5|2.75|SOL-T07|B2|Liberado|Lote minimo 100|CERT-T07|2026-01-15|70751|5|4|10312|admin", System.Convert.ToString(Scalar(
+                "SELECT CONCAT_WS('|', pp.Alto, pp.Peso, pp.SOLMEREN, pp.REV, pp.Status, pp.SupplierData, pp.CertificateNumber, DATE(pp.EligibilityStartDate), "
+                + "pp.IdSpecialProgram, pp.DaysNotification, pp.TransportType, pp.IdEquipment, b.Login) FROM GT_PartesProveedor pp "
+                + "LEFT JOIN ST_PartXBuyer b ON b.IdParteProveedor = pp.IdParteProveedor WHERE pp.IdParteProveedor = 70701")));
+
+            c.Get(page); // opened again, the row picked: the form shows what was given
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "" } }, row);
+            foreach (string value in new[] { "12.5", "2.75", "SOL-T07", "B2", "Liberado", "Lote minimo 100", "CERT-T07", "15/01/2026", "5", "Administrador SupplyTrack" })
+                Assert.Contains("value=\"" + value + "\"", c.Html);
+            foreach (var list in new Dictionary<string, string> { { "ddlSpecialProgram", "70751" }, { "cmbTransport", "4" }, { "cmbEquipment", "10312" } })
+                Assert.Matches("<option selected=\"selected\" value=\"" + list.Value + "\">", System.Text.RegularExpressions.Regex.Match(c.Html,
+                    "<select[^>]*\\$" + list.Key + "\".*?</select>", System.Text.RegularExpressions.RegexOptions.Singleline).Value);
+        }
+
         [Fact]
         public void ElementAddedToTheBillOfMaterialsIsKeptAndShown()
         {

@@ -504,14 +504,14 @@ BEGIN
   SELECT pp.IdParteProveedor, e.RazonSocial AS Entidad, e.NumeroEntidad, pp.NumeroParteProveedor, pp.Fraccion,
          CASE WHEN Culture = 'en-US' THEN COALESCE(pa.Name, pa.Nombre) ELSE pa.Nombre END AS Pais,
          CASE WHEN Culture = 'en-US' THEN COALESCE(um.Name, um.Nombre) ELSE um.Nombre END AS UMC,
-         pp.Precio, pp.IdMoneda AS Moneda, NULL AS Alto, NULL AS Ancho, NULL AS Largo, pp.IdEntidad, pp.IdPais,
+         pp.Precio, pp.IdMoneda AS Moneda, pp.Alto, pp.Ancho, pp.Largo, pp.IdEntidad, pp.IdPais,
          pp.IdUnidadMedida AS IdUMC, pp.DescripcionFraccion,
          (SELECT x.Login FROM ST_PartXPlanner x WHERE x.IdParteProveedor = pp.IdParteProveedor) AS Planner,
-         (SELECT b.Login FROM ST_PartXBuyer b WHERE b.IdParteProveedor = pp.IdParteProveedor) AS Buyer, NULL AS IdTipoTransporte,
-         NULL AS IdEquipo, pp.Porcentaje, NULL AS DiasAntesNotificacion, NULL AS IdCarrier, NULL AS VencimientoCarrier,
-         NULL AS IdAgenteAduanal, NULL AS VencimientoAgenteAduanal, pp.MetodoValoracion, NULL AS Peso, NULL AS SOLMEREN,
-         NULL AS REV, NULL AS Status, NULL AS SupplierData, NULL AS IdSpecialProgram, NULL AS IdEligibilityStatus,
-         NULL AS CertificateNumber, NULL AS EligibilityStartDate, NULL AS EligibilityEndDate
+         (SELECT b.Login FROM ST_PartXBuyer b WHERE b.IdParteProveedor = pp.IdParteProveedor) AS Buyer, pp.TransportType AS IdTipoTransporte,
+         pp.IdEquipment AS IdEquipo, pp.Porcentaje, pp.DaysNotification AS DiasAntesNotificacion, pp.IdCarrier, pp.VencimientoCarrier,
+         pp.IdCustomBroker AS IdAgenteAduanal, pp.VencimientoAgenteAduanal, pp.MetodoValoracion, pp.Peso, pp.SOLMEREN,
+         pp.REV, pp.Status, pp.SupplierData, pp.IdSpecialProgram, pp.IdEligibilityStatus,
+         pp.CertificateNumber, pp.EligibilityStartDate, pp.EligibilityEndDate
   FROM GT_PartesProveedor pp
   LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = pp.IdEntidad
   LEFT JOIN GT_CATALOGOS pa ON pa.IdCatalogo = pp.IdPais
@@ -547,6 +547,24 @@ BEGIN
     WHERE pp.IdParteProveedor = IdParteProveedor;
     SET vId = IdParteProveedor;
   END IF;
+  -- the rest of the form (empty: NULL, -1, ''); planner and buyer also in their tables (the page's PartXPlanner/PartXBuyer
+  -- insert then finds them and changes them)
+  UPDATE GT_PartesProveedor pp SET pp.Alto = Alto, pp.Ancho = Ancho, pp.Largo = Largo, pp.Peso = Peso,
+    pp.TransportType = NULLIF(IdTipoTransporte, -1), pp.IdEquipment = NULLIF(IdEquipo, -1), pp.DaysNotification = DiasAntesNotificacion,
+    pp.IdCarrier = CASE WHEN IdCarrier > 0 THEN IdCarrier END, pp.VencimientoCarrier = VencimientoCarrier,
+    pp.IdCustomBroker = NULLIF(NULLIF(IdAgenteAduanal, ''), '-1'), pp.VencimientoAgenteAduanal = VencimientoAgenteAduanal,
+    pp.Seller = NULLIF(Seller, ''), pp.SOLMEREN = NULLIF(SOLMEREN, ''), pp.REV = NULLIF(REV, ''), pp.Status = NULLIF(Status, ''),
+    pp.SupplierData = NULLIF(SupplierData, ''), pp.IdProgramManager = NULLIF(NULLIF(IdProgramManager, ''), '-1'),
+    pp.IdSpecialProgram = NULLIF(IdSpecialProgram, -1), pp.IdEligibilityStatus = NULLIF(IdEligibilityStatus, -1),
+    pp.CertificateNumber = NULLIF(CertificateNumber, ''), pp.EligibilityStartDate = EligibilityStartDate,
+    pp.EligibilityEndDate = EligibilityEndDate
+  WHERE pp.IdParteProveedor = vId;
+  IF NULLIF(Planner, '') IS NOT NULL THEN
+    REPLACE INTO ST_PartXPlanner (IdParteProveedor, Login) VALUES (vId, Planner);
+  END IF;
+  IF NULLIF(Buyer, '') IS NOT NULL THEN
+    REPLACE INTO ST_PartXBuyer (IdParteProveedor, Login) VALUES (vId, Buyer);
+  END IF;
   SET vFraccion = (SELECT f.IdFraccion FROM GT_Fracciones f WHERE f.Fraccion = Fraccion AND f.IdPais = IdPais LIMIT 1);
   IF vFraccion IS NOT NULL AND NOT EXISTS (SELECT 1 FROM RelMaterialHTSCode r WHERE r.IdPartModel = IdParte AND r.IdFraccion = vFraccion AND r.DateEnd IS NULL) THEN
     UPDATE RelMaterialHTSCode r JOIN GT_Fracciones f ON f.IdFraccion = r.IdFraccion SET r.DateEnd = NOW()
@@ -575,6 +593,12 @@ DELIMITER ;
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
   (70721, 70703, '1', 'Valor de transacción', 'Transaction value', 1),
   (70722, 70703, '2', 'Valor de mercancías idénticas', 'Identical goods value', 1);
+-- PartesProveedor's special programs (domain 70704) and eligibility statuses (70705) of a supplier's part
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (70751, 70704, 'USMCA', 'T-MEC', 'USMCA', 1),
+  (70752, 70704, 'GSP', 'Sistema Generalizado de Preferencias', 'Generalized System of Preferences', 1),
+  (70761, 70705, 'E', 'Elegible', 'Eligible', 1),
+  (70762, 70705, 'N', 'No elegible', 'Not eligible', 1);
 
 DELIMITER //
 -- clsOrdenesCompra.ConsultarEntidadXTipo (PartesProveedor's customs brokers): the company's entities of a type
@@ -610,6 +634,17 @@ ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS DedicatedTime DECIMAL(9,
 ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS TransitTime DECIMAL(9,2) NULL;
 ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS HandlingTime DECIMAL(9,2) NULL;
 ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS TotalLeadTime DECIMAL(9,2) NULL;
+-- PartesProveedor's measures (cm, kg), seller, SOLMEREN, REV, status, supplier data, program manager, special program,
+-- eligibility and certificate, and the expirations of its default carrier and customs broker (GT_AplicarPartesProveedor;
+-- the defaults themselves, transport type, equipment and days before notice are the columns modules 13, 27, 28 add)
+ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS Alto DOUBLE NULL, ADD COLUMN IF NOT EXISTS Ancho DOUBLE NULL,
+  ADD COLUMN IF NOT EXISTS Largo DOUBLE NULL, ADD COLUMN IF NOT EXISTS Peso DOUBLE NULL, ADD COLUMN IF NOT EXISTS Seller VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS SOLMEREN VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS REV VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS Status VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS SupplierData VARCHAR(200) NULL, ADD COLUMN IF NOT EXISTS IdProgramManager VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS IdSpecialProgram INT NULL, ADD COLUMN IF NOT EXISTS IdEligibilityStatus INT NULL,
+  ADD COLUMN IF NOT EXISTS CertificateNumber VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS EligibilityStartDate DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS EligibilityEndDate DATETIME NULL, ADD COLUMN IF NOT EXISTS VencimientoCarrier DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS VencimientoAgenteAduanal DATETIME NULL;
 CREATE TABLE IF NOT EXISTS GT_PartesProveedorUMT (
   IdParteProveedor INT NOT NULL,
   IdUMT INT NOT NULL,
