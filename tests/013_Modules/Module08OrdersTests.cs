@@ -327,6 +327,21 @@ namespace SupplyTrack.Tests.Modules
             Assert.DoesNotContain("DetalleOrdenCompra.aspx?IdOrden=9001", c.Html);
         }
 
+        // #197 item 10: the buyer picked (the user who made the order, ST_OrdenCompra.Login) finds that buyer's orders only
+        // (before: every order, ST_MotorBusquedaOrdenCompra read no buyer)
+        [Fact]
+        public void TheBuyerPickedFindsThatBuyersOrdersOnly()
+        {
+            Scalar("UPDATE ST_OrdenCompra SET Login = 'desarrollo' WHERE IdOrden = 10821");
+            Scalar("UPDATE ST_OrdenCompra SET Login = 'admin' WHERE IdOrden = 10801");
+            var c = new SiteClient(site);
+            c.Get(OrderSearch);
+            c.Post(new Dictionary<string, string> { { "txtAutoCompBuyer$txtAutoCompleteAdd", "Desarrollo SupplyTrack" }, { "txtAutoCompBuyer$hfdId", "desarrollo" },
+                { "txtFecOrdenIni", "01/01/2010" }, { "btnBusqueda", "x" } });
+            Assert.Contains("DetalleOrdenCompra.aspx?IdOrden=10821", c.Html);
+            Assert.DoesNotContain("DetalleOrdenCompra.aspx?IdOrden=10801", c.Html);
+        }
+
         // a release shows the number of the release it follows and moves to it, and the release that follows it (no Delete there)
         [Fact]
         public void AReleaseShowsTheReleaseItFollowsAndTheOneThatFollowsIt()

@@ -126,7 +126,9 @@ DELIMITER //
 
 -- clsOrdenesCompra.ConsultaOrdenCompra: the orders of the company by number, supplier, dates (order, delivery), part
 -- (supplier's or the company's), business unit, creation mode, location (the company's location, which OrdenesCompra
--- stores in IdUbicacion), requisition, petitioner, area, flex field and state
+-- stores in IdUbicacion), requisition, petitioner, area, flex field and state, buyer (the order's Login), cost center,
+-- ledger and subledger accounts, service or material, the transfer agent's destination (IdUbicacion) and balance (Saldo 1:
+-- a line the invoices have not taken whole; 0: none)
 -- (Compra 1: purchase orders, those with a supplier; 0: sales orders, with a customer). Columns as the grid binds them;
 -- UrlFacturas is the page the row's invoices button opens (Facturas, the invoices' redirector, sends an order to the
 -- purchase or sales invoice search, which lists the order's invoices).
@@ -139,12 +141,21 @@ CREATE OR REPLACE PROCEDURE ST_MotorBusquedaOrdenCompra(IN IdProveedor INT, IN I
   IN FlexField VARCHAR(100))
 BEGIN
   SELECT o.IdOrden, CONCAT('Facturas.aspx?IdOrdenCompra=', o.IdOrden, '&TipoFactura=', CASE WHEN o.IdProveedor IS NULL THEN 'V' ELSE 'C' END) AS UrlFacturas, o.NumeroOrden AS Numero,
-         CASE WHEN o.Abierta = 1 THEN 'A' ELSE 'C' END AS Tipo, o.FechaOrden, '' AS Comprador, '' AS NumComprador,
+         CASE WHEN o.Abierta = 1 THEN 'A' ELSE 'C' END AS Tipo, o.FechaOrden, COALESCE(b.UserName, '') AS Comprador, COALESCE(o.Login, '') AS NumComprador,
          e.RazonSocial AS Proveedor, e.NumeroEntidad AS NumProveedor, COALESCE(o.FechaEntrega, o.FechaOrden) AS FechaEntrega, ci.Name AS Clave
   FROM ST_OrdenCompra o
   LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = COALESCE(o.IdProveedor, o.IdCliente)
   LEFT JOIN CatIncoterm ci ON ci.IdCatalog = o.IdIncoterm
+  LEFT JOIN GT_USERS b ON b.Login = o.Login
   WHERE o.IdCompania = IdCompania
+    AND (IdComprador IS NULL OR IdComprador = '' OR o.Login = IdComprador)
+    AND (IdCostCenter IS NULL OR IdCostCenter <= 0 OR o.IdCostCenter = IdCostCenter)
+    AND (IdLedgerAccount IS NULL OR IdLedgerAccount <= 0 OR o.IdLedgerAccount = IdLedgerAccount)
+    AND (IdSubLedgerAccount IS NULL OR IdSubLedgerAccount <= 0 OR o.IdSubLedgerAccount = IdSubLedgerAccount)
+    AND (Service IS NULL OR o.Service = Service)
+    AND (IdUbicacionDestino IS NULL OR IdUbicacionDestino <= 0 OR o.IdUbicacion = IdUbicacionDestino)
+    AND (Saldo IS NULL OR Saldo = EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = o.IdOrden
+          AND d.CantidadUMC > COALESCE((SELECT SUM(f.Cantidad) FROM ST_FacturaXOrdenCompra f WHERE f.IdPartesXOrdenCompra = d.IdPartesXOrdenCompra), 0)))
     AND (Compra IS NULL OR (Compra = 1 AND o.IdProveedor IS NOT NULL) OR (Compra = 0 AND o.IdCliente IS NOT NULL))
     AND (Activo IS NULL OR o.Activo = Activo)
     AND (IdProveedor IS NULL OR o.IdProveedor = IdProveedor OR o.IdCliente = IdProveedor)
@@ -320,26 +331,40 @@ BEGIN
 END //
 
 -- clsPartes.OrdenesCompraConsultarPartes (ConsultarParteOC, an order's part picker): the company's active parts by
--- number or description, with the supplier's number of the part on its orders; the next item of the order is Item
-CREATE OR REPLACE PROCEDURE ST_OrdenesCompraConsultarPartes(IN IdCompania INT, IN NumeroParte VARCHAR(50), IN Provisional TINYINT,
+-- number (the provisional number too), the supplier's number (its part/supplier's or its order lines'), description
+-- (Spanish, English), the description in the culture, with the supplier's number of the part: the one the order's supplier
+-- (TipoOrden Compra) or customer (Venta) gives it, else the one on its orders, else any supplier's; the next item of the
+-- order is Item
+CREATE OR REPLACE PROCEDURE ST_OrdenesCompraConsultarPartes(IN IdCompania INT, IN NumeroParte VARCHAR(50), IN Provisional VARCHAR(50),
   IN NumeroParteProveedor VARCHAR(50), IN Descripcion VARCHAR(250), IN DescripcionIngles VARCHAR(250), IN Activo TINYINT,
   IN IdProveedor INT, IN IdCliente INT, IN TipoOrden VARCHAR(10), IN Culture VARCHAR(10))
 BEGIN
-  SELECT p.IdParte, p.NumeroParteCompania, p.DescParte, '' AS FraccionPlanta,
-         (SELECT MAX(d.NumeroParteXProveedor) FROM ST_PartesXOrdenCompra d WHERE d.IdParte = p.IdParte) AS NumeroParteXProveedor,
+  DECLARE vIdEntidad INT DEFAULT CASE WHEN TipoOrden = 'Venta' THEN IdCliente ELSE COALESCE(IdProveedor, IdCliente) END;
+  SELECT p.IdParte, p.NumeroParteCompania,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS DescParte, '' AS FraccionPlanta,
+         COALESCE((SELECT MIN(pp.NumeroParteProveedor) FROM GT_PartesProveedor pp WHERE pp.IdParte = p.IdParte AND pp.IdEntidad = vIdEntidad),
+           (SELECT MAX(d.NumeroParteXProveedor) FROM ST_PartesXOrdenCompra d WHERE d.IdParte = p.IdParte),
+           (SELECT MIN(pp.NumeroParteProveedor) FROM GT_PartesProveedor pp WHERE pp.IdParte = p.IdParte)) AS NumeroParteXProveedor,
          -1 AS IdUMC, -1 AS IdUMP, 0 AS PrecioUnitario, 0 AS Item
   FROM Parte p
   WHERE p.IdCompania = IdCompania AND (Activo IS NULL OR p.Activo = Activo)
     AND (NumeroParte IS NULL OR p.NumeroParteCompania LIKE CONCAT('%', NumeroParte, '%'))
+    AND (Provisional IS NULL OR Provisional = '' OR p.NumeroParteCompania LIKE CONCAT('%', Provisional, '%'))
+    AND (NumeroParteProveedor IS NULL OR NumeroParteProveedor = ''
+         OR EXISTS (SELECT 1 FROM GT_PartesProveedor pp WHERE pp.IdParte = p.IdParte AND pp.NumeroParteProveedor LIKE CONCAT('%', NumeroParteProveedor, '%'))
+         OR EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d WHERE d.IdParte = p.IdParte AND d.NumeroParteXProveedor LIKE CONCAT('%', NumeroParteProveedor, '%')))
     AND (Descripcion IS NULL OR p.DescParte LIKE CONCAT('%', Descripcion, '%'))
+    AND (DescripcionIngles IS NULL OR DescripcionIngles = '' OR p.DescParteIngles LIKE CONCAT('%', DescripcionIngles, '%'))
   ORDER BY p.NumeroParteCompania;
 END //
 
--- clsPartes.ConsultaOrdenCompraPorPartes (ConsultarParteOC opened without a window): the same list by part number
+-- clsPartes.ConsultaOrdenCompraPorPartes (ConsultarParteOC opened without a window): the same list by the number typed,
+-- the company's (TipoParte Pl, none) or the supplier's (Pr)
 CREATE OR REPLACE PROCEDURE ST_ConsultaOrdenCompraPorPartes(IN NumeroParte VARCHAR(50), IN TipoParte VARCHAR(5), IN Activo TINYINT,
   IN IdCompania INT, IN IdProveedor INT, IN Culture VARCHAR(10))
 BEGIN
-  CALL ST_OrdenesCompraConsultarPartes(IdCompania, NumeroParte, NULL, NULL, NULL, NULL, Activo, IdProveedor, NULL, NULL, Culture);
+  CALL ST_OrdenesCompraConsultarPartes(IdCompania, CASE WHEN TipoParte = 'Pr' THEN NULL ELSE NumeroParte END, NULL,
+    CASE WHEN TipoParte = 'Pr' THEN NumeroParte END, NULL, NULL, Activo, IdProveedor, NULL, NULL, Culture);
 END //
 
 -- clsPrepedimento.ConsultarUMAnexo22 (Pop_AddItemFromOrder's unit of measure list): the units of measure of Annex 22
@@ -383,6 +408,13 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
 ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS IdMoneda INT NULL;
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo, IdMoneda) VALUES
   (10821, 1, 'OC-10821', 'P', 9002, NULL, 27542, '2026-03-09', 1, 1, 1902);
+-- who bought OC-10801 (admin) and OC-10821 (desarrollo), the cost center and the ledger and subledger accounts OC-10821 is
+-- charged to (ConsultaOrdenesCompra's buyer, cost center and account filters; the columns module 27 also adds)
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS IdCostCenter INT NULL,
+  ADD COLUMN IF NOT EXISTS IdLedgerAccount INT NULL, ADD COLUMN IF NOT EXISTS IdSubLedgerAccount INT NULL;
+UPDATE ST_OrdenCompra SET Login = 'admin' WHERE IdOrden = 10801 AND Login IS NULL;
+UPDATE ST_OrdenCompra SET Login = 'desarrollo', IdCostCenter = 11702, IdLedgerAccount = 11701, IdSubLedgerAccount = 11701
+WHERE IdOrden = 10821 AND Login IS NULL;
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor,
   CantidadUMP, IdUMP, IdUMC) VALUES
   (10821, 10821, 1, 9002, 400, 0.75, 'PI-TAP-50', 400, 102, 102);
@@ -423,6 +455,9 @@ INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, 
 -- when a release last came in (ReleaseDAL.UpdateLastTransference), and a supplier location that confirms its releases
 -- finally by itself (UbicacionDAL.SelectAutoReleaseFinalConfirmation)
 ALTER TABLE ST_Release ADD COLUMN IF NOT EXISTS LastTransference DATETIME NULL;
+-- the ERP transfer a release came with (Pag_AddRelease, ReleaseHeaderDetail: ERPTransferNumber, ERPTransferDate)
+ALTER TABLE ST_Release ADD COLUMN IF NOT EXISTS ERPTransferNumber VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS ERPTransferDate DATETIME NULL;
+UPDATE ST_Release SET ERPTransferNumber = 'ERP-10821', ERPTransferDate = '2026-03-10 08:30:00' WHERE IdRelease = 10821 AND ERPTransferNumber IS NULL;
 ALTER TABLE GT_UBICACIONES ADD COLUMN IF NOT EXISTS AutoReleaseFinalConfirmation TINYINT(1) NOT NULL DEFAULT 0;
 -- clsNotificaciones.SelectReleaseNotificationData (ReleaseBLL.SendMail): the release, its order, part and supplier, the
 -- companies of its supplier, customer, origin and destination locations (Supplier_, Customer_, Origin_, Destination_: the
