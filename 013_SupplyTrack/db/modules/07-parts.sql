@@ -188,8 +188,8 @@ BEGIN
   ORDER BY c.IdConversion;
 END //
 
--- clsPartes.AplicarConversionesUnidadesMedida: adds a conversion (IdConversion NULL) or changes one; -1 when another
--- conversion of the same units, part and supplier's part exists
+-- clsPartes.AplicarConversionesUnidadesMedida: adds a conversion (IdConversion NULL, or Actualizar 0) or changes the one
+-- given (Actualizar 1: the page's row picked); -1 when another conversion of the same units, part and supplier's part exists
 CREATE OR REPLACE PROCEDURE GT_AplicarConversionesUnidadesMedida(IN IdConversion INT, IN IdUMOrigen INT, IN IdUMDestino INT,
   IN Factor DECIMAL(18,6), IN IdParteProveedor INT, IN Activo TINYINT, IN IdParte INT, IN Actualizar TINYINT)
 BEGIN
@@ -197,7 +197,7 @@ BEGIN
              AND c.IdParteProveedor <=> IdParteProveedor AND c.IdParte <=> IdParte
              AND (IdConversion IS NULL OR c.IdConversion <> IdConversion)) THEN
     SELECT -1;
-  ELSEIF IdConversion IS NULL THEN
+  ELSEIF IdConversion IS NULL OR COALESCE(Actualizar, 1) = 0 THEN
     INSERT INTO GT_ConversionesUnidadesMedida (IdUMOrigen, IdUMDestino, Factor, IdParteProveedor, IdParte, Activo, Fecha)
     VALUES (IdUMOrigen, IdUMDestino, Factor, IdParteProveedor, IdParte, COALESCE(Activo, 1), NOW());
     SELECT LAST_INSERT_ID();
@@ -216,10 +216,11 @@ BEGIN
   FROM Parte p WHERE p.IdParte = IdParte AND (IdCompania IS NULL OR p.IdCompania = IdCompania);
 END //
 
--- clsPartes.ConsultarParteProveedor: a supplier's part of the company by id
+-- clsPartes.ConsultarParteProveedor: a supplier's part of the company by id (the part's description in the culture)
 CREATE OR REPLACE PROCEDURE GT_ConsultarParteProveedor(IN IdParteProveedor INT, IN IdCompania INT, IN Culture VARCHAR(10))
 BEGIN
-  SELECT pp.IdParteProveedor, pp.NumeroParteProveedor AS ParteProveedor, COALESCE(pp.DescripcionFraccion, p.DescParte) AS Descripcion,
+  SELECT pp.IdParteProveedor, pp.NumeroParteProveedor AS ParteProveedor,
+         COALESCE(NULLIF(pp.DescripcionFraccion, ''), CASE WHEN Culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END) AS Descripcion,
          pp.IdParte, pp.IdEntidad
   FROM GT_PartesProveedor pp JOIN Parte p ON p.IdParte = pp.IdParte
   WHERE pp.IdParteProveedor = IdParteProveedor AND (IdCompania IS NULL OR p.IdCompania = IdCompania);
@@ -329,18 +330,27 @@ BEGIN
       AND (NumParteCompania IS NULL OR NumParteCompania = '' OR p.NumeroParteCompania LIKE CONCAT('%', NumParteCompania, '%'))
   ) x
   WHERE (IdPais IS NULL OR IdPais <= 0 OR x.IdPais = IdPais)
+    AND (Sector IS NULL OR Sector = '' OR EXISTS (SELECT 1 FROM GT_Prosec pr WHERE pr.Fraccion = x.Fraccion AND pr.Numero = Sector AND pr.Activo = 1))
     AND (Fraccion IS NULL OR Fraccion = '' OR x.Fraccion LIKE CONCAT(Fraccion, '%'))
   ORDER BY x.NumParte;
 END //
 -- clsPartes.ConsultarTratadosXParte / ConsultarProsecXParte (PartesFraccion's row): the treaty and PROSEC rates of the
--- part's fraction (none kept here)
+-- part's fraction, as the tariff updates keep them (GT_FraccionesTratados, GT_Prosec: 20-catalogues.sql); Vigente, the
+-- date the PROSEC rate holds from
 CREATE OR REPLACE PROCEDURE GT_ConsultarTratadosXParte(IN IdParte INT)
 BEGIN
-  SELECT CAST(NULL AS CHAR(50)) AS Tratado, CAST(NULL AS CHAR(100)) AS Pais, CAST(NULL AS DECIMAL(9,4)) AS Tasa FROM DUAL WHERE 1 = 0;
+  SELECT t.Tratado, COALESCE(c.Nombre, '') AS Pais, COALESCE(t.Tasa, 0) AS Tasa
+  FROM Parte p JOIN GT_FraccionesTratados t ON t.Fraccion = p.Fraccion AND (t.IdPais IS NULL OR p.IdPais IS NULL OR t.IdPais = p.IdPais)
+    LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = t.IdPaisTratado
+  WHERE p.IdParte = IdParte AND (t.VigenciaFin IS NULL OR t.VigenciaFin >= CURDATE())
+  ORDER BY t.Tratado;
 END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarProsecXParte(IN IdParte INT)
 BEGIN
-  SELECT CAST(NULL AS CHAR(100)) AS Sector, CAST(NULL AS DECIMAL(9,4)) AS Tasa, CAST(NULL AS CHAR(10)) AS Vigente FROM DUAL WHERE 1 = 0;
+  SELECT pr.Numero AS Sector, COALESCE(pr.Tasa, 0) AS Tasa, CAST(DATE(pr.FechaOficial) AS CHAR(10)) AS Vigente
+  FROM Parte p JOIN GT_Prosec pr ON pr.Fraccion = p.Fraccion AND pr.Activo = 1
+  WHERE p.IdParte = IdParte AND (pr.FechaHasta IS NULL OR pr.FechaHasta >= CURDATE())
+  ORDER BY pr.Numero;
 END //
 DELIMITER ;
 
@@ -479,7 +489,8 @@ BEGIN
     p.TipoLicencia = NULLIF(TipoLicencia, -1), p.HTSNonDutiable = HTSNonDutiable,
     -- the form passes decimal.MinValue for an empty value (it reaches here as the lowest DECIMAL(18,6)): none kept
     p.ValorNonDutiable = CASE WHEN ValorNonDutiable <= -999999999999 THEN NULL ELSE ValorNonDutiable END,
-    p.ValorDutiable = CASE WHEN ValorDutiable <= -999999999999 THEN NULL ELSE ValorDutiable END, p.Hazmat = COALESCE(Hazmat, 0)
+    p.ValorDutiable = CASE WHEN ValorDutiable <= -999999999999 THEN NULL ELSE ValorDutiable END, p.Hazmat = COALESCE(Hazmat, 0),
+    p.IdPartType = NULLIF(TipoMaterialUS, -1), p.IdProcurementType = NULLIF(TipoProcurement, -1)
   WHERE p.IdParte = vId;
   SELECT vId;
 END //
@@ -767,7 +778,9 @@ BEGIN
 END //
 CREATE OR REPLACE PROCEDURE GT_AplicarCatalogosXParte(IN IdParte INT, IN IdCatalogo INT, IN IdDominio INT)
 BEGIN
-  INSERT IGNORE INTO GT_CatalogosXParte (IdParte, IdCatalogo) VALUES (IdParte, IdCatalogo);
+  -- the entry of the list's domain (the part form: production lines 25, families 24)
+  INSERT IGNORE INTO GT_CatalogosXParte (IdParte, IdCatalogo)
+  SELECT IdParte, c.IdCatalogo FROM GT_CATALOGOS c WHERE c.IdCatalogo = IdCatalogo AND (IdDominio IS NULL OR IdDominio <= 0 OR c.IdDominio = IdDominio);
 END //
 -- clsPartes.ConsultarPartesUMT / InsertarPartesUMT / EliminarPartesUMT
 CREATE OR REPLACE PROCEDURE GT_ConsultarPartesUMT(IN IdParte INT)
@@ -806,6 +819,9 @@ CREATE TABLE IF NOT EXISTS PartsInfo (
 -- RelMaterialHTSCode), units of purchase (IdUMP), tariff (the fraction's IdUMT) and commerce (IdUMC), material type
 -- (domain 21), weights and status; every filter left empty (NULL, 0, -1) takes all
 ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdUMC INT NULL;
+-- the part form's US material type (PartType) and procurement type (ProcurementType), which GT_AplicarPartes keeps and
+-- SelectObjectParteModelo reads back
+ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdPartType INT NULL, ADD COLUMN IF NOT EXISTS IdProcurementType INT NULL;
 UPDATE Parte SET IdTipoMaterial = 5, IdUMC = 70703, PesoNeto = 0.010, Peso = 0.012 WHERE IdParte = 70701 AND IdTipoMaterial IS NULL;
 UPDATE Parte SET IdTipoMaterial = 5, IdUMC = 70703, PesoNeto = 0.005, Peso = 0.006 WHERE IdParte = 70702 AND IdTipoMaterial IS NULL;
 UPDATE Parte SET IdTipoMaterial = 6, IdUMC = 70703, PesoNeto = 2.500, Peso = 3.000 WHERE IdParte = 70703 AND IdTipoMaterial IS NULL;
@@ -890,7 +906,7 @@ END //
 -- to the UMP
 CREATE OR REPLACE PROCEDURE ST_SelectMissingConversionsUMPCatalogoBOM(IN idCompany INT, IN culture VARCHAR(10), IN Screen TINYINT)
 BEGIN
-  SELECT DISTINCT p.NumeroParteCompania AS NumeroParte, p.DescParte AS Descripcion,
+  SELECT DISTINCT p.NumeroParteCompania AS NumeroParte, CASE WHEN culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS Descripcion,
          COALESCE(bu.Codigo, a.UnitOfMeasure) AS UMActualBOM, ump.Codigo AS UMPCatalogo
   FROM MaterialStructureActual a JOIN Parte p ON p.IdParte = a.IdPart
     LEFT JOIN GT_CATALOGOS bu ON bu.IdCatalogo = a.IdUOM LEFT JOIN GT_CATALOGOS ump ON ump.IdCatalogo = p.IdUMP

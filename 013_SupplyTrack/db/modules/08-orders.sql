@@ -270,10 +270,14 @@ CREATE OR REPLACE PROCEDURE ST_OrdenCompraAplicaDetalle(IN IdPartesXOrdenCompra 
   IN ActualizarExistente TINYINT)
 BEGIN
   DECLARE vId INT DEFAULT IdPartesXOrdenCompra;
+  -- the setting UpdateOrderDetailItem (ActualizarExistente): the order's line of that item and part is changed, not repeated
+  IF vId IS NULL AND COALESCE(ActualizarExistente, 0) = 1 THEN
+    SET vId = (SELECT MIN(d.IdPartesXOrdenCompra) FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = IdOrdenCompra AND d.Item = Item AND d.IdParte = IdParte);
+  END IF;
   IF vId IS NULL THEN
     INSERT INTO ST_PartesXOrdenCompra (IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, PrecioUnitario, IdUMP, IdUMC, Bloqueado,
       ModificationDate)
-    SELECT IdOrdenCompra, COALESCE(Item, MAX(d.Item) + 1, 1), IdParte, COALESCE(CantidadRequeridaUMC, 0),
+    SELECT IdOrdenCompra, COALESCE(Item, MAX(d.Item) + COALESCE(NULLIF(Incremento, 0), 1), 1), IdParte, COALESCE(CantidadRequeridaUMC, 0),
            COALESCE(CantidadRequeridaUMP, CantidadRequeridaUMC, 0), COALESCE(PrecioUnitario, 0), IdUMP, IdUMC, COALESCE(bloqueado, 0), NOW()
     FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = IdOrdenCompra;
     SET vId = LAST_INSERT_ID();
@@ -318,12 +322,17 @@ BEGIN
 END //
 
 -- clsOrdenesCompra.ConsultarOrdenCompraSinFacturar (ConsultaFacturaOC): the open orders of a supplier (or customer) that
--- an invoice can take (Compra 1: purchase and service orders, 0: sales orders); the columns the picker's grid binds (Numero is what it hands back)
+-- an invoice can take (Compra 1: purchase and service orders, 0: sales orders); the columns the picker's grid binds (Numero is what it hands back),
+-- currency and payment term in the culture, location and buyer
 CREATE OR REPLACE PROCEDURE ST_OrdenCompraSinFacturar(IN IdProveedor INT, IN IdCompania INT, IN Compra INT, IN Culture VARCHAR(10))
 BEGIN
-  SELECT o.IdOrden, o.NumeroOrden AS Numero, o.FechaOrden, o.FechaOrden AS FechaEntrega, '' AS Moneda, '' AS FormaPago,
-         '' AS Ubicacion, ci.Name AS Incoterm, '' AS Comprador
+  SELECT o.IdOrden, o.NumeroOrden AS Numero, o.FechaOrden, COALESCE(o.FechaEntrega, o.FechaOrden) AS FechaEntrega,
+         COALESCE(CASE WHEN Culture LIKE 'en%' THEN COALESCE(m.Name, m.Nombre) ELSE m.Nombre END, '') AS Moneda,
+         COALESCE(CASE WHEN Culture LIKE 'en%' THEN COALESCE(fp.Name, fp.Nombre) ELSE fp.Nombre END, '') AS FormaPago,
+         COALESCE(u.Descripcion, '') AS Ubicacion, ci.Name AS Incoterm, COALESCE(b.UserName, '') AS Comprador
   FROM ST_OrdenCompra o LEFT JOIN CatIncoterm ci ON ci.IdCatalog = o.IdIncoterm
+    LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = o.IdMoneda LEFT JOIN GT_CATALOGOS fp ON fp.IdCatalogo = o.IdFormaPago
+    LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = o.IdUbicacion LEFT JOIN GT_USERS b ON b.Login = o.Login
   WHERE o.IdCompania = IdCompania AND o.Activo = 1 AND o.Abierta = 1
     AND (IdProveedor IS NULL OR o.IdProveedor = IdProveedor OR o.IdCliente = IdProveedor)
     AND (Compra IS NULL OR (Compra = 1 AND o.Tipo IN ('P', 'S')) OR (Compra = 0 AND o.Tipo = 'V'))
@@ -467,7 +476,7 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_SelectReleaseNotificationData(IN idRelease INT, IN login VARCHAR(50), IN culture VARCHAR(10))
 BEGIN
   SELECT r.IdRelease, r.Number, r.Date, r.DateMax, o.NumeroOrden AS OrderNumber, p.NumeroParteCompania AS PartNumber,
-         p.DescParte AS PartDescription, e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS Supplier, u.Login AS User_Login,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS PartDescription, e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS Supplier, u.Login AS User_Login,
          u.UserName AS User_Name, u.Email AS User_Email,
          (SELECT x.RazonSocial FROM GT_UBICACIONES l JOIN GT_ENTIDADES x ON x.IdEntidad = l.IdEntidad WHERE l.IdUbicacion = r.IdSupplierLocation) AS Supplier_,
          (SELECT x.RazonSocial FROM GT_UBICACIONES l JOIN GT_ENTIDADES x ON x.IdEntidad = l.IdEntidad WHERE l.IdUbicacion = r.IdCustomerLocation) AS Customer_,
@@ -485,7 +494,7 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_SelectReleasePrintData(IN idRelease INT, IN culture VARCHAR(10))
 BEGIN
   SELECT r.IdRelease, r.Number, r.Date, r.DateMax, r.Type, o.NumeroOrden AS OrderNumber, p.NumeroParteCompania AS PartNumber,
-         p.DescParte AS PartDescription, e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS Supplier,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS PartDescription, e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS Supplier,
          ls.NumeroUbicacion AS SupplierLocation, lc.NumeroUbicacion AS CustomerLocation
   FROM ST_Release r LEFT JOIN ST_PartesXOrdenCompra d ON d.IdPartesXOrdenCompra = r.IdOrderDetail
        LEFT JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden LEFT JOIN Parte p ON p.IdParte = d.IdParte
@@ -506,12 +515,22 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_SelectReleaseNotificationRecipients(IN idRelease INT, IN actores VARCHAR(500), IN login VARCHAR(50),
   IN idCompany INT, IN eventName VARCHAR(100))
 BEGIN
+  -- the user, the planner and buyer of the release's part and supplier (PartesProveedor's), and with PER the company's
+  -- personalized addresses of the event (RC, RV, RR)
+  CREATE OR REPLACE TEMPORARY TABLE tmpReleaseRecipients AS
   SELECT u.Login, u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS NotificationLanguage
   FROM GT_USERS u
-  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
-  SELECT DISTINCT COALESCE(u.IdiomaNotificacion, 'es') AS NotificationLanguage
-  FROM GT_USERS u
-  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+  WHERE u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> ''
+    AND (u.Login = login OR u.Login IN (SELECT x.Login FROM ST_Release r JOIN ST_PartesXOrdenCompra d ON d.IdPartesXOrdenCompra = r.IdOrderDetail
+           JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden JOIN GT_PartesProveedor pp ON pp.IdParte = d.IdParte AND pp.IdEntidad = COALESCE(o.IdProveedor, o.IdCliente)
+           JOIN (SELECT pl.IdParteProveedor, pl.Login FROM ST_PartXPlanner pl UNION SELECT pb.IdParteProveedor, pb.Login FROM ST_PartXBuyer pb) x ON x.IdParteProveedor = pp.IdParteProveedor
+           WHERE r.IdRelease = idRelease))
+  UNION
+  SELECT NULL, c.Actor, COALESCE(c.IdiomaNotificacion, 'es') FROM GT_ConfiguracionNotificaciones c
+  WHERE actores LIKE '%,PER,%' AND c.Personalizada = 1 AND c.Modulo = eventName AND c.IdCompany = idCompany;
+  SELECT t.Login, t.Email, t.NotificationLanguage FROM tmpReleaseRecipients t;
+  SELECT DISTINCT t.NotificationLanguage FROM tmpReleaseRecipients t;
+  DROP TEMPORARY TABLE tmpReleaseRecipients;
 END //
 DELIMITER ;
 

@@ -200,7 +200,7 @@ END //
 CREATE OR REPLACE PROCEDURE ST_SelectMaxMinConfirmationNotificationData(IN idMaxMinEvent INT, IN login VARCHAR(50), IN culture VARCHAR(10))
 BEGIN
   SELECT e.IdMaxMinEvent, e.Date, e.ShippingDate, e.RequiredQty, e.ConfirmedQty, p.NumeroParteCompania AS PartNumber,
-         p.DescParte AS PartDescription, s.NumeroEntidad AS SupplierNumber, s.RazonSocial AS Supplier,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS PartDescription, s.NumeroEntidad AS SupplierNumber, s.RazonSocial AS Supplier,
          o.Descripcion AS Origin, d.Descripcion AS Destination, u.Login AS User_Login, u.UserName AS User_Name, u.Email AS User_Email
   FROM ST_MaxMinEvent e LEFT JOIN Parte p ON p.IdParte = e.IdPartModel LEFT JOIN GT_ENTIDADES s ON s.IdEntidad = e.IdSupplierCustomer
        LEFT JOIN GT_UBICACIONES o ON o.IdUbicacion = e.IdOriginLocation LEFT JOIN GT_UBICACIONES d ON d.IdUbicacion = e.IdDestinationLocation
@@ -266,7 +266,7 @@ BEGIN
   SELECT x.MaterialNumber, '' AS MaterialGroup, x.Line, x.Company, x.StorageLocation, x.MaterialDescription, '' AS PUM,
          x.TargetQty, x.UnrestrictedQty, x.UnrestrictedQty - x.TargetQty AS Difference, 0 AS ValueUnrestricted, '' AS Currency
   FROM (
-    SELECT p.NumeroParteCompania AS MaterialNumber, p.DescParte AS MaterialDescription,
+    SELECT p.NumeroParteCompania AS MaterialNumber, CASE WHEN Culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS MaterialDescription,
            (SELECT MIN(l.Number) FROM PartsByProductionLines pl JOIN Line l ON l.IdLine = pl.IdLine WHERE pl.IdParte = p.IdParte) AS Line,
            COALESCE(u.NumeroUbicacion, '') AS Company, COALESCE(r.StorageLocation, '') AS StorageLocation,
            COALESCE(t.TargetQuantity, 0) AS TargetQty, COALESCE(r.Quantity, 0) AS UnrestrictedQty, t.IdParte AS HasTarget,
