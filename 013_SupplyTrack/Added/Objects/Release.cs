@@ -45,7 +45,7 @@ namespace SupplyTrack.Objects
         public int? IdCarrier { get; set; } = -1;
         public string Actor { get; set; }
         public string AuthorizedBy { get; set; }
-        public DateTime ERPTransferDate { get; set; }
+        public DateTime? ERPTransferDate { get; set; }
         public string ERPTransferNumber { get; set; }
         public int IdIncoterm { get; set; } = -1;
         public string PartModelNumber { get; set; }

@@ -515,7 +515,7 @@ BEGIN
   SELECT pp.IdParteProveedor, e.RazonSocial AS Entidad, e.NumeroEntidad, pp.NumeroParteProveedor, pp.Fraccion,
          CASE WHEN Culture = 'en-US' THEN COALESCE(pa.Name, pa.Nombre) ELSE pa.Nombre END AS Pais,
          CASE WHEN Culture = 'en-US' THEN COALESCE(um.Name, um.Nombre) ELSE um.Nombre END AS UMC,
-         pp.Precio, pp.IdMoneda AS Moneda, pp.Alto, pp.Ancho, pp.Largo, pp.IdEntidad, pp.IdPais,
+         pp.Precio, CASE WHEN Culture = 'en-US' THEN COALESCE(mo.Name, mo.Nombre) ELSE mo.Nombre END AS Moneda, pp.Alto, pp.Ancho, pp.Largo, pp.IdEntidad, pp.IdPais,
          pp.IdUnidadMedida AS IdUMC, pp.DescripcionFraccion,
          (SELECT x.Login FROM ST_PartXPlanner x WHERE x.IdParteProveedor = pp.IdParteProveedor) AS Planner,
          (SELECT b.Login FROM ST_PartXBuyer b WHERE b.IdParteProveedor = pp.IdParteProveedor) AS Buyer, pp.TransportType AS IdTipoTransporte,
@@ -527,6 +527,7 @@ BEGIN
   LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = pp.IdEntidad
   LEFT JOIN GT_CATALOGOS pa ON pa.IdCatalogo = pp.IdPais
   LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = pp.IdUnidadMedida
+  LEFT JOIN GT_CATALOGOS mo ON mo.IdCatalogo = pp.IdMoneda
   WHERE pp.IdParte = IdParte AND (IdEntidad IS NULL OR pp.IdEntidad = IdEntidad)
   ORDER BY pp.IdParteProveedor;
 END //

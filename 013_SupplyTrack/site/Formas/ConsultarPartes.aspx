@@ -54,7 +54,7 @@
             <asp:Label ID="lblMensajes2" runat="server" />
             <asp:DataGrid ID="grdPartes" runat="server" AutoGenerateColumns="false" DataKeyField="IdParte" OnSelectedIndexChanged="grdPartes_SelectedIndexChanged">
                 <Columns>
-                    <asp:ButtonColumn CommandName="Select" />
+                    <asp:ButtonColumn CommandName="Select" Text="<%$ Resources:SupplyTrack, Select %>" />
                     <asp:BoundColumn Visible="false" DataField="IdParte" />
                     <asp:BoundColumn DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
                     <asp:BoundColumn DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />

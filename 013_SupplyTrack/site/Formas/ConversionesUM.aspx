@@ -39,11 +39,13 @@
                         <asp:Label ID="lblParte" runat="server" Text='<%# Eval("ParteProveedor") %>' />
                         <asp:Label ID="lblDescripcionParte" runat="server" Text='<%# Eval("Descripcion") %>' />
                     </ItemTemplate></asp:TemplateColumn>
-                    <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
-                    <asp:BoundColumn DataField="Editable" HeaderText="<%$ Resources:SupplyTrack, Editable %>" />
+                    <asp:BoundColumn Visible="false" DataField="Activo" />
+                    <asp:BoundColumn Visible="false" DataField="Editable" />
                     <asp:BoundColumn DataField="Fecha" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
                     <asp:BoundColumn DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
                     <asp:BoundColumn Visible="false" DataField="IdParte" />
+                    <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Active %>"><ItemTemplate><%# GetGlobalResourceObject("SupplyTrack", Convert.ToBoolean(Eval("Activo")) ? "Yes" : "No") %></ItemTemplate></asp:TemplateColumn>
+                    <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Editable %>"><ItemTemplate><%# GetGlobalResourceObject("SupplyTrack", Convert.ToBoolean(Eval("Editable")) ? "Yes" : "No") %></ItemTemplate></asp:TemplateColumn>
                 </Columns>
             </asp:DataGrid>
         </td></tr></table>

@@ -35,7 +35,7 @@
         <asp:Label ID="lblMensajes" runat="server" />
         <asp:DataGrid ID="grdResults" runat="server" AutoGenerateColumns="false" AllowPaging="true">
             <Columns>
-                <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+                <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Select %>" /></ItemTemplate></asp:TemplateColumn>
                 <asp:BoundColumn Visible="false" DataField="IdMaterial" />
                 <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
                 <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />

@@ -6,7 +6,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="updatepanelrelease" runat="server" OnLoad="updatepanelrelease_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    Supplier <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplier" runat="server" RaiseServerEvent="true" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplier" runat="server" RaiseServerEvent="true" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCtrlSearchSupplier" runat="server" EnableClientScript="false" ControlToValidate="ddlSupplierLocationNumber" Text="*" />
     <table id="tableLocation" runat="server"><tr><td></td></tr></table>

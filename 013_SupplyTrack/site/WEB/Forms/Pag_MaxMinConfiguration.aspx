@@ -40,7 +40,7 @@
                 <asp:CompareValidator ID="cmvPartModel" runat="server" ControlToValidate="spmPartModel$hdnObjectId" Operator="NotEqual" ValueToCompare="-1" Text="*" ValidationGroup="Header" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
-        <tr><td>Initial date</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /></td><td>
             <asp:TextBox ID="txtInitialDate" runat="server" />
             <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />

@@ -32,17 +32,17 @@
         <tr><td></td><td><asp:Label ID="lblPackingLotQty" runat="server" /> <asp:Label ID="lblPackingLotUM" runat="server" /></td></tr>
         <tr><td></td><td><asp:Label ID="lblRequiredQty" runat="server" /></td></tr>
         <tr><td></td><td><asp:Label ID="lblEventDate" runat="server" /></td></tr>
-        <tr><td>Confirmed qty</td><td><asp:TextBox ID="txtConfirmedQty" runat="server" />
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ConfirmedQuantity %>" /></td><td><asp:TextBox ID="txtConfirmedQty" runat="server" />
             <asp:RequiredFieldValidator ID="rfvConfirmedQty" runat="server" ControlToValidate="txtConfirmedQty" Text="*" ValidationGroup="Confirm" />
             <asp:CompareValidator ID="cmvConfirmedQty" runat="server" ControlToValidate="txtConfirmedQty" Operator="GreaterThan" ValueToCompare="0" Type="Double" Text="*" ValidationGroup="Confirm" /></td></tr>
         <tr><td></td><td><asp:Label ID="lblDeliveryDate" runat="server" /></td></tr>
-        <tr><td>Transport supplier</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportSupplier %>" /></td><td>
             <asp:RadioButtonList ID="rblTransportSupplier" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTransportSupplier_Changed">
                 <asp:ListItem Value="1" Selected="True" Text="<%$ Resources:SupplyTrack, Yes %>" />
                 <asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, No %>" />
             </asp:RadioButtonList>
         </td></tr>
-        <tr><td>Shipment date</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentDate %>" /></td><td>
             <asp:TextBox ID="txtShipmentDate" runat="server" />
             <asp:Button ID="btnDateChanged" runat="server" OnClick="btnDateChanged_Click" CausesValidation="false" style="display: none" />
             <dramcale:Calendar ID="calShipmentDate" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
@@ -50,7 +50,7 @@
             <asp:RequiredFieldValidator ID="rfvShipmentDate" runat="server" ControlToValidate="txtShipmentDate" Text="*" ValidationGroup="Confirm" />
             <ajaxToolkit:MaskedEditValidator ID="mevShipmentDate" runat="server" ControlExtender="meeShipmentDate" ControlToValidate="txtShipmentDate" ValidationGroup="Confirm" Text="*" />
         </td></tr>
-        <tr><td>Transport supplier</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TransportSupplier %>" /></td><td>
             <asp:DropDownList ID="ddlTransportSupplier" runat="server" />
             <asp:CustomValidator ID="cvTransportSupplierDefault" runat="server" OnServerValidate="cvTransportSupplierDefault_ServerValidate" Text="*" ValidationGroup="Confirm" />
             <asp:UpdatePanel ID="udpTransportSupplier" runat="server"><ContentTemplate>
@@ -58,7 +58,7 @@
                 <asp:CustomValidator ID="cvTransportSupplier" runat="server" OnServerValidate="cvTransportSupplier_ServerValidate" Text="*" ValidationGroup="Confirm" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
-        <tr><td>Order</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Order %>" /></td><td>
             <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" OnValidated="soOrder_Validated" OnCleared="soOrder_Cleared" />
             <asp:CompareValidator ID="cmvOrder" runat="server" ControlToValidate="soOrder$hdnObjectId" Operator="NotEqual" ValueToCompare="-1" Text="*" ValidationGroup="Authorize" />
             <asp:UpdatePanel ID="udpOrderItem" runat="server"><ContentTemplate>

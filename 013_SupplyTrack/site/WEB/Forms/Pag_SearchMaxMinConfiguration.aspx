@@ -9,10 +9,10 @@
     <asp:UpdatePanel ID="upd" runat="server" OnLoad="upd_Load"><ContentTemplate>
     <asp:Button ID="btnClearFields" runat="server" Text="X" OnClick="btnClearFields_Click" CausesValidation="false" />
     <table>
-        <tr><td>Options</td><td><asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblOptions_SelectedIndexChanged" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Options %>" /></td><td><asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblOptions_SelectedIndexChanged" /></td></tr>
         <tr><td></td><td><uc:SupplyTrackSearchEntity ID="searchSupplierCustomer" runat="server" OnValidated="searchSupplierCustomer_Validated" /></td></tr>
         <tr><td></td><td><uc:SupplyTrackSearchPartModel ID="searchPartModel" runat="server" OnValidated="searchPartModel_Validated" /></td></tr>
-        <tr><td>Initial date</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /></td><td>
             <asp:TextBox ID="txtInitialDate" runat="server" />
             <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
@@ -33,8 +33,8 @@
                     <asp:HyperLinkField HeaderText="<%$ Resources:SupplyTrack, Number %>" DataTextField="IdMaxMinConfig" DataNavigateUrlFields="IdMaxMinConfig" DataNavigateUrlFormatString="Pag_MaxMinConfiguration.aspx?IdMaxMinConfiguration={0}" />
                     <asp:BoundField DataField="SupplierCustomerDescription" />
                     <asp:BoundField DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
-                    <asp:BoundField DataField="StartDate" HeaderText="<%$ Resources:SupplyTrack, StartDate %>" DataFormatString="{0:d}" />
-                    <asp:BoundField DataField="EndDate" HeaderText="<%$ Resources:SupplyTrack, EndDate %>" DataFormatString="{0:d}" />
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, StartDate %>"><ItemTemplate><%# Convert.ToDateTime(Eval("StartDate")) > DateTime.MinValue ? Convert.ToDateTime(Eval("StartDate")).ToString("d") : "" %></ItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, EndDate %>"><ItemTemplate><%# Convert.ToDateTime(Eval("EndDate")) > DateTime.MinValue ? Convert.ToDateTime(Eval("EndDate")).ToString("d") : "" %></ItemTemplate></asp:TemplateField>
                 </Columns>
             </asp:GridView>
         </td></tr></table>

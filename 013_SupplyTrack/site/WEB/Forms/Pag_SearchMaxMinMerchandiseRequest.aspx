@@ -13,8 +13,8 @@
     <asp:Button ID="btnClearFields" runat="server" Text="X" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:UpdatePanel ID="udpFilterParameters" runat="server"><ContentTemplate>
     <table>
-        <tr><td>Number</td><td><asp:TextBox ID="txtNumber" runat="server" /></td></tr>
-        <tr><td>Initial date</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Number %>" /></td><td><asp:TextBox ID="txtNumber" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /></td><td>
             <asp:TextBox ID="txtInitialDate" runat="server" />
             <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
@@ -52,7 +52,7 @@
                 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationLocation %>" /> <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" OnValidated="locations_Validated" />
             </ContentTemplate></asp:UpdatePanel>
         </td></tr>
-        <tr><td>Status</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /></td><td>
             <asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal">
                 <asp:ListItem Value="X" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
                 <asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, New %>" />

@@ -17,7 +17,7 @@
         OnRowEditing="grdTargetQuantities_RowEditing" OnRowUpdating="grdTargetQuantities_RowUpdating">
         <Columns>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartNumber %>"><ItemTemplate>
-                <asp:Label ID="lblIdParte" runat="server" Text='<%# Eval("IdParte") %>' style="display: none" />
+                <asp:Label ID="lblIdParte" runat="server" Text='<%# Eval("IdParte") %>' Visible="false" />
                 <asp:Label ID="lblParteNumber" runat="server" Text='<%# Eval("PartNumber") %>' />
             </ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="PartDescription" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" ReadOnly="true" />

@@ -11,8 +11,8 @@
     <asp:Button ID="btnClearFields" runat="server" Text="X" OnClick="btnClearFileds_Click" />
     <asp:UpdatePanel ID="updFilterParameters" runat="server"><ContentTemplate>
     <table>
-        <tr><td>Number MM</td><td><asp:TextBox ID="txtNumberMM" runat="server" /></td></tr>
-        <tr><td>Initial date</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaxMinEventNumber %>" /></td><td><asp:TextBox ID="txtNumberMM" runat="server" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InitialDate %>" /></td><td>
             <asp:TextBox ID="txtInitialDate" runat="server" />
             <dramcale:Calendar ID="InitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
             <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
@@ -23,35 +23,35 @@
             <input type="radio" id="partSupplier" runat="server" name="type" checked="true" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartSupplier %>" />
             <input type="radio" id="modelCustomer" runat="server" name="type" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ModelCustomer %>" />
         </td></tr>
-        <tr><td>Supplier</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /></td><td>
             <asp:TextBox ID="txtSupplier" runat="server" />
             <asp:HiddenField ID="hdnIdSupplier" runat="server" />
             <asp:HiddenField ID="hdnSupplierLocation" runat="server" />
             <asp:Button ID="btnValidateSupplier" runat="server" Text="Ok" OnClick="btnValidateSupplier_Click" />
             <asp:Label ID="lblCompanyName" runat="server" />
         </td></tr>
-        <tr><td>Part</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /></td><td>
             <asp:TextBox ID="txtPart" runat="server" />
             <asp:HiddenField ID="hdnIdPart" runat="server" />
             <asp:HiddenField ID="hdnPart" runat="server" />
             <asp:Button ID="btnValidatePart" runat="server" Text="Ok" OnClick="btnValidatePart_Click" />
             <asp:Label ID="lblDescription" runat="server" />
         </td></tr>
-        <tr><td>Origin location</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OriginLocation %>" /></td><td>
             <asp:TextBox ID="txtOriginLocation" runat="server" />
             <asp:HiddenField ID="hdnIdOriginLocation" runat="server" />
             <asp:HiddenField ID="hdnOriginLocation" runat="server" />
             <asp:Button ID="btnValidateOriginLoation" runat="server" Text="Ok" OnClick="btnValidateOriginLocation_Click" />
             <asp:Label ID="lblCompanyName1" runat="server" />
         </td></tr>
-        <tr><td>Destination location</td><td>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DestinationLocation %>" /></td><td>
             <asp:TextBox ID="txtDestinationLocation" runat="server" />
             <asp:HiddenField ID="hdnIdDestinationLocation" runat="server" />
             <asp:HiddenField ID="hdnDestinationLocation" runat="server" />
             <asp:Button ID="btnValidateDestinationLocation" runat="server" Text="Ok" OnClick="btnVlidateDestinationLocation_Click" />
             <asp:Label ID="lblCompanyName2" runat="server" />
         </td></tr>
-        <tr><td>Type</td><td><asp:RadioButtonList ID="rblType" runat="server" RepeatDirection="Horizontal" /></td></tr>
+        <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /></td><td><asp:RadioButtonList ID="rblType" runat="server" RepeatDirection="Horizontal" /></td></tr>
     </table>
     <asp:Button ID="btnSearchMaxMinEvent" runat="server" Text="OK" OnClick="btnSearchMM_Click" />
     </ContentTemplate></asp:UpdatePanel>
