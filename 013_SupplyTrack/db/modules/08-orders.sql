@@ -127,7 +127,7 @@ DELIMITER //
 -- clsOrdenesCompra.ConsultaOrdenCompra: the orders of the company by number, supplier, dates (order, delivery), part
 -- (supplier's or the company's), business unit, creation mode, location (the company's location, which OrdenesCompra
 -- stores in IdUbicacion), requisition, petitioner, area, flex field and state, buyer (the order's Login), cost center,
--- ledger and subledger accounts, service or material, the transfer agent's destination (IdUbicacion) and balance (Saldo 1:
+-- ledger and subledger accounts, service (Tipo S or Service) or material, the transfer agent's destination (IdUbicacion) and balance (Saldo 1:
 -- a line the invoices have not taken whole; 0: none)
 -- (Compra 1: purchase orders, those with a supplier; 0: sales orders, with a customer). Columns as the grid binds them;
 -- UrlFacturas is the page the row's invoices button opens (Facturas, the invoices' redirector, sends an order to the
@@ -152,7 +152,7 @@ BEGIN
     AND (IdCostCenter IS NULL OR IdCostCenter <= 0 OR o.IdCostCenter = IdCostCenter)
     AND (IdLedgerAccount IS NULL OR IdLedgerAccount <= 0 OR o.IdLedgerAccount = IdLedgerAccount)
     AND (IdSubLedgerAccount IS NULL OR IdSubLedgerAccount <= 0 OR o.IdSubLedgerAccount = IdSubLedgerAccount)
-    AND (Service IS NULL OR o.Service = Service)
+    AND (Service IS NULL OR Service = (o.Tipo = 'S' OR COALESCE(o.Service, 0) = 1))
     AND (IdUbicacionDestino IS NULL OR IdUbicacionDestino <= 0 OR o.IdUbicacion = IdUbicacionDestino)
     AND (Saldo IS NULL OR Saldo = EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = o.IdOrden
           AND d.CantidadUMC > COALESCE((SELECT SUM(f.Cantidad) FROM ST_FacturaXOrdenCompra f WHERE f.IdPartesXOrdenCompra = d.IdPartesXOrdenCompra), 0)))
