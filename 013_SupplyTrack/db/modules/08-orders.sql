@@ -422,7 +422,7 @@ INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdPro
 ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS IdCostCenter INT NULL,
   ADD COLUMN IF NOT EXISTS IdLedgerAccount INT NULL, ADD COLUMN IF NOT EXISTS IdSubLedgerAccount INT NULL;
 UPDATE ST_OrdenCompra SET Login = 'admin' WHERE IdOrden = 10801 AND Login IS NULL;
-UPDATE ST_OrdenCompra SET Login = 'desarrollo', IdCostCenter = 11702, IdLedgerAccount = 11701, IdSubLedgerAccount = 11701
+UPDATE ST_OrdenCompra SET Login = 'desarrollo', IdCostCenter = 11701, IdLedgerAccount = 11701, IdSubLedgerAccount = 11701
 WHERE IdOrden = 10821 AND Login IS NULL;
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor,
   CantidadUMP, IdUMP, IdUMC) VALUES
