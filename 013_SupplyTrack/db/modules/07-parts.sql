@@ -188,8 +188,8 @@ BEGIN
   ORDER BY c.IdConversion;
 END //
 
--- clsPartes.AplicarConversionesUnidadesMedida: adds a conversion (IdConversion NULL) or changes one; -1 when another
--- conversion of the same units, part and supplier's part exists
+-- clsPartes.AplicarConversionesUnidadesMedida: adds a conversion (IdConversion NULL, or Actualizar 0) or changes the one
+-- given (Actualizar 1: the page's row picked); -1 when another conversion of the same units, part and supplier's part exists
 CREATE OR REPLACE PROCEDURE GT_AplicarConversionesUnidadesMedida(IN IdConversion INT, IN IdUMOrigen INT, IN IdUMDestino INT,
   IN Factor DECIMAL(18,6), IN IdParteProveedor INT, IN Activo TINYINT, IN IdParte INT, IN Actualizar TINYINT)
 BEGIN
@@ -197,7 +197,7 @@ BEGIN
              AND c.IdParteProveedor <=> IdParteProveedor AND c.IdParte <=> IdParte
              AND (IdConversion IS NULL OR c.IdConversion <> IdConversion)) THEN
     SELECT -1;
-  ELSEIF IdConversion IS NULL THEN
+  ELSEIF IdConversion IS NULL OR COALESCE(Actualizar, 1) = 0 THEN
     INSERT INTO GT_ConversionesUnidadesMedida (IdUMOrigen, IdUMDestino, Factor, IdParteProveedor, IdParte, Activo, Fecha)
     VALUES (IdUMOrigen, IdUMDestino, Factor, IdParteProveedor, IdParte, COALESCE(Activo, 1), NOW());
     SELECT LAST_INSERT_ID();
@@ -216,10 +216,11 @@ BEGIN
   FROM Parte p WHERE p.IdParte = IdParte AND (IdCompania IS NULL OR p.IdCompania = IdCompania);
 END //
 
--- clsPartes.ConsultarParteProveedor: a supplier's part of the company by id
+-- clsPartes.ConsultarParteProveedor: a supplier's part of the company by id (the part's description in the culture)
 CREATE OR REPLACE PROCEDURE GT_ConsultarParteProveedor(IN IdParteProveedor INT, IN IdCompania INT, IN Culture VARCHAR(10))
 BEGIN
-  SELECT pp.IdParteProveedor, pp.NumeroParteProveedor AS ParteProveedor, COALESCE(pp.DescripcionFraccion, p.DescParte) AS Descripcion,
+  SELECT pp.IdParteProveedor, pp.NumeroParteProveedor AS ParteProveedor,
+         COALESCE(NULLIF(pp.DescripcionFraccion, ''), CASE WHEN Culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END) AS Descripcion,
          pp.IdParte, pp.IdEntidad
   FROM GT_PartesProveedor pp JOIN Parte p ON p.IdParte = pp.IdParte
   WHERE pp.IdParteProveedor = IdParteProveedor AND (IdCompania IS NULL OR p.IdCompania = IdCompania);
@@ -329,18 +330,27 @@ BEGIN
       AND (NumParteCompania IS NULL OR NumParteCompania = '' OR p.NumeroParteCompania LIKE CONCAT('%', NumParteCompania, '%'))
   ) x
   WHERE (IdPais IS NULL OR IdPais <= 0 OR x.IdPais = IdPais)
+    AND (Sector IS NULL OR Sector = '' OR EXISTS (SELECT 1 FROM GT_Prosec pr WHERE pr.Fraccion = x.Fraccion AND pr.Numero = Sector AND pr.Activo = 1))
     AND (Fraccion IS NULL OR Fraccion = '' OR x.Fraccion LIKE CONCAT(Fraccion, '%'))
   ORDER BY x.NumParte;
 END //
 -- clsPartes.ConsultarTratadosXParte / ConsultarProsecXParte (PartesFraccion's row): the treaty and PROSEC rates of the
--- part's fraction (none kept here)
+-- part's fraction, as the tariff updates keep them (GT_FraccionesTratados, GT_Prosec: 20-catalogues.sql); Vigente, the
+-- date the PROSEC rate holds from
 CREATE OR REPLACE PROCEDURE GT_ConsultarTratadosXParte(IN IdParte INT)
 BEGIN
-  SELECT CAST(NULL AS CHAR(50)) AS Tratado, CAST(NULL AS CHAR(100)) AS Pais, CAST(NULL AS DECIMAL(9,4)) AS Tasa FROM DUAL WHERE 1 = 0;
+  SELECT t.Tratado, COALESCE(c.Nombre, '') AS Pais, COALESCE(t.Tasa, 0) AS Tasa
+  FROM Parte p JOIN GT_FraccionesTratados t ON t.Fraccion = p.Fraccion AND (t.IdPais IS NULL OR p.IdPais IS NULL OR t.IdPais = p.IdPais)
+    LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = t.IdPaisTratado
+  WHERE p.IdParte = IdParte AND (t.VigenciaFin IS NULL OR t.VigenciaFin >= CURDATE())
+  ORDER BY t.Tratado;
 END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarProsecXParte(IN IdParte INT)
 BEGIN
-  SELECT CAST(NULL AS CHAR(100)) AS Sector, CAST(NULL AS DECIMAL(9,4)) AS Tasa, CAST(NULL AS CHAR(10)) AS Vigente FROM DUAL WHERE 1 = 0;
+  SELECT pr.Numero AS Sector, COALESCE(pr.Tasa, 0) AS Tasa, CAST(DATE(pr.FechaOficial) AS CHAR(10)) AS Vigente
+  FROM Parte p JOIN GT_Prosec pr ON pr.Fraccion = p.Fraccion AND pr.Activo = 1
+  WHERE p.IdParte = IdParte AND (pr.FechaHasta IS NULL OR pr.FechaHasta >= CURDATE())
+  ORDER BY pr.Numero;
 END //
 DELIMITER ;
 
@@ -479,7 +489,8 @@ BEGIN
     p.TipoLicencia = NULLIF(TipoLicencia, -1), p.HTSNonDutiable = HTSNonDutiable,
     -- the form passes decimal.MinValue for an empty value (it reaches here as the lowest DECIMAL(18,6)): none kept
     p.ValorNonDutiable = CASE WHEN ValorNonDutiable <= -999999999999 THEN NULL ELSE ValorNonDutiable END,
-    p.ValorDutiable = CASE WHEN ValorDutiable <= -999999999999 THEN NULL ELSE ValorDutiable END, p.Hazmat = COALESCE(Hazmat, 0)
+    p.ValorDutiable = CASE WHEN ValorDutiable <= -999999999999 THEN NULL ELSE ValorDutiable END, p.Hazmat = COALESCE(Hazmat, 0),
+    p.IdPartType = NULLIF(TipoMaterialUS, -1), p.IdProcurementType = NULLIF(TipoProcurement, -1)
   WHERE p.IdParte = vId;
   SELECT vId;
 END //
@@ -504,18 +515,19 @@ BEGIN
   SELECT pp.IdParteProveedor, e.RazonSocial AS Entidad, e.NumeroEntidad, pp.NumeroParteProveedor, pp.Fraccion,
          CASE WHEN Culture = 'en-US' THEN COALESCE(pa.Name, pa.Nombre) ELSE pa.Nombre END AS Pais,
          CASE WHEN Culture = 'en-US' THEN COALESCE(um.Name, um.Nombre) ELSE um.Nombre END AS UMC,
-         pp.Precio, pp.IdMoneda AS Moneda, NULL AS Alto, NULL AS Ancho, NULL AS Largo, pp.IdEntidad, pp.IdPais,
+         pp.Precio, CASE WHEN Culture = 'en-US' THEN COALESCE(mo.Name, mo.Nombre) ELSE mo.Nombre END AS Moneda, pp.Alto, pp.Ancho, pp.Largo, pp.IdEntidad, pp.IdPais,
          pp.IdUnidadMedida AS IdUMC, pp.DescripcionFraccion,
          (SELECT x.Login FROM ST_PartXPlanner x WHERE x.IdParteProveedor = pp.IdParteProveedor) AS Planner,
-         (SELECT b.Login FROM ST_PartXBuyer b WHERE b.IdParteProveedor = pp.IdParteProveedor) AS Buyer, NULL AS IdTipoTransporte,
-         NULL AS IdEquipo, pp.Porcentaje, NULL AS DiasAntesNotificacion, NULL AS IdCarrier, NULL AS VencimientoCarrier,
-         NULL AS IdAgenteAduanal, NULL AS VencimientoAgenteAduanal, pp.MetodoValoracion, NULL AS Peso, NULL AS SOLMEREN,
-         NULL AS REV, NULL AS Status, NULL AS SupplierData, NULL AS IdSpecialProgram, NULL AS IdEligibilityStatus,
-         NULL AS CertificateNumber, NULL AS EligibilityStartDate, NULL AS EligibilityEndDate
+         (SELECT b.Login FROM ST_PartXBuyer b WHERE b.IdParteProveedor = pp.IdParteProveedor) AS Buyer, pp.TransportType AS IdTipoTransporte,
+         pp.IdEquipment AS IdEquipo, pp.Porcentaje, pp.DaysNotification AS DiasAntesNotificacion, pp.IdCarrier, pp.VencimientoCarrier,
+         pp.IdCustomBroker AS IdAgenteAduanal, pp.VencimientoAgenteAduanal, pp.MetodoValoracion, pp.Peso, pp.SOLMEREN,
+         pp.REV, pp.Status, pp.SupplierData, pp.IdSpecialProgram, pp.IdEligibilityStatus,
+         pp.CertificateNumber, pp.EligibilityStartDate, pp.EligibilityEndDate
   FROM GT_PartesProveedor pp
   LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = pp.IdEntidad
   LEFT JOIN GT_CATALOGOS pa ON pa.IdCatalogo = pp.IdPais
   LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = pp.IdUnidadMedida
+  LEFT JOIN GT_CATALOGOS mo ON mo.IdCatalogo = pp.IdMoneda
   WHERE pp.IdParte = IdParte AND (IdEntidad IS NULL OR pp.IdEntidad = IdEntidad)
   ORDER BY pp.IdParteProveedor;
 END //
@@ -547,6 +559,24 @@ BEGIN
     WHERE pp.IdParteProveedor = IdParteProveedor;
     SET vId = IdParteProveedor;
   END IF;
+  -- the rest of the form (empty: NULL, -1, ''); planner and buyer also in their tables (the page's PartXPlanner/PartXBuyer
+  -- insert then finds them and changes them)
+  UPDATE GT_PartesProveedor pp SET pp.Alto = Alto, pp.Ancho = Ancho, pp.Largo = Largo, pp.Peso = Peso,
+    pp.TransportType = NULLIF(IdTipoTransporte, -1), pp.IdEquipment = NULLIF(IdEquipo, -1), pp.DaysNotification = DiasAntesNotificacion,
+    pp.IdCarrier = CASE WHEN IdCarrier > 0 THEN IdCarrier END, pp.VencimientoCarrier = VencimientoCarrier,
+    pp.IdCustomBroker = NULLIF(NULLIF(IdAgenteAduanal, ''), '-1'), pp.VencimientoAgenteAduanal = VencimientoAgenteAduanal,
+    pp.Seller = NULLIF(Seller, ''), pp.SOLMEREN = NULLIF(SOLMEREN, ''), pp.REV = NULLIF(REV, ''), pp.Status = NULLIF(Status, ''),
+    pp.SupplierData = NULLIF(SupplierData, ''), pp.IdProgramManager = NULLIF(NULLIF(IdProgramManager, ''), '-1'),
+    pp.IdSpecialProgram = NULLIF(IdSpecialProgram, -1), pp.IdEligibilityStatus = NULLIF(IdEligibilityStatus, -1),
+    pp.CertificateNumber = NULLIF(CertificateNumber, ''), pp.EligibilityStartDate = EligibilityStartDate,
+    pp.EligibilityEndDate = EligibilityEndDate
+  WHERE pp.IdParteProveedor = vId;
+  IF NULLIF(Planner, '') IS NOT NULL THEN
+    REPLACE INTO ST_PartXPlanner (IdParteProveedor, Login) VALUES (vId, Planner);
+  END IF;
+  IF NULLIF(Buyer, '') IS NOT NULL THEN
+    REPLACE INTO ST_PartXBuyer (IdParteProveedor, Login) VALUES (vId, Buyer);
+  END IF;
   SET vFraccion = (SELECT f.IdFraccion FROM GT_Fracciones f WHERE f.Fraccion = Fraccion AND f.IdPais = IdPais LIMIT 1);
   IF vFraccion IS NOT NULL AND NOT EXISTS (SELECT 1 FROM RelMaterialHTSCode r WHERE r.IdPartModel = IdParte AND r.IdFraccion = vFraccion AND r.DateEnd IS NULL) THEN
     UPDATE RelMaterialHTSCode r JOIN GT_Fracciones f ON f.IdFraccion = r.IdFraccion SET r.DateEnd = NOW()
@@ -575,6 +605,12 @@ DELIMITER ;
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
   (70721, 70703, '1', 'Valor de transacción', 'Transaction value', 1),
   (70722, 70703, '2', 'Valor de mercancías idénticas', 'Identical goods value', 1);
+-- PartesProveedor's special programs (domain 70704) and eligibility statuses (70705) of a supplier's part
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (70751, 70704, 'USMCA', 'T-MEC', 'USMCA', 1),
+  (70752, 70704, 'GSP', 'Sistema Generalizado de Preferencias', 'Generalized System of Preferences', 1),
+  (70761, 70705, 'E', 'Elegible', 'Eligible', 1),
+  (70762, 70705, 'N', 'No elegible', 'Not eligible', 1);
 
 DELIMITER //
 -- clsOrdenesCompra.ConsultarEntidadXTipo (PartesProveedor's customs brokers): the company's entities of a type
@@ -610,6 +646,17 @@ ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS DedicatedTime DECIMAL(9,
 ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS TransitTime DECIMAL(9,2) NULL;
 ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS HandlingTime DECIMAL(9,2) NULL;
 ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS TotalLeadTime DECIMAL(9,2) NULL;
+-- PartesProveedor's measures (cm, kg), seller, SOLMEREN, REV, status, supplier data, program manager, special program,
+-- eligibility and certificate, and the expirations of its default carrier and customs broker (GT_AplicarPartesProveedor;
+-- the defaults themselves, transport type, equipment and days before notice are the columns modules 13, 27, 28 add)
+ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS Alto DOUBLE NULL, ADD COLUMN IF NOT EXISTS Ancho DOUBLE NULL,
+  ADD COLUMN IF NOT EXISTS Largo DOUBLE NULL, ADD COLUMN IF NOT EXISTS Peso DOUBLE NULL, ADD COLUMN IF NOT EXISTS Seller VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS SOLMEREN VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS REV VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS Status VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS SupplierData VARCHAR(200) NULL, ADD COLUMN IF NOT EXISTS IdProgramManager VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS IdSpecialProgram INT NULL, ADD COLUMN IF NOT EXISTS IdEligibilityStatus INT NULL,
+  ADD COLUMN IF NOT EXISTS CertificateNumber VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS EligibilityStartDate DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS EligibilityEndDate DATETIME NULL, ADD COLUMN IF NOT EXISTS VencimientoCarrier DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS VencimientoAgenteAduanal DATETIME NULL;
 CREATE TABLE IF NOT EXISTS GT_PartesProveedorUMT (
   IdParteProveedor INT NOT NULL,
   IdUMT INT NOT NULL,
@@ -732,7 +779,9 @@ BEGIN
 END //
 CREATE OR REPLACE PROCEDURE GT_AplicarCatalogosXParte(IN IdParte INT, IN IdCatalogo INT, IN IdDominio INT)
 BEGIN
-  INSERT IGNORE INTO GT_CatalogosXParte (IdParte, IdCatalogo) VALUES (IdParte, IdCatalogo);
+  -- the entry of the list's domain (the part form: production lines 25, families 24)
+  INSERT IGNORE INTO GT_CatalogosXParte (IdParte, IdCatalogo)
+  SELECT IdParte, c.IdCatalogo FROM GT_CATALOGOS c WHERE c.IdCatalogo = IdCatalogo AND (IdDominio IS NULL OR IdDominio <= 0 OR c.IdDominio = IdDominio);
 END //
 -- clsPartes.ConsultarPartesUMT / InsertarPartesUMT / EliminarPartesUMT
 CREATE OR REPLACE PROCEDURE GT_ConsultarPartesUMT(IN IdParte INT)
@@ -771,6 +820,9 @@ CREATE TABLE IF NOT EXISTS PartsInfo (
 -- RelMaterialHTSCode), units of purchase (IdUMP), tariff (the fraction's IdUMT) and commerce (IdUMC), material type
 -- (domain 21), weights and status; every filter left empty (NULL, 0, -1) takes all
 ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdUMC INT NULL;
+-- the part form's US material type (PartType) and procurement type (ProcurementType), which GT_AplicarPartes keeps and
+-- SelectObjectParteModelo reads back
+ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdPartType INT NULL, ADD COLUMN IF NOT EXISTS IdProcurementType INT NULL;
 UPDATE Parte SET IdTipoMaterial = 5, IdUMC = 70703, PesoNeto = 0.010, Peso = 0.012 WHERE IdParte = 70701 AND IdTipoMaterial IS NULL;
 UPDATE Parte SET IdTipoMaterial = 5, IdUMC = 70703, PesoNeto = 0.005, Peso = 0.006 WHERE IdParte = 70702 AND IdTipoMaterial IS NULL;
 UPDATE Parte SET IdTipoMaterial = 6, IdUMC = 70703, PesoNeto = 2.500, Peso = 3.000 WHERE IdParte = 70703 AND IdTipoMaterial IS NULL;
@@ -855,7 +907,7 @@ END //
 -- to the UMP
 CREATE OR REPLACE PROCEDURE ST_SelectMissingConversionsUMPCatalogoBOM(IN idCompany INT, IN culture VARCHAR(10), IN Screen TINYINT)
 BEGIN
-  SELECT DISTINCT p.NumeroParteCompania AS NumeroParte, p.DescParte AS Descripcion,
+  SELECT DISTINCT p.NumeroParteCompania AS NumeroParte, CASE WHEN culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS Descripcion,
          COALESCE(bu.Codigo, a.UnitOfMeasure) AS UMActualBOM, ump.Codigo AS UMPCatalogo
   FROM MaterialStructureActual a JOIN Parte p ON p.IdParte = a.IdPart
     LEFT JOIN GT_CATALOGOS bu ON bu.IdCatalogo = a.IdUOM LEFT JOIN GT_CATALOGOS ump ON ump.IdCatalogo = p.IdUMP
