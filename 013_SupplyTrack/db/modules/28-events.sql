@@ -2189,3 +2189,7 @@ INSERT IGNORE INTO ST_DistributionList (IdDistributionList, IdCompany, Type, Act
 INSERT IGNORE INTO ST_DistributionItem (IdDistributionItem, IdDistributionList, RecipientType, RecipientDistributionList, RecipientDynamicUser, Active)
   SELECT IdNotificationRecipient, IdNotificationRecipient, 'DL', 9301, 0, 1 FROM ST_NotificationRecipient WHERE IdDistributionList = 9301;
 UPDATE ST_NotificationRecipient SET IdDistributionList = IdNotificationRecipient WHERE IdDistributionList = 9301;
+-- The paid pedimentos the later modules seeded (12, 13, 19, 21, 24, 27 and this file) passed the prevalidator 010 too, as
+-- 04-customs.sql gives those seeded before it (register C002 of Pag_SendNADFileFTP's file)
+UPDATE GT_Prepedimento SET PrevalidatorCode = '010'
+WHERE NumeroPedimento IS NOT NULL AND FechaPago IS NOT NULL AND PrevalidatorCode IS NULL;
