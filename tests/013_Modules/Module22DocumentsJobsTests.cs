@@ -2,7 +2,8 @@
 // proof and takes a reference, which is then removed; record keeping FTP settings are stored, chosen and deleted; a list of documents found by
 // Pag_SearchListDocuments opens; a list of documents is applied on a pedimento's container and deleted.
 // A list of documents reopened, its header edited (Continue edit drops its lines) and its pedimento picked again shows
-// the container and Apply, takes the line back and opens again with its header.
+// the container and Apply, takes the line back and opens again with its header. The closed purchase and sale invoices
+// with no invoice file are pending, and one of each generated leaves one less.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -242,6 +243,32 @@ namespace SupplyTrack.Tests.Modules
                     + "ON t.IdAttachmentType = a.IdAttachmentType WHERE a.IdAttachedFile > " + lastFile + " AND t.TypeKey = 'AVC'"));
                 c.Get("/WEB/Forms/Pag_GenerateRKDocumentsForHistoricOperations.aspx");
                 Assert.Equal(0, Pending(c.Html, "lblNumeroAvisoConsolidado"));
+            }
+            finally
+            {
+                Scalar("DELETE FROM ST_AttachedFileRK WHERE IdAttachedFile > " + lastFile + "; DELETE FROM ST_AttachedFile WHERE IdAttachedFile > " + lastFile);
+            }
+        }
+
+        // the closed purchase and sale invoices (IndicadorEstado F, as the invoice pages close one) with no invoice file are
+        // pending; generating one of each attaches its invoice file and leaves one less pending (#196 item 1)
+        [Fact]
+        public void ClosedPurchaseAndSaleInvoicesWithNoFileArePendingAndGenerated()
+        {
+            long lastFile = System.Convert.ToInt64(Scalar("SELECT COALESCE(MAX(IdAttachedFile), 0) FROM ST_AttachedFile"));
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_GenerateRKDocumentsForHistoricOperations.aspx");
+            int purchases = Pending(c.Html, "lblNumeroFacturaCompra"), sales = Pending(c.Html, "lblNumeroFacturaVenta");
+            Assert.True(purchases > 0 && sales > 0, "closed purchase and sale invoices have no invoice file yet");
+            try
+            {
+                c.Post(new Dictionary<string, string> { { "txtNumeroFacturaCompra", "1" }, { "btnFacturaCompra", "x" } });
+                c.Post(new Dictionary<string, string> { { "txtNumeroFacturaVenta", "1" }, { "btnFacturaVenta", "x" } });
+                Assert.Equal("PIN,SEI", Scalar("SELECT GROUP_CONCAT(DISTINCT a.DocumentType ORDER BY a.DocumentType) FROM ST_AttachedFile a JOIN ST_AttachmentType t "
+                    + "ON t.IdAttachmentType = a.IdAttachmentType WHERE a.IdAttachedFile > " + lastFile + " AND t.TypeKey = 'Invoice' AND a.Active = 1"));
+                c.Get("/WEB/Forms/Pag_GenerateRKDocumentsForHistoricOperations.aspx");
+                Assert.Equal(purchases - 1, Pending(c.Html, "lblNumeroFacturaCompra"));
+                Assert.Equal(sales - 1, Pending(c.Html, "lblNumeroFacturaVenta"));
             }
             finally
             {
