@@ -11,7 +11,7 @@
     <asp:Label ID="lblNumero" runat="server" />
     <asp:TextBox ID="txtClave" runat="server" />
     <asp:RequiredFieldValidator ID="reqEstado" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtClave" />
-    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
