@@ -4,7 +4,7 @@
 // number is punctuated by hand for a cause; the movement notice transfer report lists the notices of the operation type
 // chosen created between the dates given; a location's movement notice data (patent, address type, validity picked in
 // its calendars, who prepares it) is kept, shown again and changed; the inspection popup of a location lists the suppliers
-// of the part validated, and one is given its inspection frequency.
+// of the part validated, and one is given its inspection frequency; a global insurance keeps the incoterms ticked on it.
 using System;
 using System.Collections.Generic;
 using MySqlConnector;
@@ -132,6 +132,26 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtFrequencyParts", "3" }, { "btnAplicar", "x" } });
             Assert.Equal(3, Convert.ToInt32(Scalar("SELECT Frequency FROM ST_RelPartLocationSupplier WHERE IdLocation = 9003 AND IdPart = 902 AND IdSupplier = 9001")));
             Scalar("DELETE FROM ST_RelPartLocationSupplier WHERE IdLocation = 9003 AND IdPart = 902");
+        }
+
+        [Fact]
+        public void GlobalInsuranceKeepsTheIncotermsTicked()
+        {
+            Scalar("DELETE x FROM ST_IncotermXInsurance x JOIN ST_Insurance i ON i.IdInsurance = x.IdInsurance WHERE i.InsuranceNumber = 'POL-G-T21'");
+            Scalar("DELETE FROM ST_Insurance WHERE InsuranceNumber = 'POL-G-T21'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddInsurance.aspx");
+            c.Post(new Dictionary<string, string> { { "DropDownListInsuranceType", "G" } }, "ctl00$ContentPlaceHolder1$DropDownListInsuranceType");
+            c.Post(new Dictionary<string, string> { { "TextBoxSupplier", "ASEG2111" }, { "rblMaterialsInvoiceNationality", "E" },
+                { "rblMaterialsInvoiceType", "S" }, { "btnValidateSupplier", "x" } });
+            c.Post(new Dictionary<string, string> { { "TextBoxInsuranceNumber", "POL-G-T21" }, { "TextBoxInsuranceDescription", "Poliza global T21" },
+                { "TextBoxDateFrom", "01/01/2029" }, { "TextBoxDateTo", "31/12/2029" }, { "rdlAmountType", "P" }, { "TextBoxAmount", "0.5" },
+                { "rblMaterialsInvoiceNationality", "E" }, { "rblMaterialsInvoiceType", "S" }, { "ddlCoverage", "false" },
+                { "cklIncoterms$0", "3" }, { "cklIncoterms$2", "27542" }, { "btnApply", "x" } });
+            Assert.Equal("3,27542", Scalar("SELECT GROUP_CONCAT(x.IdIncoterm ORDER BY x.IdIncoterm) FROM ST_IncotermXInsurance x" +
+                " JOIN ST_Insurance i ON i.IdInsurance = x.IdInsurance WHERE i.InsuranceNumber = 'POL-G-T21' AND i.InsuranceType = 'G'"));
+            Scalar("DELETE x FROM ST_IncotermXInsurance x JOIN ST_Insurance i ON i.IdInsurance = x.IdInsurance WHERE i.InsuranceNumber = 'POL-G-T21'");
+            Scalar("DELETE FROM ST_Insurance WHERE InsuranceNumber = 'POL-G-T21'");
         }
     }
 }
