@@ -1183,8 +1183,11 @@ BEGIN
          CONCAT(u.Descripcion, ' - ', COALESCE(u.Ciudad, '')) AS DescripcionyCiudad,
          CONCAT(u.Descripcion, ' - ', COALESCE(u.Ciudad, ''), ' (', COALESCE(u.NumeroUbicacion, ''), ')') AS DescripcionyCiudadyNumero,
          COALESCE(u.IdTipoUbicacion, -1) AS IdTipoUbicacion, COALESCE(u.IdPais, -1) AS IdPais, COALESCE(u.IdEstado, -1) AS IdEstado,
-         COALESCE(u.IdCiudad, -1) AS IdCiudad, u.IdAduana, u.YMS, u.WMS, u.TimeLimit, u.Bank, u.CanReceive, u.IdTimeZone, u.Inspection
+         COALESCE(u.IdCiudad, -1) AS IdCiudad, u.IdAduana, u.YMS, u.WMS, u.TimeLimit, u.Bank, u.CanReceive, u.IdTimeZone, u.Inspection,
+         u.Nacional, u.AutoReleaseFinalConfirmation, u.IsRecintoFiscal,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(t.Name, t.Nombre) ELSE t.Nombre END AS TipoUbicacion
   FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+    LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = u.IdTipoUbicacion
   WHERE (IdEntidad IS NULL OR u.IdEntidad = IdEntidad OR e.IdEntidadP = IdEntidad)
     AND (Activo IS NULL OR u.Activo = Activo)
     AND (NumeroUbicacion IS NULL OR u.NumeroUbicacion LIKE CONCAT('%', NumeroUbicacion, '%'))
@@ -1299,7 +1302,8 @@ BEGIN
          COALESCE(u.Ciudad, '') AS Ciudad, COALESCE(u.Estado, '') AS Estado, COALESCE(u.CP, '') AS CP, u.IdAduana, u.Activo,
          e.NumeroEntidad, e.RazonSocial, e.Tipo,
          COALESCE(u.IdPais, -1) AS IdPais, COALESCE(u.IdEstado, -1) AS IdEstado, COALESCE(u.IdCiudad, -1) AS IdCiudad,
-         COALESCE(p.Nombre, '') AS NombrePais, COALESCE(t.Nombre, '') AS NombreTipoUbicacion
+         COALESCE(CASE WHEN Culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END, '') AS NombrePais,
+         COALESCE(CASE WHEN Culture LIKE 'en%' THEN COALESCE(t.Name, t.Nombre) ELSE t.Nombre END, '') AS NombreTipoUbicacion
   FROM GT_UBICACIONES u LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
     LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = u.IdPais
     LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = u.IdTipoUbicacion

@@ -191,17 +191,20 @@ CREATE OR REPLACE PROCEDURE GT_AplicarUbicaciones(IN IdUbicacion INT, IN IdTipoU
 BEGIN
   IF IdUbicacion IS NULL OR IdUbicacion <= 0 THEN
     INSERT INTO GT_UBICACIONES (IdEntidad, IdTipoUbicacion, NumeroUbicacion, Descripcion, Domicilio, IdCiudad, Ciudad, IdEstado,
-      Estado, IdPais, CP, Activo, Nacional, IdAduana, YMS, WMS, TimeLimit, Bank, CanReceive, IdTimeZone, Inspection)
+      Estado, IdPais, CP, Activo, Nacional, IdAduana, YMS, WMS, TimeLimit, Bank, CanReceive, IdTimeZone, Inspection,
+      AutoReleaseFinalConfirmation, IsRecintoFiscal)
     VALUES (IdEntidad, IdTipoUbicacion, NumeroUbicacion, Descripcion, Domicilio, IdCiudad, Ciudad, IdEstado, Estado, IdPais, CP,
       IFNULL(Activo, 1), IFNULL(Nacional, 0), IdAduana, IFNULL(YMS, 0), IFNULL(WMS, 0), IFNULL(TimeLimit, '2000-01-01'),
-      IFNULL(Bank, 0), IFNULL(CanReceive, 0), IdTimeZone, IFNULL(Inspection, 0));
+      IFNULL(Bank, 0), IFNULL(CanReceive, 0), IdTimeZone, IFNULL(Inspection, 0), IFNULL(AutoReleaseFinalConfirmation, 0),
+      IFNULL(RecintoFiscal, 0));
     SELECT LAST_INSERT_ID();
   ELSE
     UPDATE GT_UBICACIONES u SET u.IdTipoUbicacion = IdTipoUbicacion, u.NumeroUbicacion = NumeroUbicacion,
       u.Descripcion = Descripcion, u.Domicilio = Domicilio, u.IdCiudad = IdCiudad, u.Ciudad = Ciudad, u.IdEstado = IdEstado,
       u.Estado = Estado, u.IdPais = IdPais, u.CP = CP, u.Activo = IFNULL(Activo, u.Activo), u.Nacional = IFNULL(Nacional, 0),
       u.IdAduana = IdAduana, u.YMS = IFNULL(YMS, 0), u.WMS = IFNULL(WMS, 0), u.TimeLimit = IFNULL(TimeLimit, u.TimeLimit),
-      u.Bank = IFNULL(Bank, 0), u.CanReceive = IFNULL(CanReceive, 0), u.IdTimeZone = IdTimeZone, u.Inspection = IFNULL(Inspection, 0)
+      u.Bank = IFNULL(Bank, 0), u.CanReceive = IFNULL(CanReceive, 0), u.IdTimeZone = IdTimeZone, u.Inspection = IFNULL(Inspection, 0),
+      u.AutoReleaseFinalConfirmation = IFNULL(AutoReleaseFinalConfirmation, 0), u.IsRecintoFiscal = IFNULL(RecintoFiscal, 0)
     WHERE u.IdUbicacion = IdUbicacion;
     SELECT IdUbicacion;
   END IF;

@@ -1,7 +1,8 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Forms.Ubicaciones" %>
 <%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
-<%-- Ubicaciones (module 21). --%>
+<%-- Ubicaciones (module 21). The storage locations and taxes links are template columns of a HyperLink: Mono's
+     HyperLinkColumn puts no link in a selected row, whose text ItemDataBound sets. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
@@ -77,7 +78,7 @@
         <Columns>
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" />
-            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Active %>"><ItemTemplate><asp:Label ID="lblActive" runat="server" Text='<%# Eval("Activo").ToString() == "1" || Eval("Activo").ToString() == "True" %>' /><asp:Label ID="lblAutoFinalConfirmation" runat="server" Text="False" /><asp:Label ID="lblNational" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Active %>"><ItemTemplate><asp:Label ID="lblActive" runat="server" Text='<%# Eval("Activo").ToString() == "1" || Eval("Activo").ToString() == "True" %>' /><asp:Label ID="lblAutoFinalConfirmation" runat="server" Visible="false" Text='<%# Eval("AutoReleaseFinalConfirmation").ToString() == "1" || Eval("AutoReleaseFinalConfirmation").ToString() == "True" %>' /><asp:Label ID="lblNational" runat="server" Visible="false" Text='<%# Eval("Nacional").ToString() == "1" || Eval("Nacional").ToString() == "True" %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn Visible="false" />
             <asp:BoundColumn Visible="false" />
@@ -98,8 +99,8 @@
             <asp:BoundColumn Visible="false" />
             <asp:BoundColumn Visible="false" />
             <asp:BoundColumn Visible="false" />
-            <asp:HyperLinkColumn DataNavigateUrlField="IdUbicacion" DataNavigateUrlFormatString="UbicacionesAlmacenamientoXUbicacion.aspx?IdUbicacion={0}" DataTextField="NumeroUbicacion" HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>" Target="_blank" />
-            <asp:HyperLinkColumn HeaderText="<%$ Resources:SupplyTrack, Taxes %>" DataNavigateUrlField="IdUbicacion" DataNavigateUrlFormatString="UbicacionesImpuestos.aspx?IdUbicacion={0}" Target="_blank" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, LocationNumber %>"><ItemTemplate><asp:HyperLink runat="server" NavigateUrl='<%# "UbicacionesAlmacenamientoXUbicacion.aspx?IdUbicacion=" + Eval("IdUbicacion") %>' Text='<%# Eval("NumeroUbicacion") %>' Target="_blank" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Taxes %>"><ItemTemplate><asp:HyperLink runat="server" NavigateUrl='<%# "UbicacionesImpuestos.aspx?IdUbicacion=" + Eval("IdUbicacion") %>' Target="_blank" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="TimeLimit" HeaderText="<%$ Resources:SupplyTrack, TimeLimit %>" />
             <asp:BoundColumn DataField="Bank" HeaderText="<%$ Resources:SupplyTrack, Bank %>" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CanReceive %>" DataField="CanReceive" />
