@@ -257,14 +257,15 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarProductores(IN numeroEntidad VARCHAR(50)
   IN culture VARCHAR(10), IN RFC VARCHAR(20), IN isDummy VARCHAR(5))
 BEGIN
   SELECT e.IdEntidad AS IDENTIDAD, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC,
-         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais,
-         e.NumeroEntidad AS NumeroCorporativo, e.IdEstado, e.IdCiudad, e.Productor, e.IsDummy, e.URLLogo, e.Telefono2, e.Fax, e.Email,
+         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado,
+         COALESCE(CASE WHEN culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END, e.Pais) AS Pais, e.CP, e.IdPais,
+         e.NumeroCorporativo, e.IdEstado, e.IdCiudad, e.Productor, e.IsDummy, e.URLLogo, e.Telefono2, e.Fax, e.Email,
          e.pgWeb1, e.pgWeb2, e.Siglas, e.CURP, e.IdGiro, e.IdDefaultLocation, e.IdDefaultInvoiceType, e.CAAT,
-         e.RepresentanteLegal, e.RFCRepresentanteLegal
-  FROM GT_ENTIDADES e
+         e.RepresentanteLegal, e.RFCRepresentanteLegal, e.Vinculo, e.IdTimeZone, e.NEEC, e.CTPAT, e.NumeroGafeteUnico, e.EmitsCTM
+  FROM GT_ENTIDADES e LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = e.IdPais
   WHERE e.Productor = 1 AND (IdCompania IS NULL OR e.IdEntidadP = IdCompania)
     AND (numeroEntidad IS NULL OR numeroEntidad IN ('', '%') OR e.NumeroEntidad LIKE numeroEntidad)
-    AND (numeroCorporativo IS NULL OR numeroCorporativo IN ('', '%') OR e.NumeroEntidad LIKE numeroCorporativo)
+    AND (numeroCorporativo IS NULL OR numeroCorporativo IN ('', '%') OR e.NumeroCorporativo LIKE numeroCorporativo)
     AND (razonSocial IS NULL OR razonSocial IN ('', '%', '%%', '%%%') OR e.RazonSocial LIKE razonSocial)
     AND (NombreCorto IS NULL OR NombreCorto IN ('', '%', '%%') OR e.NombreCorto LIKE NombreCorto)
     AND (RFC IS NULL OR RFC IN ('', '%', '%%') OR e.RFC LIKE RFC)

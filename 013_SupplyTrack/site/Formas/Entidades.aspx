@@ -199,17 +199,17 @@
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, User %>" />
             <asp:BoundColumn DataField="RepresentanteLegal" HeaderText="<%$ Resources:SupplyTrack, LegalRepresentative %>" />
             <asp:BoundColumn DataField="RFCRepresentanteLegal" HeaderText="<%$ Resources:SupplyTrack, TaxIDLegalRepresentative %>" />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Vinculo" />
             <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, TimeZone %>" />
+            <asp:BoundColumn Visible="false" DataField="IdTimeZone" HeaderText="<%$ Resources:SupplyTrack, TimeZone %>" />
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, DefaultLocation %>" DataField="IdDefaultLocation" />
             <asp:BoundColumn Visible="false" />
             <asp:BoundColumn Visible="false" />
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, DefaultInvoiceType %>" DataField="IdDefaultInvoiceType" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, NEEC %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, CTPAT %>" />
+            <asp:BoundColumn DataField="NEEC" HeaderText="<%$ Resources:SupplyTrack, NEEC %>" />
+            <asp:BoundColumn DataField="CTPAT" HeaderText="<%$ Resources:SupplyTrack, CTPAT %>" />
             <asp:BoundColumn DataField="CAAT" HeaderText="<%$ Resources:SupplyTrack, CAAT %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, UniqueBadgeNumber %>" />
+            <asp:BoundColumn DataField="NumeroGafeteUnico" HeaderText="<%$ Resources:SupplyTrack, UniqueBadgeNumber %>" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Dummy %>" DataField="IsDummy" />
         </Columns>
     </asp:DataGrid>
