@@ -52,7 +52,7 @@
     <asp:GridView ID="grdRlatedInvoice" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnPageIndexChanging="grdRlatedInvoiceIndexChanged" OnRowUpdating="grdRlatedInvoiceRowUpdating" OnRowDeleting="grdRlatedInvoiceRowDeleting" OnRowCancelingEdit="grdRlatedInvoiceCancelCommand">
         <Columns>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Invoice %>">
-                <ItemTemplate><asp:Label ID="lblAttFI" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Button ID="btnDeleteAT" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" /></ItemTemplate>
+                <ItemTemplate><asp:Label ID="lblAttFI" runat="server" Visible="false" Text='<%# Eval("NumeroFactura") %>' /><%# Convert.ToString(Eval("NumeroFactura")).Split('|')[0] %><asp:Button ID="btnDeleteAT" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" /></ItemTemplate>
                 <FooterTemplate><uc:SupplyTrackAutocompleteInvoiceByPedimento ID="idFacturaByPedimento" runat="server" WebServiceType="SelectInvoiceByPedimentoWS" /><asp:Button ID="btnAddAT" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="On_clickBtnAddAT" /><asp:Button ID="btnApplyAT" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="On_clickBtnApplyAT" /><asp:Button ID="btnCancelAT" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="On_clickBtnCancel" /></FooterTemplate>
             </asp:TemplateField>
         </Columns>
