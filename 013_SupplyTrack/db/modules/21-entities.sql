@@ -600,18 +600,27 @@ BEGIN
 END //
 
 -- clsDestinos.Consultar (ConsultarOrigenesDestinos, from the destinations' ports): the active ports whose name is like the
--- one given, of the country given (its city's state's), in the page's grid order (LOCODE, country, state, city, port, functions, IATA, id)
+-- one given, of the country given (its city's state's) and with a UN/LOCODE function of the transport type given, names in
+-- the user's language, in the page's grid order (LOCODE, country, state, city, port, functions, IATA, id)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDestinosXTipoTransporte(IN idTipoTransporte INT, IN idPais INT, IN nombre VARCHAR(100),
   IN activo TINYINT, IN culture VARCHAR(10))
 BEGIN
-  SELECT p.LOCODE, p.Country AS Pais, p.State AS Estado, p.City AS Ciudad, p.Name AS Puerto, CAST(NULL AS CHAR(10)) AS Funciones,
-         CAST(NULL AS CHAR(10)) AS IATA, p.IdPort AS ID, p.IdPort AS IdDestino
+  SELECT p.LOCODE, CASE WHEN culture LIKE 'en%' THEN COALESCE(pa.Name, pa.Nombre, p.Country) ELSE COALESCE(pa.Nombre, p.Country) END AS Pais,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(es.Name, es.Nombre, p.State) ELSE COALESCE(es.Nombre, p.State) END AS Estado,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(ci.Name, ci.Nombre, p.City) ELSE COALESCE(ci.Nombre, p.City) END AS Ciudad,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(d.Name, d.Nombre, p.Name) ELSE COALESCE(d.Nombre, p.Name) END AS Puerto,
+         CAST(NULL AS CHAR(10)) AS Funciones, d.IATA, p.IdPort AS ID, p.IdPort AS IdDestino
   FROM ST_Port p
+  LEFT JOIN ST_PortDestino d ON d.IdPort = p.IdPort
+  LEFT JOIN GT_CATALOGOS ci ON ci.IdCatalogo = p.IdCity
+  LEFT JOIN GT_CATALOGOS es ON es.IdCatalogo = ci.IdCatalogoP
+  LEFT JOIN GT_CATALOGOS pa ON pa.IdCatalogo = es.IdCatalogoP
   WHERE (activo IS NULL OR p.Active = activo)
-    AND (nombre IS NULL OR p.Name LIKE nombre OR p.LOCODE LIKE nombre)
-    AND (idPais IS NULL OR (SELECT es.IdCatalogoP FROM GT_CATALOGOS ci JOIN GT_CATALOGOS es ON es.IdCatalogo = ci.IdCatalogoP
-                            WHERE ci.IdCatalogo = p.IdCity) = idPais)
-  ORDER BY p.Name;
+    AND (nombre IS NULL OR p.Name LIKE nombre OR p.LOCODE LIKE nombre OR d.Nombre LIKE nombre OR d.Name LIKE nombre)
+    AND (idPais IS NULL OR pa.IdCatalogo = idPais)
+    AND (idTipoTransporte IS NULL OR idTipoTransporte <= 0 OR EXISTS (SELECT 1 FROM ST_FuncionesLOCODEXOrigenDestino fx
+         JOIN ST_FuncionesLOCODE fl ON fl.Codigo = fx.Codigo WHERE fx.IdDestino = p.IdPort AND fl.IdTipoTransporte = idTipoTransporte))
+  ORDER BY Puerto;
 END //
 DELIMITER ;
 
@@ -710,6 +719,10 @@ CREATE TABLE IF NOT EXISTS ST_FuncionesLOCODEXOrigenDestino (
   Oficial TINYINT(1) NOT NULL DEFAULT 1,
   PRIMARY KEY (IdDestino, Codigo)
 );
+-- the seeded ports' functions (ConsultarOrigenesDestinos lists a port under the transport types of its functions)
+INSERT IGNORE INTO ST_FuncionesLOCODEXOrigenDestino (IdDestino, Codigo, Oficial) VALUES
+  (1501, '3', 1), (1501, 'B', 1), (1502, '2', 1), (1502, '3', 1), (1502, '4', 1), (1503, '3', 1), (1503, 'B', 1),
+  (1504, '1', 1), (1504, '2', 1);
 DELIMITER //
 -- clsDestinos.Aplicar: keeps a destination (new when idDestino is null) and gives its id
 CREATE OR REPLACE PROCEDURE ST_AplicarDestinos(IN idDestino INT, IN idCiudad INT, IN LOCODE VARCHAR(10), IN nombre VARCHAR(100),
@@ -738,8 +751,12 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarDestinos(IN idPais INT, IN idEstado INT,
   IN nombre VARCHAR(110), IN IATA VARCHAR(10), IN activo TINYINT, IN culture VARCHAR(10), IN funcionesOficiales VARCHAR(100),
   IN funcionesSinRegistro VARCHAR(100), IN name VARCHAR(110), IN latitud VARCHAR(30), IN longitud VARCHAR(30))
 BEGIN
-  SELECT pa.IdCatalogo AS IdPais, COALESCE(pa.Nombre, p.Country) AS Pais, es.IdCatalogo AS IdEstado, COALESCE(es.Nombre, p.State) AS Estado,
-         p.IdCity AS IdCiudad, COALESCE(ci.Nombre, p.City) AS Ciudad, p.LOCODE, d.IATA, COALESCE(d.Nombre, p.Name) AS Nombre,
+  SELECT pa.IdCatalogo AS IdPais,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(pa.Name, pa.Nombre, p.Country) ELSE COALESCE(pa.Nombre, p.Country) END AS Pais,
+         es.IdCatalogo AS IdEstado,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(es.Name, es.Nombre, p.State) ELSE COALESCE(es.Nombre, p.State) END AS Estado,
+         p.IdCity AS IdCiudad,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(ci.Name, ci.Nombre, p.City) ELSE COALESCE(ci.Nombre, p.City) END AS Ciudad, p.LOCODE, d.IATA, COALESCE(d.Nombre, p.Name) AS Nombre,
          COALESCE(d.Name, p.Name) AS Name, p.Active AS Activo, d.Latitud, d.Longitud, p.IdPort AS IdDestino
   FROM ST_Port p
   LEFT JOIN ST_PortDestino d ON d.IdPort = p.IdPort
