@@ -1258,17 +1258,27 @@ DELIMITER ;
 DELIMITER //
 -- clsUbicacion.BuscarUbicaciones (Pag_Shipment shows its office: IdUbicacion; the other overloads: the entity, the
 -- location's number, name, description, city, state, the entity's country): the company's locations with their entity's
--- name (int.MinValue and -1 ids: any); with the entity's country and type (the transport document's shippers and receivers)
+-- name (int.MinValue and -1 ids: any); with the entity's country (in the user's language) and type (the transport
+-- document's shippers and receivers); Login, and Entidad as ConsultarUbicaciones gives it (the login of a location
+-- administrator, Perfil ADMUBIC): the locations given to that user (GT_UbicacionesXUsuario)
 CREATE OR REPLACE PROCEDURE GT_BuscarUbicaciones(IN IdCompania INT, IN IdEntidad INT, IN IdUbicacion INT,
   IN NumeroUbicacion VARCHAR(50), IN Login VARCHAR(50), IN Entidad VARCHAR(200), IN RazonSocial VARCHAR(200),
   IN Descripcion VARCHAR(200), IN Ciudad VARCHAR(100), IN Estado VARCHAR(100), IN Pais VARCHAR(100), IN Culture VARCHAR(10))
 BEGIN
   SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, u.Descripcion, u.Domicilio, u.Ciudad, u.Estado, u.CP, u.Activo,
-         e.RazonSocial, e.NumeroEntidad, e.RFC, e.Pais, e.Tipo AS TipoEntidad,
-         CONCAT_WS(', ', NULLIF(u.Ciudad, ''), NULLIF(u.Estado, ''), NULLIF(e.Pais, '')) AS CiudadEstadoPais
+         e.RazonSocial, e.NumeroEntidad, e.RFC,
+         COALESCE(CASE WHEN Culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END, e.Pais) AS Pais, e.Tipo AS TipoEntidad,
+         CONCAT_WS(', ', NULLIF(u.Ciudad, ''), NULLIF(u.Estado, ''),
+                   NULLIF(COALESCE(CASE WHEN Culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END, e.Pais), '')) AS CiudadEstadoPais
   FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+    LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = e.IdPais
   WHERE (IdUbicacion IS NULL OR IdUbicacion <= 0 OR u.IdUbicacion = IdUbicacion)
     AND (IdEntidad IS NULL OR IdEntidad <= 0 OR u.IdEntidad = IdEntidad)
+    AND (IdCompania IS NULL OR IdCompania <= 0 OR e.IdEntidad = IdCompania OR e.IdEntidadP = IdCompania)
+    AND (Login IS NULL OR Login = '' OR EXISTS (SELECT 1 FROM GT_UbicacionesXUsuario x WHERE x.IdUbicacion = u.IdUbicacion
+         AND x.Login = Login AND x.Activo = 1))
+    AND (Entidad IS NULL OR Entidad = '' OR EXISTS (SELECT 1 FROM GT_UbicacionesXUsuario x WHERE x.IdUbicacion = u.IdUbicacion
+         AND x.Login = Entidad AND x.Activo = 1))
     AND (NumeroUbicacion IS NULL OR u.NumeroUbicacion LIKE CONCAT('%', NumeroUbicacion, '%'))
     AND (RazonSocial IS NULL OR e.RazonSocial LIKE CONCAT('%', RazonSocial, '%'))
     AND (Descripcion IS NULL OR u.Descripcion LIKE CONCAT('%', Descripcion, '%'))
@@ -1281,15 +1291,15 @@ DELIMITER ;
 
 DELIMITER //
 -- clsUbicacion.ST_ConsultarDatosUbicacion: a location's number and address (by id, else by number) for the quote pages
--- (GT_UBICACIONES keeps no country: Pais is empty)
+-- (the country, GT_UBICACIONES.IdPais, named in the user's language)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDatosUbicacion(IN NumeroUbicacion VARCHAR(50), IN IdUbicacion INT, IN Tipo INT,
   IN Culture VARCHAR(10))
 BEGIN
   SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, COALESCE(u.Descripcion, u.NumeroUbicacion) AS Descripcion,
          COALESCE(u.Domicilio, '') AS Domicilio,
          COALESCE(u.CP, '') AS CP, COALESCE(u.Ciudad, '') AS Ciudad, COALESCE(u.Estado, '') AS Estado,
-         '' AS Pais
-  FROM GT_UBICACIONES u
+         COALESCE(CASE WHEN Culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END, '') AS Pais
+  FROM GT_UBICACIONES u LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = u.IdPais
   WHERE (IdUbicacion IS NOT NULL AND IdUbicacion > 0 AND u.IdUbicacion = IdUbicacion)
      OR ((IdUbicacion IS NULL OR IdUbicacion <= 0) AND u.NumeroUbicacion = NumeroUbicacion);
 END //

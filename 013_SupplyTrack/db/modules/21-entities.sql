@@ -539,7 +539,7 @@ BEGIN
          s.Telefono, s.Email, s.IdServicio, s.IdTipoTransporte, s.Activo
   FROM GT_SERVICIOSTRANSPORTE s LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = s.IdTipoTransporte
   WHERE s.IdEntidad = IdEntidad
-    AND (IdTipoTransporte IS NULL OR IdTipoTransporte <= 0 OR s.IdTipoTransporte = IdTipoTransporte)
+    AND (TodosTiposTransporte = 1 OR IdTipoTransporte IS NULL OR IdTipoTransporte <= 0 OR s.IdTipoTransporte = IdTipoTransporte)
     AND (Ejecutivo IS NULL OR Ejecutivo = '' OR s.Ejecutivo LIKE CONCAT(Ejecutivo, '%'))
     AND (Activo IS NULL OR s.Activo = Activo)
   ORDER BY TipoTransporte, s.Ejecutivo;
@@ -863,14 +863,16 @@ BEGIN
   ORDER BY m.Fecha DESC, m.IdMovimiento DESC;
 END //
 -- clsNotificaciones.ConsultarDestinatariosFinances: who a finance notification (a deposit or withdrawal, DW; a balance
--- under its minimum, BA) goes to: the user who made the movement, when the company's notification settings name
--- recipients for it (actores: their actors, comma separated)
+-- under its minimum, BA) goes to: the acting user and the one who made the movement (id), users of the company, when the
+-- company's notification settings name recipients for it (actores: their actors, comma separated)
 CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosFinances(IN id INT, IN actores VARCHAR(500), IN login VARCHAR(50),
   IN idCompany INT, IN modulo VARCHAR(10))
 BEGIN
   SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
   FROM GT_USERS u
-  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+  WHERE (u.Login = login OR u.Login = (SELECT m.Login FROM ST_Movimiento m WHERE m.IdMovimiento = id))
+    AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> ''
+    AND (idCompany IS NULL OR idCompany <= 0 OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = idCompany));
 END //
 DELIMITER ;
 

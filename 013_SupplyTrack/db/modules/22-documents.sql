@@ -260,7 +260,8 @@ BEGIN
   FROM ST_OrdenCompra o LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = o.IdCompania LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = o.IdProveedor
   WHERE o.IdOrden = idOrden;
   SELECT d.Item, x.NumeroParteCompania AS NumeroParte, d.NumeroParteXProveedor, d.CantidadUMC, d.PrecioUnitario,
-         d.CantidadUMC * d.PrecioUnitario AS Importe
+         d.CantidadUMC * d.PrecioUnitario AS Importe,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(x.DescParteIngles, x.DescParte) ELSE x.DescParte END AS Descripcion
   FROM ST_PartesXOrdenCompra d LEFT JOIN Parte x ON x.IdParte = d.IdParte
   WHERE d.IdOrden = idOrden ORDER BY d.Item;
 END //
@@ -424,26 +425,31 @@ BEGIN
 END //
 -- clsAcceso.ConsultarDocumento (ConsultarDocumento?doc=): the company's documents of a kind whose number holds the
 -- text typed: purchase (OC) and sales (OV) orders, purchase (FC) and sales (FV) invoices, transport documents (DT: the
--- transport type goes with the id), pedimentos (PP), certificates of origin (CO)
+-- transport type goes with the id), pedimentos (PP), certificates of origin (CO); a user of an entity (identidad, not the
+-- company) sees the documents of that entity, or of the entities his login is given (GT_USUARIOSXENTIDADES)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumento(IN tipoReferencia VARCHAR(5), IN referencia VARCHAR(50), IN idcompania INT,
   IN login VARCHAR(50), IN identidad INT)
 BEGIN
   SELECT x.IDREFERENCIA, x.REFERENCIA, x.DESCRIPCION, x.DESCRIPCION AS IdTipoTrans FROM (
-    SELECT o.IdOrden AS IDREFERENCIA, o.NumeroOrden AS REFERENCIA, DATE_FORMAT(o.FechaOrden, '%d/%m/%Y') AS DESCRIPCION
+    SELECT o.IdOrden AS IDREFERENCIA, o.NumeroOrden AS REFERENCIA, DATE_FORMAT(o.FechaOrden, '%d/%m/%Y') AS DESCRIPCION,
+           COALESCE(o.IdProveedor, o.IdCliente) AS IdEntidad
     FROM ST_OrdenCompra o WHERE o.Activo = 1 AND o.IdCompania = idcompania AND o.Tipo = CASE tipoReferencia WHEN 'OC' THEN 'P' WHEN 'OV' THEN 'V' END
     UNION ALL
-    SELECT f.IdFactura, f.NumeroFactura, DATE_FORMAT(f.FechaFactura, '%d/%m/%Y') FROM Factura f
+    SELECT f.IdFactura, f.NumeroFactura, DATE_FORMAT(f.FechaFactura, '%d/%m/%Y'), COALESCE(f.IdProveedor, f.IdCliente) FROM Factura f
     WHERE f.Activo = 1 AND f.IdCompania = idcompania AND f.Compra = CASE tipoReferencia WHEN 'FC' THEN 1 WHEN 'FV' THEN 0 END
     UNION ALL
-    SELECT d.IdDocumentoTransporte, d.Guia1, CAST(d.IdTipoTransporte AS CHAR) FROM ST_DocumentoTransporte d
+    SELECT d.IdDocumentoTransporte, d.Guia1, CAST(d.IdTipoTransporte AS CHAR), d.IdTransportista FROM ST_DocumentoTransporte d
     WHERE tipoReferencia = 'DT' AND d.Activo = 1 AND d.IdCompania = idcompania
     UNION ALL
-    SELECT p.IdPrepedimento, p.NumeroPedimento, DATE_FORMAT(p.FechaPago, '%d/%m/%Y') FROM GT_Prepedimento p
+    SELECT p.IdPrepedimento, p.NumeroPedimento, DATE_FORMAT(p.FechaPago, '%d/%m/%Y'), COALESCE(p.IdEntidadOperacion, p.IdEntidadDespacho)
+    FROM GT_Prepedimento p
     WHERE tipoReferencia = 'PP' AND p.IdCompany = idcompania
     UNION ALL
-    SELECT c.IdCertificadoOrigen, c.Referencia, DATE_FORMAT(c.FechaIni, '%d/%m/%Y') FROM ST_CertificadoOrigen c
+    SELECT c.IdCertificadoOrigen, c.Referencia, DATE_FORMAT(c.FechaIni, '%d/%m/%Y'), c.IdExportador FROM ST_CertificadoOrigen c
     WHERE tipoReferencia = 'CO' AND c.Activo = 1 AND c.IdCompania = idcompania) x
-  WHERE referencia IS NULL OR x.REFERENCIA LIKE CONCAT('%', referencia, '%')
+  WHERE (referencia IS NULL OR x.REFERENCIA LIKE CONCAT('%', referencia, '%'))
+    AND (identidad IS NULL OR identidad <= 0 OR identidad = idcompania OR x.IdEntidad = identidad
+         OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = login AND ue.IdEntidad = x.IdEntidad))
   ORDER BY x.REFERENCIA;
 END //
 DELIMITER ;
@@ -781,9 +787,12 @@ INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Ti
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionInstruccionesEmbarque(IN idDocumentoTransporte INT, IN idCompania INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT d.IdDocumentoTransporte, d.Guia1, d.Guia2, d.TipoTransporte, d.FechaSalida, d.FechaETA, t.RazonSocial AS Transportista,
+  SELECT d.IdDocumentoTransporte, d.Guia1, d.Guia2,
+         COALESCE(CASE WHEN culture LIKE 'en%' THEN COALESCE(tt.Name, tt.Nombre) ELSE tt.Nombre END, d.TipoTransporte) AS TipoTransporte,
+         d.FechaSalida, d.FechaETA, t.RazonSocial AS Transportista,
          c.RazonSocial AS Compania, c.RFC AS RFCCompania, c.Dir1 AS DomicilioCompania
   FROM ST_DocumentoTransporte d
+    LEFT JOIN GT_CATALOGOS tt ON tt.IdCatalogo = d.IdTipoTransporte
     LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
     LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = idCompania
   WHERE d.IdDocumentoTransporte = idDocumentoTransporte;
@@ -1023,15 +1032,17 @@ CREATE TABLE IF NOT EXISTS ST_DigitalizationFiles (
 -- ReportRelacionDocumentos): db/schema.sql's ST_ListDocumentDetail.IdContainer may be empty
 ALTER TABLE ST_ListDocumentDetail MODIFY IdContainer INT NULL;
 -- clsNotificaciones.ConsultarDestinatariosNotificacionCartaInstrucciones (CartaInstrucciones' notice): who a letter of
--- instructions' notification goes to: the user who acted, when the company's notification settings name recipients
--- for it (actores: their actors, comma separated)
+-- instructions' notification goes to: the user who acted and the one who made the letter (id), users of the company,
+-- when the company's notification settings name recipients for it (actores: their actors, comma separated)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosNotificacionCartaInstrucciones(IN id INT, IN actores VARCHAR(500),
   IN login VARCHAR(50), IN idCompany INT)
 BEGIN
   SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
   FROM GT_USERS u
-  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+  WHERE (u.Login = login OR u.Login = (SELECT c.Elaboro FROM GT_CartaInstrucciones c WHERE c.IdCartaInstrucciones = id))
+    AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> ''
+    AND (idCompany IS NULL OR idCompany <= 0 OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = idCompany));
 END //
 -- clsNotificaciones.ConsultarDatosNotificacionCartaInstrucciones: the letter (Numero for the subject, URG_Email the
 -- acting user's, the sender), then its instructions

@@ -284,10 +284,11 @@ END //
 CREATE OR REPLACE PROCEDURE ST_ConsultarProductoresXTratado(IN idTratado INT, IN culture VARCHAR(10), IN idPaisOrigen INT,
   IN idCompania INT, IN idCertificadoOrigen INT)
 BEGIN
-  SELECT e.IdEntidad, e.Pais, e.RazonSocial,
+  SELECT e.IdEntidad, COALESCE(CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END, e.Pais) AS Pais,
+    e.RazonSocial,
     CASE WHEN EXISTS (SELECT 1 FROM ST_ProductoresXCertificadoOrigen p WHERE p.IdCertificadoOrigen = idCertificadoOrigen
       AND p.IdProductor = e.IdEntidad) THEN 1 ELSE 0 END AS Seleccionado
-  FROM GT_ENTIDADES e
+  FROM GT_ENTIDADES e LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = e.IdPais
   WHERE e.Activo = 1 AND (e.Tipo = 'P' OR e.IdEntidad = idCompania) AND (e.IdEntidad = idCompania OR e.IdEntidadP = idCompania)
     AND (idPaisOrigen IS NULL OR e.IdPais = idPaisOrigen)
   ORDER BY e.RazonSocial;
@@ -395,8 +396,11 @@ BEGIN
   WHERE c.IdCertificadoOrigen = idCertificadoOrigen;
   SELECT d.IdCertificadoOrigenDetalle, pa.NumeroParteCompania AS NumeroParte,
     CASE WHEN culture LIKE 'en%' THEN COALESCE(pa.DescParteIngles, pa.DescParte) ELSE pa.DescParte END AS Descripcion,
-    LEFT(REPLACE(COALESCE(fr.Fraccion, pa.Fraccion), '.', ''), digitosFraccion) AS Fraccion, cp.Nombre AS CriterioPreferencial,
-    pr.Nombre AS Productor, mc.Nombre AS MetodoCosteo, po.Nombre AS PaisOrigen
+    LEFT(REPLACE(COALESCE(fr.Fraccion, pa.Fraccion), '.', ''), digitosFraccion) AS Fraccion,
+    CASE WHEN culture LIKE 'en%' THEN COALESCE(cp.Name, cp.Nombre) ELSE cp.Nombre END AS CriterioPreferencial,
+    CASE WHEN culture LIKE 'en%' THEN COALESCE(pr.Name, pr.Nombre) ELSE pr.Nombre END AS Productor,
+    CASE WHEN culture LIKE 'en%' THEN COALESCE(mc.Name, mc.Nombre) ELSE mc.Nombre END AS MetodoCosteo,
+    CASE WHEN culture LIKE 'en%' THEN COALESCE(po.Name, po.Nombre) ELSE po.Nombre END AS PaisOrigen
   FROM ST_CertificadoOrigenDetalle d
     LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
     LEFT JOIN GT_Fracciones fr ON fr.IdFraccion = d.IdFraccion
@@ -471,15 +475,17 @@ BEGIN
 END //
 DELIMITER ;
 -- clsNotificaciones.ConsultarDestinatariosNotificacionCertificadoOrigen (CertificadOrigen's notice): who a certificate
--- of origin's notification goes to: the user who acted, when the company's notification settings name recipients for
--- it (actores: their actors, comma separated)
+-- of origin's notification goes to: the user who acted and the one who signs the certificate (id), users of the company,
+-- when the company's notification settings name recipients for it (actores: their actors, comma separated)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosNotificacionCertificadoOrigen(IN id INT, IN actores VARCHAR(500),
   IN login VARCHAR(50), IN idCompany INT)
 BEGIN
   SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
   FROM GT_USERS u
-  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+  WHERE (u.Login = login OR u.Login = (SELECT c.LoginSignature FROM ST_CertificadoOrigen c WHERE c.IdCertificadoOrigen = id))
+    AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> ''
+    AND (idCompany IS NULL OR idCompany <= 0 OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = idCompany));
 END //
 -- clsNotificaciones.ConsultarDatosNotificacionCertificadoOrigen: the certificate (Referencia for the subject, URG_Email
 -- the acting user's, the sender), then its producers
