@@ -67,7 +67,7 @@ namespace SupplyTrack.Tests.Modules
             object id = Scalar("SELECT IdRecordKeepingConfigFTP FROM ST_RecordKeepingConfigFTP WHERE IdEntidadDespacho = 9101 AND UserFTP = 'usr-t22' AND PasswordFTP = 'pw-t22' AND Protocolo = 2 AND URLServerFTP = '127.0.0.1:8186/t22'");
             Assert.NotNull(id);
 
-            string row = Regex.Match(c.Html, "Select\\$(\\d+)(?:'|&#39;)\\)\"[^>]*>Select</a></td>(?:<td>[^<]*</td>){2}<td>usr-t22</td>").Groups[1].Value;
+            string row = Regex.Match(c.Html, "Select\\$(\\d+)(?:'|&#39;)\\)\"[^>]*>[^<]+</a></td>(?:<td>[^<]*</td>){2}<td>usr-t22</td>").Groups[1].Value;
             c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "Select$" + row } }, "ctl00$ContentPlaceHolder1$grdRKConfigFTP");
             Assert.Contains("value=\"usr-t22\"", c.Html);
             Assert.Contains("Logística Global del Bajío", System.Net.WebUtility.HtmlDecode(c.Html));

@@ -91,8 +91,8 @@
     <asp:DataGrid ID="grdDetalleAffidavit" runat="server" AutoGenerateColumns="false" ShowFooter="true">
         <Columns>
             <asp:BoundColumn DataField="IdAffidavitOriginDetail" />
-            <asp:TemplateColumn><ItemTemplate><%# Eval("CompanyPartNumber") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <asp:TextBox ID="txtNumParte" runat="server" /> <input type="button" value="Buscar" onclick="__doPostBack('ShowPartsXPart', 'Part')" /></FooterTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><%# Eval("SupplierPartNumber") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <asp:TextBox ID="txtFactura" runat="server" /> <input type="button" value="Buscar" onclick="__doPostBack('ShowPartsXPart', 'Invoice')" /></FooterTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("CompanyPartNumber") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <asp:TextBox ID="txtNumParte" runat="server" /> <input type="button" runat="server" value="<%$ Resources:SupplyTrack, Search %>" onclick="__doPostBack('ShowPartsXPart', 'Part')" /></FooterTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("SupplierPartNumber") %></ItemTemplate><FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <asp:TextBox ID="txtFactura" runat="server" /> <input type="button" runat="server" value="<%$ Resources:SupplyTrack, Search %>" onclick="__doPostBack('ShowPartsXPart', 'Invoice')" /></FooterTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="PartDescription" HeaderText="<%$ Resources:SupplyTrack, PartDescription %>" />
             <asp:BoundColumn DataField="PartDescriptionEng" HeaderText="<%$ Resources:SupplyTrack, PartDescriptionEng %>" />
             <asp:BoundColumn DataField="HTSOrigin" HeaderText="<%$ Resources:SupplyTrack, HTSOrigin %>" />

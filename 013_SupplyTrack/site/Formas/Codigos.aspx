@@ -28,7 +28,7 @@
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <asp:Label ID="lblOfficialAnnex22" runat="server" />
-    Official annex 22 <asp:CheckBox ID="chkOfficialAnnex22" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OfficialAnnex22 %>" /> <asp:CheckBox ID="chkOfficialAnnex22" runat="server" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:ValidationSummary ID="valCatalogos" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />

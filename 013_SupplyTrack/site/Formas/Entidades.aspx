@@ -4,7 +4,10 @@
 <%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
 <%-- Entidades (module 21). It stands alone, as its code finds updGrid on the page itself (the popup's return script); a
      listed entity's Seleccionar posts back without the new entity's validators (a template link: Mono's ButtonColumn
-     renders every link with validation). --%>
+     renders every link with validation). 
+     The business line button opens the catalogue popup, whose new entry posts back as 49 and is picked; the
+     country, state and city buttons stay hidden: a country added there has no code (VerificarPais reads it), a state or
+     city would have no parent. --%>
 <!DOCTYPE html>
 <html>
 <head runat="server"><title>SupplyTrack</title>
@@ -53,22 +56,22 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address2 %>" /> <asp:TextBox ID="txtDir2" runat="server" />
     <table><tr id="tr3" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
-    <input type="button" id="btnPais" value="<%$ Resources:SupplyTrack, Country %>" runat="server" />
+    <input type="button" id="btnPais" value="<%$ Resources:SupplyTrack, Country %>" runat="server" visible="false" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <asp:UpdatePanel ID="updStates" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, State %>" /> <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
-    <input type="button" id="btnEstado" value="<%$ Resources:SupplyTrack, State %>" runat="server" />
+    <input type="button" id="btnEstado" value="<%$ Resources:SupplyTrack, State %>" runat="server" visible="false" />
     <asp:CompareValidator ID="compEstado" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="cboEstado" Operator="DataTypeCheck" Type="String" />
     <table><tr id="tr4" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="updCities" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:DropDownList ID="cboCiudad" runat="server" />
-    <input type="button" id="btnCiudad" value="<%$ Resources:SupplyTrack, City %>" runat="server" />
+    <input type="button" id="btnCiudad" value="<%$ Resources:SupplyTrack, City %>" runat="server" visible="false" />
     <asp:CompareValidator ID="compCiudad" runat="server" ControlToValidate="cboCiudad" Operator="DataTypeCheck" Type="String" />
-    CP <asp:TextBox ID="txtCP" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CP %>" /> <asp:TextBox ID="txtCP" runat="server" />
     <table><tr id="tr5" runat="server"><td></td></tr></table>
-    Telefono 1 <asp:TextBox ID="txtTelefono1" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Phone1 %>" /> <asp:TextBox ID="txtTelefono1" runat="server" />
     <asp:RequiredFieldValidator ID="reqTelefono1" runat="server" ControlToValidate="txtTelefono1" />
-    Telefono 2 <asp:TextBox ID="txtTelefono2" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Phone2 %>" /> <asp:TextBox ID="txtTelefono2" runat="server" />
     <table><tr id="tr6" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Fax %>" /> <asp:TextBox ID="txtFax" runat="server" />
     RFC <asp:TextBox ID="txtRFC" runat="server" />
@@ -101,7 +104,7 @@
     <table><tr id="tr10" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Curp %>" /> <asp:TextBox ID="txtCurp" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LineOfBusiness %>" /> <asp:DropDownList ID="cboGiros" runat="server" />
-    <input type="button" id="btnGiro" value="Giro" runat="server" />
+    <input type="button" id="btnGiro" value="<%$ Resources:SupplyTrack, LineOfBusiness %>" runat="server" onclick="window.open('Catalogos.aspx?IdDominio=49&amp;ctlReturn=49&amp;ReturnId=1', 'Catalogos', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     <asp:RangeValidator ID="ranGiro" runat="server" ControlToValidate="cboGiros" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr15" runat="server"><td></td></tr></table>
     <webc:DropDownListEx ID="ddlTimeZone" runat="server" />

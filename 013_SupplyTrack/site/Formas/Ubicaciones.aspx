@@ -37,7 +37,7 @@
     <asp:UpdatePanel ID="updCities" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, City %>" /> <asp:DropDownList ID="cboCiudad" runat="server" />
     <asp:CompareValidator ID="compCiudad" runat="server" ControlToValidate="cboCiudad" Operator="DataTypeCheck" Type="String" Text="*" />
-    CP <asp:TextBox ID="txtCP" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CP %>" /> <asp:TextBox ID="txtCP" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Aduana %>" /> <asp:DropDownList ID="cboAduana" runat="server" />
     <webc:DropDownListEx ID="ddlTimeZone" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CanReceive %>" /> <asp:CheckBox ID="chkCanReceive" runat="server" AutoPostBack="true" OnCheckedChanged="chkCanReceive_CheckedChanged" />

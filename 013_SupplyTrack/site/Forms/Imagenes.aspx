@@ -4,7 +4,7 @@
     <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblSelectFile" runat="server" />
-    Image <asp:FileUpload ID="FileUploadImage" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Image %>" /> <asp:FileUpload ID="FileUploadImage" runat="server" />
     <asp:RequiredFieldValidator ID="rfvFileUploadImage" runat="server" ControlToValidate="FileUploadImage" />
     <asp:Label ID="lblFormato" runat="server" />
     <asp:Label ID="lblDescripcion" runat="server" />

@@ -5,8 +5,8 @@
 <%-- Pag_AddInsurance (module 21). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <webc:DropDownListEx ID="DropDownListCurrency" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
-    Insurance type <asp:DropDownList ID="DropDownListInsuranceType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="DropDownListInsuranceType_SelectedIndexChanged">
-        <asp:ListItem Value="O" /><asp:ListItem Value="F" /><asp:ListItem Value="G" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InsuranceType %>" /> <asp:DropDownList ID="DropDownListInsuranceType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="DropDownListInsuranceType_SelectedIndexChanged">
+        <asp:ListItem Value="O" Text="<%$ Resources:SupplyTrack, ByOperation %>" /><asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, ByMaterialsInvoice %>" /><asp:ListItem Value="G" Text="<%$ Resources:SupplyTrack, GlobalInsurance %>" />
     </asp:DropDownList>
     <asp:Label ID="LabelError" runat="server" />
     <asp:TextBox ID="TextBoxAmount" runat="server" />
@@ -30,7 +30,7 @@
     <dramcale:Calendar ID="calendarDateTo" runat="server" DatePickerMode="true" TextBoxId="TextBoxDateTo" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Incoterm %>" /> <asp:CheckBoxList ID="cklIncoterms" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
     <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="DropDownListCurrency" Operator="GreaterThan" ValueToCompare="0" Type="Integer" Enabled="false" Text="*" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Coverage %>" /> <asp:DropDownList ID="ddlCoverage" runat="server"><asp:ListItem Value="false" /><asp:ListItem Value="true" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Coverage %>" /> <asp:DropDownList ID="ddlCoverage" runat="server"><asp:ListItem Value="false" Text="<%$ Resources:SupplyTrack, Materials %>" /><asp:ListItem Value="true" Text="<%$ Resources:SupplyTrack, MaterialsAndServices %>" /></asp:DropDownList>
     <div id="divGlobalCoverage" runat="server"></div>
     <div id="divInvoices" runat="server"></div>
     <obougrid:Grid ID="grdCoveredInvoices" runat="server" AutoGenerateColumns="false">
@@ -60,7 +60,7 @@
     <asp:Label ID="lblMinimum" runat="server" />
     <asp:Label ID="lblSupplierName" runat="server" />
     <asp:RadioButtonList ID="rblMaterialsInvoiceNationality" runat="server"><asp:ListItem Value="N" Text="<%$ Resources:SupplyTrack, National %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Foreign %>" /><asp:ListItem Value="B" Text="<%$ Resources:SupplyTrack, Both %>" /></asp:RadioButtonList>
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialsInvoiceType %>" /> <asp:RadioButtonList ID="rblMaterialsInvoiceType" runat="server"><asp:ListItem Value="P" /><asp:ListItem Value="S" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, MaterialsInvoiceType %>" /> <asp:RadioButtonList ID="rblMaterialsInvoiceType" runat="server"><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, PurchaseInvoice %>" /><asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, SalesInvoice %>" /></asp:RadioButtonList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AmountType %>" /> <asp:RadioButtonList ID="rdlAmountType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdlAmountType_SelectedIndexChanged"><asp:ListItem Value="P" Selected="True" Text="<%$ Resources:SupplyTrack, Percentage %>" /><asp:ListItem Value="Q" Text="<%$ Resources:SupplyTrack, Amount %>" /></asp:RadioButtonList>
     <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceNationality" runat="server" ControlToValidate="rblMaterialsInvoiceNationality" Enabled="false" Text="*" />
     <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceType" runat="server" ControlToValidate="rblMaterialsInvoiceType" Enabled="false" Text="*" />

@@ -27,11 +27,11 @@
     <dramcale:Calendar ID="calToPeriod" runat="server" />
     <ajax:MaskedEditExtender ID="meeToPeriod" runat="server" TargetControlID="txtToPeriod" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblType" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="A" Selected="True">A</asp:ListItem><asp:ListItem Value="O">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="A" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="O" Text="<%$ Resources:SupplyTrack, Original %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Complementary %>" /></asp:RadioButtonList>
     <asp:Label ID="lblCustomer" runat="server" />
     <uc:SupplyTrackAutocompleteNoRequired ID="acCustomer" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblSearch" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Search %>" /> <asp:RadioButtonList ID="rblSearch" runat="server"><asp:ListItem Value="C" Selected="True">C</asp:ListItem><asp:ListItem Value="D">D</asp:ListItem></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Search %>" /> <asp:RadioButtonList ID="rblSearch" runat="server"><asp:ListItem Value="C" Selected="True" Text="<%$ Resources:SupplyTrack, TransferProof %>" /><asp:ListItem Value="D" Text="<%$ Resources:SupplyTrack, Details %>" /></asp:RadioButtonList>
     <table><tr id="trDetails" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDestino" runat="server" />
     <asp:DropDownList ID="ddlDestiny" runat="server" />
