@@ -1138,14 +1138,15 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarEntidad(IN idEntidad INT, IN numeroEntid
   IN Compania INT, IN RFC VARCHAR(20), IN idPais INT, IN isDummy TINYINT)
 BEGIN
   SELECT e.IdEntidad AS IDENTIDAD, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC,
-         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais,
-         e.NumeroEntidad AS NumeroCorporativo, e.IdEstado, e.IdCiudad, e.Productor, e.IsDummy, e.URLLogo, e.Telefono2, e.Fax, e.Email,
+         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado,
+         COALESCE(CASE WHEN culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END, e.Pais) AS Pais, e.CP, e.IdPais,
+         e.NumeroCorporativo, e.IdEstado, e.IdCiudad, e.Productor, e.IsDummy, e.URLLogo, e.Telefono2, e.Fax, e.Email,
          e.pgWeb1, e.pgWeb2, e.Siglas, e.CURP, e.IdGiro, e.IdDefaultLocation, e.IdDefaultInvoiceType, e.CAAT,
-         e.RepresentanteLegal, e.RFCRepresentanteLegal
-  FROM GT_ENTIDADES e
+         e.RepresentanteLegal, e.RFCRepresentanteLegal, e.Vinculo, e.IdTimeZone, e.NEEC, e.CTPAT, e.NumeroGafeteUnico, e.EmitsCTM
+  FROM GT_ENTIDADES e LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = e.IdPais
   WHERE (idEntidad IS NULL OR e.IdEntidad = idEntidad)
     AND (numeroEntidad IS NULL OR numeroEntidad IN ('', '%') OR e.NumeroEntidad LIKE numeroEntidad)
-    AND (numeroCorporativo IS NULL OR numeroCorporativo IN ('', '%') OR e.NumeroEntidad LIKE numeroCorporativo)
+    AND (numeroCorporativo IS NULL OR numeroCorporativo IN ('', '%') OR e.NumeroCorporativo LIKE numeroCorporativo)
     AND (razonSocial IS NULL OR razonSocial IN ('', '%', '%%') OR e.RazonSocial LIKE razonSocial)
     AND (NombreCorto IS NULL OR NombreCorto IN ('', '%', '%%') OR e.NombreCorto LIKE NombreCorto)
     AND (RFC IS NULL OR RFC IN ('', '%', '%%') OR e.RFC LIKE RFC)
@@ -1153,6 +1154,9 @@ BEGIN
     AND (activo IS NULL OR e.Activo = activo)
     AND (idPais IS NULL OR idPais <= 0 OR e.IdPais = idPais)
     AND (idCompania IS NULL OR e.IdEntidad = idCompania OR e.IdEntidadP = idCompania OR e.Tipo <> 'C')
+    AND (IdEntidadUsuario IS NULL OR IdEntidadUsuario <= 0 OR e.IdEntidad = IdEntidadUsuario OR e.IdEntidadP = IdEntidadUsuario
+         OR e.Tipo = 'C')
+    AND (mostrarCompania IS NULL OR mostrarCompania = 1 OR tipo = 'C' OR idCompania IS NULL OR e.IdEntidad <> idCompania)
   ORDER BY e.RazonSocial;
 END //
 
@@ -1187,8 +1191,11 @@ BEGIN
          CONCAT(u.Descripcion, ' - ', COALESCE(u.Ciudad, '')) AS DescripcionyCiudad,
          CONCAT(u.Descripcion, ' - ', COALESCE(u.Ciudad, ''), ' (', COALESCE(u.NumeroUbicacion, ''), ')') AS DescripcionyCiudadyNumero,
          COALESCE(u.IdTipoUbicacion, -1) AS IdTipoUbicacion, COALESCE(u.IdPais, -1) AS IdPais, COALESCE(u.IdEstado, -1) AS IdEstado,
-         COALESCE(u.IdCiudad, -1) AS IdCiudad, u.IdAduana, u.YMS, u.WMS, u.TimeLimit, u.Bank, u.CanReceive, u.IdTimeZone, u.Inspection
+         COALESCE(u.IdCiudad, -1) AS IdCiudad, u.IdAduana, u.YMS, u.WMS, u.TimeLimit, u.Bank, u.CanReceive, u.IdTimeZone, u.Inspection,
+         u.Nacional, u.AutoReleaseFinalConfirmation, u.IsRecintoFiscal,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(t.Name, t.Nombre) ELSE t.Nombre END AS TipoUbicacion
   FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+    LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = u.IdTipoUbicacion
   WHERE (IdEntidad IS NULL OR u.IdEntidad = IdEntidad OR e.IdEntidadP = IdEntidad)
     AND (Activo IS NULL OR u.Activo = Activo)
     AND (NumeroUbicacion IS NULL OR u.NumeroUbicacion LIKE CONCAT('%', NumeroUbicacion, '%'))
@@ -1255,17 +1262,27 @@ DELIMITER ;
 DELIMITER //
 -- clsUbicacion.BuscarUbicaciones (Pag_Shipment shows its office: IdUbicacion; the other overloads: the entity, the
 -- location's number, name, description, city, state, the entity's country): the company's locations with their entity's
--- name (int.MinValue and -1 ids: any); with the entity's country and type (the transport document's shippers and receivers)
+-- name (int.MinValue and -1 ids: any); with the entity's country (in the user's language) and type (the transport
+-- document's shippers and receivers); Login, and Entidad as ConsultarUbicaciones gives it (the login of a location
+-- administrator, Perfil ADMUBIC): the locations given to that user (GT_UbicacionesXUsuario)
 CREATE OR REPLACE PROCEDURE GT_BuscarUbicaciones(IN IdCompania INT, IN IdEntidad INT, IN IdUbicacion INT,
   IN NumeroUbicacion VARCHAR(50), IN Login VARCHAR(50), IN Entidad VARCHAR(200), IN RazonSocial VARCHAR(200),
   IN Descripcion VARCHAR(200), IN Ciudad VARCHAR(100), IN Estado VARCHAR(100), IN Pais VARCHAR(100), IN Culture VARCHAR(10))
 BEGIN
   SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, u.Descripcion, u.Domicilio, u.Ciudad, u.Estado, u.CP, u.Activo,
-         e.RazonSocial, e.NumeroEntidad, e.RFC, e.Pais, e.Tipo AS TipoEntidad,
-         CONCAT_WS(', ', NULLIF(u.Ciudad, ''), NULLIF(u.Estado, ''), NULLIF(e.Pais, '')) AS CiudadEstadoPais
+         e.RazonSocial, e.NumeroEntidad, e.RFC,
+         COALESCE(CASE WHEN Culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END, e.Pais) AS Pais, e.Tipo AS TipoEntidad,
+         CONCAT_WS(', ', NULLIF(u.Ciudad, ''), NULLIF(u.Estado, ''),
+                   NULLIF(COALESCE(CASE WHEN Culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END, e.Pais), '')) AS CiudadEstadoPais
   FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+    LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = e.IdPais
   WHERE (IdUbicacion IS NULL OR IdUbicacion <= 0 OR u.IdUbicacion = IdUbicacion)
     AND (IdEntidad IS NULL OR IdEntidad <= 0 OR u.IdEntidad = IdEntidad)
+    AND (IdCompania IS NULL OR IdCompania <= 0 OR e.IdEntidad = IdCompania OR e.IdEntidadP = IdCompania)
+    AND (Login IS NULL OR Login = '' OR EXISTS (SELECT 1 FROM GT_UbicacionesXUsuario x WHERE x.IdUbicacion = u.IdUbicacion
+         AND x.Login = Login AND x.Activo = 1))
+    AND (Entidad IS NULL OR Entidad = '' OR EXISTS (SELECT 1 FROM GT_UbicacionesXUsuario x WHERE x.IdUbicacion = u.IdUbicacion
+         AND x.Login = Entidad AND x.Activo = 1))
     AND (NumeroUbicacion IS NULL OR u.NumeroUbicacion LIKE CONCAT('%', NumeroUbicacion, '%'))
     AND (RazonSocial IS NULL OR e.RazonSocial LIKE CONCAT('%', RazonSocial, '%'))
     AND (Descripcion IS NULL OR u.Descripcion LIKE CONCAT('%', Descripcion, '%'))
@@ -1278,15 +1295,15 @@ DELIMITER ;
 
 DELIMITER //
 -- clsUbicacion.ST_ConsultarDatosUbicacion: a location's number and address (by id, else by number) for the quote pages
--- (GT_UBICACIONES keeps no country: Pais is empty)
+-- (the country, GT_UBICACIONES.IdPais, named in the user's language)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDatosUbicacion(IN NumeroUbicacion VARCHAR(50), IN IdUbicacion INT, IN Tipo INT,
   IN Culture VARCHAR(10))
 BEGIN
   SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, COALESCE(u.Descripcion, u.NumeroUbicacion) AS Descripcion,
          COALESCE(u.Domicilio, '') AS Domicilio,
          COALESCE(u.CP, '') AS CP, COALESCE(u.Ciudad, '') AS Ciudad, COALESCE(u.Estado, '') AS Estado,
-         '' AS Pais
-  FROM GT_UBICACIONES u
+         COALESCE(CASE WHEN Culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END, '') AS Pais
+  FROM GT_UBICACIONES u LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = u.IdPais
   WHERE (IdUbicacion IS NOT NULL AND IdUbicacion > 0 AND u.IdUbicacion = IdUbicacion)
      OR ((IdUbicacion IS NULL OR IdUbicacion <= 0) AND u.NumeroUbicacion = NumeroUbicacion);
 END //
@@ -1303,7 +1320,8 @@ BEGIN
          COALESCE(u.Ciudad, '') AS Ciudad, COALESCE(u.Estado, '') AS Estado, COALESCE(u.CP, '') AS CP, u.IdAduana, u.Activo,
          e.NumeroEntidad, e.RazonSocial, e.Tipo,
          COALESCE(u.IdPais, -1) AS IdPais, COALESCE(u.IdEstado, -1) AS IdEstado, COALESCE(u.IdCiudad, -1) AS IdCiudad,
-         COALESCE(p.Nombre, '') AS NombrePais, COALESCE(t.Nombre, '') AS NombreTipoUbicacion
+         COALESCE(CASE WHEN Culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END, '') AS NombrePais,
+         COALESCE(CASE WHEN Culture LIKE 'en%' THEN COALESCE(t.Name, t.Nombre) ELSE t.Nombre END, '') AS NombreTipoUbicacion
   FROM GT_UBICACIONES u LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
     LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = u.IdPais
     LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = u.IdTipoUbicacion

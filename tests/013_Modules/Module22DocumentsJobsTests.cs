@@ -2,7 +2,8 @@
 // proof and takes a reference, which is then removed; record keeping FTP settings are stored, chosen and deleted; a list of documents found by
 // Pag_SearchListDocuments opens; a list of documents is applied on a pedimento's container and deleted.
 // A list of documents reopened, its header edited (Continue edit drops its lines) and its pedimento picked again shows
-// the container and Apply, takes the line back and opens again with its header.
+// the container and Apply, takes the line back and opens again with its header. The closed purchase and sale invoices
+// with no invoice file are pending, and one of each generated leaves one less.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -66,7 +67,7 @@ namespace SupplyTrack.Tests.Modules
             object id = Scalar("SELECT IdRecordKeepingConfigFTP FROM ST_RecordKeepingConfigFTP WHERE IdEntidadDespacho = 9101 AND UserFTP = 'usr-t22' AND PasswordFTP = 'pw-t22' AND Protocolo = 2 AND URLServerFTP = '127.0.0.1:8186/t22'");
             Assert.NotNull(id);
 
-            string row = Regex.Match(c.Html, "Select\\$(\\d+)(?:'|&#39;)\\)\"[^>]*>Select</a></td>(?:<td>[^<]*</td>){2}<td>usr-t22</td>").Groups[1].Value;
+            string row = Regex.Match(c.Html, "Select\\$(\\d+)(?:'|&#39;)\\)\"[^>]*>[^<]+</a></td>(?:<td>[^<]*</td>){2}<td>usr-t22</td>").Groups[1].Value;
             c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "Select$" + row } }, "ctl00$ContentPlaceHolder1$grdRKConfigFTP");
             Assert.Contains("value=\"usr-t22\"", c.Html);
             Assert.Contains("Logística Global del Bajío", System.Net.WebUtility.HtmlDecode(c.Html));
@@ -242,6 +243,32 @@ namespace SupplyTrack.Tests.Modules
                     + "ON t.IdAttachmentType = a.IdAttachmentType WHERE a.IdAttachedFile > " + lastFile + " AND t.TypeKey = 'AVC'"));
                 c.Get("/WEB/Forms/Pag_GenerateRKDocumentsForHistoricOperations.aspx");
                 Assert.Equal(0, Pending(c.Html, "lblNumeroAvisoConsolidado"));
+            }
+            finally
+            {
+                Scalar("DELETE FROM ST_AttachedFileRK WHERE IdAttachedFile > " + lastFile + "; DELETE FROM ST_AttachedFile WHERE IdAttachedFile > " + lastFile);
+            }
+        }
+
+        // the closed purchase and sale invoices (IndicadorEstado F, as the invoice pages close one) with no invoice file are
+        // pending; generating one of each attaches its invoice file and leaves one less pending (#196 item 1)
+        [Fact]
+        public void ClosedPurchaseAndSaleInvoicesWithNoFileArePendingAndGenerated()
+        {
+            long lastFile = System.Convert.ToInt64(Scalar("SELECT COALESCE(MAX(IdAttachedFile), 0) FROM ST_AttachedFile"));
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_GenerateRKDocumentsForHistoricOperations.aspx");
+            int purchases = Pending(c.Html, "lblNumeroFacturaCompra"), sales = Pending(c.Html, "lblNumeroFacturaVenta");
+            Assert.True(purchases > 0 && sales > 0, "closed purchase and sale invoices have no invoice file yet");
+            try
+            {
+                c.Post(new Dictionary<string, string> { { "txtNumeroFacturaCompra", "1" }, { "btnFacturaCompra", "x" } });
+                c.Post(new Dictionary<string, string> { { "txtNumeroFacturaVenta", "1" }, { "btnFacturaVenta", "x" } });
+                Assert.Equal("PIN,SEI", Scalar("SELECT GROUP_CONCAT(DISTINCT a.DocumentType ORDER BY a.DocumentType) FROM ST_AttachedFile a JOIN ST_AttachmentType t "
+                    + "ON t.IdAttachmentType = a.IdAttachmentType WHERE a.IdAttachedFile > " + lastFile + " AND t.TypeKey = 'Invoice' AND a.Active = 1"));
+                c.Get("/WEB/Forms/Pag_GenerateRKDocumentsForHistoricOperations.aspx");
+                Assert.Equal(purchases - 1, Pending(c.Html, "lblNumeroFacturaCompra"));
+                Assert.Equal(sales - 1, Pending(c.Html, "lblNumeroFacturaVenta"));
             }
             finally
             {

@@ -191,17 +191,20 @@ CREATE OR REPLACE PROCEDURE GT_AplicarUbicaciones(IN IdUbicacion INT, IN IdTipoU
 BEGIN
   IF IdUbicacion IS NULL OR IdUbicacion <= 0 THEN
     INSERT INTO GT_UBICACIONES (IdEntidad, IdTipoUbicacion, NumeroUbicacion, Descripcion, Domicilio, IdCiudad, Ciudad, IdEstado,
-      Estado, IdPais, CP, Activo, Nacional, IdAduana, YMS, WMS, TimeLimit, Bank, CanReceive, IdTimeZone, Inspection)
+      Estado, IdPais, CP, Activo, Nacional, IdAduana, YMS, WMS, TimeLimit, Bank, CanReceive, IdTimeZone, Inspection,
+      AutoReleaseFinalConfirmation, IsRecintoFiscal)
     VALUES (IdEntidad, IdTipoUbicacion, NumeroUbicacion, Descripcion, Domicilio, IdCiudad, Ciudad, IdEstado, Estado, IdPais, CP,
       IFNULL(Activo, 1), IFNULL(Nacional, 0), IdAduana, IFNULL(YMS, 0), IFNULL(WMS, 0), IFNULL(TimeLimit, '2000-01-01'),
-      IFNULL(Bank, 0), IFNULL(CanReceive, 0), IdTimeZone, IFNULL(Inspection, 0));
+      IFNULL(Bank, 0), IFNULL(CanReceive, 0), IdTimeZone, IFNULL(Inspection, 0), IFNULL(AutoReleaseFinalConfirmation, 0),
+      IFNULL(RecintoFiscal, 0));
     SELECT LAST_INSERT_ID();
   ELSE
     UPDATE GT_UBICACIONES u SET u.IdTipoUbicacion = IdTipoUbicacion, u.NumeroUbicacion = NumeroUbicacion,
       u.Descripcion = Descripcion, u.Domicilio = Domicilio, u.IdCiudad = IdCiudad, u.Ciudad = Ciudad, u.IdEstado = IdEstado,
       u.Estado = Estado, u.IdPais = IdPais, u.CP = CP, u.Activo = IFNULL(Activo, u.Activo), u.Nacional = IFNULL(Nacional, 0),
       u.IdAduana = IdAduana, u.YMS = IFNULL(YMS, 0), u.WMS = IFNULL(WMS, 0), u.TimeLimit = IFNULL(TimeLimit, u.TimeLimit),
-      u.Bank = IFNULL(Bank, 0), u.CanReceive = IFNULL(CanReceive, 0), u.IdTimeZone = IdTimeZone, u.Inspection = IFNULL(Inspection, 0)
+      u.Bank = IFNULL(Bank, 0), u.CanReceive = IFNULL(CanReceive, 0), u.IdTimeZone = IdTimeZone, u.Inspection = IFNULL(Inspection, 0),
+      u.AutoReleaseFinalConfirmation = IFNULL(AutoReleaseFinalConfirmation, 0), u.IsRecintoFiscal = IFNULL(RecintoFiscal, 0)
     WHERE u.IdUbicacion = IdUbicacion;
     SELECT IdUbicacion;
   END IF;
@@ -254,14 +257,15 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarProductores(IN numeroEntidad VARCHAR(50)
   IN culture VARCHAR(10), IN RFC VARCHAR(20), IN isDummy VARCHAR(5))
 BEGIN
   SELECT e.IdEntidad AS IDENTIDAD, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC,
-         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais,
-         e.NumeroEntidad AS NumeroCorporativo, e.IdEstado, e.IdCiudad, e.Productor, e.IsDummy, e.URLLogo, e.Telefono2, e.Fax, e.Email,
+         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado,
+         COALESCE(CASE WHEN culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END, e.Pais) AS Pais, e.CP, e.IdPais,
+         e.NumeroCorporativo, e.IdEstado, e.IdCiudad, e.Productor, e.IsDummy, e.URLLogo, e.Telefono2, e.Fax, e.Email,
          e.pgWeb1, e.pgWeb2, e.Siglas, e.CURP, e.IdGiro, e.IdDefaultLocation, e.IdDefaultInvoiceType, e.CAAT,
-         e.RepresentanteLegal, e.RFCRepresentanteLegal
-  FROM GT_ENTIDADES e
+         e.RepresentanteLegal, e.RFCRepresentanteLegal, e.Vinculo, e.IdTimeZone, e.NEEC, e.CTPAT, e.NumeroGafeteUnico, e.EmitsCTM
+  FROM GT_ENTIDADES e LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = e.IdPais
   WHERE e.Productor = 1 AND (IdCompania IS NULL OR e.IdEntidadP = IdCompania)
     AND (numeroEntidad IS NULL OR numeroEntidad IN ('', '%') OR e.NumeroEntidad LIKE numeroEntidad)
-    AND (numeroCorporativo IS NULL OR numeroCorporativo IN ('', '%') OR e.NumeroEntidad LIKE numeroCorporativo)
+    AND (numeroCorporativo IS NULL OR numeroCorporativo IN ('', '%') OR e.NumeroCorporativo LIKE numeroCorporativo)
     AND (razonSocial IS NULL OR razonSocial IN ('', '%', '%%', '%%%') OR e.RazonSocial LIKE razonSocial)
     AND (NombreCorto IS NULL OR NombreCorto IN ('', '%', '%%') OR e.NombreCorto LIKE NombreCorto)
     AND (RFC IS NULL OR RFC IN ('', '%', '%%') OR e.RFC LIKE RFC)
@@ -535,7 +539,7 @@ BEGIN
          s.Telefono, s.Email, s.IdServicio, s.IdTipoTransporte, s.Activo
   FROM GT_SERVICIOSTRANSPORTE s LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = s.IdTipoTransporte
   WHERE s.IdEntidad = IdEntidad
-    AND (IdTipoTransporte IS NULL OR IdTipoTransporte <= 0 OR s.IdTipoTransporte = IdTipoTransporte)
+    AND (TodosTiposTransporte = 1 OR IdTipoTransporte IS NULL OR IdTipoTransporte <= 0 OR s.IdTipoTransporte = IdTipoTransporte)
     AND (Ejecutivo IS NULL OR Ejecutivo = '' OR s.Ejecutivo LIKE CONCAT(Ejecutivo, '%'))
     AND (Activo IS NULL OR s.Activo = Activo)
   ORDER BY TipoTransporte, s.Ejecutivo;
@@ -596,18 +600,27 @@ BEGIN
 END //
 
 -- clsDestinos.Consultar (ConsultarOrigenesDestinos, from the destinations' ports): the active ports whose name is like the
--- one given, of the country given (its city's state's), in the page's grid order (LOCODE, country, state, city, port, functions, IATA, id)
+-- one given, of the country given (its city's state's) and with a UN/LOCODE function of the transport type given, names in
+-- the user's language, in the page's grid order (LOCODE, country, state, city, port, functions, IATA, id)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDestinosXTipoTransporte(IN idTipoTransporte INT, IN idPais INT, IN nombre VARCHAR(100),
   IN activo TINYINT, IN culture VARCHAR(10))
 BEGIN
-  SELECT p.LOCODE, p.Country AS Pais, p.State AS Estado, p.City AS Ciudad, p.Name AS Puerto, CAST(NULL AS CHAR(10)) AS Funciones,
-         CAST(NULL AS CHAR(10)) AS IATA, p.IdPort AS ID, p.IdPort AS IdDestino
+  SELECT p.LOCODE, CASE WHEN culture LIKE 'en%' THEN COALESCE(pa.Name, pa.Nombre, p.Country) ELSE COALESCE(pa.Nombre, p.Country) END AS Pais,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(es.Name, es.Nombre, p.State) ELSE COALESCE(es.Nombre, p.State) END AS Estado,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(ci.Name, ci.Nombre, p.City) ELSE COALESCE(ci.Nombre, p.City) END AS Ciudad,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(d.Name, d.Nombre, p.Name) ELSE COALESCE(d.Nombre, p.Name) END AS Puerto,
+         CAST(NULL AS CHAR(10)) AS Funciones, d.IATA, p.IdPort AS ID, p.IdPort AS IdDestino
   FROM ST_Port p
+  LEFT JOIN ST_PortDestino d ON d.IdPort = p.IdPort
+  LEFT JOIN GT_CATALOGOS ci ON ci.IdCatalogo = p.IdCity
+  LEFT JOIN GT_CATALOGOS es ON es.IdCatalogo = ci.IdCatalogoP
+  LEFT JOIN GT_CATALOGOS pa ON pa.IdCatalogo = es.IdCatalogoP
   WHERE (activo IS NULL OR p.Active = activo)
-    AND (nombre IS NULL OR p.Name LIKE nombre OR p.LOCODE LIKE nombre)
-    AND (idPais IS NULL OR (SELECT es.IdCatalogoP FROM GT_CATALOGOS ci JOIN GT_CATALOGOS es ON es.IdCatalogo = ci.IdCatalogoP
-                            WHERE ci.IdCatalogo = p.IdCity) = idPais)
-  ORDER BY p.Name;
+    AND (nombre IS NULL OR p.Name LIKE nombre OR p.LOCODE LIKE nombre OR d.Nombre LIKE nombre OR d.Name LIKE nombre)
+    AND (idPais IS NULL OR pa.IdCatalogo = idPais)
+    AND (idTipoTransporte IS NULL OR idTipoTransporte <= 0 OR EXISTS (SELECT 1 FROM ST_FuncionesLOCODEXOrigenDestino fx
+         JOIN ST_FuncionesLOCODE fl ON fl.Codigo = fx.Codigo WHERE fx.IdDestino = p.IdPort AND fl.IdTipoTransporte = idTipoTransporte))
+  ORDER BY Puerto;
 END //
 DELIMITER ;
 
@@ -706,6 +719,10 @@ CREATE TABLE IF NOT EXISTS ST_FuncionesLOCODEXOrigenDestino (
   Oficial TINYINT(1) NOT NULL DEFAULT 1,
   PRIMARY KEY (IdDestino, Codigo)
 );
+-- the seeded ports' functions (ConsultarOrigenesDestinos lists a port under the transport types of its functions)
+INSERT IGNORE INTO ST_FuncionesLOCODEXOrigenDestino (IdDestino, Codigo, Oficial) VALUES
+  (1501, '3', 1), (1501, 'B', 1), (1502, '2', 1), (1502, '3', 1), (1502, '4', 1), (1503, '3', 1), (1503, 'B', 1),
+  (1504, '1', 1), (1504, '2', 1);
 DELIMITER //
 -- clsDestinos.Aplicar: keeps a destination (new when idDestino is null) and gives its id
 CREATE OR REPLACE PROCEDURE ST_AplicarDestinos(IN idDestino INT, IN idCiudad INT, IN LOCODE VARCHAR(10), IN nombre VARCHAR(100),
@@ -734,8 +751,12 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarDestinos(IN idPais INT, IN idEstado INT,
   IN nombre VARCHAR(110), IN IATA VARCHAR(10), IN activo TINYINT, IN culture VARCHAR(10), IN funcionesOficiales VARCHAR(100),
   IN funcionesSinRegistro VARCHAR(100), IN name VARCHAR(110), IN latitud VARCHAR(30), IN longitud VARCHAR(30))
 BEGIN
-  SELECT pa.IdCatalogo AS IdPais, COALESCE(pa.Nombre, p.Country) AS Pais, es.IdCatalogo AS IdEstado, COALESCE(es.Nombre, p.State) AS Estado,
-         p.IdCity AS IdCiudad, COALESCE(ci.Nombre, p.City) AS Ciudad, p.LOCODE, d.IATA, COALESCE(d.Nombre, p.Name) AS Nombre,
+  SELECT pa.IdCatalogo AS IdPais,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(pa.Name, pa.Nombre, p.Country) ELSE COALESCE(pa.Nombre, p.Country) END AS Pais,
+         es.IdCatalogo AS IdEstado,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(es.Name, es.Nombre, p.State) ELSE COALESCE(es.Nombre, p.State) END AS Estado,
+         p.IdCity AS IdCiudad,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(ci.Name, ci.Nombre, p.City) ELSE COALESCE(ci.Nombre, p.City) END AS Ciudad, p.LOCODE, d.IATA, COALESCE(d.Nombre, p.Name) AS Nombre,
          COALESCE(d.Name, p.Name) AS Name, p.Active AS Activo, d.Latitud, d.Longitud, p.IdPort AS IdDestino
   FROM ST_Port p
   LEFT JOIN ST_PortDestino d ON d.IdPort = p.IdPort
@@ -842,14 +863,16 @@ BEGIN
   ORDER BY m.Fecha DESC, m.IdMovimiento DESC;
 END //
 -- clsNotificaciones.ConsultarDestinatariosFinances: who a finance notification (a deposit or withdrawal, DW; a balance
--- under its minimum, BA) goes to: the user who made the movement, when the company's notification settings name
--- recipients for it (actores: their actors, comma separated)
+-- under its minimum, BA) goes to: the acting user and the one who made the movement (id), users of the company, when the
+-- company's notification settings name recipients for it (actores: their actors, comma separated)
 CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosFinances(IN id INT, IN actores VARCHAR(500), IN login VARCHAR(50),
   IN idCompany INT, IN modulo VARCHAR(10))
 BEGIN
   SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
   FROM GT_USERS u
-  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+  WHERE (u.Login = login OR u.Login = (SELECT m.Login FROM ST_Movimiento m WHERE m.IdMovimiento = id))
+    AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> ''
+    AND (idCompany IS NULL OR idCompany <= 0 OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = idCompany));
 END //
 DELIMITER ;
 
