@@ -96,10 +96,12 @@ UPDATE GT_Prepedimento SET Estatus = 'C' WHERE IdPrepedimento IN (901, 902);
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
   NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, Referencia, IdEntidadDespacho, IdRegimen, Activo,
   FechaEliminacion, UsuarioEliminacion, MotivoEliminacion) VALUES
-  (9031, 1, 1, 1, '2026-03-02', '2026-03-02', '26 24 3420 6000131', 240, '240', 3901, '3420', 'REF-9031', 9103, 7, 0,
+  (9031, 1, 1, 1, '2026-03-02', '2026-03-02', '26 24 3420 6000131', 240, '240', 9101, '3420', 'REF-9031', 9103, 7, 0,
    CURDATE(), 'admin', 'Capturado dos veces'),
-  (9032, 1, 2, 1, '2026-03-09', '2026-03-09', '26 24 3420 6000132', 240, '240', 3901, '3420', 'REF-9032', 9103, 7, 0,
+  (9032, 1, 2, 1, '2026-03-09', '2026-03-09', '26 24 3420 6000132', 240, '240', 9101, '3420', 'REF-9032', 9103, 7, 0,
    '2026-03-10', 'admin', 'Operación cancelada');
+-- their patent 3420 is seed.sql's 9101 (the patent list's value); rows loaded before held 3901
+UPDATE GT_Prepedimento SET IdPatente = 9101 WHERE IdPrepedimento IN (9031, 9032) AND IdPatente = 3901;
 
 DELIMITER //
 -- clsPrepedimento.ConsultarPrepedimentos (both overloads): the company's pedimentos by reference, number, operation,
