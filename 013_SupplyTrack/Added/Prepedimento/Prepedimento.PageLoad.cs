@@ -98,6 +98,9 @@ namespace SupplyTrack.Formas
             {
                 txtIdPrepedimento.Value = IdPrepedimento.ToString();
                 ConsultarPrepedimento();
+                // the fragments' incializarHdn* above also hide the dialogs' "Editar entidad" buttons, which a stored
+                // pedimento's header offers on opening (its frozen importer and customs broker, as SelectObjectPedimento gives them)
+                btnEditarEntidadOperacion.Visible = btnEditarEntidadDespacho.Visible = true;
                 atributosBotones();
                 if (Consolidado)
                     CargaPedimentoConRemesas();

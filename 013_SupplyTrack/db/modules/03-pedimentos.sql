@@ -1053,6 +1053,64 @@ ALTER TABLE GT_Prepedimento
   ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL,
   ADD COLUMN IF NOT EXISTS ElectronicAcknowledgePedComplete VARCHAR(50) NULL,
   ADD COLUMN IF NOT EXISTS CreationDate DATETIME NULL;
+-- The snapshot of the importer/exporter, the dispatching entity, the customs agent and both locations that the header
+-- keeps as typed in its dialogs when it was applied (Prepedimento's "Editar entidad/ubicación"), and the SAT pedimento
+-- file it was made from
+ALTER TABLE GT_Prepedimento
+  ADD COLUMN IF NOT EXISTS EntidadOperacionRazonSocial VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionNumeroEntidad VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionRFC VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionTelefono VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionContacto VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionEmail VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionIdPais INT NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionIdEstado INT NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionIdCiudad INT NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionCurp VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionStreet VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionExtNumber VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionIntNumber VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionNeighborhood VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionEstado VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionCiudad VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionCodigoPostal VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaNumeroUbicacion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaTipoUbicacion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaDescripcion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaDireccion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaCP VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaIdPais INT NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaIdEstado INT NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaIdCiudad INT NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaEstado VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaCiudad VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoNumeroUbicacion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoTipoUbicacion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoDescripcion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoDireccion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoCP VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoIdPais INT NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoIdEstado INT NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoIdCiudad INT NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoEstado VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoCiudad VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoRazonSocial VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoNumeroEntidad VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoRFC VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoDireccion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoTelefono VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoContacto VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoEmail VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoIdPais INT NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoIdEstado INT NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoIdCiudad INT NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoEstado VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoCiudad VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoCodigoPostal VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS AgenteAduanalNombre VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS AgenteAduanalRFC VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS AgenteAduanalCurp VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS IdPedimentoSat INT NULL;
 -- 901's reference and its goods' arrival by road (as sent with its remittances to the customs broker's system)
 UPDATE GT_Prepedimento SET IdTransporteArribo = 3, Referencia = 'REF-901' WHERE IdPrepedimento = 901 AND IdTransporteArribo IS NULL;
 
@@ -1060,7 +1118,7 @@ DELIMITER //
 -- clsPrepedimento.AplicarPrepedimento (Prepedimento's btnAplicarEncabezado): adds the pedimento's header (idPrepedimento
 -- NULL) or changes it, and returns its id. The company is the importer/exporter's (the entity itself when it is the
 -- company, else its parent); the patent's number and the customs office's code are copied from their catalogues; the
--- entities' and locations' snapshot fields the caller also passes are not kept apart (the header points to the rows).
+-- entities', agent's and locations' snapshot fields are kept as passed (SelectObjectPedimento reads them back).
 CREATE OR REPLACE PROCEDURE GT_AplicarPrepedimento(
   IN idPrepedimento INT, IN tipoOperacion VARCHAR(250), IN referencia VARCHAR(250), IN idEntidadOperacion INT,
   IN idEntidadDespacho INT, IN idUbicacion INT, IN tipoCambio DECIMAL(18,4), IN activo TINYINT,
@@ -1111,7 +1169,23 @@ BEGIN
         IdUbicacionPedimento, TipoCambio, MultiUbicacion, IdDestinoOrigen, IdTransporteEntrada, IdTransporteArribo,
         IdTransporteSalida, IdAduanaES, PesoBruto, Bultos, ElectronicPayment, ValorDolares, ValorComercial, ValorAduana,
         IncrementablesM3, ValorSeguros, Seguros, Fletes, Embalajes, OtrosIncrementables, FechaVencimiento, FechaExtraccion,
-        Observaciones, MarcasBultos, PartnerPedimentoNumber, IdRFCFacturacionXAduana, IdRecintoFiscalizado, Login, CreationDate)
+        Observaciones, MarcasBultos, PartnerPedimentoNumber, IdRFCFacturacionXAduana, IdRecintoFiscalizado, Login, CreationDate,
+        EntidadOperacionRazonSocial, EntidadOperacionNumeroEntidad, EntidadOperacionRFC,
+          EntidadOperacionTelefono, EntidadOperacionContacto, EntidadOperacionEmail, EntidadOperacionIdPais,
+          EntidadOperacionIdEstado, EntidadOperacionIdCiudad, EntidadOperacionCurp, EntidadOperacionStreet,
+          EntidadOperacionExtNumber, EntidadOperacionIntNumber, EntidadOperacionNeighborhood,
+          EntidadOperacionEstado, EntidadOperacionCiudad, EntidadOperacionCodigoPostal,
+          UbicacionMercanciaNumeroUbicacion, UbicacionMercanciaTipoUbicacion, UbicacionMercanciaDescripcion,
+          UbicacionMercanciaDireccion, UbicacionMercanciaCP, UbicacionMercanciaIdPais,
+          UbicacionMercanciaIdEstado, UbicacionMercanciaIdCiudad, UbicacionMercanciaEstado,
+          UbicacionMercanciaCiudad, UbicacionPedimentoNumeroUbicacion, UbicacionPedimentoTipoUbicacion,
+          UbicacionPedimentoDescripcion, UbicacionPedimentoDireccion, UbicacionPedimentoCP,
+          UbicacionPedimentoIdPais, UbicacionPedimentoIdEstado, UbicacionPedimentoIdCiudad,
+          UbicacionPedimentoEstado, UbicacionPedimentoCiudad, EntidadDespachoRazonSocial,
+          EntidadDespachoNumeroEntidad, EntidadDespachoRFC, EntidadDespachoDireccion, EntidadDespachoTelefono,
+          EntidadDespachoContacto, EntidadDespachoEmail, EntidadDespachoIdPais, EntidadDespachoIdEstado,
+          EntidadDespachoIdCiudad, EntidadDespachoEstado, EntidadDespachoCiudad, EntidadDespachoCodigoPostal,
+          AgenteAduanalNombre, AgenteAduanalRFC, AgenteAduanalCurp, IdPedimentoSat)
       VALUES (COALESCE(vIdCompany, 1), CAST(tipoOperacion AS INT), idClavePedimento, IdPedimentoARectificar,
         IdPedimentoARectificar IS NOT NULL, COALESCE(fechaPresentacion, NOW()), COALESCE(fechaPagoRectificacion, fechaPago),
         FechaOriginal, numeroPedimento, idAduanaDespacho, vClaveAduana, idPatente, vPatente, fechaPresentacion, referencia,
@@ -1120,7 +1194,23 @@ BEGIN
         idTransporteArribo, idTransporteSalida, idAduana, pesoBruto, bulks, COALESCE(ElectronicPayment, 0), valorUSD,
         valorComercial, valorAduana, incrementables, ValorSeguros, seguros, fletes, embalajes, otrosIncrementables,
         fechaVencimiento, DateExtraction, Observaciones, marcasBultos, PartnerPedimentoNumber, IdRFCFacturacionXAduana,
-        IdRecintoFiscalizado, Login, NOW());
+        IdRecintoFiscalizado, Login, NOW(), EntidadOperacionRazonSocial, EntidadOperacionNumeroEntidad,
+          EntidadOperacionRFC, EntidadOperacionTelefono, EntidadOperacionContacto, EntidadOperacionEmail,
+          EntidadOperacionIdPais, EntidadOperacionIdEstado, EntidadOperacionIdCiudad, EntidadOperacionCurp,
+          EntidadOperacionStreet, EntidadOperacionExtNumber, EntidadOperacionIntNumber,
+          EntidadOperacionNeighborhood, EntidadOperacionEstado, EntidadOperacionCiudad,
+          EntidadOperacionCodigoPostal, UbicacionMercanciaNumeroUbicacion, UbicacionMercanciaTipoUbicacion,
+          UbicacionMercanciaDescripcion, UbicacionMercanciaDireccion, UbicacionMercanciaCP,
+          UbicacionMercanciaIdPais, UbicacionMercanciaIdEstado, UbicacionMercanciaIdCiudad,
+          UbicacionMercanciaEstado, UbicacionMercanciaCiudad, UbicacionPedimentoNumeroUbicacion,
+          UbicacionPedimentoTipoUbicacion, UbicacionPedimentoDescripcion, UbicacionPedimentoDireccion,
+          UbicacionPedimentoCP, UbicacionPedimentoIdPais, UbicacionPedimentoIdEstado,
+          UbicacionPedimentoIdCiudad, UbicacionPedimentoEstado, UbicacionPedimentoCiudad,
+          EntidadDespachoRazonSocial, EntidadDespachoNumeroEntidad, EntidadDespachoRFC,
+          EntidadDespachoDireccion, EntidadDespachoTelefono, EntidadDespachoContacto, EntidadDespachoEmail,
+          EntidadDespachoIdPais, EntidadDespachoIdEstado, EntidadDespachoIdCiudad, EntidadDespachoEstado,
+          EntidadDespachoCiudad, EntidadDespachoCodigoPostal, AgenteAduanalNombre, AgenteAduanalRFC,
+          AgenteAduanalCurp, IdPedimentoSat);
     SELECT LAST_INSERT_ID();
   ELSE
     UPDATE GT_Prepedimento g SET g.IdClavePedimento = idClavePedimento, g.FechaPago = COALESCE(fechaPagoRectificacion, fechaPago),
@@ -1137,7 +1227,43 @@ BEGIN
         g.Fletes = fletes, g.Embalajes = embalajes, g.OtrosIncrementables = otrosIncrementables,
         g.FechaVencimiento = fechaVencimiento, g.FechaExtraccion = DateExtraction, g.Observaciones = Observaciones,
         g.MarcasBultos = marcasBultos, g.PartnerPedimentoNumber = PartnerPedimentoNumber,
-        g.IdRFCFacturacionXAduana = IdRFCFacturacionXAduana, g.IdRecintoFiscalizado = IdRecintoFiscalizado
+        g.IdRFCFacturacionXAduana = IdRFCFacturacionXAduana, g.IdRecintoFiscalizado = IdRecintoFiscalizado,
+        g.EntidadOperacionRazonSocial = EntidadOperacionRazonSocial,
+        g.EntidadOperacionNumeroEntidad = EntidadOperacionNumeroEntidad, g.EntidadOperacionRFC = EntidadOperacionRFC,
+        g.EntidadOperacionTelefono = EntidadOperacionTelefono, g.EntidadOperacionContacto = EntidadOperacionContacto,
+        g.EntidadOperacionEmail = EntidadOperacionEmail, g.EntidadOperacionIdPais = EntidadOperacionIdPais,
+        g.EntidadOperacionIdEstado = EntidadOperacionIdEstado, g.EntidadOperacionIdCiudad = EntidadOperacionIdCiudad,
+        g.EntidadOperacionCurp = EntidadOperacionCurp, g.EntidadOperacionStreet = EntidadOperacionStreet,
+        g.EntidadOperacionExtNumber = EntidadOperacionExtNumber,
+        g.EntidadOperacionIntNumber = EntidadOperacionIntNumber,
+        g.EntidadOperacionNeighborhood = EntidadOperacionNeighborhood,
+        g.EntidadOperacionEstado = EntidadOperacionEstado, g.EntidadOperacionCiudad = EntidadOperacionCiudad,
+        g.EntidadOperacionCodigoPostal = EntidadOperacionCodigoPostal,
+        g.UbicacionMercanciaNumeroUbicacion = UbicacionMercanciaNumeroUbicacion,
+        g.UbicacionMercanciaTipoUbicacion = UbicacionMercanciaTipoUbicacion,
+        g.UbicacionMercanciaDescripcion = UbicacionMercanciaDescripcion,
+        g.UbicacionMercanciaDireccion = UbicacionMercanciaDireccion, g.UbicacionMercanciaCP = UbicacionMercanciaCP,
+        g.UbicacionMercanciaIdPais = UbicacionMercanciaIdPais,
+        g.UbicacionMercanciaIdEstado = UbicacionMercanciaIdEstado,
+        g.UbicacionMercanciaIdCiudad = UbicacionMercanciaIdCiudad,
+        g.UbicacionMercanciaEstado = UbicacionMercanciaEstado, g.UbicacionMercanciaCiudad = UbicacionMercanciaCiudad,
+        g.UbicacionPedimentoNumeroUbicacion = UbicacionPedimentoNumeroUbicacion,
+        g.UbicacionPedimentoTipoUbicacion = UbicacionPedimentoTipoUbicacion,
+        g.UbicacionPedimentoDescripcion = UbicacionPedimentoDescripcion,
+        g.UbicacionPedimentoDireccion = UbicacionPedimentoDireccion, g.UbicacionPedimentoCP = UbicacionPedimentoCP,
+        g.UbicacionPedimentoIdPais = UbicacionPedimentoIdPais,
+        g.UbicacionPedimentoIdEstado = UbicacionPedimentoIdEstado,
+        g.UbicacionPedimentoIdCiudad = UbicacionPedimentoIdCiudad,
+        g.UbicacionPedimentoEstado = UbicacionPedimentoEstado, g.UbicacionPedimentoCiudad = UbicacionPedimentoCiudad,
+        g.EntidadDespachoRazonSocial = EntidadDespachoRazonSocial,
+        g.EntidadDespachoNumeroEntidad = EntidadDespachoNumeroEntidad, g.EntidadDespachoRFC = EntidadDespachoRFC,
+        g.EntidadDespachoDireccion = EntidadDespachoDireccion, g.EntidadDespachoTelefono = EntidadDespachoTelefono,
+        g.EntidadDespachoContacto = EntidadDespachoContacto, g.EntidadDespachoEmail = EntidadDespachoEmail,
+        g.EntidadDespachoIdPais = EntidadDespachoIdPais, g.EntidadDespachoIdEstado = EntidadDespachoIdEstado,
+        g.EntidadDespachoIdCiudad = EntidadDespachoIdCiudad, g.EntidadDespachoEstado = EntidadDespachoEstado,
+        g.EntidadDespachoCiudad = EntidadDespachoCiudad, g.EntidadDespachoCodigoPostal = EntidadDespachoCodigoPostal,
+        g.AgenteAduanalNombre = AgenteAduanalNombre, g.AgenteAduanalRFC = AgenteAduanalRFC,
+        g.AgenteAduanalCurp = AgenteAduanalCurp, g.IdPedimentoSat = IdPedimentoSat
       WHERE g.IdPrepedimento = idPrepedimento;
     SELECT idPrepedimento;
   END IF;
@@ -1170,6 +1296,11 @@ DELIMITER ;
 -- The seeded customs broker (9103, who dispatches the module's pedimentos) is Mexican: the header of a pedimento keeps
 -- its country
 UPDATE GT_ENTIDADES SET IdPais = 193 WHERE IdEntidad = 9103 AND IdPais IS NULL;
+-- and the state and city of the importer (the company, Monterrey) and of the broker (Nuevo Laredo) by their catalogue ids,
+-- which the header's "Editar entidad" dialog picks in its state and city lists (its Aceptar reads the ones picked)
+UPDATE GT_ENTIDADES SET IdEstado = 1921, IdCiudad = 1931 WHERE IdEntidad = 1 AND IdEstado IS NULL AND Estado = 'Nuevo León';
+UPDATE GT_ENTIDADES SET IdEstado = 55100, Estado = 'Tamaulipas', IdCiudad = 55102, Ciudad = 'Nuevo Laredo', CP = '88000'
+  WHERE IdEntidad = 9103 AND IdEstado IS NULL;
 
 -- The RFCs a customs broker bills a pedimento with (RFCFacturacionXAduanaDAL; Prepedimento's ddlRFCFacturacion): of the
 -- broker (IdEntidad) or of one of its patents (IdEntidadesXPatente)

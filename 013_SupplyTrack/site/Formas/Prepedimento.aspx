@@ -774,26 +774,32 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidator7" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadNumeroEntidad" ValidationGroup="EditarEntidad" />
     <asp:Label ID="lblEditarEntidadRFC" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RFC %>" /> <asp:TextBox ID="txtEditarEntidadRFC" runat="server" />
-    <table><tr id="trEditarEntidadCurp" runat="server"><td></td></tr></table>
-    <asp:Label ID="lblEditarEntidadCurp" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Curp %>" /> <asp:TextBox ID="txtEditarEntidadCurp" runat="server" />
-    <table><tr id="trEditarEntidadDomicilio" runat="server"><td></td></tr></table>
-    <asp:Label ID="lblEditarEntidadDireccion" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtEditarEntidadDireccion" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadDireccion" ValidationGroup="EditarEntidad" />
-    <table><tr id="trEditarEntidadStreet" runat="server"><td></td></tr></table>
-    <asp:Label ID="lblEditarEntidadStreet" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Street %>" /> <asp:TextBox ID="txtEditarEntidadStreet" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadStreet" ValidationGroup="EditarEntidad" />
-    <table><tr id="trEditarEntidadExtNumber" runat="server"><td></td></tr></table>
-    <asp:Label ID="lblEditarEntidadExtNumber" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExteriorNumber %>" /> <asp:TextBox ID="txtEditarEntidadExtNumber" runat="server" />
-    <table><tr id="trEditarEntidadIntNumber" runat="server"><td></td></tr></table>
-    <asp:Label ID="lblEditarEntidadIntNumber" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InteriorNumber %>" /> <asp:TextBox ID="txtEditarEntidadIntNumber" runat="server" />
-    <table><tr id="trEditarEntidadNeighborhood" runat="server"><td></td></tr></table>
-    <asp:Label ID="lblEditarEntidadNeighborhood" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Neighborhood %>" /> <asp:TextBox ID="txtEditarEntidadNeighborhood" runat="server" />
+    <table><tr id="trEditarEntidadCurp" runat="server"><td>
+        <asp:Label ID="lblEditarEntidadCurp" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Curp %>" /> <asp:TextBox ID="txtEditarEntidadCurp" runat="server" />
+    </td></tr></table>
+    <table><tr id="trEditarEntidadDomicilio" runat="server"><td>
+        <asp:Label ID="lblEditarEntidadDireccion" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Address %>" /> <asp:TextBox ID="txtEditarEntidadDireccion" runat="server" />
+        <asp:RequiredFieldValidator ID="RequiredFieldValidator2" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadDireccion" ValidationGroup="EditarEntidad" />
+    </td></tr></table>
+    <table><tr id="trEditarEntidadStreet" runat="server"><td>
+        <asp:Label ID="lblEditarEntidadStreet" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Street %>" /> <asp:TextBox ID="txtEditarEntidadStreet" runat="server" />
+        <asp:RequiredFieldValidator ID="RequiredFieldValidator3" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadStreet" ValidationGroup="EditarEntidad" />
+    </td></tr></table>
+    <table><tr id="trEditarEntidadExtNumber" runat="server"><td>
+        <asp:Label ID="lblEditarEntidadExtNumber" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExteriorNumber %>" /> <asp:TextBox ID="txtEditarEntidadExtNumber" runat="server" />
+    </td></tr></table>
+    <table><tr id="trEditarEntidadIntNumber" runat="server"><td>
+        <asp:Label ID="lblEditarEntidadIntNumber" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InteriorNumber %>" /> <asp:TextBox ID="txtEditarEntidadIntNumber" runat="server" />
+    </td></tr></table>
+    <table><tr id="trEditarEntidadNeighborhood" runat="server"><td>
+        <asp:Label ID="lblEditarEntidadNeighborhood" runat="server" />
+        <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Neighborhood %>" /> <asp:TextBox ID="txtEditarEntidadNeighborhood" runat="server" />
+    </td></tr></table>
     <asp:Label ID="lblEditarEntidadTelefono" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Telephone %>" /> <asp:TextBox ID="txtEditarEntidadTelefono" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator6" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditarEntidadTelefono" ValidationGroup="EditarEntidad" />
