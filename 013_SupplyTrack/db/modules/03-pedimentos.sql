@@ -268,7 +268,8 @@ END //
 -- clsPrepedimento.ConsultarFacturasSinPrepedimento / ConsultarTraficosSinPrepedimento (resultado 'F' invoices, else
 -- traffics): the company's active invoices that no pedimento holds yet (FacturaXPedimento), by number and operation, with
 -- the traffic carrying each (ST_InvoiceXShipmentTrafico); else the company's traffics carrying such invoices, by the number
--- typed: the tracking number (Trafico, which the popup also shows as its number), date and shipper of each
+-- typed: the tracking number (Trafico, which the popup also shows as its number), date and shipper of each; both of the
+-- pedimento's operation (tipoOperacion 1 import: purchase invoices, traffics I; 2 export: sale invoices, traffics E)
 CREATE OR REPLACE PROCEDURE ST_ConsultarTraficosSinPrepedimento(IN idCompania INT, IN idUbicacion VARCHAR(20),
   IN login VARCHAR(50), IN trafico VARCHAR(50), IN factura VARCHAR(50), IN resultado CHAR(1), IN tipoOperacion VARCHAR(5),
   IN idPaisOperacion INT, IN IdUbicacionExportador INT, IN Code VARCHAR(50), IN multiLocation TINYINT, IN IdPrepedimento INT)
@@ -280,6 +281,7 @@ BEGIN
        LEFT JOIN ST_ShipmentTrafico t ON t.IdShipmentTrafico = (SELECT MIN(x.IdShipmentTrafico) FROM ST_InvoiceXShipmentTrafico x WHERE x.IdInvoice = f.IdFactura)
   WHERE f.Activo = 1 AND (idCompania IS NULL OR f.IdCompania = idCompania)
     AND (factura IS NULL OR factura = '' OR f.NumeroFactura LIKE CONCAT(factura, '%'))
+    AND (TRIM(tipoOperacion) NOT IN ('1', '2') OR tipoOperacion IS NULL OR f.Compra = (TRIM(tipoOperacion) = '1'))
     AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura AND fp.IdPrepedimento IS NOT NULL
                     AND (IdPrepedimento IS NULL OR fp.IdPrepedimento <> IdPrepedimento))
   ORDER BY f.NumeroFactura;
@@ -288,6 +290,7 @@ BEGIN
          e.RazonSocial AS Entidad
   FROM ST_ShipmentTrafico t LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = t.IdShipmentOf
   WHERE t.IdCompany = idCompania AND (trafico IS NULL OR trafico = '' OR t.TrackingNumber LIKE CONCAT(trafico, '%'))
+    AND (TRIM(tipoOperacion) NOT IN ('1', '2') OR tipoOperacion IS NULL OR t.OperationType = IF(TRIM(tipoOperacion) = '1', 'I', 'E'))
     AND EXISTS (SELECT 1 FROM ST_InvoiceXShipmentTrafico x JOIN Factura f ON f.IdFactura = x.IdInvoice WHERE x.IdShipmentTrafico = t.IdShipmentTrafico
                 AND f.Activo = 1 AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura AND fp.IdPrepedimento IS NOT NULL))
   ORDER BY t.TrackingNumber;
