@@ -553,7 +553,7 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarPatentesXEntidad(IN idEntidad INT, IN nu
   IN idCompany INT)
 BEGIN
   SELECT p.IdPatente, p.Numero, p.Nombre, p.RFC, p.CURP, p.Activo, p.IdCompany, p.IdEntidad,
-         CONCAT(p.Numero, ' - ', p.Nombre) AS DisplayPatente, COALESCE(h.Tipo, p.Tipo) AS Tipo, p.IdPais, COALESCE(p.Pais, c.Nombre) AS Pais
+         CONCAT(p.Numero, ' - ', p.Nombre) AS DisplayPatente, COALESCE(h.Tipo, p.Tipo) AS Tipo, p.IdPais, IF(culture LIKE 'en%', COALESCE(c.Name, c.Nombre, p.Pais), COALESCE(p.Pais, c.Nombre)) AS Pais
   FROM GT_PATENTES p LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = p.IdPais
   LEFT JOIN GT_EntidadesXPatente h ON h.IdPatente = p.IdPatente AND h.IdEntidad = idEntidad AND h.Activo = 1
   WHERE (idCompany IS NULL OR p.IdCompany = idCompany)
@@ -909,7 +909,8 @@ END //
 
 -- RectificationBLL.SelectValidRectifications: the rectifications (GT_Prepedimento) of the period whose original pedimento
 -- is not among the processed ones (ListaPedimentosProcesados: ids separated by commas), by the balance report's number,
--- patent and customs office, and with a line of its part, invoice and supplier (with balance, TipoReporte 'S')
+-- patent and customs office, and with a line of its part, invoice, supplier and origin country (its partida's) (with
+-- balance, TipoReporte 'S'); of the report's company (CompanyReport), else of the companies of its RFC, as GT_BalanceReport
 CREATE OR REPLACE PROCEDURE ST_SelectValidRectifications(IN culture VARCHAR(10), IN fechaInicial DATETIME,
   IN fechaFinal DATETIME, IN CompanyReport INT, IN rfcCompany VARCHAR(20), IN ImportForm VARCHAR(1),
   IN TipoReporte VARCHAR(10), IN NumeroPedimento INT, IN IdParte INT, IN NumeroFactura VARCHAR(50), IN IdProveedor INT,
@@ -919,17 +920,21 @@ BEGIN
   FROM GT_Prepedimento r JOIN GT_ENTIDADES e ON e.IdEntidad = r.IdCompany
     LEFT JOIN GT_ClavesPedimento c ON c.IdClave = r.IdClavePedimento
   WHERE r.Rectificacion = 1 AND r.IdPrepedimentoRectificado IS NOT NULL AND r.TipoOperacion = ImportForm
-    AND e.RFC = rfcCompany
+    AND ((CompanyReport IS NOT NULL AND CompanyReport <> -1 AND r.IdCompany = CompanyReport)
+         OR ((CompanyReport IS NULL OR CompanyReport = -1) AND e.RFC = rfcCompany))
     AND (fechaInicial IS NULL OR r.FechaPago >= fechaInicial) AND (fechaFinal IS NULL OR r.FechaPago < fechaFinal + INTERVAL 1 DAY)
     AND (ListaPedimentosProcesados IS NULL OR ListaPedimentosProcesados = ''
          OR FIND_IN_SET(r.IdPrepedimentoRectificado, ListaPedimentosProcesados) = 0)
     AND (NumeroPedimento IS NULL OR NumeroPedimento = -1 OR r.NumeroPedimento = NumeroPedimento)
     AND (Patente IS NULL OR Patente IN ('', '-1') OR r.IdPatente = Patente) AND (Aduana IS NULL OR Aduana IN ('', '-1') OR r.ClaveAduana = Aduana)
-    AND ((COALESCE(IdParte, -1) = -1 AND COALESCE(NumeroFactura, '-1') = '-1' AND COALESCE(IdProveedor, -1) = -1 AND COALESCE(TipoReporte, '') <> 'S')
+    AND ((COALESCE(IdParte, -1) = -1 AND COALESCE(NumeroFactura, '-1') = '-1' AND COALESCE(IdProveedor, -1) = -1
+          AND COALESCE(IdPais, '-1') IN ('', '-1') AND COALESCE(TipoReporte, '') <> 'S')
       OR EXISTS (SELECT 1 FROM GT_DetallePrepedimento d LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = r.IdCompany
                 WHERE d.IdPrepedimento = r.IdPrepedimento AND (TipoReporte IS NULL OR TipoReporte <> 'S' OR d.SaldoActual > 0)
                   AND (IdParte IS NULL OR IdParte = -1 OR d.IdParte = IdParte) AND (NumeroFactura IS NULL OR NumeroFactura = '-1' OR d.NumeroFactura = NumeroFactura)
-                  AND (IdProveedor IS NULL OR IdProveedor = -1 OR f.IdProveedor = IdProveedor)));
+                  AND (IdProveedor IS NULL OR IdProveedor = -1 OR f.IdProveedor = IdProveedor)
+                  AND (IdPais IS NULL OR IdPais IN ('', '-1') OR EXISTS (SELECT 1 FROM GT_PartidasXPedimentoSAAIM3 x
+                       WHERE x.IdPartida = d.IdPartida AND x.IdPaisOrigenDestino = IdPais))));
 END //
 
 DELIMITER ;

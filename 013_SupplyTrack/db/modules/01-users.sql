@@ -242,7 +242,9 @@ BEGIN
   ORDER BY u.Login;
 END //
 
--- clsAcceso.ConsultaUsuariosXGrupo: the profiles of a user (GroupName, IdGroup) or the users of a profile (UserName, Login)
+-- clsAcceso.ConsultaUsuariosXGrupo: the profiles of a user (GroupName, IdGroup) or the users of a profile (UserName, Login),
+-- narrowed by the users' login, name, e-mail, phone and notice language as gt_sp_Select_Users does, and to the users of
+-- the company (idCompania: those of its entities)
 CREATE OR REPLACE PROCEDURE gt_sp_Select_UsersXGroups(IN login VARCHAR(50), IN idGroup INT, IN Active TINYINT, IN culture VARCHAR(10),
   IN nombre VARCHAR(100), IN descripcion VARCHAR(100), IN email VARCHAR(100), IN telefono VARCHAR(30),
   IN IdiomaNotificacion VARCHAR(5), IN idCompania INT)
@@ -253,6 +255,13 @@ BEGIN
     JOIN GT_USERS u ON u.Login = ug.Login
   WHERE (login IS NULL OR ug.Login = login) AND (idGroup IS NULL OR ug.IdGroup = idGroup)
     AND (Active IS NULL OR Active = 0 OR u.Active = 1)
+    AND (nombre IS NULL OR u.Login LIKE CONCAT('%', nombre, '%'))
+    AND (descripcion IS NULL OR u.UserName LIKE CONCAT('%', descripcion, '%'))
+    AND (email IS NULL OR u.Email LIKE CONCAT('%', email, '%'))
+    AND (telefono IS NULL OR u.Telefono LIKE CONCAT('%', telefono, '%'))
+    AND (IdiomaNotificacion IS NULL OR u.IdiomaNotificacion = IdiomaNotificacion)
+    AND (idCompania IS NULL OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue JOIN GT_ENTIDADES e ON e.IdEntidad = ue.IdEntidad
+         WHERE ue.Login = u.Login AND idCompania IN (e.IdEntidad, e.IdEntidadP)))
   ORDER BY g.IdGroup, u.Login;
 END //
 

@@ -453,8 +453,11 @@ BEGIN
     cp.Clave, p.FechaEntrada, p.FechaPago, p.ValorDolares AS ValorUSD, p.ValorAduana, p.ValorComercial, p.TipoCambio,
     COALESCE(p.Fletes, 0) + COALESCE(p.Seguros, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0) AS Incrementables,
     p.Seguros, p.Fletes, p.Embalajes, p.OtrosIncrementables, e.NumeroEntidad, e.RazonSocial, d.NumeroFactura, m.CodigoISO3 AS Moneda,
-    f.FactorMoneda, pa.NumeroParteCompania, d.Fraccion, fd.CantidadUMC, u.Nombre AS UMC, d.Cantidad AS CantidadUMP, u.Nombre AS UMP,
-    d.CantidadUMT, ut.Nombre AS UMT, d.PrecioUnitario, fd.Total AS ValorFactura, x.TipoTasa AS Identificador, x.IdSector AS Sector, x.Tasa,
+    f.FactorMoneda, pa.NumeroParteCompania, d.Fraccion, fd.CantidadUMC,
+    IF(culture LIKE 'en%', COALESCE(u.Name, u.Nombre), u.Nombre) AS UMC, d.Cantidad AS CantidadUMP,
+    IF(culture LIKE 'en%', COALESCE(u.Name, u.Nombre), u.Nombre) AS UMP,
+    d.CantidadUMT, IF(culture LIKE 'en%', COALESCE(ut.Name, ut.Nombre), ut.Nombre) AS UMT, d.PrecioUnitario,
+    fd.Total AS ValorFactura, x.TipoTasa AS Identificador, x.IdSector AS Sector, x.Tasa,
     c.DTA, c.CC, c.IVA, c.ISAN, c.IEPS, c.IGI, c.REC, c.OTROS, c.MULT, c.TRESCIENTOSTRES, c.BSS, c.EUR, c.ITV, x.NumeroPartida
   FROM tmpRptPedimentos t JOIN GT_Prepedimento p ON p.IdPrepedimento = t.IdPrepedimento
     LEFT JOIN GT_ClavesPedimento cp ON cp.IdClave = p.IdClavePedimento
@@ -493,6 +496,7 @@ BEGIN
     AND (clavePedimento IS NULL OR cp.Clave = clavePedimento) AND (estatus IS NULL OR p.Estatus = estatus)
     AND (regimen IS NULL OR (SELECT r.Codigo FROM GT_CATALOGOS r WHERE r.IdCatalogo = p.IdRegimen) = regimen)
     AND (autorizado IS NULL OR p.Autorizado = autorizado)
+    AND (transferencia IS NULL OR EXISTS (SELECT 1 FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = p.IdPrepedimento) = transferencia)
   ORDER BY p.NumeroPedimento, f.NumeroFactura;
 END //
 DELIMITER ;
@@ -717,9 +721,12 @@ BEGIN
   SELECT d.IdDetallePrepedimento, f.IdFactura, d.NumeroFactura, d.NumeroPartida AS Item, d.Fraccion,
          pa.NumeroParteCompania AS Parte, d.Descripcion, '' AS PaisOrigen, d.NumeroPermiso AS CertificadoOrigen,
          d.Fraccion AS FraccionFactura, IFNULL(x.Fraccion, d.Fraccion) AS FraccionPartida,
-         d.Cantidad AS CantidadUMC, IFNULL(uc.Nombre, '') AS UMC, d.Cantidad AS CantidadUMCPedimento, IFNULL(uc.Nombre, '') AS UMCPedimento,
-         d.CantidadUMT, IFNULL(ut.Nombre, '') AS UMT, d.PrecioUnitario, d.ValorDolares AS ImporteUSD, d.ValorComercial, d.ValorAduana,
-         0.00 AS ValorAgregado, d.NumeroPartida AS Seccion, IFNULL(x.Tasa, 0) AS Tasa, 'C' AS TipoFactura,
+         d.Cantidad AS CantidadUMC, IFNULL(IF(culture LIKE 'en%', COALESCE(uc.Name, uc.Nombre), uc.Nombre), '') AS UMC,
+         d.Cantidad AS CantidadUMCPedimento,
+         IFNULL(IF(culture LIKE 'en%', COALESCE(uc.Name, uc.Nombre), uc.Nombre), '') AS UMCPedimento,
+         d.CantidadUMT, IFNULL(IF(culture LIKE 'en%', COALESCE(ut.Name, ut.Nombre), ut.Nombre), '') AS UMT,
+         d.PrecioUnitario, d.ValorDolares AS ImporteUSD, d.ValorComercial, d.ValorAduana,
+         IFNULL(d.ValorAgregadoUnitario, 0.00) AS ValorAgregado, IFNULL(d.Seccion, d.NumeroPartida) AS Seccion, IFNULL(x.Tasa, 0) AS Tasa, 'C' AS TipoFactura,
          'False' AS IsEBRule, '0' AS BlockDischarge, f.EDocument, f.IdProveedor
   FROM GT_DetallePrepedimento d
     LEFT JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPrepedimento = d.IdPrepedimento AND x.NumeroPartida = d.NumeroPartida
@@ -933,8 +940,12 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE ConsultarPartidasXPrepedimentoCompleto(IN IdPedimento INT, IN idPaisOperacion INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT x.IdPartida, x.IdPrepedimento AS IdPrePedimento, IFNULL(x.Fraccion, '') AS Fraccion, x.Descripcion, x.Subdivision,
-         x.Vinculacion, mv.Nombre AS MetodoValoracion, pvc.Nombre AS PaisVendedorComprador, pod.Nombre AS PaisOrigenDestino,
-         x.CantidadUMC, umc.Nombre AS UMC, x.CantidadUMT, umt.Nombre AS UMT, x.PrecioUnitario, x.ValorComercial, x.ValorAduana,
+         x.Vinculacion, IF(Culture LIKE 'en%', COALESCE(mv.Name, mv.Nombre), mv.Nombre) AS MetodoValoracion,
+         IF(Culture LIKE 'en%', COALESCE(pvc.Name, pvc.Nombre), pvc.Nombre) AS PaisVendedorComprador,
+         IF(Culture LIKE 'en%', COALESCE(pod.Name, pod.Nombre), pod.Nombre) AS PaisOrigenDestino,
+         x.CantidadUMC, IF(Culture LIKE 'en%', COALESCE(umc.Name, umc.Nombre), umc.Nombre) AS UMC, x.CantidadUMT,
+         IF(Culture LIKE 'en%', COALESCE(umt.Name, umt.Nombre), umt.Nombre) AS UMT, x.PrecioUnitario, x.ValorComercial,
+         x.ValorAduana,
          x.ValorUSD, x.ValorAgregado, x.Tasa, IFNULL(x.TipoTasa, '') AS TipoTasa,
          ROUND(x.ValorAduana * x.Tasa / 100, 0) AS TotalADV,
          (SELECT GROUP_CONCAT(i.Identificador SEPARATOR ', ') FROM GT_IdentificadoresXPedimento i WHERE i.IdPartida = x.IdPartida) AS Identificadores,
@@ -1287,12 +1298,15 @@ BEGIN
 END //
 
 -- clsPrepedimento.ConsultarRegimenesXClavePedimento (Prepedimento, a pedimento key picked): the regimes (GT_CATALOGOS
--- domain 38, code in StringVar1) of the operation: imports' codes begin with I, exports' with E
+-- domain 38, code in StringVar1) of the operation: imports' codes begin with I, exports' with E; those the key allows
+-- (GT_CatalogosXClavePedimento) when it names any
 CREATE OR REPLACE PROCEDURE GT_ConsultarRegimenesXClavePedimento(IN idClavePedimento INT, IN tipoOperacion VARCHAR(10), IN culture VARCHAR(10))
 BEGIN
   SELECT c.IdCatalogo, c.StringVar1 AS Clave, IF(culture LIKE 'en%', COALESCE(c.Name, c.Nombre), c.Nombre) AS Nombre
   FROM GT_CATALOGOS c
   WHERE c.IdDominio = 38 AND c.Activo = 1 AND c.StringVar1 LIKE CONCAT(IF(TRIM(tipoOperacion) = '2', 'E', 'I'), '%')
+    AND (idClavePedimento IS NULL OR NOT EXISTS (SELECT 1 FROM GT_CatalogosXClavePedimento k WHERE k.IdClave = idClavePedimento)
+         OR c.IdCatalogo IN (SELECT k.IdCatalogo FROM GT_CatalogosXClavePedimento k WHERE k.IdClave = idClavePedimento))
   ORDER BY c.StringVar1;
 END //
 DELIMITER ;
@@ -1718,9 +1732,14 @@ BEGIN
     SELECT x.NumeroPartida INTO vNumero FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPartida = vIdPartida;
   END IF;
   INSERT INTO GT_DetallePrepedimento (IdPrepedimento, NumeroPartida, IdPartida, IdDetalleFactura, NumeroFactura, FechaFactura,
-      IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana)
+      IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana,
+      Item, IdReceptionDetail, Seccion, IdUMP, FactorUMCaUMP, IdTratado, IdDetalleCertificadoOrigen, IdParteProveedor, ValorAgregadoUnitario)
     SELECT idPrepedimento, vNumero, vIdPartida, d.IdDetalleFactura, f.NumeroFactura, f.FechaFactura, IFNULL(NULLIF(idParte, 0), d.IdParte),
-           d.Descripcion, vFraccion, cantidadUMC, cantidadUMT, cantidadUMC, vPrecio, vUSD, ROUND(vUSD * vTC, 2), ROUND(vUSD * vTC, 2)
+           d.Descripcion, vFraccion, cantidadUMC, cantidadUMT, cantidadUMC, vPrecio, vUSD, ROUND(vUSD * vTC, 2), ROUND(vUSD * vTC, 2),
+           IF(item > 0, item, d.Item), IF(idDetalleRecepcion > 0, idDetalleRecepcion, NULL), IF(seccion > 0, seccion, NULL),
+           IF(idUMP > 0, idUMP, NULL), factorUMCaUMP, IF(idTratado > 0, idTratado, NULL),
+           IF(idDetalleCertificadoOrigen > 0, idDetalleCertificadoOrigen, NULL), IF(idParteProveedor > 0, idParteProveedor, NULL),
+           valorAgregadoUnitario
     FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE d.IdDetalleFactura = idDetalleFactura;
   SELECT LAST_INSERT_ID() INTO vNumero;
   UPDATE GT_PartidasXPedimentoSAAIM3 x
@@ -1857,6 +1876,13 @@ ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS BlockDischarge TINYI
   ADD COLUMN IF NOT EXISTS Identificador CHAR(1) NULL, ADD COLUMN IF NOT EXISTS Tasa DECIMAL(18,6) NULL, ADD COLUMN IF NOT EXISTS IdSector INT NULL;
 -- the warehouse reception line a pedimento item came in by (Pag_AddPurchaseInvoice's reverse rebilling clears it)
 ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS IdReceptionDetail INT NULL;
+-- what Prepedimento passes of each invoice line it adds (GT_AplicarDetallePrepedimento_) besides the partida's values: the
+-- invoice's item, its section, the unit of the goods' quantity and its factor, the treaty, certificate of origin line
+-- and supplier part it is charged to, and its unit added value
+ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS Item INT NULL, ADD COLUMN IF NOT EXISTS Seccion INT NULL,
+  ADD COLUMN IF NOT EXISTS IdUMP INT NULL, ADD COLUMN IF NOT EXISTS FactorUMCaUMP DECIMAL(18,6) NULL, ADD COLUMN IF NOT EXISTS IdTratado INT NULL,
+  ADD COLUMN IF NOT EXISTS IdDetalleCertificadoOrigen INT NULL, ADD COLUMN IF NOT EXISTS IdParteProveedor INT NULL,
+  ADD COLUMN IF NOT EXISTS ValorAgregadoUnitario DECIMAL(18,6) NULL;
 -- the header values were typed on Prepedimento's header edit (PedimentoDAL.UpdateHeaderValues; 0: the items' sum)
 ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS ValoresManuales TINYINT(1) NOT NULL DEFAULT 0;
 
