@@ -706,7 +706,7 @@
     <asp:Button ID="btnCancelToClose" Text="<%$ Resources:SupplyTrack, CancelToClose %>" runat="server" />
     <dramwind:Dialog ID="dlgTopeFraccionAutorizada" runat="server">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="Button1" Text="Cerrar pedimento" runat="server" OnClick="CerrarPedimento_Click" />
+    <asp:Button ID="Button1" Text="<%$ Resources:SupplyTrack, ClosePedimento %>" runat="server" OnClick="CerrarPedimento_Click" />
     <asp:Button ID="Button2" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="dlgTopeFraccionAutorizada.Close(); return false;" />
     </dramwind:Dialog>
     <dramwind:Dialog ID="rectificarPanel" runat="server" />

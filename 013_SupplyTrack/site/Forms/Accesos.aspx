@@ -80,7 +80,7 @@
             </asp:TemplateColumn>
             <asp:BoundColumn DataField="IdiomaNotificacion" HeaderText="<%$ Resources:SupplyTrack, NotificationLanguage %>" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, NotificationLanguage %>">
-                <ItemTemplate><%# Eval("IdiomaNotificacion") %></ItemTemplate>
+                <ItemTemplate><%# string.Concat(Eval("IdiomaNotificacion")) == "es" ? GetGlobalResourceObject("SupplyTrack", "Spanish") : string.Concat(Eval("IdiomaNotificacion")) == "en" ? GetGlobalResourceObject("SupplyTrack", "English") : Eval("IdiomaNotificacion") %></ItemTemplate>
                 <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotificationLanguage %>" /> <asp:DropDownList ID="cboIdiomaNotificacion" runat="server"><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></EditItemTemplate>
                 <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NotificationLanguage %>" /> <asp:DropDownList ID="ddlIdiomaNotificacion" runat="server"><asp:ListItem Value="" Text="(---)" /><asp:ListItem Value="es" Text="Español" /><asp:ListItem Value="en" Text="English" /></asp:DropDownList></FooterTemplate>
             </asp:TemplateColumn>

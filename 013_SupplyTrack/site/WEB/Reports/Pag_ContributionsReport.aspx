@@ -17,7 +17,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AduanaDespacho %>" /> <asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
     <asp:Label ID="lblTaxConcept" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TaxConcept %>" /> <asp:DropDownList ID="ddlTaxConcept" runat="server" />
-    <div id="lblFlagShowDivRango" runat="server"></div>
+    <div id="lblFlagShowDivRango" runat="server" style="display:none"></div>
     <asp:Label ID="lblPedimentoOriginal" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PedimentoOriginal %>" /> <asp:TextBox ID="txtPedimentoOriginal" runat="server" />
     <asp:Label ID="lblOriginalPCode" runat="server" />
