@@ -81,7 +81,7 @@
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" ControlToCompare="txtFechaInicial" Operator="GreaterThanEqual" Type="Date" Text="*" />
     <ajax:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="txtFechaFinal" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:DropDownList ID="cmbEstatus" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, All %>" /></asp:DropDownList>
-    SAAIM3 <asp:DropDownList ID="ddlSAAIM3" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SAAIM3 %>" /> <asp:DropDownList ID="ddlSAAIM3" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Authorized %>" /> <asp:DropDownList ID="cboAutorizado" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Createdby %>" /> <asp:DropDownList ID="ddlCreatedBy" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDetails %>" /> <asp:DropDownList ID="ddlInvoiceDetails" runat="server" />

@@ -31,11 +31,11 @@
     <asp:Label ID="lblIdentifierDescription" runat="server" />
     <asp:Label ID="lblIdentifierDescriptionStr" runat="server" />
     <asp:Label ID="lblComplemento1" runat="server" />
-    Complemento 1 <asp:TextBox ID="txtComplemento1" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Complement1 %>" /> <asp:TextBox ID="txtComplemento1" runat="server" />
     <asp:Label ID="lblComplemento2" runat="server" />
-    Complemento 2 <asp:TextBox ID="txtComplemento2" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Complement2 %>" /> <asp:TextBox ID="txtComplemento2" runat="server" />
     <asp:Label ID="lblComplemento3" runat="server" />
-    Complemento 3 <asp:TextBox ID="txtComplemento3" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, complement3 %>" /> <asp:TextBox ID="txtComplemento3" runat="server" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblMsg" runat="server" />
     <asp:GridView ID="grdIdentificadores" runat="server" AutoGenerateColumns="false" DataKeyNames="IdIdentificadoresXPedimento" OnPageIndexChanging="grdIdentificadores_PageIndexChanging" OnRowEditing="grdIdentificadores_RowEditing" OnRowUpdating="grdIdentificadores_RowUpdating" OnRowCancelingEdit="grdIdentificadores_RowCancelingEdit" OnRowDataBound="grdIdentificadores_RowDataBound">

@@ -20,9 +20,9 @@
     <input type="button" id="btnExitFullScreen" value="<%$ Resources:SupplyTrack, ExitFullScreen %>" runat="server" onclick="location.href = location.pathname;" />
     <asp:UpdatePanel ID="udpType" runat="server"><ContentTemplate>
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:RadioButtonList ID="rblType" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblType_SelectedIndexChanged">
-            <asp:ListItem Value="P">P</asp:ListItem>
-            <asp:ListItem Value="S">S</asp:ListItem>
-            <asp:ListItem Value="X">P + S</asp:ListItem>
+            <asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Purchase %>" />
+            <asp:ListItem Value="S" Text="<%$ Resources:SupplyTrack, Sale %>" />
+            <asp:ListItem Value="X" Text="<%$ Resources:SupplyTrack, Both %>" />
         </asp:RadioButtonList>
     </ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="ddlTransportSupplier" runat="server" AutoPostBack="true" DataTextField="RazonSocial" DataValueField="IdTransportSupplier" OnSelectedIndexChanged="ddlTransportSupplier_SelectedIndexChanged" />

@@ -27,8 +27,8 @@
                 <div id="divrptDashboardResultadoTrafico" runat="server">
                     <asp:Label ID="lblDashboardOrder" runat="server" />
                     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SortResultsBy %>" /> <asp:DropDownList ID="ddlOrdenResultados" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlOrdenResultados_OnSelectedIndexChanged">
-                        <asp:ListItem Value="0">1..n</asp:ListItem>
-                        <asp:ListItem Value="1">n..1</asp:ListItem>
+                        <asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Ascendant %>" />
+                        <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Descendent %>" />
                     </asp:DropDownList>
                     <asp:Repeater ID="rptDashboardResultadoTrafico" runat="server" OnItemDataBound="rptDashboardResultadoTrafico_ItemDataBound" OnItemCommand="rptDashboardTrafico_ItemCommand">
                         <ItemTemplate>

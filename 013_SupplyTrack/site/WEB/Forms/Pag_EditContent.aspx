@@ -9,8 +9,8 @@
     <table>
         <tr><td><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ContentNumber %>" /></td><td><asp:TextBox ID="txtContentId" runat="server" /> <asp:Label ID="lblContentId" runat="server" /></td></tr>
         <tr><td></td><td><asp:DropDownList ID="ddlCulture" runat="server">
-            <asp:ListItem Value="es-MX">es-MX</asp:ListItem>
-            <asp:ListItem Value="en-US">en-US</asp:ListItem>
+            <asp:ListItem Value="es-MX" Text="<%$ Resources:SupplyTrack, Spanish %>" />
+            <asp:ListItem Value="en-US" Text="<%$ Resources:SupplyTrack, English %>" />
         </asp:DropDownList> <asp:CheckBox ID="CheckBoxIsPrivate" runat="server" /></td></tr>
         <tr><td><asp:Label ID="Label1" Text="<%$ Resources:SupplyTrack, Title %>" runat="server" /></td><td><asp:TextBox ID="TextBoxTitle" runat="server" /></td></tr>
     </table>

@@ -13,8 +13,8 @@
     </script>
     <input type="button" id="btnFullScreen" value="<%$ Resources:SupplyTrack, FullScreen %>" runat="server" onclick="openFullScreen();" />
     <input type="button" id="btnExitFullScreen" value="<%$ Resources:SupplyTrack, ExitFullScreen %>" runat="server" visible="false" onclick="location.href = location.pathname;" />
-    Month <asp:DropDownList ID="DropDownListMonth" runat="server" />
-    Year <asp:DropDownList ID="DropDownListYear" runat="server">
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Month %>" /> <asp:DropDownList ID="DropDownListMonth" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Year %>" /> <asp:DropDownList ID="DropDownListYear" runat="server">
         <asp:ListItem>2026</asp:ListItem>
         <asp:ListItem>2025</asp:ListItem>
         <asp:ListItem>2024</asp:ListItem>

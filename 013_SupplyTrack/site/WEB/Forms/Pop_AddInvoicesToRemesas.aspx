@@ -15,7 +15,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumRemesa %>" /> <uc:SupplyTrackAutoCompleteRemesasWebFormFolder ID="txtRemesasNumber" runat="server" WebServiceType="RemesasNumber" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierCustomer %>" /> <asp:TextBox ID="txtSupplierCustomer" runat="server" />
-    eDocument <asp:TextBox ID="txteDocument" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EDocument %>" /> <asp:TextBox ID="txteDocument" runat="server" />
     <div id="BuscarPorTrafico" runat="server"></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumeroTrafico %>" /> <asp:TextBox ID="txtNumeroTrafico" runat="server" />
     <input type="hidden" id="txtIdNumeroTrafico" runat="server" />
