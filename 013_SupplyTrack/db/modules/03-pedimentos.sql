@@ -1690,6 +1690,8 @@ DELIMITER //
 -- pedimento (FacturaXPedimento). Returns the pedimento line's id. The caller names the invoice's quantity
 -- "@CantidadUMCFactura " (a space at the end), which SqlHelper does not match to a parameter of that name: the
 -- procedure's CantidadFactura stays NULL and the value is taken from cantidadUMC.
+-- The partida given (idPartidaP) takes the line when it is one of the pedimento's; the line keeps its invoice item,
+-- reception line, section, UMP and factor, treaty, certificate line, supplier part and unit added value.
 CREATE OR REPLACE PROCEDURE GT_AplicarDetallePrepedimento_(IN idPrepedimento INT, IN idFactura INT, IN item INT,
   IN idDetalleFactura INT, IN idDetalleRecepcion INT, IN seccion INT, IN idParte INT, IN cantidadUMC DECIMAL(18,4),
   IN cantidadUMT DECIMAL(18,4), IN idUMC INT, IN idUMT INT, IN idUMP INT, IN precioUnitario DECIMAL(18,6),
@@ -1717,9 +1719,13 @@ BEGIN
   SELECT IFNULL(NULLIF(precioUnitario, 0), d.PrecioUnitario) INTO vPrecio FROM FacturaDetalle d WHERE d.IdDetalleFactura = idDetalleFactura;
   SET vUSD = ROUND(IFNULL(vPrecio, 0) * IFNULL(NULLIF(CantidadFactura, 0), cantidadUMC) * IFNULL(NULLIF(factorMoneda, 0), 1), 2);
   SELECT MIN(x.IdPartida) INTO vIdPartida FROM GT_PartidasXPedimentoSAAIM3 x
+  WHERE x.IdPrepedimento = idPrepedimento AND x.IdPartida = idPartidaP;
+  IF vIdPartida IS NULL THEN
+  SELECT MIN(x.IdPartida) INTO vIdPartida FROM GT_PartidasXPedimentoSAAIM3 x
   WHERE x.IdPrepedimento = idPrepedimento AND x.IdFraccion <=> idFraccionReal AND x.IdUMC <=> vUMC AND x.IdUMT <=> vUMT
     AND x.IdMetodoValoracion <=> vMetodo AND x.IdPaisOrigenDestino <=> vPaisOD
     AND x.TipoTasa <=> NULLIF(identificador, '') AND x.Tasa = IFNULL(tasa, 0) AND x.IdSector <=> vSector;
+  END IF;
   IF vIdPartida IS NULL THEN
     SELECT IFNULL(MAX(x.NumeroPartida), 0) + 1 INTO vNumero FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = idPrepedimento;
     INSERT INTO GT_PartidasXPedimentoSAAIM3 (IdPrepedimento, NumeroPartida, IdFraccion, Fraccion, Descripcion, IdMetodoValoracion,
