@@ -578,13 +578,16 @@ BEGIN
   ORDER BY c.StringVar1;
 END //
 
--- clsPrepedimento.ConsultarClavesPedimentoXEntidad: the claves de pedimento (IdClave, Clave), one when idClavePedimento
+-- clsPrepedimento.ConsultarClavesPedimentoXEntidad: the claves de pedimento (IdClave, Clave), one when idClavePedimento,
+-- valid on the payment date (fechaPago yyyyMMdd: between the key's FechaInicial and FechaFinal)
 CREATE OR REPLACE PROCEDURE GT_ConsultarClavesPedimentoXEntidad(IN idEntidad INT, IN tipoOperacion VARCHAR(10),
   IN fechaPago VARCHAR(30), IN Consolidated TINYINT, IN idClavePedimento INT, IN idRegimen INT)
 BEGIN
   SELECT k.IdClave, k.Clave
   FROM GT_ClavesPedimento k
   WHERE (idClavePedimento IS NULL OR k.IdClave = idClavePedimento)
+    AND (fechaPago IS NULL OR fechaPago = '' OR (k.FechaInicial IS NULL OR k.FechaInicial <= fechaPago)
+         AND (k.FechaFinal IS NULL OR k.FechaFinal >= fechaPago))
   ORDER BY k.Clave;
 END //
 
