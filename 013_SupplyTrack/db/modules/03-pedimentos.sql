@@ -96,10 +96,12 @@ UPDATE GT_Prepedimento SET Estatus = 'C' WHERE IdPrepedimento IN (901, 902);
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
   NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, Referencia, IdEntidadDespacho, IdRegimen, Activo,
   FechaEliminacion, UsuarioEliminacion, MotivoEliminacion) VALUES
-  (9031, 1, 1, 1, '2026-03-02', '2026-03-02', '26 24 3420 6000131', 240, '240', 3901, '3420', 'REF-9031', 9103, 7, 0,
+  (9031, 1, 1, 1, '2026-03-02', '2026-03-02', '26 24 3420 6000131', 240, '240', 9101, '3420', 'REF-9031', 9103, 7, 0,
    CURDATE(), 'admin', 'Capturado dos veces'),
-  (9032, 1, 2, 1, '2026-03-09', '2026-03-09', '26 24 3420 6000132', 240, '240', 3901, '3420', 'REF-9032', 9103, 7, 0,
+  (9032, 1, 2, 1, '2026-03-09', '2026-03-09', '26 24 3420 6000132', 240, '240', 9101, '3420', 'REF-9032', 9103, 7, 0,
    '2026-03-10', 'admin', 'Operación cancelada');
+-- their patent 3420 is seed.sql's 9101 (the patent list's value); rows loaded before held 3901
+UPDATE GT_Prepedimento SET IdPatente = 9101 WHERE IdPrepedimento IN (9031, 9032) AND IdPatente = 3901;
 
 DELIMITER //
 -- clsPrepedimento.ConsultarPrepedimentos (both overloads): the company's pedimentos by reference, number, operation,
@@ -266,7 +268,8 @@ END //
 -- clsPrepedimento.ConsultarFacturasSinPrepedimento / ConsultarTraficosSinPrepedimento (resultado 'F' invoices, else
 -- traffics): the company's active invoices that no pedimento holds yet (FacturaXPedimento), by number and operation, with
 -- the traffic carrying each (ST_InvoiceXShipmentTrafico); else the company's traffics carrying such invoices, by the number
--- typed: the tracking number (Trafico, which the popup also shows as its number), date and shipper of each
+-- typed: the tracking number (Trafico, which the popup also shows as its number), date and shipper of each; both of the
+-- pedimento's operation (tipoOperacion 1 import: purchase invoices, traffics I; 2 export: sale invoices, traffics E)
 CREATE OR REPLACE PROCEDURE ST_ConsultarTraficosSinPrepedimento(IN idCompania INT, IN idUbicacion VARCHAR(20),
   IN login VARCHAR(50), IN trafico VARCHAR(50), IN factura VARCHAR(50), IN resultado CHAR(1), IN tipoOperacion VARCHAR(5),
   IN idPaisOperacion INT, IN IdUbicacionExportador INT, IN Code VARCHAR(50), IN multiLocation TINYINT, IN IdPrepedimento INT)
@@ -278,6 +281,7 @@ BEGIN
        LEFT JOIN ST_ShipmentTrafico t ON t.IdShipmentTrafico = (SELECT MIN(x.IdShipmentTrafico) FROM ST_InvoiceXShipmentTrafico x WHERE x.IdInvoice = f.IdFactura)
   WHERE f.Activo = 1 AND (idCompania IS NULL OR f.IdCompania = idCompania)
     AND (factura IS NULL OR factura = '' OR f.NumeroFactura LIKE CONCAT(factura, '%'))
+    AND (TRIM(tipoOperacion) NOT IN ('1', '2') OR tipoOperacion IS NULL OR f.Compra = (TRIM(tipoOperacion) = '1'))
     AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura AND fp.IdPrepedimento IS NOT NULL
                     AND (IdPrepedimento IS NULL OR fp.IdPrepedimento <> IdPrepedimento))
   ORDER BY f.NumeroFactura;
@@ -286,6 +290,7 @@ BEGIN
          e.RazonSocial AS Entidad
   FROM ST_ShipmentTrafico t LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = t.IdShipmentOf
   WHERE t.IdCompany = idCompania AND (trafico IS NULL OR trafico = '' OR t.TrackingNumber LIKE CONCAT(trafico, '%'))
+    AND (TRIM(tipoOperacion) NOT IN ('1', '2') OR tipoOperacion IS NULL OR t.OperationType = IF(TRIM(tipoOperacion) = '1', 'I', 'E'))
     AND EXISTS (SELECT 1 FROM ST_InvoiceXShipmentTrafico x JOIN Factura f ON f.IdFactura = x.IdInvoice WHERE x.IdShipmentTrafico = t.IdShipmentTrafico
                 AND f.Activo = 1 AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura AND fp.IdPrepedimento IS NOT NULL))
   ORDER BY t.TrackingNumber;
@@ -448,8 +453,11 @@ BEGIN
     cp.Clave, p.FechaEntrada, p.FechaPago, p.ValorDolares AS ValorUSD, p.ValorAduana, p.ValorComercial, p.TipoCambio,
     COALESCE(p.Fletes, 0) + COALESCE(p.Seguros, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0) AS Incrementables,
     p.Seguros, p.Fletes, p.Embalajes, p.OtrosIncrementables, e.NumeroEntidad, e.RazonSocial, d.NumeroFactura, m.CodigoISO3 AS Moneda,
-    f.FactorMoneda, pa.NumeroParteCompania, d.Fraccion, fd.CantidadUMC, u.Nombre AS UMC, d.Cantidad AS CantidadUMP, u.Nombre AS UMP,
-    d.CantidadUMT, ut.Nombre AS UMT, d.PrecioUnitario, fd.Total AS ValorFactura, x.TipoTasa AS Identificador, x.IdSector AS Sector, x.Tasa,
+    f.FactorMoneda, pa.NumeroParteCompania, d.Fraccion, fd.CantidadUMC,
+    IF(culture LIKE 'en%', COALESCE(u.Name, u.Nombre), u.Nombre) AS UMC, d.Cantidad AS CantidadUMP,
+    IF(culture LIKE 'en%', COALESCE(u.Name, u.Nombre), u.Nombre) AS UMP,
+    d.CantidadUMT, IF(culture LIKE 'en%', COALESCE(ut.Name, ut.Nombre), ut.Nombre) AS UMT, d.PrecioUnitario,
+    fd.Total AS ValorFactura, x.TipoTasa AS Identificador, x.IdSector AS Sector, x.Tasa,
     c.DTA, c.CC, c.IVA, c.ISAN, c.IEPS, c.IGI, c.REC, c.OTROS, c.MULT, c.TRESCIENTOSTRES, c.BSS, c.EUR, c.ITV, x.NumeroPartida
   FROM tmpRptPedimentos t JOIN GT_Prepedimento p ON p.IdPrepedimento = t.IdPrepedimento
     LEFT JOIN GT_ClavesPedimento cp ON cp.IdClave = p.IdClavePedimento
@@ -488,6 +496,7 @@ BEGIN
     AND (clavePedimento IS NULL OR cp.Clave = clavePedimento) AND (estatus IS NULL OR p.Estatus = estatus)
     AND (regimen IS NULL OR (SELECT r.Codigo FROM GT_CATALOGOS r WHERE r.IdCatalogo = p.IdRegimen) = regimen)
     AND (autorizado IS NULL OR p.Autorizado = autorizado)
+    AND (transferencia IS NULL OR EXISTS (SELECT 1 FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = p.IdPrepedimento) = transferencia)
   ORDER BY p.NumeroPedimento, f.NumeroFactura;
 END //
 DELIMITER ;
@@ -712,9 +721,12 @@ BEGIN
   SELECT d.IdDetallePrepedimento, f.IdFactura, d.NumeroFactura, d.NumeroPartida AS Item, d.Fraccion,
          pa.NumeroParteCompania AS Parte, d.Descripcion, '' AS PaisOrigen, d.NumeroPermiso AS CertificadoOrigen,
          d.Fraccion AS FraccionFactura, IFNULL(x.Fraccion, d.Fraccion) AS FraccionPartida,
-         d.Cantidad AS CantidadUMC, IFNULL(uc.Nombre, '') AS UMC, d.Cantidad AS CantidadUMCPedimento, IFNULL(uc.Nombre, '') AS UMCPedimento,
-         d.CantidadUMT, IFNULL(ut.Nombre, '') AS UMT, d.PrecioUnitario, d.ValorDolares AS ImporteUSD, d.ValorComercial, d.ValorAduana,
-         0.00 AS ValorAgregado, d.NumeroPartida AS Seccion, IFNULL(x.Tasa, 0) AS Tasa, 'C' AS TipoFactura,
+         d.Cantidad AS CantidadUMC, IFNULL(IF(culture LIKE 'en%', COALESCE(uc.Name, uc.Nombre), uc.Nombre), '') AS UMC,
+         d.Cantidad AS CantidadUMCPedimento,
+         IFNULL(IF(culture LIKE 'en%', COALESCE(uc.Name, uc.Nombre), uc.Nombre), '') AS UMCPedimento,
+         d.CantidadUMT, IFNULL(IF(culture LIKE 'en%', COALESCE(ut.Name, ut.Nombre), ut.Nombre), '') AS UMT,
+         d.PrecioUnitario, d.ValorDolares AS ImporteUSD, d.ValorComercial, d.ValorAduana,
+         IFNULL(d.ValorAgregadoUnitario, 0.00) AS ValorAgregado, IFNULL(d.Seccion, d.NumeroPartida) AS Seccion, IFNULL(x.Tasa, 0) AS Tasa, 'C' AS TipoFactura,
          'False' AS IsEBRule, '0' AS BlockDischarge, f.EDocument, f.IdProveedor
   FROM GT_DetallePrepedimento d
     LEFT JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPrepedimento = d.IdPrepedimento AND x.NumeroPartida = d.NumeroPartida
@@ -928,8 +940,12 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE ConsultarPartidasXPrepedimentoCompleto(IN IdPedimento INT, IN idPaisOperacion INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT x.IdPartida, x.IdPrepedimento AS IdPrePedimento, IFNULL(x.Fraccion, '') AS Fraccion, x.Descripcion, x.Subdivision,
-         x.Vinculacion, mv.Nombre AS MetodoValoracion, pvc.Nombre AS PaisVendedorComprador, pod.Nombre AS PaisOrigenDestino,
-         x.CantidadUMC, umc.Nombre AS UMC, x.CantidadUMT, umt.Nombre AS UMT, x.PrecioUnitario, x.ValorComercial, x.ValorAduana,
+         x.Vinculacion, IF(Culture LIKE 'en%', COALESCE(mv.Name, mv.Nombre), mv.Nombre) AS MetodoValoracion,
+         IF(Culture LIKE 'en%', COALESCE(pvc.Name, pvc.Nombre), pvc.Nombre) AS PaisVendedorComprador,
+         IF(Culture LIKE 'en%', COALESCE(pod.Name, pod.Nombre), pod.Nombre) AS PaisOrigenDestino,
+         x.CantidadUMC, IF(Culture LIKE 'en%', COALESCE(umc.Name, umc.Nombre), umc.Nombre) AS UMC, x.CantidadUMT,
+         IF(Culture LIKE 'en%', COALESCE(umt.Name, umt.Nombre), umt.Nombre) AS UMT, x.PrecioUnitario, x.ValorComercial,
+         x.ValorAduana,
          x.ValorUSD, x.ValorAgregado, x.Tasa, IFNULL(x.TipoTasa, '') AS TipoTasa,
          ROUND(x.ValorAduana * x.Tasa / 100, 0) AS TotalADV,
          (SELECT GROUP_CONCAT(i.Identificador SEPARATOR ', ') FROM GT_IdentificadoresXPedimento i WHERE i.IdPartida = x.IdPartida) AS Identificadores,
@@ -1051,6 +1067,64 @@ ALTER TABLE GT_Prepedimento
   ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL,
   ADD COLUMN IF NOT EXISTS ElectronicAcknowledgePedComplete VARCHAR(50) NULL,
   ADD COLUMN IF NOT EXISTS CreationDate DATETIME NULL;
+-- The snapshot of the importer/exporter, the dispatching entity, the customs agent and both locations that the header
+-- keeps as typed in its dialogs when it was applied (Prepedimento's "Editar entidad/ubicación"), and the SAT pedimento
+-- file it was made from
+ALTER TABLE GT_Prepedimento
+  ADD COLUMN IF NOT EXISTS EntidadOperacionRazonSocial VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionNumeroEntidad VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionRFC VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionTelefono VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionContacto VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionEmail VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionIdPais INT NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionIdEstado INT NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionIdCiudad INT NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionCurp VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionStreet VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionExtNumber VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionIntNumber VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionNeighborhood VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionEstado VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionCiudad VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadOperacionCodigoPostal VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaNumeroUbicacion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaTipoUbicacion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaDescripcion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaDireccion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaCP VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaIdPais INT NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaIdEstado INT NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaIdCiudad INT NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaEstado VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionMercanciaCiudad VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoNumeroUbicacion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoTipoUbicacion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoDescripcion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoDireccion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoCP VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoIdPais INT NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoIdEstado INT NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoIdCiudad INT NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoEstado VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS UbicacionPedimentoCiudad VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoRazonSocial VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoNumeroEntidad VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoRFC VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoDireccion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoTelefono VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoContacto VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoEmail VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoIdPais INT NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoIdEstado INT NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoIdCiudad INT NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoEstado VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoCiudad VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS EntidadDespachoCodigoPostal VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS AgenteAduanalNombre VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS AgenteAduanalRFC VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS AgenteAduanalCurp VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS IdPedimentoSat INT NULL;
 -- 901's reference and its goods' arrival by road (as sent with its remittances to the customs broker's system)
 UPDATE GT_Prepedimento SET IdTransporteArribo = 3, Referencia = 'REF-901' WHERE IdPrepedimento = 901 AND IdTransporteArribo IS NULL;
 
@@ -1058,7 +1132,7 @@ DELIMITER //
 -- clsPrepedimento.AplicarPrepedimento (Prepedimento's btnAplicarEncabezado): adds the pedimento's header (idPrepedimento
 -- NULL) or changes it, and returns its id. The company is the importer/exporter's (the entity itself when it is the
 -- company, else its parent); the patent's number and the customs office's code are copied from their catalogues; the
--- entities' and locations' snapshot fields the caller also passes are not kept apart (the header points to the rows).
+-- entities', agent's and locations' snapshot fields are kept as passed (SelectObjectPedimento reads them back).
 CREATE OR REPLACE PROCEDURE GT_AplicarPrepedimento(
   IN idPrepedimento INT, IN tipoOperacion VARCHAR(250), IN referencia VARCHAR(250), IN idEntidadOperacion INT,
   IN idEntidadDespacho INT, IN idUbicacion INT, IN tipoCambio DECIMAL(18,4), IN activo TINYINT,
@@ -1109,7 +1183,23 @@ BEGIN
         IdUbicacionPedimento, TipoCambio, MultiUbicacion, IdDestinoOrigen, IdTransporteEntrada, IdTransporteArribo,
         IdTransporteSalida, IdAduanaES, PesoBruto, Bultos, ElectronicPayment, ValorDolares, ValorComercial, ValorAduana,
         IncrementablesM3, ValorSeguros, Seguros, Fletes, Embalajes, OtrosIncrementables, FechaVencimiento, FechaExtraccion,
-        Observaciones, MarcasBultos, PartnerPedimentoNumber, IdRFCFacturacionXAduana, IdRecintoFiscalizado, Login, CreationDate)
+        Observaciones, MarcasBultos, PartnerPedimentoNumber, IdRFCFacturacionXAduana, IdRecintoFiscalizado, Login, CreationDate,
+        EntidadOperacionRazonSocial, EntidadOperacionNumeroEntidad, EntidadOperacionRFC,
+          EntidadOperacionTelefono, EntidadOperacionContacto, EntidadOperacionEmail, EntidadOperacionIdPais,
+          EntidadOperacionIdEstado, EntidadOperacionIdCiudad, EntidadOperacionCurp, EntidadOperacionStreet,
+          EntidadOperacionExtNumber, EntidadOperacionIntNumber, EntidadOperacionNeighborhood,
+          EntidadOperacionEstado, EntidadOperacionCiudad, EntidadOperacionCodigoPostal,
+          UbicacionMercanciaNumeroUbicacion, UbicacionMercanciaTipoUbicacion, UbicacionMercanciaDescripcion,
+          UbicacionMercanciaDireccion, UbicacionMercanciaCP, UbicacionMercanciaIdPais,
+          UbicacionMercanciaIdEstado, UbicacionMercanciaIdCiudad, UbicacionMercanciaEstado,
+          UbicacionMercanciaCiudad, UbicacionPedimentoNumeroUbicacion, UbicacionPedimentoTipoUbicacion,
+          UbicacionPedimentoDescripcion, UbicacionPedimentoDireccion, UbicacionPedimentoCP,
+          UbicacionPedimentoIdPais, UbicacionPedimentoIdEstado, UbicacionPedimentoIdCiudad,
+          UbicacionPedimentoEstado, UbicacionPedimentoCiudad, EntidadDespachoRazonSocial,
+          EntidadDespachoNumeroEntidad, EntidadDespachoRFC, EntidadDespachoDireccion, EntidadDespachoTelefono,
+          EntidadDespachoContacto, EntidadDespachoEmail, EntidadDespachoIdPais, EntidadDespachoIdEstado,
+          EntidadDespachoIdCiudad, EntidadDespachoEstado, EntidadDespachoCiudad, EntidadDespachoCodigoPostal,
+          AgenteAduanalNombre, AgenteAduanalRFC, AgenteAduanalCurp, IdPedimentoSat)
       VALUES (COALESCE(vIdCompany, 1), CAST(tipoOperacion AS INT), idClavePedimento, IdPedimentoARectificar,
         IdPedimentoARectificar IS NOT NULL, COALESCE(fechaPresentacion, NOW()), COALESCE(fechaPagoRectificacion, fechaPago),
         FechaOriginal, numeroPedimento, idAduanaDespacho, vClaveAduana, idPatente, vPatente, fechaPresentacion, referencia,
@@ -1118,7 +1208,23 @@ BEGIN
         idTransporteArribo, idTransporteSalida, idAduana, pesoBruto, bulks, COALESCE(ElectronicPayment, 0), valorUSD,
         valorComercial, valorAduana, incrementables, ValorSeguros, seguros, fletes, embalajes, otrosIncrementables,
         fechaVencimiento, DateExtraction, Observaciones, marcasBultos, PartnerPedimentoNumber, IdRFCFacturacionXAduana,
-        IdRecintoFiscalizado, Login, NOW());
+        IdRecintoFiscalizado, Login, NOW(), EntidadOperacionRazonSocial, EntidadOperacionNumeroEntidad,
+          EntidadOperacionRFC, EntidadOperacionTelefono, EntidadOperacionContacto, EntidadOperacionEmail,
+          EntidadOperacionIdPais, EntidadOperacionIdEstado, EntidadOperacionIdCiudad, EntidadOperacionCurp,
+          EntidadOperacionStreet, EntidadOperacionExtNumber, EntidadOperacionIntNumber,
+          EntidadOperacionNeighborhood, EntidadOperacionEstado, EntidadOperacionCiudad,
+          EntidadOperacionCodigoPostal, UbicacionMercanciaNumeroUbicacion, UbicacionMercanciaTipoUbicacion,
+          UbicacionMercanciaDescripcion, UbicacionMercanciaDireccion, UbicacionMercanciaCP,
+          UbicacionMercanciaIdPais, UbicacionMercanciaIdEstado, UbicacionMercanciaIdCiudad,
+          UbicacionMercanciaEstado, UbicacionMercanciaCiudad, UbicacionPedimentoNumeroUbicacion,
+          UbicacionPedimentoTipoUbicacion, UbicacionPedimentoDescripcion, UbicacionPedimentoDireccion,
+          UbicacionPedimentoCP, UbicacionPedimentoIdPais, UbicacionPedimentoIdEstado,
+          UbicacionPedimentoIdCiudad, UbicacionPedimentoEstado, UbicacionPedimentoCiudad,
+          EntidadDespachoRazonSocial, EntidadDespachoNumeroEntidad, EntidadDespachoRFC,
+          EntidadDespachoDireccion, EntidadDespachoTelefono, EntidadDespachoContacto, EntidadDespachoEmail,
+          EntidadDespachoIdPais, EntidadDespachoIdEstado, EntidadDespachoIdCiudad, EntidadDespachoEstado,
+          EntidadDespachoCiudad, EntidadDespachoCodigoPostal, AgenteAduanalNombre, AgenteAduanalRFC,
+          AgenteAduanalCurp, IdPedimentoSat);
     SELECT LAST_INSERT_ID();
   ELSE
     UPDATE GT_Prepedimento g SET g.IdClavePedimento = idClavePedimento, g.FechaPago = COALESCE(fechaPagoRectificacion, fechaPago),
@@ -1135,7 +1241,43 @@ BEGIN
         g.Fletes = fletes, g.Embalajes = embalajes, g.OtrosIncrementables = otrosIncrementables,
         g.FechaVencimiento = fechaVencimiento, g.FechaExtraccion = DateExtraction, g.Observaciones = Observaciones,
         g.MarcasBultos = marcasBultos, g.PartnerPedimentoNumber = PartnerPedimentoNumber,
-        g.IdRFCFacturacionXAduana = IdRFCFacturacionXAduana, g.IdRecintoFiscalizado = IdRecintoFiscalizado
+        g.IdRFCFacturacionXAduana = IdRFCFacturacionXAduana, g.IdRecintoFiscalizado = IdRecintoFiscalizado,
+        g.EntidadOperacionRazonSocial = EntidadOperacionRazonSocial,
+        g.EntidadOperacionNumeroEntidad = EntidadOperacionNumeroEntidad, g.EntidadOperacionRFC = EntidadOperacionRFC,
+        g.EntidadOperacionTelefono = EntidadOperacionTelefono, g.EntidadOperacionContacto = EntidadOperacionContacto,
+        g.EntidadOperacionEmail = EntidadOperacionEmail, g.EntidadOperacionIdPais = EntidadOperacionIdPais,
+        g.EntidadOperacionIdEstado = EntidadOperacionIdEstado, g.EntidadOperacionIdCiudad = EntidadOperacionIdCiudad,
+        g.EntidadOperacionCurp = EntidadOperacionCurp, g.EntidadOperacionStreet = EntidadOperacionStreet,
+        g.EntidadOperacionExtNumber = EntidadOperacionExtNumber,
+        g.EntidadOperacionIntNumber = EntidadOperacionIntNumber,
+        g.EntidadOperacionNeighborhood = EntidadOperacionNeighborhood,
+        g.EntidadOperacionEstado = EntidadOperacionEstado, g.EntidadOperacionCiudad = EntidadOperacionCiudad,
+        g.EntidadOperacionCodigoPostal = EntidadOperacionCodigoPostal,
+        g.UbicacionMercanciaNumeroUbicacion = UbicacionMercanciaNumeroUbicacion,
+        g.UbicacionMercanciaTipoUbicacion = UbicacionMercanciaTipoUbicacion,
+        g.UbicacionMercanciaDescripcion = UbicacionMercanciaDescripcion,
+        g.UbicacionMercanciaDireccion = UbicacionMercanciaDireccion, g.UbicacionMercanciaCP = UbicacionMercanciaCP,
+        g.UbicacionMercanciaIdPais = UbicacionMercanciaIdPais,
+        g.UbicacionMercanciaIdEstado = UbicacionMercanciaIdEstado,
+        g.UbicacionMercanciaIdCiudad = UbicacionMercanciaIdCiudad,
+        g.UbicacionMercanciaEstado = UbicacionMercanciaEstado, g.UbicacionMercanciaCiudad = UbicacionMercanciaCiudad,
+        g.UbicacionPedimentoNumeroUbicacion = UbicacionPedimentoNumeroUbicacion,
+        g.UbicacionPedimentoTipoUbicacion = UbicacionPedimentoTipoUbicacion,
+        g.UbicacionPedimentoDescripcion = UbicacionPedimentoDescripcion,
+        g.UbicacionPedimentoDireccion = UbicacionPedimentoDireccion, g.UbicacionPedimentoCP = UbicacionPedimentoCP,
+        g.UbicacionPedimentoIdPais = UbicacionPedimentoIdPais,
+        g.UbicacionPedimentoIdEstado = UbicacionPedimentoIdEstado,
+        g.UbicacionPedimentoIdCiudad = UbicacionPedimentoIdCiudad,
+        g.UbicacionPedimentoEstado = UbicacionPedimentoEstado, g.UbicacionPedimentoCiudad = UbicacionPedimentoCiudad,
+        g.EntidadDespachoRazonSocial = EntidadDespachoRazonSocial,
+        g.EntidadDespachoNumeroEntidad = EntidadDespachoNumeroEntidad, g.EntidadDespachoRFC = EntidadDespachoRFC,
+        g.EntidadDespachoDireccion = EntidadDespachoDireccion, g.EntidadDespachoTelefono = EntidadDespachoTelefono,
+        g.EntidadDespachoContacto = EntidadDespachoContacto, g.EntidadDespachoEmail = EntidadDespachoEmail,
+        g.EntidadDespachoIdPais = EntidadDespachoIdPais, g.EntidadDespachoIdEstado = EntidadDespachoIdEstado,
+        g.EntidadDespachoIdCiudad = EntidadDespachoIdCiudad, g.EntidadDespachoEstado = EntidadDespachoEstado,
+        g.EntidadDespachoCiudad = EntidadDespachoCiudad, g.EntidadDespachoCodigoPostal = EntidadDespachoCodigoPostal,
+        g.AgenteAduanalNombre = AgenteAduanalNombre, g.AgenteAduanalRFC = AgenteAduanalRFC,
+        g.AgenteAduanalCurp = AgenteAduanalCurp, g.IdPedimentoSat = IdPedimentoSat
       WHERE g.IdPrepedimento = idPrepedimento;
     SELECT idPrepedimento;
   END IF;
@@ -1156,18 +1298,26 @@ BEGIN
 END //
 
 -- clsPrepedimento.ConsultarRegimenesXClavePedimento (Prepedimento, a pedimento key picked): the regimes (GT_CATALOGOS
--- domain 38, code in StringVar1) of the operation: imports' codes begin with I, exports' with E
+-- domain 38, code in StringVar1) of the operation: imports' codes begin with I, exports' with E; those the key allows
+-- (GT_CatalogosXClavePedimento) when it names any
 CREATE OR REPLACE PROCEDURE GT_ConsultarRegimenesXClavePedimento(IN idClavePedimento INT, IN tipoOperacion VARCHAR(10), IN culture VARCHAR(10))
 BEGIN
   SELECT c.IdCatalogo, c.StringVar1 AS Clave, IF(culture LIKE 'en%', COALESCE(c.Name, c.Nombre), c.Nombre) AS Nombre
   FROM GT_CATALOGOS c
   WHERE c.IdDominio = 38 AND c.Activo = 1 AND c.StringVar1 LIKE CONCAT(IF(TRIM(tipoOperacion) = '2', 'E', 'I'), '%')
+    AND (idClavePedimento IS NULL OR NOT EXISTS (SELECT 1 FROM GT_CatalogosXClavePedimento k WHERE k.IdClave = idClavePedimento)
+         OR c.IdCatalogo IN (SELECT k.IdCatalogo FROM GT_CatalogosXClavePedimento k WHERE k.IdClave = idClavePedimento))
   ORDER BY c.StringVar1;
 END //
 DELIMITER ;
 -- The seeded customs broker (9103, who dispatches the module's pedimentos) is Mexican: the header of a pedimento keeps
 -- its country
 UPDATE GT_ENTIDADES SET IdPais = 193 WHERE IdEntidad = 9103 AND IdPais IS NULL;
+-- and the state and city of the importer (the company, Monterrey) and of the broker (Nuevo Laredo) by their catalogue ids,
+-- which the header's "Editar entidad" dialog picks in its state and city lists (its Aceptar reads the ones picked)
+UPDATE GT_ENTIDADES SET IdEstado = 1921, IdCiudad = 1931 WHERE IdEntidad = 1 AND IdEstado IS NULL AND Estado = 'Nuevo León';
+UPDATE GT_ENTIDADES SET IdEstado = 55100, Estado = 'Tamaulipas', IdCiudad = 55102, Ciudad = 'Nuevo Laredo'
+  WHERE IdEntidad = 9103 AND IdEstado IS NULL;
 
 -- The RFCs a customs broker bills a pedimento with (RFCFacturacionXAduanaDAL; Prepedimento's ddlRFCFacturacion): of the
 -- broker (IdEntidad) or of one of its patents (IdEntidadesXPatente)
@@ -1540,6 +1690,8 @@ DELIMITER //
 -- pedimento (FacturaXPedimento). Returns the pedimento line's id. The caller names the invoice's quantity
 -- "@CantidadUMCFactura " (a space at the end), which SqlHelper does not match to a parameter of that name: the
 -- procedure's CantidadFactura stays NULL and the value is taken from cantidadUMC.
+-- The partida given (idPartidaP) takes the line when it is one of the pedimento's; the line keeps its invoice item,
+-- reception line, section, UMP and factor, treaty, certificate line, supplier part and unit added value.
 CREATE OR REPLACE PROCEDURE GT_AplicarDetallePrepedimento_(IN idPrepedimento INT, IN idFactura INT, IN item INT,
   IN idDetalleFactura INT, IN idDetalleRecepcion INT, IN seccion INT, IN idParte INT, IN cantidadUMC DECIMAL(18,4),
   IN cantidadUMT DECIMAL(18,4), IN idUMC INT, IN idUMT INT, IN idUMP INT, IN precioUnitario DECIMAL(18,6),
@@ -1567,9 +1719,13 @@ BEGIN
   SELECT IFNULL(NULLIF(precioUnitario, 0), d.PrecioUnitario) INTO vPrecio FROM FacturaDetalle d WHERE d.IdDetalleFactura = idDetalleFactura;
   SET vUSD = ROUND(IFNULL(vPrecio, 0) * IFNULL(NULLIF(CantidadFactura, 0), cantidadUMC) * IFNULL(NULLIF(factorMoneda, 0), 1), 2);
   SELECT MIN(x.IdPartida) INTO vIdPartida FROM GT_PartidasXPedimentoSAAIM3 x
+  WHERE x.IdPrepedimento = idPrepedimento AND x.IdPartida = idPartidaP;
+  IF vIdPartida IS NULL THEN
+  SELECT MIN(x.IdPartida) INTO vIdPartida FROM GT_PartidasXPedimentoSAAIM3 x
   WHERE x.IdPrepedimento = idPrepedimento AND x.IdFraccion <=> idFraccionReal AND x.IdUMC <=> vUMC AND x.IdUMT <=> vUMT
     AND x.IdMetodoValoracion <=> vMetodo AND x.IdPaisOrigenDestino <=> vPaisOD
     AND x.TipoTasa <=> NULLIF(identificador, '') AND x.Tasa = IFNULL(tasa, 0) AND x.IdSector <=> vSector;
+  END IF;
   IF vIdPartida IS NULL THEN
     SELECT IFNULL(MAX(x.NumeroPartida), 0) + 1 INTO vNumero FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = idPrepedimento;
     INSERT INTO GT_PartidasXPedimentoSAAIM3 (IdPrepedimento, NumeroPartida, IdFraccion, Fraccion, Descripcion, IdMetodoValoracion,
@@ -1582,9 +1738,14 @@ BEGIN
     SELECT x.NumeroPartida INTO vNumero FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPartida = vIdPartida;
   END IF;
   INSERT INTO GT_DetallePrepedimento (IdPrepedimento, NumeroPartida, IdPartida, IdDetalleFactura, NumeroFactura, FechaFactura,
-      IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana)
+      IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana,
+      Item, IdReceptionDetail, Seccion, IdUMP, FactorUMCaUMP, IdTratado, IdDetalleCertificadoOrigen, IdParteProveedor, ValorAgregadoUnitario)
     SELECT idPrepedimento, vNumero, vIdPartida, d.IdDetalleFactura, f.NumeroFactura, f.FechaFactura, IFNULL(NULLIF(idParte, 0), d.IdParte),
-           d.Descripcion, vFraccion, cantidadUMC, cantidadUMT, cantidadUMC, vPrecio, vUSD, ROUND(vUSD * vTC, 2), ROUND(vUSD * vTC, 2)
+           d.Descripcion, vFraccion, cantidadUMC, cantidadUMT, cantidadUMC, vPrecio, vUSD, ROUND(vUSD * vTC, 2), ROUND(vUSD * vTC, 2),
+           IF(item > 0, item, d.Item), IF(idDetalleRecepcion > 0, idDetalleRecepcion, NULL), IF(seccion > 0, seccion, NULL),
+           IF(idUMP > 0, idUMP, NULL), factorUMCaUMP, IF(idTratado > 0, idTratado, NULL),
+           IF(idDetalleCertificadoOrigen > 0, idDetalleCertificadoOrigen, NULL), IF(idParteProveedor > 0, idParteProveedor, NULL),
+           valorAgregadoUnitario
     FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE d.IdDetalleFactura = idDetalleFactura;
   SELECT LAST_INSERT_ID() INTO vNumero;
   UPDATE GT_PartidasXPedimentoSAAIM3 x
@@ -1721,6 +1882,13 @@ ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS BlockDischarge TINYI
   ADD COLUMN IF NOT EXISTS Identificador CHAR(1) NULL, ADD COLUMN IF NOT EXISTS Tasa DECIMAL(18,6) NULL, ADD COLUMN IF NOT EXISTS IdSector INT NULL;
 -- the warehouse reception line a pedimento item came in by (Pag_AddPurchaseInvoice's reverse rebilling clears it)
 ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS IdReceptionDetail INT NULL;
+-- what Prepedimento passes of each invoice line it adds (GT_AplicarDetallePrepedimento_) besides the partida's values: the
+-- invoice's item, its section, the unit of the goods' quantity and its factor, the treaty, certificate of origin line
+-- and supplier part it is charged to, and its unit added value
+ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS Item INT NULL, ADD COLUMN IF NOT EXISTS Seccion INT NULL,
+  ADD COLUMN IF NOT EXISTS IdUMP INT NULL, ADD COLUMN IF NOT EXISTS FactorUMCaUMP DECIMAL(18,6) NULL, ADD COLUMN IF NOT EXISTS IdTratado INT NULL,
+  ADD COLUMN IF NOT EXISTS IdDetalleCertificadoOrigen INT NULL, ADD COLUMN IF NOT EXISTS IdParteProveedor INT NULL,
+  ADD COLUMN IF NOT EXISTS ValorAgregadoUnitario DECIMAL(18,6) NULL;
 -- the header values were typed on Prepedimento's header edit (PedimentoDAL.UpdateHeaderValues; 0: the items' sum)
 ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS ValoresManuales TINYINT(1) NOT NULL DEFAULT 0;
 
