@@ -211,9 +211,9 @@ namespace SupplyTrack.Tests.Modules
         {
             int id = NewScmInvoice(site, "SCM-P11", out SiteClient c);
             c.Get("/WEB/Forms/Pop_ServiceDetailPedimento.aspx?IdInvoice=" + id + "&OpenedFromInvoicePage=1&selectedIdPedimentos=");
-            c.Post(new Dictionary<string, string> { { "ssPedimento$txtReferenceNumber", "6000901" }, { "ssPedimento$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "ssPedimento$txtReferenceNumber", "26 24 3420 6002101" }, { "ssPedimento$ValidateButton", "Ok" } });
             TypeServiceLine(c, "SRV-MAN", "1", "800", new Dictionary<string, string>());
-            Assert.Equal("1/901/128.0000", Convert.ToString(Line(id, "CONCAT(r.IdTipoDocumento, '/', r.IdDocumento, '/', d.Tax)")));
+            Assert.Equal("1/2101/128.0000", Convert.ToString(Line(id, "CONCAT(r.IdTipoDocumento, '/', r.IdDocumento, '/', d.Tax)")));
         }
 
         [Fact]

@@ -700,6 +700,7 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
   NumeroPedimento, Referencia, IdEntidadDespacho, IdEntidadOperacion) VALUES
   (2101, 1, 1, 1, '2026-04-06', '2026-04-06', '26 24 3420 6002101', 'REF-2101', 9001, 1),
   (2102, 1, 2, 1, '2026-04-08', '2026-04-08', '26 24 3420 6002102', 'REF-2102', 9001, 1);
+UPDATE GT_Prepedimento SET Autorizado = 1 WHERE IdPrepedimento = 2101;
 
 -- The destinations page (Forms/Destinos.aspx, clsDestinos): a destination is a port (ST_Port, which the ports search and
 -- the origins and destinations search list) in a city of the catalogue (GT_CATALOGOS: city -> state -> country by
