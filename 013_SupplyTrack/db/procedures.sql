@@ -582,13 +582,27 @@ BEGIN
 END //
 
 -- clsPrepedimento.ConsultarClavesPedimentoXEntidad: the claves de pedimento (IdClave, Clave), one when idClavePedimento,
--- valid on the payment date (fechaPago yyyyMMdd: between the key's FechaInicial and FechaFinal)
+-- valid on the payment date (fechaPago yyyyMMdd: between the key's FechaInicial and FechaFinal), of the entity's
+-- country (GT_ENTIDADES.IdPais) and, where the entity holds customs profiles with keys, of those profiles' keys
+-- (GT_ClavesPedimentoXPerfilAduanero); of the operation (tipoOperacion 1 import, 2 export: keys of it or of both, 3),
+-- consolidable when Consolidated is 1, and of the regime idRegimen (GT_CatalogosXClavePedimento, domain 38)
 CREATE OR REPLACE PROCEDURE GT_ConsultarClavesPedimentoXEntidad(IN idEntidad INT, IN tipoOperacion VARCHAR(10),
   IN fechaPago VARCHAR(30), IN Consolidated TINYINT, IN idClavePedimento INT, IN idRegimen INT)
 BEGIN
   SELECT k.IdClave, k.Clave
   FROM GT_ClavesPedimento k
   WHERE (idClavePedimento IS NULL OR k.IdClave = idClavePedimento)
+    AND (idEntidad IS NULL OR k.IdPais IS NULL OR NOT EXISTS (SELECT 1 FROM GT_ENTIDADES e WHERE e.IdEntidad = idEntidad
+         AND e.IdPais IS NOT NULL AND e.IdPais <> k.IdPais))
+    AND (idEntidad IS NULL OR NOT EXISTS (SELECT 1 FROM GT_PerfilesAduanerosXEntidad pe JOIN GT_ClavesPedimentoXPerfilAduanero pk
+         ON pk.IdPerfil = pe.IdPerfil WHERE pe.IdEntidad = idEntidad)
+         OR k.IdClave IN (SELECT pk.IdClave FROM GT_PerfilesAduanerosXEntidad pe JOIN GT_ClavesPedimentoXPerfilAduanero pk
+         ON pk.IdPerfil = pe.IdPerfil WHERE pe.IdEntidad = idEntidad))
+    AND (tipoOperacion IS NULL OR TRIM(tipoOperacion) NOT IN ('1', '2') OR k.TipoOperacion IS NULL OR k.TipoOperacion = 3
+         OR k.TipoOperacion = TRIM(tipoOperacion))
+    AND (Consolidated IS NULL OR Consolidated = 0 OR k.Consolidated = 1)
+    AND (idRegimen IS NULL OR idRegimen <= 0
+         OR EXISTS (SELECT 1 FROM GT_CatalogosXClavePedimento x WHERE x.IdClave = k.IdClave AND x.IdCatalogo = idRegimen))
     AND (fechaPago IS NULL OR fechaPago = '' OR (k.FechaInicial IS NULL OR k.FechaInicial <= fechaPago)
          AND (k.FechaFinal IS NULL OR k.FechaFinal >= fechaPago))
   ORDER BY k.Clave;

@@ -269,7 +269,11 @@ END //
 -- traffics): the company's active invoices that no pedimento holds yet (FacturaXPedimento), by number and operation, with
 -- the traffic carrying each (ST_InvoiceXShipmentTrafico); else the company's traffics carrying such invoices, by the number
 -- typed: the tracking number (Trafico, which the popup also shows as its number), date and shipper of each; both of the
--- pedimento's operation (tipoOperacion 1 import: purchase invoices, traffics I; 2 export: sale invoices, traffics E)
+-- pedimento's operation (tipoOperacion 1 import: purchase invoices, traffics I; 2 export: sale invoices, traffics E); of
+-- the goods' location the pedimento already has (idUbicacion: Factura.IdUbicacion) and of the pedimento's location
+-- (IdUbicacionExportador: the company's location of the invoice, IdUbicacionCompania or the buyer's location of a purchase,
+-- the seller's of a sale), unless the pedimento serves several locations (multiLocation), and whose CFDI foreign trade
+-- complement, where it has one, names the pedimento's key (Code: ST_ComercioExterior.ClaveDePedimento)
 CREATE OR REPLACE PROCEDURE ST_ConsultarTraficosSinPrepedimento(IN idCompania INT, IN idUbicacion VARCHAR(20),
   IN login VARCHAR(50), IN trafico VARCHAR(50), IN factura VARCHAR(50), IN resultado CHAR(1), IN tipoOperacion VARCHAR(5),
   IN idPaisOperacion INT, IN IdUbicacionExportador INT, IN Code VARCHAR(50), IN multiLocation TINYINT, IN IdPrepedimento INT)
@@ -284,6 +288,13 @@ BEGIN
     AND (TRIM(tipoOperacion) NOT IN ('1', '2') OR tipoOperacion IS NULL OR f.Compra = (TRIM(tipoOperacion) = '1'))
     AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura AND fp.IdPrepedimento IS NOT NULL
                     AND (IdPrepedimento IS NULL OR fp.IdPrepedimento <> IdPrepedimento))
+    AND (idUbicacion IS NULL OR idUbicacion = '' OR multiLocation = 1 OR f.IdUbicacion IS NULL OR f.IdUbicacion = idUbicacion)
+    AND (IdUbicacionExportador IS NULL OR IdUbicacionExportador <= 0 OR multiLocation = 1
+         OR COALESCE(f.IdUbicacionCompania, IF(f.Compra = 1, f.IdUbicacionCliente, f.IdUbicacionProveedor)) IS NULL
+         OR COALESCE(f.IdUbicacionCompania, IF(f.Compra = 1, f.IdUbicacionCliente, f.IdUbicacionProveedor)) = IdUbicacionExportador)
+    AND (Code IS NULL OR NOT EXISTS (SELECT 1 FROM ST_ComercioExterior ce WHERE ce.IdFactura = f.IdFactura
+         AND ce.ClaveDePedimento IS NOT NULL AND ce.ClaveDePedimento <> '' AND ce.ClaveDePedimento <> Code)
+         OR NOT EXISTS (SELECT 1 FROM GT_ClavesPedimento k WHERE k.Clave = Code))
   ORDER BY f.NumeroFactura;
   ELSE
   SELECT t.IdShipmentTrafico AS IdTrafico, t.TrackingNumber AS Trafico, t.TrackingNumber AS NumeroFactura, t.CreatedDate AS FechaFactura,
@@ -292,7 +303,14 @@ BEGIN
   WHERE t.IdCompany = idCompania AND (trafico IS NULL OR trafico = '' OR t.TrackingNumber LIKE CONCAT(trafico, '%'))
     AND (TRIM(tipoOperacion) NOT IN ('1', '2') OR tipoOperacion IS NULL OR t.OperationType = IF(TRIM(tipoOperacion) = '1', 'I', 'E'))
     AND EXISTS (SELECT 1 FROM ST_InvoiceXShipmentTrafico x JOIN Factura f ON f.IdFactura = x.IdInvoice WHERE x.IdShipmentTrafico = t.IdShipmentTrafico
-                AND f.Activo = 1 AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura AND fp.IdPrepedimento IS NOT NULL))
+                AND f.Activo = 1 AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura AND fp.IdPrepedimento IS NOT NULL)
+                AND (idUbicacion IS NULL OR idUbicacion = '' OR multiLocation = 1 OR f.IdUbicacion IS NULL OR f.IdUbicacion = idUbicacion)
+                AND (IdUbicacionExportador IS NULL OR IdUbicacionExportador <= 0 OR multiLocation = 1
+                     OR COALESCE(f.IdUbicacionCompania, IF(f.Compra = 1, f.IdUbicacionCliente, f.IdUbicacionProveedor)) IS NULL
+                     OR COALESCE(f.IdUbicacionCompania, IF(f.Compra = 1, f.IdUbicacionCliente, f.IdUbicacionProveedor)) = IdUbicacionExportador)
+                            AND (Code IS NULL OR NOT EXISTS (SELECT 1 FROM ST_ComercioExterior ce WHERE ce.IdFactura = f.IdFactura
+                                 AND ce.ClaveDePedimento IS NOT NULL AND ce.ClaveDePedimento <> '' AND ce.ClaveDePedimento <> Code)
+                     OR NOT EXISTS (SELECT 1 FROM GT_ClavesPedimento k WHERE k.Clave = Code)))
   ORDER BY t.TrackingNumber;
   END IF;
 END //
@@ -1530,7 +1548,11 @@ DELIMITER //
 -- 2) their lines as grdDetalleTrafico shows them (traffic, invoice, fraction, part, quantities and units, country, rates,
 -- the ids the partidas are made from), 3) the mistakes (FacturaInexistente: no such invoice of the company).
 -- The invoices are the company's active ones by id or number, or those the traffic (ST_ShipmentTrafico) carries that no
--- pedimento holds yet (FacturaXPedimento, as ST_ConsultarTraficosSinPrepedimento lists the traffics).
+-- pedimento holds yet (FacturaXPedimento, as ST_ConsultarTraficosSinPrepedimento lists the traffics), of the pedimento's
+-- operation (tipoOperacion 1 purchase, 2 sale) and importer/exporter (idEntidadOperacion: the buyer of a purchase, the seller
+-- of a sale, where the invoice names it), issued by the payment date (fechaPago yyyyMMdd), of the goods' location the
+-- pedimento has (idUbicacion) unless it serves several (multiLocation), and whose CFDI foreign trade complement, where it
+-- has one, names the pedimento's key (code)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDetalleTraficoParaPrepedimento(IN idCompania INT, IN idEntidadOperacion INT,
   IN idTrafico INT, IN trafico VARCHAR(50), IN idFactura INT, IN factura VARCHAR(50), IN idUbicacion INT, IN login VARCHAR(50),
   IN tipoOperacion VARCHAR(10), IN fechaPago VARCHAR(20), IN culture VARCHAR(10), IN idPaisOperacion INT, IN code VARCHAR(10),
@@ -1549,7 +1571,15 @@ BEGIN
                       WHERE x.IdInvoice = f.IdFactura AND (t.IdShipmentTrafico = idTrafico OR t.TrackingNumber = trafico))
               AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura AND fp.IdPrepedimento IS NOT NULL))
       AND ((idFactura IS NOT NULL AND idFactura > 0) OR (factura IS NOT NULL AND factura <> '')
-           OR (idTrafico IS NOT NULL AND idTrafico > 0) OR (trafico IS NOT NULL AND trafico <> ''));
+           OR (idTrafico IS NOT NULL AND idTrafico > 0) OR (trafico IS NOT NULL AND trafico <> ''))
+      AND (TRIM(tipoOperacion) NOT IN ('1', '2') OR tipoOperacion IS NULL OR f.Compra = (TRIM(tipoOperacion) = '1'))
+      AND (idEntidadOperacion IS NULL OR idEntidadOperacion <= 0 OR IF(f.Compra = 1, f.IdCliente, f.IdProveedor) IS NULL
+           OR IF(f.Compra = 1, f.IdCliente, f.IdProveedor) = idEntidadOperacion)
+      AND (fechaPago IS NULL OR fechaPago = '' OR f.FechaFactura IS NULL OR DATE(f.FechaFactura) <= fechaPago)
+      AND (idUbicacion IS NULL OR idUbicacion <= 0 OR multiLocation = 1 OR f.IdUbicacion IS NULL OR f.IdUbicacion = idUbicacion)
+      AND (code IS NULL OR NOT EXISTS (SELECT 1 FROM ST_ComercioExterior ce WHERE ce.IdFactura = f.IdFactura
+           AND ce.ClaveDePedimento IS NOT NULL AND ce.ClaveDePedimento <> '' AND ce.ClaveDePedimento <> code)
+           OR NOT EXISTS (SELECT 1 FROM GT_ClavesPedimento k WHERE k.Clave = code));
   SELECT DISTINCT IFNULL(t.IdUbicacion, IF(idUbicacion > 0, idUbicacion, NULL)) AS IdUbicacion FROM tmpDetTraf t;
   SELECT IFNULL(t.Trafico, IFNULL(NULLIF(trafico, ''), t.NumeroFactura)) AS Trafico, d.Item, t.IdFactura, t.NumeroFactura,
          t.EDocument, t.Tipo AS TipoFactura, COALESCE(fr.Fraccion, p.Fraccion) AS Fraccion, d.IdDetalleFactura,

@@ -603,8 +603,9 @@ BEGIN
 END //
 DELIMITER ;
 -- the seeded keys A1, IN and V1 are Mexico's (import, temporary import, virtual export) from 2020
-UPDATE GT_ClavesPedimento SET IdPais = 193, TipoOperacion = 1, Descripcion = 'Importación o exportación definitiva', Description = 'Definitive import or export', FechaInicial = '2020-01-01' WHERE IdClave = 1 AND IdPais IS NULL;
-UPDATE GT_ClavesPedimento SET IdPais = 193, TipoOperacion = 1, Descripcion = 'Importación temporal IMMEX', Description = 'IMMEX temporary import', FechaInicial = '2020-01-01' WHERE IdClave = 2 AND IdPais IS NULL;
+-- A1 serves imports and exports (3, both); A1 and IN may be consolidated (pedimentos 52601, 52602, 1310, 53210 are)
+UPDATE GT_ClavesPedimento SET IdPais = 193, TipoOperacion = 3, Consolidated = 1, Descripcion = 'Importación o exportación definitiva', Description = 'Definitive import or export', FechaInicial = '2020-01-01' WHERE IdClave = 1 AND IdPais IS NULL;
+UPDATE GT_ClavesPedimento SET IdPais = 193, TipoOperacion = 1, Consolidated = 1, Descripcion = 'Importación temporal IMMEX', Description = 'IMMEX temporary import', FechaInicial = '2020-01-01' WHERE IdClave = 2 AND IdPais IS NULL;
 UPDATE GT_ClavesPedimento SET IdPais = 193, TipoOperacion = 2, Descripcion = 'Operación virtual', Description = 'Virtual operation', FechaInicial = '2020-01-01', Virtual = 1 WHERE IdClave = 902 AND IdPais IS NULL;
 -- the regimes of the keys (ConsultarPrepedimentos' regime list): IMD (7), which the seeded A1 and IN pedimentos hold
 INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (1, 7), (2, 7);
