@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public bool Closed { get; set; }
         public string CustomerName { get; set; }
-        public int CustomerNumber { get; set; }
+        public string CustomerNumber { get; set; }
         public int IdCustomer { get; set; }
         public int IdCustomerInventory { get; set; } = -1;
         public string IssueDateText { get; set; }

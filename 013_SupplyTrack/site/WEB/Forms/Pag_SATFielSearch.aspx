@@ -22,10 +22,11 @@
         <obougrid:Column DataField="Code" HeaderText="<%$ Resources:SupplyTrack, Code %>" />
         <obougrid:Column DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
         <obougrid:Column DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
-        <obougrid:Column DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
+        <obougrid:Column DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>"><TemplateSettings TemplateId="tplActive" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="tplIdFIEL" runat="server"><Template><a href='Pag_SATFielAdd.aspx?IdFIEL=<%# Eval("IdFIEL") %>'><%# Eval("IdFIEL") %></a></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplActive" runat="server"><Template><%# GetGlobalResourceObject("SupplyTrack", Container.Value == "True" ? "Yes" : "No") %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
