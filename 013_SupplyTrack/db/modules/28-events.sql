@@ -514,10 +514,11 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   (53400, 'FAC-53400', 1, 1902, 0, '2026-12-01', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 27542, 193, 193, 'O', 'F', 'admin', NULL, NULL, 500, 500, 500, 27541),
   (53401, 'FAC-53401', 1, 1902, 0, '2026-12-02', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 27542, 193, 193, 'O', 'F', 'admin', 1, NULL, 300, 300, 300, 27541),
   (53402, 'FAC-53402', 1, 1902, 0, '2026-12-03', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 27542, 193, 193, 'O', 'F', 'admin', NULL, 1, 400, 400, 400, 27541);
-INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
-  (53400, 53400, 10, 52772, 20, 25, 500, 500, 'Lamina rolada'),
-  (53401, 53401, 10, 52772, 10, 30, 300, 300, 'Lamina rolada'),
-  (53402, 53402, 10, 52772, 10, 40, 400, 400, 'Lamina rolada');
+-- (in pieces, of the part's fraction 72091601: what Pop_AddEditInvoiceItem needs to store a line again when it is edited)
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, CantidadUMP, IdUMP, IdFraccion, PrecioUnitario, Importe, Total, Descripcion) VALUES
+  (53400, 53400, 10, 52772, 20, 70703, 20, 70703, 10301, 25, 500, 500, 'Lamina rolada'),
+  (53401, 53401, 10, 52772, 10, 70703, 10, 70703, 10301, 30, 300, 300, 'Lamina rolada'),
+  (53402, 53402, 10, 52772, 10, 70703, 10, 70703, 10301, 40, 400, 400, 'Lamina rolada');
 -- the global insurance policy a purchase invoice is covered by (FacturaCompraBLL.GlobalInsuranceToRelate on its close)
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdInsurance INT NULL;
 -- Pag_AddPurchaseInvoice's reopening writes the action log (LogActionBLL reads the page's form by its file name)
