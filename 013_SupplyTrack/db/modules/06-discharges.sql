@@ -309,6 +309,7 @@ BEGIN
     AND (FechaInicial IS NULL OR r.ModifiedDate >= FechaInicial)
     AND (FechaFinal IS NULL OR r.ModifiedDate < FechaFinal + INTERVAL 1 DAY)
     AND (IdResultReport IS NULL OR IdResultReport = -1 OR r.IdResultReport = IdResultReport)
+    AND (RFC IS NULL OR RFC = '' OR EXISTS (SELECT 1 FROM GT_ENTIDADES ce WHERE ce.IdEntidad = r.IdCompany AND ce.RFC = RFC))
   ORDER BY r.IdRow;
 END //
 DELIMITER ;

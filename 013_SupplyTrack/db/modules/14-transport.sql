@@ -910,13 +910,16 @@ BEGIN
 END //
 
 -- clsDocumentoTransporte.ConsultarFacturasXLigar: the invoices of the shippers' and receivers' entities that can be
--- loaded (none kept yet: empty, in the combo's columns)
+-- loaded (none kept yet: empty, in the combo's columns); of the document's operation (txtIdTipoOperacion): supplier to
+-- company (1 import, 3 national purchase) the purchase invoices, company to customer (2 export, 4 national sale) the sale
+-- ones, a location change (5) both
 CREATE OR REPLACE PROCEDURE ST_ConsultarFacturasXLigar(IN proveedores VARCHAR(2000), IN clientes VARCHAR(2000), IN TipoOperacion INT)
 BEGIN
   SELECT f.IdFactura, f.NumeroFactura
   FROM Factura f
   WHERE f.Activo = 1
     AND ((f.Compra = 1 AND FIND_IN_SET(f.IdProveedor, proveedores) > 0) OR (f.Compra = 0 AND FIND_IN_SET(f.IdCliente, clientes) > 0))
+    AND (TipoOperacion IS NULL OR TipoOperacion NOT IN (1, 2, 3, 4) OR f.Compra = CASE WHEN TipoOperacion IN (1, 3) THEN 1 ELSE 0 END)
     AND EXISTS (SELECT 1 FROM FacturaDetalle fd WHERE fd.IdFactura = f.IdFactura
                 AND fd.CantidadUMC > (SELECT COALESCE(SUM(l.Quantity), 0) FROM ST_PackingListDetail l WHERE l.IdDetalleFactura = fd.IdDetalleFactura))
   ORDER BY f.NumeroFactura;
@@ -1167,7 +1170,8 @@ DELIMITER //
 -- line, equipment type, operation, departure and ETA range (text dates: yyyy-mm-dd, yyyymmdd or the user's culture's),
 -- arriving today, in transit (1: a line not received or none) or received (2), active or not; in the columns and result
 -- sets of the search by number; the order (of a packing list line, of its invoice line: ST_FacturaXOrdenCompra, or of
--- its invoice) and the release (of the line's order line). SCM is not kept with a document: not filtered.
+-- its invoice), the release (of the line's order line) and the release reference (the invoice line's ReleaseNumber, as
+-- Documents.asmx GetReleaseReferenceList offers it). SCM is not kept with a document: not filtered.
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporte(IN IdTipoTransporte INT, IN IdEmbarcador INT, IN IdReceptor INT,
   IN IdTransportista INT, IN IdOrigen INT, IN IdDestino INT, IN Parte VARCHAR(100), IN ArribanHoy TINYINT, IN Estatus INT,
   IN culture VARCHAR(10), IN IdEquipo INT, IN TipoOperacion INT, IN Factura VARCHAR(100), IN Activo TINYINT, IN IdCarrier INT,
@@ -1215,6 +1219,9 @@ BEGIN
     AND (NULLIF(`Release`, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
          JOIN ST_Release rl ON rl.IdOrderDetail = l.IdOrderDetail
          WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND rl.Number LIKE CONCAT('%', `Release`, '%')))
+    AND (NULLIF(ReleaseReference, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
+         JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura
+         WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND fd.ReleaseNumber LIKE CONCAT('%', ReleaseReference, '%')))
     AND (salIni IS NULL OR DATE(d.FechaSalida) >= salIni) AND (salFin IS NULL OR DATE(d.FechaSalida) <= salFin)
     AND (etaIni IS NULL OR DATE(d.FechaETA) >= etaIni) AND (etaFin IS NULL OR DATE(d.FechaETA) <= etaFin)
     AND (COALESCE(ArribanHoy, 0) = 0 OR DATE(d.FechaETA) = CURDATE())

@@ -149,7 +149,8 @@ BEGIN
 END //
 -- clsRutasLogisticas.Consultar (search): the company's routes (and those seen by all) by transport type, origin and
 -- destination ports, their cities and countries (the city's state's), postal codes and number; Tabuladores: how many
--- freight rate tables the route has
+-- freight rate tables the route has; a user who does not see all routes (verTodas: not a company user, no right 801/1105)
+-- sees those with a freight rate table of his carrier (idProveedorTransporte, a user of type T) or his entity (idEntidad)
 CREATE OR REPLACE PROCEDURE ST_ConsultarRutasLogisticas(IN idPaisOrigen INT, IN idPaisDestino INT, IN idCdOrigen INT,
   IN idCdDestino INT, IN idOrigen INT, IN idDestino INT, IN CPOrigen VARCHAR(10), IN CPDestino VARCHAR(10),
   IN idTipoTransporte INT, IN activo TINYINT, IN culture VARCHAR(10), IN numero VARCHAR(50), IN idProveedorTransporte INT,
@@ -178,6 +179,10 @@ BEGIN
     AND (numero IS NULL OR r.Numero LIKE CONCAT(numero, '%'))
     AND (activo IS NULL OR activo = 0 OR r.Activo = 1)
     AND (COALESCE(includelstIdCities, 0) = 0 OR COALESCE(lstIdCities, '') = '' OR FIND_IN_SET(d.IdCity, REPLACE(lstIdCities, ' ', '')) > 0)
+    AND (COALESCE(verTodas, 0) = 1 OR (COALESCE(idProveedorTransporte, -1) <= 0 AND COALESCE(idEntidad, -1) <= 0)
+         OR EXISTS (SELECT 1 FROM GT_Tabulador tb WHERE tb.IdRutaLogistica = r.IdRutaLogistica
+                    AND (COALESCE(idProveedorTransporte, -1) <= 0 OR tb.IdProveedorTransporte = idProveedorTransporte)
+                    AND (COALESCE(idEntidad, -1) <= 0 OR tb.IdEntidad = idEntidad)))
   ORDER BY r.Numero;
 END //
 -- clsRutasLogisticas.ConsultarDocTransporteXRuta: the transport documents that travel the route (none is kept by route
@@ -186,13 +191,16 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarDocTransporteXRuta(IN idRutaLogistica IN
 BEGIN
   SELECT r.IdRutaLogistica FROM ST_RutaLogistica r WHERE r.IdRutaLogistica = idRutaLogistica AND 1 = 0;
 END //
--- clsEntidad.ConsultarProveedoresTransporte: the transport suppliers (Tipo T) of a company (IdEntidadP)
+-- clsEntidad.ConsultarProveedoresTransporte: the transport suppliers (Tipo T) of a company (IdEntidadP), those with an
+-- active service of the transport type when one is given (GT_SERVICIOSTRANSPORTE, the Servicios page)
 CREATE OR REPLACE PROCEDURE GT_ConsultarProveedoresTransporte(IN idEntidadP INT, IN idTipoTransporte INT, IN activo TINYINT)
 BEGIN
   SELECT e.IdEntidad, e.NumeroEntidad, e.RazonSocial, e.RFC
   FROM GT_ENTIDADES e
   WHERE e.Tipo = 'T' AND (idEntidadP IS NULL OR e.IdEntidadP = idEntidadP OR e.IdEntidadP IS NULL)
     AND (activo IS NULL OR activo = 0 OR e.Activo = 1)
+    AND (idTipoTransporte IS NULL OR idTipoTransporte <= 0 OR EXISTS (SELECT 1 FROM GT_SERVICIOSTRANSPORTE s
+         WHERE s.IdEntidad = e.IdEntidad AND s.IdTipoTransporte = idTipoTransporte AND s.Activo = 1))
   ORDER BY e.RazonSocial;
 END //
 -- clsCatalogos.Consultar: the entries of a domain (idDominioP) related to a catalogue entry (idCatalogoH: the equipment

@@ -200,14 +200,16 @@ END //
 DELIMITER ;
 DELIMITER //
 -- Pag_CargoOrder: a cargo order's lines (the port entry lines it carries) with their entry number, invoice, packages,
--- gross weight and value
+-- gross weight and value, of an order of the page's operation (?OperationType= 1 import, 2 export, as CargoOrder keeps it)
 CREATE OR REPLACE PROCEDURE ST_SelectCargoOrderDetail(IN IdCargoOrder INT, IN OperationType VARCHAR(1))
 BEGIN
   SELECT d.IdCargoOrderDetail, COALESCE(e.Number, '') AS NumeroEntrada, d.NumeroFactura, d.Bultos, d.PesoBruto, d.Valor
   FROM CargoOrderDetail d
     LEFT JOIN ST_PortEntryDetail pd ON pd.IdPortEntryDetail = d.IdPortEntryDetail
     LEFT JOIN ST_PortEntry e ON e.IdPortEntry = pd.IdPortEntry
+    JOIN CargoOrder o ON o.IdCargoOrder = d.IdCargoOrder
   WHERE d.IdCargoOrder = IdCargoOrder
+    AND (OperationType IS NULL OR OperationType = '' OR o.OperationType = OperationType)
   ORDER BY d.IdCargoOrderDetail;
 END //
 DELIMITER ;

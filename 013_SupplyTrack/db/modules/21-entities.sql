@@ -499,7 +499,8 @@ END //
 DELIMITER ;
 
 -- A carrier's transport services (clsServiciosTransporte, the Servicios page an entity's row opens): transport type,
--- executive, phone and mail; two services of the seeded carrier 902
+-- executive, phone and mail; two services of the seeded carrier 902, the road services of TRANS001 (9003, its
+-- rate tables') and of TR24001 (road document BL-24001)
 CREATE TABLE IF NOT EXISTS GT_SERVICIOSTRANSPORTE (
   IdServicio INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdEntidad INT NOT NULL,
@@ -511,7 +512,9 @@ CREATE TABLE IF NOT EXISTS GT_SERVICIOSTRANSPORTE (
 );
 INSERT IGNORE INTO GT_SERVICIOSTRANSPORTE (IdServicio, IdEntidad, IdTipoTransporte, Ejecutivo, Telefono, Email, Activo) VALUES
   (2101, 902, 3, 'Laura Garza', '8181002101', 'lgarza@example.mx', 1),
-  (2102, 902, 4, 'Jorge Treviño', '8181002102', 'jtrevino@example.mx', 1);
+  (2102, 902, 4, 'Jorge Treviño', '8181002102', 'jtrevino@example.mx', 1),
+  (2103, 9003, 3, 'Mario Salas', '4448002103', 'msalas@example.mx', 1),
+  (2104, 24001, 3, 'Martha Pérez', '8181002104', 'mperez@example.mx', 1);
 
 DELIMITER //
 -- clsServiciosTransporte.Aplicar: adds (IdServicio NULL) or changes a service; returns its id
