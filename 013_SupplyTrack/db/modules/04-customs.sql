@@ -1294,7 +1294,8 @@ BEGIN
 END //
 
 -- clsPrepedimento.ConsultarDetallesTraficoDisponiblesXPartida (a pedimento whose observations name its traffic): the
--- lines of the traffic's invoices (ST_ShipmentTrafico by its number) of the partida's fraction not yet on a pedimento line
+-- lines of the traffic's invoices (ST_ShipmentTrafico by its number) of the partida's fraction not yet on a pedimento line,
+-- of a traffic of the pedimento's operation (501: 1 import, 2 export), a fraction of its country, invoiced by its payment date
 CREATE OR REPLACE PROCEDURE GT_ConsultarDetallesTraficoDisponibles(IN idCompania INT, IN trafico VARCHAR(50),
   IN idPrepedimento INT, IN tipoOperacion VARCHAR(2), IN idPaisOperacion INT, IN fechaPago VARCHAR(8), IN idPartida INT)
 BEGIN
@@ -1310,6 +1311,10 @@ BEGIN
     JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPartida = idPartida AND x.IdFraccion = d.IdFraccion
   WHERE t.TrackingNumber = trafico AND t.IdCompany = idCompania AND d.CantidadActual > 0
     AND NOT EXISTS (SELECT 1 FROM GT_DetallePrepedimento p WHERE p.IdDetalleFactura = d.IdDetalleFactura)
+    AND (NULLIF(tipoOperacion, '') IS NULL OR t.OperationType IN (tipoOperacion, CASE tipoOperacion WHEN '1' THEN 'I' WHEN '2' THEN 'E' END))
+    AND (idPaisOperacion IS NULL OR idPaisOperacion <= 0 OR EXISTS (SELECT 1 FROM GT_Fracciones fr WHERE fr.IdFraccion = d.IdFraccion
+         AND fr.IdPais = idPaisOperacion))
+    AND (NULLIF(fechaPago, '') IS NULL OR DATE(f.FechaFactura) <= STR_TO_DATE(fechaPago, '%Y%m%d'))
   ORDER BY f.IdFactura, d.Item;
 END //
 DELIMITER ;
