@@ -1013,7 +1013,8 @@ CREATE TABLE IF NOT EXISTS GT_DiferenciasContribucionXPedimentoSAAIM3 (
 DELIMITER //
 -- clsPrepedimento.InsertarPedimentoSAAIM3: the pedimento of a 501 record (with its 506 dates, 511 observations and, for a
 -- rectification, its 701 original): its patent (GT_PATENTES), clave (GT_ClavesPedimento), aduanas (catalogue 44),
--- transports (catalogue 3) and goods' destination (catalogue 24101, by its SAT code) looked up by their codes; a pedimento
+-- transports (catalogue 3) and goods' destination (catalogue 24101, by its SAT code) looked up by their codes, the
+-- importer/exporter's RFC and the broker's CURP as the file declares them (EntidadOperacionRFC, AgenteAduanalCurp); a pedimento
 -- of that number, patent, aduana, company and operation is updated (PedimentoNuevo False; the rates, contributions,
 -- identifiers, guides, transport, containers and seals an earlier file gave are dropped, the file gives them again), else
 -- one is added (True). Mensaje names what was not found.
@@ -1074,7 +1075,7 @@ proc: BEGIN
         FechaPresentacion, FechaPago, FechaOriginal, NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente,
         FechaEntrada, Referencia, IdEntidadDespacho, Activo, CreatedBy, IdEntidadOperacion, TipoCambio, MultiUbicacion,
         IdTransporteEntrada, IdTransporteArribo, IdTransporteSalida, IdAduanaES, PesoBruto, Fletes, Seguros, Embalajes,
-        OtrosIncrementables, Observaciones, Login, CreationDate, IdDestinoOrigen)
+        OtrosIncrementables, Observaciones, Login, CreationDate, IdDestinoOrigen, EntidadOperacionRFC, AgenteAduanalCurp)
       VALUES (idCompania, CAST(tipoOperacion AS INT), vIdClave, vIdOriginal, COALESCE(rectificacion, 0),
         COALESCE(vFechaEntrada, vFechaPago), vFechaPago, NULL, numeroPedimento, vIdAduana, aduanaDespacho, vIdPatente, patente,
         vFechaEntrada, NULLIF(referencia, ''), idEntidadDespacho, 1, 'S', idEntidadOperacion, tipoCambio, 0,
@@ -1082,7 +1083,8 @@ proc: BEGIN
         (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteArribo),
         (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteSalida),
         vIdAduanaES, pesoBruto, fletes, seguros, embalajes, otrosIncrementables, NULLIF(observaciones, ''), login, NOW(),
-        (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 24101 AND c.Codigo = destinoOrigen));
+        (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 24101 AND c.Codigo = destinoOrigen),
+        NULLIF(rfcEntidadOperacion, ''), NULLIF(curpAgenteAduanal, ''));
     SELECT '' AS Mensaje, LAST_INSERT_ID() AS IdPrepedimento, vIdPais AS IdPaisOperacion, 'True' AS PedimentoNuevo;
   ELSE
     UPDATE GT_Prepedimento g SET g.IdClavePedimento = vIdClave, g.IdPrepedimentoRectificado = COALESCE(vIdOriginal, g.IdPrepedimentoRectificado),
@@ -1093,7 +1095,9 @@ proc: BEGIN
         g.TipoCambio = tipoCambio, g.IdAduanaES = COALESCE(vIdAduanaES, g.IdAduanaES), g.PesoBruto = pesoBruto,
         g.Fletes = fletes, g.Seguros = seguros, g.Embalajes = embalajes, g.OtrosIncrementables = otrosIncrementables,
         g.Observaciones = COALESCE(NULLIF(observaciones, ''), g.Observaciones),
-        g.IdDestinoOrigen = COALESCE((SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 24101 AND c.Codigo = destinoOrigen), g.IdDestinoOrigen)
+        g.IdDestinoOrigen = COALESCE((SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 24101 AND c.Codigo = destinoOrigen), g.IdDestinoOrigen),
+        g.EntidadOperacionRFC = COALESCE(NULLIF(rfcEntidadOperacion, ''), g.EntidadOperacionRFC),
+        g.AgenteAduanalCurp = COALESCE(NULLIF(curpAgenteAduanal, ''), g.AgenteAduanalCurp)
       WHERE g.IdPrepedimento = vIdPrepedimento;
     -- what the file gives again replaces what an earlier file gave
     DELETE FROM GT_TasasXPedimentoSAAIM3 WHERE IdPrepedimento = vIdPrepedimento;
