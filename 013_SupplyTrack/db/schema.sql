@@ -1786,6 +1786,11 @@ CREATE TABLE IF NOT EXISTS FacturaXPedimento (
   IdFactura INT NOT NULL,
   IdPrepedimento INT NOT NULL
 );
+-- module 04: the invoice as the pedimento's SAAI M3 505 register declares it (GT_InsertarFacturaPedimentoSAAIM3)
+ALTER TABLE FacturaXPedimento ADD COLUMN IF NOT EXISTS FechaFactura DATETIME NULL, ADD COLUMN IF NOT EXISTS Incoterm VARCHAR(5) NULL,
+  ADD COLUMN IF NOT EXISTS ValorFactura DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS FactorMoneda DECIMAL(18,8) NULL,
+  ADD COLUMN IF NOT EXISTS ValorUSD DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS RazonSocial VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS IdPaisOperacion INT NULL, ADD COLUMN IF NOT EXISTS RFCCompania VARCHAR(13) NULL;
 -- The shared report controls of WEB/Controls (module 00)
 -- Results of the inventory engine's discharge reconciliation (BrimelorResultReportBLL; FormResultReport, ReportResultNoDischarge):
 -- the balances before and after the discharge, in USD

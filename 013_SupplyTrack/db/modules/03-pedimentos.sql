@@ -1388,6 +1388,8 @@ CREATE TABLE IF NOT EXISTS GT_PrepedimentoDescargo (
   FechaOperacionOriginal DATETIME NULL,
   Activo TINYINT(1) NOT NULL DEFAULT 1
 );
+-- the original pedimento's year as typed (Pop_AddPrepedimentoDescargos' txtAnioPedimento; ST_CreatePedimentoDescargo)
+ALTER TABLE GT_PrepedimentoDescargo ADD COLUMN IF NOT EXISTS AnioPedimentoOriginal VARCHAR(4) NULL;
 -- The seeded pedimentos are the company's own imports/exports (their importer/exporter is the company, 1) and go through
 -- the seeded customs broker's patent 3420 at Nuevo Laredo (240), as their numbers say
 UPDATE GT_Prepedimento SET IdEntidadOperacion = 1 WHERE IdPrepedimento IN (901, 902, 9001, 9002, 9031, 9032) AND IdEntidadOperacion IS NULL;

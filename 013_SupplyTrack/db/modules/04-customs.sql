@@ -1113,7 +1113,8 @@ proc: BEGIN
 END //
 
 -- clsPrepedimento.InsertarFacturaPedimentoSAAIM3: a 505 invoice of the pedimento: the company's invoice of that number
--- whose supplier (import) or customer (export) has the RFC given is linked to the pedimento (idFactura 0: none such);
+-- whose supplier (import) or customer (export) has the RFC given is linked to the pedimento (idFactura 0: none such),
+-- the link keeping the invoice as the 505 declares it (date, incoterm, values, currency factor, name, country, company RFC);
 -- Mensaje ErrorIdMoneda when the currency's ISO code is not in the catalogue
 CREATE OR REPLACE PROCEDURE GT_InsertarFacturaPedimentoSAAIM3(IN idCompania INT, IN idPrepedimento INT,
   IN numeroFactura VARCHAR(50), IN fecha VARCHAR(8), IN incoterm VARCHAR(5), IN moneda VARCHAR(3), IN valorFactura DECIMAL(18,4),
@@ -1135,6 +1136,10 @@ proc: BEGIN
   IF vIdFactura IS NOT NULL AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento x WHERE x.IdFactura = vIdFactura AND x.IdPrepedimento = idPrepedimento) THEN
     INSERT INTO FacturaXPedimento (IdFactura, IdPrepedimento) VALUES (vIdFactura, idPrepedimento);
   END IF;
+  UPDATE FacturaXPedimento x SET x.FechaFactura = STR_TO_DATE(NULLIF(NULLIF(fecha, ''), '19000101'), '%Y%m%d'),
+      x.Incoterm = NULLIF(incoterm, ''), x.ValorFactura = valorFactura, x.FactorMoneda = factorMoneda, x.ValorUSD = valorUSD,
+      x.RazonSocial = NULLIF(razonSocial, ''), x.IdPaisOperacion = idPaisOperacion, x.RFCCompania = NULLIF(RFCCompania, '')
+    WHERE x.IdFactura = vIdFactura AND x.IdPrepedimento = idPrepedimento;
   SELECT COALESCE(vIdFactura, 0) AS idFactura, '' AS Mensaje;
 END //
 
@@ -1279,7 +1284,7 @@ BEGIN
 END //
 
 -- clsPrepedimento.InsertarDescargosXPedimentoSAAIM3 (ST_CreatePedimentoDescargo): an original pedimento the pedimento
--- discharges (512): the original's patent, aduana, clave, fraction and unit by their codes; the one of the id given
+-- discharges (512): the original's patent, aduana, clave, fraction and unit by their codes, its year as typed; the one of the id given
 -- (Pop_AddPrepedimentoDescargos' Update) is replaced
 CREATE OR REPLACE PROCEDURE ST_CreatePedimentoDescargo(IN idPrepedimento INT, IN numeroPedimentoOriginal VARCHAR(20),
   IN numeroPatenteOriginal VARCHAR(4), IN seccionAduaneraOriginal VARCHAR(3), IN claveDocumentoOriginal VARCHAR(3),
@@ -1287,14 +1292,15 @@ CREATE OR REPLACE PROCEDURE ST_CreatePedimentoDescargo(IN idPrepedimento INT, IN
   IN cantidadMercanciaDescargada DECIMAL(18,4), IN IdPrepedimentoDescargo INT, IN Active TINYINT, IN AnioPedimentoOriginal VARCHAR(4))
 BEGIN
   REPLACE INTO GT_PrepedimentoDescargo (IdPrepedimentoDescargo, IdPrepedimento, NumeroPedimentoOriginal, IdPatenteOriginal,
-      IdAduanaOriginal, IdClaveOriginal, IdFraccionOriginal, IdUnidadMedidaOriginal, CantidadDescargada, FechaOperacionOriginal, Activo)
+      IdAduanaOriginal, IdClaveOriginal, IdFraccionOriginal, IdUnidadMedidaOriginal, CantidadDescargada, FechaOperacionOriginal, Activo,
+      AnioPedimentoOriginal)
     VALUES (IdPrepedimentoDescargo, idPrepedimento, CAST(numeroPedimentoOriginal AS INT),
       (SELECT MIN(t.IdPatente) FROM GT_PATENTES t WHERE t.Numero = numeroPatenteOriginal),
       (SELECT MAX(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = seccionAduaneraOriginal),
       (SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = claveDocumentoOriginal),
       (SELECT MIN(f.IdFraccion) FROM GT_Fracciones f WHERE f.Fraccion = fraccionArancelariaOriginal),
       (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Codigo = CAST(unidadMedidaOriginal AS CHAR)),
-      cantidadMercanciaDescargada, fechaOperacionOriginal, COALESCE(Active, 1));
+      cantidadMercanciaDescargada, fechaOperacionOriginal, COALESCE(Active, 1), NULLIF(AnioPedimentoOriginal, ''));
 END //
 
 -- clsPrepedimento.ConsultarDetallesTraficoDisponiblesXPartida (a pedimento whose observations name its traffic): the

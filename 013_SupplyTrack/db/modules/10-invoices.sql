@@ -212,19 +212,23 @@ DELIMITER ;
 
 -- The invoices of a pedimento (FacturasXPrepedimento through clsPrepedimento.ConsultarFacturasSAAIM3): the invoices
 -- FacturaXPedimento links to it, with the supplier (purchase) or customer (sale), currency and values, and the type
--- (C purchase / V sale) their link to Facturas.aspx carries.
+-- (C purchase / V sale) their link to Facturas.aspx carries; the name, date, incoterm and values as the pedimento's 505
+-- declared them when its SAAI M3 file kept them (FacturaXPedimento), of the pedimento's country of operation.
 DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_ConsultarFacturasPedimentoSAAIM3(IN idPrepedimento INT, IN idPaisOperacion INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT f.IdFactura, f.NumeroFactura, e.RazonSocial, e.RFC, f.FechaFactura, i.Name AS Incoterm, m.CodigoISO3 AS Moneda,
-         f.Total AS ValorFactura, f.FactorMoneda, f.ValorDolar AS ValorUSD, f.Subtotal AS ValorComercial,
-         f.ValorDolar AS ValorAduana, CASE WHEN f.Compra = 1 THEN 'C' ELSE 'V' END AS TipoFactura
+  SELECT f.IdFactura, f.NumeroFactura, COALESCE(fp.RazonSocial, e.RazonSocial) AS RazonSocial, e.RFC,
+         COALESCE(fp.FechaFactura, f.FechaFactura) AS FechaFactura, COALESCE(fp.Incoterm, i.Name) AS Incoterm, m.CodigoISO3 AS Moneda,
+         COALESCE(fp.ValorFactura, f.Total) AS ValorFactura, COALESCE(fp.FactorMoneda, f.FactorMoneda) AS FactorMoneda,
+         COALESCE(fp.ValorUSD, f.ValorDolar) AS ValorUSD, f.Subtotal AS ValorComercial,
+         f.ValorDolar AS ValorAduana, CASE WHEN f.Compra = 1 THEN 'C' ELSE 'V' END AS TipoFactura, fp.RFCCompania
   FROM FacturaXPedimento fp
   JOIN Factura f ON f.IdFactura = fp.IdFactura
   LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END
   LEFT JOIN CatIncoterm i ON i.IdCatalog = f.IdIncoterm
   LEFT JOIN CatCurrency m ON m.IdCatalog = f.IdMoneda
   WHERE fp.IdPrepedimento = idPrepedimento
+    AND (idPaisOperacion IS NULL OR idPaisOperacion <= 0 OR fp.IdPaisOperacion IS NULL OR fp.IdPaisOperacion = idPaisOperacion)
   ORDER BY f.NumeroFactura;
 END //
 DELIMITER ;
