@@ -482,11 +482,15 @@ BEGIN
 END //
 
 -- clsDocumentoTransporte.ImportarCargosExtraXTabulador (DocumentoTransporte's freight rate of an equipment): the packing
--- list's charges taken again from the rate table's costs and surcharges, in the document's currency (tipoCambio)
+-- list's charges taken again from the rate table's costs and surcharges, in the document's currency (tipoCambio), when
+-- the rate table is of the packing list's equipment (IdEquipment) and in force by the document's date (BlDate, its Fecha)
 CREATE OR REPLACE PROCEDURE ST_ImportarCargosExtraXTabuladorNew(IN IdQuotation INT, IN IdBL INT, IN IdEquipment INT,
   IN BlDate DATETIME, IN IdPackingList INT, IN tipoCambio FLOAT, IN idMonedaTabulador INT)
 BEGIN
-  UPDATE ST_CargoExtraDocumento c SET c.Activo = 0 WHERE c.IdDocumentoTransporte = IdBL AND c.IdPackingList = IdPackingList;
+  UPDATE ST_CargoExtraDocumento c SET c.Activo = 0 WHERE c.IdDocumentoTransporte = IdBL AND c.IdPackingList = IdPackingList
+    AND EXISTS (SELECT 1 FROM GT_Tabulador tb WHERE tb.IdTabulador = IdQuotation
+                AND (IdEquipment IS NULL OR IdEquipment <= 0 OR tb.IdEquipo IS NULL OR tb.IdEquipo = IdEquipment)
+                AND (BlDate IS NULL OR tb.Fecha IS NULL OR DATE(tb.Fecha) <= DATE(BlDate)));
   INSERT INTO ST_CargoExtraDocumento (IdDocumentoTransporte, IdPackingList, IdServicio, IdAnexo, IdMoneda, Monto, MontoOriginal,
     Total, Quantity, OriginalQuantity)
   SELECT IdBL, IdPackingList, x.IdServicio, x.IdAnexo, COALESCE(d.IdMoneda, idMonedaTabulador), x.Costo * tipoCambio, x.Costo,
@@ -494,7 +498,10 @@ BEGIN
   FROM (SELECT t.IdServicio, t.IdAnexo, t.Costo FROM ST_CostoTabulador t WHERE t.IdTabulador = IdQuotation
         UNION ALL SELECT e.IdServicio, e.IdAnexo, COALESCE(NULLIF(e.Total, 0), e.Costo) FROM ST_CargoExtraTabulador e
         WHERE e.IdTabulador = IdQuotation) x
-  JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = IdBL;
+  JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = IdBL
+  JOIN GT_Tabulador tb ON tb.IdTabulador = IdQuotation
+  WHERE (IdEquipment IS NULL OR IdEquipment <= 0 OR tb.IdEquipo IS NULL OR tb.IdEquipo = IdEquipment)
+    AND (BlDate IS NULL OR tb.Fecha IS NULL OR DATE(tb.Fecha) <= DATE(BlDate));
   SELECT c.IdCargoExtraDocumento, c.IdServicio, c.Monto FROM ST_CargoExtraDocumento c
   WHERE c.IdDocumentoTransporte = IdBL AND c.IdPackingList = IdPackingList AND c.Activo = 1;
 END //
