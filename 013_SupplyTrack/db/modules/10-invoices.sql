@@ -124,7 +124,8 @@ CREATE TABLE IF NOT EXISTS ST_RelRetentionInvoice (
 -- invoice's DateRequestCOVE) and the remittance dates, with the pedimento that holds each (FacturaXPedimento); when no
 -- invoice date is given, the invoice date interval picked (IntervalDefaultInvoice SemanaActual: this week, from Sunday;
 -- MesActual: this month); the supplier, customer, sender, receiver and carrier as typed (number / name); an entity's
--- session (IdEntidad, -1 for the company's) sees the invoices it supplies or buys. The status reads Open/Closed (Abierta/Cerrada) in the culture (Cultura): open (O) or not, as the Estatus filter takes it.
+-- session (IdEntidad, -1 for the company's) sees the invoices it supplies or buys (by the session's type, TipoSession: a
+-- supplier P those it supplies, a customer L those it buys). The status reads Open/Closed (Abierta/Cerrada) in the culture (Cultura): open (O) or not, as the Estatus filter takes it.
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_GetInvoicesReport(IN BusquedaAvanzada VARCHAR(10), IN NumeroFactura VARCHAR(50),
   IN Cove VARCHAR(50), IN IdProveedor INT, IN IdCliente INT, IN IdEnviadoPor INT, IN IdEnviadoA INT, IN Estatus VARCHAR(10),
@@ -172,7 +173,8 @@ BEGIN
          AND CONCAT(e.NumeroEntidad, ' / ', e.RazonSocial) LIKE CONCAT('%', EnviadoA, '%')))
     AND (NULLIF(Transportista, '') IS NULL OR EXISTS (SELECT 1 FROM GT_ENTIDADES e WHERE e.IdEntidad = fp.IdTransportista
          AND CONCAT(e.NumeroEntidad, ' / ', e.RazonSocial) LIKE CONCAT('%', Transportista, '%')))
-    AND (IdEntidad IS NULL OR IdEntidad <= 0 OR IdEntidad IN (f.IdProveedor, f.IdCliente))
+    AND (IdEntidad IS NULL OR IdEntidad <= 0 OR CASE TipoSession WHEN 'P' THEN f.IdProveedor = IdEntidad
+         WHEN 'L' THEN f.IdCliente = IdEntidad ELSE IdEntidad IN (f.IdProveedor, f.IdCliente) END)
     AND (NumeroPedimento IS NULL OR NumeroPedimento = '' OR pe.NumeroPedimento = NumeroPedimento)
     AND (IdTransportista IS NULL OR IdTransportista <= 0 OR fp.IdTransportista = IdTransportista)
     AND (NumeroParte IS NULL OR NumeroParte = '' OR EXISTS (SELECT 1 FROM FacturaDetalle d JOIN Parte pa ON pa.IdParte = d.IdParte
