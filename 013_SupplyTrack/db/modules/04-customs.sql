@@ -1305,7 +1305,8 @@ END //
 
 -- clsPrepedimento.ConsultarDetallesTraficoDisponiblesXPartida (a pedimento whose observations name its traffic): the
 -- lines of the traffic's invoices (ST_ShipmentTrafico by its number) of the partida's fraction not yet on a pedimento line,
--- of a traffic of the pedimento's operation (501: 1 import, 2 export), a fraction of its country, invoiced by its payment date
+-- of a traffic of the pedimento's operation (501: 1 import, 2 export), a fraction of its country, invoiced by its payment date,
+-- of the invoices its 505 registers linked to it (FacturaXPedimento) when it has any
 CREATE OR REPLACE PROCEDURE GT_ConsultarDetallesTraficoDisponibles(IN idCompania INT, IN trafico VARCHAR(50),
   IN idPrepedimento INT, IN tipoOperacion VARCHAR(2), IN idPaisOperacion INT, IN fechaPago VARCHAR(8), IN idPartida INT)
 BEGIN
@@ -1325,6 +1326,9 @@ BEGIN
     AND (idPaisOperacion IS NULL OR idPaisOperacion <= 0 OR EXISTS (SELECT 1 FROM GT_Fracciones fr WHERE fr.IdFraccion = d.IdFraccion
          AND fr.IdPais = idPaisOperacion))
     AND (NULLIF(fechaPago, '') IS NULL OR DATE(f.FechaFactura) <= STR_TO_DATE(fechaPago, '%Y%m%d'))
+    AND (idPrepedimento IS NULL OR idPrepedimento <= 0
+         OR NOT EXISTS (SELECT 1 FROM FacturaXPedimento x WHERE x.IdPrepedimento = idPrepedimento)
+         OR EXISTS (SELECT 1 FROM FacturaXPedimento x WHERE x.IdPrepedimento = idPrepedimento AND x.IdFactura = f.IdFactura))
   ORDER BY f.IdFactura, d.Item;
 END //
 DELIMITER ;
