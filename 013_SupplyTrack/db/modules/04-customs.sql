@@ -1013,7 +1013,8 @@ CREATE TABLE IF NOT EXISTS GT_DiferenciasContribucionXPedimentoSAAIM3 (
 DELIMITER //
 -- clsPrepedimento.InsertarPedimentoSAAIM3: the pedimento of a 501 record (with its 506 dates, 511 observations and, for a
 -- rectification, its 701 original): its patent (GT_PATENTES), clave (GT_ClavesPedimento), aduanas (catalogue 44),
--- transports (catalogue 3) and goods' destination (catalogue 24101, by its SAT code) looked up by their codes; a pedimento
+-- transports (catalogue 3) and goods' destination (catalogue 24101, by its SAT code) looked up by their codes, the
+-- importer/exporter's RFC and the broker's CURP as the file declares them (EntidadOperacionRFC, AgenteAduanalCurp); a pedimento
 -- of that number, patent, aduana, company and operation is updated (PedimentoNuevo False; the rates, contributions,
 -- identifiers, guides, transport, containers and seals an earlier file gave are dropped, the file gives them again), else
 -- one is added (True). Mensaje names what was not found.
@@ -1074,7 +1075,7 @@ proc: BEGIN
         FechaPresentacion, FechaPago, FechaOriginal, NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente,
         FechaEntrada, Referencia, IdEntidadDespacho, Activo, CreatedBy, IdEntidadOperacion, TipoCambio, MultiUbicacion,
         IdTransporteEntrada, IdTransporteArribo, IdTransporteSalida, IdAduanaES, PesoBruto, Fletes, Seguros, Embalajes,
-        OtrosIncrementables, Observaciones, Login, CreationDate, IdDestinoOrigen)
+        OtrosIncrementables, Observaciones, Login, CreationDate, IdDestinoOrigen, EntidadOperacionRFC, AgenteAduanalCurp)
       VALUES (idCompania, CAST(tipoOperacion AS INT), vIdClave, vIdOriginal, COALESCE(rectificacion, 0),
         COALESCE(vFechaEntrada, vFechaPago), vFechaPago, NULL, numeroPedimento, vIdAduana, aduanaDespacho, vIdPatente, patente,
         vFechaEntrada, NULLIF(referencia, ''), idEntidadDespacho, 1, 'S', idEntidadOperacion, tipoCambio, 0,
@@ -1082,7 +1083,8 @@ proc: BEGIN
         (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteArribo),
         (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteSalida),
         vIdAduanaES, pesoBruto, fletes, seguros, embalajes, otrosIncrementables, NULLIF(observaciones, ''), login, NOW(),
-        (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 24101 AND c.Codigo = destinoOrigen));
+        (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 24101 AND c.Codigo = destinoOrigen),
+        NULLIF(rfcEntidadOperacion, ''), NULLIF(curpAgenteAduanal, ''));
     SELECT '' AS Mensaje, LAST_INSERT_ID() AS IdPrepedimento, vIdPais AS IdPaisOperacion, 'True' AS PedimentoNuevo;
   ELSE
     UPDATE GT_Prepedimento g SET g.IdClavePedimento = vIdClave, g.IdPrepedimentoRectificado = COALESCE(vIdOriginal, g.IdPrepedimentoRectificado),
@@ -1093,7 +1095,9 @@ proc: BEGIN
         g.TipoCambio = tipoCambio, g.IdAduanaES = COALESCE(vIdAduanaES, g.IdAduanaES), g.PesoBruto = pesoBruto,
         g.Fletes = fletes, g.Seguros = seguros, g.Embalajes = embalajes, g.OtrosIncrementables = otrosIncrementables,
         g.Observaciones = COALESCE(NULLIF(observaciones, ''), g.Observaciones),
-        g.IdDestinoOrigen = COALESCE((SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 24101 AND c.Codigo = destinoOrigen), g.IdDestinoOrigen)
+        g.IdDestinoOrigen = COALESCE((SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 24101 AND c.Codigo = destinoOrigen), g.IdDestinoOrigen),
+        g.EntidadOperacionRFC = COALESCE(NULLIF(rfcEntidadOperacion, ''), g.EntidadOperacionRFC),
+        g.AgenteAduanalCurp = COALESCE(NULLIF(curpAgenteAduanal, ''), g.AgenteAduanalCurp)
       WHERE g.IdPrepedimento = vIdPrepedimento;
     -- what the file gives again replaces what an earlier file gave
     DELETE FROM GT_TasasXPedimentoSAAIM3 WHERE IdPrepedimento = vIdPrepedimento;
@@ -1109,7 +1113,8 @@ proc: BEGIN
 END //
 
 -- clsPrepedimento.InsertarFacturaPedimentoSAAIM3: a 505 invoice of the pedimento: the company's invoice of that number
--- whose supplier (import) or customer (export) has the RFC given is linked to the pedimento (idFactura 0: none such);
+-- whose supplier (import) or customer (export) has the RFC given is linked to the pedimento (idFactura 0: none such),
+-- the link keeping the invoice as the 505 declares it (date, incoterm, values, currency factor, name, country, company RFC);
 -- Mensaje ErrorIdMoneda when the currency's ISO code is not in the catalogue
 CREATE OR REPLACE PROCEDURE GT_InsertarFacturaPedimentoSAAIM3(IN idCompania INT, IN idPrepedimento INT,
   IN numeroFactura VARCHAR(50), IN fecha VARCHAR(8), IN incoterm VARCHAR(5), IN moneda VARCHAR(3), IN valorFactura DECIMAL(18,4),
@@ -1131,6 +1136,10 @@ proc: BEGIN
   IF vIdFactura IS NOT NULL AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento x WHERE x.IdFactura = vIdFactura AND x.IdPrepedimento = idPrepedimento) THEN
     INSERT INTO FacturaXPedimento (IdFactura, IdPrepedimento) VALUES (vIdFactura, idPrepedimento);
   END IF;
+  UPDATE FacturaXPedimento x SET x.FechaFactura = STR_TO_DATE(NULLIF(NULLIF(fecha, ''), '19000101'), '%Y%m%d'),
+      x.Incoterm = NULLIF(incoterm, ''), x.ValorFactura = valorFactura, x.FactorMoneda = factorMoneda, x.ValorUSD = valorUSD,
+      x.RazonSocial = NULLIF(razonSocial, ''), x.IdPaisOperacion = idPaisOperacion, x.RFCCompania = NULLIF(RFCCompania, '')
+    WHERE x.IdFactura = vIdFactura AND x.IdPrepedimento = idPrepedimento;
   SELECT COALESCE(vIdFactura, 0) AS idFactura, '' AS Mensaje;
 END //
 
@@ -1275,7 +1284,7 @@ BEGIN
 END //
 
 -- clsPrepedimento.InsertarDescargosXPedimentoSAAIM3 (ST_CreatePedimentoDescargo): an original pedimento the pedimento
--- discharges (512): the original's patent, aduana, clave, fraction and unit by their codes; the one of the id given
+-- discharges (512): the original's patent, aduana, clave, fraction and unit by their codes, its year as typed; the one of the id given
 -- (Pop_AddPrepedimentoDescargos' Update) is replaced
 CREATE OR REPLACE PROCEDURE ST_CreatePedimentoDescargo(IN idPrepedimento INT, IN numeroPedimentoOriginal VARCHAR(20),
   IN numeroPatenteOriginal VARCHAR(4), IN seccionAduaneraOriginal VARCHAR(3), IN claveDocumentoOriginal VARCHAR(3),
@@ -1283,18 +1292,21 @@ CREATE OR REPLACE PROCEDURE ST_CreatePedimentoDescargo(IN idPrepedimento INT, IN
   IN cantidadMercanciaDescargada DECIMAL(18,4), IN IdPrepedimentoDescargo INT, IN Active TINYINT, IN AnioPedimentoOriginal VARCHAR(4))
 BEGIN
   REPLACE INTO GT_PrepedimentoDescargo (IdPrepedimentoDescargo, IdPrepedimento, NumeroPedimentoOriginal, IdPatenteOriginal,
-      IdAduanaOriginal, IdClaveOriginal, IdFraccionOriginal, IdUnidadMedidaOriginal, CantidadDescargada, FechaOperacionOriginal, Activo)
+      IdAduanaOriginal, IdClaveOriginal, IdFraccionOriginal, IdUnidadMedidaOriginal, CantidadDescargada, FechaOperacionOriginal, Activo,
+      AnioPedimentoOriginal)
     VALUES (IdPrepedimentoDescargo, idPrepedimento, CAST(numeroPedimentoOriginal AS INT),
       (SELECT MIN(t.IdPatente) FROM GT_PATENTES t WHERE t.Numero = numeroPatenteOriginal),
       (SELECT MAX(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = seccionAduaneraOriginal),
       (SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = claveDocumentoOriginal),
       (SELECT MIN(f.IdFraccion) FROM GT_Fracciones f WHERE f.Fraccion = fraccionArancelariaOriginal),
       (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Codigo = CAST(unidadMedidaOriginal AS CHAR)),
-      cantidadMercanciaDescargada, fechaOperacionOriginal, COALESCE(Active, 1));
+      cantidadMercanciaDescargada, fechaOperacionOriginal, COALESCE(Active, 1), NULLIF(AnioPedimentoOriginal, ''));
 END //
 
 -- clsPrepedimento.ConsultarDetallesTraficoDisponiblesXPartida (a pedimento whose observations name its traffic): the
--- lines of the traffic's invoices (ST_ShipmentTrafico by its number) of the partida's fraction not yet on a pedimento line
+-- lines of the traffic's invoices (ST_ShipmentTrafico by its number) of the partida's fraction not yet on a pedimento line,
+-- of a traffic of the pedimento's operation (501: 1 import, 2 export), a fraction of its country, invoiced by its payment date,
+-- of the invoices its 505 registers linked to it (FacturaXPedimento) when it has any
 CREATE OR REPLACE PROCEDURE GT_ConsultarDetallesTraficoDisponibles(IN idCompania INT, IN trafico VARCHAR(50),
   IN idPrepedimento INT, IN tipoOperacion VARCHAR(2), IN idPaisOperacion INT, IN fechaPago VARCHAR(8), IN idPartida INT)
 BEGIN
@@ -1310,6 +1322,13 @@ BEGIN
     JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPartida = idPartida AND x.IdFraccion = d.IdFraccion
   WHERE t.TrackingNumber = trafico AND t.IdCompany = idCompania AND d.CantidadActual > 0
     AND NOT EXISTS (SELECT 1 FROM GT_DetallePrepedimento p WHERE p.IdDetalleFactura = d.IdDetalleFactura)
+    AND (NULLIF(tipoOperacion, '') IS NULL OR t.OperationType IN (tipoOperacion, CASE tipoOperacion WHEN '1' THEN 'I' WHEN '2' THEN 'E' END))
+    AND (idPaisOperacion IS NULL OR idPaisOperacion <= 0 OR EXISTS (SELECT 1 FROM GT_Fracciones fr WHERE fr.IdFraccion = d.IdFraccion
+         AND fr.IdPais = idPaisOperacion))
+    AND (NULLIF(fechaPago, '') IS NULL OR DATE(f.FechaFactura) <= STR_TO_DATE(fechaPago, '%Y%m%d'))
+    AND (idPrepedimento IS NULL OR idPrepedimento <= 0
+         OR NOT EXISTS (SELECT 1 FROM FacturaXPedimento x WHERE x.IdPrepedimento = idPrepedimento)
+         OR EXISTS (SELECT 1 FROM FacturaXPedimento x WHERE x.IdPrepedimento = idPrepedimento AND x.IdFactura = f.IdFactura))
   ORDER BY f.IdFactura, d.Item;
 END //
 DELIMITER ;
