@@ -2021,7 +2021,9 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosNotificacionPrepedimento(IN
 BEGIN
   SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
   FROM GT_USERS u
-  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+  WHERE (u.Login = login OR u.Login = (SELECT p.Autorizo FROM GT_Prepedimento p WHERE p.IdPrepedimento = id))
+    AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> ''
+    AND (idCompany IS NULL OR idCompany <= 0 OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = idCompany));
 END //
 -- clsNotificaciones.ConsultarDatosNotificacionPrepedimento: the prepedimento's data merged into its notification
 -- (Referencia for the subject) and the acting user's (URG_Email, the sender)

@@ -1418,7 +1418,9 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosCarrierSelection(IN id INT,
 BEGIN
   SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
   FROM GT_USERS u
-  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> ''
+    AND EXISTS (SELECT 1 FROM ST_PrePackingList p WHERE p.IdPrePackingList = id AND (idCompany IS NULL OR idCompany <= 0 OR p.IdCompany = idCompany))
+    AND (idCompany IS NULL OR idCompany <= 0 OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = idCompany));
 END //
 DELIMITER ;
 -- Pop_PackingListSettings' packages and packageless merchandise grids: the final location (a receiver's location of the
@@ -1435,14 +1437,18 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosNotificacionDocumentoTransp
 BEGIN
   SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
   FROM GT_USERS u
-  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+  WHERE (u.Login = login OR u.Login = (SELECT d.CreatedBy FROM ST_DocumentoTransporte d WHERE d.IdDocumentoTransporte = id))
+    AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> ''
+    AND (idCompany IS NULL OR idCompany <= 0 OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = idCompany));
 END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosNotificacionPackingList(IN id INT, IN actores VARCHAR(500),
   IN login VARCHAR(50), IN idCompany INT)
 BEGIN
   SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
   FROM GT_USERS u
-  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+  WHERE (u.Login = login OR u.Login = (SELECT d.CreatedBy FROM ST_DocumentoTransporte d WHERE d.IdDocumentoTransporte = id))
+    AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> ''
+    AND (idCompany IS NULL OR idCompany <= 0 OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = idCompany));
 END //
 -- clsNotificaciones.ConsultarDatosNotificacionDocumentoTransporte: the document (Guia1 for the subject and the
 -- attachments' names, URG_Email the acting user's, the sender), then its shippers, receivers, final location and

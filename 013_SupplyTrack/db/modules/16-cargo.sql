@@ -353,7 +353,9 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosCargoRelease(IN id INT, IN 
 BEGIN
   SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
   FROM GT_USERS u
-  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> ''
+    AND EXISTS (SELECT 1 FROM CargoRelease c WHERE c.IdCargoRelease = id AND (idCompany IS NULL OR idCompany <= 0 OR c.IdCompany = idCompany))
+    AND (idCompany IS NULL OR idCompany <= 0 OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = idCompany));
 END //
 -- clsCargoRelease.ConsultarDatosImpresionCargoRelase (ImpresionDocumentos?Tipo=CR, AttachedFileBLL.GetCargoRelease): the
 -- cargo release's print-out: its header with the location it leaves from, and its lines

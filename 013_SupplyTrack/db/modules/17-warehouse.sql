@@ -491,21 +491,27 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosRecepcionUbicacion(IN id IN
 BEGIN
   SELECT u.Login, u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
   FROM GT_USERS u
-  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+  WHERE (u.Login = login OR u.Login = (SELECT r.Login FROM Reception r WHERE r.IdReception = id))
+    AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> ''
+    AND (idCompany IS NULL OR idCompany <= 0 OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = idCompany));
 END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosRecepcionUbicacionYMS(IN id INT, IN actores VARCHAR(500), IN login VARCHAR(50),
   IN idCompany INT)
 BEGIN
   SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
   FROM GT_USERS u
-  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+  WHERE (u.Login = login OR u.Login = (SELECT r.Login FROM YMSReception r WHERE r.IdYMSReception = id))
+    AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> ''
+    AND (idCompany IS NULL OR idCompany <= 0 OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = idCompany));
 END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosWWithdrawal(IN id INT, IN actores VARCHAR(500), IN login VARCHAR(50),
   IN idCompany INT)
 BEGIN
   SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
   FROM GT_USERS u
-  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+  WHERE (u.Login = login OR u.Login = (SELECT w.Login FROM ST_WWithdrawal w WHERE w.IdWWithdrawal = id))
+    AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> ''
+    AND (idCompany IS NULL OR idCompany <= 0 OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = idCompany));
 END //
 DELIMITER ;
 -- the WMS statuses as Pop_AddStatusWMS keeps them (CatStatusWMSDAL): a description, a type (W: the status moves the
