@@ -490,7 +490,7 @@ BEGIN
   END IF;
 END //
 -- MaterialGroupTarifaBLL.UpdateRelatedParts / UpdateRelatedInvoices (Pag_GroupMassUpdate's "update materials" and
--- "update invoices"): the group's tariff data given to its materials (ActualizarPartes, as
+-- "update invoices"): the group's tariff data and US material type (IdPartType) given to its materials (ActualizarPartes, as
 -- UpdateInformacionArancelariaMaterialGroup) or its HTS code to their invoice lines (ActualizarFacturas), a history row
 -- of the group kept for each material or line changed with its value before
 CREATE OR REPLACE PROCEDURE ST_InsertMaterialGroupHistoric(IN IdMaterialGroup INT, IN IdTipoMaterialNew INT,
@@ -506,6 +506,7 @@ BEGIN
     FROM Parte p LEFT JOIN GT_Fracciones fo ON fo.Fraccion = p.Fraccion AND fo.IdPais = p.IdPais
     WHERE p.IdGroup = IdMaterialGroup;
     CALL UpdateInformacionArancelariaMaterialGroup(IdMaterialGroup, IdTipoMaterialNew, IdFraccionNew, IdUMTNew, IdPais);
+    UPDATE Parte p SET p.IdPartType = IdPartType WHERE p.IdGroup = IdMaterialGroup AND IdPartType IS NOT NULL;
   ELSEIF `Option` = 'ActualizarFacturas' AND IdFraccionNew IS NOT NULL THEN
     INSERT INTO ST_MaterialGroupHistoric (IdMaterialGroup, IdMaterial, IdDetalleFactura, IdFraccionOld, IdFraccionNew,
       IdPaisNew, UserLogin, ModifiedDate)
@@ -2429,6 +2430,23 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_PrepedimentoHeader (
 -- The goods' destinations a pre-pedimento names (domain 24101, by their SAT code)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, StringVar1, Activo) VALUES
   (24101, 24101, '1', 'Destino interior del país', '1', 1), (24102, 24101, '2', 'Franja o región fronteriza', '2', 1);
+-- What a pre-pedimento of a mass loading (ST_AplicarPrepedimentoDML) also keeps and SelectObjectPedimento gives back: its
+-- tracking number, the SAAI M3 date and transfer marks, the real regime, electronic and modulated marks, and the original
+-- pedimento of a rectification (number, patent, customs section, key, operation and payment dates)
+ALTER TABLE GT_Prepedimento
+  ADD COLUMN IF NOT EXISTS TrackingNumber VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS DateSAAIM3 DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS Transferencia TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS TransferenciaOBRILIO TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdRegimenReal INT NULL,
+  ADD COLUMN IF NOT EXISTS Electronico VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS Modulado TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS NumeroPedimentoOriginal VARCHAR(30) NULL,
+  ADD COLUMN IF NOT EXISTS PatenteAduanalOriginal VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS AduanaSeccionOriginal VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS ClaveDocumentoOriginal VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS FechaOperacionOriginal DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS FechaPagoRectificacion DATETIME NULL;
 
 DELIMITER //
 -- Upload of a PrepedimentoHeader file (layout NumeroPedimento, Patente, AduanaSeccion, NumeroEntidadDespacho, Referencia, TipoOperacion, ClavePedimento, Regimen,
@@ -2470,8 +2488,10 @@ END //
 
 -- A pre-pedimento of a mass loading stored (PedimentoBLL.AplicarPrepedimentoDTML): the one of that id changed, else a
 -- new one of the company (status P, created by D); dates come as dd/MM/yyyy; the extraction date, multi-location,
--- electronic payment, the complete pedimento's acknowledgment and the rectification's reason are kept too. The header's
--- snapshots of the entities and locations (the parameters after the header's own columns) are taken and not kept.
+-- electronic payment, the complete pedimento's acknowledgment and the rectification's reason are kept too, and the
+-- header's snapshots of the entities, agent and locations and its SAT pedimento file (GT_Prepedimento's snapshot columns,
+-- as GT_AplicarPrepedimento keeps them), its tracking number, SAAI M3 marks and a rectification's original pedimento (one
+-- given empty keeps the stored one; the Login the code passes is always null).
 -- Returns the pre-pedimento's id.
 CREATE OR REPLACE PROCEDURE ST_AplicarPrepedimentoDML(IN idPrepedimento VARCHAR(500), IN tipoOperacion VARCHAR(500), IN referencia VARCHAR(500), IN idEntidadOperacion VARCHAR(500),
   IN idEntidadDespacho VARCHAR(500), IN idUbicacion VARCHAR(500), IN tipoCambio VARCHAR(500), IN activo VARCHAR(500),
@@ -2523,7 +2543,37 @@ BEGIN
       fletes AS v_fletes, embalajes AS v_embalajes, otrosIncrementables AS v_otrosIncrementables, marcasBultos AS v_marcasBultos,
       IdPedimentoARectificar AS v_IdPedimentoARectificar, FechaOriginal AS v_FechaOriginal, bulks AS v_bulks, Rectificacion AS v_Rectificacion,
       DateExtraction AS v_DateExtraction, multiLocation AS v_multiLocation, ElectronicPayment AS v_ElectronicPayment,
-      ElectronicAcknowledgePedComplete AS v_ElectronicAcknowledgePedComplete, MotivoRectificacion AS v_MotivoRectificacion) v
+      ElectronicAcknowledgePedComplete AS v_ElectronicAcknowledgePedComplete, MotivoRectificacion AS v_MotivoRectificacion,
+      EntidadOperacionRazonSocial AS v_EntidadOperacionRazonSocial, EntidadOperacionNumeroEntidad AS v_EntidadOperacionNumeroEntidad,
+      EntidadOperacionRFC AS v_EntidadOperacionRFC, EntidadOperacionTelefono AS v_EntidadOperacionTelefono,
+      EntidadOperacionContacto AS v_EntidadOperacionContacto, EntidadOperacionEmail AS v_EntidadOperacionEmail,
+      EntidadOperacionCurp AS v_EntidadOperacionCurp, EntidadOperacionStreet AS v_EntidadOperacionStreet,
+      EntidadOperacionExtNumber AS v_EntidadOperacionExtNumber, EntidadOperacionIntNumber AS v_EntidadOperacionIntNumber,
+      EntidadOperacionNeighborhood AS v_EntidadOperacionNeighborhood, EntidadOperacionEstado AS v_EntidadOperacionEstado,
+      EntidadOperacionCiudad AS v_EntidadOperacionCiudad, EntidadOperacionCodigoPostal AS v_EntidadOperacionCodigoPostal,
+      UbicacionMercanciaNumeroUbicacion AS v_UbicacionMercanciaNumeroUbicacion, UbicacionMercanciaTipoUbicacion AS v_UbicacionMercanciaTipoUbicacion,
+      UbicacionMercanciaDescripcion AS v_UbicacionMercanciaDescripcion, UbicacionMercanciaDireccion AS v_UbicacionMercanciaDireccion,
+      UbicacionMercanciaCP AS v_UbicacionMercanciaCP, UbicacionMercanciaEstado AS v_UbicacionMercanciaEstado,
+      UbicacionMercanciaCiudad AS v_UbicacionMercanciaCiudad, UbicacionPedimentoNumeroUbicacion AS v_UbicacionPedimentoNumeroUbicacion,
+      UbicacionPedimentoTipoUbicacion AS v_UbicacionPedimentoTipoUbicacion, UbicacionPedimentoDescripcion AS v_UbicacionPedimentoDescripcion,
+      UbicacionPedimentoDireccion AS v_UbicacionPedimentoDireccion, UbicacionPedimentoCP AS v_UbicacionPedimentoCP,
+      UbicacionPedimentoEstado AS v_UbicacionPedimentoEstado, UbicacionPedimentoCiudad AS v_UbicacionPedimentoCiudad,
+      EntidadDespachoRazonSocial AS v_EntidadDespachoRazonSocial, EntidadDespachoNumeroEntidad AS v_EntidadDespachoNumeroEntidad,
+      EntidadDespachoRFC AS v_EntidadDespachoRFC, EntidadDespachoDireccion AS v_EntidadDespachoDireccion,
+      EntidadDespachoTelefono AS v_EntidadDespachoTelefono, EntidadDespachoContacto AS v_EntidadDespachoContacto,
+      EntidadDespachoEmail AS v_EntidadDespachoEmail, EntidadDespachoEstado AS v_EntidadDespachoEstado,
+      EntidadDespachoCiudad AS v_EntidadDespachoCiudad, EntidadDespachoCodigoPostal AS v_EntidadDespachoCodigoPostal,
+      AgenteAduanalNombre AS v_AgenteAduanalNombre, AgenteAduanalRFC AS v_AgenteAduanalRFC, AgenteAduanalCurp AS v_AgenteAduanalCurp,
+      EntidadOperacionIdPais AS v_EntidadOperacionIdPais, EntidadOperacionIdEstado AS v_EntidadOperacionIdEstado,
+      EntidadOperacionIdCiudad AS v_EntidadOperacionIdCiudad, UbicacionMercanciaIdPais AS v_UbicacionMercanciaIdPais,
+      UbicacionMercanciaIdEstado AS v_UbicacionMercanciaIdEstado, UbicacionMercanciaIdCiudad AS v_UbicacionMercanciaIdCiudad,
+      UbicacionPedimentoIdPais AS v_UbicacionPedimentoIdPais, UbicacionPedimentoIdEstado AS v_UbicacionPedimentoIdEstado,
+      UbicacionPedimentoIdCiudad AS v_UbicacionPedimentoIdCiudad, EntidadDespachoIdPais AS v_EntidadDespachoIdPais,
+      EntidadDespachoIdEstado AS v_EntidadDespachoIdEstado, EntidadDespachoIdCiudad AS v_EntidadDespachoIdCiudad, IdPedimentoSat AS v_IdPedimentoSat,
+      trackingNumber AS v_trackingNumber, DateSAAIM3 AS v_DateSAAIM3, Transferencia AS v_Transferencia, TransferenciaOBRILIO AS v_TransferenciaOBRILIO,
+      IdRegimenReal AS v_IdRegimenReal, Electronico AS v_Electronico, Modulado AS v_Modulado, NumeroPedimentoOriginal AS v_NumeroPedimentoOriginal,
+      PatenteAduanalOriginal AS v_PatenteAduanalOriginal, AduanaSeccionOriginal AS v_AduanaSeccionOriginal, ClaveDocumentoOriginal AS v_ClaveDocumentoOriginal,
+      FechaOperacionOriginal AS v_FechaOperacionOriginal, fechaPagoRectificacion AS v_fechaPagoRectificacion) v
   SET p.TipoOperacion = CAST(v.v_tipoOperacion AS SIGNED), p.Referencia = v.v_referencia,
       p.IdEntidadOperacion = CAST(v.v_idEntidadOperacion AS SIGNED), p.IdEntidadDespacho = NULLIF(CAST(v.v_idEntidadDespacho AS SIGNED), 0),
       p.IdUbicacion = NULLIF(CAST(v.v_idUbicacion AS SIGNED), 0), p.TipoCambio = CAST(v.v_tipoCambio AS DECIMAL(18,4)),
@@ -2554,7 +2604,74 @@ BEGIN
       p.MultiUbicacion = CASE WHEN v.v_multiLocation IN ('1', 'True', 'true') THEN 1 WHEN v.v_multiLocation IN ('0', 'False', 'false') THEN 0 ELSE p.MultiUbicacion END,
       p.ElectronicPayment = CASE WHEN v.v_ElectronicPayment IN ('1', 'True', 'true') THEN 1 WHEN v.v_ElectronicPayment IN ('0', 'False', 'false') THEN 0 ELSE p.ElectronicPayment END,
       p.ElectronicAcknowledgePedComplete = COALESCE(NULLIF(TRIM(v.v_ElectronicAcknowledgePedComplete), ''), p.ElectronicAcknowledgePedComplete),
-      p.MotivoRectificacion = COALESCE(NULLIF(TRIM(v.v_MotivoRectificacion), ''), p.MotivoRectificacion)
+      p.MotivoRectificacion = COALESCE(NULLIF(TRIM(v.v_MotivoRectificacion), ''), p.MotivoRectificacion),
+      p.EntidadOperacionRazonSocial = COALESCE(NULLIF(TRIM(v.v_EntidadOperacionRazonSocial), ''), p.EntidadOperacionRazonSocial),
+      p.EntidadOperacionNumeroEntidad = COALESCE(NULLIF(TRIM(v.v_EntidadOperacionNumeroEntidad), ''), p.EntidadOperacionNumeroEntidad),
+      p.EntidadOperacionRFC = COALESCE(NULLIF(TRIM(v.v_EntidadOperacionRFC), ''), p.EntidadOperacionRFC),
+      p.EntidadOperacionTelefono = COALESCE(NULLIF(TRIM(v.v_EntidadOperacionTelefono), ''), p.EntidadOperacionTelefono),
+      p.EntidadOperacionContacto = COALESCE(NULLIF(TRIM(v.v_EntidadOperacionContacto), ''), p.EntidadOperacionContacto),
+      p.EntidadOperacionEmail = COALESCE(NULLIF(TRIM(v.v_EntidadOperacionEmail), ''), p.EntidadOperacionEmail),
+      p.EntidadOperacionCurp = COALESCE(NULLIF(TRIM(v.v_EntidadOperacionCurp), ''), p.EntidadOperacionCurp),
+      p.EntidadOperacionStreet = COALESCE(NULLIF(TRIM(v.v_EntidadOperacionStreet), ''), p.EntidadOperacionStreet),
+      p.EntidadOperacionExtNumber = COALESCE(NULLIF(TRIM(v.v_EntidadOperacionExtNumber), ''), p.EntidadOperacionExtNumber),
+      p.EntidadOperacionIntNumber = COALESCE(NULLIF(TRIM(v.v_EntidadOperacionIntNumber), ''), p.EntidadOperacionIntNumber),
+      p.EntidadOperacionNeighborhood = COALESCE(NULLIF(TRIM(v.v_EntidadOperacionNeighborhood), ''), p.EntidadOperacionNeighborhood),
+      p.EntidadOperacionEstado = COALESCE(NULLIF(TRIM(v.v_EntidadOperacionEstado), ''), p.EntidadOperacionEstado),
+      p.EntidadOperacionCiudad = COALESCE(NULLIF(TRIM(v.v_EntidadOperacionCiudad), ''), p.EntidadOperacionCiudad),
+      p.EntidadOperacionCodigoPostal = COALESCE(NULLIF(TRIM(v.v_EntidadOperacionCodigoPostal), ''), p.EntidadOperacionCodigoPostal),
+      p.UbicacionMercanciaNumeroUbicacion = COALESCE(NULLIF(TRIM(v.v_UbicacionMercanciaNumeroUbicacion), ''), p.UbicacionMercanciaNumeroUbicacion),
+      p.UbicacionMercanciaTipoUbicacion = COALESCE(NULLIF(TRIM(v.v_UbicacionMercanciaTipoUbicacion), ''), p.UbicacionMercanciaTipoUbicacion),
+      p.UbicacionMercanciaDescripcion = COALESCE(NULLIF(TRIM(v.v_UbicacionMercanciaDescripcion), ''), p.UbicacionMercanciaDescripcion),
+      p.UbicacionMercanciaDireccion = COALESCE(NULLIF(TRIM(v.v_UbicacionMercanciaDireccion), ''), p.UbicacionMercanciaDireccion),
+      p.UbicacionMercanciaCP = COALESCE(NULLIF(TRIM(v.v_UbicacionMercanciaCP), ''), p.UbicacionMercanciaCP),
+      p.UbicacionMercanciaEstado = COALESCE(NULLIF(TRIM(v.v_UbicacionMercanciaEstado), ''), p.UbicacionMercanciaEstado),
+      p.UbicacionMercanciaCiudad = COALESCE(NULLIF(TRIM(v.v_UbicacionMercanciaCiudad), ''), p.UbicacionMercanciaCiudad),
+      p.UbicacionPedimentoNumeroUbicacion = COALESCE(NULLIF(TRIM(v.v_UbicacionPedimentoNumeroUbicacion), ''), p.UbicacionPedimentoNumeroUbicacion),
+      p.UbicacionPedimentoTipoUbicacion = COALESCE(NULLIF(TRIM(v.v_UbicacionPedimentoTipoUbicacion), ''), p.UbicacionPedimentoTipoUbicacion),
+      p.UbicacionPedimentoDescripcion = COALESCE(NULLIF(TRIM(v.v_UbicacionPedimentoDescripcion), ''), p.UbicacionPedimentoDescripcion),
+      p.UbicacionPedimentoDireccion = COALESCE(NULLIF(TRIM(v.v_UbicacionPedimentoDireccion), ''), p.UbicacionPedimentoDireccion),
+      p.UbicacionPedimentoCP = COALESCE(NULLIF(TRIM(v.v_UbicacionPedimentoCP), ''), p.UbicacionPedimentoCP),
+      p.UbicacionPedimentoEstado = COALESCE(NULLIF(TRIM(v.v_UbicacionPedimentoEstado), ''), p.UbicacionPedimentoEstado),
+      p.UbicacionPedimentoCiudad = COALESCE(NULLIF(TRIM(v.v_UbicacionPedimentoCiudad), ''), p.UbicacionPedimentoCiudad),
+      p.EntidadDespachoRazonSocial = COALESCE(NULLIF(TRIM(v.v_EntidadDespachoRazonSocial), ''), p.EntidadDespachoRazonSocial),
+      p.EntidadDespachoNumeroEntidad = COALESCE(NULLIF(TRIM(v.v_EntidadDespachoNumeroEntidad), ''), p.EntidadDespachoNumeroEntidad),
+      p.EntidadDespachoRFC = COALESCE(NULLIF(TRIM(v.v_EntidadDespachoRFC), ''), p.EntidadDespachoRFC),
+      p.EntidadDespachoDireccion = COALESCE(NULLIF(TRIM(v.v_EntidadDespachoDireccion), ''), p.EntidadDespachoDireccion),
+      p.EntidadDespachoTelefono = COALESCE(NULLIF(TRIM(v.v_EntidadDespachoTelefono), ''), p.EntidadDespachoTelefono),
+      p.EntidadDespachoContacto = COALESCE(NULLIF(TRIM(v.v_EntidadDespachoContacto), ''), p.EntidadDespachoContacto),
+      p.EntidadDespachoEmail = COALESCE(NULLIF(TRIM(v.v_EntidadDespachoEmail), ''), p.EntidadDespachoEmail),
+      p.EntidadDespachoEstado = COALESCE(NULLIF(TRIM(v.v_EntidadDespachoEstado), ''), p.EntidadDespachoEstado),
+      p.EntidadDespachoCiudad = COALESCE(NULLIF(TRIM(v.v_EntidadDespachoCiudad), ''), p.EntidadDespachoCiudad),
+      p.EntidadDespachoCodigoPostal = COALESCE(NULLIF(TRIM(v.v_EntidadDespachoCodigoPostal), ''), p.EntidadDespachoCodigoPostal),
+      p.AgenteAduanalNombre = COALESCE(NULLIF(TRIM(v.v_AgenteAduanalNombre), ''), p.AgenteAduanalNombre),
+      p.AgenteAduanalRFC = COALESCE(NULLIF(TRIM(v.v_AgenteAduanalRFC), ''), p.AgenteAduanalRFC),
+      p.AgenteAduanalCurp = COALESCE(NULLIF(TRIM(v.v_AgenteAduanalCurp), ''), p.AgenteAduanalCurp),
+      p.EntidadOperacionIdPais = COALESCE(NULLIF(CAST(NULLIF(TRIM(v.v_EntidadOperacionIdPais), '') AS SIGNED), 0), p.EntidadOperacionIdPais),
+      p.EntidadOperacionIdEstado = COALESCE(NULLIF(CAST(NULLIF(TRIM(v.v_EntidadOperacionIdEstado), '') AS SIGNED), 0), p.EntidadOperacionIdEstado),
+      p.EntidadOperacionIdCiudad = COALESCE(NULLIF(CAST(NULLIF(TRIM(v.v_EntidadOperacionIdCiudad), '') AS SIGNED), 0), p.EntidadOperacionIdCiudad),
+      p.UbicacionMercanciaIdPais = COALESCE(NULLIF(CAST(NULLIF(TRIM(v.v_UbicacionMercanciaIdPais), '') AS SIGNED), 0), p.UbicacionMercanciaIdPais),
+      p.UbicacionMercanciaIdEstado = COALESCE(NULLIF(CAST(NULLIF(TRIM(v.v_UbicacionMercanciaIdEstado), '') AS SIGNED), 0), p.UbicacionMercanciaIdEstado),
+      p.UbicacionMercanciaIdCiudad = COALESCE(NULLIF(CAST(NULLIF(TRIM(v.v_UbicacionMercanciaIdCiudad), '') AS SIGNED), 0), p.UbicacionMercanciaIdCiudad),
+      p.UbicacionPedimentoIdPais = COALESCE(NULLIF(CAST(NULLIF(TRIM(v.v_UbicacionPedimentoIdPais), '') AS SIGNED), 0), p.UbicacionPedimentoIdPais),
+      p.UbicacionPedimentoIdEstado = COALESCE(NULLIF(CAST(NULLIF(TRIM(v.v_UbicacionPedimentoIdEstado), '') AS SIGNED), 0), p.UbicacionPedimentoIdEstado),
+      p.UbicacionPedimentoIdCiudad = COALESCE(NULLIF(CAST(NULLIF(TRIM(v.v_UbicacionPedimentoIdCiudad), '') AS SIGNED), 0), p.UbicacionPedimentoIdCiudad),
+      p.EntidadDespachoIdPais = COALESCE(NULLIF(CAST(NULLIF(TRIM(v.v_EntidadDespachoIdPais), '') AS SIGNED), 0), p.EntidadDespachoIdPais),
+      p.EntidadDespachoIdEstado = COALESCE(NULLIF(CAST(NULLIF(TRIM(v.v_EntidadDespachoIdEstado), '') AS SIGNED), 0), p.EntidadDespachoIdEstado),
+      p.EntidadDespachoIdCiudad = COALESCE(NULLIF(CAST(NULLIF(TRIM(v.v_EntidadDespachoIdCiudad), '') AS SIGNED), 0), p.EntidadDespachoIdCiudad),
+      p.IdPedimentoSat = COALESCE(NULLIF(CAST(NULLIF(TRIM(v.v_IdPedimentoSat), '') AS SIGNED), 0), p.IdPedimentoSat),
+      p.TrackingNumber = COALESCE(NULLIF(TRIM(v.v_trackingNumber), ''), p.TrackingNumber),
+      p.DateSAAIM3 = COALESCE(CASE WHEN CAST(NULLIF(TRIM(v.v_DateSAAIM3), '') AS DATETIME) > '1900-01-01' THEN CAST(TRIM(v.v_DateSAAIM3) AS DATETIME) END, p.DateSAAIM3),
+      p.Transferencia = CASE WHEN v.v_Transferencia IN ('1', 'True', 'true') THEN 1 WHEN v.v_Transferencia IN ('0', 'False', 'false') THEN 0 ELSE p.Transferencia END,
+      p.TransferenciaOBRILIO = CASE WHEN v.v_TransferenciaOBRILIO IN ('1', 'True', 'true') THEN 1 WHEN v.v_TransferenciaOBRILIO IN ('0', 'False', 'false') THEN 0 ELSE p.TransferenciaOBRILIO END,
+      p.IdRegimenReal = COALESCE(NULLIF(CAST(NULLIF(TRIM(v.v_IdRegimenReal), '') AS SIGNED), 0), p.IdRegimenReal),
+      p.Electronico = COALESCE(NULLIF(TRIM(v.v_Electronico), ''), p.Electronico),
+      p.Modulado = CASE WHEN v.v_Modulado IN ('1', 'True', 'true') THEN 1 WHEN v.v_Modulado IN ('0', 'False', 'false') THEN 0 ELSE p.Modulado END,
+      p.NumeroPedimentoOriginal = COALESCE(NULLIF(TRIM(v.v_NumeroPedimentoOriginal), ''), p.NumeroPedimentoOriginal),
+      p.PatenteAduanalOriginal = COALESCE(NULLIF(TRIM(v.v_PatenteAduanalOriginal), ''), p.PatenteAduanalOriginal),
+      p.AduanaSeccionOriginal = COALESCE(NULLIF(TRIM(v.v_AduanaSeccionOriginal), ''), p.AduanaSeccionOriginal),
+      p.ClaveDocumentoOriginal = COALESCE(NULLIF(TRIM(v.v_ClaveDocumentoOriginal), ''), p.ClaveDocumentoOriginal),
+      p.FechaOperacionOriginal = COALESCE(CASE WHEN CAST(NULLIF(TRIM(v.v_FechaOperacionOriginal), '') AS DATETIME) > '1900-01-01' THEN CAST(TRIM(v.v_FechaOperacionOriginal) AS DATETIME) END, p.FechaOperacionOriginal),
+      p.FechaPagoRectificacion = COALESCE(STR_TO_DATE(NULLIF(TRIM(v.v_fechaPagoRectificacion), ''), '%d/%m/%Y'), p.FechaPagoRectificacion)
   WHERE p.IdPrepedimento = vId;
   SELECT vId;
 END //
