@@ -590,11 +590,14 @@ CREATE OR REPLACE PROCEDURE GT_EliminarParteXProveedor(IN IdParteProveedor INT)
 BEGIN
   DELETE FROM GT_PartesProveedor WHERE GT_PartesProveedor.IdParteProveedor = IdParteProveedor;
 END //
--- clsCatalogos.ConsultarMetodosValoracion: the valuation methods (GT_CATALOGOS domain 70703)
+-- clsCatalogos.ConsultarMetodosValoracion: the valuation methods (GT_CATALOGOS domain 70703) that serve the operation
+-- (PartesProveedor: 1 a supplier's part, import, 2 a customer's, export; StringVar1 1, 2 or 3 both)
 CREATE OR REPLACE PROCEDURE GT_ConsultarMetodosValoracion(IN tipoOperacion VARCHAR(10), IN culture VARCHAR(10))
 BEGIN
   SELECT c.IdCatalogo, CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS MetodoValoracion
-  FROM GT_CATALOGOS c WHERE c.IdDominio = 70703 AND c.Activo = 1 ORDER BY 2;
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 70703 AND c.Activo = 1
+    AND (tipoOperacion IS NULL OR tipoOperacion NOT IN ('1', '2') OR COALESCE(c.StringVar1, '3') IN (tipoOperacion, '3'))
+  ORDER BY 2;
 END //
 -- clsCatalogos.ConsultaLinea: the company's production lines
 CREATE OR REPLACE PROCEDURE GT_ConsultaLineaXCompania(IN IdCompany INT)
@@ -602,9 +605,11 @@ BEGIN
   SELECT l.IdLine, l.Number, l.Description FROM Line l WHERE l.IdCompany = IdCompany ORDER BY l.Number;
 END //
 DELIMITER ;
-INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
-  (70721, 70703, '1', 'Valor de transacción', 'Transaction value', 1),
-  (70722, 70703, '2', 'Valor de mercancías idénticas', 'Identical goods value', 1);
+-- (StringVar1: the operation a method serves, 1 import, 2 export, 3 both, which GT_ConsultarMetodosValoracion narrows by)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
+  (70721, 70703, '1', 'Valor de transacción', 'Transaction value', '3', 1),
+  (70722, 70703, '2', 'Valor de mercancías idénticas', 'Identical goods value', '3', 1);
+UPDATE GT_CATALOGOS SET StringVar1 = '3' WHERE IdCatalogo IN (70721, 70722) AND StringVar1 IS NULL;
 -- PartesProveedor's special programs (domain 70704) and eligibility statuses (70705) of a supplier's part
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
   (70751, 70704, 'USMCA', 'T-MEC', 'USMCA', 1),

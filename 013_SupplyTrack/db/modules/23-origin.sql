@@ -188,6 +188,11 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nom
   (230203, 2302, 20021, '3', 'No (2)', 'No (2)', NULL, 1), (230204, 2302, 20021, '4', 'No (3)', 'No (3)', NULL, 1),
   (230301, 48, 20021, 'NC', 'Costo neto', 'Net cost', '1', 1), (230302, 48, 20021, 'NO', 'Valor de transacción', 'Transaction value', '0', 1),
   (230401, 2303, 20021, 'ACU', 'Acumulación', 'Accumulation', NULL, 1), (230402, 2303, 20021, 'DM', 'De minimis', 'De minimis', NULL, 1);
+-- The countries party to a treaty (domain 2304, StringVar1 the country's IdCatalogo): the T-MEC's Mexico and the United
+-- States, the TLCUEM's Mexico (ST_ConsultarProductoresXTratado offers the producers of those countries)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar1, Activo) VALUES
+  (230501, 2304, 20021, 'MX', 'México', 'Mexico', '193', 1), (230502, 2304, 20021, 'US', 'Estados Unidos', 'United States', '2', 1),
+  (230503, 2304, 20022, 'MX', 'México', 'Mexico', '193', 1);
 
 DELIMITER //
 -- clsCertificadOrigen.Aplicar: inserts (IdCertificadoOrigen NULL) or updates a certificate; FechaIni/FechaFin/FechaFirma
@@ -280,7 +285,7 @@ BEGIN
 END //
 
 -- clsCertificadOrigen.ConsultarProductoresXTratado / ConsultarProductoresXCertificadoOrigen: the producers of the company
--- (of a country of origin), Seleccionado 1 those of the certificate given
+-- (of a country of origin, of a country party to the treaty, domain 2304), Seleccionado 1 those of the certificate given
 CREATE OR REPLACE PROCEDURE ST_ConsultarProductoresXTratado(IN idTratado INT, IN culture VARCHAR(10), IN idPaisOrigen INT,
   IN idCompania INT, IN idCertificadoOrigen INT)
 BEGIN
@@ -291,6 +296,9 @@ BEGIN
   FROM GT_ENTIDADES e LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = e.IdPais
   WHERE e.Activo = 1 AND (e.Tipo = 'P' OR e.IdEntidad = idCompania) AND (e.IdEntidad = idCompania OR e.IdEntidadP = idCompania)
     AND (idPaisOrigen IS NULL OR e.IdPais = idPaisOrigen)
+    AND (idTratado IS NULL OR idTratado <= 0 OR e.IdPais IS NULL
+      OR NOT EXISTS (SELECT 1 FROM GT_CATALOGOS m WHERE m.IdDominio = 2304 AND m.IdCatalogoP = idTratado AND m.Activo = 1)
+      OR EXISTS (SELECT 1 FROM GT_CATALOGOS m WHERE m.IdDominio = 2304 AND m.IdCatalogoP = idTratado AND m.Activo = 1 AND m.StringVar1 = e.IdPais))
   ORDER BY e.RazonSocial;
 END //
 CREATE OR REPLACE PROCEDURE ST_ConsultarProductoresXCertificadoOrigen(IN idCertificadoOrigen INT)
