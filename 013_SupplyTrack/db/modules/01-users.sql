@@ -451,14 +451,16 @@ CREATE TABLE IF NOT EXISTS ST_UserXTransportType (
   PRIMARY KEY (IdTransportType, Login)
 );
 
--- Accesos (users): a user's locations of the entity picked (clsUbicacion.ConsultarUbicacionesXUsuarioXEntidad, the
+-- Accesos (users): a user's locations of the entity picked, an entity of the company (clsUbicacion.ConsultarUbicacionesXUsuarioXEntidad, the
 -- user's links in GT_UbicacionesXUsuario), and a user activated or deactivated (clsAcceso.ActivarDesactivarUsuario)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_ConsultarUbicacionesXUsuarioXEntidad(IN IdCompania INT, IN IdEntidad INT, IN Login VARCHAR(50))
 BEGIN
   SELECT u.IdUbicacion, CONCAT(u.NumeroUbicacion, ' - ', COALESCE(u.Descripcion, '')) AS Ubicacion
   FROM GT_UbicacionesXUsuario x JOIN GT_UBICACIONES u ON u.IdUbicacion = x.IdUbicacion
-  WHERE x.Activo = 1 AND x.Login = Login AND u.IdEntidad = IdEntidad;
+  WHERE x.Activo = 1 AND x.Login = Login AND u.IdEntidad = IdEntidad
+    AND (IdCompania IS NULL OR IdCompania <= 0 OR EXISTS (SELECT 1 FROM GT_ENTIDADES e WHERE e.IdEntidad = u.IdEntidad
+      AND (e.IdEntidad = IdCompania OR e.IdEntidadP = IdCompania)));
 END //
 CREATE OR REPLACE PROCEDURE GT_ActivarDesactivarUsuario(IN Login VARCHAR(50), IN Active TINYINT)
 BEGIN

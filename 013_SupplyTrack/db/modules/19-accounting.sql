@@ -960,14 +960,18 @@ DELIMITER //
 -- the values Reportes.GeneraURL hands: company, culture, initial date, its month's first day, final date, account):
 -- the account's movements of the bank statements loaded for it in the period, each with the account's holder, number,
 -- bank, branch and currency, its withdrawal, deposit and balance, and the balances before and at the end of the period
--- (the page's heading); the month's first day is not needed, the balance before the initial date being the bank's
+-- (the page's heading): the balance before is the bank's last one before the month's first day plus the month's
+-- movements before the initial date
 CREATE OR REPLACE PROCEDURE ST_ReporteEstadoCuenta(IN IdCompany INT, IN Cultura VARCHAR(10), IN FechaInicial VARCHAR(20),
   IN FechaInicialMes VARCHAR(20), IN FechaFinal VARCHAR(20), IN IdCuenta INT)
 BEGIN
   DECLARE desde DATETIME DEFAULT COALESCE(CAST(NULLIF(FechaInicial, '') AS DATETIME), '1900-01-01');
   DECLARE hasta DATETIME DEFAULT COALESCE(CAST(NULLIF(FechaFinal, '') AS DATETIME), '9000-12-31');
+  DECLARE mes DATETIME DEFAULT LEAST(COALESCE(CAST(NULLIF(FechaInicialMes, '') AS DATETIME), desde), desde);
   DECLARE saldoInicial DECIMAL(18,2) DEFAULT COALESCE((SELECT s.Balance FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
-      WHERE f.IdAccount = IdCuenta AND s.OperationDate < desde ORDER BY s.OperationDate DESC, s.IdBankStatement DESC LIMIT 1), 0);
+      WHERE f.IdAccount = IdCuenta AND s.OperationDate < mes ORDER BY s.OperationDate DESC, s.IdBankStatement DESC LIMIT 1), 0)
+    + COALESCE((SELECT SUM(COALESCE(s.Deposits, 0) - COALESCE(s.Withdrawal, 0)) FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
+      WHERE f.IdAccount = IdCuenta AND s.OperationDate >= mes AND s.OperationDate < desde), 0);
   DECLARE saldoFinal DECIMAL(18,2) DEFAULT COALESCE((SELECT s.Balance FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
       WHERE f.IdAccount = IdCuenta AND s.OperationDate < hasta + INTERVAL 1 DAY ORDER BY s.OperationDate DESC, s.IdBankStatement DESC LIMIT 1), saldoInicial);
   SELECT e.RazonSocial, c.NumeroCuenta, CASE WHEN Cultura LIKE 'en%' THEN COALESCE(b.Name, b.Nombre) ELSE b.Nombre END AS Banco, c.Sucursal,
