@@ -865,7 +865,8 @@ BEGIN
 END //
 -- clsNotificaciones.ConsultarDestinatariosFinances: who a finance notification (a deposit or withdrawal, DW; a balance
 -- under its minimum, BA) goes to: the acting user and the one who made the movement (id), users of the company, when the
--- company's notification settings name recipients for it (actores: their actors, comma separated)
+-- company's notification settings name recipients for it (actores: their actors, comma separated), and with PER the
+-- company's personalized addresses of the notice's area (modulo: DW or BA)
 CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosFinances(IN id INT, IN actores VARCHAR(500), IN login VARCHAR(50),
   IN idCompany INT, IN modulo VARCHAR(10))
 BEGIN
@@ -873,7 +874,10 @@ BEGIN
   FROM GT_USERS u
   WHERE (u.Login = login OR u.Login = (SELECT m.Login FROM ST_Movimiento m WHERE m.IdMovimiento = id))
     AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> ''
-    AND (idCompany IS NULL OR idCompany <= 0 OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = idCompany));
+    AND (idCompany IS NULL OR idCompany <= 0 OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = idCompany))
+  UNION
+  SELECT c.Actor, COALESCE(c.IdiomaNotificacion, 'es') FROM GT_ConfiguracionNotificaciones c
+  WHERE actores LIKE '%,PER,%' AND c.Personalizada = 1 AND c.Modulo = modulo AND c.IdCompany = idCompany;
 END //
 DELIMITER ;
 

@@ -761,11 +761,12 @@ BEGIN
     AND (u.NumeroUbicacion LIKE CONCAT('%', VALUE, '%') OR u.Descripcion LIKE CONCAT('%', VALUE, '%'))
   ORDER BY u.NumeroUbicacion;
 END //
--- the shipment transport types whose code or description holds the text
+-- the shipment transport types whose code or description in the user's language (CULTURE) holds the text
 CREATE OR REPLACE PROCEDURE GetListtxtSearchTipoTransporte(IN IdsCompanies TEXT, IN VALUE TEXT, IN CULTURE TEXT)
 BEGIN
   SELECT t.IdShipmentTransportType FROM ST_ShipmentTransportType t
-  WHERE t.CODE LIKE CONCAT('%', VALUE, '%') OR t.Description LIKE CONCAT('%', VALUE, '%')
+  WHERE t.CODE LIKE CONCAT('%', VALUE, '%')
+     OR CASE WHEN CULTURE LIKE 'en%' THEN COALESCE(t.DescriptionEN, t.Description) ELSE t.Description END LIKE CONCAT('%', VALUE, '%')
   ORDER BY t.IdShipmentTransportType;
 END //
 -- Catalogos.asmx InsertUpdateFactor (clsPartes.ConsultarFactorConversion): the conversions from one unit to another of a
