@@ -1728,7 +1728,8 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
 -- clsOrdenesCompra.Consultar / Aplicar (the partners' logistic invoices, WSTransfer LogisticInvoices: FacturaCompraBLL.LoadXML
 -- looks for the service order a line bills by its number and makes it when missing, InsertedPurchaseOrderEvent): the
 -- company's orders by number, supplier, kind, login, order and delivery dates (yyyyMMdd), currency, payment, location and
--- incoterm; an order made (or changed when its id is given) with its term and confirmation dates, its id answered
+-- incoterm; an order made (or changed when its id is given) with its term and confirmation dates and its petitioner (IdPetitioner:
+-- the login Facturas passes, kept as the order's Solicitante, which the orders' search narrows by), its id answered
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_OrdenCompraConsultar(IN IdOrdenCompra INT, IN Login VARCHAR(50), IN IdProveedor INT, IN IdCompania INT,
   IN FechaCreacion VARCHAR(30), IN FechaEntrega VARCHAR(30), IN IdTipoOrden VARCHAR(10), IN NumeroOrdenCompra VARCHAR(50), IN IdMoneda INT,
@@ -1754,7 +1755,7 @@ CREATE OR REPLACE PROCEDURE ST_OrdenCompraAplicar(IN IdOrdenCompra INT, IN Login
   IN FechaCreacion VARCHAR(30), IN FechaEntrega VARCHAR(30), IN IdTipoOrden VARCHAR(10), IN NumeroOrdenCompra VARCHAR(50), IN IdMoneda INT,
   IN IdFormaPago INT, IN IdUbicacion INT, IN IdIncoterm INT, IN Activo INT, IN Compra BIT, IN Observaciones VARCHAR(500),
   IN Culture VARCHAR(10), IN ModoCreacion VARCHAR(1), IN IdUbicacionCompania INT, IN FechaInicial VARCHAR(30), IN FechaFinal VARCHAR(30),
-  IN FechaConfirmacion VARCHAR(30), IN IdUbicacionProveedor INT, IN SpotBuy BIT, IN IdCausaSpotBuy INT, IN IdPetitioner INT,
+  IN FechaConfirmacion VARCHAR(30), IN IdUbicacionProveedor INT, IN SpotBuy BIT, IN IdCausaSpotBuy INT, IN IdPetitioner VARCHAR(50),
   IN Requisition VARCHAR(50), IN Service BIT, IN IdCostCenter INT, IN IdLedgerAccount INT, IN IdSubLedgerAccount INT, IN IdContrato INT)
 BEGIN
   DECLARE vOrden INT DEFAULT NULLIF(IdOrdenCompra, -1);
@@ -1764,13 +1765,15 @@ BEGIN
   IF vOrden IS NULL OR vOrden <= 0 THEN
     INSERT INTO ST_OrdenCompra (IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo, IdUbicacionCompania,
       IdUbicacionProveedor, IdUbicacion, IdMoneda, IdFormaPago, FechaEntrega, Login, Observaciones, ModoCreacion, NoRequisicion, SpotBuy,
-      IdCauseSpotBuy, FechaCreacion, Service, IdCostCenter, IdLedgerAccount, IdSubLedgerAccount, FechaInicial, FechaFinal, FechaConfirmacion)
+      IdCauseSpotBuy, FechaCreacion, Service, IdCostCenter, IdLedgerAccount, IdSubLedgerAccount, FechaInicial, FechaFinal, FechaConfirmacion,
+      Solicitante)
     VALUES (IdCompania, NumeroOrdenCompra, CASE WHEN Compra = 0 THEN 'V' WHEN Service = 1 THEN 'S' ELSE 'P' END,
       CASE WHEN Compra = 0 THEN NULL ELSE NULLIF(IdProveedor, -1) END, CASE WHEN Compra = 0 THEN NULLIF(IdProveedor, -1) END,
       NULLIF(IdIncoterm, -1), vFecha, 1, COALESCE(Activo, 1), NULLIF(IdUbicacionCompania, -1), NULLIF(IdUbicacionProveedor, -1),
       NULLIF(IdUbicacion, -1), NULLIF(IdMoneda, -1), NULLIF(IdFormaPago, -1), vEntrega, Login, Observaciones, ModoCreacion, Requisition,
       COALESCE(SpotBuy, 0), IdCausaSpotBuy, NOW(), COALESCE(Service, 0), IdCostCenter, IdLedgerAccount, IdSubLedgerAccount,
-      STR_TO_DATE(FechaInicial, '%Y%m%d'), STR_TO_DATE(FechaFinal, '%Y%m%d'), STR_TO_DATE(FechaConfirmacion, '%Y%m%d'));
+      STR_TO_DATE(FechaInicial, '%Y%m%d'), STR_TO_DATE(FechaFinal, '%Y%m%d'), STR_TO_DATE(FechaConfirmacion, '%Y%m%d'),
+      NULLIF(NULLIF(TRIM(IdPetitioner), ''), '-1'));
     SET vOrden = LAST_INSERT_ID();
   ELSE
     UPDATE ST_OrdenCompra o SET o.NumeroOrden = COALESCE(NumeroOrdenCompra, o.NumeroOrden), o.IdProveedor = CASE WHEN Compra = 0 THEN o.IdProveedor ELSE COALESCE(NULLIF(IdProveedor, -1), o.IdProveedor) END,
@@ -1779,7 +1782,8 @@ BEGIN
       o.IdUbicacion = COALESCE(NULLIF(IdUbicacion, -1), o.IdUbicacion), o.IdIncoterm = COALESCE(NULLIF(IdIncoterm, -1), o.IdIncoterm),
       o.Activo = COALESCE(Activo, o.Activo), o.Observaciones = COALESCE(Observaciones, o.Observaciones), o.Login = COALESCE(Login, o.Login),
       o.FechaInicial = COALESCE(STR_TO_DATE(FechaInicial, '%Y%m%d'), o.FechaInicial), o.FechaFinal = COALESCE(STR_TO_DATE(FechaFinal, '%Y%m%d'), o.FechaFinal),
-      o.FechaConfirmacion = COALESCE(STR_TO_DATE(FechaConfirmacion, '%Y%m%d'), o.FechaConfirmacion)
+      o.FechaConfirmacion = COALESCE(STR_TO_DATE(FechaConfirmacion, '%Y%m%d'), o.FechaConfirmacion),
+      o.Solicitante = COALESCE(NULLIF(NULLIF(TRIM(IdPetitioner), ''), '-1'), o.Solicitante)
     WHERE o.IdOrden = vOrden;
   END IF;
   SELECT vOrden;
