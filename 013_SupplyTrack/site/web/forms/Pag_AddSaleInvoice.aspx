@@ -88,7 +88,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeliveryNumber %>" /> <asp:TextBox ID="txtDeliveryNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WarehouseServiceReference %>" /> <asp:TextBox ID="txtRefServicioAlmacen" runat="server" />
     <asp:Label ID="lbleDocument" runat="server" />
-    eDocument <asp:TextBox ID="txteDocument" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EDocument %>" /> <asp:TextBox ID="txteDocument" runat="server" />
     <asp:HyperLink ID="hlkVUCEM" runat="server" />
     <asp:Label ID="lblNumeroAuditoria" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumeroAuditoria %>" /> <asp:TextBox ID="txbNumeroAuditoria" runat="server" />
@@ -443,7 +443,7 @@
     <asp:Label ID="lblValorAgregadoValue" runat="server" />
     <asp:Label ID="lblRetenciones" runat="server" />
     <asp:Label ID="lblRetencionesTotales" runat="server" />
-    <input type="button" id="Button4" runat="server" />
+    <input type="button" id="Button4" runat="server" style="display:none" />
     <asp:Label ID="lblAnticipos" runat="server" />
     <asp:TextBox ID="txtAdvances" runat="server" Text="0.0000" />
     <input type="button" id="btnAnticipo" value="<%$ Resources:SupplyTrack, Advance %>" runat="server" onclick="OpenWindowAddAdvances()" />
@@ -560,7 +560,7 @@
     <asp:DropDownList ID="ddlInvoiceTemplatedlg" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
     <asp:Button ID="btnContinue" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" CausesValidation="false" OnClick="btnContinue_Click" />
     </dramwind:Dialog>
-    <input type="button" id="Button1" runat="server" />
+    <input type="button" id="Button1" runat="server" style="display:none" />
     <dramwind:Dialog ID="dlgCopyInvoice" runat="server">
     <asp:Button ID="btnCancelRedirectInvoiceCopy" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelRedirectInvoiceCopy_OnClick" />
     <asp:Button ID="btnContinueRedirectInvoiceCopy" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinueRedirectInvoiceCopy_OnClick" />
