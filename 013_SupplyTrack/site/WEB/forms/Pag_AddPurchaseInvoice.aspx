@@ -484,7 +484,7 @@
     <asp:TextBox ID="txtPesoBrutoTotal" runat="server" />
     <asp:Label ID="lblRetenciones" runat="server" />
     <asp:Label ID="lblRetencionesTotales" runat="server" />
-    <input type="button" id="Button4" runat="server" />
+    <input type="button" id="Button4" runat="server" style="display:none" />
     <asp:Label ID="lblAnticipos" runat="server" />
     <asp:TextBox ID="txtAdvances" runat="server" Text="0" />
     <input type="button" id="btnAnticipo" value="<%$ Resources:SupplyTrack, Advance %>" runat="server" onclick="OpenWindowAddAdvances()" />
