@@ -388,11 +388,11 @@ BEGIN
   ORDER BY c.IdPartida;
 END //
 -- Prepedimento's actions on a pedimento: the reason and key of a rectification (AplicarMotivoRectificacion); the
--- expiry of the pedimento's key from the payment date (yyyyMMdd) and its term in days (D) or months (M)
--- (CalcularVencimientoPedimento); the factor from an invoice unit to a pedimento unit, of a supplier's part or general
+-- expiry of the pedimento's key from the payment date (yyyyMMdd) and its term in days (D) or months (M), for a key the
+-- signed-in company may use (CalcularVencimientoPedimento); the factor from an invoice unit to a pedimento unit, of a supplier's part or general
 -- (ConsultarConversion); the treaty rate of a tariff item for a country (ConsultarTL); the payment form of an item
--- (ActualizarFormaPagoSugerida); details removed (ids comma separated) with the header's values of those left
--- (EliminarDetallesPrepedimento); the comments of all its items removed (EliminarTodoPedimentoDetailNote,
+-- (ActualizarFormaPagoSugerida); details removed (ids comma separated) with the header's values of those left, its
+-- dollars at the exchange rate the page shows (EliminarDetallesPrepedimento); the comments of all its items removed (EliminarTodoPedimentoDetailNote,
 -- ComentariosXPartida); the transport documents that carry its invoices, with the traffic, supplier or customer and
 -- carrier (ConsultarGuiasXPrepedimento, GuiasPorPrepedimento)
 CREATE OR REPLACE PROCEDURE GT_AplicarMotivoRectificacion(IN idPrepedimento INT, IN motivoRectificacion VARCHAR(500), IN clavePedimento VARCHAR(20))
@@ -405,7 +405,15 @@ BEGIN
   SELECT DATE_FORMAT(CASE WHEN c.PeriodoTemporalidad = 'M' THEN STR_TO_DATE(fechaPago, '%Y%m%d') + INTERVAL c.CantidadTemporalidad MONTH
                           ELSE STR_TO_DATE(fechaPago, '%Y%m%d') + INTERVAL c.CantidadTemporalidad DAY END, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaVencimiento,
          c.CantidadTemporalidad, c.PeriodoTemporalidad
-  FROM GT_ClavesPedimento c WHERE c.IdClave = idClavePedimento;
+  FROM GT_ClavesPedimento c WHERE c.IdClave = idClavePedimento
+    -- a key the company may use (as ConsultarClavesPedimentoXEntidad gives an entity's): of its country and, where it
+    -- holds customs profiles with keys, of those profiles' keys
+    AND (IdCompany IS NULL OR c.IdPais IS NULL OR NOT EXISTS (SELECT 1 FROM GT_ENTIDADES e WHERE e.IdEntidad = IdCompany
+         AND e.IdPais IS NOT NULL AND e.IdPais <> c.IdPais))
+    AND (IdCompany IS NULL OR NOT EXISTS (SELECT 1 FROM GT_PerfilesAduanerosXEntidad pe JOIN GT_ClavesPedimentoXPerfilAduanero pk
+         ON pk.IdPerfil = pe.IdPerfil WHERE pe.IdEntidad = IdCompany)
+         OR c.IdClave IN (SELECT pk.IdClave FROM GT_PerfilesAduanerosXEntidad pe JOIN GT_ClavesPedimentoXPerfilAduanero pk
+         ON pk.IdPerfil = pe.IdPerfil WHERE pe.IdEntidad = IdCompany));
 END //
 -- ConsultarConversion: a supplier's part of 0 or NULL are the general conversions (Actualizar UMC pedimento asks by both)
 CREATE OR REPLACE PROCEDURE GT_ConsultarConversion(IN IdUMCFactura INT, IN IdUMCPedimento INT, IN IdParteProveedor INT)
