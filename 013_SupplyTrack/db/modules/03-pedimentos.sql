@@ -766,8 +766,8 @@ END //
 DELIMITER ;
 
 DELIMITER //
--- clsPrepedimento.AgregarComentariosIdentificadoresXPedimento: a packing identifier (EB) on a partida writes the
--- partida's comment that names it (the comment the EB delete takes away again)
+-- clsPrepedimento.AgregarComentariosIdentificadoresXPedimento: a packing identifier (EB) on a partida of a pedimento of
+-- the signed-in company writes the partida's comment that names it (the comment the EB delete takes away again)
 CREATE OR REPLACE PROCEDURE ST_AgregarComentariosIdentificadoresXPedimento(IN IdCompania INT, IN IdPartida INT,
   IN IdPedimento INT, IN Culture VARCHAR(5))
 BEGIN
@@ -775,6 +775,7 @@ BEGIN
   SELECT x.IdPartida, CONCAT('EB ', IF(Culture = 'en', 'Packing: ', 'Empaques: '), IFNULL(x.Complemento1, '')), 0
   FROM GT_IdentificadoresXPedimento x
   WHERE x.IdPartida = IdPartida AND x.IdPrepedimento = IdPedimento AND x.Identificador = 'EB'
+    AND (IdCompania IS NULL OR EXISTS (SELECT 1 FROM GT_Prepedimento p WHERE p.IdPrepedimento = x.IdPrepedimento AND p.IdCompany = IdCompania))
     AND NOT EXISTS (SELECT 1 FROM GT_PedimentoDetailNote n WHERE n.IdReference = x.IdPartida AND n.Note LIKE 'EB%');
 END //
 DELIMITER ;
