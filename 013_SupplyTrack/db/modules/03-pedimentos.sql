@@ -387,14 +387,14 @@ BEGIN
   WHERE c.IdPrepedimento = idPrepedimento AND c.IdPartida IS NOT NULL AND c.IdCuota = idCuota
   ORDER BY c.IdPartida;
 END //
--- Prepedimento's actions on a pedimento: the reason and key of a rectification (AplicarMotivoRectificacion); the
--- expiry of the pedimento's key from the payment date (yyyyMMdd) and its term in days (D) or months (M), for a key the
--- signed-in company may use (CalcularVencimientoPedimento); the factor from an invoice unit to a pedimento unit, of a supplier's part or general
--- (ConsultarConversion); the treaty rate of a tariff item for a country (ConsultarTL); the payment form of an item
--- (ActualizarFormaPagoSugerida); details removed (ids comma separated) with the header's values of those left, its
--- dollars at the exchange rate the page shows (EliminarDetallesPrepedimento); the comments of all its items removed (EliminarTodoPedimentoDetailNote,
--- ComentariosXPartida); the transport documents that carry its invoices, with the traffic, supplier or customer and
--- carrier (ConsultarGuiasXPrepedimento, GuiasPorPrepedimento)
+-- Prepedimento's actions on a pedimento: the reason and key of a rectification (AplicarMotivoRectificacion); the expiry
+-- of the pedimento's key from the payment date (yyyyMMdd) and its term in days (D) or months (M), for a key the
+-- signed-in company may use (CalcularVencimientoPedimento); the factor from an invoice unit to a pedimento unit, of a
+-- supplier's part or general (ConsultarConversion); the treaty rate of a tariff item for a country (ConsultarTL); the
+-- payment form of an item (ActualizarFormaPagoSugerida); details removed (ids comma separated) with the header's values
+-- of those left, its dollars at the exchange rate the page shows (EliminarDetallesPrepedimento); the comments of all
+-- its items removed (EliminarTodoPedimentoDetailNote, ComentariosXPartida); the transport documents that carry its
+-- invoices, with the traffic, supplier or customer and carrier (ConsultarGuiasXPrepedimento, GuiasPorPrepedimento)
 CREATE OR REPLACE PROCEDURE GT_AplicarMotivoRectificacion(IN idPrepedimento INT, IN motivoRectificacion VARCHAR(500), IN clavePedimento VARCHAR(20))
 BEGIN
   UPDATE GT_Prepedimento p SET p.MotivoRectificacion = motivoRectificacion, p.ClavePedimentoRectificacion = clavePedimento
@@ -438,7 +438,9 @@ BEGIN
   UPDATE GT_Prepedimento p SET
     p.ValorComercial = (SELECT COALESCE(SUM(d.ValorComercial), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = idPrepedimento),
     p.ValorAduana = (SELECT COALESCE(SUM(d.ValorAduana), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = idPrepedimento),
-    p.ValorDolares = (SELECT COALESCE(SUM(d.ValorDolares), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = idPrepedimento)
+    -- the dollars: the commercial value left at the page's exchange rate (the lines' own dollars without one)
+    p.ValorDolares = (SELECT IF(tipoCambio > 0, ROUND(COALESCE(SUM(d.ValorComercial), 0) / tipoCambio, 2), COALESCE(SUM(d.ValorDolares), 0))
+                      FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = idPrepedimento)
   WHERE p.IdPrepedimento = idPrepedimento;
 END //
 CREATE OR REPLACE PROCEDURE ST_EliminarComentariosXPartida(IN IdPedimento INT)
