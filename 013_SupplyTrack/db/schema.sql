@@ -1142,7 +1142,8 @@ CREATE TABLE IF NOT EXISTS GT_DetallePrepedimento (
   NumeroPermiso VARCHAR(30) NULL,                 -- Regla 8a permit (certificate) the item is charged to
   ValorDolaresPermiso DECIMAL(18,2) NULL,          -- the permit's authorized value and quantity
   CantidadPermiso DECIMAL(18,4) NULL,
-  ActivoFijo TINYINT(1) NOT NULL DEFAULT 0
+  ActivoFijo TINYINT(1) NOT NULL DEFAULT 0,
+  IdUMCFactura INT NULL                           -- the unit of the invoice line it came from (03's GT_AplicarDetallePrepedimento_)
 );
 -- the items of the pedimentos with their header and company, as the report procedures read them
 CREATE OR REPLACE VIEW ST_vPartidasPedimento AS

@@ -749,7 +749,7 @@ BEGIN
   SELECT d.IdDetallePrepedimento, f.IdFactura, d.NumeroFactura, d.NumeroPartida AS Item, d.Fraccion,
          pa.NumeroParteCompania AS Parte, d.Descripcion, '' AS PaisOrigen, d.NumeroPermiso AS CertificadoOrigen,
          d.Fraccion AS FraccionFactura, IFNULL(x.Fraccion, d.Fraccion) AS FraccionPartida,
-         d.Cantidad AS CantidadUMC, IFNULL(IF(culture LIKE 'en%', COALESCE(uc.Name, uc.Nombre), uc.Nombre), '') AS UMC,
+         d.Cantidad AS CantidadUMC, IFNULL(IF(culture LIKE 'en%', COALESCE(uf.Name, uf.Nombre, uc.Name, uc.Nombre), COALESCE(uf.Nombre, uc.Nombre)), '') AS UMC,
          d.Cantidad AS CantidadUMCPedimento,
          IFNULL(IF(culture LIKE 'en%', COALESCE(uc.Name, uc.Nombre), uc.Nombre), '') AS UMCPedimento,
          d.CantidadUMT, IFNULL(IF(culture LIKE 'en%', COALESCE(ut.Name, ut.Nombre), ut.Nombre), '') AS UMT,
@@ -759,6 +759,7 @@ BEGIN
   FROM GT_DetallePrepedimento d
     LEFT JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPrepedimento = d.IdPrepedimento AND x.NumeroPartida = d.NumeroPartida
     LEFT JOIN GT_CATALOGOS uc ON uc.IdCatalogo = x.IdUMC
+    LEFT JOIN GT_CATALOGOS uf ON uf.IdCatalogo = d.IdUMCFactura
     LEFT JOIN GT_CATALOGOS ut ON ut.IdCatalogo = x.IdUMT
     LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
     LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = (SELECT p.IdCompany FROM GT_Prepedimento p WHERE p.IdPrepedimento = d.IdPrepedimento)
@@ -1734,7 +1735,10 @@ DELIMITER //
 -- "@CantidadUMCFactura " (a space at the end), which SqlHelper does not match to a parameter of that name: the
 -- procedure's CantidadFactura stays NULL and the value is taken from cantidadUMC.
 -- The partida given (idPartidaP) takes the line when it is one of the pedimento's; the line keeps its invoice item,
--- reception line, section, UMP and factor, treaty, certificate line, supplier part and unit added value.
+-- reception line, section, UMP and factor, treaty, certificate line, supplier part and unit added value, the invoice's
+-- unit (IdUMCFactura), its quantity in the UMP (CantidadInicialUMP) and its balance (SaldoActual: CurrentQuantity when
+-- given, as the Annex 24 loads and Prepedimento's exports pass it; -1 or none: the quantity added), and an import's line
+-- (tipoOperacion 1) the pedimento's expiry (the temporary imports' term the discharges and audits read).
 CREATE OR REPLACE PROCEDURE GT_AplicarDetallePrepedimento_(IN idPrepedimento INT, IN idFactura INT, IN item INT,
   IN idDetalleFactura INT, IN idDetalleRecepcion INT, IN seccion INT, IN idParte INT, IN cantidadUMC DECIMAL(18,4),
   IN cantidadUMT DECIMAL(18,4), IN idUMC INT, IN idUMT INT, IN idUMP INT, IN precioUnitario DECIMAL(18,6),
@@ -1782,13 +1786,16 @@ BEGIN
   END IF;
   INSERT INTO GT_DetallePrepedimento (IdPrepedimento, NumeroPartida, IdPartida, IdDetalleFactura, NumeroFactura, FechaFactura,
       IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana,
-      Item, IdReceptionDetail, Seccion, IdUMP, FactorUMCaUMP, IdTratado, IdDetalleCertificadoOrigen, IdParteProveedor, ValorAgregadoUnitario)
+      Item, IdReceptionDetail, Seccion, IdUMP, FactorUMCaUMP, IdTratado, IdDetalleCertificadoOrigen, IdParteProveedor, ValorAgregadoUnitario,
+      IdUMCFactura, CantidadUMP, FechaVencimiento)
     SELECT idPrepedimento, vNumero, vIdPartida, d.IdDetalleFactura, f.NumeroFactura, f.FechaFactura, IFNULL(NULLIF(idParte, 0), d.IdParte),
-           d.Descripcion, vFraccion, cantidadUMC, cantidadUMT, cantidadUMC, vPrecio, vUSD, ROUND(vUSD * vTC, 2), ROUND(vUSD * vTC, 2),
+           d.Descripcion, vFraccion, cantidadUMC, cantidadUMT, IF(CurrentQuantity >= 0, CurrentQuantity, cantidadUMC), vPrecio, vUSD,
+           ROUND(vUSD * vTC, 2), ROUND(vUSD * vTC, 2),
            IF(item > 0, item, d.Item), IF(idDetalleRecepcion > 0, idDetalleRecepcion, NULL), IF(seccion > 0, seccion, NULL),
            IF(idUMP > 0, idUMP, NULL), factorUMCaUMP, IF(idTratado > 0, idTratado, NULL),
            IF(idDetalleCertificadoOrigen > 0, idDetalleCertificadoOrigen, NULL), IF(idParteProveedor > 0, idParteProveedor, NULL),
-           valorAgregadoUnitario
+           valorAgregadoUnitario, IF(IdUMCFactura > 0, IdUMCFactura, NULL), IF(CantidadInicialUMP >= 0, CantidadInicialUMP, NULL),
+           IF(TRIM(tipoOperacion) = '1', (SELECT p.FechaVencimiento FROM GT_Prepedimento p WHERE p.IdPrepedimento = idPrepedimento), NULL)
     FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE d.IdDetalleFactura = idDetalleFactura;
   SELECT LAST_INSERT_ID() INTO vNumero;
   UPDATE GT_PartidasXPedimentoSAAIM3 x
@@ -1927,7 +1934,8 @@ ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS BlockDischarge TINYI
 ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS IdReceptionDetail INT NULL;
 -- what Prepedimento passes of each invoice line it adds (GT_AplicarDetallePrepedimento_) besides the partida's values: the
 -- invoice's item, its section, the unit of the goods' quantity and its factor, the treaty, certificate of origin line
--- and supplier part it is charged to, and its unit added value
+-- and supplier part it is charged to, its unit added value and the invoice's unit (schema.sql's IdUMCFactura)
+ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS IdUMCFactura INT NULL;
 ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS Item INT NULL, ADD COLUMN IF NOT EXISTS Seccion INT NULL,
   ADD COLUMN IF NOT EXISTS IdUMP INT NULL, ADD COLUMN IF NOT EXISTS FactorUMCaUMP DECIMAL(18,6) NULL, ADD COLUMN IF NOT EXISTS IdTratado INT NULL,
   ADD COLUMN IF NOT EXISTS IdDetalleCertificadoOrigen INT NULL, ADD COLUMN IF NOT EXISTS IdParteProveedor INT NULL,

@@ -744,7 +744,7 @@ namespace SupplyTrack.Formas
                                   IdComExp, t_ucp, t_utm, t_vu, t_doc,
                                   t_dossi, t_nf, t_pu, t_em, t_mv, t_fa,
                                   t_ps2, t_pu2, t_ttu, t_tp, t_ta,
-                                  t_dt, t_ap, t_em2, tc, this.ViewState["IdTipoOperacion"].ToString(), t_um, t_upt, t_uc, t_ps, oCurrentQuantity, oCantidadUMP, false, bIsForVirtualOperation);
+                                  t_dt, t_ap, t_em2, tc, this.ViewState["IdTipoOperacion"].ToString(), t_um, t_upt, t_uc, t_ps, oCantidadUMP, oCurrentQuantity, false, bIsForVirtualOperation);
 
                                 if (int.TryParse(this.grdDetalleTrafico.Items[idxCounterTrafico].Cells[41].Text.Trim(), out iPartialShipmentDetailId) && iPartialShipmentDetailId > 0)
                                 {
