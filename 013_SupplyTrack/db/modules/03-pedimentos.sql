@@ -106,7 +106,9 @@ UPDATE GT_Prepedimento SET IdPatente = 9101 WHERE IdPrepedimento IN (9031, 9032)
 DELIMITER //
 -- clsPrepedimento.ConsultarPrepedimentos (both overloads): the company's pedimentos by reference, number, operation,
 -- entities, clave, regime, customs office, patent, payment dates and status, with (saaim3 1) or without their SAAI M3
--- items, with (relatedToInvoiceDetails 1) or without items related to invoice lines, and by tracking number (a guide of
+-- items, with (relatedToInvoiceDetails 1) or without items related to invoice lines, only those no SCM invoice's service
+-- line relates to yet (notRelatedToSCMOnly 1: the SCM=1 search Pag_PurchaseInvoiceFromBL makes one from; the relation is
+-- RelFacturaDetalleServicioDocumento, module 11, document type 1 or 2), and by tracking number (a guide of
 -- (first, second or third) of the transport documents that carry its invoices, the traffic of its invoices, or its own
 -- guides, its Tracking number dialog's), with the columns of the result grid
 CREATE OR REPLACE PROCEDURE GT_ConsultarPrepedimentos(IN idEntidadOperacion INT, IN idEntidadDespacho INT,
@@ -143,6 +145,8 @@ BEGIN
     AND (patente IS NULL OR patente = '' OR p.Patente = patente)
     AND (autorizado IS NULL OR p.Autorizado = autorizado)
     AND (consolidado IS NULL OR consolidado = 0 OR p.Consolidated = IF(consolidado = 1, 1, 0))
+    AND (notRelatedToSCMOnly IS NULL OR notRelatedToSCMOnly = 0 OR NOT EXISTS (SELECT 1 FROM RelFacturaDetalleServicioDocumento r
+         WHERE r.Activo = 1 AND r.IdTipoDocumento IN (1, 2) AND r.IdDocumento = p.IdPrepedimento))
     AND (idUbicacion IS NULL OR p.IdUbicacion = idUbicacion) AND (createdBy IS NULL OR createdBy = '' OR p.CreatedBy = createdBy)
     AND (multiLocation IS NULL OR p.MultiUbicacion = multiLocation) AND (sentToCustomBroker IS NULL OR sentToCustomBroker = 0 OR p.EnviadoAA = 1)
     AND (saaim3 IS NULL OR EXISTS (SELECT 1 FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = p.IdPrepedimento) = saaim3)
