@@ -2454,8 +2454,10 @@ CREATE TABLE IF NOT EXISTS GT_Fracciones (
   Descripcion VARCHAR(500) NULL,
   IdUMT INT NULL,
   Arancel DECIMAL(9,4) NULL,
+  ArancelExportacion DECIMAL(9,4) NULL,  -- the export duty (IGE, the tariff service's Tige); Arancel: the import duty (IGI)
   Activo TINYINT(1) NOT NULL DEFAULT 1
 );
+ALTER TABLE GT_Fracciones ADD COLUMN IF NOT EXISTS ArancelExportacion DECIMAL(9,4) NULL;
 -- The factors an exception is put down to (CauseFactorDAL; modules 08 and 09): the module whose exceptions they are
 -- (IdModule 'RC': releases), the dynamic actor it points at (IdActor, ST_DynamicActors.Code) and its name (es, en)
 CREATE TABLE IF NOT EXISTS ST_CauseFactor (

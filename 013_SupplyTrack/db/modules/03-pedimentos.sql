@@ -983,16 +983,26 @@ BEGIN
          IFNULL(SUM(x.ValorAgregado), 0) AS TotalVAgregado
   FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = IdPedimento;
 END //
--- clsPrepedimento.ConsultarMetodoValoracion: the valuation methods (GT_CATALOGOS domain 10303) in the user's language
+-- clsPrepedimento.ConsultarMetodoValoracion: the valuation methods (GT_CATALOGOS domain 10303) that serve the operation
+-- (1 import, 2 export; StringVar1 1, 2 or 3 both, as GT_ConsultarMetodosValoracion's) in the user's language; p1 and p2
+-- are never given (clsPrepedimento.ConsultarMetodoValoracion leaves its array's [1] and [2] empty)
 CREATE OR REPLACE PROCEDURE ST_ConsultarMetodoValoracion(IN IdTipoOperacion INT, IN p1 INT, IN p2 INT, IN culture VARCHAR(10))
 BEGIN
   SELECT c.IdCatalogo AS IdMetodoValoracion, IF(culture LIKE 'en%', IFNULL(c.Name, c.Nombre), c.Nombre) AS Nombre
-  FROM GT_CATALOGOS c WHERE c.IdDominio = 10303 AND c.Activo = 1 ORDER BY c.Codigo;
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 10303 AND c.Activo = 1
+    AND (IdTipoOperacion IS NULL OR IdTipoOperacion NOT IN (1, 2) OR COALESCE(c.StringVar1, '3') IN (CAST(IdTipoOperacion AS CHAR), '3'))
+  ORDER BY c.Codigo;
 END //
--- clsPrepedimento.ConsultarCodigosXDominioCatalogo: the codes of a domain (43: the payment forms), as id and code
+-- clsPrepedimento.ConsultarCodigosXDominioCatalogo: the codes of a domain (43: the payment forms), as id and code: those
+-- of the domain the entity (the importer/exporter, or the company) holds (GT_CATALOGOSXENTIDAD), all of the domain when
+-- it holds none; Tipo is always 'A' (Pop_PartidasXPedimento.aspx.cs:232, Prepedimento.aspx.cs:698)
 CREATE OR REPLACE PROCEDURE ST_ConsultarCodigosXDominioCatalogo(IN IdDominio INT, IN Tipo VARCHAR(5), IN IdEntidad INT)
 BEGIN
-  SELECT c.IdCatalogo AS IdCodigo, c.Codigo FROM GT_CATALOGOS c WHERE c.IdDominio = IdDominio AND c.Activo = 1 ORDER BY c.Codigo;
+  SELECT c.IdCatalogo AS IdCodigo, c.Codigo FROM GT_CATALOGOS c WHERE c.IdDominio = IdDominio AND c.Activo = 1
+    AND (IdEntidad IS NULL OR IdEntidad <= 0
+         OR NOT EXISTS (SELECT 1 FROM GT_CATALOGOSXENTIDAD x WHERE x.IdEntidad = IdEntidad AND x.IdDominio = IdDominio)
+         OR EXISTS (SELECT 1 FROM GT_CATALOGOSXENTIDAD x WHERE x.IdEntidad = IdEntidad AND x.IdCatalogo = c.IdCatalogo))
+  ORDER BY c.Codigo;
 END //
 -- clsPrepedimento.ConsultarUnidadesMedida: the units of measure (GT_CATALOGOS domain 34, the Annex 22 units); with an
 -- invoice unit (ConsultarUMCFactura, Actualizar UMC pedimento) that unit if it is one: none, and the page converts the quantity
@@ -1014,16 +1024,21 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Ac
   (10325, 34, '1', 'Kilo', 'Kilogram', 1), (10326, 34, '6', 'Pieza', 'Piece', 1),
   (10327, 16, 'S1', 'Sector 1', 'Sector 1', 1);
 UPDATE GT_CATALOGOS SET StringVar1 = Nombre WHERE IdCatalogo = 10327 AND StringVar1 IS NULL;
+-- the operation a valuation method serves (StringVar1: 1 import, 2 export, 3 both, ST_ConsultarMetodoValoracion narrows
+-- by it): the transaction value both, the identical goods' value (Ley Aduanera art. 72, a customs value) imports'
+UPDATE GT_CATALOGOS SET StringVar1 = IF(IdCatalogo = 10322, '1', '3') WHERE IdCatalogo IN (10321, 10322) AND StringVar1 IS NULL;
 -- the units' description (Pag_GeneralSettings' material types of a company of material type MLD, domain 34, trim it)
 UPDATE GT_CATALOGOS SET Descripcion = Nombre, Description = Name WHERE IdCatalogo IN (10325, 10326) AND Descripcion IS NULL;
 
 DELIMITER //
--- clsEntidad.ConsultarCatalogoXEntidad: the entries of a domain an entity uses (all of the domain: no entity holds its own)
+-- clsEntidad.ConsultarCatalogoXEntidad: the entries of a domain an entity holds (GT_CATALOGOSXENTIDAD, 21-entities.sql:
+-- the sectors, domain 16, the entities page checks for it; the company is the entity of its IdCompania)
 CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogoXEntidad(IN idEntidad INT, IN idDominio INT, IN culture VARCHAR(10))
 BEGIN
   SELECT c.IdCatalogo, c.Codigo, IFNULL(c.StringVar1, c.Nombre) AS StringVar1, c.Nombre, c.Name,
          CONCAT(c.Codigo, ' - ', CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END) AS NombreCompleto
-  FROM GT_CATALOGOS c WHERE c.IdDominio = idDominio AND c.Activo = 1 ORDER BY c.Codigo;
+  FROM GT_CATALOGOS c JOIN GT_CATALOGOSXENTIDAD x ON x.IdCatalogo = c.IdCatalogo AND x.IdEntidad = idEntidad
+  WHERE c.IdDominio = idDominio AND c.Activo = 1 ORDER BY c.Codigo;
 END //
 DELIMITER ;
 
@@ -1681,18 +1696,29 @@ BEGIN
   DROP TEMPORARY TABLE tmpDetTraf;
 END //
 -- clsPedimentos.ObtenerTasaTratados / ObtenerTasaSector / ObtenerTasaIgiIge (Prepedimento's lines, the rates offered):
--- no treaty rate (0) nor sector rate (none) is kept for a part; the IGI/IGE is the fraction's tariff
+-- the treaty rate (TL) is the lowest current rate the tariff updates keep for the fraction (GT_FraccionesTratados,
+-- 20-catalogues.sql) in the part's country, as GT_ConsultarTratadosXParte reads them; 0 when none (the page offers none);
+-- the sector rate (PS) the lowest current PROSEC rate of the fraction (GT_Prosec) in a sector of the part's company
+-- (GT_CATALOGOSXENTIDAD, domain 16, the sector's code or key its PROSEC number), none (NULL) when there is none; the
+-- IGI/IGE the fraction's import (Arancel) or export (ArancelExportacion) duty by the operation (1 import, 2 export)
 CREATE OR REPLACE PROCEDURE GT_ObtenerTasaTratados(IN IdParte INT, IN Fraccion VARCHAR(20))
 BEGIN
-  SELECT 0 AS Tasa;
+  SELECT COALESCE(MIN(t.Tasa), 0) AS Tasa
+  FROM GT_FraccionesTratados t LEFT JOIN Parte p ON p.IdParte = IdParte
+  WHERE t.Fraccion = Fraccion AND t.Activo = 1 AND (t.IdPais IS NULL OR p.IdPais IS NULL OR t.IdPais = p.IdPais)
+    AND (t.VigenciaFin IS NULL OR t.VigenciaFin >= CURDATE());
 END //
 CREATE OR REPLACE PROCEDURE GT_ObtenerTasaSector(IN IdParte INT, IN Fraccion VARCHAR(20))
 BEGIN
-  SELECT NULL AS Tasa;
+  SELECT MIN(pr.Tasa) AS Tasa
+  FROM Parte p JOIN GT_CATALOGOSXENTIDAD x ON x.IdEntidad = p.IdCompania AND x.IdDominio = 16
+    JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdCatalogo
+    JOIN GT_Prosec pr ON pr.Fraccion = Fraccion AND pr.Activo = 1 AND pr.Numero IN (c.Codigo, c.StringVar1)
+  WHERE p.IdParte = IdParte AND (pr.FechaHasta IS NULL OR pr.FechaHasta >= CURDATE());
 END //
 CREATE OR REPLACE PROCEDURE GT_ObtenerTasaIgiIge(IN Fraccion VARCHAR(20), IN TipoOperacion VARCHAR(10))
 BEGIN
-  SELECT MAX(f.Arancel) AS Tasa FROM GT_Fracciones f WHERE f.Fraccion = Fraccion AND f.Activo = 1;
+  SELECT MAX(IF(TRIM(TipoOperacion) = '2', f.ArancelExportacion, f.Arancel)) AS Tasa FROM GT_Fracciones f WHERE f.Fraccion = Fraccion AND f.Activo = 1;
 END //
 -- clsCatalogos.ConsultaCatalogoCodigoAduana (Prepedimento's lines, the country of origin): a domain's entries (1: the
 -- countries) with their customs code and name
@@ -1706,10 +1732,11 @@ DELIMITER ;
 DELIMITER //
 -- clsPartes.ConsultarIdFraccion (Prepedimento, the lines made partidas): the fraction typed, of the operation's country
 -- first (the seeded Mexican fractions carry 193); "update rates" reads its import rate (TIGI, whole) and export rate
--- (TIGE: none kept)
+-- (TIGE, whole)
 CREATE OR REPLACE PROCEDURE GT_ConsultarIdFraccion(IN Fraccion VARCHAR(20), IN IdPais INT)
 BEGIN
-  SELECT f.IdFraccion, f.Fraccion, f.Descripcion, f.IdUMT, f.Arancel, CAST(f.Arancel AS SIGNED) AS TIGI, NULL AS TIGE FROM GT_Fracciones f
+  SELECT f.IdFraccion, f.Fraccion, f.Descripcion, f.IdUMT, f.Arancel, CAST(f.Arancel AS SIGNED) AS TIGI,
+         CAST(f.ArancelExportacion AS SIGNED) AS TIGE FROM GT_Fracciones f
   WHERE f.Fraccion = Fraccion AND f.Activo = 1 ORDER BY (f.IdPais = IdPais) DESC, f.IdFraccion LIMIT 1;
 END //
 DELIMITER ;

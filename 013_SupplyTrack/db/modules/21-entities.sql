@@ -218,6 +218,8 @@ CREATE TABLE IF NOT EXISTS GT_CATALOGOSXENTIDAD (
   IdDominio INT NOT NULL,
   PRIMARY KEY (IdEntidad, IdCatalogo)
 );
+-- the demo company's PROSEC sector (03-pedimentos.sql's 10327), which its pedimento lines and tariff updates read
+INSERT IGNORE INTO GT_CATALOGOSXENTIDAD (IdEntidad, IdCatalogo, IdDominio) VALUES (1, 10327, 16);
 
 DELIMITER //
 -- clsEntidad.EliminarRelacionesCatalogosXEntidad / InsertarCatalogoXEntidad (the entities page's sectors)
