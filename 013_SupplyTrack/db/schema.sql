@@ -2263,6 +2263,8 @@ ALTER TABLE GT_Prepedimento
 -- Module 03: who created a pedimento (U typed by a user, S loaded from SAAI M3, G from GLOSA); the pedimento form
 -- computes contributions and edits partidas only of those a user typed
 ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS CreatedBy CHAR(1) NOT NULL DEFAULT 'U';
+-- Module 04: the billing RFC a SAAI M3 file's 501 gives the pedimento (GT_AplicarPedimentoSAAIM3; its 501 written again)
+ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS RFCFacturacion VARCHAR(13) NULL;
 -- Module 03: the company works in contingency (the remittance popup then adds invoices without their COVE)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS Contingencia TINYINT(1) NOT NULL DEFAULT 0;
 

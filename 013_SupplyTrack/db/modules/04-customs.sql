@@ -1017,7 +1017,10 @@ DELIMITER //
 -- importer/exporter's RFC and the broker's CURP as the file declares them (EntidadOperacionRFC, AgenteAduanalCurp); a pedimento
 -- of that number, patent, aduana, company and operation is updated (PedimentoNuevo False; the rates, contributions,
 -- identifiers, guides, transport, containers and seals an earlier file gave are dropped, the file gives them again), else
--- one is added (True). Mensaje names what was not found.
+-- one is added (True). Mensaje names what was not found. It also keeps the tracking number, the 501's billing RFC
+-- (RFCFacturacion, and the broker's billing RFC of that number, IdRFCFacturacionXAduana, Prepedimento's list) and its
+-- decrementables (GT_DecrementablesXPrepedimento, in pesos at the file's rate: the Decrementables page and the 501 written
+-- again read them), and logs the file (archivo) in the company's transfers log (ConsultaBitacoraTransferencias, SAAIM3)
 CREATE OR REPLACE PROCEDURE GT_AplicarPedimentoSAAIM3(IN idEntidadOperacion INT, IN idEntidadDespacho INT,
   IN numeroPedimento VARCHAR(20), IN patente VARCHAR(4), IN aduanaDespacho VARCHAR(3), IN tipoOperacion VARCHAR(2),
   IN aduanaES VARCHAR(3), IN rfcEntidadOperacion VARCHAR(13), IN curpAgenteAduanal VARCHAR(18), IN tipoCambio DECIMAL(18,6),
@@ -1039,6 +1042,7 @@ proc: BEGIN
   DECLARE vIdPrepedimento INT;
   DECLARE vFechaPago DATETIME;
   DECLARE vFechaEntrada DATETIME;
+  DECLARE vIdRFCFacturacion INT;
   SELECT MAX(t.IdPatente) INTO vIdPatente FROM GT_PATENTES t
     WHERE t.Numero = patente AND t.Activo = 1 AND (t.IdCompany IS NULL OR t.IdCompany = idCompania);
   IF vIdPatente IS NULL THEN
@@ -1067,6 +1071,10 @@ proc: BEGIN
   SET vFechaPago = COALESCE(STR_TO_DATE(NULLIF(IF(rectificacion = 1, fechaPagoRectificacion, fechaPago), ''), '%Y%m%d'),
                             STR_TO_DATE(NULLIF(fechaPago, ''), '%Y%m%d'), NOW());
   SET vFechaEntrada = STR_TO_DATE(NULLIF(fechaPresentacion, ''), '%Y%m%d');
+  SELECT MIN(r.IdRFCFacturacionXAduana) INTO vIdRFCFacturacion FROM GT_RFCFacturacionXAduana r
+    WHERE r.Activo = 1 AND r.RFCFacturacion = NULLIF(RFCFacturacion, '') AND (r.IdCompania IS NULL OR r.IdCompania = idCompania)
+      AND (r.IdEntidad = idEntidadDespacho OR r.IdEntidadesXPatente IN (SELECT x.IdEntidadesXPatente FROM GT_EntidadesXPatente x
+                                                                        WHERE x.IdPatente = vIdPatente AND x.IdEntidad = idEntidadDespacho));
   SELECT MIN(p.IdPrepedimento) INTO vIdPrepedimento FROM GT_Prepedimento p
     WHERE p.NumeroPedimento = numeroPedimento AND p.Patente = patente AND p.ClaveAduana = aduanaDespacho
       AND p.IdCompany = idCompania AND p.TipoOperacion = CAST(tipoOperacion AS INT) AND COALESCE(p.Estatus, '') <> 'E';
@@ -1075,7 +1083,8 @@ proc: BEGIN
         FechaPresentacion, FechaPago, FechaOriginal, NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente,
         FechaEntrada, Referencia, IdEntidadDespacho, Activo, CreatedBy, IdEntidadOperacion, TipoCambio, MultiUbicacion,
         IdTransporteEntrada, IdTransporteArribo, IdTransporteSalida, IdAduanaES, PesoBruto, Fletes, Seguros, Embalajes,
-        OtrosIncrementables, Observaciones, Login, CreationDate, IdDestinoOrigen, EntidadOperacionRFC, AgenteAduanalCurp)
+        OtrosIncrementables, Observaciones, Login, CreationDate, IdDestinoOrigen, EntidadOperacionRFC, AgenteAduanalCurp,
+        TrackingNumber, RFCFacturacion, IdRFCFacturacionXAduana)
       VALUES (idCompania, CAST(tipoOperacion AS INT), vIdClave, vIdOriginal, COALESCE(rectificacion, 0),
         COALESCE(vFechaEntrada, vFechaPago), vFechaPago, NULL, numeroPedimento, vIdAduana, aduanaDespacho, vIdPatente, patente,
         vFechaEntrada, NULLIF(referencia, ''), idEntidadDespacho, 1, 'S', idEntidadOperacion, tipoCambio, 0,
@@ -1084,8 +1093,10 @@ proc: BEGIN
         (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteSalida),
         vIdAduanaES, pesoBruto, fletes, seguros, embalajes, otrosIncrementables, NULLIF(observaciones, ''), login, NOW(),
         (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 24101 AND c.Codigo = destinoOrigen),
-        NULLIF(rfcEntidadOperacion, ''), NULLIF(curpAgenteAduanal, ''));
-    SELECT '' AS Mensaje, LAST_INSERT_ID() AS IdPrepedimento, vIdPais AS IdPaisOperacion, 'True' AS PedimentoNuevo;
+        NULLIF(rfcEntidadOperacion, ''), NULLIF(curpAgenteAduanal, ''),
+        NULLIF(trackingNumber, ''), NULLIF(RFCFacturacion, ''), vIdRFCFacturacion);
+    SET vIdPrepedimento = LAST_INSERT_ID();
+    SELECT '' AS Mensaje, vIdPrepedimento AS IdPrepedimento, vIdPais AS IdPaisOperacion, 'True' AS PedimentoNuevo;
   ELSE
     UPDATE GT_Prepedimento g SET g.IdClavePedimento = vIdClave, g.IdPrepedimentoRectificado = COALESCE(vIdOriginal, g.IdPrepedimentoRectificado),
         g.Rectificacion = COALESCE(rectificacion, g.Rectificacion), g.FechaPago = vFechaPago,
@@ -1097,7 +1108,10 @@ proc: BEGIN
         g.Observaciones = COALESCE(NULLIF(observaciones, ''), g.Observaciones),
         g.IdDestinoOrigen = COALESCE((SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 24101 AND c.Codigo = destinoOrigen), g.IdDestinoOrigen),
         g.EntidadOperacionRFC = COALESCE(NULLIF(rfcEntidadOperacion, ''), g.EntidadOperacionRFC),
-        g.AgenteAduanalCurp = COALESCE(NULLIF(curpAgenteAduanal, ''), g.AgenteAduanalCurp)
+        g.AgenteAduanalCurp = COALESCE(NULLIF(curpAgenteAduanal, ''), g.AgenteAduanalCurp),
+        g.TrackingNumber = COALESCE(NULLIF(trackingNumber, ''), g.TrackingNumber),
+        g.RFCFacturacion = COALESCE(NULLIF(RFCFacturacion, ''), g.RFCFacturacion),
+        g.IdRFCFacturacionXAduana = IF(NULLIF(RFCFacturacion, '') IS NULL, g.IdRFCFacturacionXAduana, vIdRFCFacturacion)
       WHERE g.IdPrepedimento = vIdPrepedimento;
     -- what the file gives again replaces what an earlier file gave
     DELETE FROM GT_TasasXPedimentoSAAIM3 WHERE IdPrepedimento = vIdPrepedimento;
@@ -1110,6 +1124,18 @@ proc: BEGIN
     DELETE FROM SAAIM3_516_Candados WHERE IdPrepedimento = vIdPrepedimento;
     SELECT '' AS Mensaje, vIdPrepedimento AS IdPrepedimento, vIdPais AS IdPaisOperacion, 'False' AS PedimentoNuevo;
   END IF;
+  -- the 501's decrementables (pesos, MXN at the file's rate), when the file gives them, replace the pedimento's
+  IF COALESCE(DecrementablesXFletes, DecrementablesXSeguros, DecrementablesXCarga, DecrementablesXDescarga, OtrosDecrementables) IS NOT NULL THEN
+    DELETE FROM GT_DecrementablesXPrepedimento WHERE IdPrepedimento = vIdPrepedimento;
+    INSERT INTO GT_DecrementablesXPrepedimento (IdPrepedimento, DecrementablesXFletes, DecrementablesXSeguros, DecrementablesXCarga,
+        DecrementablesXDescarga, OtrosDecrementables, Fecha, IdMoneda, FactorMoneda)
+      VALUES (vIdPrepedimento, DecrementablesXFletes, DecrementablesXSeguros, DecrementablesXCarga, DecrementablesXDescarga,
+        OtrosDecrementables, vFechaPago, (SELECT MIN(m.IdCatalog) FROM CatCurrency m WHERE m.CodigoISO3 = 'MXN'),
+        COALESCE(ROUND(1 / NULLIF(tipoCambio, 0), 8), 1));
+  END IF;
+  INSERT INTO GT_BitacoraTransferencias (IdCompania, Fecha, Usuario, Archivo, Tipo, Pedimento)
+    VALUES (idCompania, NOW(), COALESCE(login, ''), COALESCE(archivo, ''), 'SAAIM3',
+            CONCAT_WS(' ', DATE_FORMAT(vFechaPago, '%y'), LEFT(aduanaDespacho, 2), patente, numeroPedimento));
 END //
 
 -- clsPrepedimento.InsertarFacturaPedimentoSAAIM3: a 505 invoice of the pedimento: the company's invoice of that number
