@@ -469,12 +469,21 @@ CREATE OR REPLACE PROCEDURE ST_EliminarCargosAdicionales(IN IdFactura INT)
 BEGIN
   DELETE FROM GT_CargosAdicionales WHERE GT_CargosAdicionales.IdFactura = IdFactura;
 END //
+-- OldFacturas' detail grid (clsFacturas.ConsultarDetalles): the part number as the signed-in user's entity knows it (a
+-- user given the invoice's supplier, or a sale's customer, among his entities, GT_USUARIOSXENTIDADES, reads that entity's
+-- number of the part, GT_PartesProveedor; the company's users the company's)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDetalleFactura(IN IdFactura INT, IN Usuario VARCHAR(50), IN culture VARCHAR(10))
 BEGIN
+  DECLARE vEntidad INT;
+  SELECT CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END INTO vEntidad FROM Factura f
+  WHERE f.IdFactura = IdFactura
+    AND EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = Usuario AND ue.IdEntidad = CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END);
   SELECT d.IdDetalleFactura, d.Item, COALESCE(o.NumeroOrden, '') AS NumeroOrden, COALESCE(fr.Fraccion, p.Fraccion) AS Fraccion,
-         p.NumeroParteCompania AS NumeroParte,
-         CASE WHEN culture LIKE 'en%' THEN COALESCE(d.DescripcionEN, d.Descripcion) ELSE d.Descripcion END AS Descripcion,
-         d.CantidadUMC AS CantidadUMP, u.Nombre AS UMP, d.CantidadUMC, u.Nombre AS UMC, d.PrecioUnitario,
+         COALESCE((SELECT MIN(pp.NumeroParteProveedor) FROM GT_PartesProveedor pp WHERE pp.IdParte = d.IdParte AND pp.IdEntidad = vEntidad),
+                  p.NumeroParteCompania) AS NumeroParte,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(d.DescripcionEN, p.DescParteIngles, d.Descripcion) ELSE d.Descripcion END AS Descripcion,
+         d.CantidadUMC AS CantidadUMP, CASE WHEN culture LIKE 'en%' THEN COALESCE(u.Name, u.Nombre) ELSE u.Nombre END AS UMP, d.CantidadUMC,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(u.Name, u.Nombre) ELSE u.Nombre END AS UMC, d.PrecioUnitario,
          d.Importe AS ValorMateriales, COALESCE(d.ValorAgregadoUnitario, 0) * d.CantidadUMC AS ValorAgregado, d.Importe,
          COALESCE(d.Impuesto, 0) AS Impuesto, d.Total, COALESCE(d.ReleaseNumber, '') AS ReleaseNumber, d.IdParte, o.IdOrden AS IdOrdenCompra,
          x.IdPartesXOrdenCompra, d.IdUMC AS IdUMP, d.IdUMC,
