@@ -193,6 +193,11 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nom
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar1, Activo) VALUES
   (230501, 2304, 20021, 'MX', 'México', 'Mexico', '193', 1), (230502, 2304, 20021, 'US', 'Estados Unidos', 'United States', '2', 1),
   (230503, 2304, 20022, 'MX', 'México', 'Mexico', '193', 1);
+-- The languages a treaty's certificate format is printed in (domain 2305, Codigo the culture, Nombre the language's own
+-- name; ST_ConsultarIdiomasFormatosCO offers those of the certificate's treaty, both where its treaty names none): the
+-- T-MEC's in Spanish and English
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, Activo) VALUES
+  (230601, 2305, 20021, 'es-MX', 'Español', 'Spanish', 1), (230602, 2305, 20021, 'en-US', 'English', 'English', 1);
 
 DELIMITER //
 -- clsCertificadOrigen.Aplicar: inserts (IdCertificadoOrigen NULL) or updates a certificate; FechaIni/FechaFin/FechaFirma
@@ -373,13 +378,20 @@ BEGIN
 END //
 
 -- clsCertificadOrigen.ConsultarIdiomasFormatosCO: the languages a certificate's format prints in (ImpresionDocumentos,
--- Tipo=CO, opened from OpcionesCO), the session's language first
+-- Tipo=CO, opened from OpcionesCO): those of its treaty (domain 2305), Spanish and English where its treaty names none;
+-- the session's language first
 CREATE OR REPLACE PROCEDURE ST_ConsultarIdiomasFormatosCO(IN idCertificadoOrigen INT, IN culture VARCHAR(10))
 BEGIN
   SELECT l.Cultura, l.Nombre FROM (
-    SELECT 'es-MX' AS Cultura, 'Español' AS Nombre, CASE WHEN culture LIKE 'es%' THEN 0 ELSE 1 END AS Orden
-    UNION ALL SELECT 'en-US', 'English', CASE WHEN culture LIKE 'en%' THEN 0 ELSE 1 END) l
-  ORDER BY l.Orden, l.Cultura DESC;
+    SELECT f.Codigo AS Cultura, f.Nombre FROM ST_CertificadoOrigen c
+      JOIN GT_CATALOGOS f ON f.IdDominio = 2305 AND f.IdCatalogoP = c.IdTratado AND f.Activo = 1
+    WHERE c.IdCertificadoOrigen = idCertificadoOrigen
+    UNION ALL
+    SELECT d.Cultura, d.Nombre FROM (SELECT 'es-MX' AS Cultura, 'Español' AS Nombre UNION ALL SELECT 'en-US', 'English') d
+    WHERE NOT EXISTS (SELECT 1 FROM ST_CertificadoOrigen c
+                        JOIN GT_CATALOGOS f ON f.IdDominio = 2305 AND f.IdCatalogoP = c.IdTratado AND f.Activo = 1
+                      WHERE c.IdCertificadoOrigen = idCertificadoOrigen)) l
+  ORDER BY CASE WHEN LEFT(l.Cultura, 2) = LEFT(culture, 2) THEN 0 ELSE 1 END, l.Cultura DESC;
 END //
 
 -- clsCertificadOrigen.ConsultarDatosImpresion (ImpresionDocumentos?Tipo=CO, CertificadOrigen's notification): the
