@@ -764,12 +764,19 @@ BEGIN
     AND (u.NumeroUbicacion LIKE CONCAT('%', VALUE, '%') OR u.Descripcion LIKE CONCAT('%', VALUE, '%'))
   ORDER BY u.NumeroUbicacion;
 END //
--- the shipment transport types whose code or description in the user's language (CULTURE) holds the text
+-- the shipment transport types whose code or description in the user's language (CULTURE) holds the text, that the
+-- companies' shipments (their legs to the port of export and to the destination) or cargo orders travel by
 CREATE OR REPLACE PROCEDURE GetListtxtSearchTipoTransporte(IN IdsCompanies TEXT, IN VALUE TEXT, IN CULTURE TEXT)
 BEGIN
   SELECT t.IdShipmentTransportType FROM ST_ShipmentTransportType t
-  WHERE t.CODE LIKE CONCAT('%', VALUE, '%')
-     OR CASE WHEN CULTURE LIKE 'en%' THEN COALESCE(t.DescriptionEN, t.Description) ELSE t.Description END LIKE CONCAT('%', VALUE, '%')
+  WHERE (t.CODE LIKE CONCAT('%', VALUE, '%')
+     OR CASE WHEN CULTURE LIKE 'en%' THEN COALESCE(t.DescriptionEN, t.Description) ELSE t.Description END LIKE CONCAT('%', VALUE, '%'))
+    AND (EXISTS (SELECT 1 FROM ST_ShipmentTraficoPEPO pe JOIN ST_ShipmentTrafico s ON s.IdShipmentTrafico = pe.IdShipmentTrafico
+                 WHERE pe.IdShipmentTransportType = t.IdShipmentTransportType AND FIND_IN_SET(s.IdCompany, REPLACE(IdsCompanies, ' ', '')) > 0)
+      OR EXISTS (SELECT 1 FROM ST_ShipmentTraficoPOPD pd JOIN ST_ShipmentTrafico s ON s.IdShipmentTrafico = pd.IdShipmentTrafico
+                 WHERE pd.IdShipmentTransportType = t.IdShipmentTransportType AND FIND_IN_SET(s.IdCompany, REPLACE(IdsCompanies, ' ', '')) > 0)
+      OR EXISTS (SELECT 1 FROM CargoOrder o
+                 WHERE o.IdShipmentTransportType = t.IdShipmentTransportType AND FIND_IN_SET(o.IdCompany, REPLACE(IdsCompanies, ' ', '')) > 0))
   ORDER BY t.IdShipmentTransportType;
 END //
 -- Catalogos.asmx InsertUpdateFactor (clsPartes.ConsultarFactorConversion): the conversions from one unit to another of a
