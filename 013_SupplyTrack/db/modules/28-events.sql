@@ -1730,7 +1730,9 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
 -- looks for the service order a line bills by its number and makes it when missing, InsertedPurchaseOrderEvent): the
 -- company's orders by number, supplier, kind, login, order and delivery dates (yyyyMMdd), currency, payment, location and
 -- incoterm; an order made (or changed when its id is given) with its term and confirmation dates and its petitioner (IdPetitioner:
--- the login Facturas passes, kept as the order's Solicitante, which the orders' search narrows by), its id answered
+-- the login Facturas passes, kept as the order's Solicitante, which the orders' search narrows by) and its kind (IdTipoOrden:
+-- A open, as OrdenesCompra makes it; C closed, the order Facturas and FacturaCompraBLL make for an invoice already billed:
+-- Abierta, which the order's header, search and print read back as A/C), its id answered
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_OrdenCompraConsultar(IN IdOrdenCompra INT, IN Login VARCHAR(50), IN IdProveedor INT, IN IdCompania INT,
   IN FechaCreacion VARCHAR(30), IN FechaEntrega VARCHAR(30), IN IdTipoOrden VARCHAR(10), IN NumeroOrdenCompra VARCHAR(50), IN IdMoneda INT,
@@ -1770,7 +1772,7 @@ BEGIN
       Solicitante)
     VALUES (IdCompania, NumeroOrdenCompra, CASE WHEN Compra = 0 THEN 'V' WHEN Service = 1 THEN 'S' ELSE 'P' END,
       CASE WHEN Compra = 0 THEN NULL ELSE NULLIF(IdProveedor, -1) END, CASE WHEN Compra = 0 THEN NULLIF(IdProveedor, -1) END,
-      NULLIF(IdIncoterm, -1), vFecha, 1, COALESCE(Activo, 1), NULLIF(IdUbicacionCompania, -1), NULLIF(IdUbicacionProveedor, -1),
+      NULLIF(IdIncoterm, -1), vFecha, CASE WHEN IdTipoOrden = 'C' THEN 0 ELSE 1 END, COALESCE(Activo, 1), NULLIF(IdUbicacionCompania, -1), NULLIF(IdUbicacionProveedor, -1),
       NULLIF(IdUbicacion, -1), NULLIF(IdMoneda, -1), NULLIF(IdFormaPago, -1), vEntrega, Login, Observaciones, ModoCreacion, Requisition,
       COALESCE(SpotBuy, 0), IdCausaSpotBuy, NOW(), COALESCE(Service, 0), IdCostCenter, IdLedgerAccount, IdSubLedgerAccount,
       STR_TO_DATE(FechaInicial, '%Y%m%d'), STR_TO_DATE(FechaFinal, '%Y%m%d'), STR_TO_DATE(FechaConfirmacion, '%Y%m%d'),
@@ -1784,7 +1786,8 @@ BEGIN
       o.Activo = COALESCE(Activo, o.Activo), o.Observaciones = COALESCE(Observaciones, o.Observaciones), o.Login = COALESCE(Login, o.Login),
       o.FechaInicial = COALESCE(STR_TO_DATE(FechaInicial, '%Y%m%d'), o.FechaInicial), o.FechaFinal = COALESCE(STR_TO_DATE(FechaFinal, '%Y%m%d'), o.FechaFinal),
       o.FechaConfirmacion = COALESCE(STR_TO_DATE(FechaConfirmacion, '%Y%m%d'), o.FechaConfirmacion),
-      o.Solicitante = COALESCE(NULLIF(NULLIF(TRIM(IdPetitioner), ''), '-1'), o.Solicitante)
+      o.Solicitante = COALESCE(NULLIF(NULLIF(TRIM(IdPetitioner), ''), '-1'), o.Solicitante),
+      o.Abierta = CASE IdTipoOrden WHEN 'A' THEN 1 WHEN 'C' THEN 0 ELSE o.Abierta END
     WHERE o.IdOrden = vOrden;
   END IF;
   SELECT vOrden;
