@@ -127,8 +127,28 @@ CREATE TABLE IF NOT EXISTS ST_PackingListDetail (
   IdDetalleFactura INT NULL,
   IdPart INT NULL,
   Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-  QtyWhitoutPackage DECIMAL(18,4) NOT NULL DEFAULT 0
+  QtyWhitoutPackage DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdMeasureUnit INT NULL,
+  Cantidad DECIMAL(18,4) NULL,
+  TotalValue DECIMAL(18,4) NULL,
+  CantidadXEmpaque DECIMAL(18,4) NULL,
+  IdOriginLocation INT NULL,
+  UnitWeight DECIMAL(18,4) NULL,
+  IdCUM INT NULL,
+  Height DECIMAL(18,4) NULL,
+  Width DECIMAL(18,4) NULL,
+  Length DECIMAL(18,4) NULL,
+  IdReleaseDetail INT NULL,
+  IdMaxMinEvent INT NULL
 );
+-- what the line was linked with (ST_InsertarDetallePackingList: the unit of measure, quantity, total value, quantity per
+-- package, origin location, unit weight, commercial unit, the part's height, width and length, the release line and the
+-- max/min event the callers give), on a database made before these columns
+ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS IdMeasureUnit INT NULL, ADD COLUMN IF NOT EXISTS Cantidad DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS TotalValue DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS CantidadXEmpaque DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS IdOriginLocation INT NULL, ADD COLUMN IF NOT EXISTS UnitWeight DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS IdCUM INT NULL, ADD COLUMN IF NOT EXISTS Height DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS Width DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS Length DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS IdReleaseDetail INT NULL, ADD COLUMN IF NOT EXISTS IdMaxMinEvent INT NULL;
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
   (9001, 9001, 1911, 901, 15, 0),
   (9002, 9001, 1912, 902, 5, 5);
@@ -730,8 +750,10 @@ BEGIN
   ORDER BY p.IdPackingList;
 END //
 
--- clsDocumentoTransporte.ConsultarPackingList (PackingList's lines grid): the invoice lines loaded in the document's
--- equipment, and the cargo release whose merchandise a line ships again (Pop_SearchNotShippedMerchandise's Add)
+-- clsDocumentoTransporte.ConsultarPackingList (PackingList's and DocumentoTransporte's lines grid): the invoice lines loaded
+-- in the document's equipment, and the cargo release whose merchandise a line ships again (Pop_SearchNotShippedMerchandise's
+-- Add); the release (of its release line) and max/min event a line was linked with, and the rest of what
+-- ST_InsertarDetallePackingList kept of it, under the names it was given by
 CREATE OR REPLACE PROCEDURE ST_ConsultarPackingList(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
 BEGIN
   SELECT l.IdPackingListDetail, l.IdPackingList, p.EquipmentNumber AS NumeroEquipo, pa.NumeroParteCompania AS NumeroParte,
@@ -741,9 +763,15 @@ BEGIN
          CASE WHEN culture LIKE 'en%' THEN COALESCE(um.Name, um.Nombre) ELSE um.Nombre END AS UMC,
          l.Quantity * COALESCE(fd.PrecioUnitario, 0) AS Importe, m.CodigoISO3 AS Moneda,
          CASE WHEN fd.CantidadUMC > 0 THEN fd.NetWeight * l.Quantity / fd.CantidadUMC ELSE NULL END AS PesoNeto,
-         -1 AS IdPartesXOrdenCompra, l.Recibida, l.IdPackingListDetail AS IdDetallePackingList, l.IdDetalleFactura, -1 AS IdRelease,
-         NULL AS IdMaxMinEvent
+         -1 AS IdPartesXOrdenCompra, l.Recibida, l.IdPackingListDetail AS IdDetallePackingList, l.IdDetalleFactura,
+         COALESCE(rl.IdRelease, -1) AS IdRelease, l.IdMaxMinEvent,
+         COALESCE(l.IdPackageType, -1) AS IdTipoEmpaque, COALESCE(l.IdMeasureUnit, -1) AS IdUnidadMedida, l.Cantidad AS CantidadLigada,
+         l.TotalValue AS PrecioTotal, COALESCE(l.IdLocation, -1) AS IdUbicacion, l.CantidadXEmpaque, l.GrossWeight AS PesoBruto,
+         COALESCE(l.IdOrderDetail, -1) AS IdDetalleOrden, COALESCE(l.IdOriginLocation, -1) AS IdUbicacionOrigen, l.UnitWeight AS PesoUnitario,
+         COALESCE(l.IdCUM, -1) AS IdUMC, l.Height AS AltoParte, l.Width AS AnchoParte, l.Length AS LargoParte,
+         COALESCE(l.IdReleaseDetail, -1) AS IdReleaseDetail, COALESCE(l.IdLocationUnpack, -1) AS IdLocationUnpack
   FROM ST_PackingListDetail l JOIN ST_PackingList p ON p.IdPackingList = l.IdPackingList LEFT JOIN Parte pa ON pa.IdParte = l.IdPart
+  LEFT JOIN ST_ReleaseDetail rl ON rl.IdReleaseDetail = l.IdReleaseDetail
   LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
   LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = fd.IdUMC
   LEFT JOIN CatCurrency m ON m.IdCatalog = f.IdMoneda
@@ -1057,17 +1085,26 @@ BEGIN
   ORDER BY f.NumeroFactura;
 END //
 
--- clsDocumentoTransporte.InsertarDetallePackingList (PackingList's "link to equipment"): a line of the equipment for an
--- invoice line; its part comes from the invoice line, its quantity is the quantity typed to ship (cantidadUMC), all of
--- it still without package; the new line's id
+-- clsDocumentoTransporte.InsertarDetallePackingList (PackingList's and DocumentoTransporte's "link to equipment"): a line
+-- of the equipment for an invoice line; its part comes from the invoice line, its quantity is the quantity typed to ship
+-- (cantidadUMC), all of it still without package; the line keeps what else it is given: package type, unit of measure,
+-- quantity, total value, delivery location, quantity per package, gross weight, order line, origin location, unit
+-- weight, commercial unit, the part's height, width and length, release line, max/min event and unpack location (a -1
+-- id as none). CantidadEmpaques and PesoNeto (both callers pass 0) and idDetallePrepedimento (never given a value) are
+-- not kept. The new line's id
 CREATE OR REPLACE PROCEDURE ST_InsertarDetallePackingList(IN IdPackingList INT, IN IdDetalleFactura INT, IN IdTipoEmpaque INT,
   IN IdUnidadMedida INT, IN IdParte INT, IN Cantidad FLOAT, IN PrecioTotal FLOAT, IN IdUbicacion INT, IN CantidadEmpaques INT,
   IN CantidadXEmpaque FLOAT, IN PesoNeto FLOAT, IN PesoBruto FLOAT, IN idDetalleOrden INT, IN idDetallePrepedimento INT,
   IN IdUbicacionOrigen INT, IN PesoUnitario FLOAT, IN idUMC INT, IN cantidadUMC FLOAT, IN cantidadSinEmpaque FLOAT,
   IN altoParte FLOAT, IN anchoParte FLOAT, IN largoParte FLOAT, IN IdReleaseDetail INT, IN idMaxMinEvent INT, IN idLocationUnpack INT)
 BEGIN
-  INSERT INTO ST_PackingListDetail (IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage)
-  SELECT IdPackingList, fd.IdDetalleFactura, fd.IdParte, cantidadUMC, cantidadSinEmpaque
+  INSERT INTO ST_PackingListDetail (IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage, IdPackageType, IdMeasureUnit,
+    Cantidad, TotalValue, IdLocation, CantidadXEmpaque, GrossWeight, IdOrderDetail, IdOriginLocation, UnitWeight, IdCUM, Height, Width,
+    Length, IdReleaseDetail, IdMaxMinEvent, IdLocationUnpack)
+  SELECT IdPackingList, fd.IdDetalleFactura, fd.IdParte, cantidadUMC, cantidadSinEmpaque, NULLIF(IdTipoEmpaque, -1),
+         NULLIF(IdUnidadMedida, -1), Cantidad, PrecioTotal, NULLIF(IdUbicacion, -1), CantidadXEmpaque, PesoBruto,
+         NULLIF(idDetalleOrden, -1), NULLIF(IdUbicacionOrigen, -1), PesoUnitario, NULLIF(idUMC, -1), altoParte, anchoParte,
+         largoParte, NULLIF(IdReleaseDetail, -1), NULLIF(idMaxMinEvent, -1), NULLIF(idLocationUnpack, -1)
   FROM FacturaDetalle fd WHERE fd.IdDetalleFactura = IdDetalleFactura;
   SELECT LAST_INSERT_ID();
 END //
