@@ -720,14 +720,14 @@ BEGIN
 END //
 
 -- clsDocumentoTransporte.ConsultarPackingListXDocumento (PackingList's equipment grid): the document's equipment in the
--- grid's columns
+-- grid's columns, with its freight (Flete, the Rate column a percentage extra charge is taken of)
 CREATE OR REPLACE PROCEDURE ST_ConsultarPackingListXDocumento(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
 BEGIN
   SELECT p.IdPackingList, p.IdEquipmentType AS IdEquipo, p.EquipmentNumber AS NumeroEquipo,
          CASE WHEN culture LIKE 'en%' THEN COALESCE(e.Name, e.Nombre) ELSE e.Nombre END AS Equipo,
          p.ImporteDeclarado, p.ImporteDeclaradoUSD, p.TotalImporte, CASE WHEN culture LIKE 'en%' THEN COALESCE(m.Name, m.Nombre) ELSE m.Nombre END AS Moneda, p.TotalImporteUSD,
          COALESCE(p.IdMoneda, -1) AS IdMoneda, p.IdTabulador, p.TipoPago, p.SerialNumber AS NumeroSerie,
-         p.EntidadFederativa, p.Bultos
+         p.EntidadFederativa, p.Bultos, COALESCE(p.Flete, 0) AS Flete
   FROM ST_PackingList p LEFT JOIN GT_CATALOGOS e ON e.IdCatalogo = p.IdEquipmentType LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = p.IdMoneda
   WHERE p.IdTransportDocument = IdDocumentoTransporte AND p.Active = 1
   ORDER BY p.IdPackingList;
@@ -1109,10 +1109,31 @@ BEGIN
   SELECT LAST_INSERT_ID();
 END //
 
--- clsDocumentoTransporte.ConsultarCargosXDocumento: the document's extra charges (none kept: empty)
+-- clsDocumentoTransporte.ConsultarCargosXDocumento (PackingList's extra charges grid): the document's active charges
+-- (ST_CargoExtraDocumento) in the columns of the grid's new row (PackingList's btnNuevoCargo): the service's name
+-- (CatServiceLanguage, as GT_ConsultarServicios) and the payment type's (ST_FreightType: P prepaid, C collect) in the
+-- culture, the currency's code, the equipment; the quoted total (MontoOriginal by OriginalQuantity) and what the charge
+-- exceeds it by; Perfil (the user's type, PackingList's tipoPago(): C or P, none for the others) leaves out the charges
+-- of the equipment paid by the other side (equipment of no payment type show to everyone)
 CREATE OR REPLACE PROCEDURE ST_ConsultarCargosXDocumento(IN IdDocumento INT, IN culture VARCHAR(10), IN Perfil CHAR(1))
 BEGIN
-  SELECT 0 AS IdCargoXDocumento FROM DUAL WHERE 1 = 0;
+  SELECT c.IdCargoExtraDocumento AS IdCargoXDocumento, COALESCE(c.IdServicio, -1) AS IdCargoExtra, COALESCE(c.IdMoneda, -1) AS IdMoneda,
+         c.Monto, NULL AS Fecha,
+         COALESCE((SELECT sl.Name FROM CatServiceLanguage sl WHERE sl.IdService = s.IdService AND sl.Culture LIKE CONCAT(LEFT(culture, 2), '%')
+                   AND sl.Name <> '' LIMIT 1), s.Name) AS TipoCargo,
+         m.Codigo AS Moneda, COALESCE(c.TipoPago, '') AS TipoPago,
+         CASE WHEN culture LIKE 'en%' THEN ft.Description ELSE ft.Descripcion END AS TipoPago_, c.Total, pl.EquipmentNumber AS NumeroEquipo,
+         COALESCE(c.IdAnexo, -1) AS IdAnexo, COALESCE(c.IdPackingList, -1) AS IdPackingList, COALESCE(c.Tipo, '') AS Tipo, c.MontoOriginal,
+         CAST(c.MontoOriginal * c.OriginalQuantity AS DECIMAL(18,4)) AS EstimatedTotal,
+         CAST(c.Total - c.MontoOriginal * c.OriginalQuantity AS DECIMAL(18,4)) AS TotalDifference
+  FROM ST_CargoExtraDocumento c
+  LEFT JOIN ST_PackingList pl ON pl.IdPackingList = c.IdPackingList
+  LEFT JOIN CatService s ON s.IdService = c.IdServicio
+  LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = c.IdMoneda
+  LEFT JOIN ST_FreightType ft ON ft.IdFreightType = CASE COALESCE(pl.TipoPago, c.TipoPago) WHEN 'P' THEN 1 WHEN 'C' THEN 2 END
+  WHERE c.IdDocumentoTransporte = IdDocumento AND c.Activo = 1
+    AND (NULLIF(Perfil, '') IS NULL OR pl.TipoPago IS NULL OR pl.TipoPago = Perfil)
+  ORDER BY c.IdCargoExtraDocumento;
 END //
 
 -- clsDocumentoTransporte.ConsultarDocumentoTransporteRutaAceptada

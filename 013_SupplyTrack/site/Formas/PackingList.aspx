@@ -197,7 +197,7 @@
             <asp:BoundColumn DataField="Bultos" HeaderText="<%$ Resources:SupplyTrack, Bulks %>" />
             <asp:BoundColumn />
             <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkEmpaques" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Rate %>" />
+            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Rate %>" DataField="Flete" />
             <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkQuotation" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
@@ -258,7 +258,29 @@
     <asp:Button ID="btnNuevoCargo" runat="server" OnClick="btnNuevoCargo_Click" />
     <input type="hidden" id="txtNuevo" runat="server" />
     <asp:DataGrid ID="grdCargosExtra" runat="server" OnUpdateCommand="grdCargosExtra_UpdateCommand" OnEditCommand="grdCargosExtra_EditCommand" OnDeleteCommand="grdCargosExtra_DeleteCommand" OnCancelCommand="grdCargosExtra_CancelCommand" OnItemDataBound="grdCargosExtra_ItemDataBound"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn /><asp:TemplateColumn><EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Service %>" /> <asp:DropDownList ID="ddlService" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlService_SelectedIndexChanged" /></EditItemTemplate></asp:TemplateColumn><asp:TemplateColumn><EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Annex %>" /> <asp:DropDownList ID="ddlAnexo" runat="server" /></EditItemTemplate></asp:TemplateColumn><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" /></EditItemTemplate></asp:TemplateColumn></Columns>
+        <Columns>
+            <asp:BoundColumn DataField="IdCargoXDocumento" ReadOnly="true" Visible="false" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Service %>"><ItemTemplate><asp:Label ID="lblTipoCargo" runat="server" Text='<%# Eval("TipoCargo") %>' /></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlService" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlService_SelectedIndexChanged" DataSource='<%# DesplegarTiposCargo() %>' DataTextField="Nombre" DataValueField="IdServicio" /></EditItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Annex %>"><EditItemTemplate><asp:DropDownList ID="ddlAnexo" runat="server" DataTextField="Name" DataValueField="IdCatalog" /></EditItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Amount %>"><ItemTemplate><asp:Label ID="lblMontoCargo" runat="server" Text='<%# Eval("Monto") %>' /></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtMontoCargo" runat="server" Text='<%# Eval("Monto") %>' /><asp:RequiredFieldValidator ID="rfvMontoCargo" runat="server" ControlToValidate="txtMontoCargo" ValidationGroup="CargoExtra" Text="*" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" /><asp:CompareValidator ID="cmvMontoCargo" runat="server" ControlToValidate="txtMontoCargo" ValidationGroup="CargoExtra" Operator="DataTypeCheck" Type="Double" Text="*" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" /></EditItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, RateType %>"><EditItemTemplate><asp:DropDownList ID="ddlSurchargeType" runat="server" DataSource='<%# dtTiposCargo(Eval("TipoPago").ToString()) %>' DataTextField="Nombre" DataValueField="Clave" /></EditItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Currency %>"><ItemTemplate><%# Eval("Moneda") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="cmbMoneda" runat="server" DataSource='<%# DesplegarMonedas() %>' DataTextField="Codigo" DataValueField="IdCatalogo" /></EditItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdCargoExtra" ReadOnly="true" Visible="false" />
+            <asp:BoundColumn DataField="IdMoneda" ReadOnly="true" Visible="false" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Equipment %>"><ItemTemplate><%# Eval("NumeroEquipo") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlEquipment" runat="server" DataSource='<%# CurrentEquipment() %>' DataTextField="EquipmentName" DataValueField="idEquipment" /></EditItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="TipoPago" ReadOnly="true" Visible="false" />
+            <asp:BoundColumn DataField="TipoPago_" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Payment %>" />
+            <asp:BoundColumn DataField="Fecha" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Date %>" />
+            <asp:BoundColumn DataField="EstimatedTotal" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, EstimatedTotal %>" />
+            <asp:BoundColumn DataField="TotalDifference" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Difference %>" />
+            <asp:BoundColumn DataField="Total" ReadOnly="true" HeaderText="<%$ Resources:SupplyTrack, Total %>" />
+            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Edit %>" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" runat="server" CommandName="Update" ValidationGroup="CargoExtra" Text="<%$ Resources:SupplyTrack, Update %>" /> <asp:Button ID="btnCancel" runat="server" CommandName="Cancel" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Cancel %>" /><asp:Button ID="btnEdit" runat="server" Visible="false" /></EditItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Delete %>" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" Text="<%$ Resources:SupplyTrack, Delete %>" /></EditItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="MontoOriginal" ReadOnly="true" Visible="false" />
+            <asp:BoundColumn DataField="IdAnexo" ReadOnly="true" Visible="false" />
+            <asp:BoundColumn DataField="IdPackingList" ReadOnly="true" Visible="false" />
+            <asp:BoundColumn DataField="Tipo" ReadOnly="true" Visible="false" />
+        </Columns>
     </asp:DataGrid>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentData %>" /> <asp:TextBox ID="txtDatosEmbarque" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
