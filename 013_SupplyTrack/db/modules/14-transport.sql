@@ -956,12 +956,20 @@ BEGIN
 END //
 
 -- clsDocumentoTransporte.ConsultarUbicacionesXRuta (PackingList, once its route is picked): the locations the
--- merchandise can be delivered to, of the entities given ("IdEntidad," list: the shippers' and the final location's)
+-- merchandise can be delivered to, of the entities given ("IdEntidad," list: the shippers' and the final location's),
+-- where the route reaches: its final destination or a port it goes through (ST_ViasXRutaLogistica), by the port's city
+-- (its id or name) or the postal code the route gives for it
 CREATE OR REPLACE PROCEDURE ST_ConsultarUbicacionesXRuta(IN entidades VARCHAR(2000), IN IdRuta INT)
 BEGIN
   SELECT u.IdUbicacion, CONCAT(u.NumeroUbicacion, ' - ', COALESCE(u.Descripcion, '')) AS Descripcion
   FROM GT_UBICACIONES u
   WHERE FIND_IN_SET(u.IdEntidad, entidades) > 0 AND COALESCE(u.Activo, 1) = 1
+    AND (IdRuta IS NULL OR IdRuta <= 0 OR EXISTS (
+         SELECT 1 FROM (SELECT r.IdDestinoFinal AS IdPort, r.CPDestinoFinal AS CP FROM ST_RutaLogistica r WHERE r.IdRutaLogistica = IdRuta
+                        UNION ALL SELECT v.IdPuerto, v.CP FROM ST_ViasXRutaLogistica v WHERE v.IdRutaLogistica = IdRuta) x
+         LEFT JOIN ST_Port p ON p.IdPort = x.IdPort
+         WHERE (p.IdCity IS NOT NULL AND p.IdCity = u.IdCiudad) OR (NULLIF(p.City, '') IS NOT NULL AND p.City = u.Ciudad)
+            OR (NULLIF(x.CP, '') IS NOT NULL AND x.CP = u.CP)))
   ORDER BY u.NumeroUbicacion;
 END //
 
