@@ -507,12 +507,14 @@ BEGIN
 END //
 
 -- clsDocumentoTransporte.PantallaEdicionDT (the transport document and packing list forms): the user's locations it
--- administers (none kept), its entities, the service types (none kept), the cargo types (CatTypeOfLoad), the currencies
--- (domain 2) and the equipment (domain 13)
+-- administers (the active locations given to the login, GT_UbicacionesXUsuario, as GT_BuscarUbicaciones reads them for
+-- the location administrator, Perfil ADMUBIC, which the forms take when there is one), its entities, the service types
+-- (none kept), the cargo types (CatTypeOfLoad), the currencies (domain 2) and the equipment (domain 13)
 CREATE OR REPLACE PROCEDURE GT_ConsultarPantallaEdicionDT(IN IdCompania INT, IN IdEntidadP INT, IN Login VARCHAR(50),
   IN culture VARCHAR(10), IN IdTipoTransporte INT)
 BEGIN
-  SELECT 0 AS IdUbicacion FROM DUAL WHERE 1 = 0;
+  SELECT x.IdUbicacion FROM GT_UbicacionesXUsuario x JOIN GT_UBICACIONES u ON u.IdUbicacion = x.IdUbicacion
+  WHERE x.Login = Login AND x.Activo = 1 AND u.Activo = 1;
   SELECT e.IdEntidad, e.NumeroEntidad, e.RazonSocial FROM GT_ENTIDADES e WHERE e.IdEntidad = IdCompania;
   SELECT 0 AS IdCatalogo, '' AS Nombre FROM DUAL WHERE 1 = 0;
   SELECT l.IdCatalog AS IdCatalogo, l.Name AS TipoCarga FROM CatTypeOfLoad l
