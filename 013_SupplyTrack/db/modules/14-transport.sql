@@ -1188,8 +1188,9 @@ DELIMITER //
 -- arriving today, in transit (1: a line not received or none) or received (2), active or not; in the columns and result
 -- sets of the search by number; the order (of a packing list line, of its invoice line: ST_FacturaXOrdenCompra, or of
 -- its invoice), the release (of the line's order line) and the release reference (the invoice line's ReleaseNumber, as
--- Documents.asmx GetReleaseReferenceList offers it); scmRelated (ConsultarDocumentoTransporteFactura, the new SCM invoice
--- from BLs): only the documents no active SCM invoice's line bills yet (RelFacturaDetalleServicioDocumento, type 3 BL).
+-- Documents.asmx GetReleaseReferenceList offers it); scmRelated (ConsultarDocumentoTransporteFactura, the transport
+-- documents by invoice, also the new SCM invoice from BLs): the invoice (number, series, date) is also the active SCM
+-- invoice whose service lines bill the document (RelFacturaDetalleServicioDocumento, type 3 BL).
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporte(IN IdTipoTransporte INT, IN IdEmbarcador INT, IN IdReceptor INT,
   IN IdTransportista INT, IN IdOrigen INT, IN IdDestino INT, IN Parte VARCHAR(100), IN ArribanHoy TINYINT, IN Estatus INT,
   IN culture VARCHAR(10), IN IdEquipo INT, IN TipoOperacion INT, IN Factura VARCHAR(100), IN Activo TINYINT, IN IdCarrier INT,
@@ -1224,7 +1225,12 @@ BEGIN
          JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
          JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura JOIN Factura f ON f.IdFactura = fd.IdFactura
          WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND f.NumeroFactura LIKE CONCAT('%', COALESCE(Factura, ''), '%')
-         AND (NULLIF(Serie, '') IS NULL OR f.Serie = Serie) AND (invoiceDate IS NULL OR DATE(f.FechaFactura) = DATE(invoiceDate))))
+         AND (NULLIF(Serie, '') IS NULL OR f.Serie = Serie) AND (invoiceDate IS NULL OR DATE(f.FechaFactura) = DATE(invoiceDate)))
+         OR COALESCE(scmRelated, 0) = 1 AND EXISTS (SELECT 1 FROM RelFacturaDetalleServicioDocumento rs
+         JOIN InvoiceServiceDetail sd ON sd.IdInvoiceServiceDetail = rs.IdDetalleServicio JOIN Factura sf ON sf.IdFactura = sd.IdInvoice
+         WHERE rs.IdTipoDocumento = 3 AND rs.IdDocumento = d.IdDocumentoTransporte AND rs.Activo = 1 AND sf.Activo = 1
+         AND sf.NumeroFactura LIKE CONCAT('%', COALESCE(Factura, ''), '%') AND (NULLIF(Serie, '') IS NULL OR sf.Serie = Serie)
+         AND (invoiceDate IS NULL OR DATE(sf.FechaFactura) = DATE(invoiceDate))))
     AND (IdEquipo IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p WHERE p.IdTransportDocument = d.IdDocumentoTransporte
          AND p.Active = 1 AND p.IdEquipmentType = IdEquipo))
     AND (NULLIF(Orden, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
@@ -1243,9 +1249,6 @@ BEGIN
     AND (salIni IS NULL OR DATE(d.FechaSalida) >= salIni) AND (salFin IS NULL OR DATE(d.FechaSalida) <= salFin)
     AND (etaIni IS NULL OR DATE(d.FechaETA) >= etaIni) AND (etaFin IS NULL OR DATE(d.FechaETA) <= etaFin)
     AND (COALESCE(ArribanHoy, 0) = 0 OR DATE(d.FechaETA) = CURDATE())
-    AND (COALESCE(scmRelated, 0) = 0 OR NOT EXISTS (SELECT 1 FROM RelFacturaDetalleServicioDocumento rs
-         JOIN InvoiceServiceDetail sd ON sd.IdInvoiceServiceDetail = rs.IdDetalleServicio JOIN Factura sf ON sf.IdFactura = sd.IdInvoice
-         WHERE rs.IdTipoDocumento = 3 AND rs.IdDocumento = d.IdDocumentoTransporte AND rs.Activo = 1 AND sf.Activo = 1))
     AND (Estatus IS NULL
          OR (Estatus = 1 AND NOT EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
              WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND l.Recibida = 1))
