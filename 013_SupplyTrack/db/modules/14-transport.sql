@@ -527,12 +527,14 @@ BEGIN
 END //
 
 -- clsDocumentoTransporte.PantallaEdicionDT (the transport document and packing list forms): the user's locations it
--- administers (none kept), its entities, the service types (none kept), the cargo types (CatTypeOfLoad), the currencies
--- (domain 2) and the equipment (domain 13)
+-- administers (the active locations given to the login, GT_UbicacionesXUsuario, as GT_BuscarUbicaciones reads them for
+-- the location administrator, Perfil ADMUBIC, which the forms take when there is one), its entities, the service types
+-- (none kept), the cargo types (CatTypeOfLoad), the currencies (domain 2) and the equipment (domain 13)
 CREATE OR REPLACE PROCEDURE GT_ConsultarPantallaEdicionDT(IN IdCompania INT, IN IdEntidadP INT, IN Login VARCHAR(50),
   IN culture VARCHAR(10), IN IdTipoTransporte INT)
 BEGIN
-  SELECT 0 AS IdUbicacion FROM DUAL WHERE 1 = 0;
+  SELECT x.IdUbicacion FROM GT_UbicacionesXUsuario x JOIN GT_UBICACIONES u ON u.IdUbicacion = x.IdUbicacion
+  WHERE x.Login = Login AND x.Activo = 1 AND u.Activo = 1;
   SELECT e.IdEntidad, e.NumeroEntidad, e.RazonSocial FROM GT_ENTIDADES e WHERE e.IdEntidad = IdCompania;
   SELECT 0 AS IdCatalogo, '' AS Nombre FROM DUAL WHERE 1 = 0;
   SELECT l.IdCatalog AS IdCatalogo, l.Name AS TipoCarga FROM CatTypeOfLoad l
@@ -984,12 +986,20 @@ BEGIN
 END //
 
 -- clsDocumentoTransporte.ConsultarUbicacionesXRuta (PackingList, once its route is picked): the locations the
--- merchandise can be delivered to, of the entities given ("IdEntidad," list: the shippers' and the final location's)
+-- merchandise can be delivered to, of the entities given ("IdEntidad," list: the shippers' and the final location's),
+-- where the route reaches: its final destination or a port it goes through (ST_ViasXRutaLogistica), by the port's city
+-- (its id or name) or the postal code the route gives for it
 CREATE OR REPLACE PROCEDURE ST_ConsultarUbicacionesXRuta(IN entidades VARCHAR(2000), IN IdRuta INT)
 BEGIN
   SELECT u.IdUbicacion, CONCAT(u.NumeroUbicacion, ' - ', COALESCE(u.Descripcion, '')) AS Descripcion
   FROM GT_UBICACIONES u
   WHERE FIND_IN_SET(u.IdEntidad, entidades) > 0 AND COALESCE(u.Activo, 1) = 1
+    AND (IdRuta IS NULL OR IdRuta <= 0 OR EXISTS (
+         SELECT 1 FROM (SELECT r.IdDestinoFinal AS IdPort, r.CPDestinoFinal AS CP FROM ST_RutaLogistica r WHERE r.IdRutaLogistica = IdRuta
+                        UNION ALL SELECT v.IdPuerto, v.CP FROM ST_ViasXRutaLogistica v WHERE v.IdRutaLogistica = IdRuta) x
+         LEFT JOIN ST_Port p ON p.IdPort = x.IdPort
+         WHERE (p.IdCity IS NOT NULL AND p.IdCity = u.IdCiudad) OR (NULLIF(p.City, '') IS NOT NULL AND p.City = u.Ciudad)
+            OR (NULLIF(x.CP, '') IS NOT NULL AND x.CP = u.CP)))
   ORDER BY u.NumeroUbicacion;
 END //
 
@@ -1236,7 +1246,9 @@ DELIMITER //
 -- arriving today, in transit (1: a line not received or none) or received (2), active or not; in the columns and result
 -- sets of the search by number; the order (of a packing list line, of its invoice line: ST_FacturaXOrdenCompra, or of
 -- its invoice), the release (of the line's order line) and the release reference (the invoice line's ReleaseNumber, as
--- Documents.asmx GetReleaseReferenceList offers it). SCM is not kept with a document: not filtered.
+-- Documents.asmx GetReleaseReferenceList offers it); scmRelated (ConsultarDocumentoTransporteFactura, the transport
+-- documents by invoice, also the new SCM invoice from BLs): the invoice (number, series, date) is also the active SCM
+-- invoice whose service lines bill the document (RelFacturaDetalleServicioDocumento, type 3 BL).
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporte(IN IdTipoTransporte INT, IN IdEmbarcador INT, IN IdReceptor INT,
   IN IdTransportista INT, IN IdOrigen INT, IN IdDestino INT, IN Parte VARCHAR(100), IN ArribanHoy TINYINT, IN Estatus INT,
   IN culture VARCHAR(10), IN IdEquipo INT, IN TipoOperacion INT, IN Factura VARCHAR(100), IN Activo TINYINT, IN IdCarrier INT,
@@ -1271,7 +1283,12 @@ BEGIN
          JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
          JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura JOIN Factura f ON f.IdFactura = fd.IdFactura
          WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND f.NumeroFactura LIKE CONCAT('%', COALESCE(Factura, ''), '%')
-         AND (NULLIF(Serie, '') IS NULL OR f.Serie = Serie) AND (invoiceDate IS NULL OR DATE(f.FechaFactura) = DATE(invoiceDate))))
+         AND (NULLIF(Serie, '') IS NULL OR f.Serie = Serie) AND (invoiceDate IS NULL OR DATE(f.FechaFactura) = DATE(invoiceDate)))
+         OR COALESCE(scmRelated, 0) = 1 AND EXISTS (SELECT 1 FROM RelFacturaDetalleServicioDocumento rs
+         JOIN InvoiceServiceDetail sd ON sd.IdInvoiceServiceDetail = rs.IdDetalleServicio JOIN Factura sf ON sf.IdFactura = sd.IdInvoice
+         WHERE rs.IdTipoDocumento = 3 AND rs.IdDocumento = d.IdDocumentoTransporte AND rs.Activo = 1 AND sf.Activo = 1
+         AND sf.NumeroFactura LIKE CONCAT('%', COALESCE(Factura, ''), '%') AND (NULLIF(Serie, '') IS NULL OR sf.Serie = Serie)
+         AND (invoiceDate IS NULL OR DATE(sf.FechaFactura) = DATE(invoiceDate))))
     AND (IdEquipo IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p WHERE p.IdTransportDocument = d.IdDocumentoTransporte
          AND p.Active = 1 AND p.IdEquipmentType = IdEquipo))
     AND (NULLIF(Orden, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
