@@ -204,7 +204,8 @@ BEGIN
 END //
 
 -- clsAcceso.ConsultaGrupos: the profiles, in the grid's columns (mId the group; Login/UserName its Spanish name and
--- description, Name/Description the English ones); the filters typed in the grid's footer narrow them
+-- description, Name/Description the English ones); the filters typed in the grid's footer narrow them; in the order of
+-- the name in the user's language (culture)
 CREATE OR REPLACE PROCEDURE gt_sp_Select_Groups(IN idGroup INT, IN nombre VARCHAR(50), IN descripcion VARCHAR(200),
   IN name VARCHAR(50), IN description VARCHAR(200), IN culture VARCHAR(10), IN Code VARCHAR(20))
 BEGIN
@@ -218,7 +219,7 @@ BEGIN
     AND (name IS NULL OR g.Name LIKE CONCAT('%', name, '%'))
     AND (description IS NULL OR g.Description LIKE CONCAT('%', description, '%'))
     AND (Code IS NULL OR g.Code LIKE CONCAT('%', Code, '%'))
-  ORDER BY g.Nombre;
+  ORDER BY CASE WHEN culture LIKE 'en%' THEN COALESCE(g.Name, g.Nombre) ELSE g.Nombre END;
 END //
 
 -- clsAcceso.ConsultaUsuarios: the users (all, or those of an entity / a location), active ones only when Active is
