@@ -273,7 +273,9 @@ END //
 -- the goods' location the pedimento already has (idUbicacion: Factura.IdUbicacion) and of the pedimento's location
 -- (IdUbicacionExportador: the company's location of the invoice, IdUbicacionCompania or the buyer's location of a purchase,
 -- the seller's of a sale), unless the pedimento serves several locations (multiLocation), and whose CFDI foreign trade
--- complement, where it has one, names the pedimento's key (Code: ST_ComercioExterior.ClaveDePedimento)
+-- complement, where it has one, names the pedimento's key (Code: ST_ComercioExterior.ClaveDePedimento); and none of
+-- whose lines is classified in another country's tariff than the pedimento's country of operation (idPaisOperacion: the
+-- importer/exporter's country, Prepedimento's ViewState IdPaisOperacion)
 CREATE OR REPLACE PROCEDURE ST_ConsultarTraficosSinPrepedimento(IN idCompania INT, IN idUbicacion VARCHAR(20),
   IN login VARCHAR(50), IN trafico VARCHAR(50), IN factura VARCHAR(50), IN resultado CHAR(1), IN tipoOperacion VARCHAR(5),
   IN idPaisOperacion INT, IN IdUbicacionExportador INT, IN Code VARCHAR(50), IN multiLocation TINYINT, IN IdPrepedimento INT)
@@ -289,6 +291,8 @@ BEGIN
     AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura AND fp.IdPrepedimento IS NOT NULL
                     AND (IdPrepedimento IS NULL OR fp.IdPrepedimento <> IdPrepedimento))
     AND (idUbicacion IS NULL OR idUbicacion = '' OR multiLocation = 1 OR f.IdUbicacion IS NULL OR f.IdUbicacion = idUbicacion)
+    AND (idPaisOperacion IS NULL OR idPaisOperacion <= 0 OR NOT EXISTS (SELECT 1 FROM FacturaDetalle fd JOIN GT_Fracciones fr
+         ON fr.IdFraccion = fd.IdFraccion WHERE fd.IdFactura = f.IdFactura AND fr.IdPais <> idPaisOperacion))
     AND (IdUbicacionExportador IS NULL OR IdUbicacionExportador <= 0 OR multiLocation = 1
          OR COALESCE(f.IdUbicacionCompania, IF(f.Compra = 1, f.IdUbicacionCliente, f.IdUbicacionProveedor)) IS NULL
          OR COALESCE(f.IdUbicacionCompania, IF(f.Compra = 1, f.IdUbicacionCliente, f.IdUbicacionProveedor)) = IdUbicacionExportador)
@@ -305,6 +309,8 @@ BEGIN
     AND EXISTS (SELECT 1 FROM ST_InvoiceXShipmentTrafico x JOIN Factura f ON f.IdFactura = x.IdInvoice WHERE x.IdShipmentTrafico = t.IdShipmentTrafico
                 AND f.Activo = 1 AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura AND fp.IdPrepedimento IS NOT NULL)
                 AND (idUbicacion IS NULL OR idUbicacion = '' OR multiLocation = 1 OR f.IdUbicacion IS NULL OR f.IdUbicacion = idUbicacion)
+                AND (idPaisOperacion IS NULL OR idPaisOperacion <= 0 OR NOT EXISTS (SELECT 1 FROM FacturaDetalle fd JOIN GT_Fracciones fr
+                     ON fr.IdFraccion = fd.IdFraccion WHERE fd.IdFactura = f.IdFactura AND fr.IdPais <> idPaisOperacion))
                 AND (IdUbicacionExportador IS NULL OR IdUbicacionExportador <= 0 OR multiLocation = 1
                      OR COALESCE(f.IdUbicacionCompania, IF(f.Compra = 1, f.IdUbicacionCliente, f.IdUbicacionProveedor)) IS NULL
                      OR COALESCE(f.IdUbicacionCompania, IF(f.Compra = 1, f.IdUbicacionCliente, f.IdUbicacionProveedor)) = IdUbicacionExportador)
@@ -437,16 +443,20 @@ CREATE OR REPLACE PROCEDURE ST_EliminarComentariosXPartida(IN IdPedimento INT)
 BEGIN
   DELETE n FROM GT_PedimentoDetailNote n JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPartida = n.IdReference WHERE x.IdPrepedimento = IdPedimento;
 END //
+-- GuiasPorPrepedimento: the guides of the pedimento's invoices' transport documents, their transport type in the user's
+-- language (its GT_CATALOGOS domain 3 entry, by id or by the Spanish name the document keeps, else that text)
 CREATE OR REPLACE PROCEDURE GT_ConsultarGuiasXPrepedimento(IN idPrepedimento INT, IN culture VARCHAR(10))
 BEGIN
   SELECT DISTINCT (SELECT MIN(st.TrackingNumber) FROM ST_InvoiceXShipmentTrafico sx JOIN ST_ShipmentTrafico st ON st.IdShipmentTrafico = sx.IdShipmentTrafico
                    WHERE sx.IdInvoice = f.IdFactura) AS Trafico, f.NumeroFactura AS Factura, e.RazonSocial AS Proveedor, t.Guia1 AS Guia,
-    t.TipoTransporte, c.NumeroEntidad AS Codigo, c.RazonSocial AS ProveedorTransporte
+    CASE WHEN culture LIKE 'en%' THEN COALESCE(tt.Name, tt.Nombre, t.TipoTransporte) ELSE COALESCE(tt.Nombre, t.TipoTransporte) END AS TipoTransporte,
+    c.NumeroEntidad AS Codigo, c.RazonSocial AS ProveedorTransporte
   FROM FacturaXPedimento fx JOIN Factura f ON f.IdFactura = fx.IdFactura
     JOIN FacturaDetalle d ON d.IdFactura = f.IdFactura JOIN ST_PackingListDetail l ON l.IdDetalleFactura = d.IdDetalleFactura
     JOIN ST_PackingList pl ON pl.IdPackingList = l.IdPackingList JOIN ST_DocumentoTransporte t ON t.IdDocumentoTransporte = pl.IdTransportDocument
     LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END
     LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = t.IdTransportista
+    LEFT JOIN GT_CATALOGOS tt ON tt.IdDominio = 3 AND (tt.IdCatalogo = t.IdTipoTransporte OR t.IdTipoTransporte IS NULL AND tt.Nombre = t.TipoTransporte)
   WHERE fx.IdPrepedimento = idPrepedimento
   ORDER BY Factura, Guia;
 END //
@@ -954,7 +964,8 @@ INSERT IGNORE INTO GT_ContribucionesXClavePedimento (IdContribucionesXClavePedim
 
 DELIMITER //
 -- clsPrepedimento.ConsultarPartidasXPrepedimentoResumen with resumen false (Pop_PartidasXPedimento): a pedimento's partidas with their
--- fraction, values, rate, payment form and identifiers, then the pedimento's totals
+-- fraction, values, rate, payment form and identifiers, then the pedimento's totals; FraccionValida: the partida has a
+-- fraction and it is in the tariff of the pedimento's country of operation (idPaisOperacion; the grid shows it red if not)
 CREATE OR REPLACE PROCEDURE ConsultarPartidasXPrepedimentoCompleto(IN IdPedimento INT, IN idPaisOperacion INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT x.IdPartida, x.IdPrepedimento AS IdPrePedimento, IFNULL(x.Fraccion, '') AS Fraccion, x.Descripcion, x.Subdivision,
@@ -968,7 +979,9 @@ BEGIN
          ROUND(x.ValorAduana * x.Tasa / 100, 0) AS TotalADV,
          (SELECT GROUP_CONCAT(i.Identificador SEPARATOR ', ') FROM GT_IdentificadoresXPedimento i WHERE i.IdPartida = x.IdPartida) AS Identificadores,
          0 AS IVA, 0 AS DTA, 0 AS CC, 0 AS Otros, 'False' AS Transferencia,
-         IFNULL(CAST(x.IdFormaPago AS CHAR), '') AS IdFormaPago, IF(x.Fraccion IS NULL, 'False', 'True') AS FraccionValida,
+         IFNULL(CAST(x.IdFormaPago AS CHAR), '') AS IdFormaPago,
+         IF(x.Fraccion IS NULL OR idPaisOperacion > 0 AND NOT EXISTS (SELECT 1 FROM GT_Fracciones fr WHERE fr.Fraccion = x.Fraccion
+            AND fr.IdPais = idPaisOperacion), 'False', 'True') AS FraccionValida,
          IFNULL(x.TipoTasa, '') AS TipoTasaTexto
   FROM GT_PartidasXPedimentoSAAIM3 x
     LEFT JOIN GT_CATALOGOS mv ON mv.IdCatalogo = x.IdMetodoValoracion
@@ -1384,10 +1397,13 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AgregarIdentificadorCR TINYINT(1) 
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShowPaymentRequisition TINYINT(1) NOT NULL DEFAULT 0;
 
 DELIMITER //
--- clsPrepedimento.ConsultarPartidasXPrepedimentoResumen (Prepedimento, a stored pedimento): its partidas' summary
+-- clsPrepedimento.ConsultarPartidasXPrepedimentoResumen (Prepedimento, a stored pedimento): its partidas' summary; a
+-- partida without a description takes its fraction's in the tariff of the pedimento's country of operation (idPaisOperacion)
 CREATE OR REPLACE PROCEDURE ConsultarPartidasXPrepedimentoResumen(IN IdPedimento INT, IN idPaisOperacion INT, IN Culture VARCHAR(10))
 BEGIN
-  SELECT x.IdPartida, x.NumeroPartida AS Partida, x.Fraccion, x.Descripcion, x.CantidadUMC, x.CantidadUMT, x.PrecioUnitario,
+  SELECT x.IdPartida, x.NumeroPartida AS Partida, x.Fraccion,
+         COALESCE(NULLIF(x.Descripcion, ''), (SELECT MIN(fr.Descripcion) FROM GT_Fracciones fr WHERE fr.Fraccion = x.Fraccion
+                  AND fr.IdPais = idPaisOperacion)) AS Descripcion, x.CantidadUMC, x.CantidadUMT, x.PrecioUnitario,
          x.ValorUSD, x.ValorComercial, x.ValorAduana, x.TipoTasa, x.Tasa
   FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = IdPedimento ORDER BY x.NumeroPartida;
 END //
@@ -1554,7 +1570,8 @@ DELIMITER //
 -- operation (tipoOperacion 1 purchase, 2 sale) and importer/exporter (idEntidadOperacion: the buyer of a purchase, the seller
 -- of a sale, where the invoice names it), issued by the payment date (fechaPago yyyyMMdd), of the goods' location the
 -- pedimento has (idUbicacion) unless it serves several (multiLocation), and whose CFDI foreign trade complement, where it
--- has one, names the pedimento's key (code)
+-- has one, names the pedimento's key (code). A line's fraction (and its UMT) is taken where it is of the pedimento's country
+-- of operation (idPaisOperacion), else the part's fraction number
 CREATE OR REPLACE PROCEDURE ST_ConsultarDetalleTraficoParaPrepedimento(IN idCompania INT, IN idEntidadOperacion INT,
   IN idTrafico INT, IN trafico VARCHAR(50), IN idFactura INT, IN factura VARCHAR(50), IN idUbicacion INT, IN login VARCHAR(50),
   IN tipoOperacion VARCHAR(10), IN fechaPago VARCHAR(20), IN culture VARCHAR(10), IN idPaisOperacion INT, IN code VARCHAR(10),
@@ -1597,7 +1614,7 @@ BEGIN
          (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 10303 AND c.Codigo = '1') AS IdMetodoValoracion
   FROM tmpDetTraf t JOIN FacturaDetalle d ON d.IdFactura = t.IdFactura
   LEFT JOIN Parte p ON p.IdParte = d.IdParte
-  LEFT JOIN GT_Fracciones fr ON fr.IdFraccion = d.IdFraccion
+  LEFT JOIN GT_Fracciones fr ON fr.IdFraccion = d.IdFraccion AND (idPaisOperacion IS NULL OR idPaisOperacion <= 0 OR fr.IdPais = idPaisOperacion)
   ORDER BY t.NumeroFactura, d.Item;
   SELECT 'FacturaInexistente' AS Mistake FROM DUAL
   WHERE NOT EXISTS (SELECT 1 FROM tmpDetTraf) AND ((idFactura IS NOT NULL AND idFactura > 0) OR (factura IS NOT NULL AND factura <> ''));
@@ -1871,7 +1888,8 @@ BEGIN
   SELECT * FROM tmpBRINOVO WHERE Op = 2 ORDER BY FechaPago, NumeroPedimento, Num;
 END //
 -- ImpresionDocumentos AP (clsPrepedimento.ConsultarRptAuditoria, GT_ReporteAuditoriaPedimento): the pedimento's audit:
--- its head (Encabezado), items (Detalle) and identifiers (Identificadores)
+-- its head (Encabezado), items (Detalle: in English the part's English description, else the line's) and identifiers
+-- (Identificadores)
 CREATE OR REPLACE PROCEDURE GT_ReporteAuditoriaPedimento(IN idPrepedimento INT, IN culture VARCHAR(10))
 BEGIN
   SELECT p.IdPrepedimento, p.NumeroPedimento, p.Patente, p.ClaveAduana AS Aduana, c.Clave, IF(p.TipoOperacion = 1, 'IMP', 'EXP') AS TipoOperacion,
@@ -1879,7 +1897,8 @@ BEGIN
          e.RazonSocial AS Compania, e.RFC
   FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
   WHERE p.IdPrepedimento = idPrepedimento;
-  SELECT d.IdPrepedimento, d.NumeroPartida, d.NumeroFactura, d.FechaFactura, pa.NumeroParteCompania AS NumeroParte, d.Descripcion,
+  SELECT d.IdPrepedimento, d.NumeroPartida, d.NumeroFactura, d.FechaFactura, pa.NumeroParteCompania AS NumeroParte,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(NULLIF(pa.DescParteIngles, ''), d.Descripcion) ELSE d.Descripcion END AS Descripcion,
          d.Fraccion, d.Cantidad, d.CantidadUMT, d.PrecioUnitario, d.ValorDolares, d.ValorComercial, d.ValorAduana
   FROM GT_DetallePrepedimento d LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
   WHERE d.IdPrepedimento = idPrepedimento ORDER BY d.NumeroPartida;
