@@ -213,8 +213,9 @@ DELIMITER ;
 -- The Annex 24 export (A24ExportDAL, Pag_Annex24Export): the company's pedimentos paid between two dates (NULL: open)
 -- as the Annex 24 files list them: pedimento headers, their invoices and invoice items, the items (partidas) and
 -- their balances, the materials, and the transfers (CTM: clave V1) with their items; the materials' description in the
--- culture given (Cultura of the invoice, item and transfer lists is not read: they give numbers, dates, codes and the
--- description the pedimento declared, no catalogue names)
+-- culture given, and so the invoice items' (ST_DetalleFacturaA24: in English the part's English description where it has
+-- one, else the line's); Cultura of the invoice, pedimento item and transfer lists is not read: they give numbers, dates
+-- and codes, no names
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_EncabezadoPedimentoA24(IN Company INT, IN FechaInicio DATETIME, IN FechaFinal DATETIME)
 BEGIN
@@ -234,7 +235,8 @@ BEGIN
 END //
 CREATE OR REPLACE PROCEDURE ST_DetalleFacturaA24(IN Company INT, IN FechaInicio DATETIME, IN FechaFinal DATETIME, IN Cultura VARCHAR(10))
 BEGIN
-  SELECT p.NumeroPedimento AS Pedimento, d.NumeroFactura, pa.NumeroParteCompania AS NumeroParte, d.Descripcion, d.Cantidad,
+  SELECT p.NumeroPedimento AS Pedimento, d.NumeroFactura, pa.NumeroParteCompania AS NumeroParte,
+         IF(Cultura LIKE 'en%', COALESCE(NULLIF(pa.DescParteIngles, ''), d.Descripcion), d.Descripcion) AS Descripcion, d.Cantidad,
          d.PrecioUnitario, d.ValorDolares
   FROM GT_Prepedimento p JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
     LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
