@@ -109,15 +109,21 @@ END //
 
 -- clsPrepedimento.InsertarTasaXPedimentoSAAIM3 (the pedimento pages and the SAAI M3 import): a rate of the
 -- pedimento (IdPartida NULL: the header's, 509) or of a partida (556); the import gives the contribution's code (its
--- numeric code or its id) instead of the quota id
+-- numeric code or its id) instead of the quota id; given idTasasXPedimento (Pop_ContribucionesPorPedimento's row edited),
+-- that rate is the one saved
 CREATE OR REPLACE PROCEDURE GT_InsertarTasaXPedimentoSAAIM3(IN idPrepedimento INT, IN idPartida INT, IN idCuota INT,
   IN tipoTasa VARCHAR(10), IN tasa DECIMAL(18,4), IN idPaisOperacion INT, IN tipoOperacion INT, IN actDetalles TINYINT,
   IN idTasasXPedimento INT, IN formaPago VARCHAR(10), IN contribucion VARCHAR(10))
 BEGIN
-  INSERT INTO GT_TasasXPedimentoSAAIM3 (IdPrepedimento, IdPartida, IdCuota, TipoTasa, Tasa, FormaPago)
-  VALUES (idPrepedimento, idPartida, COALESCE(idCuota, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q
-            WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion OR q.Clave = contribucion), 0),
-          tipoTasa, tasa, formaPago);
+  IF idTasasXPedimento > 0 THEN
+    UPDATE GT_TasasXPedimentoSAAIM3 t SET t.TipoTasa = tipoTasa, t.Tasa = tasa, t.FormaPago = formaPago
+    WHERE t.IdTasasXPedimentoSAAIM3 = idTasasXPedimento;
+  ELSE
+    INSERT INTO GT_TasasXPedimentoSAAIM3 (IdPrepedimento, IdPartida, IdCuota, TipoTasa, Tasa, FormaPago)
+    VALUES (idPrepedimento, idPartida, COALESCE(idCuota, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q
+              WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion OR q.Clave = contribucion), 0),
+            tipoTasa, tasa, formaPago);
+  END IF;
 END //
 
 -- clsPrepedimento.InsertarContribucionXPedimentoSAAIM3 (likewise): a contribution paid of the pedimento (510) or a partida (557)
@@ -125,10 +131,17 @@ CREATE OR REPLACE PROCEDURE GT_InsertarContribucionXPedimentoSAAIM3(IN idPrepedi
   IN formaPago VARCHAR(10), IN importe DECIMAL(18,2), IN idPaisOperacion INT, IN tipoTasa VARCHAR(10), IN tasa DECIMAL(18,4),
   IN idTasasXPedimento INT, IN contribucion VARCHAR(10))
 BEGIN
-  INSERT INTO GT_ContribucionesXPedimentoSAAIM3 (IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa)
-  VALUES (idPrepedimento, idPartida, COALESCE(idCuota, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q
-            WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion OR q.Clave = contribucion), 0),
-          formaPago, importe, tipoTasa, tasa);
+  IF idTasasXPedimento > 0 THEN
+    UPDATE GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_TasasXPedimentoSAAIM3 t
+      ON t.IdPrepedimento = c.IdPrepedimento AND t.IdCuota = c.IdCuota AND t.IdPartida <=> c.IdPartida
+    SET c.IdFormaPago = formaPago, c.Importe = importe, c.TipoTasa = tipoTasa, c.Tasa = tasa
+    WHERE t.IdTasasXPedimentoSAAIM3 = idTasasXPedimento;
+  ELSE
+    INSERT INTO GT_ContribucionesXPedimentoSAAIM3 (IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa)
+    VALUES (idPrepedimento, idPartida, COALESCE(idCuota, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q
+              WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion OR q.Clave = contribucion), 0),
+            formaPago, importe, tipoTasa, tasa);
+  END IF;
 END //
 
 -- PedimentoBLL.CalcularContribuciones: who computed the pedimento's contributions and when
@@ -336,15 +349,19 @@ BEGIN
   ORDER BY b.ImportDate, b.TrackingNumber;
 END //
 
--- ReportAVC: the crossing notice (CodigoBarrasURL is filled by the report with the QR of CodigoBarras)
+-- ReportAVC: the crossing notice (CodigoBarrasURL is filled by the report with the QR of CodigoBarras), its document type
+-- and crossing mode in the user's language
 CREATE OR REPLACE PROCEDURE ST_AVCReport(IN culture VARCHAR(10), IN IdAVC INT)
 BEGIN
   SELECT a.IdAVC, a.NumeroAVC AS FolioAVC, a.FechaEmision AS EmisionDate, a.NumeroAVC AS CodigoBarras,
          CAST('' AS CHAR(500)) AS CodigoBarrasURL, a.ClaveAduana AS Aduana, a.TipoOperacion AS OperationType,
-         a.TipoDocumento AS DocumentType, a.ModalidadCruce, CONCAT(COALESCE(a.TAG, ''), ' / ', COALESCE(a.NumeroGafete, '')) AS TAGUniqueBadge,
+         COALESCE(CASE WHEN culture LIKE 'en%' THEN COALESCE(td.Description, td.Descripcion) ELSE td.Descripcion END, a.TipoDocumento) AS DocumentType,
+         COALESCE(CASE WHEN culture LIKE 'en%' THEN COALESCE(mc.Description, mc.Descripcion) ELSE mc.Descripcion END, a.ModalidadCruce) AS ModalidadCruce, CONCAT(COALESCE(a.TAG, ''), ' / ', COALESCE(a.NumeroGafete, '')) AS TAGUniqueBadge,
          a.Contenedor AS Containers, a.Candados AS Seals, a.NumeroPedimento AS InformationDocType, a.CartaPorte AS FolioFiscal,
          a.DatosAdicionales AS AditionalData, a.ValidacionAgencia AS FolioValidationAgency, e.RazonSocial AS Company
   FROM AVC a JOIN GT_ENTIDADES e ON e.IdEntidad = a.IdCompany
+    LEFT JOIN TipoDocumentoAVC td ON td.IdTipoDocumento = a.IdTipoDocumento
+    LEFT JOIN ModalidadCruce mc ON mc.IdModalidadCruce = a.IdModalidadCruce
   WHERE a.IdAVC = IdAVC;
 END //
 
@@ -1003,13 +1020,15 @@ BEGIN
 END //
 DELIMITER ;
 
--- The shipment's invoices (ShipmentTraficoInvoices grid, ShipmentTraficoMerchandise invoice list)
+-- The shipment's invoices (ShipmentTraficoInvoices grid, ShipmentTraficoMerchandise invoice list): of an import ('I' or
+-- '1') its purchase invoices, of an export ('0') its sales invoices
 DELIMITER //
 CREATE OR REPLACE PROCEDURE GetInvoicesXShipmentTraficoXId(IN IdShipmentTrafico INT, IN Culture VARCHAR(10), IN OperationType VARCHAR(5))
 BEGIN
   SELECT x.IdInvoiceXShipmentTrafico, x.IdInvoice, f.NumeroFactura, x.OrderNumber, x.OrderDate
   FROM ST_InvoiceXShipmentTrafico x JOIN Factura f ON f.IdFactura = x.IdInvoice
   WHERE x.IdShipmentTrafico = IdShipmentTrafico
+    AND (OperationType IS NULL OR OperationType = '' OR f.Compra = CASE WHEN OperationType IN ('I', '1') THEN 1 ELSE 0 END)
   ORDER BY x.IdInvoiceXShipmentTrafico;
 END //
 DELIMITER ;
@@ -1153,7 +1172,9 @@ DELIMITER ;
 -- module 03 (pedimentos): the shared procedures its pages call
 DELIMITER //
 -- clsEntidad.Consultar (every overload): the entities by id, number, corporate number, name, short name, RFC, type
--- and company (the company itself, or its children when IdCompania is given), active or not
+-- and company (the company itself, or its children when IdCompania is given), active or not; a user of an entity of the
+-- company (IdEntidadUsuario) sees that entity's own, and with ConsultarDeEntidadPadre (the pages' "see any" rights) its
+-- parent's
 CREATE OR REPLACE PROCEDURE GT_ConsultarEntidad(IN idEntidad INT, IN numeroEntidad VARCHAR(50), IN numeroCorporativo VARCHAR(50),
   IN razonSocial VARCHAR(200), IN tipo CHAR(1), IN idCompania INT, IN activo TINYINT, IN NombreCorto VARCHAR(50),
   IN culture VARCHAR(10), IN ConsultarDeEntidadPadre TINYINT, IN IdEntidadUsuario INT, IN mostrarCompania TINYINT,
@@ -1177,7 +1198,8 @@ BEGIN
     AND (idPais IS NULL OR idPais <= 0 OR e.IdPais = idPais)
     AND (idCompania IS NULL OR e.IdEntidad = idCompania OR e.IdEntidadP = idCompania OR e.Tipo <> 'C')
     AND (IdEntidadUsuario IS NULL OR IdEntidadUsuario <= 0 OR e.IdEntidad = IdEntidadUsuario OR e.IdEntidadP = IdEntidadUsuario
-         OR e.Tipo = 'C')
+         OR e.Tipo = 'C' OR (ConsultarDeEntidadPadre = 1
+                             AND e.IdEntidadP = (SELECT u.IdEntidadP FROM GT_ENTIDADES u WHERE u.IdEntidad = IdEntidadUsuario)))
     AND (mostrarCompania IS NULL OR mostrarCompania = 1 OR tipo = 'C' OR idCompania IS NULL OR e.IdEntidad <> idCompania)
   ORDER BY e.RazonSocial;
 END //

@@ -418,7 +418,8 @@ INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Ite
 -- the carrier (P3), days ahead (P4) and the release event (P5), the cargo release line (P6) or the closed order's
 -- invoice (P8); Pag_EventManagement the days ahead (P4, events due by then) and the release event or cargo release line.
 -- Its rows: the pickup request's events (ST_PickupRequestDetail), else the release event's, the cargo release line's or
--- the invoice's lines, with the carrier (P3's, else the event's or the request's) and the supplier
+-- the invoice's lines (their description in the language given), with the carrier (P3's, else the event's or the
+-- request's) and the supplier
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_CarrierAndTrafficNotification(IN Param1 INT, IN Param2 VARCHAR(10), IN P3 VARCHAR(20), IN P4 VARCHAR(20),
   IN P5 VARCHAR(20), IN P6 VARCHAR(20), IN P7 VARCHAR(20), IN P8 VARCHAR(20))
@@ -458,7 +459,9 @@ BEGIN
   ELSE
     SELECT NULL AS IdPickupRequest, f.FechaFactura AS RequestDate, NULL AS SpecialInstructions, c.RazonSocial AS Carrier,
            s.RazonSocial AS Supplier, NULL AS ReleaseNumber, fd.Item, NULL AS EventDate, fd.CantidadUMC AS Quantity,
-           NULL AS CargoReleaseNumber, COALESCE(fd.Descripcion, pa.DescParte) AS Description, fd.CantidadUMC AS RequiredQuantity,
+           NULL AS CargoReleaseNumber,
+           CASE WHEN Param2 LIKE 'en%' THEN COALESCE(NULLIF(fd.DescripcionEN, ''), NULLIF(pa.DescParteIngles, ''), fd.Descripcion, pa.DescParte)
+                ELSE COALESCE(fd.Descripcion, pa.DescParte) END AS Description, fd.CantidadUMC AS RequiredQuantity,
            f.NumeroFactura AS InvoiceNumber
     FROM Factura f
       JOIN FacturaDetalle fd ON fd.IdFactura = f.IdFactura

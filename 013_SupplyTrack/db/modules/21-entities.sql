@@ -825,10 +825,14 @@ BEGIN
   END IF;
   SELECT vId;
 END //
--- clsCuentasBancarias.EliminarMovimiento: a movement is cancelled
+-- clsCuentasBancarias.EliminarMovimiento: a movement is cancelled, and with eliminarImagenes its images too (the files
+-- Pag_AttachFile keeps for it as DocType Cash)
 CREATE OR REPLACE PROCEDURE ST_EliminarMovimientoCuentas(IN idMovimiento INT, IN eliminarImagenes TINYINT)
 BEGIN
   UPDATE ST_Movimiento SET Activo = 0 WHERE ST_Movimiento.IdMovimiento = idMovimiento;
+  IF eliminarImagenes = 1 THEN
+    UPDATE ST_AttachedFile f SET f.Active = 0 WHERE f.DocumentType = 'Cash' AND f.DocumentID = idMovimiento;
+  END IF;
 END //
 -- clsCuentasBancarias.ConsultarSaldoMinimo: the account, when its balance is under its minimum balance
 CREATE OR REPLACE PROCEDURE ST_ConsultarSaldoMinimo(IN idCuenta INT, IN activo TINYINT)

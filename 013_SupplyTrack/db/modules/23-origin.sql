@@ -384,7 +384,9 @@ END //
 
 -- clsCertificadOrigen.ConsultarDatosImpresion (ImpresionDocumentos?Tipo=CO, CertificadOrigen's notification): the
 -- report file of the certificate (Reporte), its header (Encabezado: the signature of the user who signed it, authorized
--- 'True' when signed, its number of producers) and its details (Detalle) with the tariff item cut to digitosFraccion
+-- 'True' when signed, its number of producers, and its producer's name, RFC and address when the print asks for the
+-- producer's name, productorConfidencial 1; 2 not available and 3 various give none) and its details (Detalle) with the
+-- tariff item cut to digitosFraccion
 CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionCertificadoOrigen(IN idCertificadoOrigen INT, IN culture VARCHAR(10),
   IN digitosFraccion INT, IN productorConfidencial INT, IN importadorConfidencial TINYINT)
 BEGIN
@@ -394,12 +396,14 @@ BEGIN
   SELECT c.IdCertificadoOrigen, c.Referencia, c.TipoCertificado, DATE_FORMAT(c.FechaIni, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaIni,
     DATE_FORMAT(c.FechaFin, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaFin, ex.RazonSocial AS Exportador, ex.RFC AS ExportadorRFC,
     CASE WHEN importadorConfidencial = 1 AND c.IdImportador IS NULL THEN NULL ELSE im.RazonSocial END AS Importador,
-    c.RepresLegal, c.RepresEmpresa, c.RepresCargo, c.RepresTelefono, c.RepresFax, DATE_FORMAT(c.FechaFirma, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaFirma,
+    pd.RazonSocial AS Productor, pd.RFC AS ProductorRFC, pd.Dir1 AS ProductorDireccion, c.RepresLegal, c.RepresEmpresa, c.RepresCargo, c.RepresTelefono, c.RepresFax, DATE_FORMAT(c.FechaFirma, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaFirma,
     c.Observaciones, s.Image AS sign, CASE WHEN c.LoginSignature IS NULL THEN 'False' ELSE 'True' END AS authorized,
     (SELECT COUNT(*) FROM ST_ProductoresXCertificadoOrigen p WHERE p.IdCertificadoOrigen = c.IdCertificadoOrigen) AS Productores
   FROM ST_CertificadoOrigen c
     LEFT JOIN GT_ENTIDADES ex ON ex.IdEntidad = c.IdExportador
     LEFT JOIN GT_ENTIDADES im ON im.IdEntidad = c.IdImportador
+    LEFT JOIN GT_ENTIDADES pd ON productorConfidencial = 1
+      AND pd.IdEntidad = (SELECT MIN(x.IdProductor) FROM ST_ProductoresXCertificadoOrigen x WHERE x.IdCertificadoOrigen = c.IdCertificadoOrigen)
     LEFT JOIN ST_UserSign s ON s.IdUserSign = (SELECT MAX(x.IdUserSign) FROM ST_UserSign x WHERE x.Login = c.LoginSignature)
   WHERE c.IdCertificadoOrigen = idCertificadoOrigen;
   SELECT d.IdCertificadoOrigenDetalle, pa.NumeroParteCompania AS NumeroParte,
