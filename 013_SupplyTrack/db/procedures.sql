@@ -110,19 +110,23 @@ END //
 -- clsPrepedimento.InsertarTasaXPedimentoSAAIM3 (the pedimento pages and the SAAI M3 import): a rate of the
 -- pedimento (IdPartida NULL: the header's, 509) or of a partida (556); the import gives the contribution's code (its
 -- numeric code or its id) instead of the quota id; given idTasasXPedimento (Pop_ContribucionesPorPedimento's row edited),
--- that rate is the one saved
+-- that rate is the one saved; with actDetalles a partida's IGI rate is also put on the partida and its items
 CREATE OR REPLACE PROCEDURE GT_InsertarTasaXPedimentoSAAIM3(IN idPrepedimento INT, IN idPartida INT, IN idCuota INT,
   IN tipoTasa VARCHAR(10), IN tasa DECIMAL(18,4), IN idPaisOperacion INT, IN tipoOperacion INT, IN actDetalles TINYINT,
   IN idTasasXPedimento INT, IN formaPago VARCHAR(10), IN contribucion VARCHAR(10))
 BEGIN
+  DECLARE vCuota INT DEFAULT COALESCE(idCuota, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q
+    WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion OR q.Clave = contribucion), 0);
   IF idTasasXPedimento > 0 THEN
     UPDATE GT_TasasXPedimentoSAAIM3 t SET t.TipoTasa = tipoTasa, t.Tasa = tasa, t.FormaPago = formaPago
     WHERE t.IdTasasXPedimentoSAAIM3 = idTasasXPedimento;
   ELSE
     INSERT INTO GT_TasasXPedimentoSAAIM3 (IdPrepedimento, IdPartida, IdCuota, TipoTasa, Tasa, FormaPago)
-    VALUES (idPrepedimento, idPartida, COALESCE(idCuota, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q
-              WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion OR q.Clave = contribucion), 0),
-            tipoTasa, tasa, formaPago);
+    VALUES (idPrepedimento, idPartida, vCuota, tipoTasa, tasa, formaPago);
+  END IF;
+  IF actDetalles = 1 AND idPartida IS NOT NULL AND EXISTS (SELECT 1 FROM GT_Cuotas q WHERE q.IdCuota = vCuota AND q.Clave = 'IGI') THEN
+    UPDATE GT_PartidasXPedimentoSAAIM3 x SET x.Tasa = tasa WHERE x.IdPartida = idPartida;
+    UPDATE GT_DetallePrepedimento d SET d.Tasa = tasa WHERE d.IdPartida = idPartida;
   END IF;
 END //
 
