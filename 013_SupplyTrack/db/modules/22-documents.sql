@@ -338,12 +338,18 @@ BEGIN
   SELECT 0 AS Variacion FROM DUAL WHERE 1 = 0;
   SELECT 0 AS Cantidad FROM DUAL WHERE 1 = 0;
 END //
--- clsFacturas.ConsultarFacturaVentaUSMX / ConsultarFacturaCompraUSMX (Tipo F in US format): header, lines, totals
+-- clsFacturas.ConsultarFacturaVentaUSMX / ConsultarFacturaCompraUSMX (Tipo F in US format): header, lines, totals; the
+-- sales invoice printed non dutiable (nonDutiable) also carries the company's value rate in force on its date
+-- (ST_SalesInvoiceRate, which ImpresionDocumentos requires before it prints one)
 CREATE OR REPLACE PROCEDURE ST_ConsultarFacturaVentaUSMX(IN idFactura INT, IN _culture VARCHAR(10), IN _OriginalDestination TINYINT, IN nonDutiable TINYINT)
 BEGIN
   CALL ST_FacturaImpresionEncabezado(idFactura, _culture);
   CALL ST_FacturaImpresionDetalle(idFactura, _culture);
-  SELECT f.ValorMateriales, f.Fletes, f.Impuestos, f.Total FROM Factura f WHERE f.IdFactura = idFactura;
+  SELECT f.ValorMateriales, f.Fletes, f.Impuestos, f.Total,
+         CASE WHEN nonDutiable = 1 THEN (SELECT r.Rate FROM ST_SalesInvoiceRate r WHERE r.IdCompany = f.IdCompania
+           AND r.DateStart <= f.FechaFactura AND (r.DateEnd IS NULL OR r.DateEnd >= f.FechaFactura) ORDER BY r.DateStart DESC LIMIT 1)
+         END AS NonDutiableRate
+  FROM Factura f WHERE f.IdFactura = idFactura;
 END //
 CREATE OR REPLACE PROCEDURE ST_ConsultarFacturaCompraCombinada(IN idFactura INT, IN _culture VARCHAR(10), IN hideMXNCurrency TINYINT)
 BEGIN
