@@ -10,12 +10,12 @@
         <Columns>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Contribution %>">
                 <ItemTemplate><%# Eval("Contribucion") %></ItemTemplate>
-                <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Taxes %>" /> <asp:DropDownList ID="ddlTaxes" runat="server" /></EditItemTemplate>
+                <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Taxes %>" /> <asp:DropDownList ID="ddlTaxes" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
                 <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Tax %>" /> <asp:DropDownList ID="ddlTaxesN" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PaymentForm %>">
                 <ItemTemplate><%# Eval("FormaPago") %></ItemTemplate>
-                <EditItemTemplate><asp:DropDownList ID="ddlPaymentsForms" runat="server" /></EditItemTemplate>
+                <EditItemTemplate><asp:DropDownList ID="ddlPaymentsForms" runat="server" DataSource='<%# lstPaymentForm() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
                 <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PaymentForm %>" /> <asp:DropDownList ID="ddlPaymentsFormsN" runat="server" DataSource='<%# lstPaymentForm() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Amount %>">
