@@ -1610,6 +1610,8 @@ CREATE TABLE IF NOT EXISTS ST_OrdenCompra (
 -- An order line's unit price and the supplier's number of its part
 ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS PrecioUnitario DECIMAL(18,5) NOT NULL DEFAULT 0;
 ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS NumeroParteXProveedor VARCHAR(50) NULL;
+-- the quantity an order line was first ordered in (ST_OrdenCompraAplicaDetalle's CantidadUMCOriginal)
+ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS CantidadUMCOriginal DECIMAL(18,4) NULL;
 -- Warehouse (WMS) receptions (ReceptionDAL): the reception's number and date, at a location
 CREATE TABLE IF NOT EXISTS Reception (
   IdReception INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -2208,6 +2210,8 @@ ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionCliente INT NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacion INT NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdEntidadDestino INT NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionCompania INT NULL;
+-- the incoterm's place (ST_AplicaFactura's IdLugarIncoterm: the location OldFacturas gives it)
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdLugarIncoterm INT NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdIncoterm INT NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FactorMoneda DECIMAL(18,6) NOT NULL DEFAULT 1;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1;

@@ -479,7 +479,10 @@ BEGIN
     SET vId = LAST_INSERT_ID();
   END IF;
   UPDATE Parte p SET p.NumeroParteCompania = NumeroParte, p.DescParte = Descripcion, p.DescParteIngles = DescripcionIngles,
-    p.Activo = COALESCE(Activo, 1), p.IdUMP = NULLIF(IdUMP, -1), p.Fraccion = NULLIF(Fraccion, ''), p.IdPais = NULLIF(IdPais, -1),
+    p.Activo = COALESCE(Activo, 1), p.IdUMP = NULLIF(IdUMP, -1), p.Fraccion = NULLIF(Fraccion, ''),
+    -- no country picked (-1): the company's country (IdPaisEntidad) when the fraction is one of that country's
+    p.IdPais = COALESCE(NULLIF(IdPais, -1), (SELECT MIN(f.IdPais) FROM GT_Fracciones f WHERE f.Fraccion = NULLIF(Fraccion, '')
+      AND f.IdPais = NULLIF(IdPaisEntidad, -1))),
     p.IdAnexo = NULLIF(IdAnexo, -1), p.NumeroSerie = NumeroSerie, p.IdTipoMaterial = NULLIF(IdTipoMaterial, -1),
     p.IdProyecto = NULLIF(IdProyecto, -1), p.DescripcionFraccion = DescripcionFraccion, p.TIGI = TIGI, p.TIGE = TIGE, p.Peso = Peso,
     p.PesoNeto = PesoNeto, p.IdModeloEquivalente = NULLIF(IdModeloEquivalente, -1), p.NumerosSerie = COALESCE(NumerosSerie, 0),

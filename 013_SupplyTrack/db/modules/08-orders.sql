@@ -243,7 +243,7 @@ BEGIN
          ump.Nombre AS UMP, umc.Nombre AS UMC, d.PrecioUnitario, NULL AS ReleaseNumber, d.IdPartesXOrdenCompra, d.IdParte,
          d.IdUMP, d.IdUMC, CASE WHEN COALESCE(d.CantidadUMC, 0) = 0 OR COALESCE(d.CantidadUMP, 0) = 0 THEN 1
                                ELSE d.CantidadUMP / d.CantidadUMC END AS FactorConversion,
-         d.CantidadUMC, d.CantidadUMP, d.Bloqueado
+         d.CantidadUMC, d.CantidadUMP, d.Bloqueado, COALESCE(d.CantidadUMCOriginal, d.CantidadUMC) AS CantidadUMCOriginal
   FROM ST_PartesXOrdenCompra d JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden
     LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
     LEFT JOIN GT_CATALOGOS ump ON ump.IdCatalogo = d.IdUMP LEFT JOIN GT_CATALOGOS umc ON umc.IdCatalogo = d.IdUMC
@@ -263,7 +263,8 @@ BEGIN
 END //
 
 -- clsOrdenesCompra.AplicaDetalleOrdenCompra (OldFacturas' automatic order from an invoice's lines): an order line
--- added (or the one given changed), with its part, quantities, price, units and block; its id
+-- added (or the one given changed), with its part, quantities, price, units and block, and the quantity it was first
+-- ordered in (CantidadUMCOriginal, kept when the line is changed); its id
 CREATE OR REPLACE PROCEDURE ST_OrdenCompraAplicaDetalle(IN IdPartesXOrdenCompra INT, IN Item INT, IN IdParte INT,
   IN IdOrdenCompra INT, IN CantidadRequeridaUMC FLOAT, IN CantidadRequeridaUMP FLOAT, IN PrecioUnitario FLOAT,
   IN IdDepartamento INT, IN Incremento INT, IN IdUMP INT, IN IdUMC INT, IN bloqueado TINYINT, IN CantidadUMCOriginal FLOAT,
@@ -276,9 +277,10 @@ BEGIN
   END IF;
   IF vId IS NULL THEN
     INSERT INTO ST_PartesXOrdenCompra (IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, PrecioUnitario, IdUMP, IdUMC, Bloqueado,
-      ModificationDate)
+      CantidadUMCOriginal, ModificationDate)
     SELECT IdOrdenCompra, COALESCE(Item, MAX(d.Item) + COALESCE(NULLIF(Incremento, 0), 1), 1), IdParte, COALESCE(CantidadRequeridaUMC, 0),
-           COALESCE(CantidadRequeridaUMP, CantidadRequeridaUMC, 0), COALESCE(PrecioUnitario, 0), IdUMP, IdUMC, COALESCE(bloqueado, 0), NOW()
+           COALESCE(CantidadRequeridaUMP, CantidadRequeridaUMC, 0), COALESCE(PrecioUnitario, 0), IdUMP, IdUMC, COALESCE(bloqueado, 0),
+           COALESCE(CantidadUMCOriginal, CantidadRequeridaUMC), NOW()
     FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = IdOrdenCompra;
     SET vId = LAST_INSERT_ID();
   ELSE
@@ -286,7 +288,7 @@ BEGIN
     SET d.IdParte = COALESCE(IdParte, d.IdParte), d.CantidadUMC = COALESCE(CantidadRequeridaUMC, d.CantidadUMC),
         d.CantidadUMP = COALESCE(CantidadRequeridaUMP, d.CantidadUMP), d.PrecioUnitario = COALESCE(PrecioUnitario, d.PrecioUnitario),
         d.IdUMP = COALESCE(IdUMP, d.IdUMP), d.IdUMC = COALESCE(IdUMC, d.IdUMC), d.Bloqueado = COALESCE(bloqueado, d.Bloqueado),
-        d.ModificationDate = NOW()
+        d.CantidadUMCOriginal = COALESCE(d.CantidadUMCOriginal, CantidadUMCOriginal), d.ModificationDate = NOW()
     WHERE d.IdPartesXOrdenCompra = vId;
   END IF;
   SELECT vId;

@@ -591,7 +591,7 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
 -- OldFacturas' save (clsFacturas.Aplicar): a new invoice (no IdFactura) or the changes of one, the purchase (Compra 1)
 -- from the supplier or the sale (Compra 0) to the customer the page's entity is, with its location (IdUbicacionProveedor),
 -- sent to IdUbicacionEnviara, invoice date yyyyMMdd, payment terms, bank, freight and others (Fletes), active, dollar
--- value, notes and type; returns its id. Another of the company's invoices of the same number and entity is an error
+-- value, notes and type, and the incoterm's place (IdLugarIncoterm); returns its id. Another of the company's invoices of the same number and entity is an error
 -- (the page says the information is repeated).
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_AplicaFactura(IN IdFactura INT, IN IdProveedor INT, IN IdCompania INT, IN NumeroFactura VARCHAR(50),
@@ -609,7 +609,8 @@ BEGIN
   IF vId IS NULL OR vId <= 0 THEN
     INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdProveedor,
       IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdIncoterm, FactorMoneda, TipoCambio, Fletes,
-      IdFormaPago, IdBanco, Login, Observaciones, IdTransportista, ValorDolar, IndicadorEstado, ModoCreacion, Elaboro, CreationDate)
+      IdFormaPago, IdBanco, Login, Observaciones, IdTransportista, ValorDolar, IndicadorEstado, ModoCreacion, Elaboro, CreationDate,
+      IdLugarIncoterm)
     VALUES (NumeroFactura, IdCompania, IdMoneda, 0, COALESCE(STR_TO_DATE(FechaFactura, '%Y%m%d'), CURDATE()),
       COALESCE(NULLIF(tipo, ''), 'F'), COALESCE(Compra, 0), COALESCE(Activo, 1),
       CASE WHEN COALESCE(Compra, 0) = 1 THEN IdProveedor ELSE IdCompania END,
@@ -617,7 +618,8 @@ BEGIN
       CASE WHEN COALESCE(Compra, 0) = 1 THEN IdCompania ELSE IdProveedor END,
       CASE WHEN COALESCE(Compra, 0) = 1 THEN NULL ELSE IdUbicacionProveedor END,
       IdUbicacionEnviara, IdIncoterm, COALESCE(FactorMoneda, 1), COALESCE(TipoCambio, 0), COALESCE(FleteOtros, 0),
-      IdCondicionesPago, IdBanco, Login, Observaciones, IdTransportista, COALESCE(ValorDolar, 0), 'O', 'F', Login, NOW());
+      IdCondicionesPago, IdBanco, Login, Observaciones, IdTransportista, COALESCE(ValorDolar, 0), 'O', 'F', Login, NOW(),
+      IdLugarIncoterm);
     SET vId = LAST_INSERT_ID();
   ELSE
     UPDATE Factura f SET f.NumeroFactura = NumeroFactura, f.IdMoneda = IdMoneda,
@@ -630,7 +632,7 @@ BEGIN
       f.IdUbicacion = IdUbicacionEnviara, f.IdIncoterm = IdIncoterm, f.FactorMoneda = COALESCE(FactorMoneda, f.FactorMoneda),
       f.TipoCambio = COALESCE(TipoCambio, f.TipoCambio), f.Fletes = COALESCE(FleteOtros, 0), f.IdFormaPago = IdCondicionesPago,
       f.IdBanco = IdBanco, f.Login = Login, f.Observaciones = Observaciones, f.IdTransportista = IdTransportista,
-      f.ValorDolar = COALESCE(ValorDolar, f.ValorDolar)
+      f.ValorDolar = COALESCE(ValorDolar, f.ValorDolar), f.IdLugarIncoterm = IdLugarIncoterm
     WHERE f.IdFactura = vId;
   END IF;
   SELECT vId;
@@ -673,15 +675,16 @@ DELIMITER ;
 
 -- OldFacturas' line typed by part (clsPartes.ConsultarXNumero): the company's active part of that plant number, or the
 -- one the entity (the invoice's supplier or customer) knows by that number, with its description in the user's
--- language, its purchase unit (UMP) and the unit the entity sells or buys it in (UMC, else the UMP, else the unit another
--- entity trades it in; -1 none)
+-- language, its purchase unit (UMP) and the unit the entity sells or buys it in (UMC; else, on a sale (Compra 0), the
+-- part's own commercial unit; else the UMP, else the unit another entity trades it in; -1 none)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_ConsultarPartesXNumero(IN NumeroParte VARCHAR(50), IN IdCompania INT, IN IdEntidad INT,
   IN Culture VARCHAR(10), IN Compra TINYINT)
 BEGIN
   SELECT p.IdParte, p.NumeroParteCompania AS NumeroParte, COALESCE(pp.NumeroParteProveedor, '') AS NumeroParteProveedor,
          CASE WHEN Culture LIKE 'en%' THEN COALESCE(p.DescParteIngles, p.DescParte) ELSE p.DescParte END AS DescParte,
-         COALESCE(pp.IdUnidadMedida, p.IdUMP, (SELECT MIN(x.IdUnidadMedida) FROM GT_PartesProveedor x WHERE x.IdParte = p.IdParte), -1) AS IdUMC,
+         COALESCE(pp.IdUnidadMedida, CASE WHEN Compra = 0 THEN p.IdUMC END, p.IdUMP,
+                  (SELECT MIN(x.IdUnidadMedida) FROM GT_PartesProveedor x WHERE x.IdParte = p.IdParte), -1) AS IdUMC,
          COALESCE(p.IdUMP, -1) AS IdUMP, p.Fraccion
   FROM Parte p
     LEFT JOIN GT_PartesProveedor pp ON pp.IdParte = p.IdParte AND pp.IdEntidad = IdEntidad

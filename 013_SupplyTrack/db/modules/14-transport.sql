@@ -1053,7 +1053,7 @@ END //
 -- (a purchase) or customer (a sale) as IdProveedor with name and number, currency and incoterm (CatCurrency, CatIncoterm,
 -- or the catalogue entry the old form picks them from), value, freight and others, total, where it is sent (the
 -- location, its entity and the entity's type), bank, payment terms, dollar value, notes, buyer, type, carrier and the
--- supplier's or customer's location; as IdCliente a purchase's customer (the company where it holds none, as
+-- supplier's or customer's location, the incoterm's place; as IdCliente a purchase's customer (the company where it holds none, as
 -- ST_AplicaFactura saves a purchase) and a sale's company.
 CREATE OR REPLACE PROCEDURE ST_ConsultarFacturas(IN IdFactura INT, IN IdProveedor INT, IN IdCompania INT, IN NumeroFactura VARCHAR(50),
   IN FechaFactura VARCHAR(30), IN IdIncoterm INT, IN IdUbicacionEnviara INT, IN IdCondicionesPago INT, IN IdMoneda INT,
@@ -1066,7 +1066,8 @@ BEGIN
          f.IdIncoterm, COALESCE(i.Name, IF(culture LIKE 'en%', COALESCE(gi.Name, gi.Nombre), gi.Nombre)) AS Incoterm, f.Subtotal AS ValorFactura, f.Fletes AS FleteOtros,
          f.Total AS ValorTotal, f.IdUbicacion AS IdUbicacionEnviara, f.IdBanco, f.IdFormaPago AS IdCondicionesPago, f.TipoCambio,
          f.FactorMoneda, f.ValorDolar, f.Observaciones, d.Tipo AS IdTipoEntidad, u.IdEntidad, f.Login, f.Tipo, f.IdTransportista,
-         CASE WHEN f.Compra = 1 THEN f.IdUbicacionProveedor ELSE f.IdUbicacionCliente END AS IdUbicacionProveedor, f.Compra, f.Activo
+         CASE WHEN f.Compra = 1 THEN f.IdUbicacionProveedor ELSE f.IdUbicacionCliente END AS IdUbicacionProveedor, f.Compra, f.Activo,
+         f.IdLugarIncoterm
   FROM Factura f
     LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END
     LEFT JOIN CatCurrency m ON m.IdCatalog = f.IdMoneda

@@ -2312,7 +2312,8 @@ END //
 -- A partida of a mass loading stored on its pedimento (GT_PartidasXPedimentoSAAIM3): the one of that number changed,
 -- else a new one; the value in dollars is the customs value of an import and the dollar value of an export. Returns
 -- the partida's number (PartidaXPedimentoBLL.AplicarPartidasDTML reads it as a short). DividirObs (set by the BLL for an
--- observation of 120 characters or more) keeps its first 120, as the BLL's comment says.
+-- observation of 120 characters or more) keeps its first 120, as the BLL's comment says. IdEntidadOperacion (the loading
+-- company) becomes the pedimento's operation entity when it has none.
 CREATE OR REPLACE PROCEDURE ST_AplicarPartidasDML(IN IdPrepedimento INT, IN NumeroPartida INT, IN IdFraccion INT,
   IN Descripcion VARCHAR(500), IN Subdivision INT, IN Vinculacion INT, IN IdCatalogoMetVal INT, IN IdCatalogoUMC INT,
   IN CantidadUMC DECIMAL(18,4), IN IdCatalogoUMT INT, IN CantidadUMT DECIMAL(18,4), IN IdCatalogoPaisVC INT,
@@ -2325,6 +2326,9 @@ BEGIN
   DECLARE vId INT;
   DECLARE vImpo INT;
   SELECT CASE WHEN p.TipoOperacion = 1 THEN 1 ELSE 0 END INTO vImpo FROM GT_Prepedimento p WHERE p.IdPrepedimento = IdPrepedimento;
+  -- the loading's entity (the company, IdEntidadOperacion) is the pedimento's operation entity where it holds none
+  UPDATE GT_Prepedimento p SET p.IdEntidadOperacion = IdEntidadOperacion
+  WHERE p.IdPrepedimento = IdPrepedimento AND p.IdEntidadOperacion IS NULL AND IdEntidadOperacion > 0;
   SELECT MIN(x.IdPartida) INTO vId FROM GT_PartidasXPedimentoSAAIM3 x
     WHERE x.IdPrepedimento = IdPrepedimento AND x.NumeroPartida = NumeroPartida;
   IF vId IS NULL THEN
