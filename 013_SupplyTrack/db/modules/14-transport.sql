@@ -471,10 +471,19 @@ BEGIN
   FROM ST_PackingListDetail l WHERE l.IdPackingListDetail = IdDetallePackingList;
 END //
 
--- clsDocumentoTransporte.EliminarDetallePackingList (PackingList's line delete, once confirmed): the line taken off
+-- clsDocumentoTransporte.EliminarDetallePackingList (PackingList's line delete, once confirmed, and its and
+-- DocumentoTransporte's Delete of the ticked lines): the line taken off, when it is of the id the caller gives beside it
+-- (the lines grid's IdPartesXOrdenCompra: the order line its invoice line bills; the callers name it the line's equipment
+-- or invoice, so either of those is taken too); none given (-1, 0) takes the line given
 CREATE OR REPLACE PROCEDURE ST_EliminarDetallePackingList(IN IdDetallePackingList INT, IN IdPartesXOrdenCompra INT)
 BEGIN
-  DELETE FROM ST_PackingListDetail WHERE IdPackingListDetail = IdDetallePackingList;
+  DELETE FROM ST_PackingListDetail WHERE IdPackingListDetail = IdDetallePackingList
+    AND (IdPartesXOrdenCompra IS NULL OR IdPartesXOrdenCompra <= 0 OR ST_PackingListDetail.IdPackingList = IdPartesXOrdenCompra
+         OR ST_PackingListDetail.IdOrderDetail = IdPartesXOrdenCompra
+         OR EXISTS (SELECT 1 FROM ST_FacturaXOrdenCompra x WHERE x.IdDetalleFactura = ST_PackingListDetail.IdDetalleFactura
+                    AND x.IdPartesXOrdenCompra = IdPartesXOrdenCompra)
+         OR EXISTS (SELECT 1 FROM FacturaDetalle fd WHERE fd.IdDetalleFactura = ST_PackingListDetail.IdDetalleFactura
+                    AND fd.IdFactura = IdPartesXOrdenCompra));
 END //
 
 -- clsDocumentoTransporte.EliminarPackingList (PackingList's equipment delete, once confirmed): whether its document was
@@ -755,7 +764,8 @@ END //
 -- clsDocumentoTransporte.ConsultarPackingList (PackingList's and DocumentoTransporte's lines grid): the invoice lines loaded
 -- in the document's equipment, and the cargo release whose merchandise a line ships again (Pop_SearchNotShippedMerchandise's
 -- Add); the release (of its release line) and max/min event a line was linked with, and the rest of what
--- ST_InsertarDetallePackingList kept of it, under the names it was given by
+-- ST_InsertarDetallePackingList kept of it, under the names it was given by; the order line its invoice line bills (the
+-- first, -1 for none: the lines' delete is given it)
 CREATE OR REPLACE PROCEDURE ST_ConsultarPackingList(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
 BEGIN
   SELECT l.IdPackingListDetail, l.IdPackingList, p.EquipmentNumber AS NumeroEquipo, pa.NumeroParteCompania AS NumeroParte,
@@ -765,7 +775,8 @@ BEGIN
          CASE WHEN culture LIKE 'en%' THEN COALESCE(um.Name, um.Nombre) ELSE um.Nombre END AS UMC,
          l.Quantity * COALESCE(fd.PrecioUnitario, 0) AS Importe, m.CodigoISO3 AS Moneda,
          CASE WHEN fd.CantidadUMC > 0 THEN fd.NetWeight * l.Quantity / fd.CantidadUMC ELSE NULL END AS PesoNeto,
-         -1 AS IdPartesXOrdenCompra, l.Recibida, l.IdPackingListDetail AS IdDetallePackingList, l.IdDetalleFactura,
+         COALESCE((SELECT MIN(x.IdPartesXOrdenCompra) FROM ST_FacturaXOrdenCompra x WHERE x.IdDetalleFactura = l.IdDetalleFactura), -1)
+           AS IdPartesXOrdenCompra, l.Recibida, l.IdPackingListDetail AS IdDetallePackingList, l.IdDetalleFactura,
          COALESCE(rl.IdRelease, -1) AS IdRelease, l.IdMaxMinEvent,
          COALESCE(l.IdPackageType, -1) AS IdTipoEmpaque, COALESCE(l.IdMeasureUnit, -1) AS IdUnidadMedida, l.Cantidad AS CantidadLigada,
          l.TotalValue AS PrecioTotal, COALESCE(l.IdLocation, -1) AS IdUbicacion, l.CantidadXEmpaque, l.GrossWeight AS PesoBruto,
