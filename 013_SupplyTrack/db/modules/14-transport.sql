@@ -1593,13 +1593,14 @@ BEGIN
   SELECT p.IdTransportDocument AS IdDocumentoTransporte, p.IdPackingList, p.PackingListNumber, p.EquipmentNumber AS NumeroEquipo
   FROM ST_PackingList p WHERE p.IdTransportDocument = id AND p.Active = 1;
 END //
--- clsNotificaciones.ConsultarDatosNotificacionIssues (Pag_PackIssues' send): the supplier of the invoice whose packages
--- have issues, and the address the notice goes to (its contact user's)
+-- clsNotificaciones.ConsultarDatosNotificacionIssues (Pag_PackIssues' send): the invoice whose packages have issues (its
+-- number) and its supplier (the one given where the invoice names none), and the address the notice goes to (the
+-- supplier's contact user's)
 CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionIssues(IN idProveedor INT, IN idFactura INT)
 BEGIN
-  SELECT e.IdEntidad AS IdProveedor, e.RazonSocial AS Proveedor, u.UserName AS Contacto, u.Email
-  FROM GT_ENTIDADES e LEFT JOIN GT_USERS u ON u.Login = e.Contacto
-  WHERE e.IdEntidad = idProveedor;
+  SELECT e.IdEntidad AS IdProveedor, e.RazonSocial AS Proveedor, u.UserName AS Contacto, u.Email, f.IdFactura, f.NumeroFactura
+  FROM GT_ENTIDADES e LEFT JOIN GT_USERS u ON u.Login = e.Contacto LEFT JOIN Factura f ON f.IdFactura = idFactura
+  WHERE e.IdEntidad = COALESCE(f.IdProveedor, idProveedor);
 END //
 -- clsNotificaciones.ConsultarDatosNotificacionPackageSettings (PackageSettingsBLL's notice): the supplier's package
 -- setting of the part (Number for the subject)
