@@ -269,8 +269,9 @@ END //
 -- The printed invoice (clsFacturas: ImpresionDocumentos Tipo F and AF, the invoice's notification from OldFacturas,
 -- DocumentoTransporte and the invoice services, Pag_AddPurchaseInvoice's export invoice): its header (Encabezado: the
 -- company, the supplier or customer and where it is delivered, with their cities and states, which a sales invoice's
--- print may blank) and its lines; the two below give them to the procedures that follow
-CREATE OR REPLACE PROCEDURE ST_FacturaImpresionEncabezado(IN idFactura INT, IN culture VARCHAR(10))
+-- print may blank; where originalDestination, the sales invoice's original destination: its customer's location
+-- (IdUbicacionCliente) instead of the one it is delivered to, where it has one) and its lines; the two below give them to the procedures that follow
+CREATE OR REPLACE PROCEDURE ST_FacturaImpresionEncabezado(IN idFactura INT, IN culture VARCHAR(10), IN originalDestination TINYINT)
 BEGIN
   SELECT f.IdFactura, f.NumeroFactura, f.Serie, DATE_FORMAT(f.FechaFactura, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaFactura, f.Compra,
     m.CodigoISO3 AS Moneda, COALESCE(i.Name, gi.Nombre) AS Incoterm, f.TipoCambio, f.ValorMateriales, f.ValorServicios, f.Subtotal,
@@ -284,7 +285,8 @@ BEGIN
     LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = f.IdCompania
     LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = f.IdProveedor
     LEFT JOIN GT_ENTIDADES cl ON cl.IdEntidad = f.IdCliente
-    LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = f.IdUbicacion
+    LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = CASE WHEN originalDestination = 1 THEN COALESCE(f.IdUbicacionCliente, f.IdUbicacion)
+                                                       ELSE f.IdUbicacion END
     LEFT JOIN CatCurrency m ON m.IdCatalog = f.IdMoneda
     LEFT JOIN CatIncoterm i ON i.IdCatalog = f.IdIncoterm
     LEFT JOIN GT_CATALOGOS gi ON gi.IdCatalogo = f.IdIncoterm AND i.IdCatalog IS NULL
@@ -307,7 +309,7 @@ END //
 -- documents whose packing lists carry its lines, and its retentions
 CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionFactura(IN idFactura INT, IN culture VARCHAR(10), IN desgloseImpuestos TINYINT)
 BEGIN
-  CALL ST_FacturaImpresionEncabezado(idFactura, culture);
+  CALL ST_FacturaImpresionEncabezado(idFactura, culture, 0);
   SELECT c.IdCargo, g.Nombre AS Cargo, c.Importe FROM GT_CargosAdicionales c LEFT JOIN GT_CATALOGOS g ON g.IdCatalogo = c.IdCargo
   WHERE c.IdFactura = idFactura;
   CALL ST_FacturaImpresionDetalle(idFactura, culture);
@@ -322,7 +324,7 @@ END //
 -- kept), its value against its order's, price variations and received quantities (none kept)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionAuditoriaFactura(IN idFactura INT, IN culture VARCHAR(10))
 BEGIN
-  CALL ST_FacturaImpresionEncabezado(idFactura, culture);
+  CALL ST_FacturaImpresionEncabezado(idFactura, culture, 0);
   SELECT f.Anticipos FROM Factura f WHERE f.IdFactura = idFactura;
   SELECT d.Item, d.Descripcion, d.Total FROM FacturaDetalle d WHERE d.IdFactura = idFactura AND d.IdParte IS NULL ORDER BY d.Item;
   SELECT p.IdPrepedimento, p.NumeroPedimento FROM FacturaXPedimento x JOIN GT_Prepedimento p ON p.IdPrepedimento = x.IdPrepedimento
@@ -340,10 +342,13 @@ BEGIN
 END //
 -- clsFacturas.ConsultarFacturaVentaUSMX / ConsultarFacturaCompraUSMX (Tipo F in US format): header, lines, totals; the
 -- sales invoice printed non dutiable (nonDutiable) also carries the company's value rate in force on its date
--- (ST_SalesInvoiceRate, which ImpresionDocumentos requires before it prints one)
+-- (ST_SalesInvoiceRate, which ImpresionDocumentos requires before it prints one); the sales invoice of a company set to
+-- print the original destination (_OriginalDestination, Settings.SetOriginalDestination) shows its customer's location
+-- as DeliverTo; the purchase invoice (ST_ConsultarFacturaCompraCombinada) gives its totals also in pesos (an
+-- invoice in pesos its own, the others by its exchange rate, TipoCambio) unless the company hides the MXN currency (hideMXNCurrency, Settings.HideMXNCurrency)
 CREATE OR REPLACE PROCEDURE ST_ConsultarFacturaVentaUSMX(IN idFactura INT, IN _culture VARCHAR(10), IN _OriginalDestination TINYINT, IN nonDutiable TINYINT)
 BEGIN
-  CALL ST_FacturaImpresionEncabezado(idFactura, _culture);
+  CALL ST_FacturaImpresionEncabezado(idFactura, _culture, _OriginalDestination);
   CALL ST_FacturaImpresionDetalle(idFactura, _culture);
   SELECT f.ValorMateriales, f.Fletes, f.Impuestos, f.Total,
          CASE WHEN nonDutiable = 1 THEN (SELECT r.Rate FROM ST_SalesInvoiceRate r WHERE r.IdCompany = f.IdCompania
@@ -353,15 +358,23 @@ BEGIN
 END //
 CREATE OR REPLACE PROCEDURE ST_ConsultarFacturaCompraCombinada(IN idFactura INT, IN _culture VARCHAR(10), IN hideMXNCurrency TINYINT)
 BEGIN
-  CALL ST_FacturaImpresionEncabezado(idFactura, _culture);
+  CALL ST_FacturaImpresionEncabezado(idFactura, _culture, 0);
   CALL ST_FacturaImpresionDetalle(idFactura, _culture);
-  SELECT f.ValorMateriales, f.Fletes, f.Impuestos, f.Total FROM Factura f WHERE f.IdFactura = idFactura;
+  SELECT f.ValorMateriales, f.Fletes, f.Impuestos, f.Total,
+         CASE WHEN hideMXNCurrency = 1 THEN NULL ELSE f.TipoCambio END AS TipoCambio,
+         CASE WHEN hideMXNCurrency = 1 THEN NULL ELSE f.ValorMateriales * x.Factor END AS ValorMaterialesMXN,
+         CASE WHEN hideMXNCurrency = 1 THEN NULL ELSE f.Fletes * x.Factor END AS FletesMXN,
+         CASE WHEN hideMXNCurrency = 1 THEN NULL ELSE f.Impuestos * x.Factor END AS ImpuestosMXN,
+         CASE WHEN hideMXNCurrency = 1 THEN NULL ELSE f.Total * x.Factor END AS TotalMXN
+  FROM Factura f JOIN (SELECT CASE WHEN m.CodigoISO3 = 'MXN' THEN 1 ELSE COALESCE(g.TipoCambio, 1) END AS Factor
+                       FROM Factura g LEFT JOIN CatCurrency m ON m.IdCatalog = g.IdMoneda WHERE g.IdFactura = idFactura) x
+  WHERE f.IdFactura = idFactura;
 END //
 -- clsFacturas.ConsultarFacturaVentaBrasil (Tipo F full format and packing list): header, lines, totals and the
 -- invoice's Brazilian data (none kept: empty)
 CREATE OR REPLACE PROCEDURE ST_ConsultarFacturaVentaBrasil(IN idfactura INT, IN culture VARCHAR(10), IN TipoFormato VARCHAR(50))
 BEGIN
-  CALL ST_FacturaImpresionEncabezado(idfactura, culture);
+  CALL ST_FacturaImpresionEncabezado(idfactura, culture, 0);
   CALL ST_FacturaImpresionDetalle(idfactura, culture);
   SELECT f.ValorMateriales, f.Fletes, f.Impuestos, f.Total FROM Factura f WHERE f.IdFactura = idfactura;
   SELECT '' AS Dato FROM DUAL WHERE 1 = 0;
@@ -369,7 +382,7 @@ END //
 -- clsFacturas.ConsultarFacturaExportacion (Pag_AddPurchaseInvoice's export invoice): header and lines
 CREATE OR REPLACE PROCEDURE ST_ConsultarFacturaExportacion(IN idFactura INT, IN culture VARCHAR(10))
 BEGIN
-  CALL ST_FacturaImpresionEncabezado(idFactura, culture);
+  CALL ST_FacturaImpresionEncabezado(idFactura, culture, 0);
   CALL ST_FacturaImpresionDetalle(idFactura, culture);
 END //
 DELIMITER ;
