@@ -764,8 +764,8 @@ END //
 -- clsDocumentoTransporte.ConsultarPackingList (PackingList's and DocumentoTransporte's lines grid): the invoice lines loaded
 -- in the document's equipment, and the cargo release whose merchandise a line ships again (Pop_SearchNotShippedMerchandise's
 -- Add); the release (of its release line) and max/min event a line was linked with, and the rest of what
--- ST_InsertarDetallePackingList kept of it, under the names it was given by; the order line its invoice line bills (the
--- first, -1 for none: the lines' delete is given it)
+-- ST_InsertarDetallePackingList kept of it, under the names it was given by; its order line (the one it was linked with,
+-- else the first its invoice line bills, as PackingListDetailBLL.Delete pairs them; -1 for none: the lines' delete is given it)
 CREATE OR REPLACE PROCEDURE ST_ConsultarPackingList(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
 BEGIN
   SELECT l.IdPackingListDetail, l.IdPackingList, p.EquipmentNumber AS NumeroEquipo, pa.NumeroParteCompania AS NumeroParte,
@@ -775,8 +775,8 @@ BEGIN
          CASE WHEN culture LIKE 'en%' THEN COALESCE(um.Name, um.Nombre) ELSE um.Nombre END AS UMC,
          l.Quantity * COALESCE(fd.PrecioUnitario, 0) AS Importe, m.CodigoISO3 AS Moneda,
          CASE WHEN fd.CantidadUMC > 0 THEN fd.NetWeight * l.Quantity / fd.CantidadUMC ELSE NULL END AS PesoNeto,
-         COALESCE((SELECT MIN(x.IdPartesXOrdenCompra) FROM ST_FacturaXOrdenCompra x WHERE x.IdDetalleFactura = l.IdDetalleFactura), -1)
-           AS IdPartesXOrdenCompra, l.Recibida, l.IdPackingListDetail AS IdDetallePackingList, l.IdDetalleFactura,
+         COALESCE(l.IdOrderDetail, (SELECT MIN(x.IdPartesXOrdenCompra) FROM ST_FacturaXOrdenCompra x
+           WHERE x.IdDetalleFactura = l.IdDetalleFactura), -1) AS IdPartesXOrdenCompra, l.Recibida, l.IdPackingListDetail AS IdDetallePackingList, l.IdDetalleFactura,
          COALESCE(rl.IdRelease, -1) AS IdRelease, l.IdMaxMinEvent,
          COALESCE(l.IdPackageType, -1) AS IdTipoEmpaque, COALESCE(l.IdMeasureUnit, -1) AS IdUnidadMedida, l.Cantidad AS CantidadLigada,
          l.TotalValue AS PrecioTotal, COALESCE(l.IdLocation, -1) AS IdUbicacion, l.CantidadXEmpaque, l.GrossWeight AS PesoBruto,
