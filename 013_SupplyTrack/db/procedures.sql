@@ -109,14 +109,21 @@ END //
 
 -- clsPrepedimento.InsertarTasaXPedimentoSAAIM3 (the pedimento pages and the SAAI M3 import): a rate of the
 -- pedimento (IdPartida NULL: the header's, 509) or of a partida (556); the import gives the contribution's code (its
--- numeric code or its id) instead of the quota id; given idTasasXPedimento (Pop_ContribucionesPorPedimento's row edited),
--- that rate is the one saved; with actDetalles a partida's IGI rate is also put on the partida and its items
+-- numeric code or its id) instead of the quota id: the quota of that code of the pedimento's country (idPaisOperacion,
+-- GT_Cuotas.IdPais; one of no country after) and operation (tipoOperacion 1 import, 2 export: GT_Cuotas.TipoOperacion,
+-- 3 or none both; the IGI and the IGE share code 6), as GT_InsertarDiferenciasContribucionXPedimentoSAAIM3 finds it; the
+-- pages give the quota id (and 193, or their payment form's stand-in 1/-1, and no operation); given idTasasXPedimento
+-- (Pop_ContribucionesPorPedimento's row edited), that rate is the one saved; with actDetalles a partida's IGI rate is also
+-- put on the partida and its items
 CREATE OR REPLACE PROCEDURE GT_InsertarTasaXPedimentoSAAIM3(IN idPrepedimento INT, IN idPartida INT, IN idCuota INT,
   IN tipoTasa VARCHAR(10), IN tasa DECIMAL(18,4), IN idPaisOperacion INT, IN tipoOperacion INT, IN actDetalles TINYINT,
   IN idTasasXPedimento INT, IN formaPago VARCHAR(10), IN contribucion VARCHAR(10))
 BEGIN
-  DECLARE vCuota INT DEFAULT COALESCE(idCuota, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q
-    WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion OR q.Clave = contribucion), 0);
+  DECLARE vCuota INT DEFAULT COALESCE(idCuota, (SELECT q.IdCuota FROM GT_Cuotas q
+    WHERE (q.CodigoNumerico = contribucion OR q.IdCuota = contribucion OR q.Clave = contribucion)
+      AND (idPaisOperacion IS NULL OR idPaisOperacion <= 0 OR q.IdPais IS NULL OR q.IdPais = idPaisOperacion)
+      AND (tipoOperacion IS NULL OR tipoOperacion NOT IN (1, 2) OR q.TipoOperacion IS NULL OR q.TipoOperacion IN (tipoOperacion, 3))
+    ORDER BY q.IdPais IS NULL, q.TipoOperacion IS NULL OR q.TipoOperacion = 3, q.IdCuota LIMIT 1), 0);
   IF idTasasXPedimento > 0 THEN
     UPDATE GT_TasasXPedimentoSAAIM3 t SET t.TipoTasa = tipoTasa, t.Tasa = tasa, t.FormaPago = formaPago
     WHERE t.IdTasasXPedimentoSAAIM3 = idTasasXPedimento;
@@ -130,11 +137,14 @@ BEGIN
   END IF;
 END //
 
--- clsPrepedimento.InsertarContribucionXPedimentoSAAIM3 (likewise): a contribution paid of the pedimento (510) or a partida (557)
+-- clsPrepedimento.InsertarContribucionXPedimentoSAAIM3 (likewise): a contribution paid of the pedimento (510) or a partida (557);
+-- the import's code is the quota of that code of the pedimento's country (idPaisOperacion) and operation (the pedimento's,
+-- GT_Prepedimento.TipoOperacion: the IGI and the IGE share code 6)
 CREATE OR REPLACE PROCEDURE GT_InsertarContribucionXPedimentoSAAIM3(IN idPrepedimento INT, IN idPartida INT, IN idCuota INT,
   IN formaPago VARCHAR(10), IN importe DECIMAL(18,2), IN idPaisOperacion INT, IN tipoTasa VARCHAR(10), IN tasa DECIMAL(18,4),
   IN idTasasXPedimento INT, IN contribucion VARCHAR(10))
 BEGIN
+  DECLARE vTipoOperacion INT DEFAULT (SELECT p.TipoOperacion FROM GT_Prepedimento p WHERE p.IdPrepedimento = idPrepedimento);
   IF idTasasXPedimento > 0 THEN
     UPDATE GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_TasasXPedimentoSAAIM3 t
       ON t.IdPrepedimento = c.IdPrepedimento AND t.IdCuota = c.IdCuota AND t.IdPartida <=> c.IdPartida
@@ -142,8 +152,11 @@ BEGIN
     WHERE t.IdTasasXPedimentoSAAIM3 = idTasasXPedimento;
   ELSE
     INSERT INTO GT_ContribucionesXPedimentoSAAIM3 (IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa)
-    VALUES (idPrepedimento, idPartida, COALESCE(idCuota, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q
-              WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion OR q.Clave = contribucion), 0),
+    VALUES (idPrepedimento, idPartida, COALESCE(idCuota, (SELECT q.IdCuota FROM GT_Cuotas q
+              WHERE (q.CodigoNumerico = contribucion OR q.IdCuota = contribucion OR q.Clave = contribucion)
+                AND (idPaisOperacion IS NULL OR idPaisOperacion <= 0 OR q.IdPais IS NULL OR q.IdPais = idPaisOperacion)
+                AND (vTipoOperacion IS NULL OR vTipoOperacion NOT IN (1, 2) OR q.TipoOperacion IS NULL OR q.TipoOperacion IN (vTipoOperacion, 3))
+              ORDER BY q.IdPais IS NULL, q.TipoOperacion IS NULL OR q.TipoOperacion = 3, q.IdCuota LIMIT 1), 0),
             formaPago, importe, tipoTasa, tasa);
   END IF;
 END //

@@ -1034,11 +1034,21 @@ BEGIN
   ORDER BY c.Codigo;
 END //
 -- clsPrepedimento.ConsultarUnidadesMedida: the units of measure (GT_CATALOGOS domain 34, the Annex 22 units); with an
--- invoice unit (ConsultarUMCFactura, Actualizar UMC pedimento) that unit if it is one: none, and the page converts the quantity
+-- invoice unit (ConsultarUMCFactura, Actualizar UMC pedimento) that unit if it is one: none, and the page converts the quantity;
+-- those of the pedimento's country of operation (IdPaisOperacion: the importer/exporter's country, Prepedimento's ViewState
+-- IdPaisOperacion, Pop_PartidasXPedimento's EntidadOperacionIdPais; 193 elsewhere): a unit related to countries
+-- (GT_RelacionCatalogos: the country, its units, as an aduana's or a state's) serves those, one related to none every
+-- country. Tipo is always 'A' (SupplyTrack/Prepedimento.aspx.cs:331, Pop_PartidasXPedimento.aspx.cs:256, Pop_GenerateDetailsDischarge.aspx.cs:448,582,
+-- Pag_ConversionesAgenteAduanal.aspx.cs:282, Pop_AddInvoicesToRemesas.aspx.cs:1784, project/Controllers/Formas/Prepedimento.aspx.cs:672)
 CREATE OR REPLACE PROCEDURE GT_ConsultarUMCFactura(IN IdPaisOperacion INT, IN IdUMCFactura INT, IN Tipo VARCHAR(5), IN culture VARCHAR(10))
 BEGIN
   SELECT c.IdCatalogo, IF(culture LIKE 'en%', IFNULL(c.Name, c.Nombre), c.Nombre) AS Nombre
-  FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Activo = 1 AND (IdUMCFactura IS NULL OR c.IdCatalogo = IdUMCFactura) ORDER BY c.Codigo;
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Activo = 1 AND (IdUMCFactura IS NULL OR c.IdCatalogo = IdUMCFactura)
+    AND (IdPaisOperacion IS NULL OR IdPaisOperacion <= 0
+         OR NOT EXISTS (SELECT 1 FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS p ON p.IdCatalogo = r.IdCatalogoP AND p.IdDominio = 1
+                        WHERE r.IdCatalogoH = c.IdCatalogo)
+         OR EXISTS (SELECT 1 FROM GT_RelacionCatalogos r WHERE r.IdCatalogoH = c.IdCatalogo AND r.IdCatalogoP = IdPaisOperacion))
+  ORDER BY c.Codigo;
 END //
 DELIMITER ;
 -- valuation methods; the payment forms (domain 43) ContribucionesPorPartida lists by their code: those the contributions'
@@ -1056,6 +1066,9 @@ UPDATE GT_CATALOGOS SET StringVar1 = Nombre WHERE IdCatalogo = 10327 AND StringV
 -- the operation a valuation method serves (StringVar1: 1 import, 2 export, 3 both, ST_ConsultarMetodoValoracion narrows
 -- by it): the transaction value both, the identical goods' value (Ley Aduanera art. 72, a customs value) imports'
 UPDATE GT_CATALOGOS SET StringVar1 = IF(IdCatalogo = 10322, '1', '3') WHERE IdCatalogo IN (10321, 10322) AND StringVar1 IS NULL;
+-- the countries whose pedimentos use each unit (GT_ConsultarUMCFactura, GT_ConsultarUMAnexo22): the kilo Mexico's and the
+-- United States', the piece (Annex 22 code 6) Mexico's
+INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (193, 10325), (2, 10325), (193, 10326);
 -- the units' description (Pag_GeneralSettings' material types of a company of material type MLD, domain 34, trim it)
 UPDATE GT_CATALOGOS SET Descripcion = Nombre, Description = Name WHERE IdCatalogo IN (10325, 10326) AND Descripcion IS NULL;
 
@@ -1079,11 +1092,17 @@ ALTER TABLE GT_Remesa
   ADD COLUMN IF NOT EXISTS FechaModulacion DATETIME NULL;
 
 DELIMITER //
--- clsPrepedimento.ConsultarUMAnexo22: the units of measure of Annex 22 (GT_CATALOGOS domain 34) with their description
+-- clsPrepedimento.ConsultarUMAnexo22: the units of measure of Annex 22 (GT_CATALOGOS domain 34) with their description,
+-- those of the country of operation as GT_ConsultarUMCFactura's (the callers pass 193)
 CREATE OR REPLACE PROCEDURE GT_ConsultarUMAnexo22(IN IdPaisOperacion INT, IN culture VARCHAR(10))
 BEGIN
   SELECT c.IdCatalogo, c.Codigo, IF(culture LIKE 'en%', IFNULL(c.Name, c.Nombre), c.Nombre) AS Descripcion
-  FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Activo = 1 ORDER BY c.Codigo;
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Activo = 1
+    AND (IdPaisOperacion IS NULL OR IdPaisOperacion <= 0
+         OR NOT EXISTS (SELECT 1 FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS p ON p.IdCatalogo = r.IdCatalogoP AND p.IdDominio = 1
+                        WHERE r.IdCatalogoH = c.IdCatalogo)
+         OR EXISTS (SELECT 1 FROM GT_RelacionCatalogos r WHERE r.IdCatalogoH = c.IdCatalogo AND r.IdCatalogoP = IdPaisOperacion))
+  ORDER BY c.Codigo;
 END //
 DELIMITER ;
 -- Mexican fractions (country 193, as the partida grid looks them up) a partida of a pedimento is classified in
@@ -1786,7 +1805,9 @@ DELIMITER //
 -- reception line, section, UMP and factor, treaty, certificate line, supplier part and unit added value, the invoice's
 -- unit (IdUMCFactura), its quantity in the UMP (CantidadInicialUMP) and its balance (SaldoActual: CurrentQuantity when
 -- given, as the Annex 24 loads and Prepedimento's exports pass it; -1 or none: the quantity added), and an import's line
--- (tipoOperacion 1) the pedimento's expiry (the temporary imports' term the discharges and audits read).
+-- (tipoOperacion 1) the pedimento's expiry (the temporary imports' term the discharges and audits read). The invoice's
+-- link keeps the pedimento's country of operation (idPaisOperacion: Prepedimento's ViewState IdPaisOperacion, the
+-- importer/exporter's country; the loads' country), as the SAAI M3 505 keeps it (GT_ConsultarFacturasPedimentoSAAIM3 reads it).
 CREATE OR REPLACE PROCEDURE GT_AplicarDetallePrepedimento_(IN idPrepedimento INT, IN idFactura INT, IN item INT,
   IN idDetalleFactura INT, IN idDetalleRecepcion INT, IN seccion INT, IN idParte INT, IN cantidadUMC DECIMAL(18,4),
   IN cantidadUMT DECIMAL(18,4), IN idUMC INT, IN idUMT INT, IN idUMP INT, IN precioUnitario DECIMAL(18,6),
@@ -1854,7 +1875,10 @@ BEGIN
         x.ValorAduana = s.Aduana, x.PrecioUnitario = IF(s.Cantidad > 0, s.Comercial / s.Cantidad, 0)
   WHERE x.IdPartida = vIdPartida;
   IF NOT EXISTS (SELECT 1 FROM FacturaXPedimento fx WHERE fx.IdFactura = idFactura AND fx.IdPrepedimento = idPrepedimento) THEN
-    INSERT INTO FacturaXPedimento (IdFactura, IdPrepedimento) VALUES (idFactura, idPrepedimento);
+    INSERT INTO FacturaXPedimento (IdFactura, IdPrepedimento, IdPaisOperacion) VALUES (idFactura, idPrepedimento, IF(idPaisOperacion > 0, idPaisOperacion, NULL));
+  ELSE
+    UPDATE FacturaXPedimento fx SET fx.IdPaisOperacion = IF(idPaisOperacion > 0, idPaisOperacion, NULL)
+    WHERE fx.IdFactura = idFactura AND fx.IdPrepedimento = idPrepedimento AND fx.IdPaisOperacion IS NULL;
   END IF;
   SELECT vNumero AS IdDetallePrepedimento;
 END //
