@@ -254,7 +254,8 @@ END //
 
 -- The transport document searches' grid (ST_ConsultarDocumentosTransporteXGuia and ST_ConsultarDocumentosTransporte):
 -- the documents of tmpDocumentosTransporte in the grid's columns, by number (porGuia 1) or latest departure first; the
--- transport type's name, the operation's and the dates in the user's culture
+-- transport type's name (of the type kept as text by name where the document has no IdTipoTransporte), the operation's
+-- and the dates in the user's culture
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporteGrid(IN porGuia TINYINT, IN culture VARCHAR(10))
 BEGIN
   DECLARE en TINYINT DEFAULT COALESCE(culture LIKE 'en%', 0);
@@ -278,7 +279,9 @@ BEGIN
          (SELECT MIN(m.BLMasterNumber) FROM ST_RelBLMaster r JOIN ST_BLMaster m ON m.IdBLMaster = r.IdBLMaster
           WHERE r.IdDocumentoTransporte = d.IdDocumentoTransporte) AS BLMasterNumber, d.Invoiced
   FROM tmpDocumentosTransporte x JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = x.IdDocumentoTransporte
-  LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista LEFT JOIN GT_CATALOGOS tt ON tt.IdCatalogo = d.IdTipoTransporte
+  LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
+  LEFT JOIN GT_CATALOGOS tt ON tt.IdCatalogo = COALESCE(d.IdTipoTransporte,
+    (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.Nombre = d.TipoTransporte))
   ORDER BY CASE WHEN porGuia = 1 THEN NULL ELSE d.FechaSalida END DESC, d.Guia1;
 END //
 
@@ -1279,7 +1282,8 @@ BEGIN
   SELECT d.IdDocumentoTransporte FROM ST_DocumentoTransporte d
   LEFT JOIN ST_RutaLogistica r ON r.IdRutaLogistica = d.IdRutaLogistica
   WHERE d.IdCompania = idCompania AND d.Activo = COALESCE(Activo, 1)
-    AND (IdTipoTransporte IS NULL OR d.IdTipoTransporte = IdTipoTransporte)
+    AND (IdTipoTransporte IS NULL OR COALESCE(d.IdTipoTransporte, (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c
+         WHERE c.IdDominio = 3 AND c.Nombre = d.TipoTransporte)) = IdTipoTransporte)
     AND (IdTransportista IS NULL OR d.IdTransportista = IdTransportista)
     AND (IdCarrier IS NULL OR d.IdCarrier3 = IdCarrier)
     AND (TipoOperacion IS NULL OR d.TipoOperacion = TipoOperacion)
@@ -1372,7 +1376,8 @@ BEGIN
     LEFT JOIN ST_Port ds ON ds.IdPort = r.IdDestinoFinal
     LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = d.IdUbicacionFinal
   WHERE d.IdCompania = idCompania AND d.Activo = COALESCE(Activo, 1)
-    AND (IdTipoTransporte IS NULL OR d.IdTipoTransporte = IdTipoTransporte)
+    AND (IdTipoTransporte IS NULL OR COALESCE(d.IdTipoTransporte, (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c
+         WHERE c.IdDominio = 3 AND c.Nombre = d.TipoTransporte)) = IdTipoTransporte)
     AND (IdTransportista IS NULL OR d.IdTransportista = IdTransportista)
     AND (IdEmbarcador IS NULL OR EXISTS (SELECT 1 FROM ST_UbicacionesXDocumentoTransporte u
          WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.IdEntidad = IdEmbarcador))
