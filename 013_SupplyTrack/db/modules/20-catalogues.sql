@@ -607,6 +607,9 @@ DELIMITER ;
 UPDATE GT_ClavesPedimento SET IdPais = 193, TipoOperacion = 3, Consolidated = 1, Descripcion = 'Importación o exportación definitiva', Description = 'Definitive import or export', FechaInicial = '2020-01-01' WHERE IdClave = 1 AND IdPais IS NULL;
 UPDATE GT_ClavesPedimento SET IdPais = 193, TipoOperacion = 1, Consolidated = 1, Descripcion = 'Importación temporal IMMEX', Description = 'IMMEX temporary import', FechaInicial = '2020-01-01' WHERE IdClave = 2 AND IdPais IS NULL;
 UPDATE GT_ClavesPedimento SET IdPais = 193, TipoOperacion = 2, Descripcion = 'Operación virtual', Description = 'Virtual operation', FechaInicial = '2020-01-01', Virtual = 1 WHERE IdClave = 902 AND IdPais IS NULL;
+-- the keys 06-discharges.sql seeds, A3 (regularization) and RT (return), named in both languages
+UPDATE GT_ClavesPedimento SET Descripcion = 'Regularización de mercancías', Description = 'Regularization of goods' WHERE IdClave = 603 AND Descripcion IS NULL;
+UPDATE GT_ClavesPedimento SET Descripcion = 'Retorno de mercancías', Description = 'Return of goods' WHERE IdClave = 604 AND Descripcion IS NULL;
 -- the regimes of the keys (ConsultarPrepedimentos' regime list): IMD (7), which the seeded A1 and IN pedimentos hold
 INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (1, 7), (2, 7);
 
