@@ -620,8 +620,11 @@ BEGIN
       d.Activo = COALESCE(Activo, d.Activo)
     WHERE d.IdDocumentoTransporte = id;
   END IF;
-  -- the BL master typed (its number): the document joins the company's BL master of that number
+  -- the BL master typed (its number): the document joins the company's BL master of that number (and leaves the one it had)
   IF id > 0 AND COALESCE(strBLMaster, '') <> '' THEN
+    DELETE r FROM ST_RelBLMaster r JOIN ST_BLMaster m ON m.IdBLMaster = r.IdBLMaster
+    WHERE r.IdDocumentoTransporte = id AND m.BLMasterNumber <> strBLMaster
+      AND EXISTS (SELECT 1 FROM ST_BLMaster n WHERE n.IdCompany = idCompania AND n.BLMasterNumber = strBLMaster);
     INSERT IGNORE INTO ST_RelBLMaster (IdBLMaster, IdDocumentoTransporte)
     SELECT m.IdBLMaster, id FROM ST_BLMaster m WHERE m.IdCompany = idCompania AND m.BLMasterNumber = strBLMaster;
   END IF;
