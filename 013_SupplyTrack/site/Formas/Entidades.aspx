@@ -114,9 +114,8 @@
     <table><tr id="trInvoiceType" runat="server"><td></td></tr></table>
     <webc:DropDownListEx ID="cmbDefaultInvoiceType" runat="server" />
     <table><tr id="tr12" runat="server"><td></td></tr></table>
-    <table><tr><td id="tdEmitsCTMLabel" runat="server"></td></tr></table>
-    <table><tr><td id="tdEmitsCTM" runat="server"></td></tr></table>
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EmitsCTM %>" /> <asp:CheckBox ID="chkBoxEmitsCTM" runat="server" />
+    <table><tr><td id="tdEmitsCTMLabel" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EmitsCTM %>" /></td></tr></table>
+    <table><tr><td id="tdEmitsCTM" runat="server"><asp:CheckBox ID="chkBoxEmitsCTM" runat="server" /></td></tr></table>
     <div id="lblSector" runat="server"></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Sector %>" /> <asp:CheckBoxList ID="chklSectores" runat="server" />
     <table><tr id="trRFC" runat="server"><td></td></tr></table>
