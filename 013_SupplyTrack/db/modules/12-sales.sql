@@ -117,8 +117,8 @@ INSERT IGNORE INTO ST_InvoiceCFD (IdInvoiceCFD, IdInvoice, InvoiceNumber, Serie,
 -- ST_InvoiceNumberPattern: in schema.sql
 
 -- Seed: the customer's plant the sale invoices go to, and two sale invoices (Compra 0, type V) to it
-INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, Activo) VALUES
-  (1201, 901, 'CLN01', 'Planta Cliente Norte', 'Av. Constitución 500', 'Monterrey', 'Nuevo León', '64000', 1);
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, Activo, IdPais, IdEstado, IdCiudad) VALUES
+  (1201, 901, 'CLN01', 'Planta Cliente Norte', 'Av. Constitución 500', 'Monterrey', 'Nuevo León', '64000', 1, 193, 1921, 1931);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Activo, Compra,
   IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdUbicacionCompania, IdIncoterm,
   FactorMoneda, TipoCambio, IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar, IdFormaPago) VALUES
