@@ -119,6 +119,41 @@ namespace SupplyTrack.Tests.Modules
             }
         }
 
+        // Pag_SendNADFileFTP's status by transaction id: the service's answer is written onto the row of the id typed
+        [Fact]
+        public void TheStatusOfATransactionIdIsWrittenOntoItsRow()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            var nad = Process.Start(new ProcessStartInfo("/usr/bin/python3", "stubs/NADGlobal/nad_global.py --port " + port + " --store "
+                + Path.Combine(Path.GetTempPath(), "nad-" + port)) { WorkingDirectory = SiteFixture.Root, UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 50; i++)
+                {
+                    try { using (new TcpClient("127.0.0.1", port)) break; }
+                    catch (SocketException) { Thread.Sleep(100); }
+                }
+                Scalar("INSERT INTO AppSettings (`Key`, Value, Description, Type, Category, Active) VALUES ('WSTransferGaldaRioFile', 'WSTransferGaldaRioFile',"
+                    + " 'NAD Global', 'string', 'WebServiceExternal', 1) ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1");
+                Scalar("INSERT INTO WebServiceExternal (Name, URL) VALUES ('WSTransferGaldaRioFile', 'http://127.0.0.1:" + port
+                    + "/NADGlobal/Service.asmx') ON DUPLICATE KEY UPDATE URL = VALUES(URL)");
+                string id = Guid.NewGuid().ToString();
+                Scalar("INSERT INTO ST_TransferGaldaRioFile (IdPrepedimento, Fecha, Enviado, Intentos, Resultado, IDTransaccion) VALUES (902, NOW(), 0, 1, 'Pendiente', '" + id + "')");
+
+                var c = new SiteClient(site);
+                c.Get("/WEB/Forms/Pag_SendNADFileFTP.aspx");
+                c.Post(new Dictionary<string, string> { { "txtIDTransaction", id }, { "btnIDTransaction", "" } });
+                Assert.Equal("No existe la transacción " + id + ".", Scalar("SELECT Resultado FROM ST_TransferGaldaRioFile WHERE IDTransaccion = '" + id + "'"));
+            }
+            finally
+            {
+                nad.Kill();
+            }
+        }
+
         // the page's form as rendered (its inputs and the selected options) with the fields given (by the end of their names)
         byte[] PostBytes(CookieContainer cookies, string path, string html, IDictionary<string, string> typed)
         {
