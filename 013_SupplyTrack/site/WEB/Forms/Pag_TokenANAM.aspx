@@ -17,17 +17,15 @@
         <tr><td><asp:Label ID="lblToken" runat="server" /></td><td colspan="3"><asp:TextBox ID="txtToken" runat="server" TextMode="MultiLine" ReadOnly="true" /></td></tr>
     </table>
     <table id="Table3" runat="server"><tr><td>
-        <asp:Button ID="btnGetToken" Text="<%$ Resources:SupplyTrack, GetToken %>" runat="server" OnClientClick="document.getElementById('dlgConfirmGetTokenBox').style.display = 'block'; return false;" />
+        <asp:Button ID="btnGetToken" Text="<%$ Resources:SupplyTrack, GetToken %>" runat="server" OnClientClick="dlgConfirmGetToken.Open(); return false;" />
     </td></tr></table>
     </ContentTemplate></asp:UpdatePanel>
-    <div id="dlgConfirmGetTokenBox" style="display:none">
     <dramwind:Dialog ID="dlgConfirmGetToken" runat="server">
         <asp:Label ID="lblConfirmGetToken" runat="server" />
         <asp:Button ID="btnConfGetToken" Text="<%$ Resources:SupplyTrack, GetToken %>" runat="server" OnClientClick="return getTokenANAM();" />
         <asp:Button ID="btnConfAcceptGetToken" runat="server" OnClick="btnAcceptGetToken_Click" style="display:none" />
-        <asp:Button ID="btnCancelGetToken" Text="<%$ Resources:SupplyTrack, CancelGetToken %>" runat="server" OnClientClick="document.getElementById('dlgConfirmGetTokenBox').style.display = 'none'; return false;" />
+        <asp:Button ID="btnCancelGetToken" Text="<%$ Resources:SupplyTrack, CancelGetToken %>" runat="server" OnClientClick="dlgConfirmGetToken.Close(); return false;" />
     </dramwind:Dialog>
-    </div>
     <script type="text/javascript">
         function getTokenANAM() {
             var id = document.getElementById('<%= hdnIdFiel.ClientID %>').value;
