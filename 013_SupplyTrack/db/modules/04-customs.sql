@@ -1336,7 +1336,7 @@ END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarDetallesTraficoDisponibles(IN idCompania INT, IN trafico VARCHAR(50),
   IN idPrepedimento INT, IN tipoOperacion VARCHAR(2), IN idPaisOperacion INT, IN fechaPago VARCHAR(8), IN idPartida INT)
 BEGIN
-  SELECT f.IdFactura, d.IdDetalleFactura, d.Item, 0 AS IdDetalleRecepcion, d.IdParte, d.CantidadActual AS CantidadUMC,
+  SELECT f.IdFactura, d.IdDetalleFactura, d.Item, 0 AS IdDetalleRecepcion, COALESCE(d.IdParte, 0) AS IdParte, d.CantidadActual AS CantidadUMC,
          COALESCE(d.IdUMC, 0) AS IdUMC, COALESCE(d.IdUMC, 0) AS IdUMP, d.PrecioUnitario, 1 AS FactorUMCaUMP,
          COALESCE(f.FactorMoneda, 1) AS FactorMoneda, NULL AS IdMetodoValoracion, x.IdFraccion,
          COALESCE(x.IdPaisVendedorComprador, 0) AS IdPaisVendedorComprador, COALESCE(x.IdPaisOrigenDestino, 0) AS IdPaisOrigenDestino,
