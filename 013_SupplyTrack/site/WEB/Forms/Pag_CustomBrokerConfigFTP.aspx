@@ -32,7 +32,7 @@
             <asp:BoundField DataField="EntidadDespacho" HeaderText="<%$ Resources:SupplyTrack, EntidadDespacho %>" />
             <asp:BoundField DataField="UserFTP" HeaderText="<%$ Resources:SupplyTrack, FTPUser %>" />
             <asp:BoundField DataField="URLServerFTP" HeaderText="<%$ Resources:SupplyTrack, FTPServerURL %>" />
-            <asp:BoundField DataField="Protocolo" HeaderText="<%$ Resources:SupplyTrack, Protocol %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Protocol %>"><ItemTemplate><%# ddlProtocolo.Items.FindByValue(Eval("Protocolo").ToString()) != null ? ddlProtocolo.Items.FindByValue(Eval("Protocolo").ToString()).Text : Eval("Protocolo") %></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="UploadDirectory" HeaderText="<%$ Resources:SupplyTrack, UploadDirectory %>" />
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, ResponseDirectory %>" DataField="ResponseDirectory" />
             <asp:CommandField ShowDeleteButton="true" DeleteText="X" />
