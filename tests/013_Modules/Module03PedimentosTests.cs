@@ -605,5 +605,18 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_TasasXPedimentoSAAIM3 WHERE IdTasasXPedimentoSAAIM3 = 10391 AND Tasa = 8")));
             Assert.Contains(">" + amount + ".00<", c.Html);
         }
+
+        [Fact]
+        public void EditOperationEntityShowsTheCompanysStateAndCityAndAcceptTakesThem()
+        {
+            // the seeded company is in Monterrey, Nuevo León (1931, 1921): pedimento 52601's dialog picks both, Aceptar keeps them
+            var c = new SiteClient(site);
+            c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=52601&IdTipoOperacion=1");
+            c.Post(new Dictionary<string, string> { { "btnEditarEntidadOperacion", "x" } });
+            Assert.Matches("dropEditarEntidadIdEstado\"[^>]*>((?!</select>).)*<option selected=\"selected\" value=\"1921\">", c.Html.Replace("\n", " "));
+            Assert.Matches("dropEditarEntidadIdCiudad\"[^>]*>((?!</select>).)*<option selected=\"selected\" value=\"1931\">", c.Html.Replace("\n", " "));
+            c.Post(new Dictionary<string, string> { { "btnEditarEntidadAceptar", "x" } });
+            Assert.Matches("hdfEntidadOperacionIdCiudad\"[^>]*value=\"1931\"", c.Html);
+        }
     }
 }

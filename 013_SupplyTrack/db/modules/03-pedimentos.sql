@@ -1396,7 +1396,7 @@ DELIMITER ;
 UPDATE GT_ENTIDADES SET IdPais = 193 WHERE IdEntidad = 9103 AND IdPais IS NULL;
 -- and the state and city of the importer (the company, Monterrey) and of the broker (Nuevo Laredo) by their catalogue ids,
 -- which the header's "Editar entidad" dialog picks in its state and city lists (its Aceptar reads the ones picked)
-UPDATE GT_ENTIDADES SET IdEstado = 1921, IdCiudad = 1931 WHERE IdEntidad = 1 AND IdEstado IS NULL AND Estado = 'Nuevo León';
+UPDATE GT_ENTIDADES SET IdEstado = 1921, IdCiudad = 1931 WHERE IdEntidad = 1 AND IdEstado IS NULL AND IFNULL(Estado, 'Nuevo León') = 'Nuevo León';
 UPDATE GT_ENTIDADES SET IdEstado = 55100, Estado = 'Tamaulipas', IdCiudad = 55102, Ciudad = 'Nuevo Laredo'
   WHERE IdEntidad = 9103 AND IdEstado IS NULL;
 
