@@ -1752,7 +1752,8 @@ END //
 -- 20-catalogues.sql) in the part's country, as GT_ConsultarTratadosXParte reads them; 0 when none (the page offers none);
 -- the sector rate (PS) the lowest current PROSEC rate of the fraction (GT_Prosec) in a sector of the part's company
 -- (GT_CATALOGOSXENTIDAD, domain 16, the sector's code or key its PROSEC number), none (NULL) when there is none; the
--- IGI/IGE the fraction's import (Arancel) or export (ArancelExportacion) duty by the operation (1 import, 2 export)
+-- IGI/IGE the fraction's import (Arancel) or export (ArancelExportacion) duty by the operation (1 import, 2 export), 0
+-- when it has none (the page writes it into the IGI box as it comes)
 CREATE OR REPLACE PROCEDURE GT_ObtenerTasaTratados(IN IdParte INT, IN Fraccion VARCHAR(20))
 BEGIN
   SELECT COALESCE(MIN(t.Tasa), 0) AS Tasa
@@ -1770,7 +1771,7 @@ BEGIN
 END //
 CREATE OR REPLACE PROCEDURE GT_ObtenerTasaIgiIge(IN Fraccion VARCHAR(20), IN TipoOperacion VARCHAR(10))
 BEGIN
-  SELECT MAX(IF(TRIM(TipoOperacion) = '2', f.ArancelExportacion, f.Arancel)) AS Tasa FROM GT_Fracciones f WHERE f.Fraccion = Fraccion AND f.Activo = 1;
+  SELECT IFNULL(MAX(IF(TRIM(TipoOperacion) = '2', f.ArancelExportacion, f.Arancel)), 0) AS Tasa FROM GT_Fracciones f WHERE f.Fraccion = Fraccion AND f.Activo = 1;
 END //
 -- clsCatalogos.ConsultaCatalogoCodigoAduana (Prepedimento's lines, the country of origin): a domain's entries (1: the
 -- countries) with their customs code and name
