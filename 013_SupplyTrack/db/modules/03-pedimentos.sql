@@ -757,7 +757,8 @@ BEGIN
 END //
 -- clsPrepedimento.ConsultarDetalleXPrepedimento: the invoice items of a pedimento (of one partida when idPartida is
 -- given), ordered by partida (Seccion): columns 9 and 10 are the item's fraction and its partida's; the units are its
--- partida's; no line is left out of the totals by the EB rule (IsEBRule) nor blocked for discharges
+-- partida's; no line is left out of the totals by the EB rule (IsEBRule); BlockDischarge is the line's block for the
+-- discharges as text ('1' blocked), which the page shows as Sí/No
 CREATE OR REPLACE PROCEDURE GT_ConsultarDetallePrepedimento(IN idPrepedimento INT, IN idPartida INT, IN culture VARCHAR(10))
 BEGIN
   SELECT d.IdDetallePrepedimento, f.IdFactura, d.NumeroFactura, d.NumeroPartida AS Item, d.Fraccion,
@@ -769,7 +770,7 @@ BEGIN
          d.CantidadUMT, IFNULL(IF(culture LIKE 'en%', COALESCE(ut.Name, ut.Nombre), ut.Nombre), '') AS UMT,
          d.PrecioUnitario, d.ValorDolares AS ImporteUSD, d.ValorComercial, d.ValorAduana,
          IFNULL(d.ValorAgregadoUnitario, 0.00) AS ValorAgregado, IFNULL(d.Seccion, d.NumeroPartida) AS Seccion, IFNULL(x.Tasa, 0) AS Tasa, 'C' AS TipoFactura,
-         'False' AS IsEBRule, '0' AS BlockDischarge, f.EDocument, f.IdProveedor
+         'False' AS IsEBRule, CAST(d.BlockDischarge AS CHAR) AS BlockDischarge, f.EDocument, f.IdProveedor
   FROM GT_DetallePrepedimento d
     LEFT JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPrepedimento = d.IdPrepedimento AND x.NumeroPartida = d.NumeroPartida
     LEFT JOIN GT_CATALOGOS uc ON uc.IdCatalogo = x.IdUMC
