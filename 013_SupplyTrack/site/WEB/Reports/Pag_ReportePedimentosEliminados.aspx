@@ -10,6 +10,17 @@
     <uc:ReportePedimentosEliminadosFilter ID="RVFilter" runat="server" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="updatepanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdPedimentosReport" runat="server" AutoGenerateColumns="true" AllowPaging="true" PageSize="20" OnPageIndexChanging="indexChangingPedimentosEliminados" />
+    <asp:GridView ID="grdPedimentosReport" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" OnPageIndexChanging="indexChangingPedimentosEliminados"><Columns>
+        <asp:BoundField DataField="Pedimento" HeaderText="<%$ Resources:SupplyTrack, Pediment %>" />
+        <asp:BoundField DataField="Referencia" HeaderText="<%$ Resources:SupplyTrack, Reference %>" />
+        <asp:BoundField DataField="Operación" HeaderText="<%$ Resources:SupplyTrack, Operation %>" />
+        <asp:BoundField DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" />
+        <asp:BoundField DataField="Aduana" HeaderText="<%$ Resources:SupplyTrack, Aduana %>" />
+        <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patente %>" />
+        <asp:BoundField DataField="Fecha de presentación" HeaderText="<%$ Resources:SupplyTrack, FechaPresentacion %>" />
+        <asp:BoundField DataField="Fecha de eliminación" HeaderText="<%$ Resources:SupplyTrack, DeletionDate %>" />
+        <asp:BoundField DataField="Usuario" HeaderText="<%$ Resources:SupplyTrack, User %>" />
+        <asp:BoundField DataField="Motivo" HeaderText="<%$ Resources:SupplyTrack, Reason %>" />
+    </Columns></asp:GridView>
     <uc:ModalProgress ID="ModalProgress" runat="server" />
 </asp:Content>
