@@ -1705,9 +1705,9 @@ ALTER TABLE ST_OrdenCompra
   ADD COLUMN IF NOT EXISTS IdProcessingFile INT NULL;
 
 -- The ways to pay (domain 7) an order names (a wire transfer: 2491, code 03, below)
-INSERT INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
-  (24612, 7, 'CHEQUE', 'Cheque', 'Check', 'Cheque', 'Check', 1)
-ON DUPLICATE KEY UPDATE Descripcion = VALUES(Descripcion), Description = VALUES(Description);
+INSERT INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, StringVar1, Activo) VALUES
+  (24612, 7, 'CHEQUE', 'Cheque', 'Check', 'Cheque', 'Check', 'CHEQUE', 1)
+ON DUPLICATE KEY UPDATE Descripcion = VALUES(Descripcion), Description = VALUES(Description), StringVar1 = VALUES(StringVar1);
 
 DELIMITER //
 -- Upload of an Order file (layout NumeroOrden, TipoOperacion, TipoOrden, FechaOrden, FechaEntrega, FechaConfirmacion,

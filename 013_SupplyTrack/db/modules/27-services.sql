@@ -342,8 +342,8 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Fech
 -- its plant in Monterrey (in US dollars and FCA, the entries of domains 2 and 8 the old invoice page lists, the incoterm
 -- under the same id in CatIncoterm)
 INSERT INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, StringVar1, Activo) VALUES
-  (27541, 7, '30', '30 días', '30 days', '30 días', '30 days', NULL, 1)
-ON DUPLICATE KEY UPDATE Descripcion = VALUES(Descripcion), Description = VALUES(Description);
+  (27541, 7, '30', '30 días', '30 days', '30 días', '30 days', '30', 1)
+ON DUPLICATE KEY UPDATE Descripcion = VALUES(Descripcion), Description = VALUES(Description), StringVar1 = VALUES(StringVar1);
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
   (27542, 8, 'FCA', 'FCA', 'FCA', NULL, 1),
   (27543, 69, 'C', 'FACTURA', 'INVOICE', 'C', 1), (27544, 69, 'R', 'NOTA DE CREDITO', 'CREDIT MEMO', 'R', 1);
