@@ -757,7 +757,8 @@ BEGIN
 END //
 -- clsPrepedimento.ConsultarDetalleXPrepedimento: the invoice items of a pedimento (of one partida when idPartida is
 -- given), ordered by partida (Seccion): columns 9 and 10 are the item's fraction and its partida's; the units are its
--- partida's; no line is left out of the totals by the EB rule (IsEBRule) nor blocked for discharges
+-- partida's; no line is left out of the totals by the EB rule (IsEBRule); BlockDischarge is the line's block for the
+-- discharges as text ('1' blocked), which the page shows as Sí/No
 CREATE OR REPLACE PROCEDURE GT_ConsultarDetallePrepedimento(IN idPrepedimento INT, IN idPartida INT, IN culture VARCHAR(10))
 BEGIN
   SELECT d.IdDetallePrepedimento, f.IdFactura, d.NumeroFactura, d.NumeroPartida AS Item, d.Fraccion,
@@ -769,7 +770,7 @@ BEGIN
          d.CantidadUMT, IFNULL(IF(culture LIKE 'en%', COALESCE(ut.Name, ut.Nombre), ut.Nombre), '') AS UMT,
          d.PrecioUnitario, d.ValorDolares AS ImporteUSD, d.ValorComercial, d.ValorAduana,
          IFNULL(d.ValorAgregadoUnitario, 0.00) AS ValorAgregado, IFNULL(d.Seccion, d.NumeroPartida) AS Seccion, IFNULL(x.Tasa, 0) AS Tasa, 'C' AS TipoFactura,
-         'False' AS IsEBRule, '0' AS BlockDischarge, f.EDocument, f.IdProveedor
+         'False' AS IsEBRule, CAST(d.BlockDischarge AS CHAR) AS BlockDischarge, f.EDocument, f.IdProveedor
   FROM GT_DetallePrepedimento d
     LEFT JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPrepedimento = d.IdPrepedimento AND x.NumeroPartida = d.NumeroPartida
     LEFT JOIN GT_CATALOGOS uc ON uc.IdCatalogo = x.IdUMC
@@ -1396,7 +1397,7 @@ DELIMITER ;
 UPDATE GT_ENTIDADES SET IdPais = 193 WHERE IdEntidad = 9103 AND IdPais IS NULL;
 -- and the state and city of the importer (the company, Monterrey) and of the broker (Nuevo Laredo) by their catalogue ids,
 -- which the header's "Editar entidad" dialog picks in its state and city lists (its Aceptar reads the ones picked)
-UPDATE GT_ENTIDADES SET IdEstado = 1921, IdCiudad = 1931 WHERE IdEntidad = 1 AND IdEstado IS NULL AND Estado = 'Nuevo León';
+UPDATE GT_ENTIDADES SET IdEstado = 1921, IdCiudad = 1931 WHERE IdEntidad = 1 AND IdEstado IS NULL AND IFNULL(Estado, 'Nuevo León') = 'Nuevo León';
 UPDATE GT_ENTIDADES SET IdEstado = 55100, Estado = 'Tamaulipas', IdCiudad = 55102, Ciudad = 'Nuevo Laredo'
   WHERE IdEntidad = 9103 AND IdEstado IS NULL;
 
@@ -1752,7 +1753,8 @@ END //
 -- 20-catalogues.sql) in the part's country, as GT_ConsultarTratadosXParte reads them; 0 when none (the page offers none);
 -- the sector rate (PS) the lowest current PROSEC rate of the fraction (GT_Prosec) in a sector of the part's company
 -- (GT_CATALOGOSXENTIDAD, domain 16, the sector's code or key its PROSEC number), none (NULL) when there is none; the
--- IGI/IGE the fraction's import (Arancel) or export (ArancelExportacion) duty by the operation (1 import, 2 export)
+-- IGI/IGE the fraction's import (Arancel) or export (ArancelExportacion) duty by the operation (1 import, 2 export), 0
+-- when it has none (the page writes it into the IGI box as it comes)
 CREATE OR REPLACE PROCEDURE GT_ObtenerTasaTratados(IN IdParte INT, IN Fraccion VARCHAR(20))
 BEGIN
   SELECT COALESCE(MIN(t.Tasa), 0) AS Tasa
@@ -1770,7 +1772,7 @@ BEGIN
 END //
 CREATE OR REPLACE PROCEDURE GT_ObtenerTasaIgiIge(IN Fraccion VARCHAR(20), IN TipoOperacion VARCHAR(10))
 BEGIN
-  SELECT MAX(IF(TRIM(TipoOperacion) = '2', f.ArancelExportacion, f.Arancel)) AS Tasa FROM GT_Fracciones f WHERE f.Fraccion = Fraccion AND f.Activo = 1;
+  SELECT IFNULL(MAX(IF(TRIM(TipoOperacion) = '2', f.ArancelExportacion, f.Arancel)), 0) AS Tasa FROM GT_Fracciones f WHERE f.Fraccion = Fraccion AND f.Activo = 1;
 END //
 -- clsCatalogos.ConsultaCatalogoCodigoAduana (Prepedimento's lines, the country of origin): a domain's entries (1: the
 -- countries) with their customs code and name
