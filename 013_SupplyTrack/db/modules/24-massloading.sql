@@ -1758,9 +1758,9 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_Invoice (
 );
 
 -- The ways of payment (domain 7) an Invoice file names
-INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
-  (2490, 7, '99', 'Por definir', 'To be defined', 'Por definir', 'To be defined', 1),
-  (2491, 7, '03', 'Transferencia electrónica', 'Wire transfer', 'Transferencia electrónica', 'Wire transfer', 1);
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, StringVar1, Activo) VALUES
+  (2490, 7, '99', 'Por definir', 'To be defined', 'Por definir', 'To be defined', '99', 1),
+  (2491, 7, '03', 'Transferencia electrónica', 'Wire transfer', 'Transferencia electrónica', 'Wire transfer', '03', 1);
 
 DELIMITER //
 -- Upload of an Invoice file (layout Factura, PreviousFactura, FechaFactura, IncoTermFactura, MonedaFactura,
