@@ -342,6 +342,16 @@ namespace SupplyTrack.Tests.Modules
             Assert.DoesNotContain("DetalleOrdenCompra.aspx?IdOrden=10801", c.Html);
         }
 
+        // #202 item 9: the order-line picker given a part (IdPartModel) lists only that part's lines of the order
+        [Fact]
+        public void TheOrderLinePickerListsOnlyThePartsLines()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_SearchOrderDetails.aspx?Type=P&IdOrden=10801&IdPartModel=9001");
+            Assert.Contains("PN-1001", c.Html);
+            Assert.DoesNotContain("PN-1002", c.Html);
+        }
+
         // a release shows the number of the release it follows and moves to it, and the release that follows it (no Delete there)
         [Fact]
         public void AReleaseShowsTheReleaseItFollowsAndTheOneThatFollowsIt()
