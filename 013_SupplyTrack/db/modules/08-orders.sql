@@ -352,7 +352,7 @@ CREATE OR REPLACE PROCEDURE ST_OrdenesCompraConsultarPartes(IN IdCompania INT, I
 BEGIN
   DECLARE vIdEntidad INT DEFAULT CASE WHEN TipoOrden = 'Venta' THEN IdCliente ELSE COALESCE(IdProveedor, IdCliente) END;
   SELECT p.IdParte, p.NumeroParteCompania,
-         CASE WHEN Culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS DescParte, '' AS FraccionPlanta,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS DescParte, COALESCE(p.Fraccion, '') AS FraccionPlanta,
          COALESCE((SELECT MIN(pp.NumeroParteProveedor) FROM GT_PartesProveedor pp WHERE pp.IdParte = p.IdParte AND pp.IdEntidad = vIdEntidad),
            (SELECT MAX(d.NumeroParteXProveedor) FROM ST_PartesXOrdenCompra d WHERE d.IdParte = p.IdParte),
            (SELECT MIN(pp.NumeroParteProveedor) FROM GT_PartesProveedor pp WHERE pp.IdParte = p.IdParte)) AS NumeroParteXProveedor,
