@@ -1801,7 +1801,8 @@ DELIMITER //
 -- pedimento (FacturaXPedimento). Returns the pedimento line's id. The caller names the invoice's quantity
 -- "@CantidadUMCFactura " (a space at the end), which SqlHelper does not match to a parameter of that name: the
 -- procedure's CantidadFactura stays NULL and the value is taken from cantidadUMC.
--- The partida given (idPartidaP) takes the line when it is one of the pedimento's; the line keeps its invoice item,
+-- The partida given (idPartidaP) takes the line when it is one of the pedimento's (else the pedimento's partida numbered
+-- seccion: TransferenciaSAAIM3 passes its 551's sequence for a traffic's line); the line keeps its invoice item,
 -- reception line, section, UMP and factor, treaty, certificate line, supplier part and unit added value, the invoice's
 -- unit (IdUMCFactura), its quantity in the UMP (CantidadInicialUMP) and its balance (SaldoActual: CurrentQuantity when
 -- given, as the Annex 24 loads and Prepedimento's exports pass it; -1 or none: the quantity added), and an import's line
@@ -1835,7 +1836,7 @@ BEGIN
   SELECT IFNULL(NULLIF(precioUnitario, 0), d.PrecioUnitario) INTO vPrecio FROM FacturaDetalle d WHERE d.IdDetalleFactura = idDetalleFactura;
   SET vUSD = ROUND(IFNULL(vPrecio, 0) * IFNULL(NULLIF(CantidadFactura, 0), cantidadUMC) * IFNULL(NULLIF(factorMoneda, 0), 1), 2);
   SELECT MIN(x.IdPartida) INTO vIdPartida FROM GT_PartidasXPedimentoSAAIM3 x
-  WHERE x.IdPrepedimento = idPrepedimento AND x.IdPartida = idPartidaP;
+  WHERE x.IdPrepedimento = idPrepedimento AND (x.IdPartida = idPartidaP OR x.NumeroPartida = seccion);
   IF vIdPartida IS NULL THEN
   SELECT MIN(x.IdPartida) INTO vIdPartida FROM GT_PartidasXPedimentoSAAIM3 x
   WHERE x.IdPrepedimento = idPrepedimento AND x.IdFraccion <=> idFraccionReal AND x.IdUMC <=> vUMC AND x.IdUMT <=> vUMT
