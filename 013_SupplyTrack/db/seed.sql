@@ -256,8 +256,9 @@ INSERT IGNORE INTO ST_ListDocumentDetail (IdListDocumentDetail, IdListDocument, 
 -- insurance company and a customs broker of the company, the air and sea transport types, two planners
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Dir1, Activo) VALUES
   (9101, 1, 'PROV101', 'P', 'Logística Global del Bajío, S.A. de C.V.', 'Logística Global', 'LGB990101AA1', 'Blvd. Aeropuerto 300', 1),
-  (9102, 1, 'PROV102', 'P', 'Seguros de Carga Monterrey, S.A.', 'Seguros Carga', 'SCM980202BB2', 'Av. Constitución 500', 1),
-  (9103, 1, 'AA3420', 'A', 'Agencia Aduanal Fronteriza, S.C.', 'AA Fronteriza', 'AAF970303CC3', 'Av. Puente Colombia 12', 1);
+  (9102, 1, 'PROV102', 'P', 'Seguros de Carga Monterrey, S.A.', 'Seguros Carga', 'SCM980202BB2', 'Av. Constitución 500', 1);
+INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Dir1, Pais, IdPais, Activo) VALUES
+  (9103, 1, 'AA3420', 'A', 'Agencia Aduanal Fronteriza, S.C.', 'AA Fronteriza', 'AAF970303CC3', 'Av. Puente Colombia 12', 'México', 193, 1);
 INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier, IdCurrency, Date, DateStart, DateEnd, SupplierQuoteNumber, SupplierQuoteDate, Premium, Buyer) VALUES
   (9101, 1, 'COT-9101', 9101, 1902, '2026-01-10', '2026-01-10', '2026-12-31', 'LG-Q-501', '2026-01-08', 'N', 'admin'),
   (9102, 1, 'COT-9102', 9101, 1902, '2026-02-05', '2026-02-05', '2026-12-31', 'LG-Q-502', '2026-02-03', 'Y', 'admin');
