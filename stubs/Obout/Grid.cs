@@ -480,10 +480,12 @@ namespace Obout.Grid
                 + "return obGridCall(id,field,e.getAttribute('data-command')+'|'+r.toString());}\n"
                 // the callback's answer: the grid's rows drawn again ("r"), which take the place of the rows under its header, or the
                 // script of a command that failed ("s")
+                // (a failed command whose handler bound the grid has its rows drawn, then its script run)
                 + "function obGridCall(id,field,value){WebForm_DoCallback(field,value,function(a){if(a.charAt(0)=='s'){eval(a.substring(1));return;}"
+                + "var k=a.indexOf('<!--s-->'),s=k<0?'':a.substring(k+8);if(k>=0)a=a.substring(0,k);"
                 + "var t=document.getElementById(id),n=document.createElement('div'),e=document.getElementById(id+'_edit');n.innerHTML=a.substring(1);"
                 + "while(t.rows.length>1)t.deleteRow(1);[].slice.call(n.querySelectorAll('tr'),1).forEach(function(r){t.rows[0].parentNode.appendChild(r);});"
-                + "if(e)e.style.display='none';},null,null,true);return false;}", true);
+                + "if(e)e.style.display='none';if(s)eval(s);},null,null,true);return false;}", true);
         }
 
         public bool LoadPostData(string postDataKey, NameValueCollection postCollection)
@@ -532,11 +534,13 @@ namespace Obout.Grid
 
         public string GetCallbackResult()
         {
-            if (callbackError != null) return "s" + callbackError;
+            // a command that failed after its handler bound the grid (the lists the page keeps handed back in the error, as
+            // Pop_AddEditInvoiceItem's taxes) answers the rows it bound too, as the grid shows them after Obout's callback
+            if (callbackError != null && !boundNow) return "s" + callbackError;
             if (!boundNow && Page.Session?[SessionKey] is DataTable kept) { DataSource = kept; DataBind(); }
             var html = new System.IO.StringWriter();
             base.Render(new HtmlTextWriter(html));
-            return "r" + html;
+            return "r" + html + (callbackError != null ? "<!--s-->" + callbackError : "");
         }
 
         public void RaisePostDataChangedEvent()

@@ -170,7 +170,8 @@ function AddPartModel() {
     form.elements['<%= grdTaxes.UniqueID %>'].value = 'update|ItemType=AddDetail&Taxes=' + encodeURIComponent(JSON.stringify(taxes));
     form.submit();
 }
-// the grid's answer: the line stored refreshes the opener's invoice lines (its grid's rebind) and closes the popup
+// the grid's answer: the line stored refreshes the opener's invoice lines (its grid's rebind) and closes the popup; a tax
+// edited or deleted keeps the lists it hands back
 function grdTaxes_OnCallbackError(message, command) {
     if (message == 'AddDetail') {
         var opener = window.opener.document.forms[0], grid = opener.querySelector('input[name$="grdPurchaseInvoiceItems"]');
@@ -178,6 +179,10 @@ function grdTaxes_OnCallbackError(message, command) {
     } else if (message == 'CloseAndPostBack') {
         window.opener.document.getElementById(location.search.match(/[?&]controlClientId=([^&]*)/i)[1]).click();
         window.close();
+    } else if (/^grdTaxes_(update|delete)&=/.test(message)) {
+        // the taxes the command hands back (new, updated, current and deleted ones), which the line's save reads
+        var lists = JSON.parse(message.substring(message.indexOf('&=') + 2)), ids = ['hdnNewTaxesLst', 'hdnUpdateTaxesLst', 'hdnCurrentTaxesLst', 'hdnDeleteOriginalTaxesLst'];
+        for (var i = 0; i < lists.length; i++) stControl(ids[i]).value = lists[i];
     } else alert(message);
 }
 // the weight mode picked (rblShowWeight: 1 the net weight is the weight less the package percent, 0 it is typed) goes in
