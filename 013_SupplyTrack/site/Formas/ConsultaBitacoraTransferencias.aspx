@@ -29,7 +29,7 @@
     <asp:DataGrid ID="grdBitacora" runat="server" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="Fecha" HeaderText="<%$ Resources:SupplyTrack, Date %>" /><asp:BoundColumn DataField="Usuario" HeaderText="<%$ Resources:SupplyTrack, User %>" /><asp:BoundColumn DataField="Archivo" HeaderText="<%$ Resources:SupplyTrack, File %>" />
-            <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" /><asp:BoundColumn DataField="Pedimento" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Type %>"><ItemTemplate><%# DescripcionTipo(Eval("Tipo")) %></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Pedimento" />
         </Columns>
     </asp:DataGrid>
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
