@@ -39,7 +39,7 @@
             <asp:BoundColumn Visible="false" DataField="IdPais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
             <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
             <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
-            <asp:BoundColumn DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
+            <asp:BoundColumn Visible="false" DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
             <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblTipoOperacion" runat="server" Text='<%# Eval("TipoOperacionTexto") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
