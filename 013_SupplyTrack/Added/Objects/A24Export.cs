@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class A24Export
     {
-        public string Culture { get; set; }
+        public string Culture { get; set; } = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
         public DateTime? EndDate { get; set; }
         public bool ExportingCTMDetail { get; set; }
         public bool ExportingCTMHeader { get; set; }

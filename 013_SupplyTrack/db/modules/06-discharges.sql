@@ -265,7 +265,7 @@ BEGIN
 END //
 CREATE OR REPLACE PROCEDURE ST_MaterialesA24(IN IdCompany INT, IN Culture VARCHAR(10))
 BEGIN
-  SELECT pa.NumeroParteCompania AS NumeroParte, IF(Culture LIKE 'es%', pa.DescParte, COALESCE(pa.DescParteIngles, pa.DescParte)) AS Descripcion, pa.Tipo
+  SELECT pa.NumeroParteCompania AS NumeroParte, IF(Culture LIKE 'en%', COALESCE(pa.DescParteIngles, pa.DescParte), pa.DescParte) AS Descripcion, pa.Tipo
   FROM Parte pa WHERE pa.IdCompania = IdCompany AND pa.Activo = 1 ORDER BY pa.NumeroParteCompania;
 END //
 CREATE OR REPLACE PROCEDURE ST_CTM_A24(IN IdCompany INT, IN StartDate DATETIME, IN EndDate DATETIME, IN Culture VARCHAR(10))
