@@ -2067,6 +2067,56 @@ BEGIN
 END //
 DELIMITER ;
 
+-- The OEM transfer proof layout uploaded (site/Layout/TransferProof.xml, Pag_GenericLayout), a row at a time: a proof
+-- stores or changes the company's active proof of that number, its customer the company's entity of that number (else
+-- LAYOUT_ERROR_Customer); a line the line of that item of the company's proof of that number (else
+-- LAYOUT_ERROR_TransferProof), its destination by code, its part the company's of that number (else LAYOUT_ERROR_Model)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_TransferProofLayout(IN IdCompany INT, IN Number VARCHAR(50), IN CustomerNumber VARCHAR(50),
+  IN AdministrationCode VARCHAR(20), IN IssueDate DATETIME, IN PeriodStartDate DATETIME, IN PeriodEndDate DATETIME,
+  IN IsComplementary TINYINT)
+BEGIN
+  DECLARE customer INT DEFAULT (SELECT MIN(e.IdEntidad) FROM GT_ENTIDADES e WHERE e.NumeroEntidad = CustomerNumber AND e.IdEntidadP = IdCompany);
+  DECLARE msg VARCHAR(128);
+  IF customer IS NULL THEN
+    SET msg = CONCAT('LAYOUT_ERROR_Customer|', CustomerNumber);
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = msg;
+  END IF;
+  IF EXISTS (SELECT 1 FROM ST_TransferProof tp WHERE tp.IdCompany = IdCompany AND tp.Number = Number AND tp.Active = 1) THEN
+    UPDATE ST_TransferProof tp SET tp.IdCustomer = customer, tp.AdministrationCode = NULLIF(AdministrationCode, ''), tp.IssueDate = IssueDate,
+           tp.PeriodStartDate = PeriodStartDate, tp.PeriodEndDate = PeriodEndDate, tp.IsComplementary = COALESCE(IsComplementary, 0)
+    WHERE tp.IdCompany = IdCompany AND tp.Number = Number AND tp.Active = 1;
+  ELSE
+    INSERT INTO ST_TransferProof (IdCompany, IdCustomer, Number, AdministrationCode, IssueDate, PeriodStartDate, PeriodEndDate, IsComplementary)
+    VALUES (IdCompany, customer, Number, NULLIF(AdministrationCode, ''), IssueDate, PeriodStartDate, PeriodEndDate, COALESCE(IsComplementary, 0));
+  END IF;
+END //
+CREATE OR REPLACE PROCEDURE ST_TransferProofDetailLayout(IN IdCompany INT, IN Number VARCHAR(50), IN Item INT,
+  IN Destination VARCHAR(10), IN PartNumber VARCHAR(50), IN Quantity DECIMAL(18,4), IN ReferenceDocument VARCHAR(50))
+BEGIN
+  DECLARE proof INT DEFAULT (SELECT MIN(tp.IdTransferProof) FROM ST_TransferProof tp WHERE tp.IdCompany = IdCompany AND tp.Number = Number AND tp.Active = 1);
+  DECLARE part INT DEFAULT (SELECT MIN(p.IdParte) FROM Parte p WHERE p.IdCompania = IdCompany AND p.NumeroParteCompania = PartNumber);
+  DECLARE destinationId INT DEFAULT (SELECT MIN(d.IdTransferProofDestination) FROM ST_TransferProofDestination d WHERE d.Code = Destination AND d.Active = 1);
+  DECLARE msg VARCHAR(128);
+  IF proof IS NULL THEN
+    SET msg = CONCAT('LAYOUT_ERROR_TransferProof|', Number);
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = msg;
+  END IF;
+  IF part IS NULL THEN
+    SET msg = CONCAT('LAYOUT_ERROR_Model|', PartNumber);
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = msg;
+  END IF;
+  IF EXISTS (SELECT 1 FROM ST_TransferProofDetail d WHERE d.IdTransferProof = proof AND d.Item = Item) THEN
+    UPDATE ST_TransferProofDetail d SET d.IdTransferProofDestination = destinationId, d.IdPart = part, d.Quantity = Quantity,
+           d.ReferenceDocument = NULLIF(ReferenceDocument, '')
+    WHERE d.IdTransferProof = proof AND d.Item = Item;
+  ELSE
+    INSERT INTO ST_TransferProofDetail (IdTransferProof, Item, IdTransferProofDestination, IdPart, Quantity, ReferenceDocument)
+    VALUES (proof, Item, destinationId, part, Quantity, NULLIF(ReferenceDocument, ''));
+  END IF;
+END //
+DELIMITER ;
+
 -- Staging rows of the TransferProofSettling file (TransferProofSettlingProcessFile): a transfer proof's line (its folio
 -- and item) settled against the customer's sales invoices, by hand (Automatic N: the invoice, its item, order and
 -- reference and the quantity) or automatically (S); the settlings of the proofs' lines (ST_TransferProofSettling)

@@ -27,6 +27,7 @@ namespace Brimelor.Shared.Layout
         /// </summary>
         public readonly Dictionary<string, object> GlobalValues;
         public IStringResourceGenerator _iResourceGenerator;
+        private string connectionString; // the database Apply's actions run on, through SqlHelper (execute_command)
 
         /// <summary>
         /// Loads the definition from an xml file.
@@ -82,6 +83,7 @@ namespace Brimelor.Shared.Layout
         {
             try
             {
+                this.connectionString = connectionString;
                 this.load_data(book.GenerateDataSet(), result);
 
                 foreach (LayoutDataTable dataTable in Tables)
@@ -449,7 +451,7 @@ namespace Brimelor.Shared.Layout
 
         internal IList execute_command(SqlTransaction transaction, string commandText, Dictionary<string, object> parameters)
         {
-            using (SqlCommand command = new SqlCommand(commandText, transaction.Connection, transaction))
+            using (SqlCommand command = new SqlCommand(commandText)) // no connection: the command runs on MariaDB through SqlHelper
             {
                 foreach (string key in parameters.Keys)
                 {
@@ -462,7 +464,8 @@ namespace Brimelor.Shared.Layout
                         command.Parameters.AddWithValue(paramName, DBNull.Value);
                 }
 
-                using (SqlDataReader reader = command.ExecuteReader())
+                DataSet dataSet = SqlHelper.ExecuteDataset(connectionString, CommandType.Text, command.CommandText, command.Parameters.Cast<SqlParameter>().ToArray());
+                using (DataTableReader reader = (dataSet.Tables.Count > 0 ? dataSet.Tables[0] : new DataTable()).CreateDataReader()) // a call that gives no rows gives no table
                 {
                     List<object> values = new List<object>();
 
@@ -706,11 +709,9 @@ namespace Brimelor.Shared.Layout
             {
                 foreach (LayoutDataRow dataRow in Rows)
                 {
-                    using (SqlConnection connection = new SqlConnection(connectionString))
+                    using (SqlConnection connection = new SqlConnection()) // never opened: the row's actions run on MariaDB through SqlHelper
                     {
-                        connection.Open();
-
-                        using (SqlTransaction transaction = connection.BeginTransaction())
+                        using (SqlTransaction transaction = null) // no SQL Server transaction: each action runs by itself (execute_command)
                         {
                             bool _isCommited = false;
 
@@ -728,10 +729,7 @@ namespace Brimelor.Shared.Layout
                                 result.Add(LayoutResultType.UnexpectedError, new LayoutPosition(dataRow), ex);
                             }
 
-                            if (_isCommited)
-                                transaction.Commit();
-                            else
-                                transaction.Rollback();
+                            // nothing to commit or roll back: each action was run by itself
                         }
                     }
                 }
