@@ -37,11 +37,11 @@
     <asp:HiddenField ID="hdnMaxSelected" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
     <script type="text/javascript">
-        // a box ticked or unticked: its row's id (the grid's id column) and its new state go in hdnSelected
+        // a box ticked or unticked: its row's id (the hidden id column, which the grid keeps in the row's record) and its new state go in hdnSelected
         function unblockMark(box) {
             var row = box.parentNode.parentNode.parentNode;
             while (row && row.tagName !== 'TR') row = row.parentNode;
-            var id = row.cells[row.cells.length - 2].innerText.trim();
+            var id = new URLSearchParams(row.getAttribute('data-record')).get('IdOperationData');
             var field = document.getElementById('<%= hdnSelected.ClientID %>');
             field.value = field.value.replace(new RegExp('(^|\\|)' + id + ',(True|False)\\|'), '$1') + id + ',' + (box.checked ? 'True' : 'False') + '|';
         }
