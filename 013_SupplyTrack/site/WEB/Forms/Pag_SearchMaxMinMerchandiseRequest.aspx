@@ -81,7 +81,7 @@
                     <asp:BoundField DataField="RequiredQty" HeaderText="<%$ Resources:SupplyTrack, RequiredQty %>" />
                     <asp:BoundField DataField="ConfirmedQty" HeaderText="<%$ Resources:SupplyTrack, ConfirmedQuantity %>" />
                     <asp:BoundField DataField="DeliveryDate" HeaderText="<%$ Resources:SupplyTrack, DeliveryDate %>" DataFormatString="{0:d}" />
-                    <asp:TemplateField><ItemTemplate><asp:Label ID="lblStatus" runat="server" /></ItemTemplate></asp:TemplateField>
+                    <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Status %>"><ItemTemplate><asp:Label ID="lblStatus" runat="server" /></ItemTemplate></asp:TemplateField>
                 </Columns>
             </asp:GridView>
         </td></tr></table>
