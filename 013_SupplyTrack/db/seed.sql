@@ -507,7 +507,7 @@ INSERT IGNORE INTO MaterialVariance (IdMaterialVariance, IdCompany, IdPart, Work
 INSERT IGNORE INTO MaterialStructureActual (IdMaterialStructureActual, IdCompany, IdModel, IdSalesOrder, SalesOrder, SalesOrderItem,
   IdPart, Identifier, RequiredQty, ScrapQty, WasteQty, UnitOfMeasure, StartDate, EndDate) VALUES
   (1, 1, 1001, 1, 'SO-9001', '10', 1002, 'A', 2.500000, 0.050000, 0.010000, 'MTR', '2026-11-01', NULL),
-  (2, 1, 1001, 1, 'SO-9001', '20', 1003, 'B', 4.000000, 0.000000, 0.000000, 'PZA', '2026-11-01', NULL);
+  (2, 1, 1001, 1, 'SO-9001', '20', 1003, 'B', 4.000000, 0.000000, 0.000000, 'PZ', '2026-11-01', NULL);
 INSERT IGNORE INTO CargoOrder (IdCargoOrder, IdCompany, CargoOrderNumber, OperationType, IdShipmentTransportType, Carrier, Operator,
   PlatesVehicle, EquipmentNumber, GuideNumber, BillTo, DeliverTo, DeliverInstructions, CreationDate, OutDate) VALUES
   (1, 1, 'CO-0001', '2', 1, 'Transportes del Norte', 'Juan Perez', 'NL-1234', 'TRL-55', 'G-0001', 'C', 'A', 'Entregar en aduana 240', '2026-11-19', '2026-11-20'),

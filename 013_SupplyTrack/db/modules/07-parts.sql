@@ -912,7 +912,7 @@ BEGIN
 END //
 -- MissingConversionsReport (ST_SelectMissingConversionsUMPCatalogoBOM): the parts of the company's actual BOMs whose
 -- unit there is not the part's purchase unit (UMP) and no active conversion (the part's or a general one) goes from it
--- to the UMP
+-- to the UMP (a unit of measure by its code: of domain 15, the UMP's and ConversionesUM's)
 CREATE OR REPLACE PROCEDURE ST_SelectMissingConversionsUMPCatalogoBOM(IN idCompany INT, IN culture VARCHAR(10), IN Screen TINYINT)
 BEGIN
   SELECT DISTINCT p.NumeroParteCompania AS NumeroParte, CASE WHEN culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS Descripcion,
@@ -923,7 +923,7 @@ BEGIN
     AND NOT (COALESCE(a.IdUOM, -1) = COALESCE(p.IdUMP, -2) OR COALESCE(a.UnitOfMeasure, '') = COALESCE(ump.Codigo, '-'))
     AND NOT EXISTS (SELECT 1 FROM GT_ConversionesUnidadesMedida c
                     WHERE c.Activo = 1 AND c.IdUMDestino = p.IdUMP AND (c.IdParte IS NULL OR c.IdParte = p.IdParte)
-                      AND (c.IdUMOrigen = a.IdUOM OR c.IdUMOrigen = (SELECT u.IdCatalogo FROM GT_CATALOGOS u WHERE u.Codigo = a.UnitOfMeasure LIMIT 1)))
+                      AND (c.IdUMOrigen = a.IdUOM OR c.IdUMOrigen = (SELECT u.IdCatalogo FROM GT_CATALOGOS u WHERE u.IdDominio = 15 AND u.Codigo = a.UnitOfMeasure LIMIT 1)))
   ORDER BY p.NumeroParteCompania;
 END //
 DELIMITER ;

@@ -1567,7 +1567,7 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
   VALUES (2402, 2402, 1, 70703, 20, 20, 2.5);
 INSERT IGNORE INTO MaterialStructureActual (IdMaterialStructureActual, IdCompany, IdModel, IdSalesOrder, SalesOrder, SalesOrderItem,
   IdPart, RequiredQty, ScrapQty, UnitOfMeasure, StartDate, IdOrderDetail, IdUOM, Origin)
-  VALUES (2402, 1, 70703, 2402, 'SO-2402', '1', 901, 2.5, 0.1, 'PZA', '2026-12-01', 2402, 102, 'D');
+  VALUES (2402, 1, 70703, 2402, 'SO-2402', '1', 901, 2.5, 0.1, 'PZ', '2026-12-01', 2402, 70703, 'D');
 
 DELIMITER //
 -- Upload of an OrderDetail file (layout NumeroOrden, TipoOperacion, ProveedorCliente, UbicacionProveedorCliente, Item,
