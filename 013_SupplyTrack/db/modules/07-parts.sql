@@ -999,3 +999,12 @@ BEGIN
   WHERE pp.IdParteProveedor = IdParteProveedor;
 END //
 DELIMITER ;
+
+-- The invoice INV-A901 the seeded pedimento 6000901's items 901 and 902 came with (supplier 903, as INV-A902's of 6000902):
+-- the forecast simulator (SimulatorForecastPiecesPartsReport) shows the invoice, supplier, part and price of the items it takes
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdProveedor, FechaFactura, Tipo) VALUES
+  (70901, 'INV-A901', 1, 1902, 1, 903, '2026-01-05', 'C');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario) VALUES
+  (70901, 70901, 1, 901, 1000, 10325, 2.5), (70902, 70901, 2, 902, 5000, 10326, 0.1);
+UPDATE GT_DetallePrepedimento SET IdDetalleFactura = 70901 WHERE IdDetallePrepedimento = 901 AND IdDetalleFactura IS NULL;
+UPDATE GT_DetallePrepedimento SET IdDetalleFactura = 70902 WHERE IdDetallePrepedimento = 902 AND IdDetalleFactura IS NULL;
