@@ -912,7 +912,7 @@ BEGIN
 END //
 -- MissingConversionsReport (ST_SelectMissingConversionsUMPCatalogoBOM): the parts of the company's actual BOMs whose
 -- unit there is not the part's purchase unit (UMP) and no active conversion (the part's or a general one) goes from it
--- to the UMP
+-- to the UMP (a unit of measure by its code: of domain 15, the UMP's and ConversionesUM's)
 CREATE OR REPLACE PROCEDURE ST_SelectMissingConversionsUMPCatalogoBOM(IN idCompany INT, IN culture VARCHAR(10), IN Screen TINYINT)
 BEGIN
   SELECT DISTINCT p.NumeroParteCompania AS NumeroParte, CASE WHEN culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS Descripcion,
@@ -923,7 +923,7 @@ BEGIN
     AND NOT (COALESCE(a.IdUOM, -1) = COALESCE(p.IdUMP, -2) OR COALESCE(a.UnitOfMeasure, '') = COALESCE(ump.Codigo, '-'))
     AND NOT EXISTS (SELECT 1 FROM GT_ConversionesUnidadesMedida c
                     WHERE c.Activo = 1 AND c.IdUMDestino = p.IdUMP AND (c.IdParte IS NULL OR c.IdParte = p.IdParte)
-                      AND (c.IdUMOrigen = a.IdUOM OR c.IdUMOrigen = (SELECT u.IdCatalogo FROM GT_CATALOGOS u WHERE u.Codigo = a.UnitOfMeasure LIMIT 1)))
+                      AND (c.IdUMOrigen = a.IdUOM OR c.IdUMOrigen = (SELECT u.IdCatalogo FROM GT_CATALOGOS u WHERE u.IdDominio = 15 AND u.Codigo = a.UnitOfMeasure LIMIT 1)))
   ORDER BY p.NumeroParteCompania;
 END //
 DELIMITER ;
@@ -999,3 +999,12 @@ BEGIN
   WHERE pp.IdParteProveedor = IdParteProveedor;
 END //
 DELIMITER ;
+
+-- The invoice INV-A901 the seeded pedimento 6000901's items 901 and 902 came with (supplier 903, as INV-A902's of 6000902):
+-- the forecast simulator (SimulatorForecastPiecesPartsReport) shows the invoice, supplier, part and price of the items it takes
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdProveedor, FechaFactura, Tipo) VALUES
+  (70901, 'INV-A901', 1, 1902, 1, 903, '2026-01-05', 'C');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario) VALUES
+  (70901, 70901, 1, 901, 1000, 10325, 2.5), (70902, 70901, 2, 902, 5000, 10326, 0.1);
+UPDATE GT_DetallePrepedimento SET IdDetalleFactura = 70901 WHERE IdDetallePrepedimento = 901 AND IdDetalleFactura IS NULL;
+UPDATE GT_DetallePrepedimento SET IdDetalleFactura = 70902 WHERE IdDetallePrepedimento = 902 AND IdDetalleFactura IS NULL;
