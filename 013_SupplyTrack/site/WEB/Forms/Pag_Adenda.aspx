@@ -168,9 +168,9 @@
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpChangeInvoice" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <dramwind:Dialog ID="dlgChangeInvoice" runat="server">
-            <asp:Button ID="btnAceptarDlg" Text="Aceptar" runat="server" OnClick="btnAceptarDlg_Click" />
-            <asp:Button ID="btnRechazarDlg" Text="Rechazar" runat="server" OnClick="btnRechazarDlg_Click" />
-            <asp:Button ID="btnCancelarDlg" Text="Cancelar" runat="server" OnClick="btnCancelarDlg_Click" />
+            <asp:Button ID="btnAceptarDlg" Text="<%$ Resources:SupplyTrack, Accept %>" runat="server" OnClick="btnAceptarDlg_Click" />
+            <asp:Button ID="btnRechazarDlg" Text="<%$ Resources:SupplyTrack, Reject %>" runat="server" OnClick="btnRechazarDlg_Click" />
+            <asp:Button ID="btnCancelarDlg" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btnCancelarDlg_Click" />
         </dramwind:Dialog>
     </ContentTemplate></asp:UpdatePanel>
 </asp:Content>
