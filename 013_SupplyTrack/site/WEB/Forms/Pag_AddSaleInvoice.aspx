@@ -368,7 +368,7 @@
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Exception %>"><TemplateSettings TemplateId="ExceptionTemplate" /></obougrid:Column>
             <obougrid:Column HeaderText="" />
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, InvoiceId %>" DataField="IdFactura" />
-            <obougrid:Column Visible="false" HeaderText="<%$ Resources:SupplyTrack, InvoiceDetailId %>" DataField="IdDetalleFactura" />
+            <obougrid:Column Visible="false" HeaderText="<%$ Resources:SupplyTrack, InvoiceDetailId %>" DataField="IdDetalleFactura"><TemplateSettings TemplateId="TempDF" /></obougrid:Column>
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Item %>" DataField="Item" />
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, ReferenceNumber %>" DataField="ReferenceNumber" />
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Order %>" DataField="NumeroOrden"><TemplateSettings TemplateId="OrderTemplate" /></obougrid:Column>
@@ -398,8 +398,8 @@
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Edit %>"><TemplateSettings TemplateId="EditMode" /></obougrid:Column>
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Delete %>"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, See %>"><TemplateSettings TemplateId="showDetailMode" /></obougrid:Column>
+            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Select %>"><TemplateSettings TemplateId="BodyChkSelect" /></obougrid:Column>
             <obougrid:Column HeaderText="" />
-            <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Select %>" />
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Comments %>" />
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Delete %>"><TemplateSettings TemplateId="MultiDeleteMode" /></obougrid:Column>
         </Columns>
@@ -417,8 +417,8 @@
             <obougrid:GridTemplate ID="CategoriaItem" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" Text="<%$ Resources:SupplyTrack, NotesDetail %>" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="HeaderChkSelect" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="BodyChkSelect" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="TempDF" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="BodyChkSelect" runat="server"><Template><asp:CheckBox ID="chkSelect" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="TempDF" runat="server"><Template><asp:HiddenField ID="hdnIdDetallefactura" runat="server" Value="<%# Container.Value %>" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="eDocumentTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /> <asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
