@@ -12,12 +12,12 @@
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <table id="tableContract" runat="server"><tr><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AddContract %>" /> <asp:TextBox ID="txtAddContract" runat="server" />
-    <asp:TextBox ID="txtIdContract" runat="server" Text="-1" />
+    <asp:TextBox ID="txtIdContract" runat="server" Text="-1" Visible="false" />
     <asp:CustomValidator ID="customValidatorIdContract" runat="server" Text="*" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" Value="-1" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" Text="<%$ Resources:SupplyTrack, AddAndClose %>" runat="server" OnClick="btnAdd_Click" />
     <asp:Button ID="btnAddAndClearFields" Text="<%$ Resources:SupplyTrack, AddAndClearFields %>" runat="server" OnClick="btnAdd_Click" />
     <asp:UpdatePanel ID="udpAuxiliar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnContract" Text="<%$ Resources:SupplyTrack, Contract %>" runat="server" OnClick="btnContract_Click" />
