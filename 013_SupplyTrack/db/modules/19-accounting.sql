@@ -125,13 +125,15 @@ CREATE TABLE IF NOT EXISTS ST_BankStatement (
   IdImportExportForm INT NULL           -- GT_Prepedimento
 );
 
--- The languages the catalogue popups edit in, and the banks (Pop_AddBanks) by language
+-- The languages the catalogue popups edit in, and the banks (Pop_AddBanks): a bank is one id with its name in each language
+-- (GenericCatalogBLL.Insert adds the row of each language under the id inserted), so an invoice's bank is found in either
 CREATE TABLE IF NOT EXISTS CatBank (
-  IdCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCatalog INT NOT NULL AUTO_INCREMENT,
   Name VARCHAR(100) NOT NULL,
   Description VARCHAR(200) NULL,
   Culture VARCHAR(2) NOT NULL DEFAULT 'es',
-  Active TINYINT(1) NOT NULL DEFAULT 1
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  PRIMARY KEY (IdCatalog, Culture)
 );
 
 -- Catalogue entries (GT_CATALOGOS): banks (domain 9), currencies (domain 2; the dollar under the name the invoices and
@@ -179,7 +181,7 @@ INSERT IGNORE INTO ST_GLBatchJournalConfiguration (IdRow, Patente, TipoOperacion
   (1902, '3420', '1', 'ST01', 'ST01', 'MXN', '100342', 'KR', '510010', 'D', 'Impuestos de importación', '210020', 'C', 'V0', 'CC2000', 'IVA16', 'D', 'S0');
 INSERT IGNORE INTO CatBank (IdCatalog, Name, Description, Culture, Active) VALUES
   (1901, 'Banamex', 'Banco Nacional de México', 'es', 1), (1902, 'BBVA México', 'BBVA México, S.A.', 'es', 1),
-  (1903, 'Banamex', 'National Bank of Mexico', 'en', 1), (1904, 'BBVA Mexico', 'BBVA Mexico', 'en', 1);
+  (1901, 'Banamex', 'National Bank of Mexico', 'en', 1), (1902, 'BBVA Mexico', 'BBVA Mexico', 'en', 1);
 -- Two official exchange rates from dollars to pesos (TipoCambio's list) and one from pesos to dollars (a charge in pesos on a
 -- BL in dollars, DocumentoTransporte)
 INSERT IGNORE INTO TipoCambio (IdTipoCambio, IdCompania, IdMonedaOrigen, IdMonedaDestino, TipoDeCambio, FechaInicial, FechaFinal) VALUES
