@@ -518,7 +518,7 @@ namespace SupplyTrack.Objects
         public string IdProgramManager { get; set; }
         public string ReleaseNumber { get; set; } = string.Empty;
         public bool Open { get; set; }
-        public bool RelatedToRelease { get; set; }
+        public bool? RelatedToRelease { get; set; }
         public string DescripcionParte { get; set; } = string.Empty;
         public bool WithPendingQuantity { get; set; }
         public int IdReleaseSupplierLocation { get; set; } = -1;
