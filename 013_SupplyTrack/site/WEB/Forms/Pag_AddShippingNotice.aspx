@@ -94,7 +94,7 @@
     <asp:HyperLink ID="lnkExportExcel" runat="server" />
     <asp:Button ID="btnAddDetail" Text="<%$ Resources:SupplyTrack, AddDetail %>" runat="server" OnClientClick="addPanel.Open(); return false;" />
     <asp:Button ID="btnConfirm" Text="<%$ Resources:SupplyTrack, Confirm %>" runat="server" OnClick="Confirm" />
-    <asp:Button ID="btnAddDetailByModel" Text="<%$ Resources:SupplyTrack, AddDetailByModel %>" runat="server" />
+    <asp:Button ID="btnAddDetailByModel" Text="<%$ Resources:SupplyTrack, AddDetailByModel %>" runat="server" OnClientClick="DialogDetailByModel.Open(); return false;" />
     <asp:Button ID="btnClose" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClick="Close" />
     <asp:Label ID="Error" runat="server" />
     <uc:ModalProgress ID="ModalProgress2" runat="server" />
@@ -144,16 +144,31 @@
     <asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CausesValidation="false" OnClientClick="if (!insertShippingNoticeDetail()) { this.disabled = false; return false; }" />
     <asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClientClick="addPanel.Close(); return false;" />
     </dramwind:Dialog>
-    <dramwind:Dialog ID="DialogDetailByModel" runat="server" />
+    <dramwind:Dialog ID="DialogDetailByModel" runat="server">
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Model %>" /> <asp:TextBox ID="txtAutoModel" runat="server" />
     <asp:HiddenField ID="hdfIdModel" runat="server" />
     <asp:RequiredFieldValidator ID="validartorModel" runat="server" ValidationGroup="Detail" ControlToValidate="txtAutoModel" Text="*" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RequiredQuantity %>" /> <asp:TextBox ID="requiredQtyByModel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RequiredQuantity %>" /> <asp:TextBox ID="requiredQtyByModel" runat="server" onchange="fillDetailByModel();" />
     <asp:RequiredFieldValidator ID="RequiredRequiredQtyByModel" runat="server" ValidationGroup="Detail" ControlToValidate="requiredQtyByModel" Text="*" />
     <asp:Panel ID="Panel1" runat="server" />
-    <obougrid:Grid ID="grdDetailByModel" runat="server" OnRebind="grdDetailByModel_Rebind" OnRowDataBound="grdDetailByModel_DataBound" />
-    <obougrid:GridTemplate ID="TmplQtyRequired" runat="server" />
-    <obougrid:GridTemplate ID="TmplCustomerPO" runat="server" />
+    <%-- the model's open sales order lines (FillgrdSalesOrder, on the grid's Rebind), the quantity required spread over them; the code reads the 5th and 6th cells' boxes --%>
+    <obougrid:Grid ID="grdDetailByModel" runat="server" AutoGenerateColumns="false" OnRebind="grdDetailByModel_Rebind" OnRowDataBound="grdDetailByModel_DataBound">
+      <Columns>
+        <obougrid:Column DataField="SalesOrderNumber" HeaderText="<%$ Resources:SupplyTrack, SalesOrderNumber %>" />
+        <obougrid:Column DataField="LineNumber" HeaderText="<%$ Resources:SupplyTrack, LineNumber %>" />
+        <obougrid:Column DataField="OrderDateS" HeaderText="<%$ Resources:SupplyTrack, DeliveryTime %>" />
+        <obougrid:Column DataField="QuantityRequest" HeaderText="<%$ Resources:SupplyTrack, PendingQuantity %>" />
+        <obougrid:Column DataField="QuantityShipped" HeaderText="<%$ Resources:SupplyTrack, RequiredQuantity %>"><TemplateSettings TemplateId="TmplQtyRequired" /></obougrid:Column>
+        <obougrid:Column DataField="CustomerPO" HeaderText="<%$ Resources:SupplyTrack, CustomerPO %>"><TemplateSettings TemplateId="TmplCustomerPO" /></obougrid:Column>
+        <obougrid:Column Visible="false" DataField="IdSalesOrderDetail" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="TmplQtyRequired" runat="server"><Template><asp:TextBox ID="txtQtyRequired" runat="server" Text='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="TmplCustomerPO" runat="server"><Template><asp:TextBox ID="txtPOCustomer" runat="server" Text='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <input type="button" value="<%= GetGlobalResourceObject("SupplyTrack", "Accept") %>" onclick="insertDetailByModel();" />
+    </dramwind:Dialog>
     <asp:Button ID="Button1" runat="server" style="display:none" />
     <asp:Button ID="Button2" runat="server" style="display:none" />
     <asp:HiddenField ID="hdfResult" runat="server" />
@@ -253,6 +268,40 @@ function insertShippingNoticeDetail() {
     for (var name in fields) record.push(name + '=' + encodeURIComponent(value(fields[name])));
     document.forms[0].elements['<%= grdResults.UniqueID %>'].value = 'insert|' + record.join('&');
     return true;
+}
+// Add detail by model: the model picked (hdfIdModel) and the quantity typed ask the grid for the model's lines again (its
+// Rebind, a postback after which the dialog opens again); Accept stores the lines with a quantity (the page method
+// InsertDetail) and presses the hidden Button1, on whose postback the code lists the notice's lines again
+$(function () {
+    $('#<%= txtAutoModel.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLWebServiceModel %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: JSON.stringify({ Value: request.term }) }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.Value + ' ' + (item.sID || ''), value: item.Value, id: item.ID }; })); } });
+        },
+        select: function (event, ui) { $(this).val(ui.item.value); $('#<%= hdfIdModel.ClientID %>').val(ui.item.id); fillDetailByModel(); return false; }
+    });
+    if (sessionStorage.getItem('DetailByModel')) { sessionStorage.removeItem('DetailByModel'); DialogDetailByModel.Open(); }
+});
+function fillDetailByModel() {
+    var form = document.forms[0];
+    if (!document.getElementById('<%= hdfIdModel.ClientID %>').value || !document.getElementById('<%= requiredQtyByModel.ClientID %>').value) return;
+    sessionStorage.setItem('DetailByModel', '1');
+    form.elements['<%= grdDetailByModel.UniqueID %>'].value = 'rebind|';
+    form.submit();
+}
+function insertDetailByModel() {
+    var rows = document.getElementById('<%= grdDetailByModel.ClientID %>').rows, details = [];
+    for (var i = 1; i < rows.length; i++) {
+        var record = new URLSearchParams(rows[i].getAttribute('data-record') || ''), quantity = rows[i].querySelector('input[name$="txtQtyRequired"]'), po = rows[i].querySelector('input[name$="txtPOCustomer"]');
+        if (quantity && parseFloat(quantity.value) > 0)
+            details.push({ IdShippingNotice: '<%= StrIdShippingNotice %>', IdSalesOrderDetail: record.get('IdSalesOrderDetail'), QuantityRequest: quantity.value,
+                CustomerPO: po ? po.value : '', DeliveryTime: record.get('OrderDateS') || '' });
+    }
+    if (!details.length) return;
+    $.ajax({ url: location.pathname + '/InsertDetail', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json', data: JSON.stringify({ p_Detail: details }),
+        success: function () { document.getElementById('<%= Button1.ClientID %>').click(); },
+        error: function (request) { alert(request.responseJSON ? request.responseJSON.Message : request.statusText); } });
 }
 function ValidarCaracteres(textBox, maxLength) { if (textBox.value.length > maxLength) textBox.value = textBox.value.substring(0, maxLength); }
 function openCreatedInvoiceFromShippingNotice(idInvoice) { stOpenWindow('Pag_AddSaleInvoice.aspx?MasterType=pop&IdInvoice=' + idInvoice, 860, 600); }
