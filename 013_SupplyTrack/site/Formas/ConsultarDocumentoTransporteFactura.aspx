@@ -10,15 +10,16 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />
-    <input type="button" id="ButtonNuevo" runat="server" />
-    <input type="button" id="ButtonNuevoPlantilla" runat="server" />
-    <input type="button" id="ButtonConsultar" runat="server" />
-    <input type="button" id="btnConsultar2" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
+    <%-- ButtonNuevo, ButtonNuevoPlantilla, ButtonConsultar, btnConsultar2, btnNuevoPlantilla2 and btnNuevo2, hidden: no handler or script; the code only captions them and turns some off without right 803 (a new document: the document type list and Continue, lnkCreate, or btnNueva; the search: btnBuscar) --%>
+    <input type="button" id="ButtonNuevo" runat="server" style="display:none" />
+    <input type="button" id="ButtonNuevoPlantilla" runat="server" style="display:none" />
+    <input type="button" id="ButtonConsultar" runat="server" style="display:none" />
+    <input type="button" id="btnConsultar2" value="<%$ Resources:SupplyTrack, Search %>" runat="server" style="display:none" />
     <asp:DropDownList ID="cmbTiposDocumentoN" runat="server" />
     <asp:Button ID="btnLinkCargoRelease" runat="server" OnClick="btnLinkCargoRelease_Click" />
     <asp:LinkButton ID="lnkCreate" runat="server" OnClick="lnkCreate_Click" />
-    <input type="button" id="btnNuevoPlantilla2" runat="server" />
-    <input type="button" id="btnNuevo2" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
+    <input type="button" id="btnNuevoPlantilla2" runat="server" style="display:none" />
+    <input type="button" id="btnNuevo2" value="<%$ Resources:SupplyTrack, New %>" runat="server" style="display:none" />
     <asp:Button ID="btnNueva" Text="<%$ Resources:SupplyTrack, NewFem %>" runat="server" />
     <div id="lblExplicacion" runat="server"></div>
     <input type="radio" id="radGuia" runat="server" name="radBusqueda" /> <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLGuiaHouse %>" />
