@@ -538,6 +538,20 @@ BEGIN
   WHERE c.IdDocumentoTransporte = IdBL AND c.IdPackingList = IdPackingList AND c.Activo = 1;
 END //
 
+-- clsCatalogos.TipoCambioVigente (DocumentoTransporte's rate table of an equipment, before its charges are taken: the rate
+-- table's currency to the document's): 1 from a currency to itself, else the company's (or every company's) exchange rate
+-- (TipoCambio) in force on fecha (yyyyMMdd); 0 when there is none, which the page answers with ConversionFactorNeeded
+CREATE OR REPLACE FUNCTION ST_TipoCambioVigente(idMonedaOrigen INT, idMonedaDestino INT, fecha VARCHAR(8), idCompania INT)
+  RETURNS DECIMAL(18,6) READS SQL DATA
+BEGIN
+  IF idMonedaOrigen = idMonedaDestino THEN RETURN 1; END IF;
+  RETURN COALESCE((SELECT t.TipoDeCambio FROM TipoCambio t
+    WHERE t.IdMonedaOrigen = idMonedaOrigen AND t.IdMonedaDestino = idMonedaDestino AND (t.IdCompania IS NULL OR t.IdCompania = idCompania)
+      AND (t.FechaInicial IS NULL OR DATE(t.FechaInicial) <= STR_TO_DATE(fecha, '%Y%m%d'))
+      AND (t.FechaFinal IS NULL OR DATE(t.FechaFinal) >= STR_TO_DATE(fecha, '%Y%m%d'))
+    ORDER BY t.FechaInicial DESC LIMIT 1), 0);
+END //
+
 -- clsDocumentoTransporte.PantallaEdicionDT (the transport document and packing list forms): the user's locations it
 -- administers (the active locations given to the login, GT_UbicacionesXUsuario, as GT_BuscarUbicaciones reads them for
 -- the location administrator, Perfil ADMUBIC, which the forms take when there is one), its entities, the service types

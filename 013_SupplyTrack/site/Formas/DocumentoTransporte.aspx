@@ -246,7 +246,7 @@
     <asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdate_Click" />
     <asp:Button ID="btnRefresh" Text="<%$ Resources:SupplyTrack, Refresh %>" runat="server" OnClick="btnRefresh_Click" />
     <asp:Button ID="btnReload" Text="<%$ Resources:SupplyTrack, Reload %>" runat="server" />
-    <input type="button" id="btnTabulador" value="<%$ Resources:SupplyTrack, AssignRateTable %>" runat="server" />
+    <input type="button" id="btnTabulador" value="<%$ Resources:SupplyTrack, AssignRateTable %>" runat="server" onclick="Tabulador();" />
     <input type="button" id="btnEliminarEquipo" value="<%$ Resources:SupplyTrack, DeleteEquipment %>" runat="server" />
     <asp:Label ID="lblMensajeEquipos" runat="server" />
     <table id="tblgrdEquipos" runat="server"><tr><td></td></tr></table>
@@ -458,6 +458,18 @@
     <asp:Label ID="lblMessageCritical" runat="server" />
 <script type="text/javascript">
 function PackIssues(idProvider) { stOpenWindow('../WEB/Forms/Pag_PackIssues.aspx?IdProvider=' + idProvider, 900, 600); }
+// Assign rate table (btnTabulador), as PackingList's Tabulador(): ConsultarTabuladores lists the route's rate tables for the
+// equipment selected; the one picked comes back by SurchargesUpdate as btnUpdate's postback, whose argument btnUpdate_Click
+// reads (rate table, equipment, call, packing list)
+function Tabulador() {
+    if (document.getElementById('lblDatosRuta').innerText == '') { alert('<%= LocRM.GetString("NoSeRegistroRuta") %>'); return; }
+    if (document.getElementById('txtIdPackingList').value == '') { alert('<%= LocRM.GetString("SEleccionaEquipo_") %>'); return; }
+    window.open('ConsultarTabuladores.aspx?IdEquipo=' + document.getElementById('cmbEquipos').value + '&IdRuta=' + document.getElementById('txtIdRuta').value
+        + '&IdTipoCarga=' + document.getElementById('cmbTiposCarga').value + '&IdServicio=' + document.getElementById('cmbTiposServicios').value
+        + '&IdProveedorTransporte=' + document.getElementById('cmbProveedoresTransporte').value + '&IdPackingList=' + document.getElementById('txtIdPackingList').value
+        + '&CtlRetorno=txtIdTabuladorNuevo&ctrlUpdate=btnUpdate', null, 'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');
+}
+function SurchargesUpdate(control, argument) { __doPostBack(control, argument); }
 </script>
 </form>
 <script type="text/javascript">

@@ -169,7 +169,7 @@
     <asp:Button ID="btnAgregarEquipo" runat="server" OnClick="btnAgregarEquipo_Click" />
     <asp:Button ID="btnLinkToCargoRelease" runat="server" OnClick="btnLinkToCargoRelease_Click" />
     <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
-    <input type="button" id="btnTabulador" runat="server" />
+    <input type="button" id="btnTabulador" runat="server" onclick="Tabulador();" />
     <input type="button" id="btnEliminarEquipo" runat="server" />
     <asp:Label ID="lblMensajeEquipos" runat="server" />
     <div id="EncabezadoGrid2" runat="server"></div>
@@ -302,6 +302,11 @@
     <input type="hidden" id="txtDesplegarCargosExtra" runat="server" />
     <asp:Button ID="btnRefresh" Text="<%$ Resources:SupplyTrack, Refresh %>" runat="server" OnClick="btnRefresh_Click" />
     <asp:ValidationSummary ID="valError2" runat="server" />
+<script type="text/javascript">
+// the rate table picked in ConsultarTabuladores (the code's Tabulador(), btnTabulador) comes back by SurchargesUpdate as
+// btnUpdate's postback, whose argument btnUpdate_Click reads (rate table, equipment, call, packing list)
+function SurchargesUpdate(control, argument) { __doPostBack(control, argument); }
+</script>
 </form>
 </body>
 </html>
