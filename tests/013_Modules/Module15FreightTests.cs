@@ -151,7 +151,7 @@ namespace SupplyTrack.Tests.Modules
         [Fact]
         public void ACarriersRateTablesAreFoundByTheEquipmentTypePicked()
         {
-            string equipment = "53TR", found = "TAB-1502", notFound = "TAB-1501";
+            string equipment = "53 ft trailer", found = "TAB-1502", notFound = "TAB-1501";
             var c = new SiteClient(site, culture: "en-US");
             c.Get("/WEB/Forms/Pag_CopyFreightQuotation.aspx");
             c.Post(new Dictionary<string, string> { { "seTransportSupplier$txtReferenceNumber", "TRANS001" }, { "seTransportSupplier$ValidateButton", "Ok" } });
