@@ -240,7 +240,7 @@ namespace Obout.Grid
             ViewState["Bound"] = boundNow = true;
             Controls.Clear();
             IEnumerable items = Resolve(DataSource);
-            if (items == null) return;
+            if (items == null) { Page?.Session?.Remove(SessionKey); return; }   // bound to nothing, it keeps nothing (Pag_AddShippingNotice's cleangrdDetailByModel)
             // the grid keeps what it was bound to, as Obout's does, so that its pager turns pages without the page binding again
             if (items is DataView bound && Page?.Session != null) Page.Session[SessionKey] = bound.ToTable();
             recordCount = items is DataView view ? view.Count : -1;
