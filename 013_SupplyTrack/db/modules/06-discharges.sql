@@ -132,8 +132,8 @@ INSERT IGNORE INTO ST_Destruction (IdDestruction, IdCompany, Folio, Date, `User`
 
 -- Two export invoices of gabinetes GM-1 (model 903, whose bill of materials takes MP-901 and MP-902) to discharge
 -- against the temporary import pedimentos 901 and 902 of the seed
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Compra, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (601, 'EXP-601', 1, 1902, 1, 901, '2026-03-25', 'V', 0, 1, 1201), (602, 'EXP-602', 1, 1902, 1, 901, '2026-03-27', 'V', 0, 1, 1201);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Compra, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacionCompania) VALUES
+  (601, 'EXP-601', 1, 1902, 1, 901, '2026-03-25', 'V', 0, 1, 1201, 1), (602, 'EXP-602', 1, 1902, 1, 901, '2026-03-27', 'V', 0, 1, 1201, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES
   (601, 601, 1, 903, 10, 102), (602, 602, 1, 903, 4, 102);
 -- The destruction DES-602 takes the second invoice (its print lists it)
@@ -350,8 +350,8 @@ INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, Numer
   (604, 603, 2, 10302, '73181501', 'Tornillo hexagonal 1/4', 95, 50, 70703, 0.125, 95, 5, 2, 2);
 INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (604, 602, 604);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Compra, Discharged, FinalDestinationType,
-  IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (603, 'NAC-603', 1, 1902, 1, 901, '2026-03-20', 'V', 0, 1, 'N', 1, 1201);
+  IdUbicacionProveedor, IdUbicacionCliente, IdUbicacionCompania) VALUES
+  (603, 'NAC-603', 1, 1902, 1, 901, '2026-03-20', 'V', 0, 1, 'N', 1, 1201, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, CantidadActual) VALUES
   (603, 603, 1, 903, 4, 102, 0);
 INSERT IGNORE INTO ResultDischarge (IdRow, IdCompany, IdInputCustomsForm, IdInputCustomsFormDetail, IdOutputCustomer,
