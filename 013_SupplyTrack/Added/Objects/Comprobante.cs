@@ -10,6 +10,7 @@ namespace SupplyTrack.Objects
     {
         public string correoElectronico { get; set; }
         public SupplyTrack.Objects.Destinatario destinatario { get; set; }
+        [XmlElement("e-document")]
         public string eDocument { get; set; }
         public SupplyTrack.Objects.Emisor emisor { get; set; }
         public SupplyTrack.Objects.FacturaCove factura { get; set; }
