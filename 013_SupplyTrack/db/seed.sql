@@ -211,9 +211,9 @@ INSERT IGNORE INTO ST_ConsumptionOrder (IdConsumptionOrder, IdCompany, WorkOrder
   IdModel, IdPart, ProductQuantity, Incorporated, Scrap, Wastage, Variance, Date, Origin) VALUES
   (901, 1, 'WO-901', NULL, NULL, NULL, 903, 901, 100, 250, 5, 10, 0, '2026-03-03', 'W'),
   (902, 1, 'WO-901', NULL, NULL, NULL, 903, 902, 100, 1200, 50, 0, 0, '2026-03-03', 'W');
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Compra, IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (901, 'EXP-901', 1, 1902, 1, 901, '2026-03-15', 'V', 0, 1, 1201),
-  (902, 'EXP-902', 1, 1902, 1, 901, '2026-03-20', 'V', 0, 1, 1201);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Compra, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacionCompania) VALUES
+  (901, 'EXP-901', 1, 1902, 1, 901, '2026-03-15', 'V', 0, 1, 1201, 1),
+  (902, 'EXP-902', 1, 1902, 1, 901, '2026-03-20', 'V', 0, 1, 1201, 1);
 INSERT IGNORE INTO ST_InvoiceDischarge (IdInvoiceDischarge, IdFactura, IdModel, ModelQuantity, IdDetallePrepedimento, PreviousQty, Incorporado, Scrap, Merma) VALUES
   (901, 901, 903, 100, 901, 1000, 250, 5, 10),
   (902, 902, 903, 120, 901, 735, 300, 6, 12);

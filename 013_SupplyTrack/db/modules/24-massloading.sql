@@ -1455,8 +1455,8 @@ ALTER TABLE MaterialStructureActual
 
 -- A sales invoice of the company with the model M07-ENSAMBLE on item 1 (10 pieces), whose consumptions the
 -- ConsumptionsByInvoice file loads against sales order SO-2401
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Tipo, Compra, FechaFactura, IdCliente, IdUbicacionProveedor, IdUbicacionCliente)
-  VALUES (2401, 'SI-2401', 1, 1902, 'V', 0, '2026-03-02', 901, 1, 1201);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Tipo, Compra, FechaFactura, IdCliente, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacionCompania)
+  VALUES (2401, 'SI-2401', 1, 1902, 'V', 0, '2026-03-02', 901, 1, 1201, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC) VALUES (2401, 2401, 1, 70703, 10);
 
 DELIMITER //

@@ -1875,8 +1875,8 @@ INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento
 -- destination N): its discharge on Pag_DischargeOnline (scenario "Temporales IMMEX") takes the materials of the seeded
 -- temporary import pedimentos to a national destination (ImportExportFormUrgentRegimeChangeDueDischarge)
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Compra, FinalDestinationType,
-  IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (54503, 'EXP-54503', 1, 1902, 1, 901, '2026-03-30', 'V', 0, 'N', 1, 1201);
+  IdUbicacionProveedor, IdUbicacionCliente, IdUbicacionCompania) VALUES
+  (54503, 'EXP-54503', 1, 1902, 1, 901, '2026-03-30', 'V', 0, 'N', 1, 1201, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES (54503, 54503, 1, 903, 10, 102);
 -- The demo company's documentation rule for its pedimentos (ST_RuleValidation ImportExportFormDocumentation, checked by
 -- the Prepedimento page's close: ImportExportFormIncompleteAttachedDocumentation): a tree of rule items (RuleItem.Validate:
