@@ -21,9 +21,9 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="dtpFechaFinal" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AduanaSeccion %>" /> <asp:TextBox ID="txtAduanaSeccion" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:TextBox ID="txtPatente" runat="server" />
-    <asp:RadioButton ID="rdbImpo" runat="server" GroupName="TipoOp" />
-    <asp:RadioButton ID="rdbExpo" runat="server" GroupName="TipoOp" />
-    <asp:RadioButton ID="rdbAll" runat="server" GroupName="TipoOp" Checked="true" />
+    <asp:RadioButton ID="rdbImpo" runat="server" GroupName="TipoOp" Text="<%$ Resources:SupplyTrack, Import %>" />
+    <asp:RadioButton ID="rdbExpo" runat="server" GroupName="TipoOp" Text="<%$ Resources:SupplyTrack, Export %>" />
+    <asp:RadioButton ID="rdbAll" runat="server" GroupName="TipoOp" Checked="true" Text="<%$ Resources:SupplyTrack, All %>" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValueTolerance %>" /> <asp:TextBox ID="txtToleranciaVal" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UMCTolerance %>" /> <asp:TextBox ID="txtToleranciaUMC" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
