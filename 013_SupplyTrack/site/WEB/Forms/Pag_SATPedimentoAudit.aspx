@@ -18,7 +18,7 @@
     <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="calFechaPagoFin" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="calFechaPagoFin" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="Label2" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="grpTipoOperacion" runat="server"><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="grpTipoOperacion" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Export %>" /><asp:ListItem Value="" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
     <asp:Label ID="Label3" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ClavePedimento %>" /> <asp:DropDownList ID="dropDownImportExportFormCode" runat="server" />
     <asp:Label ID="Label5" runat="server" />
