@@ -25,10 +25,10 @@
             <asp:TextBox ID="txtReferenceComplete" runat="server" ReadOnly="true" />
             <asp:Label ID="lblFilesLoaded" runat="server" />
             <asp:Label ID="lblProcess" runat="server" />
-            <asp:HyperLink ID="hplDetail" runat="server" />
+            <asp:HyperLink ID="hplDetail" runat="server" ImageUrl="~/WEB/Images/view_details.png" />
             <asp:Label ID="lblViewDetails" runat="server" />
             <asp:Label ID="lblViewAudit" runat="server" />
-            <asp:HyperLink ID="hplAudit" runat="server" />
+            <asp:HyperLink ID="hplAudit" runat="server" ImageUrl="~/WEB/Images/view_details.png" />
         </td></tr>
         <tr id="trSearch" runat="server" visible="false"><td>
             <asp:Label ID="lblReferenceSearch" runat="server" />
