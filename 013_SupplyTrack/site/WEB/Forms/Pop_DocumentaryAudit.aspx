@@ -5,20 +5,19 @@
      (TRA) and its IdDocumentReference: the documents received, their names and the creation date. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
+    <div id="lblTitulo" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentaryAudit %>" /></div>
+    <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" onclick="window.close();" />
     <asp:HiddenField ID="hdnIdAuditXDocumenType" runat="server" />
     <asp:HiddenField ID="hdnIdDocumentType" runat="server" />
-    <asp:Label ID="lblDocumentType" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentType %>" /> <asp:DropDownList ID="ddlDocumentType" runat="server" />
-    <asp:Label ID="lblDocumentNumber" runat="server" />
+    <asp:Label ID="lblDocumentType" runat="server" Text="<%$ Resources:SupplyTrack, DocumentType %>" /> <asp:DropDownList ID="ddlDocumentType" runat="server" />
+    <asp:Label ID="lblDocumentNumber" runat="server" Text="<%$ Resources:SupplyTrack, DocumentNumber %>" />
     <asp:Label ID="lblDDocumentNumber" runat="server" />
-    <asp:Label ID="lblCreationDate" runat="server" />
+    <asp:Label ID="lblCreationDate" runat="server" Text="<%$ Resources:SupplyTrack, CreationDate %>" />
     <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calCreatedDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlToValidate="txtFecha" ControlExtender="meeCreatedDate" Text="*" />
-    <asp:Label ID="lblReceivedBy" runat="server" />
+    <asp:Label ID="lblReceivedBy" runat="server" Text="<%$ Resources:SupplyTrack, ReceivedBy %>" />
     <asp:Label ID="lblDReceivedBy" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:GridView ID="grdAudit" runat="server" AutoGenerateColumns="false" DataKeyNames="IdAttachmentType">
