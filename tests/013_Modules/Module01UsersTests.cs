@@ -2,7 +2,8 @@
 // Accesos and a user of that profile then finds its menu option and opens the page (before, the no-access page); a
 // stored user edited in Accesos takes the new description and language (before, refused as a duplicate email); a
 // recipient already in a distribution list is refused with the page's own message; a user changes his password and
-// signs in with the new one; SignInG signs the seeded user in by his password and refuses a wrong one.
+// signs in with the new one; SignInG signs the seeded user in by his password and refuses a wrong one; Pag_UnblockOperation
+// lists each document type once, and its purchase order finds the locks stored under POR.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -162,6 +163,19 @@ namespace SupplyTrack.Tests.Modules
             var confirm = System.Text.RegularExpressions.Regex.Match(admin.Html, "confirm\\('[^']*'\\);if \\(Respuesta==true\\)__doPostBack\\('Eliminar','(\\d+)'\\)");
             Assert.True(confirm.Success, "the X asks its confirm");
             admin.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", confirm.Groups[1].Value } }, "Eliminar");
+        }
+
+        [Fact]
+        public void UnblockOperationListsEachDocumentTypeOnceAndItsPurchaseOrderFindsTheBlocks()
+        {
+            var admin = new SiteClient(site);
+            admin.Get("/WEB/Forms/Pag_UnblockOperation.aspx");
+            var names = new HashSet<string>();
+            string select = System.Text.RegularExpressions.Regex.Match(admin.Html, "<select[^>]*cbmDocumentType.*?</select>", System.Text.RegularExpressions.RegexOptions.Singleline).Value;
+            foreach (System.Text.RegularExpressions.Match option in System.Text.RegularExpressions.Regex.Matches(select, "<option[^>]*>([^<]*)</option>"))
+                Assert.True(names.Add(option.Groups[1].Value), option.Groups[1].Value + " listed twice");
+            admin.Post(new Dictionary<string, string> { { "cbmDocumentType", System.Text.RegularExpressions.Regex.Match(select, "value=\"([^\"]*)\">Orden de compra<").Groups[1].Value } }, "cbmDocumentType");
+            Assert.Contains("OC-10101", admin.Html);
         }
 
         [Fact]
