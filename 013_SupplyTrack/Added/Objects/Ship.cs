@@ -10,5 +10,6 @@ namespace SupplyTrack.Objects
         public int IdCarrier3 { get; set; }
         public int IdShip { get; set; }
         public string ShipName { get; set; }
+        public string Name { get { return ShipName; } }
     }
 }
