@@ -364,7 +364,7 @@ VALUES (1, '#CompanyName#', 'Company name', 0),
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, StringVar1, Activo) VALUES
   (193, 1, 'MX', 'México', 'Mexico', 'México', 'Mexico', 'MEX', 1),
   (2, 1, 'US', 'Estados Unidos', 'United States', 'Estados Unidos de América', 'United States of America', 'USA', 1),
-  (3, 3, 'T', 'Terrestre', 'Road', 'Autotransporte', 'Road freight', '7', 1),
+  (3, 3, 'T', 'Terrestre', 'Truck', 'Autotransporte', 'Road freight', '7', 1),
   (4, 3, 'M', 'Marítimo', 'SEA', 'Transporte marítimo', 'Sea freight', '1', 1),
   (5, 21, 'MAQ', 'Maquinaria', 'Machinery', 'Maquinaria y equipo', 'Machinery and equipment', NULL, 1),
   (6, 21, 'HER', 'Herramienta', 'Tooling', 'Herramienta', 'Tooling', NULL, 1),

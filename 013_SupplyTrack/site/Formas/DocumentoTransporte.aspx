@@ -437,7 +437,7 @@
     <asp:Button ID="btnCloseSend" Text="<%$ Resources:SupplyTrack, CloseSendNotification %>" runat="server" OnClick="btnCloseSend_Click" />
     <asp:Button ID="btnRecepción" Text="<%$ Resources:SupplyTrack, Reception %>" runat="server" OnClick="btnRecepción_Click" />
     <input type="button" id="btnRegresarAFactura" value="<%$ Resources:SupplyTrack, BackToInvoice %>" runat="server" />
-    <input type="button" id="btnCartaInstrucciones" value="<%$ Resources:SupplyTrack, InstructionLetter %>" runat="server" />
+    <input type="button" id="btnCartaInstrucciones" value="<%$ Resources:SupplyTrack, InstructionLetter %>" runat="server" Visible="false" />
     <asp:Button ID="ButtonCancelBL" Text="<%$ Resources:SupplyTrack, CancelBL %>" runat="server" />
     <asp:Button ID="btnEEI" Text="EEI" runat="server" />
     <asp:Button ID="btnIssues" Text="<%$ Resources:SupplyTrack, Issues %>" runat="server" OnClick="btnIssues_Click" />

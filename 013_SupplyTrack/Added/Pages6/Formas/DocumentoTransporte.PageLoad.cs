@@ -140,6 +140,8 @@ namespace SupplyTrack.Formas
                 return;
 
             txtIdTipoOperacion.Value = registro.Rows[0]["TipoOperacion"].ToString().Trim();
+            if (txtIdTipoOperacion.Value == "2" && (lblTipoDocumento.InnerText.Trim().ToUpper() == "TERRESTRE" || lblTipoDocumento.InnerText.Trim().ToUpper() == "TRUCK"))
+                VisualizarCamposIE(true);
             ViewState["tblEmbarcadores"] = dts.Tables[1];
             grdEmbarcadores.DataSource = dts.Tables[1];
             grdEmbarcadores.DataBind();
