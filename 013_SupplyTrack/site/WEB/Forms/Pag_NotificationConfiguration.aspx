@@ -8,7 +8,7 @@
     <obougrid:Grid ID="obgrdEvents" runat="server" AutoGenerateColumns="false" OnRowDataBound="obgrdEvents_DataBound">
       <Columns>
         <obougrid:Column Visible="false" DataField="IdBusinessEvent" />
-        <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, HasNotification %>" DataField="HasNotification" />
+        <obougrid:Column Visible="false" HeaderText="<%$ Resources:SupplyTrack, HasNotification %>" DataField="HasNotification" />
         <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
         <obougrid:Column DataField="DocumentType" HeaderText="<%$ Resources:SupplyTrack, DocumentType %>" />
         <obougrid:Column DataField="IdBusinessEvent" HeaderText="<%$ Resources:SupplyTrack, Notification %>"><TemplateSettings TemplateId="Notification" /></obougrid:Column>
