@@ -338,6 +338,37 @@ BEGIN
     SELECT 1;
   END IF;
 END //
+-- MilestoneConfigurationLayout's upload (Pag_MilestoneConfigurationLayout): a row of the layout stores the company's
+-- milestone of that code and transaction type (its description in the user's language, place, exception, status and
+-- document type by their codes; LAYOUT_ERROR_StatusCode / LAYOUT_ERROR_DocumentCode when a code is not known), or adds it
+CREATE OR REPLACE PROCEDURE ST_MilestoneConfigurationLayout(IN pIdCompany INT, IN pIsInbound TINYINT, IN pCulture VARCHAR(10),
+  IN pConsecutive INT, IN pCode VARCHAR(50), IN pDescription VARCHAR(200), IN pException TINYINT, IN pStatusCode VARCHAR(50),
+  IN pDocumentCode VARCHAR(50))
+BEGIN
+  DECLARE status INT DEFAULT (SELECT MIN(s.IdMilestoneStatus) FROM ST_MilestoneStatus s WHERE pStatusCode IN (s.StatusCode, s.StatusCodeEn));
+  DECLARE documentType INT DEFAULT (SELECT MIN(d.IdDocumentType) FROM ST_DocumentType d WHERE d.Code = pDocumentCode);
+  DECLARE msg VARCHAR(128);
+  IF status IS NULL AND COALESCE(pStatusCode, '') <> '' THEN
+    SET msg = CONCAT('LAYOUT_ERROR_StatusCode|', pStatusCode);
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = msg;
+  END IF;
+  IF documentType IS NULL AND COALESCE(pDocumentCode, '') <> '' THEN
+    SET msg = CONCAT('LAYOUT_ERROR_DocumentCode|', pDocumentCode);
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = msg;
+  END IF;
+  IF EXISTS (SELECT 1 FROM ST_MilestoneConfig m WHERE m.IdCompany = pIdCompany AND m.Inbound = pIsInbound AND m.Code = pCode AND m.IdSupplierCustomer IS NULL) THEN
+    UPDATE ST_MilestoneConfig m
+    SET m.Description = CASE WHEN pCulture LIKE 'en%' THEN pDescription ELSE m.Description END,
+        m.Descripcion = CASE WHEN pCulture LIKE 'en%' THEN m.Descripcion ELSE pDescription END,
+        m.Consecutive = pConsecutive, m.Exception = COALESCE(pException, 0), m.IdMilestoneStatus = status,
+        m.IdDocumentType = documentType, m.ModifiedDate = NOW()
+    WHERE m.IdCompany = pIdCompany AND m.Inbound = pIsInbound AND m.Code = pCode AND m.IdSupplierCustomer IS NULL;
+  ELSE
+    INSERT INTO ST_MilestoneConfig (IdCompany, Code, Descripcion, Description, IdMilestoneStatus, IdDocumentType, Consecutive, IsBase,
+      Exception, Enabled, Inbound, Active, ModifiedDate)
+    VALUES (pIdCompany, pCode, pDescription, pDescription, status, documentType, pConsecutive, 0, COALESCE(pException, 0), 1, pIsInbound, 1, NOW());
+  END IF;
+END //
 DELIMITER ;
 
 -- The notifications are sent in each recipient's language (NotificationTemplateBLL.SendNotification: a message a culture
