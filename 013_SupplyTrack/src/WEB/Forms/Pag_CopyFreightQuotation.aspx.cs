@@ -195,6 +195,7 @@ namespace SupplyTrack.WEB.Forms
             if (rdlStatus.SelectedValue != "0") finder.Activo = rdlStatus.SelectedValue == "1" ? true : false;
             else finder.Activo = null;
             finder.WithCostsOnly = true;
+            finder.Culture = getLoginInfo().Culture;
             CurrentFinder = finder;
         }
 
