@@ -7,7 +7,8 @@
 // seeded February statement of account 9876543210 is reported by month and its payment of pedimento 6000902 matches the
 // pedimento's contributions; the GL batch journal of 27-30 March 2026 lists the paid pedimentos with their patent's
 // configured accounts, is refused with the page's message while the export pedimento 6000604 (no configuration) has blank
-// accounts, and once they are typed into the grid is produced (the Excel report) and the typed accounts are kept.
+// accounts, and once they are typed into the grid is produced (the Excel report) and the typed accounts are kept. A
+// bank's name and description changed in English in Pop_AddBanks leave its Spanish ones as they were.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -215,6 +216,26 @@ namespace SupplyTrack.Tests.Modules
             {
                 Scalar(kept);
                 Scalar("CALL GT_AplicarIncrementablesXPrepedimentoEnGT_Prepedimento(9002)");
+            }
+        }
+
+        [Fact]
+        public void ABankEditedInEnglishKeepsItsSpanishName()
+        {
+            const string restore = "UPDATE CatBank SET Name = IF(Culture = 'en', 'BBVA Mexico', 'BBVA México'), "
+                + "Description = IF(Culture = 'en', 'BBVA Mexico', 'BBVA México, S.A.') WHERE IdCatalog = 1902";
+            try
+            {
+                var c = new SiteClient(site, culture: "en-US");
+                c.Get("/WEB/Forms/Pop_AddBanks.aspx?controlClientId=txtBank");
+                Assert.Contains("BBVA Mexico", c.Html);
+                c.Post(new Dictionary<string, string> { { "grdBanks", "update|IdCatalog=1902&Name=Bajio+Bank+19&Description=Bajio+Bank+of+Mexico" } });
+                Assert.Equal("Bajio Bank 19|Bajio Bank of Mexico", Scalar("SELECT CONCAT(Name, '|', Description) FROM CatBank WHERE IdCatalog = 1902 AND Culture = 'en'"));
+                Assert.Equal("BBVA México|BBVA México, S.A.", Scalar("SELECT CONCAT(Name, '|', Description) FROM CatBank WHERE IdCatalog = 1902 AND Culture = 'es'"));
+            }
+            finally
+            {
+                Scalar(restore);
             }
         }
     }

@@ -121,7 +121,7 @@ namespace SupplyTrack.BLL
         /// <param name="gen">Objeto</param>
         public override void Update(Obj gen)
         {
-            if (gen.GetType().Name == "PackageTypeTemplate")
+            if (gen.GetType().Name == "PackageTypeTemplate" || gen.GetType().Name == "CatBank")
                 gen.Culture = culture;
             
             if(gen.GetType().Name == "CatBank" || gen.GetType().Name=="CatCurrency" || gen.GetType().Name=="CatIncoterm" || gen.GetType().Name == "CatMeasureUnit" || gen.GetType().Name=="CatObservation" || gen.GetType().Name=="CatPaymentCondition"
