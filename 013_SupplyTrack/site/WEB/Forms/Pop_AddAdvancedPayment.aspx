@@ -24,11 +24,11 @@
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate>
-                    <asp:LinkButton ID="lnkEdit" runat="server" CommandName="EditRow" CommandArgument='<%# Container.DataItemIndex %>' Text="Edit" />
-                    <asp:LinkButton ID="lnkDelete" runat="server" CommandName="DeleteRow" CommandArgument='<%# Eval("IdAdvancedPayment") %>' Text="Delete" />
+                    <asp:LinkButton ID="lnkEdit" runat="server" CommandName="EditRow" CommandArgument='<%# Container.DataItemIndex %>' Text="<%$ Resources:SupplyTrack, Edit %>" />
+                    <asp:LinkButton ID="lnkDelete" runat="server" CommandName="DeleteRow" CommandArgument='<%# Eval("IdAdvancedPayment") %>' Text="<%$ Resources:SupplyTrack, Delete %>" />
                 </ItemTemplate>
                 <EditItemTemplate>
-                    <asp:LinkButton ID="lnkUpdate" runat="server" CommandName="UpdateRow" CommandArgument='<%# Eval("IdAdvancedPayment") %>' Text="Update" />
+                    <asp:LinkButton ID="lnkUpdate" runat="server" CommandName="UpdateRow" CommandArgument='<%# Eval("IdAdvancedPayment") %>' Text="<%$ Resources:SupplyTrack, Update %>" />
                     <asp:LinkButton ID="lnkCancel" runat="server" CommandName="CancelEdit" Text="<%$ Resources:SupplyTrack, Cancel %>" />
                 </EditItemTemplate>
                 <FooterTemplate><asp:LinkButton ID="lnkInsert" runat="server" CommandName="InsertRow" Text="<%$ Resources:SupplyTrack, Add %>" /></FooterTemplate>
