@@ -19,7 +19,24 @@
     <asp:CompareValidator ID="cvYear" runat="server" ControlToValidate="ddlYear" ValueToCompare="-1" Operator="NotEqual" Text="*" />
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
     <asp:Panel ID="pnlResult" runat="server" />
-    <asp:GridView ID="grdLandedCost" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdLandedCost_RowDataBound" />
+    <asp:GridView ID="grdLandedCost" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdLandedCost_RowDataBound">
+        <Columns>
+            <asp:BoundField DataField="CostDescription" HeaderText="<%$ Resources:SupplyTrack, CostDetails %>" />
+            <asp:BoundField DataField="Jan" HeaderText="<%$ Resources:SupplyTrack, Cost %>" /><asp:BoundField DataField="JanV" HeaderText="<%$ Resources:SupplyTrack, Variation %>" />
+            <asp:BoundField DataField="Feb" HeaderText="<%$ Resources:SupplyTrack, Cost %>" /><asp:BoundField DataField="FebV" HeaderText="<%$ Resources:SupplyTrack, Variation %>" />
+            <asp:BoundField DataField="Mar" HeaderText="<%$ Resources:SupplyTrack, Cost %>" /><asp:BoundField DataField="MarV" HeaderText="<%$ Resources:SupplyTrack, Variation %>" />
+            <asp:BoundField DataField="Apr" HeaderText="<%$ Resources:SupplyTrack, Cost %>" /><asp:BoundField DataField="AprV" HeaderText="<%$ Resources:SupplyTrack, Variation %>" />
+            <asp:BoundField DataField="May" HeaderText="<%$ Resources:SupplyTrack, Cost %>" /><asp:BoundField DataField="MayV" HeaderText="<%$ Resources:SupplyTrack, Variation %>" />
+            <asp:BoundField DataField="Jun" HeaderText="<%$ Resources:SupplyTrack, Cost %>" /><asp:BoundField DataField="JunV" HeaderText="<%$ Resources:SupplyTrack, Variation %>" />
+            <asp:BoundField DataField="Jul" HeaderText="<%$ Resources:SupplyTrack, Cost %>" /><asp:BoundField DataField="JulV" HeaderText="<%$ Resources:SupplyTrack, Variation %>" />
+            <asp:BoundField DataField="Aug" HeaderText="<%$ Resources:SupplyTrack, Cost %>" /><asp:BoundField DataField="AugV" HeaderText="<%$ Resources:SupplyTrack, Variation %>" />
+            <asp:BoundField DataField="Sep" HeaderText="<%$ Resources:SupplyTrack, Cost %>" /><asp:BoundField DataField="SepV" HeaderText="<%$ Resources:SupplyTrack, Variation %>" />
+            <asp:BoundField DataField="Oct" HeaderText="<%$ Resources:SupplyTrack, Cost %>" /><asp:BoundField DataField="OctV" HeaderText="<%$ Resources:SupplyTrack, Variation %>" />
+            <asp:BoundField DataField="Nov" HeaderText="<%$ Resources:SupplyTrack, Cost %>" /><asp:BoundField DataField="NovV" HeaderText="<%$ Resources:SupplyTrack, Variation %>" />
+            <asp:BoundField DataField="Dec" HeaderText="<%$ Resources:SupplyTrack, Cost %>" /><asp:BoundField DataField="DecV" HeaderText="<%$ Resources:SupplyTrack, Variation %>" />
+            <asp:BoundField DataField="GralAvg" HeaderText="<%$ Resources:SupplyTrack, Cost %>" /><asp:BoundField DataField="AvgV" HeaderText="<%$ Resources:SupplyTrack, Variation %>" />
+        </Columns>
+    </asp:GridView>
     <asp:Button ID="btnExport" Text="<%$ Resources:SupplyTrack, Export %>" runat="server" OnClick="btnExport_Click" />
     <table><tr id="trCharts" runat="server"><td></td></tr></table>
     <dundcharwebc:Chart ID="chLandedCostYear" runat="server" />
