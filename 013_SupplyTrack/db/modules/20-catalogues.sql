@@ -93,7 +93,7 @@ ALTER TABLE ST_ConsecutiveNumbersXPatente ADD COLUMN IF NOT EXISTS ConsecutiveNu
 INSERT IGNORE INTO GT_ConsecutiveNumberXPatentSAAIm3 (IdConsecutiveNumberXPatentSAAIm3, PatentNumber, IdPatente, ConsecutiveNumber, JustinianoDay,
   ConsecutiveNumberStarting, ConsecutiveNumberEnding) VALUES (3901, 3901, 3901, 0, 0, 1, 500);
 
--- The ports of an aduana (the ports are GT_CATALOGOS entries too, domain 47)
+-- The ports of an aduana (ST_Port, the destinations' ports ConsultarOrigenesDestinos finds by name)
 CREATE TABLE IF NOT EXISTS GT_PuertosXAduana (
   IdAduana INT NOT NULL,
   IdPuerto INT NOT NULL,
@@ -194,13 +194,16 @@ END //
 -- clsCatalogos.ConsultarPuertosXAduana / EliminarPuertosXAduana / AplicarPuertosXAduana
 CREATE OR REPLACE PROCEDURE GT_ConsultarPuertosXAduana(IN idAduana INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT pu.Codigo AS Codigos, CASE WHEN culture LIKE 'en%' THEN COALESCE(pa.Name, pa.Nombre) ELSE pa.Nombre END AS Pais,
-         COALESCE((SELECT CASE WHEN culture LIKE 'en%' THEN COALESCE(e.Name, e.Nombre) ELSE e.Nombre END FROM GT_CATALOGOS e
-                   WHERE e.IdDominio = 23 AND e.IdCatalogoP = pu.IdCatalogoP AND e.Nombre = pu.StringVar2 LIMIT 1), pu.StringVar2) AS Estado,
-         pu.StringVar3 AS Ciudad, CASE WHEN culture LIKE 'en%' THEN COALESCE(pu.Name, pu.Nombre) ELSE pu.Nombre END AS Puerto,
-         pu.IdCatalogo AS IdPuerto
-  FROM GT_PuertosXAduana x JOIN GT_CATALOGOS pu ON pu.IdCatalogo = x.IdPuerto
-  LEFT JOIN GT_CATALOGOS pa ON pa.IdCatalogo = pu.IdCatalogoP
+  SELECT p.LOCODE AS Codigos, CASE WHEN culture LIKE 'en%' THEN COALESCE(pa.Name, pa.Nombre, p.Country) ELSE COALESCE(pa.Nombre, p.Country) END AS Pais,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(es.Name, es.Nombre, p.State) ELSE COALESCE(es.Nombre, p.State) END AS Estado,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(ci.Name, ci.Nombre, p.City) ELSE COALESCE(ci.Nombre, p.City) END AS Ciudad,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(d.Name, d.Nombre, p.Name) ELSE COALESCE(d.Nombre, p.Name) END AS Puerto,
+         p.IdPort AS IdPuerto
+  FROM GT_PuertosXAduana x JOIN ST_Port p ON p.IdPort = x.IdPuerto
+  LEFT JOIN ST_PortDestino d ON d.IdPort = p.IdPort
+  LEFT JOIN GT_CATALOGOS ci ON ci.IdCatalogo = p.IdCity
+  LEFT JOIN GT_CATALOGOS es ON es.IdCatalogo = ci.IdCatalogoP
+  LEFT JOIN GT_CATALOGOS pa ON pa.IdCatalogo = es.IdCatalogoP
   WHERE x.IdAduana = idAduana;
 END //
 CREATE OR REPLACE PROCEDURE GT_EliminarPuertosXAduana(IN idAduana INT)
@@ -215,9 +218,7 @@ DELIMITER ;
 
 -- Seed: the seeded aduanas are in Mexico; one port of Nuevo Laredo
 UPDATE GT_CATALOGOS SET IdCatalogoP = 193 WHERE IdDominio = 44 AND IdCatalogoP IS NULL;
-INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar2, StringVar3, Activo) VALUES
-  (20001, 47, 193, 'MXNLD', 'Puente Internacional II', 'International Bridge II', 'Tamaulipas', 'Nuevo Laredo', 1);
-INSERT IGNORE INTO GT_PuertosXAduana (IdAduana, IdPuerto) VALUES (240, 20001);
+INSERT IGNORE INTO GT_PuertosXAduana (IdAduana, IdPuerto) VALUES (240, 1501);
 INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (20021, 193), (20021, 2), (20022, 193), (193, 20031), (193, 20032);
 
 -- The identifiers' country and kind (A applies to pedimento keys, as the customs profiles page asks for)

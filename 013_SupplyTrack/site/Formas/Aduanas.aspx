@@ -29,7 +29,7 @@
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtPais" runat="server" Text='<%# Eval("Pais") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtEdo" runat="server" Text='<%# Eval("Estado") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCd" runat="server" Text='<%# Eval("Ciudad") %>' /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtPuerto" runat="server" Text='<%# Eval("Puerto") %>' /><asp:TextBox ID="txtHdnIdPuerto" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtPuerto" runat="server" Text='<%# Eval("Puerto") %>' /><asp:TextBox ID="txtHdnIdPuerto" runat="server" style="display:none" /> <input type="button" id="btnPuerto" runat="server" value="<%$ Resources:SupplyTrack, Search %>" onclick="BuscarPuerto(this.parentNode)" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
@@ -55,6 +55,13 @@
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <div id="lblProceso" runat="server"></div>
+<script type="text/javascript">
+function BuscarPuerto(cell) {
+    var row = cell.parentNode, box = function (id) { return row.querySelector('[name$="$' + id + '"]').id; };
+    OrigenesDestinos('Puerto=' + encodeURIComponent(document.getElementById(box('txtPuerto')).value) + '&ctlDestino=' + box('txtHdnIdPuerto')
+        + '&ctlPais=' + box('txtPais') + '&ctlEstado=' + box('txtEdo') + '&ctlCiudad=' + box('txtCd') + '&ctlPuerto=' + box('txtPuerto'));
+}
+</script>
 </form>
 </body>
 </html>

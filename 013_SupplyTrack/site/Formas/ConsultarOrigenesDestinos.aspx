@@ -22,6 +22,8 @@ function SetValue(idDestino, pais, estado, ciudad, puerto, locode, transferencia
     var query = new URLSearchParams(location.search), opener = window.opener ? window.opener.document : null;
     if (opener && opener.getElementById(query.get('ctlDestino'))) opener.getElementById(query.get('ctlDestino')).value = idDestino;
     if (opener && opener.getElementById(query.get('ctlNombreCompleto'))) opener.getElementById(query.get('ctlNombreCompleto')).value = puerto + ', ' + ciudad + ', ' + estado + ', ' + pais;
+    var text = document.createElement('textarea'), names = { ctlPais: pais, ctlEstado: estado, ctlCiudad: ciudad, ctlPuerto: puerto };
+    for (var ctl in names) if (opener && opener.getElementById(query.get(ctl))) { text.innerHTML = names[ctl].replace(/^&nbsp;$/, ''); opener.getElementById(query.get(ctl)).value = text.value; }
     window.returnValue = idDestino;
     window.close();
 }
