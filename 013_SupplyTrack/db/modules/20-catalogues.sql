@@ -248,7 +248,7 @@ END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarIdentificadores(IN idPais INT, IN clave VARCHAR(10), IN tipo VARCHAR(10),
   IN descripcion VARCHAR(250), IN description VARCHAR(250), IN activo TINYINT, IN culture VARCHAR(10))
 BEGIN
-  SELECT i.IdIdentificador, i.IdPais, p.Nombre AS Pais, i.Clave, i.Tipo, i.Descripcion, i.Description, i.Nivel,
+  SELECT i.IdIdentificador, i.IdPais, CASE WHEN culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END AS Pais, i.Clave, i.Tipo, i.Descripcion, i.Description, i.Nivel,
          i.Complemento, i.ComplementoEn, DATE_FORMAT(i.FechaInicial, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaInicial,
          DATE_FORMAT(i.FechaFinal, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaFinal, i.Fundamento, i.FundamentoEn,
          CASE WHEN i.Activo = 1 THEN 'True' ELSE 'False' END AS Activo,

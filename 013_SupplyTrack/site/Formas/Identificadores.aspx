@@ -20,8 +20,8 @@
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Levels %>" /> <asp:CheckBoxList ID="chklNiveles" runat="server" />
     <asp:CustomValidator ID="custNivel" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Complement %>" /> <asp:TextBox ID="txtComplemento" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Complement %>" /> <asp:TextBox ID="txtComplementoEn" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ComplementSpanish %>" /> <asp:TextBox ID="txtComplemento" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ComplementEnglish %>" /> <asp:TextBox ID="txtComplementoEn" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DateInitial %>" /> <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
     <ajax:MaskedEditExtender ID="mskDateIni" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
@@ -48,17 +48,18 @@
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
             <asp:BoundColumn DataField="Pais" HeaderText="<%$ Resources:SupplyTrack, Country %>" />
             <asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" />
-            <asp:BoundColumn DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
+            <asp:BoundColumn Visible="false" DataField="Tipo" HeaderText="<%$ Resources:SupplyTrack, Type %>" />
             <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn DataField="Nivel" HeaderText="<%$ Resources:SupplyTrack, Level %>" />
-            <asp:BoundColumn DataField="Complemento" HeaderText="<%$ Resources:SupplyTrack, Complement %>" />
-            <asp:BoundColumn DataField="ComplementoEn" HeaderText="<%$ Resources:SupplyTrack, Complement %>" />
+            <asp:BoundColumn DataField="Complemento" HeaderText="<%$ Resources:SupplyTrack, ComplementSpanish %>" />
+            <asp:BoundColumn DataField="ComplementoEn" HeaderText="<%$ Resources:SupplyTrack, ComplementEnglish %>" />
             <asp:BoundColumn DataField="FechaInicial" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" />
             <asp:BoundColumn DataField="FechaFinal" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" />
-            <asp:BoundColumn DataField="Fundamento" HeaderText="<%$ Resources:SupplyTrack, LegalBasis %>" />
-            <asp:BoundColumn DataField="FundamentoEn" HeaderText="<%$ Resources:SupplyTrack, LegalBasis %>" />
+            <asp:BoundColumn DataField="Fundamento" HeaderText="<%$ Resources:SupplyTrack, LegalBasisSpanish %>" />
+            <asp:BoundColumn DataField="FundamentoEn" HeaderText="<%$ Resources:SupplyTrack, LegalBasisEnglish %>" />
             <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Type %>"><ItemTemplate><%# cboTipo.Items.FindByValue(Convert.ToString(Eval("Tipo"))) %></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>

@@ -6,7 +6,7 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
     <asp:Button ID="btnClearFields" Text="<%$ Resources:SupplyTrack, ClearFields %>" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
-    <select id="cboPais" runat="server"></select>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Country %>" /> <select id="cboPais" runat="server"></select>
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Clave %>" /> <asp:TextBox ID="txtClave" runat="server" />
     <asp:RequiredFieldValidator ID="reqClave" runat="server" ControlToValidate="txtClave" />
@@ -21,10 +21,10 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DescriptionEnglish %>" /> <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <asp:Label ID="lblVariablesAplicacion" runat="server" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationType %>" /> <asp:DropDownList ID="cboTipoAplicacion" runat="server"><asp:ListItem Value="P">P</asp:ListItem><asp:ListItem Value="E">E</asp:ListItem></asp:DropDownList>
-    <asp:TextBox ID="txtAplicacion" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ApplicationType %>" /> <asp:DropDownList ID="cboTipoAplicacion" runat="server"><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, Percentage %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Specific %>" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Application %>" /> <asp:TextBox ID="txtAplicacion" runat="server" />
     <asp:RequiredFieldValidator ID="reqAplicacion" runat="server" ControlToValidate="txtAplicacion" />
-    <select id="cboMoneda" runat="server"></select>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Currency %>" /> <select id="cboMoneda" runat="server"></select>
     <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cboMoneda" Operator="DataTypeCheck" Type="String" />
     <asp:CompareValidator ID="compAplicacion" runat="server" ControlToValidate="cboTipoAplicacion" Operator="DataTypeCheck" Type="String" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TypeOperation %>" /> <asp:DropDownList ID="cboTipoOperacion" runat="server" />
@@ -55,12 +55,14 @@
             <asp:BoundColumn DataField="Nivel" HeaderText="<%$ Resources:SupplyTrack, Level %>" />
             <asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, ApplicationType %>" DataField="TipoAplicacion" />
+            <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, ApplicationType %>" DataField="TipoAplicacion" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Application %>" DataField="Aplicacion" />
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Currency %>" DataField="IdMoneda" />
-            <asp:BoundColumn DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
+            <asp:BoundColumn Visible="false" DataField="TipoOperacion" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, Country %>" DataField="IdPais" />
             <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, ApplicationType %>"><ItemTemplate><%# cboTipoAplicacion.Items.FindByValue(Convert.ToString(Eval("TipoAplicacion"))) %></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>"><ItemTemplate><%# cboTipoOperacion.Items.FindByValue(Convert.ToString(Eval("TipoOperacion"))) %></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
