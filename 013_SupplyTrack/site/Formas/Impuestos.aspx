@@ -10,7 +10,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Button ID="btnNuevo" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <asp:Button ID="btnCerrar" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" />
-    <asp:TextBox ID="txtTasa" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TaxRate %>" /> <asp:TextBox ID="txtTasa" runat="server" />
     <asp:RequiredFieldValidator ID="reqTasa" runat="server" ControlToValidate="txtTasa" Text="*" />
     <asp:CompareValidator ID="compRate" runat="server" ControlToValidate="txtNombre" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Rounding %>" /> <asp:CheckBox ID="chkRedondeo" runat="server" />
