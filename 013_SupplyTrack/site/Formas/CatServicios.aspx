@@ -38,7 +38,7 @@
             <asp:BoundColumn DataField="ServiceNumber" HeaderText="<%$ Resources:SupplyTrack, ServiceNumber %>" />
             <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" />
             <asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
-            <asp:BoundColumn DataField="AnnexType" />
+            <asp:TemplateColumn><ItemTemplate><%# cmbAnexo.Items.FindByValue(Eval("IdAnnex").ToString()) == null ? "" : cmbAnexo.Items.FindByValue(Eval("IdAnnex").ToString()).Text %></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn Visible="false" DataField="IdAnnex" />
             <asp:BoundColumn DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
             <asp:BoundColumn DataField="Classification" HeaderText="<%$ Resources:SupplyTrack, Classification %>" />
