@@ -11,7 +11,7 @@
     <asp:HiddenField ID="idCustomer" runat="server" />
     <asp:HiddenField ID="idLocation" runat="server" />
     <asp:Button ID="btnNew" Text="<%$ Resources:SupplyTrack, New %>" runat="server" OnClick="btnNew_Click" />
-    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
+    <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" onclick="window.close()" />
     <asp:Label ID="lblNumero" runat="server" />
     <asp:Label ID="lblRNum" runat="server" />
     <asp:Label ID="lblRazonSoc" runat="server" />
