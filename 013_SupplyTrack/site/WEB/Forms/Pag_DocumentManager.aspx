@@ -121,7 +121,7 @@
     </obougrid:Grid>
     <asp:Button ID="btnZip" Text="<%$ Resources:SupplyTrack, ZipFiles %>" runat="server" OnClick="btnZip_Click" />
     <asp:Button ID="btnDigitalizar" Text="<%$ Resources:SupplyTrack, Digitize %>" runat="server" OnClick="btnDigitalizar_Click" />
-    <asp:Button ID="btnDigitalizarFielPedimento" runat="server" OnClick="btnDigitalizarFielPedimento_Click" />
+    <asp:Button ID="btnDigitalizarFielPedimento" Text="<%$ Resources:SupplyTrack, DigitizeWithPedimentoFIEL %>" runat="server" OnClick="btnDigitalizarFielPedimento_Click" />
     <asp:Button ID="btnActualizarEstatus" Text="<%$ Resources:SupplyTrack, UpdateStatus %>" runat="server" OnClick="btnActualizarEstatus_Click" />
     <asp:Button ID="btnZipandSend" Text="<%$ Resources:SupplyTrack, ZipAndSend %>" runat="server" OnClick="btnZipandSend_Click" />
     <asp:HiddenField ID="hdnAux" runat="server" />
