@@ -63,11 +63,11 @@
         <obougrid:Column DataField="IssueDateText" HeaderText="<%$ Resources:SupplyTrack, IssueDate %>" />
         <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Period %>" DataField="PeriodText" />
         <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, ProofType %>" DataField="ProofType" />
-        <obougrid:Column Visible="false" DataField="IdTransferProof"><TemplateSettings TemplateId="griTempActions" /></obougrid:Column>
+        <obougrid:Column DataField="IdTransferProof"><TemplateSettings TemplateId="griTempActions" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="griTempTPFolio" runat="server"><Template><a href='<%# DataBinder.Eval(Container.DataItem, "EditURL") %>'><%# Container.Value %></a></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="griTempActions" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="griTempActions" runat="server"><Template><asp:LinkButton ID="lkbDelete" runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" CommandArgument='<%# Container.Value %>' OnCommand="grdHeader_RowDeleting" /></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
     <table><tr id="trDetailResult" runat="server"><td></td></tr></table>
