@@ -74,7 +74,7 @@
     <asp:GridView ID="grdDetail" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDetail_RowDataBound" OnRowDeleting="grdDetail_RowDeleting" OnPageIndexChanging="grdDetail_PageIndexChanging">
         <Columns>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TransferProofNumber %>"><ItemTemplate><a id="tpNumber" runat="server"><%# Eval("TransferProofNumber") %></a></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate><a id="btnEditD" runat="server"><%# Eval("Item") %></a><asp:Label ID="lblIdTransferProofDetail" runat="server" Text='<%# Eval("IdTransferProofDetail") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate><a id="btnEditD" runat="server"><%# Eval("Item") %></a><asp:Label ID="lblIdTransferProofDetail" runat="server" Visible="false" Text='<%# Eval("IdTransferProofDetail") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartNumber %>"><ItemTemplate><a id="tpPartModel" runat="server"><%# Eval("PartNumber") %></a></ItemTemplate></asp:TemplateField>
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, DestinationCode %>" DataField="DestinationCode" />
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Quantity %>" DataField="QuantityText" />
