@@ -28,16 +28,16 @@
                 <asp:RequiredFieldValidator ID="reqHtsOrigin" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtHtsOrigin" Enabled="false" />
             </ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate>
-                <asp:DropDownList ID="cboPaisOrigen" runat="server" DataSource='<%# getLstPaises() %>' DataTextField="Nombre" DataValueField="IdCatalogo" />
+                <asp:DropDownList ID="cboPaisOrigen" runat="server" DataSource='<%# getLstPaises() %>' DataTextField='<%# Session["culture"].ToString().StartsWith("en") ? "Name" : "Nombre" %>' DataValueField="IdCatalogo" />
                 <asp:TextBox ID="txtAssignedPercentagePC" runat="server" Text="100" />
             </ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Name %>"><ItemTemplate>
-                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OtherCountries %>" /> <asp:DropDownList ID="cboOtrosPaises" runat="server" DataSource='<%# getLstPaises() %>' DataTextField="Nombre" DataValueField="IdCatalogo" />
+                <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OtherCountries %>" /> <asp:DropDownList ID="cboOtrosPaises" runat="server" DataSource='<%# getLstPaises() %>' DataTextField='<%# Session["culture"].ToString().StartsWith("en") ? "Name" : "Nombre" %>' DataValueField="IdCatalogo" />
                 <asp:Button ID="btnAddOtherCountry" runat="server" Text="+" OnCommand="btnAddOtherCountry_OnCommand" />
                 <asp:GridView ID="grdDynamicCheckBoxList" runat="server" AutoGenerateColumns="false" ShowHeader="false">
                     <Columns>
                         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Country %>"><ItemTemplate>
-                            <asp:CheckBox ID="chkSelectedCountry" runat="server" Checked="true" Text='<%# Eval("Nombre") %>' />
+                            <asp:CheckBox ID="chkSelectedCountry" runat="server" Checked="true" Text='<%# Eval(Session["culture"].ToString().StartsWith("en") ? "Name" : "Nombre") %>' />
                             <asp:HiddenField ID="hdnIdCountry" runat="server" Value='<%# Eval("IdCatalogo") %>' />
                             <asp:TextBox ID="txtAssignedPercentageOC" runat="server" />
                         </ItemTemplate></asp:TemplateField>
