@@ -63,18 +63,18 @@
         <obougrid:Column DataField="IssueDateText" HeaderText="<%$ Resources:SupplyTrack, IssueDate %>" />
         <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, Period %>" DataField="PeriodText" />
         <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, ProofType %>" DataField="ProofType" />
-        <obougrid:Column Visible="false" DataField="IdTransferProof"><TemplateSettings TemplateId="griTempActions" /></obougrid:Column>
+        <obougrid:Column DataField="IdTransferProof"><TemplateSettings TemplateId="griTempActions" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="griTempTPFolio" runat="server"><Template><a href='<%# DataBinder.Eval(Container.DataItem, "EditURL") %>'><%# Container.Value %></a></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="griTempActions" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="griTempActions" runat="server"><Template><asp:LinkButton ID="lkbDelete" runat="server" Text="<%$ Resources:SupplyTrack, Delete %>" CommandArgument='<%# Container.Value %>' OnCommand="grdHeader_RowDeleting" /></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
     <table><tr id="trDetailResult" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdDetail" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDetail_RowDataBound" OnRowDeleting="grdDetail_RowDeleting" OnPageIndexChanging="grdDetail_PageIndexChanging">
         <Columns>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, TransferProofNumber %>"><ItemTemplate><a id="tpNumber" runat="server"><%# Eval("TransferProofNumber") %></a></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate><a id="btnEditD" runat="server"><%# Eval("Item") %></a><asp:Label ID="lblIdTransferProofDetail" runat="server" Text='<%# Eval("IdTransferProofDetail") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate><a id="btnEditD" runat="server"><%# Eval("Item") %></a><asp:Label ID="lblIdTransferProofDetail" runat="server" Visible="false" Text='<%# Eval("IdTransferProofDetail") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartNumber %>"><ItemTemplate><a id="tpPartModel" runat="server"><%# Eval("PartNumber") %></a></ItemTemplate></asp:TemplateField>
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, DestinationCode %>" DataField="DestinationCode" />
             <asp:BoundField HeaderText="<%$ Resources:SupplyTrack, Quantity %>" DataField="QuantityText" />
