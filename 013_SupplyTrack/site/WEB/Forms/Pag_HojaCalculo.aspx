@@ -56,16 +56,16 @@
     <table id="tblDeterminacionMetodo" runat="server"><tr><td></td></tr></table>
     <div id="divDeterminacionMetodo" runat="server"></div>
     <input type="hidden" id="txtDeterminacionMetodo" runat="server" />
-    <asp:RadioButton ID="rdbDMCompraVentaY" runat="server" />
-    <asp:RadioButton ID="rdbDMCompraVentaN" runat="server" />
-    <asp:RadioButton ID="rdbDMVinculacionY" runat="server" />
-    <asp:RadioButton ID="rdbDMVinculacionN" runat="server" />
-    <asp:RadioButton ID="rdbDMRestriccionesY" runat="server" />
-    <asp:RadioButton ID="rdbDMRestriccionesN" runat="server" />
-    <asp:RadioButton ID="rdbDMContraprestacionesY" runat="server" />
-    <asp:RadioButton ID="rdbDMContraprestacionesN" runat="server" />
-    <asp:RadioButton ID="rdbDMRegaliasY" runat="server" />
-    <asp:RadioButton ID="rdbDMRegaliasN" runat="server" />
+    <asp:RadioButton ID="rdbDMCompraVentaY" runat="server" GroupName="DMCompraVenta" Text="<%$ Resources:SupplyTrack, Yes %>" />
+    <asp:RadioButton ID="rdbDMCompraVentaN" runat="server" GroupName="DMCompraVenta" Text="<%$ Resources:SupplyTrack, No %>" />
+    <asp:RadioButton ID="rdbDMVinculacionY" runat="server" GroupName="DMVinculacion" Text="<%$ Resources:SupplyTrack, Yes %>" />
+    <asp:RadioButton ID="rdbDMVinculacionN" runat="server" GroupName="DMVinculacion" Text="<%$ Resources:SupplyTrack, No %>" />
+    <asp:RadioButton ID="rdbDMRestriccionesY" runat="server" GroupName="DMRestricciones" Text="<%$ Resources:SupplyTrack, Yes %>" />
+    <asp:RadioButton ID="rdbDMRestriccionesN" runat="server" GroupName="DMRestricciones" Text="<%$ Resources:SupplyTrack, No %>" />
+    <asp:RadioButton ID="rdbDMContraprestacionesY" runat="server" GroupName="DMContraprestaciones" Text="<%$ Resources:SupplyTrack, Yes %>" />
+    <asp:RadioButton ID="rdbDMContraprestacionesN" runat="server" GroupName="DMContraprestaciones" Text="<%$ Resources:SupplyTrack, No %>" />
+    <asp:RadioButton ID="rdbDMRegaliasY" runat="server" GroupName="DMRegalias" Text="<%$ Resources:SupplyTrack, Yes %>" />
+    <asp:RadioButton ID="rdbDMRegaliasN" runat="server" GroupName="DMRegalias" Text="<%$ Resources:SupplyTrack, No %>" />
     <table id="tblPrecioPagado" runat="server"><tr><td></td></tr></table>
     <div id="divPrecioPagado" runat="server"></div>
     <input type="hidden" id="txtPrecioPagado" runat="server" />
