@@ -474,8 +474,8 @@ BEGIN
   VALUES (IdProcessingFile, MaterialNumber, Descripcion);
 END //
 -- MaterialGroupBLL.UpdateInformacionArancelariaMaterialGroup: the group's tariff data (type of material, HTS code and
--- its country, and its tariff unit, which a part keeps in GT_PartesUMT) given to the group's materials; a value not given
--- (NULL) leaves theirs
+-- its country, and its tariff unit, which a part keeps in GT_PartesUMT) given to the group itself (its default material);
+-- a value not given (NULL) leaves its own
 CREATE OR REPLACE PROCEDURE UpdateInformacionArancelariaMaterialGroup(IN IdMaterialGroup INT, IN IdTipoMaterialNew INT,
   IN IdFraccionNew INT, IN IdUMTNew INT, IN IdPais INT)
 BEGIN
@@ -483,16 +483,17 @@ BEGIN
   SET p.IdTipoMaterial = COALESCE(IdTipoMaterialNew, p.IdTipoMaterial),
       p.Fraccion = COALESCE(f.Fraccion, p.Fraccion), p.DescripcionFraccion = COALESCE(f.Descripcion, p.DescripcionFraccion),
       p.IdPais = CASE WHEN f.IdFraccion IS NULL THEN p.IdPais ELSE COALESCE(IdPais, p.IdPais) END
-  WHERE p.IdGroup = IdMaterialGroup;
+  WHERE p.IdParte = (SELECT g.IdDefaultMaterial FROM MaterialGroup g WHERE g.IdMaterial = IdMaterialGroup);
   IF IdUMTNew IS NOT NULL THEN
-    DELETE u FROM GT_PartesUMT u JOIN Parte p ON p.IdParte = u.IdParte WHERE p.IdGroup = IdMaterialGroup;
-    INSERT IGNORE INTO GT_PartesUMT (IdParte, IdUMT) SELECT p.IdParte, IdUMTNew FROM Parte p WHERE p.IdGroup = IdMaterialGroup;
+    DELETE FROM GT_PartesUMT WHERE IdParte = (SELECT g.IdDefaultMaterial FROM MaterialGroup g WHERE g.IdMaterial = IdMaterialGroup);
+    INSERT IGNORE INTO GT_PartesUMT (IdParte, IdUMT) SELECT g.IdDefaultMaterial, IdUMTNew FROM MaterialGroup g
+    WHERE g.IdMaterial = IdMaterialGroup AND g.IdDefaultMaterial IS NOT NULL;
   END IF;
 END //
 -- MaterialGroupTarifaBLL.UpdateRelatedParts / UpdateRelatedInvoices (Pag_GroupMassUpdate's "update materials" and
--- "update invoices"): the group's tariff data and US material type (IdPartType) given to its materials (ActualizarPartes, as
--- UpdateInformacionArancelariaMaterialGroup) or its HTS code to their invoice lines (ActualizarFacturas), a history row
--- of the group kept for each material or line changed with its value before
+-- "update invoices"): the group's tariff data and US material type (IdPartType) given to its materials (ActualizarPartes)
+-- or its HTS code to their invoice lines (ActualizarFacturas), a history row of the group kept for each material or line
+-- changed with its value before
 CREATE OR REPLACE PROCEDURE ST_InsertMaterialGroupHistoric(IN IdMaterialGroup INT, IN IdTipoMaterialNew INT,
   IN IdFraccionNew INT, IN IdUMTNew INT, IN IdPais INT, IN UserLogin VARCHAR(50), IN `Option` VARCHAR(30),
   IN IdPartType INT, IN IdTipoMaterialMLNew INT)
@@ -505,7 +506,15 @@ BEGIN
            IdPais, IdTipoMaterialMLNew, UserLogin, NOW()
     FROM Parte p LEFT JOIN GT_Fracciones fo ON fo.Fraccion = p.Fraccion AND fo.IdPais = p.IdPais
     WHERE p.IdGroup = IdMaterialGroup;
-    CALL UpdateInformacionArancelariaMaterialGroup(IdMaterialGroup, IdTipoMaterialNew, IdFraccionNew, IdUMTNew, IdPais);
+    UPDATE Parte p LEFT JOIN GT_Fracciones f ON f.IdFraccion = IdFraccionNew
+    SET p.IdTipoMaterial = COALESCE(IdTipoMaterialNew, p.IdTipoMaterial),
+        p.Fraccion = COALESCE(f.Fraccion, p.Fraccion), p.DescripcionFraccion = COALESCE(f.Descripcion, p.DescripcionFraccion),
+        p.IdPais = CASE WHEN f.IdFraccion IS NULL THEN p.IdPais ELSE COALESCE(IdPais, p.IdPais) END
+    WHERE p.IdGroup = IdMaterialGroup;
+    IF IdUMTNew IS NOT NULL THEN
+      DELETE u FROM GT_PartesUMT u JOIN Parte p ON p.IdParte = u.IdParte WHERE p.IdGroup = IdMaterialGroup;
+      INSERT IGNORE INTO GT_PartesUMT (IdParte, IdUMT) SELECT p.IdParte, IdUMTNew FROM Parte p WHERE p.IdGroup = IdMaterialGroup;
+    END IF;
     UPDATE Parte p SET p.IdPartType = IdPartType WHERE p.IdGroup = IdMaterialGroup AND IdPartType IS NOT NULL;
   ELSEIF `Option` = 'ActualizarFacturas' AND IdFraccionNew IS NOT NULL THEN
     INSERT INTO ST_MaterialGroupHistoric (IdMaterialGroup, IdMaterial, IdDetalleFactura, IdFraccionOld, IdFraccionNew,
