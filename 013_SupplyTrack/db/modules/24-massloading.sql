@@ -533,7 +533,7 @@ CREATE OR REPLACE PROCEDURE ST_GetMaterialGroupHistory(IN StartDate DATETIME, IN
 BEGIN
   DECLARE fromDate DATETIME DEFAULT StartDate;
   DECLARE toDate DATETIME DEFAULT EndDate;
-  SELECT g.Name AS GroupName, NULL AS InvoiceNumber, NULL AS InvoiceItem, p.NumeroParteCompania AS MaterialNumber,
+  SELECT g.Name AS GroupName, fa.NumeroFactura AS InvoiceNumber, fd.Item AS InvoiceItem, p.NumeroParteCompania AS MaterialNumber,
          CASE WHEN Culture LIKE 'en%' THEN COALESCE(tmo.Name, tmo.Nombre) ELSE tmo.Nombre END AS OldMaterialType,
          CASE WHEN Culture LIKE 'en%' THEN COALESCE(tmn.Name, tmn.Nombre) ELSE tmn.Nombre END AS NewMaterialType,
          fo.Fraccion AS OldHTSCode, fn.Fraccion AS NewHTSCode,
@@ -544,6 +544,7 @@ BEGIN
          h.ModifiedDate
   FROM ST_MaterialGroupHistoric h JOIN MaterialGroup g ON g.IdMaterial = h.IdMaterialGroup
     LEFT JOIN Parte p ON p.IdParte = h.IdMaterial
+    LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = h.IdDetalleFactura LEFT JOIN Factura fa ON fa.IdFactura = fd.IdFactura
     LEFT JOIN GT_CATALOGOS tmo ON tmo.IdCatalogo = h.IdTipoMaterialOld LEFT JOIN GT_CATALOGOS tmn ON tmn.IdCatalogo = h.IdTipoMaterialNew
     LEFT JOIN GT_Fracciones fo ON fo.IdFraccion = h.IdFraccionOld LEFT JOIN GT_Fracciones fn ON fn.IdFraccion = h.IdFraccionNew
     LEFT JOIN GT_CATALOGOS uo ON uo.IdCatalogo = h.IdUMTOld LEFT JOIN GT_CATALOGOS un ON un.IdCatalogo = h.IdUMTNew
