@@ -20,9 +20,9 @@
         <asp:ListItem>2024</asp:ListItem>
         <asp:ListItem>2027</asp:ListItem>
     </asp:DropDownList>
-    <asp:RadioButton ID="rbTotal" runat="server" GroupName="Type" Text="T" />
-    <asp:RadioButton ID="rbPurchase" runat="server" GroupName="Type" Text="P" />
-    <asp:RadioButton ID="rbSales" runat="server" GroupName="Type" Text="S" />
+    <asp:RadioButton ID="rbTotal" runat="server" GroupName="Type" Text="<%$ Resources:SupplyTrack, Total %>" />
+    <asp:RadioButton ID="rbPurchase" runat="server" GroupName="Type" Text="<%$ Resources:SupplyTrack, Purchase %>" />
+    <asp:RadioButton ID="rbSales" runat="server" GroupName="Type" Text="<%$ Resources:SupplyTrack, Sale %>" />
     <asp:Button ID="btnUpdate" runat="server" Text="OK" OnClick="btnUpdate_Click" />
     <asp:Label ID="lblMessages" runat="server" />
     <div id="DashBoard" runat="server">

@@ -13,6 +13,7 @@ namespace SupplyTrack.Objects
 		protected int idEquipment;
 		protected int idCompany;
 		protected int idOperationType = -1;
+		public string Culture { get; set; } = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
 
 		public char Type
 		{
