@@ -25,8 +25,8 @@
     <input type="button" id="btnExitFullScreen" value="<%$ Resources:SupplyTrack, ExitFullScreen %>" runat="server" visible="false" onclick="location.href = location.pathname;" />
     <asp:UpdatePanel ID="udpPartSupplierModelCustomer" runat="server"><ContentTemplate>
         <asp:RadioButtonList ID="rblPartSupplierModelCustomer" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblPartSupplierModelCustomer_SelectedIndexChanged">
-            <asp:ListItem Value="0" Selected="True">0</asp:ListItem>
-            <asp:ListItem Value="1">1</asp:ListItem>
+            <asp:ListItem Value="0" Selected="True" Text="<%$ Resources:SupplyTrack, PartSupplier %>" />
+            <asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, ModelCustomer %>" />
         </asp:RadioButtonList>
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpSupplierCustomer" runat="server"><ContentTemplate>
