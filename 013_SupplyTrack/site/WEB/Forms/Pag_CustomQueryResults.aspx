@@ -18,7 +18,7 @@
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnRefresh" Text="<%$ Resources:SupplyTrack, Refresh %>" runat="server" OnClick="btnRefresh_Click" />
-    <asp:Button ID="btnEdit" runat="server" OnClick="btnEdit_Click" />
+    <asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" OnClick="btnEdit_Click" />
     <asp:Button ID="btnUpdateR" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdateR_Click" />
     <table><tr id="trResultUpdate" runat="server"><td></td></tr></table>
     <asp:Label ID="lblActions" runat="server" />
