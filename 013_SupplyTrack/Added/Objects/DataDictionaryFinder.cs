@@ -10,5 +10,6 @@ namespace SupplyTrack.Objects
         public string ColumnPublicCode { get; set; }
         public int IdDDColumn { get; set; } = -1;
         public int IdDDTable { get; set; } = -1;
+        public string Culture { get; set; } = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
     }
 }
