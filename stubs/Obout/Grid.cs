@@ -432,7 +432,7 @@ namespace Obout.Grid
             // Obout's "Add New" (AllowAddingRecords) and the edit row, a box for each of the record's columns, whose Save posts
             // "insert|" or "update|" with the record's fields as typed (an edited record keeps its other fields)
             if (InsertCommand != null && AllowAddingRecords)
-                writer.Write("<a href=\"#\" onclick=\"return obGridEdit('" + ClientID + "','insert',null);\">Add New</a> ");
+                writer.Write("<a href=\"#\" onclick=\"return obGridEdit('" + ClientID + "','insert',null);\">" + HttpUtility.HtmlEncode(Caption("AddNew", "Add New")) + "</a> ");
             if (InsertCommand != null && AllowAddingRecords || UpdateCommand != null)
             {
                 writer.Write("<div id=\"" + ClientID + "_edit\" style=\"display:none\">");
