@@ -94,7 +94,7 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pag_GlobalTransportationDashboard.aspx");
             c.Post(new Dictionary<string, string> { { "DropDownListMonth", new CultureInfo("es-MX").DateTimeFormat.GetMonthName(DateTime.Now.Month) },
                 { "DropDownListYear", DateTime.Now.Year.ToString() }, { "Type", "rbTotal" }, { "btnUpdate", "OK" } });
-            string type = (string)Scalar("SELECT Name FROM CatTypeOfLoad WHERE IdCatalog = 2 AND Culture = 'en-US'");
+            string type = (string)Scalar("SELECT Name FROM CatTypeOfLoad WHERE IdCatalog = 2 AND Culture = 'es-MX'");
             Match slice = Regex.Match(c.Html, "<a href=\"javascript:__doPostBack\\((?:&#39;|')([^&']*btnShowDashboardType)(?:&#39;|'), (?:&#39;|')(" + type + ",\\d+)(?:&#39;|')");
             Assert.True(slice.Success, "no link of the slice " + type);
             c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", WebUtility.HtmlDecode(slice.Groups[2].Value) } }, slice.Groups[1].Value);
