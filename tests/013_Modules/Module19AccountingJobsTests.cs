@@ -180,7 +180,7 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pop_AddBanks.aspx?controlClientId=cmbBank");
             // the grid's Add New link opens its edit row, a box for each column, whose Save posts "insert|" and the fields typed
-            Assert.Matches("onclick=\"return obGridEdit\\('[^']*grdBanks','insert',null\\);\">Add New</a>", c.Html);
+            Assert.Matches("onclick=\"return obGridEdit\\('[^']*grdBanks','insert',null\\);\">Agregar nuevo</a>", c.Html);
             string edit = Regex.Match(c.Html, "<div id=\"[^\"]*grdBanks_edit\".*?</div>", RegexOptions.Singleline).Value;
             Assert.Contains("data-field=\"Name\"", edit);
             Assert.Contains("data-field=\"Description\"", edit);
