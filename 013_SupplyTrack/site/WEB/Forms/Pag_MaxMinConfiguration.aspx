@@ -120,7 +120,7 @@
                     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackageSettings %>" /> <asp:DropDownList ID="ddlPackageSettings" runat="server" AppendDataBoundItems="true" DataTextField="PackageType" DataValueField="IdPackageSetting"><asp:ListItem Value="-1" /></asp:DropDownList>
                     <asp:HiddenField ID="hdnIdCUM" runat="server" Value="-1" />
                     <asp:CompareValidator ID="cmvPackingLot" runat="server" ControlToValidate="txtPackingLot" Operator="DataTypeCheck" Type="Double" Text="*" ValidationGroup="Location" />
-                    <a id="aShippingSchedule" runat="server"></a>
+                    <a id="aShippingSchedule" runat="server" href="#"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShippingSchedule %>" /></a>
                 </ContentTemplate></asp:UpdatePanel>
             </td></tr>
             <tr id="trInventoryLevels1" runat="server"><td></td><td>
