@@ -216,19 +216,19 @@
     <asp:RegularExpressionValidator ID="vldtxtObservations" runat="server" ControlToValidate="txtObservations" ValidationExpression=".*" Text="*" />
     <table id="tblTotals" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSubTotal" runat="server" />
-    <asp:Label ID="lblInfoSubTotal" runat="server" />
-    <asp:Label ID="lblInfoTaxes" runat="server" />
+    <asp:Label ID="lblInfoSubTotal" runat="server" Text="0.000" />
+    <asp:Label ID="lblInfoTaxes" runat="server" Text="0.000" />
     <asp:Label ID="lblRetention" runat="server" />
-    <asp:Label ID="lblRetentions" runat="server" />
+    <asp:Label ID="lblRetentions" runat="server" Text="0.000" />
     <input type="button" id="btnRetentions" value="<%$ Resources:SupplyTrack, Retentions %>" runat="server" />
     <asp:Label ID="lblAdvances" runat="server" />
-    <asp:TextBox ID="txtAdvances" runat="server" />
+    <asp:TextBox ID="txtAdvances" runat="server" Text="0.000" />
     <input type="button" id="btnAddAdvances" value="<%$ Resources:SupplyTrack, AddAdvances %>" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:RequiredFieldValidator ID="vldAdvances" runat="server" ControlToValidate="txtAdvances" Text="*" />
     <asp:RegularExpressionValidator ID="revAdvances" runat="server" ControlToValidate="txtAdvances" ValidationExpression=".*" Text="*" />
-    <asp:Label ID="lblInfoTotalValue" runat="server" />
+    <asp:Label ID="lblInfoTotalValue" runat="server" Text="0.000" />
     <asp:Label ID="lblSubTotalUSD" runat="server" />
-    <asp:Label ID="lblInfoSubtotalUSD" runat="server" />
+    <asp:Label ID="lblInfoSubtotalUSD" runat="server" Text="0.000" />
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <ajax:CollapsiblePanelExtender ID="cllPartstails" runat="server" />
     <div id="tblHeaderParts" runat="server"></div>
