@@ -1809,6 +1809,7 @@ namespace SupplyTrack.WEB.Forms
             if (list != null)
             {
                 grdTaxes.DataSource = list;
+                hdnCurrentTaxesLst.Value = new JavaScriptSerializer().Serialize(list);
                 bool visible = Request.QueryString["update"] == null ? true : false;
 
                 grdTaxes.Columns[0].Visible = visible;//Delete
