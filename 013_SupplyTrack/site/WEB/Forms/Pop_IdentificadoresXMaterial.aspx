@@ -10,6 +10,8 @@
         <Columns>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Identifier %>"><ItemTemplate><asp:Label ID="lblIdentificador" runat="server" Text='<%# Eval("Identificador") %>' />
                 <asp:Label ID="lblClavePedimento" runat="server" /><asp:HiddenField ID="hdnIdClavePedimento" runat="server" Value='<%# Eval("IdClavePedimento") %>' /></ItemTemplate>
+                <EditItemTemplate><asp:DropDownList ID="ddlIdentificador" runat="server" DataSource='<%# identificadores() %>' DataTextField="Identificador" DataValueField="IdIdentificador" AutoPostBack="true" OnSelectedIndexChanged="ddlIdentificador_SelectedIndexChanged" />
+                <asp:DropDownList ID="ddlClavePedimento" runat="server" /><asp:HiddenField ID="hdnEditIdClavePedimento" runat="server" Value='<%# Eval("IdClavePedimento") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:DropDownList ID="ddlIdentificadorN" runat="server" DataSource='<%# identificadores() %>' DataTextField="Identificador" DataValueField="IdIdentificador" />
                 <asp:DropDownList ID="ddlAddClavePedimento" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Description %>"><ItemTemplate><asp:Label ID="lblDescripcion" runat="server" Text='<%# Eval("Descripcion") %>' /></ItemTemplate>
@@ -21,6 +23,7 @@
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, complement3 %>"><ItemTemplate><asp:TextBox ID="txtComplemento3" runat="server" Text='<%# Eval("Complemento3") %>' /></ItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtComplemento3N" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" /><asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" /></ItemTemplate>
+                <EditItemTemplate><asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" /><asp:Button ID="btnCancel" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" /></EditItemTemplate>
                 <FooterTemplate><asp:Button ID="btnAdd" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="AddNew" /></FooterTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
