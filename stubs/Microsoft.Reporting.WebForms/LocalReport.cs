@@ -76,7 +76,7 @@ namespace Microsoft.Reporting.WebForms
                         {
                             writer.WriteStartElement("field");
                             writer.WriteAttributeString("name", field.Name);
-                            writer.WriteString(Convert.ToString(field.GetValue(row), System.Globalization.CultureInfo.InvariantCulture));
+                            writer.WriteString(Convert.ToString(field.GetValue(row), System.Globalization.CultureInfo.CurrentCulture));
                             writer.WriteEndElement();
                         }
                         writer.WriteEndElement();
@@ -119,7 +119,7 @@ namespace Microsoft.Reporting.WebForms
                     {
                         var fields = System.ComponentModel.TypeDescriptor.GetProperties(row).Cast<System.ComponentModel.PropertyDescriptor>();
                         if (data.ChildElements.Count == 0) data.Append(SheetRow(1, fields.Select(field => field.Name)));
-                        data.Append(SheetRow((uint)data.ChildElements.Count + 1, fields.Select(field => Convert.ToString(field.GetValue(row), System.Globalization.CultureInfo.InvariantCulture))));
+                        data.Append(SheetRow((uint)data.ChildElements.Count + 1, fields.Select(field => Convert.ToString(field.GetValue(row), System.Globalization.CultureInfo.CurrentCulture))));
                     }
                     WorksheetPart sheet = book.AddNewPart<WorksheetPart>("rId" + (number + 6));
                     sheet.Worksheet = new Worksheet(data, new PageMargins { Left = 0.7, Right = 0.7, Top = 0.75, Bottom = 0.75, Header = 0.3, Footer = 0.3 });
