@@ -329,5 +329,28 @@ namespace SupplyTrack.Tests.Modules
             c.Post(typed);
             Assert.Equal(1L, rolledBack("SIN"));
         }
+
+        // Pag_DischargesRollback's customer and supplier filters: of two discharged sales invoices, one to customer location
+        // CLN01 (1201), the other from supplier location 1203, each filter lists its own only (selectSalesInvoiceDischarged
+        // read neither location and listed both)
+        [Fact]
+        public void TheRollbackSearchKeepsToTheCustomerOrSupplierPicked()
+        {
+            string stamp = DateTime.Now.ToString("HHmmssfff");
+            string toCustomer = "RBC-" + stamp, fromSupplier = "RBS-" + stamp;
+            Scalar("INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Discharged, FinalDestinationType, IdUbicacionProveedor, IdUbicacionCliente) VALUES ('"
+                + toCustomer + "', 1, 2, 1, 901, '2026-03-30', 'V', 1, 'F', 1, 1201), ('" + fromSupplier + "', 1, 2, 1, 901, '2026-03-30', 'V', 1, 'F', 1203, 1)");
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_DischargesRollback.aspx");
+            c.Post(new Dictionary<string, string> { { "txtCustomer$txtAutoCompleteAdd", "CLN01" }, { "txtCustomer$hfdId", "1201" }, { "btnSearch", "?" } });
+            Assert.Contains(toCustomer, c.Html);
+            Assert.DoesNotContain(fromSupplier, c.Html);
+
+            c.Get("/WEB/Forms/Pag_DischargesRollback.aspx");
+            c.Post(new Dictionary<string, string> { { "txtSupplier$txtAutoCompleteAdd", "1203" }, { "txtSupplier$hfdId", "1203" }, { "btnSearch", "?" } });
+            Assert.Contains(fromSupplier, c.Html);
+            Assert.DoesNotContain(toCustomer, c.Html);
+        }
     }
 }
