@@ -375,5 +375,17 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "btnDelete", "x" } });
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Release WHERE IdRelease = 10821")));
         }
+
+        // Pop_SearchPurchaseOrders with Services=1, as Pag_AddPurchaseInvoice?SCM=1 opens it for supplier PROV002 (9002):
+        // its service order OS-1102, not its goods orders OC-9002 and OC-10821 (SelectOrdenCompra fixed Tipo 'P')
+        [Fact]
+        public void TheServiceOrderSearchListsTheSuppliersServiceOrders()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_SearchPurchaseOrders.aspx?controlClientId=btnValidateOrder&val=9002&Services=1");
+            Assert.Contains("OS-1102", c.Html);
+            Assert.DoesNotContain("OC-9002", c.Html);
+            Assert.DoesNotContain("OC-10821", c.Html);
+        }
     }
 }
