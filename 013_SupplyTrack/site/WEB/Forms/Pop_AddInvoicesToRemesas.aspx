@@ -85,8 +85,10 @@
               </ItemTemplate></asp:TemplateField>
               <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Total %>"><ItemTemplate><asp:Label ID="lblTotal" runat="server" Text='<%# Eval("Total") %>' /></ItemTemplate></asp:TemplateField>
               <asp:TemplateField><ItemTemplate>
-                <asp:Button ID="btnDeleteRelInvoiceDetailToRemesa" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="DeleteInvoiceDetail" Visible="false" />
-                <asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" />
+                <asp:Button ID="btnDeleteRelInvoiceDetailToRemesa" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="DeleteInvoiceDetail" Visible="false" OnClientClick='<%# "document.getElementById(\"" + rowSelectedIndex.ClientID + "\").value=\"" + Eval("IdFactura") + "," + Container.DataItemIndex + "\";" %>' />
+                <asp:Button ID="btnEdit" Text="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" OnClientClick='<%# "document.getElementById(\"" + rowSelectedIndex.ClientID + "\").value=\"" + Eval("IdFactura") + "," + Container.DataItemIndex + "\";" %>' />
+                <asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" Visible='<%# (((GridViewRow)Container).RowState & DataControlRowState.Edit) != 0 %>' OnClientClick='<%# "document.getElementById(\"" + rowSelectedIndex.ClientID + "\").value=\"" + Eval("IdFactura") + "," + Container.DataItemIndex + "\";" %>' />
+                <asp:Button ID="btnCancelEdit" Text="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" CausesValidation="false" Visible='<%# (((GridViewRow)Container).RowState & DataControlRowState.Edit) != 0 %>' OnClientClick='<%# "document.getElementById(\"" + rowSelectedIndex.ClientID + "\").value=\"" + Eval("IdFactura") + "," + Container.DataItemIndex + "\";" %>' />
               </ItemTemplate></asp:TemplateField>
             </Columns>
           </asp:GridView>
