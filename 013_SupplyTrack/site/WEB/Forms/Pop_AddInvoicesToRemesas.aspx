@@ -11,12 +11,13 @@
     <asp:HiddenField ID="hdnIdPrepedimento" runat="server" />
     <asp:Label ID="lblBusqueda" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SearchType %>" /> <asp:RadioButtonList ID="rblTipoBusqueda" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTipoBusqueda_SelectedIndexChanged"><asp:ListItem Value="F" Selected="True" Text="<%$ Resources:SupplyTrack, Invoice %>" /><asp:ListItem Value="T" Text="<%$ Resources:SupplyTrack, Traffic %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Shipment %>" /></asp:RadioButtonList>
-    <div id="BuscarPorFactura" runat="server"></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumRemesa %>" /> <uc:SupplyTrackAutoCompleteRemesasWebFormFolder ID="txtRemesasNumber" runat="server" WebServiceType="RemesasNumber" />
+    <div id="BuscarPorFactura" runat="server">
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /> <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierCustomer %>" /> <asp:TextBox ID="txtSupplierCustomer" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EDocument %>" /> <asp:TextBox ID="txteDocument" runat="server" />
-    <div id="BuscarPorTrafico" runat="server"></div>
+    </div>
+    <div id="BuscarPorTrafico" runat="server">
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NumeroTrafico %>" /> <asp:TextBox ID="txtNumeroTrafico" runat="server" />
     <input type="hidden" id="txtIdNumeroTrafico" runat="server" />
     <script type="text/javascript">
@@ -30,9 +31,22 @@
         select: function (event, ui) { $('#<%= txtIdNumeroTrafico.ClientID %>').val(ui.item.id); }
     });
     </script>
-    <div id="BuscarPorEmbarque" runat="server"></div>
+    </div>
+    <div id="BuscarPorEmbarque" runat="server">
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ShipmentNumber %>" /> <asp:TextBox ID="txtNumeroEmbarque" runat="server" />
-    <input type="hidden" id="txtIdNumeroEmbarque" runat="server" />
+    <input type="hidden" id="txtIdNumeroEmbarque" runat="server" value="-1" />
+    <script type="text/javascript">
+    $('#<%= txtNumeroEmbarque.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLWSGetListEmbarques %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term, tipoOperacion: '<%= hdnIdPrepedimento.Value == "" ? "" : TipoOperacion.ToString() %>' }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+            });
+        },
+        select: function (event, ui) { $('#<%= txtIdNumeroEmbarque.ClientID %>').val(ui.item.id); }
+    });
+    </script>
+    </div>
     <asp:PlaceHolder ID="phBotones" runat="server" />
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:Button ID="btnAddAndClose" Text="<%$ Resources:SupplyTrack, AddAndClose %>" runat="server" OnClick="btnAddAndClose_Click" />
