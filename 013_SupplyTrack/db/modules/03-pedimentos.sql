@@ -2227,4 +2227,15 @@ BEGIN
     p.ValorAduana = (SELECT COALESCE(SUM(d.ValorAduana), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = idPrepedimento)
   WHERE p.IdPrepedimento = idPrepedimento;
 END //
+
+-- clsCatalogos.ConsultarCatalogoXCodigo (Prepedimento's "Entrada / salida" and its transport boxes, Prepedimentico): the
+-- catalogue entry of the domain (3: the transport types) that holds the code typed, of the code type given (A: customs,
+-- as ST_Codigos keeps them), none when no entry holds it
+CREATE OR REPLACE PROCEDURE ConsultarCatalogoXCodigo(IN Codigo VARCHAR(50), IN Tipo CHAR(1), IN IdDominio INT)
+BEGIN
+  SELECT c.IdCatalogo, c.IdDominio, x.Codigo, c.Nombre, c.Name FROM ST_Codigos x JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdCatalogo
+  WHERE x.Codigo = Codigo AND x.Tipo = Tipo AND c.IdDominio = IdDominio AND x.Activo = 1
+  ORDER BY c.IdCatalogo;
+END //
 DELIMITER ;
+

@@ -515,7 +515,7 @@ namespace SupplyTrack.Formas
                         "' ,'null','width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes')" +
                         "</script>";
 
-                    ScriptManager.RegisterStartupScript(this, GetType(), "unNombreMasPadre", strScript, true);
+                    ScriptManager.RegisterStartupScript(this, GetType(), "unNombreMasPadre", strScript, false);
                 }
             }
         }
