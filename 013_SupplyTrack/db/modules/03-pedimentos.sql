@@ -2239,3 +2239,7 @@ BEGIN
 END //
 DELIMITER ;
 
+-- The document type PedimentoBLL.AttachFileToPedimento attaches the files Prepedimento generates under (the SAAI M3, desist,
+-- delete signature and payment requisition files); the pedimento's files window (Pag_AttachFile?DocType=GALDARIO) lists them
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES
+  (404, 'ShipmentDocument', 'Pedimento (archivos generados)', 'Import/export form (generated files)');
