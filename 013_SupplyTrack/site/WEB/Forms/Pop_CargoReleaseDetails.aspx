@@ -31,19 +31,19 @@
     <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdWithoutMerchandize" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdWithoutMerchandize_RowDataBound">
         <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("ReceptionNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("ReceptionDate", "{0:d}") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("SupplierCustomer") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("OrderNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("ReleaseNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("InvoiceNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PartModelNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PartModelDescription") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSerial" Text="<%$ Resources:SupplyTrack, SerialNumbers %>" runat="server" Visible="false" /><asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRPISerialNumber") %>' OnRowDataBound="grdSerialNumbers_RowDataBound"><Columns><asp:BoundField DataField="SerialNumber" /><asp:TemplateField /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("ReceivedQuantity", "{0:F3}") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# lblUMCData.Text %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
+            <asp:TemplateField><ItemTemplate><%# Eval("STCode") %></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblPackagesTitle" runat="server" />
