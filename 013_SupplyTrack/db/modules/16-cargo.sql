@@ -512,3 +512,9 @@ INSERT IGNORE INTO RelFacturaDetalleServicioDocumento (IdRelFacturaDetalleServic
 -- The ETA of the two seeded cargo orders (db/seed.sql), by which Pag_SearchCargoOrder's ETA filter finds them
 UPDATE CargoOrder SET ETA = '2026-11-22 09:00:00' WHERE IdCargoOrder = 1 AND ETA IS NULL;
 UPDATE CargoOrder SET ETA = '2026-11-12 14:00:00' WHERE IdCargoOrder = 2 AND ETA IS NULL;
+-- The export invoices EXP-7001 and EXP-7002 that the seeded cargo order CO-0001 carries (its lines name them), sold to
+-- Cliente Norte: the customer the cargo order monitor shows for it
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdCliente,
+  IdUbicacionCliente, IdUbicacionCompania) VALUES
+  (16001, 'EXP-7001', 1, 1902, 1, '2026-11-19', 'V', 0, 1, 901, 1201, 1),
+  (16002, 'EXP-7002', 1, 1902, 1, '2026-11-24', 'V', 0, 1, 901, 1201, 1);
