@@ -16,7 +16,7 @@
     <asp:Button ID="btnBuscar" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <input type="button" id="btnCerrar" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
-    <asp:DataGrid ID="grdUbicacionesAlmacenamiento" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdUbicacionesAlmacenamiento_SelectedIndexChanged">
-      <Columns><asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text='<%# Eval("IdUbicacionAlmacenamiento") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /></Columns>
+    <asp:DataGrid ID="grdUbicacionesAlmacenamiento" runat="server" AutoGenerateColumns="false" DataKeyField="IdUbicacionAlmacenamiento" OnSelectedIndexChanged="grdUbicacionesAlmacenamiento_SelectedIndexChanged">
+      <Columns><asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text='<%# Eval("IdUbicacionAlmacenamiento") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Clave" HeaderText="<%$ Resources:SupplyTrack, Clave %>" /><asp:BoundColumn DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" /><asp:BoundColumn DataField="Activo" Visible="false" /></Columns>
     </asp:DataGrid>
 </asp:Content>
