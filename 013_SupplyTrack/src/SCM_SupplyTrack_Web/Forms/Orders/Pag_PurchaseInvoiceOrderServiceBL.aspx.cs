@@ -343,7 +343,7 @@ namespace SupplyTrack.WEB.Forms
                         culture = "es";
                         break;
                 }
-                invoiceDetail.Culture = culture;
+                invoiceDetail = new FacturaDetalleServicio { Culture = culture };
                 invoiceDetail.IdPartesXOrdenCompra = idDetallePartesxOrden;
                 invoiceDetail = bllFDS.SelectObjectDetalleServicioxOrdenDetalle(invoiceDetail);
                 int currentIdDocument = int.Parse(dtServices.Rows[index]["IdDocumentCharge"].ToString());
