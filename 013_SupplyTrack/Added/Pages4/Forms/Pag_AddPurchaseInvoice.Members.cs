@@ -465,7 +465,8 @@ namespace SupplyTrack.WEB.Forms
 
         /// <summary>
         /// Shows the invoice's customer (receptor) as the invoice stores it, with the entity's number and the location chosen
-        /// (as the sale-invoice page's Show_Customer(factura, entidad, customer) does); without invoice it clears the fields.
+        /// (as the sale-invoice page's Show_Customer(factura, entidad, customer) does); without invoice the location's own customer
+        /// (Show_Customer(customer)), without either it clears the fields.
         /// </summary>
         protected void Show_Customer(Factura factura, Entidad entidad, Ubicacion customer)
         {
@@ -521,6 +522,8 @@ namespace SupplyTrack.WEB.Forms
                 hdnCustomerId.Value = customer.IdEntidad.ToString();
                 hdnCustomerLocationNumber.Value = txtCustomerLocation.Text;
             }
+            else if (customer != null)
+                Show_Customer(customer);
             else
             {
                 lblInfoCustomerEntityNumber.Text = string.Empty;
