@@ -1707,12 +1707,18 @@ INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
   (54700, 54700, 10, 1101, 10301, 1902, 1, 1800.00, 1800.00, 0, 1800.00, 1800.00, 1, 1, 'Flete Laredo - Monterrey');
 -- the causes by which the close of a warehouse reception scores its supplier (SupplierPunctuation.PunctuateWithReception:
--- CausaBLL.SelectCausaByName of the cause's name, for the warehouse reception document type WRE)
+-- CausaBLL.SelectCausaByName of the cause's name, for the warehouse reception document type WRE), with their description
+-- by language, which the cause lists show (SelectAllCausasLng)
 INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, Activo) VALUES
   (54700, 53701, 'Envío incompleto en la recepción', 'Undershipment', 0, 1),
   (54701, 53701, 'Envío excedente en la recepción', 'Overshipment', 0, 1),
   (54702, 53701, 'Entrega tardía', 'LateDelivery', 0, 1),
   (54703, 53701, 'Entrega anticipada', 'EarlyDelivery', 0, 1);
+INSERT IGNORE INTO ST_CausaLng (IdCausa, Culture, Description) VALUES
+  (54700, 'es-MX', 'Envío incompleto en la recepción'), (54700, 'en-US', 'Short shipment on receipt'),
+  (54701, 'es-MX', 'Envío excedente en la recepción'), (54701, 'en-US', 'Over shipment on receipt'),
+  (54702, 'es-MX', 'Entrega tardía'), (54702, 'en-US', 'Late delivery'),
+  (54703, 'es-MX', 'Entrega anticipada'), (54703, 'en-US', 'Early delivery');
 -- a purchase order OC-54700 of supplier 9001 whose line is of a part without its tariff item (fraction) P54700: the
 -- first release of that line, made on Pag_AddRelease?Tipo=P&IdDetalleOrden=54700 (an event and btnApply), sends
 -- PurchaseOrderMissingHTSCode
