@@ -246,7 +246,7 @@ namespace Vucem.Server
                               ?? Child(Element(comprobante, "factura"), "numeroFactura") ?? string.Empty
                 };
                 foreach (var required in new[] { "tipoOperacion", "patenteAduanal", "fechaExpedicion", "tipoFigura", "firmaElectronica", "emisor", "destinatario" })
-                    if (Element(comprobante, required) == null)
+                    if (Element(comprobante, required) == null && Element(Element(comprobante, "facturas"), required) == null)
                         resultado.Errores.Add("El elemento " + required + " es requerido.");
                 var firma = Element(comprobante, "firmaElectronica");
                 if (firma != null && (string.IsNullOrEmpty(Child(firma, "firma")) || string.IsNullOrEmpty(Child(firma, "certificado")) || string.IsNullOrEmpty(Child(firma, "cadenaOriginal"))))
@@ -262,7 +262,8 @@ namespace Vucem.Server
                         resultado.NumeroAdenda = "ADEN" + store.NextOperation().ToString("D9");
                 }
                 resultado.TipoOperacion = Child(comprobante, "tipoOperacion");
-                foreach (var parte in new[] { Element(comprobante, "emisor"), Element(comprobante, "destinatario") })
+                foreach (var parte in new[] { Element(comprobante, "emisor") ?? Element(Element(comprobante, "facturas"), "emisor"),
+                                              Element(comprobante, "destinatario") ?? Element(Element(comprobante, "facturas"), "destinatario") })
                     if (!string.IsNullOrEmpty(Child(parte, "identificacion")))
                         resultado.Partes[Child(parte, "identificacion")] = Child(parte, "nombre") ?? string.Empty;
                 received.Resultados.Add(resultado);

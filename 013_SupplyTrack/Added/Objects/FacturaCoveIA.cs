@@ -1,5 +1,6 @@
 // Written for the build: no first-commit file holds FacturaCoveIA; its members are the ones its callers use.
 using System;
+using System.Xml.Serialization;
 using System.Collections.Generic;
 
 namespace SupplyTrack.Objects
@@ -8,8 +9,10 @@ namespace SupplyTrack.Objects
     public class FacturaCoveIA
     {
         public int certificadoOrigen { get; set; }
+        [XmlElement("mercancias")]
         public SupplyTrack.Objects.Mercancia[] Mercancias { get; set; }
         public string numeroExportadorAutorizado { get; set; }
+        [XmlElement("numeroFactura")]
         public string NumeroFactura { get; set; }
         public int subdivision { get; set; }
     }

@@ -1,5 +1,6 @@
 // Written for the build: no first-commit file holds SolicitarRecibirRelacionFacturasIAServicio; its members are the ones its callers use.
 using System;
+using System.Xml.Serialization;
 using System.Collections.Generic;
 
 namespace SupplyTrack.Objects
@@ -7,6 +8,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class SolicitarRecibirRelacionFacturasIAServicio
     {
+        [XmlElement("comprobantes")]
         public SupplyTrack.Objects.ComprobanteIA[] comprobantes { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 // Written for the build: no first-commit file holds SolicitarRecibirRelacionFacturasNoIAServicio; its members are the ones its callers use.
 using System;
+using System.Xml.Serialization;
 using System.Collections.Generic;
 
 namespace SupplyTrack.Objects
@@ -7,6 +8,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class SolicitarRecibirRelacionFacturasNoIAServicio
     {
+        [XmlElement("comprobantes")]
         public SupplyTrack.Objects.ComprobanteNoIA[] comprobantes { get; set; }
     }
 }
