@@ -55,7 +55,8 @@ namespace SupplyTrack.WEB.Controls
             AddFormat("Excel", ReportFormat.Excel, defaultFormat, formats);
             AddFormat("Word 2007-2010", ReportFormat.WordOpenXml, defaultFormat, formats);
             AddFormat("Word", ReportFormat.Word, defaultFormat, formats);
-            AddFormat(Resources.SupplyTrack.Text, ReportFormat.Text, defaultFormat, formats);
+            if (!(reportPage.Information.ReportVirtualPath ?? string.Empty).EndsWith(".rdlc", StringComparison.OrdinalIgnoreCase)) // a report definition has no text format
+                AddFormat(Resources.SupplyTrack.Text, ReportFormat.Text, defaultFormat, formats);
             AddFormat(Resources.SupplyTrack.Screen, ReportFormat.Screen, defaultFormat, formats);
 
             // the page's title read now, in the signed-in user's culture (Information is read when the page is built, before the session is)
