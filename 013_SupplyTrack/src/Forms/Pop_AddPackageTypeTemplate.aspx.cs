@@ -66,7 +66,7 @@ namespace SupplyTrack.WEB.Forms
                     ddlUseType.DataSource = UseTypeBLL.Select(CatalogFind);
                     ddlUseType.DataBind();
                     ddlUseType.Items.Insert(0, new ListItem(Resources.SupplyTrack.AllItemsCmb, "-1"));
-                    ddlUseType.SelectedValue = loginInfo.Culture;
+                    ddlLanguage.SelectedValue = loginInfo.Culture.Substring(0, 2);
 
                     CatPackageTypeBLL PackageTypeBLL = new CatPackageTypeBLL(loginInfo);
                     CatPackageType PackageType = PackageTypeBLL.Select(IdPackageType);
