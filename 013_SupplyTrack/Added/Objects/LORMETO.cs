@@ -18,5 +18,10 @@ namespace SupplyTrack.Objects
         public int IdSerialNumber { get; set; } = -1;
         public decimal Quantity { get; set; }
         public string Remarks { get; set; }
+        // the serial number and the reason's name (Spanish, English) Pop_AddLORMETOWhitPackage's list shows, in the page's language
+        public string SerialNumber { get; set; }
+        public string Concept { get; set; }
+        public string ConceptEn { get; set; }
+        public string Reason { get { return System.Threading.Thread.CurrentThread.CurrentUICulture.Name.StartsWith("en") && !string.IsNullOrEmpty(ConceptEn) ? ConceptEn : Concept; } }
     }
 }

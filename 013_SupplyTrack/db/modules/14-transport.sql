@@ -387,7 +387,7 @@ BEGIN
     LEFT JOIN GT_UBICACIONES le ON le.IdUbicacion = idUbicacionEmbarcador LEFT JOIN GT_ENTIDADES ee ON ee.IdEntidad = le.IdEntidad
     LEFT JOIN GT_UBICACIONES lr ON lr.IdUbicacion = idUbicacionReceptor LEFT JOIN GT_ENTIDADES er ON er.IdEntidad = lr.IdEntidad
   WHERE d.IdDocumentoTransporte = idDocumentoTransporte;
-  SELECT p.IdPackingList, p.PackingListNumber, p.EquipmentNumber, c.Nombre AS Equipo, p.SerialNumber, p.Plates,
+  SELECT p.IdPackingList, p.PackingListNumber, p.EquipmentNumber, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Equipo, p.SerialNumber, p.Plates,
          CAST(NULL AS CHAR(50)) AS Volumen
   FROM ST_PackingList p LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = p.IdEquipmentType
   WHERE p.IdTransportDocument = idDocumentoTransporte AND p.Active = 1 ORDER BY p.IdPackingList;
@@ -398,7 +398,8 @@ BEGIN
       LEFT JOIN ST_Port o ON o.IdPort = v.IdPuerto
     WHERE d.IdDocumentoTransporte = idDocumentoTransporte ORDER BY v.Orden;
   ELSE
-    SELECT l.IdPackingList, pa.NumeroParteCompania AS NumeroParte, pa.DescParte AS Descripcion, l.Quantity AS Cantidad
+    SELECT l.IdPackingList, pa.NumeroParteCompania AS NumeroParte,
+           CASE WHEN culture LIKE 'en%' THEN COALESCE(pa.DescParteIngles, pa.DescParte) ELSE pa.DescParte END AS Descripcion, l.Quantity AS Cantidad
     FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList LEFT JOIN Parte pa ON pa.IdParte = l.IdPart
     WHERE p.IdTransportDocument = idDocumentoTransporte AND p.Active = 1 ORDER BY l.IdPackingList, l.IdPackingListDetail;
   END IF;
@@ -411,7 +412,8 @@ BEGIN
   SELECT d.IdDocumentoTransporte, d.Guia1, d.TipoTransporte, d.FechaSalida, d.FechaETA
   FROM ST_PackingList p JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = p.IdTransportDocument
   WHERE p.IdPackingList = idPackingList;
-  SELECT p.IdPackingList, p.PackingListNumber, p.EquipmentNumber, c.Nombre AS Equipo, p.SerialNumber, p.Brand, p.Plates,
+  SELECT p.IdPackingList, p.PackingListNumber, p.EquipmentNumber, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Equipo,
+         p.SerialNumber, p.Brand, p.Plates,
          p.Driver, t.RazonSocial AS Transportista
   FROM ST_PackingList p LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = p.IdEquipmentType
     LEFT JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = p.IdTransportDocument

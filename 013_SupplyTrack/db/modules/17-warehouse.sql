@@ -382,7 +382,8 @@ INSERT IGNORE INTO ST_Inventory (IdInventory, IdCompany, IdLocation, IdPart, IdS
 -- their packing list line (shipped quantity, packages, vehicle), transport document, invoice, part, supplier and the
 -- reception's pedimento, by the filter's searches (ids NULL or not above 0: any; the release, that the invoice line was
 -- billed on: ST_FacturaXOrdenCompra), the cross dock (the cargo release that took the line: ST_RelCargoReleaseDetailReceptionDetail),
--- the pedimento number (GALDARIONumber: the reception's) and dates (text as the page gives them)
+-- the pedimento number (GALDARIONumber: the reception's) and dates (text as the page gives them); each line with the number of
+-- its release and of its cross dock, found the same ways
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_WMSCrossDockReport(IN IdCompany INT, IN IdOrdenCompra INT, IN IdRelease INT, IN IdInvoice INT,
   IN IdPart INT, IN IdTransportD INT, IN IdReception INT, IN Serie VARCHAR(50), IN InvoiceDate VARCHAR(40), IN StartDate VARCHAR(40),
@@ -392,7 +393,12 @@ CREATE OR REPLACE PROCEDURE ST_WMSCrossDockReport(IN IdCompany INT, IN IdOrdenCo
 BEGIN
   SELECT r.Number AS ReceptionNumber, u.Descripcion AS Location, r.Date AS ReceptionDate, r.Login AS Received,
          dt.Guia1 AS TransportDocument, rd.QuantityCUM AS QuantityReceived, pl.Bultos AS Packages, s.RazonSocial AS Supplier,
-         o.NumeroOrden AS `Order`, NULL AS `Release`, NULL AS CrossDockNumber, f.NumeroFactura AS Invoice,
+         o.NumeroOrden AS `Order`,
+         (SELECT MIN(rl.Number) FROM ST_FacturaXOrdenCompra x JOIN ST_ReleaseDetail d ON d.IdReleaseDetail = x.IdReleaseDetail
+            JOIN ST_Release rl ON rl.IdRelease = d.IdRelease WHERE x.IdDetalleFactura = pld.IdDetalleFactura) AS `Release`,
+         (SELECT MIN(cr.Number) FROM ST_RelCargoReleaseDetailReceptionDetail x JOIN CargoReleaseDetail d ON d.IdCargoReleaseDetail = x.IdCargoReleaseDetail
+            JOIN CargoRelease cr ON cr.IdCargoRelease = d.IdCargoRelease WHERE x.IdReceptionDetail = rd.IdReceptionDetail) AS CrossDockNumber,
+         f.NumeroFactura AS Invoice,
          pa.NumeroParteCompania AS PartNumber,
          CASE WHEN Culture LIKE 'en%' THEN COALESCE(pa.DescParteIngles, pa.DescParte) ELSE pa.DescParte END AS DescriptionMaterial,
          um.Codigo AS CUM, pld.Quantity AS QuantityShipped,
