@@ -162,7 +162,7 @@ namespace CrystalDecisions.CrystalReports.Engine
             {
                 writer.WriteStartElement("parameter");
                 writer.WriteAttributeString("name", field.Name);
-                writer.WriteString(Convert.ToString(field.Value, CultureInfo.InvariantCulture));
+                writer.WriteString(Convert.ToString(field.Value, CultureInfo.CurrentCulture));
                 writer.WriteEndElement();
             }
             for (int t = 0; t < Database.Tables.Count; t++)
@@ -177,7 +177,7 @@ namespace CrystalDecisions.CrystalReports.Engine
                     {
                         writer.WriteStartElement("column");
                         writer.WriteAttributeString("name", column.ColumnName);
-                        writer.WriteString(Convert.ToString(row[column], CultureInfo.InvariantCulture));
+                        writer.WriteString(Convert.ToString(row[column], CultureInfo.CurrentCulture));
                         writer.WriteEndElement();
                     }
                     writer.WriteEndElement();

@@ -246,7 +246,8 @@ namespace Vucem.Server
                               ?? Child(Element(comprobante, "factura"), "numeroFactura") ?? string.Empty
                 };
                 foreach (var required in new[] { "tipoOperacion", "patenteAduanal", "fechaExpedicion", "tipoFigura", "firmaElectronica", "emisor", "destinatario" })
-                    if (Element(comprobante, required) == null && Element(Element(comprobante, "facturas"), required) == null)
+                    if (Element(comprobante, required) == null && Element(Element(comprobante, "facturas"), required) == null
+                        && !(required == "destinatario" && request.Name.LocalName == "solicitarRecibirRelacionFacturasIAServicio" && Child(comprobante, "tipoOperacion") != "TOCE.IMP"))
                         resultado.Errores.Add("El elemento " + required + " es requerido.");
                 var firma = Element(comprobante, "firmaElectronica");
                 if (firma != null && (string.IsNullOrEmpty(Child(firma, "firma")) || string.IsNullOrEmpty(Child(firma, "certificado")) || string.IsNullOrEmpty(Child(firma, "cadenaOriginal"))))

@@ -922,7 +922,7 @@ BEGIN
       WHERE f.IdAccount = idCuenta AND s.OperationDate < desde ORDER BY s.OperationDate DESC, s.IdBankStatement DESC LIMIT 1), 0);
   SELECT c.IdCuenta, c.NumeroCuenta AS Cuenta_NumeroCuenta, CASE WHEN culture LIKE 'en%' THEN COALESCE(b.Name, b.Nombre) ELSE b.Nombre END AS Cuenta_Banco,
          e.RazonSocial AS Cuenta_Entidad,
-         saldo AS Cuenta_SaldoInicial, desde AS FechaInicial, hasta AS FechaFinal
+         saldo AS Cuenta_SaldoInicial, desde AS FechaInicial, hasta AS FechaFinal, CAST(NULL AS CHAR(200)) AS Periodo
   FROM ST_CuentasBancarias c LEFT JOIN GT_CATALOGOS b ON b.IdCatalogo = c.IdBanco LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = c.IdEntidad
   WHERE c.IdCuenta = idCuenta AND (idCompania IS NULL OR c.IdEntidad = idCompania OR e.IdEntidadP = idCompania);
   SELECT desde AS Fecha, NULL AS Referencia, CASE WHEN culture LIKE 'en%' THEN 'Opening balance' ELSE 'Saldo inicial' END AS Descripcion,

@@ -278,13 +278,14 @@ BEGIN
     f.Impuestos, f.Fletes, f.Total, f.ValorDolar, f.Observaciones, f.EDocument AS COVE,
     c.RazonSocial AS Compania, c.RFC AS CompaniaRFC, c.Dir1 AS CompaniaDireccion,
     p.RazonSocial AS Proveedor, p.RFC AS Proveedor_RFC, p.Dir1 AS Proveedor_Direccion, p.Ciudad AS Proveedor_Ciudad, p.Estado AS Proveedor_Estado,
-    p.Pais AS Proveedor_Pais, cl.RazonSocial AS Cliente, cl.RFC AS Cliente_RFC, cl.Dir1 AS Cliente_Direccion, cl.Ciudad AS Cliente_Ciudad,
-    cl.Estado AS Cliente_Estado, cl.Pais AS Cliente_Pais, u.Descripcion AS DeliverTo, u.Domicilio AS DeliverTo_Direccion,
+    p.Pais AS Proveedor_Pais, cl.RazonSocial AS Cliente, cl.RFC AS Cliente_RFC, COALESCE(cu.Domicilio, cl.Dir1) AS Cliente_Direccion, COALESCE(cu.Ciudad, cl.Ciudad) AS Cliente_Ciudad,
+    COALESCE(cu.Estado, cl.Estado) AS Cliente_Estado, COALESCE(IF(culture LIKE 'en%', COALESCE(cp.Name, cp.Nombre), cp.Nombre), cl.Pais) AS Cliente_Pais, u.Descripcion AS DeliverTo, u.Domicilio AS DeliverTo_Direccion,
     u.Ciudad AS DeliverTo_Ciudad, u.Estado AS DeliverTo_Estado, culture AS culture
   FROM Factura f
     LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = f.IdCompania
     LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = f.IdProveedor
     LEFT JOIN GT_ENTIDADES cl ON cl.IdEntidad = f.IdCliente
+    LEFT JOIN GT_UBICACIONES cu ON cu.IdUbicacion = f.IdUbicacionCliente LEFT JOIN GT_CATALOGOS cp ON cp.IdCatalogo = cu.IdPais
     LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = CASE WHEN originalDestination = 1 THEN COALESCE(f.IdUbicacionCliente, f.IdUbicacion)
                                                        ELSE f.IdUbicacion END
     LEFT JOIN CatCurrency m ON m.IdCatalog = f.IdMoneda
@@ -295,15 +296,20 @@ END //
 CREATE OR REPLACE PROCEDURE ST_FacturaImpresionDetalle(IN idFactura INT, IN culture VARCHAR(10))
 BEGIN
   SELECT d.IdDetalleFactura, d.Item, x.NumeroParteCompania AS NumeroParte,
-    CASE WHEN culture LIKE 'en%' THEN COALESCE(d.DescripcionEN, x.DescParteIngles, d.Descripcion, x.DescParte)
-         ELSE COALESCE(d.Descripcion, x.DescParte) END AS Descripcion,
-    COALESCE(fr.Fraccion, x.Fraccion) AS Fraccion, d.CantidadUMC, u.Nombre AS UMC, d.PrecioUnitario, d.Importe, d.Impuesto, d.Total,
+    CASE WHEN culture LIKE 'en%' THEN COALESCE(NULLIF(d.DescripcionEN, ''), x.DescParteIngles, NULLIF(d.Descripcion, ''), x.DescParte)
+         ELSE COALESCE(NULLIF(d.Descripcion, ''), x.DescParte) END AS Descripcion,
+    COALESCE(fr.Fraccion, x.Fraccion) AS Fraccion, d.CantidadUMC, IF(culture LIKE 'en%', COALESCE(u.Name, u.Nombre), u.Nombre) AS UMC, d.PrecioUnitario, d.Importe, d.Impuesto, d.Total,
     d.NetWeight AS PesoNeto, d.IdDetalleFactura AS IdDetalle, (SELECT GROUP_CONCAT(DISTINCT o.NumeroOrden ORDER BY o.NumeroOrden SEPARATOR ', ')
       FROM ST_FacturaXOrdenCompra xo JOIN ST_PartesXOrdenCompra po ON po.IdPartesXOrdenCompra = xo.IdPartesXOrdenCompra
       JOIN ST_OrdenCompra o ON o.IdOrden = po.IdOrden WHERE xo.IdDetalleFactura = d.IdDetalleFactura) AS Orden_Anexo
   FROM FacturaDetalle d LEFT JOIN Parte x ON x.IdParte = d.IdParte LEFT JOIN GT_Fracciones fr ON fr.IdFraccion = d.IdFraccion
     LEFT JOIN GT_CATALOGOS u ON u.IdCatalogo = d.IdUMC
-  WHERE d.IdFactura = idFactura ORDER BY d.Item;
+  WHERE d.IdFactura = idFactura
+  UNION ALL -- an SCM or service invoice's lines (InvoiceServiceDetail), by their service
+  SELECT s.IdInvoiceServiceDetail, s.Item, c.ServiceNumber, c.Name, NULL, s.Quantity, NULL, s.UnitaryPrice, s.Amount, s.Tax,
+    s.Total, 0, s.IdInvoiceServiceDetail, NULL
+  FROM InvoiceServiceDetail s LEFT JOIN CatService c ON c.IdService = s.IdService
+  WHERE s.IdInvoice = idFactura ORDER BY Item;
 END //
 -- clsFacturas.ConsultarDatosImpresion: header, extra charges, lines, serial numbers (none kept), the transport
 -- documents whose packing lists carry its lines, and its retentions
@@ -318,6 +324,27 @@ BEGIN
     JOIN ST_PackingList pl ON pl.IdPackingList = l.IdPackingList JOIN ST_DocumentoTransporte t ON t.IdDocumentoTransporte = pl.IdTransportDocument
   WHERE d.IdFactura = idFactura;
   SELECT r.Name AS Retencion, x.Amount FROM ST_RelRetentionInvoice x JOIN CatRetention r ON r.IdCatalog = x.IdRetention WHERE x.IdInvoice = idFactura;
+END //
+-- FacturaBLL.PrintCustomBrokerInvoice (Tipo F of an SCM invoice, forms "Custom broker invoice" and "SCM invoice extra
+-- charges"): header, taxes (Impuestos by tax; ImpuestosDetalle by tax and line when disaggregateTaxes), service lines,
+-- the pedimentos, transport documents and other invoices they bill (document types 1-2, 3 and 4), and its retentions
+CREATE OR REPLACE PROCEDURE ST_SelectCustomBrokerInvoicePrintData(IN idInvoice INT, IN culture VARCHAR(10), IN disaggregateTaxes TINYINT)
+BEGIN
+  CALL ST_FacturaImpresionEncabezado(idInvoice, culture, 0);
+  SELECT IF(disaggregateTaxes = 1, d.Item, NULL) AS Item, t.Name AS Impuesto, SUM(x.Importe) AS Importe
+  FROM InvoiceServiceDetail d JOIN ST_TaxXInvoiceDetail x ON x.IdFacturaDetalleServicio = d.IdInvoiceServiceDetail JOIN ST_Tax t ON t.IdTax = x.IdTax
+  WHERE d.IdInvoice = idInvoice GROUP BY IF(disaggregateTaxes = 1, d.Item, NULL), t.Name ORDER BY 1, 2;
+  CALL ST_FacturaImpresionDetalle(idInvoice, culture);
+  SELECT DISTINCT d.Item, p.IdPrepedimento, p.NumeroPedimento FROM InvoiceServiceDetail d
+    JOIN RelFacturaDetalleServicioDocumento r ON r.IdDetalleServicio = d.IdInvoiceServiceDetail AND r.Activo = 1 AND r.IdTipoDocumento IN (1, 2)
+    JOIN GT_Prepedimento p ON p.IdPrepedimento = r.IdDocumento WHERE d.IdInvoice = idInvoice;
+  SELECT DISTINCT d.Item, t.IdDocumentoTransporte, t.Guia1 FROM InvoiceServiceDetail d
+    JOIN RelFacturaDetalleServicioDocumento r ON r.IdDetalleServicio = d.IdInvoiceServiceDetail AND r.Activo = 1 AND r.IdTipoDocumento = 3
+    JOIN ST_DocumentoTransporte t ON t.IdDocumentoTransporte = r.IdDocumento WHERE d.IdInvoice = idInvoice;
+  SELECT DISTINCT d.Item, o.IdFactura, o.NumeroFactura FROM InvoiceServiceDetail d
+    JOIN RelFacturaDetalleServicioDocumento r ON r.IdDetalleServicio = d.IdInvoiceServiceDetail AND r.Activo = 1 AND r.IdTipoDocumento = 4
+    JOIN Factura o ON o.IdFactura = r.IdDocumento WHERE d.IdInvoice = idInvoice;
+  SELECT r.Name AS Retencion, x.Amount FROM ST_RelRetentionInvoice x JOIN CatRetention r ON r.IdCatalog = x.IdRetention WHERE x.IdInvoice = idInvoice;
 END //
 -- clsFacturas.ConsultarDatosImpresionAuditoria (Tipo AF): header, advances, service lines, the pedimentos that hold it,
 -- its documents (none kept), part lines, serial numbers, retentions, the quantities released and of max/min (none

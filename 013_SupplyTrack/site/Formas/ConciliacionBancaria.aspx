@@ -8,7 +8,7 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpFields" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="h1Titulo" runat="server"></div>
-    <asp:Button ID="btnPrintReport" Text="<%$ Resources:SupplyTrack, PrintReport %>" runat="server" Visible="false" />
+    <asp:Button ID="btnPrintReport" Text="<%$ Resources:SupplyTrack, PrintReport %>" runat="server" OnClick="Button1_Click" />
     <input type="hidden" id="txtIdCuenta" runat="server" ClientIDMode="Static" />
     <input type="text" id="txtCuenta" runat="server" ClientIDMode="Static" />
     <asp:Button ID="btnConsultarCuenta" Text="<%$ Resources:SupplyTrack, CheckAccount %>" runat="server" OnClick="btnConsultarCuenta_Click" CausesValidation="false" />

@@ -45,7 +45,7 @@
     <table><tr id="trNoDutiable" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, NonDutiable %>" /> <asp:CheckBox ID="cbNonDutiable" runat="server" />
     <table id="tblFiles" runat="server"><tr><td></td></tr></table>
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Files %>" /> <asp:CheckBoxList ID="cbFiles" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Files %>" /> <asp:CheckBoxList ID="cbFiles" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, Original %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Carrier %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, File %>" /><asp:ListItem Value="3" Text="<%$ Resources:SupplyTrack, Customs %>" /></asp:CheckBoxList>
     <table><tr id="trForm" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Form %>" /> <asp:DropDownList ID="ddlForm" runat="server" />
     <table id="tblPackingList" runat="server"><tr><td></td></tr></table>
