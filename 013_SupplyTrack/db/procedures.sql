@@ -787,13 +787,21 @@ BEGIN
   ORDER BY m.NumeroParteCompania, a.SalesOrder, a.SalesOrderItem;
 END //
 
--- ReporteOrdenCarga: a cargo order's header, its invoices and their totals
+-- ReporteOrdenCarga: a cargo order's header (with its ETA, freight type, cost and currency, transport, cargo and box type and
+-- transhipment, named in the culture's language), its invoices and their totals
 CREATE OR REPLACE PROCEDURE ST_ReporteOrdenCarga(IN IdOrdenCarga INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT o.CargoOrderNumber AS NumeroOrden, o.CargoOrderNumber AS CodigoBarras, e.RazonSocial AS Compania, o.Carrier AS Transportista,
          o.Operator AS Operador, o.PlatesVehicle AS Placas, o.EquipmentNumber AS Equipo, o.GuideNumber AS Guia,
          o.BillTo AS CobrarA, o.DeliverTo AS EntregarA, o.DeliverInstructions AS Instrucciones, o.CreationDate AS FechaCreacion,
-         o.OutDate AS FechaSalida
+         o.OutDate AS FechaSalida, o.ETA,
+         (SELECT IF(Culture LIKE 'en%', t.Description, t.Descripcion) FROM ST_FreightType t WHERE t.IdFreightType = o.IdFreightType) AS TipoFlete,
+         o.AmountFreight AS CostoFlete, (SELECT IF(Culture LIKE 'en%', c.Name, c.Nombre) FROM CatCurrency c WHERE c.IdCatalog = o.IdCurrency) AS MonedaFlete,
+         (SELECT IF(Culture LIKE 'en%', t.DescriptionEN, t.Description) FROM ST_ShipmentTransportType t
+          WHERE t.IdShipmentTransportType = o.IdShipmentTransportType) AS TipoTransporte,
+         (SELECT IF(Culture LIKE 'en%', t.Description, t.Descripcion) FROM ST_ChargeType t WHERE t.IdChargeType = o.IdCargoType) AS TipoCarga,
+         (SELECT IF(Culture LIKE 'en%', t.Description, t.Descripcion) FROM ST_TipoCaja t WHERE t.IdTipoCaja = o.IdBoxType) AS BoxType,
+         IF(o.Transbordo = 1, IF(Culture LIKE 'en%', 'Yes', 'Sí'), 'No') AS Transbordo
   FROM CargoOrder o JOIN GT_ENTIDADES e ON e.IdEntidad = o.IdCompany
   WHERE o.IdCargoOrder = IdOrdenCarga;
   SELECT d.NumeroFactura AS Factura, d.Bultos, d.PesoBruto, d.Valor

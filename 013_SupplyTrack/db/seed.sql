@@ -272,13 +272,13 @@ INSERT IGNORE INTO ST_MaxMinEvent (IdMaxMinEvent, IdCompany, IdPartModel, IdSupp
   (9101, 1, 9001, 9001, 9091, 9003, '2026-01-12', '2026-01-19', 200, 'P', 'admin'),
   (9102, 1, 9002, 9002, 9002, 9003, '2026-02-09', '2026-02-16', 350, 'P', 'admin');
 INSERT INTO ST_ShipmentTransportType (IdShipmentTransportType, CODE, Description, DescriptionEN) VALUES
-  (1, 'AIR', 'Aéreo', 'Air'), (2, 'SEA', 'Marítimo', 'Sea'), (3, 'LAND', 'Terrestre', 'Land')
-  ON DUPLICATE KEY UPDATE DescriptionEN = VALUES(DescriptionEN);
+  (1, 'LAND', 'Terrestre', 'Land'), (2, 'SEA', 'Marítimo', 'Sea'), (3, 'AIR', 'Aéreo', 'Air')
+  ON DUPLICATE KEY UPDATE CODE = VALUES(CODE), Description = VALUES(Description), DescriptionEN = VALUES(DescriptionEN);
 INSERT IGNORE INTO ST_Carrier3 (IdCarrier3, IdCompany, NombreCorto, Nombre, Tipo, UrlPage, Activo) VALUES
   (9101, 1, 'MAERSK', 'Maersk Line', 2, 'www.maersk.com', 1),
   (9102, 1, 'MSC', 'Mediterranean Shipping Company', 2, 'www.msc.com', 1),
-  (9103, 1, 'AEROMEX', 'Aeroméxico Cargo', 1, 'www.aeromexicocargo.com', 1),
-  (9104, 1, 'LUFTHANSA', 'Lufthansa Cargo', 1, 'www.lufthansa-cargo.com', 1);
+  (9103, 1, 'AEROMEX', 'Aeroméxico Cargo', 3, 'www.aeromexicocargo.com', 1),
+  (9104, 1, 'LUFTHANSA', 'Lufthansa Cargo', 3, 'www.lufthansa-cargo.com', 1);
 INSERT IGNORE INTO ST_Ship (IdShip, IdCarrier3, ShipName) VALUES
   (9101, 9101, 'MAERSK ESSEN'), (9102, 9102, 'MSC OSCAR');
 INSERT IGNORE INTO GT_Tabulador (IdTabulador, NumReferencia, IdEntidad, IdProveedorTransporte, IdMoneda, TiempoTransito, UMTiempo, MontoMinimo, Fecha, Activo, Valida, CreadoPor) VALUES

@@ -384,9 +384,9 @@ DELIMITER ;
 INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, IdOfficeLocation, IdCustomsBroker, OperationType, CreatedDate) VALUES
   (1601, 'TR-1601', 1, 9003, 9103, 'I', '2026-12-01 09:00');
 INSERT IGNORE INTO ST_ShipmentTraficoPEPO (IdShipmentTraficoPEPO, IdShipmentTrafico, CarrierName, IdShipmentTransportType, Linea1) VALUES
-  (1601, 1601, 'Transportes del Norte', 3, 'Transportes del Norte');
+  (1601, 1601, 'Transportes del Norte', 1, 'Transportes del Norte');
 INSERT IGNORE INTO ST_ShipmentTraficoPOPD (IdShipmentTraficoPOPD, IdShipmentTrafico, IdShipmentTransportType, Linea1) VALUES
-  (1601, 1601, 3, 'Transportes del Norte');
+  (1601, 1601, 1, 'Transportes del Norte');
 INSERT IGNORE INTO ST_ShipmentEquipment (IdShipmentEquipment, IdShipmentTrafico, EquipmentNumber, IdEquipmentType) VALUES
   (1601, 1601, 'TRLR1601', 1);
 INSERT IGNORE INTO ST_PortEntry (IdPortEntry, IdCompany, IdShipmentTrafico, Number, Reference, ArrivalDate, IdReceivedBy) VALUES

@@ -497,6 +497,8 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SimulateResponseForCOVE TINYINT(1)
 -- the invoices PRO-10911/10912 (supplier Aceros del Norte to the company) are issued and received in Mexico: the COVE's
 -- issuer and addressee countries (FacturaCongelado)
 UPDATE Factura SET EmisorIdPais = 193, ReceptorIdPais = 193 WHERE IdFactura IN (10911, 10912) AND EmisorIdPais IS NULL;
+-- the VUCEM keys of the seeded units of measure (Pop_CoveCode's): the COVE's lines carry their unit by it
+INSERT IGNORE INTO ST_COVEMeasurementUnit (IdCatalogo, ClaveUM) VALUES (70701, 'KGM'), (70702, 'LBR'), (70703, 'H87');
 -- the units of measure (domain 15) Pag_CatalogoRegla8va lists name themselves with their description: none is NULL
 UPDATE GT_CATALOGOS SET Descripcion = COALESCE(Descripcion, ''), Description = COALESCE(Description, '')
 WHERE IdDominio = 15 AND (Descripcion IS NULL OR Description IS NULL);

@@ -887,12 +887,12 @@ INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdComp
   (61301, 'TR-61301', 1, 9001, 'I', 'I', '8', 0, '2026-11-02'), (61302, 'TR-61302', 1, 9001, 'I', 'I', '5', 1, '2026-11-20');
 INSERT IGNORE INTO ST_ShipmentTraficoPEPO (IdShipmentTraficoPEPO, IdShipmentTrafico, CarrierName, BLMasterGuide, BLHouseGuide,
   IdShippingPoint, ShipmentDate, IdShipmentTransportType, IdOriginPort) VALUES
-  (61301, 61301, 'Transportes del Norte', 'BL-61301', 'HB-61301', 1503, '2026-11-03 10:00', 3, 1503),
-  (61302, 61302, 'Transportes del Norte', 'BL-61302', NULL, 1503, '2026-11-21 09:00', 3, 1503);
+  (61301, 61301, 'Transportes del Norte', 'BL-61301', 'HB-61301', 1503, '2026-11-03 10:00', 1, 1503),
+  (61302, 61302, 'Transportes del Norte', 'BL-61302', NULL, 1503, '2026-11-21 09:00', 1, 1503);
 INSERT IGNORE INTO ST_ShipmentTraficoPOPD (IdShipmentTraficoPOPD, IdShipmentTrafico, IdDestinationPort, ETA, DateArrivalPort,
   IdShipmentTransportType, Linea1) VALUES
-  (61301, 61301, 1501, '2026-11-04 08:00', '2026-11-04 09:30', 3, 'Transportes del Norte'),
-  (61302, 61302, 1501, '2026-11-22 08:00', NULL, 3, 'Transportes del Norte');
+  (61301, 61301, 1501, '2026-11-04 08:00', '2026-11-04 09:30', 1, 'Transportes del Norte'),
+  (61302, 61302, 1501, '2026-11-22 08:00', NULL, 1, 'Transportes del Norte');
 INSERT IGNORE INTO ST_ShipmentEquipment (IdShipmentEquipment, IdShipmentTrafico, IdShipmentTraficoPEPO, IdShipmentTraficoPOPD,
   EquipmentNumber, IdEquipmentType) VALUES (61301, 61301, 61301, 61301, 'TRL-61301', 2);
 INSERT IGNORE INTO ST_PortEntry (IdPortEntry, IdCompany, IdShipmentTrafico, Number, Reference, ArrivalDate, IdReceivedBy) VALUES
@@ -905,7 +905,7 @@ INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShip
   (61301, 61301, 9001, 'OC-61301');
 INSERT IGNORE INTO CargoOrder (IdCargoOrder, IdCompany, CargoOrderNumber, OperationType, IdShipmentTransportType, Carrier,
   EquipmentNumber, GuideNumber, IdDestinoFinal, CreationDate, OutDate) VALUES
-  (61301, 1, 'CO-61301', '1', 3, 'Transportes del Norte', 'TRL-61301', 'G-61301', 1, '2026-11-06', '2026-11-06');
+  (61301, 1, 'CO-61301', '1', 1, 'Transportes del Norte', 'TRL-61301', 'G-61301', 1, '2026-11-06', '2026-11-06');
 INSERT IGNORE INTO ST_ShipmentTraficoPDADF (IdShipmentTraficoPDADF, IdShipmentTrafico, IdPortEntryDetail, IdCargoOrder,
   ReceiptDate, ReceivedBy) VALUES (61301, 61301, 61301, 61301, '2026-11-07 12:00', 'Almacén Planta Monterrey');
 -- ==== ha: ReleaseHeaderDetail.AddReleaseHeaderDetail for an order line that has no release yet: the service first makes

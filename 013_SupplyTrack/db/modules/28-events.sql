@@ -1009,7 +1009,7 @@ INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdComp
 INSERT IGNORE INTO ST_ShipmentTraficoPEPO (IdShipmentTraficoPEPO, IdShipmentTrafico, CarrierName, ShipmentDate, ArrivalPOSDate)
   VALUES (54000, 54000, 'Transportes del Norte', '2026-12-01 10:00', '2026-12-02 08:00');
 INSERT IGNORE INTO ST_ShipmentTraficoPOPD (IdShipmentTraficoPOPD, IdShipmentTrafico, ETA, DepartureDate, DateArrivalPort,
-  IdShipmentTransportType, Linea1) VALUES (54000, 54000, '2026-12-03 08:00', '2026-12-02 18:00', '2026-12-03 09:00', 3, 'Transportes del Norte');
+  IdShipmentTransportType, Linea1) VALUES (54000, 54000, '2026-12-03 08:00', '2026-12-02 18:00', '2026-12-03 09:00', 1, 'Transportes del Norte');
 INSERT IGNORE INTO ST_ShipmentTraficoPDADespacho (IdShipmentTraficoPDADespacho, IdShipmentTrafico, PrevioDate, DispatchAppointment)
   VALUES (54000, 54000, '2026-12-04 10:00', '2026-12-05 08:00');
 INSERT IGNORE INTO ST_PortEntry (IdPortEntry, IdCompany, IdShipmentTrafico, Number, Reference, ArrivalDate, IdReceivedBy) VALUES
@@ -1025,7 +1025,7 @@ INSERT IGNORE INTO ST_PortEntryDetail (IdPortEntryDetail, IdPortEntry, Item, Ori
   (54000, 54000, 1, 1, 2702, 4, 1, 54000, 54000), (54001, 54000, 2, 2, 2702, 6, 1, 54000, 54000);
 INSERT IGNORE INTO CargoOrder (IdCargoOrder, IdCompany, CargoOrderNumber, OperationType, IdShipmentTransportType, Carrier,
   EquipmentNumber, GuideNumber, IdDestinoFinal, CreationDate, OutDate) VALUES
-  (54000, 1, 'CO-54000', '1', 3, 'Transportes del Norte', 'TRL-54000', 'G-54000', 1, '2026-12-05', '2026-12-05');
+  (54000, 1, 'CO-54000', '1', 1, 'Transportes del Norte', 'TRL-54000', 'G-54000', 1, '2026-12-05', '2026-12-05');
 INSERT IGNORE INTO ST_ShipmentTraficoPDADF (IdShipmentTraficoPDADF, IdShipmentTrafico, IdPortEntryDetail, IdCargoOrder)
   VALUES (54000, 54000, 54000, 54000);
 

@@ -41,10 +41,10 @@
             <asp:DropDownList ID="ddpDocumentType" runat="server" />
             <uc:SupplyTrackAutoCompleteUserName ID="txtLoginResponsible" runat="server" WebServiceType="User" />
         </asp:PlaceHolder>
-        <asp:ImageButton ID="btnEdit" runat="server" OnClick="btnEdit_OnClick" CausesValidation="false" />
-        <asp:ImageButton ID="btnUpdate" runat="server" OnClick="btnUpdate_OnClick" CausesValidation="false" />
-        <asp:ImageButton ID="btCancel" runat="server" OnClick="btCancel_OnClick" CausesValidation="false" />
-        <asp:ImageButton ID="btnDelete" runat="server" OnClick="btnDelete_OnClick" CausesValidation="false" />
+        <asp:ImageButton ID="btnEdit" ImageUrl="~/WEB/Images/pencil_Edit.png" AlternateText="<%$ Resources:SupplyTrack, Edit %>" ToolTip="<%$ Resources:SupplyTrack, Edit %>" runat="server" OnClick="btnEdit_OnClick" CausesValidation="false" />
+        <asp:ImageButton ID="btnUpdate" ImageUrl="~/WEB/Images/icons/ST-icon-apply.png" AlternateText="<%$ Resources:SupplyTrack, Update %>" ToolTip="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdate_OnClick" CausesValidation="false" />
+        <asp:ImageButton ID="btCancel" ImageUrl="~/WEB/Images/icons/ST-icon-cancel.png" AlternateText="<%$ Resources:SupplyTrack, Cancel %>" ToolTip="<%$ Resources:SupplyTrack, Cancel %>" runat="server" OnClick="btCancel_OnClick" CausesValidation="false" />
+        <asp:ImageButton ID="btnDelete" ImageUrl="~/WEB/Images/icons/ST-icon-delete.png" AlternateText="<%$ Resources:SupplyTrack, Delete %>" ToolTip="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_OnClick" CausesValidation="false" />
         <asp:PlaceHolder ID="plhMilestonConfigurationDetail" runat="server">
         <uc:SectionPanel ID="spNotification" runat="server" OnLoadContent="notification_LoadContent"><Content>
             <st:RowIndexGridView ID="grdNotification" runat="server" AutoGenerateColumns="false" ShowFooter="true"
@@ -77,9 +77,9 @@
                         <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:DropDownList ID="ddpAddActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
-                        <ItemTemplate><asp:ImageButton ID="btnEdit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:ImageButton ID="btnDelete" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdNotificationRecipient") %>' CausesValidation="false" /></ItemTemplate>
-                        <EditItemTemplate><asp:Button ID="btnApplyItem" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" CommandName="Update" CommandArgument='<%# Eval("IdNotificationRecipient") %>' CausesValidation="false" /><asp:ImageButton ID="btnCancelItem" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
-                        <FooterTemplate><asp:ImageButton ID="btnAddItem" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
+                        <ItemTemplate><asp:ImageButton ID="btnEdit" ImageUrl="~/WEB/Images/pencil_Edit.png" AlternateText="<%$ Resources:SupplyTrack, Edit %>" ToolTip="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" CausesValidation="false" /><asp:ImageButton ID="btnDelete" ImageUrl="~/WEB/Images/icons/ST-icon-delete.png" AlternateText="<%$ Resources:SupplyTrack, Delete %>" ToolTip="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdNotificationRecipient") %>' CausesValidation="false" /></ItemTemplate>
+                        <EditItemTemplate><asp:Button ID="btnApplyItem" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" CommandName="Update" CommandArgument='<%# Eval("IdNotificationRecipient") %>' CausesValidation="false" /><asp:ImageButton ID="btnCancelItem" ImageUrl="~/WEB/Images/icons/ST-icon-cancel.png" AlternateText="<%$ Resources:SupplyTrack, Cancel %>" ToolTip="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                        <FooterTemplate><asp:ImageButton ID="btnAddItem" ImageUrl="~/WEB/Images/plus_gray.png" AlternateText="<%$ Resources:SupplyTrack, Add %>" ToolTip="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
                     </asp:TemplateField>
                 </Columns>
             </st:RowIndexGridView>
@@ -105,9 +105,9 @@
                         <FooterTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, IsDefault %>" /> <asp:DropDownList ID="ddpAddIsDefault" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
-                        <ItemTemplate><asp:ImageButton ID="btnExceptionEdit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:ImageButton ID="btnExceptionDelete" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdMilestoneConfigCause") %>' CausesValidation="false" /></ItemTemplate>
-                        <EditItemTemplate><asp:ImageButton ID="btnExceptionApplyItem" runat="server" CommandName="Update" CausesValidation="false" /><asp:ImageButton ID="btnExceptionCancel" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
-                        <FooterTemplate><asp:ImageButton ID="btnExceptionAdd" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
+                        <ItemTemplate><asp:ImageButton ID="btnExceptionEdit" ImageUrl="~/WEB/Images/pencil_Edit.png" AlternateText="<%$ Resources:SupplyTrack, Edit %>" ToolTip="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" CausesValidation="false" /><asp:ImageButton ID="btnExceptionDelete" ImageUrl="~/WEB/Images/icons/ST-icon-delete.png" AlternateText="<%$ Resources:SupplyTrack, Delete %>" ToolTip="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdMilestoneConfigCause") %>' CausesValidation="false" /></ItemTemplate>
+                        <EditItemTemplate><asp:ImageButton ID="btnExceptionApplyItem" ImageUrl="~/WEB/Images/icons/ST-icon-apply.png" AlternateText="<%$ Resources:SupplyTrack, Update %>" ToolTip="<%$ Resources:SupplyTrack, Update %>" runat="server" CommandName="Update" CausesValidation="false" /><asp:ImageButton ID="btnExceptionCancel" ImageUrl="~/WEB/Images/icons/ST-icon-cancel.png" AlternateText="<%$ Resources:SupplyTrack, Cancel %>" ToolTip="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                        <FooterTemplate><asp:ImageButton ID="btnExceptionAdd" ImageUrl="~/WEB/Images/plus_gray.png" AlternateText="<%$ Resources:SupplyTrack, Add %>" ToolTip="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
                     </asp:TemplateField>
                 </Columns>
             </st:RowIndexGridView>
@@ -129,9 +129,9 @@
                         <EditItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:DropDownList ID="ddpEventActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfEventActive" runat="server" Value='<%# Eval("Active") %>' /></EditItemTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField>
-                        <ItemTemplate><asp:ImageButton ID="btnEventEdit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:ImageButton ID="btnEventDelete" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdBusinessEvent") %>' CausesValidation="false" /></ItemTemplate>
-                        <EditItemTemplate><asp:Button ID="btnEventApplyItem" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" CommandName="Update" CausesValidation="false" /><asp:ImageButton ID="btnEventCancel" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
-                        <FooterTemplate><asp:ImageButton ID="btnEventAdd" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
+                        <ItemTemplate><asp:ImageButton ID="btnEventEdit" ImageUrl="~/WEB/Images/pencil_Edit.png" AlternateText="<%$ Resources:SupplyTrack, Edit %>" ToolTip="<%$ Resources:SupplyTrack, Edit %>" runat="server" CommandName="Edit" CausesValidation="false" /><asp:ImageButton ID="btnEventDelete" ImageUrl="~/WEB/Images/icons/ST-icon-delete.png" AlternateText="<%$ Resources:SupplyTrack, Delete %>" ToolTip="<%$ Resources:SupplyTrack, Delete %>" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdBusinessEvent") %>' CausesValidation="false" /></ItemTemplate>
+                        <EditItemTemplate><asp:Button ID="btnEventApplyItem" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" CommandName="Update" CausesValidation="false" /><asp:ImageButton ID="btnEventCancel" ImageUrl="~/WEB/Images/icons/ST-icon-cancel.png" AlternateText="<%$ Resources:SupplyTrack, Cancel %>" ToolTip="<%$ Resources:SupplyTrack, Cancel %>" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                        <FooterTemplate><asp:ImageButton ID="btnEventAdd" ImageUrl="~/WEB/Images/plus_gray.png" AlternateText="<%$ Resources:SupplyTrack, Add %>" ToolTip="<%$ Resources:SupplyTrack, Add %>" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
                     </asp:TemplateField>
                 </Columns>
             </st:RowIndexGridView>
@@ -153,7 +153,7 @@
     <asp:DropDownList ID="ddpInsertStatus" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DocumentType %>" /> <asp:DropDownList ID="ddpInsertDocumentType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, LoginResponsible %>" /> <uc:SupplyTrackAutoCompleteUserName ID="txtInsertLoginResponsible" runat="server" WebServiceType="User" />
-    <asp:ImageButton ID="btnInsert" runat="server" OnClick="btnInsert_OnClick" />
+    <asp:ImageButton ID="btnInsert" ImageUrl="~/WEB/Images/plus_gray.png" AlternateText="<%$ Resources:SupplyTrack, Insert %>" ToolTip="<%$ Resources:SupplyTrack, Insert %>" runat="server" OnClick="btnInsert_OnClick" />
     <asp:Button ID="btnDownloadLayout" Text="<%$ Resources:SupplyTrack, DownloadLayout %>" runat="server" OnClick="btnDownloadLayout_Click" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UploadFile %>" /> <asp:FileUpload ID="btnUploadFile" runat="server" />
     <asp:Button ID="btnUploadLayout" Text="<%$ Resources:SupplyTrack, UploadLayout %>" runat="server" OnClick="btnUploadLayout_Click" />

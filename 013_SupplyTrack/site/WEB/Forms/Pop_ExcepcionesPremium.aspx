@@ -3,6 +3,19 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchEntity" Src="~/WEB/UserControls/SupplyTrackSearchEntity.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchQuote" Src="~/WEB/UserControls/SupplyTrackSearchQuote.ascx" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<script runat="server">
+    // its code-behind is a plain Page that sets the user's culture in Page_Load, after the captions above were read: the
+    // signed-in user's culture (Session["culture"]) before the controls are built, as Pag_CompanyCertification's
+    protected override void InitializeCulture()
+    {
+        if (Session["culture"] is string)
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture((string)Session["culture"]);
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo((string)Session["culture"]);
+        }
+        base.InitializeCulture();
+    }
+</script>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:Label ID="lblEncabezado" runat="server" />

@@ -1,0 +1,1 @@
+../../WEB/Forms/Pop_SearchDetailsCargorelease.aspx
