@@ -371,7 +371,11 @@ END //
 CREATE OR REPLACE PROCEDURE ST_AVCReport(IN culture VARCHAR(10), IN IdAVC INT)
 BEGIN
   SELECT a.IdAVC, a.NumeroAVC AS FolioAVC, a.FechaEmision AS EmisionDate, a.NumeroAVC AS CodigoBarras,
-         CAST('' AS CHAR(500)) AS CodigoBarrasURL, a.ClaveAduana AS Aduana, a.TipoOperacion AS OperationType,
+         CAST('' AS CHAR(500)) AS CodigoBarrasURL,
+         COALESCE(a.ClaveAduana, (SELECT c.StringVar1 FROM GT_CATALOGOS c WHERE c.IdCatalogo = a.IdAduana)) AS Aduana,
+         CASE WHEN a.TipoOperacion IN ('1', 'Importación', 'Importacion') THEN IF(culture LIKE 'en%', 'Import', 'Importación')
+              WHEN a.TipoOperacion IN ('2', 'Exportación', 'Exportacion') THEN IF(culture LIKE 'en%', 'Export', 'Exportación')
+              ELSE a.TipoOperacion END AS OperationType,
          COALESCE(CASE WHEN culture LIKE 'en%' THEN COALESCE(td.Description, td.Descripcion) ELSE td.Descripcion END, a.TipoDocumento) AS DocumentType,
          COALESCE(CASE WHEN culture LIKE 'en%' THEN COALESCE(mc.Description, mc.Descripcion) ELSE mc.Descripcion END, a.ModalidadCruce) AS ModalidadCruce, CONCAT(COALESCE(a.TAG, ''), ' / ', COALESCE(a.NumeroGafete, '')) AS TAGUniqueBadge,
          a.Contenedor AS Containers, a.Candados AS Seals, a.NumeroPedimento AS InformationDocType, a.CartaPorte AS FolioFiscal,

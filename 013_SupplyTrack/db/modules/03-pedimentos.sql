@@ -1501,7 +1501,8 @@ CREATE OR REPLACE PROCEDURE ST_GetRemesa(IN IdPrepedimento INT)
 BEGIN
   SELECT r.IdRemesa, r.IdPrepedimento, r.Number, r.FechaRemesa AS DateCreation,
          (SELECT GROUP_CONCAT(c.Container SEPARATOR '/') FROM ST_Container c WHERE c.IdRemesa = r.IdRemesa AND c.Active = 1) AS Containers,
-         r.IdentificadorTransporte, r.Bundles, r.PesoBruto, r.IdRecintoFiscalizado, CAST(NULL AS CHAR(100)) AS RecintoFiscalizado,
+         r.IdentificadorTransporte, r.Bundles, r.PesoBruto, r.IdRecintoFiscalizado,
+         (SELECT CONCAT(f.Clave, ' - ', COALESCE(f.Nombre, '')) FROM GT_RecintoFiscalizado f WHERE f.IdRecintoFiscalizado = r.IdRecintoFiscalizado) AS RecintoFiscalizado,
          IF(r.SentCustomBroker = 1, 'true', 'false') AS SentCustomBroker, r.EDocument, r.Comments, r.BrandsNumbersBulks,
          r.AgregarComentarioFactura = 1 AS AgregarComentarioFactura
   FROM GT_Remesa r WHERE r.IdPrepedimento = IdPrepedimento ORDER BY r.Number, r.IdRemesa;

@@ -1426,12 +1426,14 @@ BEGIN
   END IF;
   IF vIdPed IS NULL AND vIdSAT IS NOT NULL AND CommitChanges = 1 THEN
     INSERT INTO GT_Prepedimento (IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago, NumeroPedimento,
-        IdAduanaDespacho, ClaveAduana, IdPatente, Patente, IdEntidadOperacion, IdUbicacionPedimento, Activo, CreatedBy, CreationDate)
+        IdAduanaDespacho, ClaveAduana, IdPatente, Patente, IdEntidadOperacion, IdUbicacionPedimento, Activo, CreatedBy, CreationDate,
+        Referencia, IdEntidadDespacho)
       VALUES (COALESCE(NULLIF(IdEntidadOperacion, 0), 1), COALESCE(CAST(vTipoSAT AS INT), 1),
         COALESCE((SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = vClaveSAT), 0), COALESCE(vPagoSAT, NOW()),
         COALESCE(vPagoSAT, NOW()), NumeroPedimento, (SELECT MAX(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = Aduana),
         Aduana, (SELECT MIN(t.IdPatente) FROM GT_PATENTES t WHERE t.Numero = Patente), Patente, NULLIF(IdEntidadOperacion, 0),
-        NULLIF(IdUbicacionPedimento, 0), 1, 'G', NOW());
+        NULLIF(IdUbicacionPedimento, 0), 1, 'G', NOW(), NumeroPedimento, (SELECT MIN(x.IdEntidad) FROM GT_EntidadesXPatente x
+          JOIN GT_PATENTES t ON t.IdPatente = x.IdPatente WHERE t.Numero = Patente AND x.Activo = 1));
     SET vIdPed = LAST_INSERT_ID();
   ELSEIF vIdPed IS NOT NULL AND vIdSAT IS NOT NULL AND ReplacePedimentoFromSAT = 1 THEN
     UPDATE GT_Prepedimento p SET p.TipoOperacion = COALESCE(CAST(vTipoSAT AS INT), p.TipoOperacion),

@@ -39,7 +39,7 @@ namespace SupplyTrack.Test.DODAQRWS
 
             XmlNodeList xmlNode2;
             xmlNode2 = x.GetElementsByTagName("fechaHora");
-            xmlNode2[0].InnerText = DateTime.Now.ToString();
+            xmlNode2[0].InnerText = DateTime.Now.ToString("s");
             return x;
         }
 

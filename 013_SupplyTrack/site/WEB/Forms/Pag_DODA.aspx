@@ -110,8 +110,8 @@
     <asp:Button ID="btnDelete" Text="<%$ Resources:SupplyTrack, Delete %>" runat="server" OnClick="btnDelete_Click" />
     <asp:Button ID="btnSend" Text="<%$ Resources:SupplyTrack, Send %>" runat="server" OnClick="btnSend_Click" />
     <asp:Button ID="btnUpdateSATStatus" Text="<%$ Resources:SupplyTrack, UpdateSATStatus %>" runat="server" OnClick="btnUpdateSATStatus_Click" />
-    <asp:Button ID="btnDownloadXMLRequest" Text="<%$ Resources:SupplyTrack, DownloadXMLRequest %>" runat="server" OnClick="btnDownloadXMLRequest_Click" />
-    <asp:Button ID="btnDownloadXMLResponse" Text="<%$ Resources:SupplyTrack, DownloadXMLResponse %>" runat="server" OnClick="btnDownloadXMLResponse_Click" />
+    <asp:Button ID="btnDownloadXMLRequest" Text="<%$ Resources:SupplyTrack, DownloadXMLRequest %>" runat="server" Visible="false" OnClick="btnDownloadXMLRequest_Click" />
+    <asp:Button ID="btnDownloadXMLResponse" Text="<%$ Resources:SupplyTrack, DownloadXMLResponse %>" runat="server" Visible="false" OnClick="btnDownloadXMLResponse_Click" />
     <input type="button" id="btnLiberacionMercancia" value="<%$ Resources:SupplyTrack, MerchandiseRelease %>" runat="server" CausesValidation="false" OnServerClick="btnLiberacionMercancia_OnClick" />
     <dramwind:Dialog ID="dlgDeleteDoda" runat="server">
         <asp:Label ID="lblDodaPitaDelete" runat="server" />

@@ -292,7 +292,7 @@
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UdpGrdManifestaciones" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <div id="divManifestaciones" runat="server"></div>
-    <obougrid:Grid ID="GrdManifestaciones" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="GrdManifestaciones" runat="server" AutoGenerateColumns="false" AutoPostBackOnSelect="true" OnSelect="GrdManifestaciones_Select">
       <Columns>
         <obougrid:Column Visible="false" DataField="IdManifestacionValorXPeriodo" />
         <obougrid:Column DataField="FechaInicial" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" />

@@ -201,6 +201,9 @@ namespace SupplyTrack.WEB.Forms
                     v_AVC.IdLastStatusAVCML = v_StatusBLL.SelectStatusAVCMLByCode("NEWNS").IdStatusAVCML;
                     v_AVC.IdAVC = v_BLL.InsertarAvisoCruce(v_AVC);
                 }
+                // the pedimento typed is the notice's line (AVCDetalle), which Pag_SearchAVC lists and ANAM is sent
+                if (v_AVC.NumeroPedimento != null)
+                    v_BLL.InsertAVCPedimento(new AVCDetalle { IdAVC = v_AVC.IdAVC, NumPedimento = v_AVC.NumeroPedimento, IdTypePedimentoAVC = 1, Consecutivo = 1, Action = 'A', ModifiedDate = DateTime.Now });
                 Response.Redirect("Pag_AVC.aspx?IdAVC=" + v_AVC.IdAVC, false);
             }
             catch (Exceptions.SupplyTrackValidationException x)
