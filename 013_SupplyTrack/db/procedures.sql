@@ -193,7 +193,8 @@ BEGIN
 END //
 
 -- ReportWebServiceLog (EXEC text): the web service calls between the dates, their errors, and with addSuccessRecords
--- their successful records too
+-- their successful records too (an empty LogError, or the texts WebServiceClass writes on success: the information
+-- received, in either language, and the notification sent)
 CREATE OR REPLACE PROCEDURE ST_WebServiceLogReport(IN initDate DATETIME, IN endDate DATETIME, IN IdWebService INT,
   IN addSuccessRecords TINYINT)
 BEGIN
@@ -202,7 +203,8 @@ BEGIN
   FROM LogWebServiceDetail d JOIN LogWebService l ON l.Id_Log = d.Id_Log JOIN ST_WebService w ON w.IdWebService = l.IdWebService
   WHERE d.Date >= initDate AND d.Date < endDate
     AND (IdWebService IS NULL OR l.IdWebService = IdWebService)
-    AND (addSuccessRecords = 1 OR COALESCE(d.LogError, '') <> '')
+    AND (addSuccessRecords = 1 OR COALESCE(d.LogError, '') NOT IN ('', 'Se recibió la información', 'The information was received',
+                                                                    'Notification sent successfully'))
   ORDER BY d.Date, d.Id_LogDetail;
 END //
 

@@ -238,5 +238,29 @@ namespace SupplyTrack.Tests.Modules
                 Scalar(restore);
             }
         }
+
+        [Fact]
+        public void TheStatementOfAccountShowsNoMinusOneForAnEmptyAmount()
+        {
+            // a statement as Pag_BankConciliation keeps an uploaded one: -1 for the empty withdrawal of a deposit and deposit of a withdrawal
+            const string clean = "DELETE FROM ST_BankStatement WHERE IdFile = 19901; DELETE FROM ST_BankStatementFile WHERE IdFile = 19901";
+            Scalar(clean);
+            try
+            {
+                Scalar("INSERT INTO ST_BankStatementFile (IdFile, IdAccount, IdCompany, FileName, Login, UploadDate) VALUES (19901, 1902, 1, 'estado-t19.csv', 'admin', NOW());"
+                    + "INSERT INTO ST_BankStatement (IdBankStatement, IdFile, OperationDate, Description, Deposits, Withdrawal, Balance) VALUES"
+                    + " (19901, 19901, '2026-07-06', 'Deposito T19', 21500.75, -1, 53700.75), (19902, 19901, '2026-07-13', 'Retiro T19', -1, 3890.40, 49810.35)");
+                var c = new SiteClient(site);
+                c.Get("/Formas/Reportes.aspx?IdReporte=69&AccountNumber=9876543210");
+                c.Post(new Dictionary<string, string> { { "txtFechaInicial", "10/07/2026" }, { "txtFechaFinal", "31/07/2026" }, { "rblFormatos", "0" }, { "btnGenerar", "Generar" } });
+                Assert.Contains("<column name=\"Concepto\">Retiro T19</column>", c.Html);
+                Assert.Contains("<column name=\"Deposito\">0.00</column>", c.Html);
+                Assert.DoesNotContain("-1.00", c.Html);
+            }
+            finally
+            {
+                Scalar(clean);
+            }
+        }
     }
 }

@@ -137,6 +137,21 @@ namespace SupplyTrack.Tests.Modules
         }
 
         [Fact]
+        public void ServicesPickerKeepsToActiveServices()
+        {
+            Scalar("DELETE FROM CatService WHERE ServiceNumber = 'SRV-T21X'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/CatServicios.aspx");
+            c.Post(new Dictionary<string, string> { { "txtNumeroServicio", "SRV-T21X" }, { "cmbLenguaje", "es" },
+                { "txtName", "Fumigacion inactiva T21" }, { "txtDescripcionEs", "Fumigacion T21" }, { "cmbAnexo", "10302" },
+                { "cmbClasificacion", "0" }, { "btnAplicar", "Aplicar" } });
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT Active FROM CatService WHERE ServiceNumber = 'SRV-T21X'")));
+            c.Get("/WEB/Forms/Pop_SearchServices.aspx?controlClientId=x_btnValidateService");
+            Assert.Contains("SRV-MAN", c.Html);
+            Assert.DoesNotContain("SRV-T21X", c.Html);
+        }
+
+        [Fact]
         public void AirCarrierIsAddedFromATransportDocumentAndFound()
         {
             Scalar("DELETE FROM ST_Carrier3 WHERE NombreCorto = 'AIRT21'");

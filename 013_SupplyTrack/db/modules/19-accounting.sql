@@ -346,11 +346,12 @@ BEGIN
   DELETE FROM ST_AutorizacionesCuentasBancarias WHERE ST_AutorizacionesCuentasBancarias.IdAutorizacion = idAutorizacion;
 END //
 -- clsCatalogos.ConsultarTipoCambio (TipoCambio): the exchange rates by currencies, dates (yyyyMMdd: rates valid in the
--- range) and company (official ones when none); dates as the culture writes them
+-- range) and company (official ones when none); currencies named and dates written in the culture
 CREATE OR REPLACE PROCEDURE GT_ConsultarTipoCambio(IN idMonedaOrigen INT, IN idMonedaDestino INT, IN fechaInicial VARCHAR(8),
   IN fechaFinal VARCHAR(8), IN culture VARCHAR(10), IN idCompania INT)
 BEGIN
-  SELECT t.IdTipoCambio, t.IdMonedaOrigen, mo.Nombre AS MonedaOrigen, t.IdMonedaDestino, md.Nombre AS MonedaDestino,
+  SELECT t.IdTipoCambio, t.IdMonedaOrigen, IF(culture LIKE 'en%', COALESCE(mo.Name, mo.Nombre), mo.Nombre) AS MonedaOrigen, t.IdMonedaDestino,
+         IF(culture LIKE 'en%', COALESCE(md.Name, md.Nombre), md.Nombre) AS MonedaDestino,
          DATE_FORMAT(t.FechaInicial, IF(culture = 'en-US', '%m/%d/%Y', '%d/%m/%Y')) AS FechaInicial,
          DATE_FORMAT(t.FechaFinal, IF(culture = 'en-US', '%m/%d/%Y', '%d/%m/%Y')) AS FechaFinal,
          t.TipoDeCambio AS TipoCambio, t.IdCompania
@@ -963,7 +964,7 @@ DELIMITER //
 -- the account's movements of the bank statements loaded for it in the period, each with the account's holder, number,
 -- bank, branch and currency, its withdrawal, deposit and balance, and the balances before and at the end of the period
 -- (the page's heading): the balance before is the bank's last one before the month's first day plus the month's
--- movements before the initial date
+-- movements before the initial date (an empty amount, stored as -1 by Pag_BankConciliation, counts as 0)
 CREATE OR REPLACE PROCEDURE ST_ReporteEstadoCuenta(IN IdCompany INT, IN Cultura VARCHAR(10), IN FechaInicial VARCHAR(20),
   IN FechaInicialMes VARCHAR(20), IN FechaFinal VARCHAR(20), IN IdCuenta INT)
 BEGIN
@@ -972,13 +973,13 @@ BEGIN
   DECLARE mes DATETIME DEFAULT LEAST(COALESCE(CAST(NULLIF(FechaInicialMes, '') AS DATETIME), desde), desde);
   DECLARE saldoInicial DECIMAL(18,2) DEFAULT COALESCE((SELECT s.Balance FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
       WHERE f.IdAccount = IdCuenta AND s.OperationDate < mes ORDER BY s.OperationDate DESC, s.IdBankStatement DESC LIMIT 1), 0)
-    + COALESCE((SELECT SUM(COALESCE(s.Deposits, 0) - COALESCE(s.Withdrawal, 0)) FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
+    + COALESCE((SELECT SUM(GREATEST(COALESCE(s.Deposits, 0), 0) - GREATEST(COALESCE(s.Withdrawal, 0), 0)) FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
       WHERE f.IdAccount = IdCuenta AND s.OperationDate >= mes AND s.OperationDate < desde), 0);
   DECLARE saldoFinal DECIMAL(18,2) DEFAULT COALESCE((SELECT s.Balance FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
       WHERE f.IdAccount = IdCuenta AND s.OperationDate < hasta + INTERVAL 1 DAY ORDER BY s.OperationDate DESC, s.IdBankStatement DESC LIMIT 1), saldoInicial);
   SELECT e.RazonSocial, c.NumeroCuenta, CASE WHEN Cultura LIKE 'en%' THEN COALESCE(b.Name, b.Nombre) ELSE b.Nombre END AS Banco, c.Sucursal,
          m.Codigo AS Moneda, s.OperationDate AS Fecha,
-         s.Description AS Concepto, COALESCE(s.Withdrawal, 0) AS Retiro, COALESCE(s.Deposits, 0) AS Deposito,
+         s.Description AS Concepto, GREATEST(COALESCE(s.Withdrawal, 0), 0) AS Retiro, GREATEST(COALESCE(s.Deposits, 0), 0) AS Deposito,
          saldoInicial AS SaldoInicial, saldoFinal AS SaldoFinal, s.Balance AS SaldoAcumulado
   FROM ST_CuentasBancarias c
   JOIN GT_ENTIDADES e ON e.IdEntidad = c.IdEntidad

@@ -150,6 +150,7 @@ CREATE TABLE IF NOT EXISTS ST_TransferProofDestination (
   IdTransferProofDestination INT PRIMARY KEY,
   Code VARCHAR(10) NOT NULL,
   Description VARCHAR(100) NOT NULL,
+  DescriptionEn VARCHAR(100) NULL,     -- the English description (SelectActiveDestinations, by the finder's culture)
   AppliesDocument TINYINT(1) NOT NULL DEFAULT 0,
   AppliesPedimento TINYINT(1) NOT NULL DEFAULT 0,
   Active TINYINT(1) NOT NULL DEFAULT 1
@@ -169,20 +170,21 @@ INSERT IGNORE INTO ST_TransferProof (IdTransferProof, IdCompany, IdCustomer, Num
   (12202, 1, 901, 'CTM-2026-002', '080', '2026-03-10', '2026-02-01', '2026-02-28', 1);
 -- where the goods of a proof go (code A: the destination whose reference is a document, as the proof lines' load reads
 -- it; any other code takes a pedimento), and the lines of CTM-2026-001: one settled by invoice EXP-901, one still pending
-INSERT IGNORE INTO ST_TransferProofDestination (IdTransferProofDestination, Code, Description, AppliesDocument, AppliesPedimento) VALUES
-  (1, 'EXP', 'Exportación', 1, 1), (2, 'A', 'Mercado nacional', 1, 0);
+INSERT IGNORE INTO ST_TransferProofDestination (IdTransferProofDestination, Code, Description, DescriptionEn, AppliesDocument, AppliesPedimento) VALUES
+  (1, 'EXP', 'Exportación', 'Export', 0, 1), (2, 'A', 'Mercado nacional', 'National market', 1, 0);
 INSERT IGNORE INTO ST_TransferProofDetail (IdTransferProofDetail, IdTransferProof, Item, IdTransferProofDestination, IdPart, Quantity, IdMeasureUnit, ReferenceDocument) VALUES
   (12201, 12201, 1, 1, 901, 120, NULL, 'EXP-901'), (12202, 12201, 2, 2, 902, 35, NULL, NULL);
 
 -- TransferProofReport (DataSetHelper, by name: IdCompany, FechaInicial, FechaFinal; no date is no limit): the company's
--- proofs issued in the dates, a row a line (DataSet1: number, customer, date, period, type O ordinary / C
+-- proofs issued in the dates, a row a line (DataSet1: number, customer, date, period (its two dates, which the report writes
+-- in the user's culture: the procedure is handed none), type O ordinary / C
 -- complementary, model, destination, quantity and what is pending: all of a line no invoice has taken yet), and the
 -- invoices that took the lines (DataSet2: the line's reference document, the invoice's customer and date)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_Constancias_De_Transferencia_Report(IN IdCompany INT, IN FechaInicial DATETIME, IN FechaFinal DATETIME)
 BEGIN
   SELECT t.IdTransferProof, t.Number AS Folio, e.NumeroEntidad AS ClaveCliente, e.RazonSocial AS NombreCliente, t.IssueDate AS Fecha,
-         CONCAT(DATE_FORMAT(t.PeriodStartDate, '%d/%m/%Y'), ' - ', DATE_FORMAT(t.PeriodEndDate, '%d/%m/%Y')) AS Periodo,
+         t.PeriodStartDate AS PeriodoInicial, t.PeriodEndDate AS PeriodoFinal,
          CASE WHEN t.IsComplementary = 1 THEN 'C' ELSE 'O' END AS Tipo, d.Item, p.NumeroParteCompania AS Modelo,
          x.Description AS Destino, d.Quantity AS CantidadModelo,
          CASE WHEN f.IdFactura IS NULL THEN d.Quantity ELSE 0 END AS CantidadPendiente

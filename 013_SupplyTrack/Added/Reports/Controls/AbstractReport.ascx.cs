@@ -57,7 +57,12 @@ namespace SupplyTrack.WEB.Controls
             AddFormat("Word", ReportFormat.Word, defaultFormat, formats);
             if (!(reportPage.Information.ReportVirtualPath ?? string.Empty).EndsWith(".rdlc", StringComparison.OrdinalIgnoreCase)) // a report definition has no text format
                 AddFormat(Resources.SupplyTrack.Text, ReportFormat.Text, defaultFormat, formats);
-            AddFormat(Resources.SupplyTrack.Screen, ReportFormat.Screen, defaultFormat, formats);
+            // Screen only where the report lists it (under one of its names) or shows it itself (ConfigureScreenReport): Mono
+            // renders a disabled item as one that can be picked
+            if (formats == null || Array.Exists(formats, f => f == ReportFormat.Screen || f == ReportFormat.PantallaReporte || f == ReportFormat.ScreenReport
+                    || f == ReportFormat.ReportScreen || f == ReportFormat.ScreenFORMAT || f == ReportFormat.Preview)
+                || reportPage.GetType().GetMethod("ConfigureScreenReport").DeclaringType != typeof(ReportPage))
+                AddFormat(Resources.SupplyTrack.Screen, ReportFormat.Screen, defaultFormat, formats);
 
             // the page's title read now, in the signed-in user's culture (Information is read when the page is built, before the session is)
             string title = Convert.ToString(reportPage.GetType().GetMethod("GetReportTitle", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.FlattenHierarchy).Invoke(null, null));

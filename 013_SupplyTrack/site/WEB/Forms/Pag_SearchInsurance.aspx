@@ -9,11 +9,13 @@
             <obougrid:Column DataField="InsuranceNumber" HeaderText="<%$ Resources:SupplyTrack, InsuranceNumber %>" />
             <obougrid:Column DataField="Description" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
             <obougrid:Column DataField="SupplierName" HeaderText="<%$ Resources:SupplyTrack, SupplierName %>" />
-            <obougrid:Column DataField="InsuranceType" HeaderText="<%$ Resources:SupplyTrack, InsuranceType %>" />
+            <obougrid:Column DataField="InsuranceType" HeaderText="<%$ Resources:SupplyTrack, InsuranceType %>"><TemplateSettings TemplateId="tplInsuranceType" /></obougrid:Column>
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, StartValidityDate %>" DataField="StartValidityDate" />
             <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, EndValidityDate %>" DataField="EndValidityDate" />
         </Columns>
+        <Templates>
+            <obougrid:GridTemplate ID="tplInsuranceType" runat="server"><Template><%# GetGlobalResourceObject("SupplyTrack", Container.Value == "O" ? "ByOperation" : "ByMaterialsInvoice") %></Template></obougrid:GridTemplate>
+        </Templates>
     </obougrid:Grid>
-    <obougrid:GridTemplate ID="tplInsuranceType" runat="server" />
     <obougrid:GridTemplate ID="DateTemplate" runat="server" />
 </asp:Content>
