@@ -111,6 +111,36 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("Gabinete metálico GM-2", System.Net.WebUtility.HtmlDecode(c.Html));
         }
 
+        // INV-CL-9001 (issued 27/02/2026) reopened in English shows its date month first and Apply stores the date typed so
+        [Fact]
+        public void AReopenedCustomerInventoryIsAppliedInEnglish()
+        {
+            try
+            {
+                var c = new SiteClient(site, culture: "en-US");
+                c.Get("/WEB/Forms/Pag_CustomerInventory.aspx?inventory=9b0c2f4e-0901-4c1a-9d01-000000009001");
+                Assert.Contains("value=\"02/27/2026\"", c.Html);
+                c.Post(new Dictionary<string, string> { { "txtIssueDateStart", "03/15/2026" }, { "btnApply", "OK" } });
+                Assert.DoesNotContain("The date format is incorrect.", c.Html);
+                Assert.Equal(new System.DateTime(2026, 3, 15), System.Convert.ToDateTime(Scalar("SELECT IssueDate FROM ST_CustomerInventory WHERE IdCustomerInventory = 9001")));
+            }
+            finally
+            {
+                Scalar("UPDATE ST_CustomerInventory SET IssueDate = '2026-02-27' WHERE IdCustomerInventory = 9001");
+            }
+        }
+
+        // the target inventory report of PN-1002 (seeded target 1200) gives the part's unit, Pieza / Piece
+        [Fact]
+        public void TheTargetInventoryReportCarriesThePartsUnit()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Reports/TargetInventoryReport.aspx");
+            c.Post(new Dictionary<string, string> { { "txtMaterial", "PN-1002" }, { "rblFormats", "PDF" }, { "btnGenerate", "x" } });
+            Assert.Contains("<field name=\"TargetQty\">1200.00000</field>", c.Html);
+            Assert.Contains("<field name=\"PUM\">Pieza</field>", c.Html);
+        }
+
         [Fact]
         public void AnExceptionOfARequestIsStoredForItAndListed()
         {

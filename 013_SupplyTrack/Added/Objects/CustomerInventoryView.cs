@@ -12,7 +12,9 @@ namespace SupplyTrack.Objects
         public string CustomerNumber { get; set; }
         public int IdCustomer { get; set; }
         public int IdCustomerInventory { get; set; } = -1;
-        public string IssueDateText { get; set; }
+        public DateTime IssueDate { get; set; }
+        // the issue date in the user's format, as CustomerInventoryDetailView.CustomerInventoryIssueDateText gives it
+        public string IssueDateText { get { return IssueDate.ToString(Resources.SupplyTrack.DateFormat); } }
         public string Number { get; set; }
         public Guid ObjectGuid { get; set; }
     }

@@ -263,18 +263,21 @@ CREATE OR REPLACE PROCEDURE ST_TargetInventoryReport(IN withTarget TINYINT, IN w
   IN StorageLocation VARCHAR(50), IN UnrestrictedQtyFrom DECIMAL(18,5), IN UnrestrictedQtyTo DECIMAL(18,5), IN Culture VARCHAR(10),
   IN Screen TINYINT)
 BEGIN
-  SELECT x.MaterialNumber, '' AS MaterialGroup, x.Line, x.Company, x.StorageLocation, x.MaterialDescription, '' AS PUM,
+  SELECT x.MaterialNumber, x.MaterialGroup, x.Line, x.Company, x.StorageLocation, x.MaterialDescription, x.PUM,
          x.TargetQty, x.UnrestrictedQty, x.UnrestrictedQty - x.TargetQty AS Difference, 0 AS ValueUnrestricted, '' AS Currency
   FROM (
     SELECT p.NumeroParteCompania AS MaterialNumber, CASE WHEN Culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS MaterialDescription,
            (SELECT MIN(l.Number) FROM PartsByProductionLines pl JOIN Line l ON l.IdLine = pl.IdLine WHERE pl.IdParte = p.IdParte) AS Line,
            COALESCE(u.NumeroUbicacion, '') AS Company, COALESCE(r.StorageLocation, '') AS StorageLocation,
+           COALESCE(CASE WHEN Culture LIKE 'en%' THEN COALESCE(um.Name, um.Nombre) ELSE um.Nombre END, '') AS PUM, COALESCE(g.Description, '') AS MaterialGroup,
            COALESCE(t.TargetQuantity, 0) AS TargetQty, COALESCE(r.Quantity, 0) AS UnrestrictedQty, t.IdParte AS HasTarget,
            r.IdInventoryReport AS HasInventory, r.IdUbicacion
     FROM Parte p
     LEFT JOIN ST_MaterialTargetQuantities t ON t.IdParte = p.IdParte
     LEFT JOIN InventoryReport r ON r.IsTargetInventoryRecord = 0 AND (r.IdPart = p.IdParte OR r.IdPart IS NULL AND r.MaterialNumber = p.NumeroParteCompania)
     LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = r.IdUbicacion
+    LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = p.IdUMP
+    LEFT JOIN MaterialGroupLng g ON g.IdMaterial = p.IdGroup AND g.Culture = IF(Culture LIKE 'en%', 'en-US', 'es-MX')
     WHERE p.Activo = 1 AND p.Tipo = 'P'
       AND (Material IS NULL OR p.NumeroParteCompania LIKE CONCAT('%', Material, '%'))
       AND (COALESCE(IdProductionLine, 0) <= 0 OR EXISTS (SELECT 1 FROM PartsByProductionLines pl WHERE pl.IdParte = p.IdParte AND pl.IdLine = IdProductionLine))

@@ -116,7 +116,7 @@ CREATE TABLE IF NOT EXISTS ST_RelRetentionInvoice (
 );
 
 -- The invoices report (Pag_ReporteFacturas through clsFacturas.GetReporteFacturas): the company's purchase (Compra '1') or
--- sales invoices by number, COVE, supplier, customer, sender and receiver (the invoice's IdCompanyShipper and IdDeliverTo),
+-- sales invoices by number, COVE, supplier, customer, sender and receiver (the invoice's IdCompanyShipper and IdDeliverTo, locations),
 -- status (0 all, 1 open, 2 closed or cancelled), invoice dates (yyyyMMdd), pedimento and the
 -- carrier of the invoice in its pedimento, part, with or without pedimento (FacturasPedimentos 1 / 2, 0 all), the pedimento's
 -- patent, aduanas, transports, regime, clave, type (TipoPedimento 0 individual / 1 consolidated, 2 both), payment, opening
@@ -167,10 +167,10 @@ BEGIN
          AND f.FechaFactura < IF(IntervalDefaultInvoice = 'MesActual', desde + INTERVAL 1 MONTH, desde + INTERVAL 7 DAY))
     AND (NULLIF(Proveedor, '') IS NULL OR CONCAT(p.NumeroEntidad, ' / ', p.RazonSocial) LIKE CONCAT('%', Proveedor, '%'))
     AND (NULLIF(Cliente, '') IS NULL OR CONCAT(c.NumeroEntidad, ' / ', c.RazonSocial) LIKE CONCAT('%', Cliente, '%'))
-    AND (NULLIF(EnviadoPor, '') IS NULL OR EXISTS (SELECT 1 FROM GT_ENTIDADES e WHERE e.IdEntidad = f.IdCompanyShipper
-         AND CONCAT(e.NumeroEntidad, ' / ', e.RazonSocial) LIKE CONCAT('%', EnviadoPor, '%')))
-    AND (NULLIF(EnviadoA, '') IS NULL OR EXISTS (SELECT 1 FROM GT_ENTIDADES e WHERE e.IdEntidad = f.IdDeliverTo
-         AND CONCAT(e.NumeroEntidad, ' / ', e.RazonSocial) LIKE CONCAT('%', EnviadoA, '%')))
+    AND (NULLIF(EnviadoPor, '') IS NULL OR EXISTS (SELECT 1 FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+         WHERE u.IdUbicacion = f.IdCompanyShipper AND CONCAT(u.NumeroUbicacion, ' / ', e.RazonSocial) LIKE CONCAT('%', EnviadoPor, '%')))
+    AND (NULLIF(EnviadoA, '') IS NULL OR EXISTS (SELECT 1 FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+         WHERE u.IdUbicacion = f.IdDeliverTo AND CONCAT(u.NumeroUbicacion, ' / ', e.RazonSocial) LIKE CONCAT('%', EnviadoA, '%')))
     AND (NULLIF(Transportista, '') IS NULL OR EXISTS (SELECT 1 FROM GT_ENTIDADES e WHERE e.IdEntidad = fp.IdTransportista
          AND CONCAT(e.NumeroEntidad, ' / ', e.RazonSocial) LIKE CONCAT('%', Transportista, '%')))
     AND (IdEntidad IS NULL OR IdEntidad <= 0 OR CASE TipoSession WHEN 'P' THEN f.IdProveedor = IdEntidad

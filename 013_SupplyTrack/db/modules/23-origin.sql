@@ -458,7 +458,7 @@ BEGIN
   WHERE a.IdAffidavitOrigin = idAffidavitOrigin;
   SELECT d.IdAffidavitOriginDetail, p.NumeroParteCompania AS PartNumber,
     CASE WHEN culture LIKE 'en%' THEN COALESCE(d.PartDescriptionEng, d.PartDescription) ELSE d.PartDescription END AS PartDescription,
-    d.HTSOrigin, fr.Fraccion AS HTSDestiny,
+    d.HTSOrigin, COALESCE(fr.Fraccion, p.Fraccion) AS HTSDestiny,
     (SELECT CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END FROM ST_OriginXAffidavitDetail o
        JOIN GT_CATALOGOS c ON c.IdCatalogo = o.IdCountryOrigin
      WHERE o.IdAffidavitOriginDetail = d.IdAffidavitOriginDetail ORDER BY o.`Primary` DESC LIMIT 1) AS originCountryPrimary

@@ -302,27 +302,33 @@ liteLocation('<%= txtCustomerLocationNumber.ClientID %>', '<%= URLWSCustomerLoca
     ['<%= lblCustomerNumber.ClientID %>', '<%= lblCustomerCorporateName.ClientID %>', '<%= lblCustomerTaxIDNumber.ClientID %>', '<%= lblCustomerLocationType.ClientID %>', '<%= lblCustomerAddress.ClientID %>', '<%= lblCustomerCityZipCode.ClientID %>', '<%= lblCustomerState.ClientID %>', '<%= lblCustomerCountry.ClientID %>']);
 liteLocation('<%= txtDestination.ClientID %>', '<%= URLWSPortIO %>', ['<%= hdnDestinationId.ClientID %>', '<%= hdnDestinationLocationId.ClientID %>'],
     ['<%= lblDestinationNumber.ClientID %>', '<%= lblDestinationCorporateName.ClientID %>', null, '<%= lblDestinationLocationType.ClientID %>', '<%= lblDestinationAddress.ClientID %>', '<%= lblDestinationCityZipCode.ClientID %>', '<%= lblDestinationState.ClientID %>', '<%= lblDestinationCountry.ClientID %>']);
-// the Deliver to box offers the locations an invoice is delivered to; the one picked is its IdDeliverTo, its company's data
-// shown as the page method FillDeliverToCompanyData gives them
-$('#<%= txtDeliverTo.ClientID %>').autocomplete({
+// the Deliver to box offers the locations an invoice is delivered to, the shipper box those it is sent from (URLWSCustomersBehalfTo);
+// the one picked is its IdDeliverTo / IdCompanyShipper, its company's data shown as the page method FillDeliverToCompanyData /
+// FillBehalfCompanyData gives them
+$.each([['<%= txtDeliverTo.ClientID %>', '<%= URLWSCustomersDeliverTo %>', '<%= hdnIdDeliverTo.ClientID %>', 'FillDeliverToCompanyData',
+         ['<%= lblDeliverToCorporateName.ClientID %>', '<%= lblDeliverToAddress.ClientID %>', '<%= lblDeliverToCityZipCode.ClientID %>', '<%= lblDeliverToState.ClientID %>', '<%= lblDeliverToCountry.ClientID %>']],
+        ['<%= txtCompanyShipperAuto.ClientID %>', '<%= URLWSCustomersBehalfTo %>', '<%= hdnIdCompanyShipper.ClientID %>', 'FillBehalfCompanyData',
+         ['<%= lblCompanyShipperCorporateName.ClientID %>', '<%= lblCompanyShipperAddress.ClientID %>', '<%= lblCompanyShipperCityZipCode.ClientID %>', '<%= lblCompanyShipperState.ClientID %>', '<%= lblCompanyShipperCountry.ClientID %>']]], function (i, box) {
+$('#' + box[0]).autocomplete({
     source: function (request, response) {
-        $.ajax({ url: '<%= URLWSCustomersDeliverTo %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+        $.ajax({ url: box[1], type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
             data: JSON.stringify({ value: request.term }),
             success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
         });
     },
     select: function (event, ui) {
-        $('#<%= hdnIdDeliverTo.ClientID %>').val(ui.item.id);
-        $.ajax({ url: 'Pag_FacturasLite.aspx/FillDeliverToCompanyData', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+        $('#' + box[2]).val(ui.item.id);
+        $.ajax({ url: 'Pag_FacturasLite.aspx/' + box[3], type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
             data: JSON.stringify({ IdEntity: ui.item.id }),
             success: function (data) {
-                var e = data.d || {};
-                $('#<%= lblDeliverToCorporateName.ClientID %>').text(e.RazonSocial || ''); $('#<%= lblDeliverToAddress.ClientID %>').text(e.Street || '');
-                $('#<%= lblDeliverToCityZipCode.ClientID %>').text((e.Ciudad || '') + ' ' + (e.CP || '')); $('#<%= lblDeliverToState.ClientID %>').text(e.Estado || '');
-                $('#<%= lblDeliverToCountry.ClientID %>').text(e.Pais || '');
+                var e = data.d || {}, l = box[4];
+                $('#' + l[0]).text(e.RazonSocial || ''); $('#' + l[1]).text(e.Street || '');
+                $('#' + l[2]).text((e.Ciudad || '') + ' ' + (e.CP || '')); $('#' + l[3]).text(e.Estado || '');
+                $('#' + l[4]).text(e.Pais || '');
             }
         });
     }
+});
 });
 function OpenPrintInvoice() {
     window.open('../../formas/Impresiondocumentos.aspx?Tipo=F&Id=' + stControl('hdfIdFacturaAutoComplete').value, 'MyOpenWindowOpenPrintInvoice', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=800,height=600');
