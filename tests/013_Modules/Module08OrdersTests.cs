@@ -3,7 +3,8 @@
 // stored and shown again, then changed; a release no later release follows is deleted with its events (one that another
 // follows is kept); an order number that no order has gets the search page's own message; the order
 // shipment status page lists the sales orders with a shipment status of the one typed; the release search lists the
-// releases of the part, of the order and with events between the dates typed, not all of them; a first confirmation
+// releases of the part, of the order and with events between the dates typed, not all of them; a release with a forecast
+// event and no invoice is deleted; a first confirmation
 // typed on a release's firm event is stored and shown; the release search lists the releases whose firm events are in
 // the confirmation or authorization state picked; a firm event added to a new release is new and Confirm confirms it; a
 // final reject is stored with the final remarks typed.
@@ -203,6 +204,31 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(firm.AddDays(7), Convert.ToDateTime(Scalar("SELECT ConfirmedDate FROM ST_ReleaseDetail WHERE IdReleaseDetail = " + forecast)));
             Assert.Equal(100m, Convert.ToDecimal(Scalar("SELECT ConfirmedQuantity FROM ST_ReleaseDetail WHERE IdReleaseDetail = " + forecast)));
             Assert.NotEqual("N", Scalar("SELECT Status FROM ST_Release WHERE IdRelease = " + id));
+        }
+
+        [Fact]
+        public void AReleaseWithAForecastEventAndNoInvoiceIsDeleted()
+        {
+            // PROV001's location to MTY01 for PN-1002: 1 firm event and 1 forecast one (before: "sus eventos tienen facturas")
+            Scalar("REPLACE INTO EC_CONFIGURACION_ENTREGA (IdReleaseConfiguration, IdCompany, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,"
+                 + " IdDestinationLocation, IdPartModel, InitialDate, NumberFirmEvents, NumberForecastEvents, MaxTimeBetweenEvents, UMTime,"
+                 + " QuantityPerEvent, Type, Active) VALUES (10892, 1, 9001, 9003, 9001, 1, 9002, '2000-01-01', 1, 1, 7, 'D', 60, 'P', 1)");
+            // the releases this test and the forecast one made before are removed (the order line takes one first release)
+            Scalar("DELETE d FROM ST_ReleaseDetail d JOIN ST_Release r ON r.IdRelease = d.IdRelease WHERE r.Number IN ('REL-10891-F', 'REL-10892-F')");
+            Scalar("DELETE FROM ST_Release WHERE Number IN ('REL-10891-F', 'REL-10892-F')");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddRelease.aspx?Tipo=P&IdReleaseConfiguration=10892");
+            c.Post(new Dictionary<string, string> { { "soOrder$txtReferenceNumber", "OC-10801" }, { "soOrder$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "soiOrderItem$txtReferenceNumber", "2" }, { "soiOrderItem$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "txtReleaseNumber", "REL-10892-F" }, { "tzcDate$txtTime", DateTime.Today.AddDays(9).AddHours(9).ToString("dd/MM/yyyy HH:mm") },
+                                                         { "txtScheduledQuantity", "60" }, { "btnAddScheduledQuantity", "x" } });
+            c.Post(new Dictionary<string, string> { { "btnApply", "x" } });
+            int id = Convert.ToInt32(Scalar("SELECT IdRelease FROM ST_Release WHERE Number = 'REL-10892-F'"));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ReleaseDetail WHERE IdRelease = " + id + " AND Firm = 0")));
+
+            c.Get("/WEB/Forms/Pag_AddRelease.aspx?Tipo=P&IdRelease=" + id);
+            c.Post(new Dictionary<string, string> { { "btnDelete", "x" } });
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Release WHERE IdRelease = " + id)));
         }
 
         [Fact]

@@ -12,6 +12,7 @@ namespace SupplyTrack.Objects
         // the process type is the process parent (the maps give it as IdProcessType): one value under both names
         public int? IdProcessType { get { return IdProcessParent; } set { IdProcessParent = value; } }
         public string ProcessType { get; set; }
+        public string ProcessTypeName { get; set; }
         public string ProcessStatusType { get; set; }
         public string ProcessStatusSTR { get; set; }
         public int IdCompany { get; set; }

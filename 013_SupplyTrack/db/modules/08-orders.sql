@@ -497,15 +497,18 @@ CREATE OR REPLACE PROCEDURE ST_SelectReleasePrintData(IN idRelease INT, IN cultu
 BEGIN
   SELECT r.IdRelease, r.Number, r.Date, r.DateMax, r.Type, o.NumeroOrden AS OrderNumber, p.NumeroParteCompania AS PartNumber,
          CASE WHEN culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS PartDescription, e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS Supplier,
-         ls.NumeroUbicacion AS SupplierLocation, lc.NumeroUbicacion AS CustomerLocation
+         ls.NumeroUbicacion AS SupplierLocation, lc.NumeroUbicacion AS CustomerLocation, ec.RazonSocial AS Customer,
+         lo.NumeroUbicacion AS Origin, ld.NumeroUbicacion AS Destination, r.OrderQuantity AS OrderedQuantity, r.Accumulated, r.Status
   FROM ST_Release r LEFT JOIN ST_PartesXOrdenCompra d ON d.IdPartesXOrdenCompra = r.IdOrderDetail
        LEFT JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden LEFT JOIN Parte p ON p.IdParte = d.IdParte
        LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = COALESCE(o.IdProveedor, o.IdCliente)
        LEFT JOIN GT_UBICACIONES ls ON ls.IdUbicacion = r.IdSupplierLocation LEFT JOIN GT_UBICACIONES lc ON lc.IdUbicacion = r.IdCustomerLocation
+       LEFT JOIN GT_ENTIDADES ec ON ec.IdEntidad = lc.IdEntidad
+       LEFT JOIN GT_UBICACIONES lo ON lo.IdUbicacion = r.IdOriginLocation LEFT JOIN GT_UBICACIONES ld ON ld.IdUbicacion = r.IdDestinationLocation
   WHERE r.IdRelease = idRelease;
-  SELECT d.IdRelease, d.Item, d.Date, d.Quantity, d.Firm, d.ConfirmedQuantity FROM ST_ReleaseDetail d
+  SELECT d.IdRelease, d.Item, d.Date, d.Quantity, d.Firm, d.ConfirmedQuantity, d.ConfirmedDate, d.Accumulated, d.Status FROM ST_ReleaseDetail d
   WHERE d.IdRelease = idRelease AND d.IdReleaseDetailP = -1 ORDER BY d.Date;
-  SELECT d.IdRelease, d.Item, d.Date, d.Quantity, d.Firm, d.ConfirmedQuantity FROM ST_ReleaseDetail d
+  SELECT d.IdRelease, d.Item, d.Date, d.Quantity, d.Firm, d.ConfirmedQuantity, d.ConfirmedDate, d.Accumulated, d.Status FROM ST_ReleaseDetail d
   JOIN ST_Release r ON r.IdPreviousRelease = d.IdRelease
   WHERE r.IdRelease = idRelease AND d.IdReleaseDetailP = -1 ORDER BY d.Date;
 END //

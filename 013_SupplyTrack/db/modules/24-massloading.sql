@@ -112,6 +112,19 @@ INSERT IGNORE INTO ProcessParent (IdProcessParent, Culture, ProcessParentDescrip
   (35, 'en-US', 'Identifiers by HTS code'), (35, 'es-MX', 'Identificadores por fracción'),
   (36, 'en-US', 'Standards by HTS code'), (36, 'es-MX', 'Normas por fracción'),
   (37, 'en-US', 'HTS codes by material'), (37, 'es-MX', 'Fracciones por material');
+-- The name of each table of a process type that has several (Pag_DataMassLoading's grid); a process type's only table
+-- takes the process type's name (ProcessParent)
+CREATE TABLE IF NOT EXISTS TablesByProcessTypeName (
+  IdTableByProcessType INT NOT NULL PRIMARY KEY,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+INSERT IGNORE INTO TablesByProcessTypeName (IdTableByProcessType, Nombre, Name) VALUES
+  (14, 'Facturas: encabezados', 'Invoices: headers'), (15, 'Facturas: partidas', 'Invoices: items'),
+  (21, 'Órdenes: encabezados', 'Orders: headers'), (22, 'Órdenes: partidas', 'Orders: items'),
+  (28, 'Constancias de transferencia: encabezados', 'Transfer proofs: headers'),
+  (29, 'Constancias de transferencia: partidas', 'Transfer proofs: items'),
+  (30, 'Constancias de transferencia: liquidaciones', 'Transfer proofs: settlements');
 
 -- Staging rows of the MaterialTargetQuantities file: IsValid NULL until the process has taken the row
 CREATE TABLE IF NOT EXISTS DataMassLoading_MaterialTargetQuantities (

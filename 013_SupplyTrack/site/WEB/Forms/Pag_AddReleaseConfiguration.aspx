@@ -7,7 +7,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Button ID="btnApply" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnGenerateRelease" Text="<%$ Resources:SupplyTrack, GenerateRelease %>" runat="server" />
+    <input type="button" id="btnGenerateRelease" value="<%$ Resources:SupplyTrack, GenerateRelease %>" runat="server" />
     <input type="button" id="btnNew" value="<%$ Resources:SupplyTrack, New %>" runat="server" />
     <input type="button" id="btnSearch" value="<%$ Resources:SupplyTrack, Search %>" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
@@ -16,7 +16,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GenerateConsecutiveReleaseNumbers %>" /> <asp:CheckBox ID="ckbGenerateNumberConsecutives" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SameAsCustomer %>" /> <asp:CheckBox ID="ckbSameAsCustomer" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SameAsSupplier %>" /> <asp:CheckBox ID="ckbSameAsSupplier" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackageSettings %>" /> <asp:DropDownList ID="ddlPackageSettings" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PackageSettings %>" /> <asp:DropDownList ID="ddlPackageSettings" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, AllItemsCmb %>" /></asp:DropDownList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TimeUnit %>" /> <asp:DropDownList ID="ddlTimeUnit" runat="server" />
     <div id="h1Title" runat="server"></div>
     <asp:Label ID="lblErrors" runat="server" />

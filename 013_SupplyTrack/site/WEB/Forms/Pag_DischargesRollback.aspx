@@ -46,7 +46,7 @@
         <tr><td>
             <asp:Label ID="lblInvoiceReverted" runat="server" />
             <asp:Label ID="lblInvoiceNotReverted" runat="server" />
-            <a id="lnkViewDetails" runat="server" visible="false" href="javascript:void(0)"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ViewDetails %>" /></a>
+            <a id="lnkViewDetails" runat="server" visible="false" href="javascript:void(0)" onclick="dlgResultRollback.Open();"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ViewDetails %>" /></a>
             <asp:Button ID="btnApplyRollback" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnApplyRollback_Click" Visible="false" />
         </td></tr>
     </table>

@@ -54,7 +54,7 @@ function SelectAllChkBox() {
         <asp:GridView ID="grdTablesByProcess" runat="server" AutoGenerateColumns="false"
             DataKeyNames="IdTableByProcessType,ProcessType,LayoutFile" OnRowCommand="grdTablesByProcess_RowCommand">
             <Columns>
-                <asp:BoundField DataField="ProcessType" HeaderText="<%$ Resources:SupplyTrack, ProcessType %>" />
+                <asp:BoundField DataField="ProcessTypeName" HeaderText="<%$ Resources:SupplyTrack, ProcessType %>" />
                 <asp:TemplateField><ItemTemplate>
                     <asp:FileUpload ID="fUpload" runat="server" />
                     <asp:Button ID="btnSaveFile" Text="<%$ Resources:SupplyTrack, SaveFile %>" runat="server" CommandName="saveFile" CommandArgument='<%# Container.DataItemIndex %>' />

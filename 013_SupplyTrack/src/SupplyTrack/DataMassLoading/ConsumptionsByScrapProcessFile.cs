@@ -203,7 +203,7 @@ namespace SupplyTrack.DataMassLoading
 
                         if (ObjfacturasDetalleVenta.IdFactura == -1)
                         {
-                            DataMassLoading_ConsumptionsByScrap.LogMessage = DataMassLoading_ConsumptionsByScrap.LogMessage + Resources.LogMessages.SaleInvoiceItemNotFound + " " + DataMassLoading_ConsumptionsByScrap.SalesInvoiceItem + "<br>";
+                            DataMassLoading_ConsumptionsByScrap.LogMessage = DataMassLoading_ConsumptionsByScrap.LogMessage + Resources.LogMessages.SaleInvoiceItemNotFound.Replace("{0}", DataMassLoading_ConsumptionsByScrap.SalesInvoiceItem).Replace("{1}", DataMassLoading_ConsumptionsByScrap.SalesInvoiceNumber) + "<br>";
                             DataMassLoading_ConsumptionsByScrap.IsValid = false;
                         }
                     }
