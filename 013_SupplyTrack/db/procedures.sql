@@ -1038,12 +1038,14 @@ END //
 DELIMITER ;
 
 -- The shipment's invoices (ShipmentTraficoInvoices grid, ShipmentTraficoMerchandise invoice list): of an import ('I' or
--- '1') its purchase invoices, of an export ('0') its sales invoices
+-- '1') its purchase invoices, of an export ('0') its sales invoices, with the orders Edit stores (ST_OrderXInvoiceXTrafico), comma separated
 DELIMITER //
 CREATE OR REPLACE PROCEDURE GetInvoicesXShipmentTraficoXId(IN IdShipmentTrafico INT, IN Culture VARCHAR(10), IN OperationType VARCHAR(5))
 BEGIN
-  SELECT x.IdInvoiceXShipmentTrafico, x.IdInvoice, f.NumeroFactura, x.OrderNumber, x.OrderDate
+  SELECT x.IdInvoiceXShipmentTrafico, x.IdInvoice, f.NumeroFactura, COALESCE(o.OrderNumber, x.OrderNumber) AS OrderNumber, COALESCE(o.OrderDate, x.OrderDate) AS OrderDate
   FROM ST_InvoiceXShipmentTrafico x JOIN Factura f ON f.IdFactura = x.IdInvoice
+    LEFT JOIN (SELECT IdInvoiceXShipmentTrafico, GROUP_CONCAT(OrderNumber ORDER BY IdOrderXInvoiceXTrafico) AS OrderNumber, GROUP_CONCAT(COALESCE(OrderDate, '')
+      ORDER BY IdOrderXInvoiceXTrafico) AS OrderDate FROM ST_OrderXInvoiceXTrafico GROUP BY IdInvoiceXShipmentTrafico) o ON o.IdInvoiceXShipmentTrafico = x.IdInvoiceXShipmentTrafico
   WHERE x.IdShipmentTrafico = IdShipmentTrafico
     AND (OperationType IS NULL OR OperationType = '' OR f.Compra = CASE WHEN OperationType IN ('I', '1') THEN 1 ELSE 0 END)
   ORDER BY x.IdInvoiceXShipmentTrafico;

@@ -2,7 +2,8 @@
 // into Pag_AddShippingNotice is stored with the next folio and found by Pag_SearchShipping_Notice; a shipment typed into
 // Pag_Shipment is stored and shown again; a shipment dated after today gets the page's own message and is not stored;
 // Pag_SearchShipmentTrafico by an order lists only the shipments whose invoices carry it;
-// a remittance of the seeded shipment TR-0001 found in Pag_CustomsClearance is cleared on the date picked; a partial
+// the seeded shipment TR-0001 found in Pag_CustomsClearance is cleared on the date picked (its remittance under the DODA
+// that covers its pedimento); a partial
 // shipment built in Pop_PartialShipments from pedimento 603's items is stored, found in Pag_SearchShipment and reopened;
 // a partial shipment deleted in Pop_PartialShipments is gone with its items (the search page shown), while one sent to
 // its customs broker (an ITN process kept) is not deleted.
@@ -106,13 +107,13 @@ namespace SupplyTrack.Tests.Modules
         [Fact]
         public void AShipmentsRemittanceIsCleared()
         {
-            Scalar("DELETE FROM ST_Desaduanamiento WHERE IdRemesa = 10301");
+            Scalar("DELETE FROM ST_Desaduanamiento WHERE IdRemesa = 10301 OR IdDODA = 401");
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_CustomsClearance.aspx");
             c.Post(new Dictionary<string, string> { { "txtNumeroTrafico", "TR-0001" }, { "btnSearch", "" } });
-            Assert.Contains("$ctl01$chkSeleccion\"", c.Html); // the remesa's row (its ids are hidden cells the page reads)
+            Assert.Contains("$ctl01$chkSeleccion\"", c.Html); // the row of the DODA that covers the remesa's pedimento (its ids are hidden cells the page reads)
             c.Post(new Dictionary<string, string> { { "ctl01$chkSeleccion", "on" }, { "txtFechaDesaduanamientoDlg", "10/12/2026" }, { "btnApply", "" } });
-            Assert.Equal("2026-12-10", ((System.DateTime)Scalar("SELECT FechaDesaduanamiento FROM ST_Desaduanamiento WHERE IdRemesa = 10301")).ToString("yyyy-MM-dd"));
+            Assert.Equal("2026-12-10", ((System.DateTime)Scalar("SELECT FechaDesaduanamiento FROM ST_Desaduanamiento WHERE IdDODA = 401")).ToString("yyyy-MM-dd"));
             Assert.Contains("value=\"10/12/2026 00:00\"", c.Html);
         }
         [Fact]

@@ -674,3 +674,6 @@ BEGIN
   ORDER BY p.NumeroPedimento, d.NumeroPartida;
 END //
 DELIMITER ;
+-- the port entry's receipt PDF that Pag_Shipment's Send notification attaches (PortEntryBLL.AdjuntarPDFEntrada) goes under
+-- DocumentGeneralType.PortEntry, which AttachedFileBLL.AttachFile looks up by that code (DocumentGeneralType's id 282)
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (282, 'PortEntry', 'Entrada a puerto', 'Port entry');

@@ -368,7 +368,8 @@ END //
 
 -- clsDocumentoTransporte.ConsultarDatosImpresion (the transport document's PDF): the report by its type of transport
 -- (Reporte: Road, Ocean for sea (M), Air (A); its first letter picks the tables' roles), the header with the shipper's
--- and receiver's locations given, the equipment (packing lists), the charges (none kept) and, for sea, the packages'
+-- and receiver's locations given (the type of transport in the culture), the equipment (packing lists), the document's
+-- extra charges (ST_CargoExtraDocumento, the service named in the culture) and, for sea, the packages'
 -- lines or, for air, the route's ports
 CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionDocumentoTransporte(IN idDocumentoTransporte INT,
   IN idUbicacionEmbarcador INT, IN idUbicacionReceptor INT, IN culture VARCHAR(10))
@@ -378,12 +379,13 @@ BEGIN
   WHERE d.IdDocumentoTransporte = idDocumentoTransporte;
   SELECT CONCAT(CASE vTipo WHEN 'M' THEN 'OceanBill' WHEN 'A' THEN 'AirBill' ELSE 'RoadBill' END,
                 CASE WHEN culture LIKE 'en%' THEN '_en' ELSE '_es' END, '.rpt') AS Reporte;
-  SELECT d.IdDocumentoTransporte, d.Guia1, d.Guia2, d.Guia3, d.TipoTransporte, COALESCE(d.FechaSalida, d.DateCreated, NOW()) AS FechaSalida,
+  SELECT d.IdDocumentoTransporte, d.Guia1, d.Guia2, d.Guia3, CASE WHEN culture LIKE 'en%' THEN COALESCE(tt.Name, d.TipoTransporte) ELSE d.TipoTransporte END AS TipoTransporte,
+         COALESCE(d.FechaSalida, d.DateCreated, NOW()) AS FechaSalida,
          d.FechaETA, t.RazonSocial AS Transportista, d.TotalCollect, d.TotalPrepaid,
          ee.RazonSocial AS Embarcador, le.Domicilio AS DomicilioEmbarcador, le.Ciudad AS CiudadEmbarcador, le.Estado AS EstadoEmbarcador,
          er.RazonSocial AS Receptor, lr.Domicilio AS DomicilioReceptor, lr.Ciudad AS CiudadReceptor, lr.Estado AS EstadoReceptor,
          CAST(NULL AS CHAR(10)) AS IATADestino1, CAST(NULL AS CHAR(10)) AS IATADestino2, CAST(NULL AS CHAR(10)) AS IATADestino3
-  FROM ST_DocumentoTransporte d LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
+  FROM ST_DocumentoTransporte d LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista LEFT JOIN GT_CATALOGOS tt ON tt.IdCatalogo = d.IdTipoTransporte
     LEFT JOIN GT_UBICACIONES le ON le.IdUbicacion = idUbicacionEmbarcador LEFT JOIN GT_ENTIDADES ee ON ee.IdEntidad = le.IdEntidad
     LEFT JOIN GT_UBICACIONES lr ON lr.IdUbicacion = idUbicacionReceptor LEFT JOIN GT_ENTIDADES er ON er.IdEntidad = lr.IdEntidad
   WHERE d.IdDocumentoTransporte = idDocumentoTransporte;
@@ -391,7 +393,10 @@ BEGIN
          CAST(NULL AS CHAR(50)) AS Volumen
   FROM ST_PackingList p LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = p.IdEquipmentType
   WHERE p.IdTransportDocument = idDocumentoTransporte AND p.Active = 1 ORDER BY p.IdPackingList;
-  SELECT 0 AS IdCargoXDocumento, CAST(NULL AS CHAR(100)) AS Servicio, 0 AS Monto FROM DUAL WHERE 1 = 0;
+  SELECT c.IdCargoExtraDocumento AS IdCargoXDocumento, COALESCE((SELECT sl.Name FROM CatServiceLanguage sl WHERE sl.IdService = s.IdService
+           AND sl.Culture LIKE CONCAT(LEFT(culture, 2), '%') AND sl.Name <> '' LIMIT 1), s.Name) AS Servicio, c.Monto
+  FROM ST_CargoExtraDocumento c LEFT JOIN CatService s ON s.IdService = c.IdServicio
+  WHERE c.IdDocumentoTransporte = idDocumentoTransporte AND c.Activo = 1 ORDER BY c.IdCargoExtraDocumento;
   IF vTipo = 'A' THEN
     SELECT v.Orden, o.Name AS Puerto, o.LOCODE AS IATA
     FROM ST_DocumentoTransporte d JOIN ST_ViasXRutaLogistica v ON v.IdRutaLogistica = d.IdRutaLogistica

@@ -466,13 +466,13 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarDatosShippingNoticeDetail(IN IdShippingN
 BEGIN
   SELECT n.Folio, '' AS Numero_Factura, d.Project, n.ShippingDate AS Date, n.EntryNumber, n.DriverName AS DriverNumber,
          c.RazonSocial AS Customer, n.SealNumber, n.TrailerNumber, t.Nombre AS TransporType, 0 AS Item, d.CustomerPO,
-         '' AS CustomsInvoice, p.NumeroParteCompania AS PartNumbers, CAST(d.IdSalesOrder AS CHAR) AS SO_SV, d.LineNumber,
-         d.QuantityRequest, '' AS CarriersShippingInstructions, d.TrackingNumber, NULL AS QuantityOfBundles, d.QuantityShipped,
-         '' AS TypeBXS_SKID, NULL AS NumberOfSKID, '' AS PackingListNumber, NULL AS QtyBoxesPerSKID, NULL AS QtyOfPiecesPerBox,
-         d.Comments AS Comentario, NULL AS WeightPerBox, d.TotalWeight, NULL AS SKIDHeight, NULL AS SKIDWidth, NULL AS SKIDLength
+         d.CustomerInvoice AS CustomsInvoice, p.NumeroParteCompania AS PartNumbers, COALESCE(so.NumeroOrden, CAST(d.IdSalesOrder AS CHAR)) AS SO_SV, d.LineNumber,
+         d.QuantityRequest, d.CarriersShippingInstructions, d.TrackingNumber, d.QuantityOfBundles, d.QuantityShipped,
+         '' AS TypeBXS_SKID, NULL AS NumberOfSKID, '' AS PackingListNumber, d.QuantityBoxesPerSKID AS QtyBoxesPerSKID, d.QuantityPiecesPerBox AS QtyOfPiecesPerBox,
+         d.Comments AS Comentario, d.WeightPerBox, d.TotalWeight, d.SKIDHeight, d.SKIDWidth, d.SKIDLength
   FROM ST_ShippingNotice n JOIN ST_ShippingNoticeDetail d ON d.IdShippingNotice = n.IdShippingNotice
     LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = n.IdCustomer LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = n.IdTransportType
-    LEFT JOIN Parte p ON p.IdParte = d.IdParte
+    LEFT JOIN Parte p ON p.IdParte = d.IdParte LEFT JOIN ST_OrdenCompra so ON so.IdOrden = d.IdSalesOrder
   WHERE n.IdShippingNotice = IdShippingNotice
   ORDER BY d.LineNumber, d.IdShippingNoticeDetail;
 END //
