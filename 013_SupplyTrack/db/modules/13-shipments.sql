@@ -677,3 +677,12 @@ DELIMITER ;
 -- the port entry's receipt PDF that Pag_Shipment's Send notification attaches (PortEntryBLL.AdjuntarPDFEntrada) goes under
 -- DocumentGeneralType.PortEntry, which AttachedFileBLL.AttachFile looks up by that code (DocumentGeneralType's id 282)
 INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (282, 'PortEntry', 'Entrada a puerto', 'Port entry');
+-- The mail bodies EmailTemplateBLL fills by code (#Name# placeholders replaced): the port entry notice Pag_Shipment's
+-- Send notification mails (PortEntry, PortEntryEnglish)
+CREATE TABLE IF NOT EXISTS ST_EmailTemplate (
+  Code VARCHAR(50) NOT NULL PRIMARY KEY,
+  Text TEXT NOT NULL
+);
+INSERT IGNORE INTO ST_EmailTemplate (Code, Text) VALUES
+  ('PortEntry', '<html><body><h3>#Subject#</h3><p>Entrada a puerto #PortEntryNumber# del #DatePortEntry# (#OperationType#, #TransportType#), recibida por #ReceivedBy# el #ArrivalDate# en #Location#.</p><p>Cliente: #Customer#<br/>Proveedor: #Supplier#<br/>Transportista: #Carrier#<br/>BL master: #BLMaster#, BL house: #BLHouse#<br/>Referencia: #Reference#<br/>Mercancía: #MaterialDescription#</p>#Discrepancia#<table>#DocumentsAudit#</table><p>#Comments#</p><p><a href="#URLPortEntry#">#PortEntryNumber#</a></p><p>Enviado por #Sender# a #To#, #Date#</p></body></html>'),
+  ('PortEntryEnglish', '<html><body><h3>#Subject#</h3><p>Port entry #PortEntryNumber# of #DatePortEntry# (#OperationType#, #TransportType#), received by #ReceivedBy# on #ArrivalDate# at #Location#.</p><p>Customer: #Customer#<br/>Supplier: #Supplier#<br/>Carrier: #Carrier#<br/>Master BL: #BLMaster#, house BL: #BLHouse#<br/>Reference: #Reference#<br/>Material: #MaterialDescription#</p>#Discrepancia#<table>#DocumentsAudit#</table><p>#Comments#</p><p><a href="#URLPortEntry#">#PortEntryNumber#</a></p><p>Sent by #Sender# to #To#, #Date#</p></body></html>');

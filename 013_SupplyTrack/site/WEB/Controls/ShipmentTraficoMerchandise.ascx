@@ -33,7 +33,7 @@
     <asp:HiddenField ID="hdnMatDescription" runat="server" />
     <asp:HiddenField ID="hdnReference" runat="server" />
     <asp:HiddenField ID="hdnGeneralDesc" runat="server" />
-    <asp:HiddenField ID="hdnSendNotificacion" runat="server" />
+    <asp:HiddenField ID="hdnSendNotificacion" runat="server" ClientIDMode="Static" />
     <asp:HiddenField ID="hdnCreatedBy" runat="server" />
     <asp:HiddenField ID="hdnNumDetalles" runat="server" />
     <asp:HiddenField ID="hdnIsPop" runat="server" />
@@ -238,7 +238,7 @@
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Subject %>" /> <asp:TextBox ID="txtAsunto" runat="server" />
         <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Recipients %>" /> <uc:Autocomplete_Recipients ID="Recipients" runat="server" />
         <asp:Label ID="lblEnvioCorreoMsj" runat="server" />
-        <asp:Button ID="btnContinuarEnvioEmailXMLITN" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClick="btnContinuarEnvioEmail_OnClick" />
+        <asp:Button ID="btnContinuarEnvioEmailXMLITN" Text="<%$ Resources:SupplyTrack, Continue %>" runat="server" OnClientClick="document.getElementById('hdnSendNotificacion').value = 'Y';" OnClick="btnContinuarEnvioEmail_OnClick" />
         <asp:Button ID="btnClosedlgEnvioEmail" Text="<%$ Resources:SupplyTrack, Close %>" runat="server" OnClientClick="dlgEnvioEmail.Close(); return false;" />
     </dramwind:Dialog>
 </ContentTemplate><Triggers><asp:AsyncPostBackTrigger ControlID="grdMerchandise" EventName="RowCommand" /></Triggers></asp:UpdatePanel>
