@@ -481,10 +481,11 @@ CREATE OR REPLACE PROCEDURE ST_CertificateOfOriginConfigReport(IN FileName VARCH
   IN IdCertificateStatus INT, IN IdNAFTACountry INT, IN IdMfrCountry INT, IN IdCompany INT, IN ValidRegister TINYINT)
 BEGIN
   SELECT l.FileName, l.LoadDate, l.PartNumber, l.DUNSNumber, n.Nombre AS NAFTACountry, m.Nombre AS MfrCountry,
-    l.CertificateOrigin, l.IdCertificateStatus, l.EffectiveDate, l.TerminationDate, l.ValidRegister, l.LogMessage
+    l.CertificateOrigin, st.Code AS CertificateStatus, l.EffectiveDate, l.TerminationDate, l.ValidRegister, l.LogMessage
   FROM ST_CertificateOfOriginLog l
     LEFT JOIN GT_CATALOGOS n ON n.IdCatalogo = l.IdNAFTACountry
     LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = l.IdMfrCountry
+    LEFT JOIN CertificateOriginStatus st ON st.IdCertificateOriginStatus = l.IdCertificateStatus AND st.Culture = 'es-MX'
   WHERE l.IdCompany = IdCompany
     AND (FileName IS NULL OR l.FileName LIKE CONCAT('%', FileName, '%'))
     AND (PartNumber IS NULL OR l.PartNumber LIKE CONCAT('%', PartNumber, '%'))

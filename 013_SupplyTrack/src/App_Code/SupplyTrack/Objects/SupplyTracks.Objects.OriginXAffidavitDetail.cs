@@ -64,6 +64,7 @@ namespace SupplyTrack.Objects
             get { return countryOrigin; }
             set { countryOrigin = value; }
         }
+        public string Culture { get; set; } = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
 
 
 
