@@ -60,7 +60,7 @@ namespace SupplyTrack.Tests.Modules
             Scalar("DELETE FROM FacturaDetalle WHERE IdFactura = 2490 AND Item = 2");
             long before = Convert.ToInt64(Scalar("SELECT COALESCE(MAX(IdProcessingFile), 0) FROM ProcessingFiles"));
 
-            // signed in, process 14 picked (a postback), then the InvoiceDetail row's upload box and button posted as multipart
+            // signed in, process 14 picked (a postback), then the InvoiceDetail row's ("Invoices: items") upload box and button posted as multipart
             var cookies = new CookieContainer();
             Send(cookies, "/WEB/Public/SignIn.aspx?company=1&login=admin&hash=C063C70BEB61708E9C54129EC4ED0762BDCA34B9&auto=true", null, null);
             string html = Send(cookies, Page, null, null);
@@ -70,7 +70,7 @@ namespace SupplyTrack.Tests.Modules
             foreach (Match m in Regex.Matches(html, hidden))
                 form.Append(WebUtility.UrlEncode(m.Groups[1].Value) + "=" + WebUtility.UrlEncode(WebUtility.HtmlDecode(m.Groups[2].Value)) + "&");
             html = Send(cookies, Page, form.ToString(), "application/x-www-form-urlencoded");
-            string row = Regex.Match(html, "<tr>\\s*<td>InvoiceDetail</td>.*?</tr>", RegexOptions.Singleline).Value;
+            string row = Regex.Match(html, "<tr>\\s*<td>Invoices: items</td>.*?</tr>", RegexOptions.Singleline).Value;
             string boundary = Guid.NewGuid().ToString("N");
             var body = new StringBuilder();
             Action<string, string> field = (name, value) => body.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + name + "\"\r\n\r\n" + value + "\r\n");
