@@ -9,8 +9,9 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Button ID="btnShowMessages" Text="<%$ Resources:SupplyTrack, ShowMessages %>" runat="server" OnClick="btnShowMessages_Click" />
     <asp:Button ID="btnReload" Text="<%$ Resources:SupplyTrack, Reload %>" runat="server" OnClick="btnReload_Click" />
-    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" Onrebind="grdPurchaseInvoiceItems_rebind">
+    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" Onrebind="grdPurchaseInvoiceItems_rebind" OnUpdateCommand="grdPurchaseInvoiceItems_update" OnDeleteCommand="grdPurchaseInvoiceItems_delete">
       <Columns>
+        <obougrid:Column DataField="IdDetalleFactura" Visible="false" />
         <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
         <obougrid:Column HeaderText="<%$ Resources:SupplyTrack, TariffItemDescription %>" DataField="DescFraccion" />
         <obougrid:Column DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
