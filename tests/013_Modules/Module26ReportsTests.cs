@@ -224,5 +224,27 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("<column name=\"SupplierNumber\">PROV002</column>", c.Html);
             Assert.DoesNotContain("<column name=\"SupplierNumber\">PROV001</column>", c.Html);
         }
+
+        [Fact]
+        // a due schedule of the HTS configuration log (no company of the seed uses the interface it reports on, so nothing
+        // to mail) run by the task SendScheduledReports, as Pag_TaskEdit adds it and Pag_TaskExecute runs it: logged OK and
+        // its next execution set a day later at its time
+        public void ADueScheduledReportIsRunByTheTaskSendScheduledReports()
+        {
+            Scalar("DELETE FROM Tasks WHERE TaskData = 'module 26 reports'");
+            object id = Scalar("INSERT INTO ST_ScheduledReportConfig (IdReport, IdCompany, Login, ExecutionHour, ExecutionMinute, ExecutionTimeZoneUTC, "
+                + "IdReportFrecuency, EachValue, AttachmentType, Active, NextExecutionUTC) VALUES (2, 1, 'admin', 7, 45, 'UTC', 1, 1, 'PDF', 1, UTC_TIMESTAMP() - INTERVAL 1 MINUTE); SELECT LAST_INSERT_ID()");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_TaskEdit.aspx");
+            c.Post(new Dictionary<string, string> { { "valTaskCode", "SendScheduledReports" }, { "valTaskData", "module 26 reports" },
+                { "valAdditionAmount$textbox", "1" }, { "valAdditionUnit", "DAY" }, { "valNextExecutionDateUTC$txtDate", "31/12/2030 10:00" },
+                { "valRecoverySeconds$textbox", "30" }, { "btnApply", "Aplicar" } });
+
+            c.Get("/WEB/Forms/Pag_TaskExecute.aspx?IdTask=" + Scalar("SELECT IdTask FROM Tasks WHERE TaskData = 'module 26 reports'"));
+
+            Assert.Contains("Task code: SendScheduledReports", c.Html);
+            Assert.Equal("OK", Scalar("SELECT ExecutionResult FROM ST_ScheduledReportLog WHERE IdScheduledReportConfig = " + id + " AND EndExecutionDateUTC IS NOT NULL"));
+            Assert.Equal("07:45", Scalar("SELECT DATE_FORMAT(NextExecutionUTC, '%H:%i') FROM ST_ScheduledReportConfig WHERE IdScheduledReportConfig = " + id + " AND NextExecutionUTC > UTC_TIMESTAMP()"));
+        }
     }
 }

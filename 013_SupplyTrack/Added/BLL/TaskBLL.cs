@@ -161,6 +161,11 @@ namespace SupplyTrack.BLL
                         if (generated && pending.Count > 0)
                             result.AddMessage(Resources.SupplyTrack.ConsumptionOrdersGeneratedSuccessfully);
                         break;
+                    case "SendScheduledReports":
+                        TaskControl reportsControl = new TaskControl(task);
+                        new ScheduledReportBLL(li).SendScheduledReports(reportsControl);
+                        result.Add(reportsControl.Log);
+                        break;
                     default:
                         result.AddError("Unknown task code '" + task.TaskCode + "'");
                         break;

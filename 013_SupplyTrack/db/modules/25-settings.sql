@@ -668,3 +668,6 @@ INSERT IGNORE INTO GT_ConfiguracionNotificaciones (IdConfiguracion, Modulo, Acci
   (2583, 'PL', 'Modificar', 1, 'avisos@127.0.0.1', 1, 'es'),
   (2584, 'PL', 'Cancelar', 1, 'avisos@127.0.0.1', 1, 'es'),
   (2585, 'PL', 'Solicitud', 1, 'avisos@127.0.0.1', 1, 'es');
+-- The weight unit (a domain 15 name) invoice weights are kept in when a partner's unit is not one of WeightMeasureUnits
+-- (InvoiceDelivery.AddInvoice converts the header's weights into it)
+UPDATE Settings SET WeightMeasureUnitDefault = 'Kilogram' WHERE WeightMeasureUnitDefault IS NULL;

@@ -567,3 +567,23 @@ BEGIN
   ORDER BY e.RazonSocial, f.FechaFactura, f.NumeroFactura;
 END //
 DELIMITER ;
+-- Each run of a scheduled report (ScheduledReportBLL.SendScheduledReports, task SendScheduledReports): started, ended, result
+CREATE TABLE IF NOT EXISTS ST_ScheduledReportLog (
+  IdScheduledReportLog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdScheduledReportConfig INT NOT NULL,
+  StartExecutionDateUTC DATETIME NOT NULL,
+  EndExecutionDateUTC DATETIME NULL,
+  ExecutionResult VARCHAR(500) NULL
+);
+-- the logs' data of reports 2 and 3 (the procedures their report pages run); the filters of schedule 1 as ScheduleReport
+-- saves them for the target inventory report (with target and inventory, the rest empty, in Spanish)
+UPDATE ST_ScheduledReport SET DataSourceStoredProcedure = 'ST_HTSConfigurationReport' WHERE IdReport = 2 AND DataSourceStoredProcedure IS NULL;
+UPDATE ST_ScheduledReport SET DataSourceStoredProcedure = 'ST_CertificateOfOriginConfigReport' WHERE IdReport = 3 AND DataSourceStoredProcedure IS NULL;
+INSERT IGNORE INTO ST_ScheduledReportConfigParameters (IdScheduledReportConfigParameter, IdScheduledReportConfig, ParameterName, ParameterValue,
+  ParameterDataType, ParameterResourceName) VALUES (2621, 1, '@withTarget', 'True', 'Bit', 'WithTargetQuantity'),
+  (2622, 1, '@withInventory', 'True', 'Bit', 'WithInventoryInformation'), (2623, 1, '@IdGroup', NULL, 'Int', 'MaterialGroup'),
+  (2624, 1, '@Material', NULL, 'VarChar', 'Material'), (2625, 1, '@IdProductionLine', NULL, 'Int', 'ProductionLine'),
+  (2626, 1, '@IdCompanyLocation', NULL, 'Int', 'CompanyKey'), (2627, 1, '@TargetQtyFrom', NULL, 'Decimal', 'TargetQuantity'),
+  (2628, 1, '@TargetQtyTo', NULL, 'Decimal', 'To'), (2629, 1, '@StorageLocation', NULL, 'VarChar', 'StorageLocation'),
+  (2630, 1, '@UnrestrictedQtyFrom', NULL, 'Decimal', 'QuantityUnrestricted'), (2631, 1, '@UnrestrictedQtyTo', NULL, 'Decimal', 'To'),
+  (2632, 1, '@Culture', 'es-MX', 'VarChar', 'CultureLbl');

@@ -481,7 +481,7 @@ namespace SupplyTrack.BLL
 
                         objResult.IdObject = idConversion;
 
-                        string messageSucessful = Resources.SupplyTrack.PartNumber.Replace("#", NumeroParteCompania) + " " + Resources.LogMessages.OKXML + ".";
+                        string messageSucessful = Resources.SupplyTrack.PartNumber + " " + NumeroParteCompania + " " + Resources.LogMessages.OKXML + ".";
                         nodePartsMGR = WebServiceClass.AddLogResult(xmlMGR, nodePartsMGR, messageSucessful);
 
                         if (idLogWs > 0)
@@ -490,7 +490,7 @@ namespace SupplyTrack.BLL
                     }
                     else
                     {
-                        string messageSucessful = Resources.SupplyTrack.PartNumber.Replace("#", NumeroParteCompania) + " " + Resources.LogMessages.InformationNotBeTranferred + ".";
+                        string messageSucessful = Resources.SupplyTrack.PartNumber + " " + NumeroParteCompania + " " + Resources.LogMessages.InformationNotBeTranferred + ".";
                         nodePartsMGR = WebServiceClass.AddLogResult(xmlMGR, nodePartsMGR, messageSucessful, idLogWs, objLoginInfo, WebServiceClass.GetDocumentNumber(WebServiceType.PartConversions, xml));
 
                         if (idLogWs > 0)

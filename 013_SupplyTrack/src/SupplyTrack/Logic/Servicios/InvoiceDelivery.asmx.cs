@@ -424,7 +424,7 @@ namespace SupplyTrack.Servicios
 
                 if (odinvoice.IdCompanyReceiver > 0)
                 {
-                    string msgNumber = Header.Element("DeliverTo").Attribute("Number").Value;
+                    string msgNumber = deliverTo;
                     InfoFactura.DeliverToRazonSocial = null;
                     InfoFactura.DeliverToTaxId = null;
                     InfoFactura.DeliverToStreet = null;
