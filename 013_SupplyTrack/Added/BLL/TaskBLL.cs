@@ -161,6 +161,21 @@ namespace SupplyTrack.BLL
                         if (generated && pending.Count > 0)
                             result.AddMessage(Resources.SupplyTrack.ConsumptionOrdersGeneratedSuccessfully);
                         break;
+                    case "SendNotification8Rule":
+                        TaskControl rule8Control = new TaskControl(task);
+                        new FraccionAutorizadaBLL(li).SendNotification8Rule(rule8Control);
+                        result.Add(rule8Control.Log);
+                        break;
+                    case "TaskCorteDeCuenta":
+                        TaskControl cutoffControl = new TaskControl(task);
+                        new AccountStatementBLL(li).TaskCorteDeCuenta(cutoffControl);
+                        result.Add(cutoffControl.Log);
+                        break;
+                    case "CheckTransaction":
+                        TaskControl nadControl = new TaskControl(task);
+                        new TransferGaldaRioFileBLL(li).CheckTransaction(nadControl);
+                        result.Add(nadControl.Log);
+                        break;
                     default:
                         result.AddError("Unknown task code '" + task.TaskCode + "'");
                         break;

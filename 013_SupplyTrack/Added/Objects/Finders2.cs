@@ -176,7 +176,7 @@ namespace SupplyTrack.Objects
         public int IdUbicacion { get; set; } = -1;
         public string NumeroUbicacion { get; set; } = string.Empty;
         public int IdCompany { get; set; } = -1;
-        public string Culture { get; set; } = string.Empty;
+        public string Culture { get; set; } = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
         public int IdEntidad { get; set; } = -1;
         public string Login { get; set; } = string.Empty;
         public int IdEntidadUbicacion { get; set; } = -1;

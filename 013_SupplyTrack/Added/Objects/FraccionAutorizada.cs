@@ -15,6 +15,7 @@ namespace SupplyTrack.Objects
         public DateTime? FechaNotificacion { get; set; }
         public string HTSCode { get; set; }
         public int? IdFraccionAutorizada { get; set; }
+        public int? IdPedimento { get; set; }
         public string NumeroAutorizacion { get; set; }
         public decimal ValorDolaresFactura { get; set; }
         public decimal? ValorDolaresNotificacion { get; set; }

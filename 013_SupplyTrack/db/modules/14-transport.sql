@@ -414,8 +414,9 @@ END //
 -- document, its header (equipment, carrier), its lines, and the numbers of the orders, invoices and releases of its lines
 CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionPackingList(IN idPackingList INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT d.IdDocumentoTransporte, d.Guia1, d.TipoTransporte, d.FechaSalida, d.FechaETA
+  SELECT d.IdDocumentoTransporte, d.Guia1, CASE WHEN culture LIKE 'en%' THEN COALESCE(tt.Name, d.TipoTransporte) ELSE d.TipoTransporte END AS TipoTransporte, d.FechaSalida, d.FechaETA
   FROM ST_PackingList p JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = p.IdTransportDocument
+    LEFT JOIN GT_CATALOGOS tt ON tt.IdCatalogo = d.IdTipoTransporte
   WHERE p.IdPackingList = idPackingList;
   SELECT p.IdPackingList, p.PackingListNumber, p.EquipmentNumber, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Equipo,
          p.SerialNumber, p.Brand, p.Plates,

@@ -280,8 +280,8 @@ BEGIN
     f.Impuestos, f.Fletes, f.Total, f.ValorDolar, f.Observaciones, f.EDocument AS COVE,
     c.RazonSocial AS Compania, c.RFC AS CompaniaRFC, c.Dir1 AS CompaniaDireccion,
     p.RazonSocial AS Proveedor, p.RFC AS Proveedor_RFC, p.Dir1 AS Proveedor_Direccion, p.Ciudad AS Proveedor_Ciudad, p.Estado AS Proveedor_Estado,
-    p.Pais AS Proveedor_Pais, cl.RazonSocial AS Cliente, cl.RFC AS Cliente_RFC, COALESCE(cu.Domicilio, cl.Dir1) AS Cliente_Direccion, COALESCE(cu.Ciudad, cl.Ciudad) AS Cliente_Ciudad,
-    COALESCE(cu.Estado, cl.Estado) AS Cliente_Estado, COALESCE(IF(culture LIKE 'en%', COALESCE(cp.Name, cp.Nombre), cp.Nombre), cl.Pais) AS Cliente_Pais, u.Descripcion AS DeliverTo, u.Domicilio AS DeliverTo_Direccion,
+    IF(culture LIKE 'en%', COALESCE((SELECT pp.Name FROM GT_CATALOGOS pp WHERE pp.IdDominio = 1 AND pp.Nombre = p.Pais LIMIT 1), p.Pais), p.Pais) AS Proveedor_Pais, cl.RazonSocial AS Cliente, cl.RFC AS Cliente_RFC, COALESCE(cu.Domicilio, cl.Dir1) AS Cliente_Direccion, COALESCE(cu.Ciudad, cl.Ciudad) AS Cliente_Ciudad,
+    COALESCE(cu.Estado, cl.Estado) AS Cliente_Estado, COALESCE(IF(culture LIKE 'en%', COALESCE(cp.Name, cp.Nombre), cp.Nombre), IF(culture LIKE 'en%', COALESCE((SELECT clp.Name FROM GT_CATALOGOS clp WHERE clp.IdDominio = 1 AND clp.Nombre = cl.Pais LIMIT 1), cl.Pais), cl.Pais)) AS Cliente_Pais, u.Descripcion AS DeliverTo, u.Domicilio AS DeliverTo_Direccion,
     u.Ciudad AS DeliverTo_Ciudad, u.Estado AS DeliverTo_Estado, culture AS culture
   FROM Factura f
     LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = f.IdCompania
@@ -308,7 +308,8 @@ BEGIN
     LEFT JOIN GT_CATALOGOS u ON u.IdCatalogo = d.IdUMC
   WHERE d.IdFactura = idFactura
   UNION ALL -- an SCM or service invoice's lines (InvoiceServiceDetail), by their service
-  SELECT s.IdInvoiceServiceDetail, s.Item, c.ServiceNumber, c.Name, NULL, s.Quantity, NULL, s.UnitaryPrice, s.Amount, s.Tax,
+  SELECT s.IdInvoiceServiceDetail, s.Item, c.ServiceNumber, COALESCE((SELECT sl.Name FROM CatServiceLanguage sl WHERE sl.IdService = c.IdService
+           AND sl.Culture LIKE CONCAT(LEFT(culture, 2), '%') AND sl.Name <> '' LIMIT 1), c.Name), NULL, s.Quantity, NULL, s.UnitaryPrice, s.Amount, s.Tax,
     s.Total, 0, s.IdInvoiceServiceDetail, NULL
   FROM InvoiceServiceDetail s LEFT JOIN CatService c ON c.IdService = s.IdService
   WHERE s.IdInvoice = idFactura ORDER BY Item;

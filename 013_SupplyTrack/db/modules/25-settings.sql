@@ -668,3 +668,29 @@ INSERT IGNORE INTO GT_ConfiguracionNotificaciones (IdConfiguracion, Modulo, Acci
   (2583, 'PL', 'Modificar', 1, 'avisos@127.0.0.1', 1, 'es'),
   (2584, 'PL', 'Cancelar', 1, 'avisos@127.0.0.1', 1, 'es'),
   (2585, 'PL', 'Solicitud', 1, 'avisos@127.0.0.1', 1, 'es');
+
+-- AccountStatementBLL.TaskCorteDeCuenta (task TaskCorteDeCuenta, a company whose Settings NextCutoffDay, Pag_CompanySettings'
+-- invoices fees, has come): the company's statement of the invoices dated since its last cutoff (else a month before)
+-- up to the cutoff date; the row it gives reads the invoices counted (5th column) and their lines (6th)
+CREATE TABLE IF NOT EXISTS ST_AccountStatement (
+  IdAccountStatement INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  StatementName VARCHAR(100) NULL,
+  CutoffDate DATETIME NOT NULL,
+  InvoiceHeaders INT NOT NULL DEFAULT 0,
+  InvoiceDetails INT NOT NULL DEFAULT 0,
+  DateCreated DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_StatementCutoff(IN IdCompany INT, IN FechaCorte DATETIME, IN StatementName VARCHAR(100))
+BEGIN
+  DECLARE vStart DATETIME;
+  SELECT COALESCE(MAX(a.CutoffDate), DATE_SUB(FechaCorte, INTERVAL 1 MONTH)) INTO vStart FROM ST_AccountStatement a WHERE a.IdCompany = IdCompany;
+  INSERT INTO ST_AccountStatement (IdCompany, StatementName, CutoffDate, InvoiceHeaders, InvoiceDetails)
+  SELECT IdCompany, StatementName, FechaCorte, COUNT(DISTINCT f.IdFactura), COUNT(d.IdDetalleFactura)
+  FROM Factura f LEFT JOIN FacturaDetalle d ON d.IdFactura = f.IdFactura
+  WHERE f.IdCompania = IdCompany AND f.Activo = 1 AND f.FechaFactura > vStart AND f.FechaFactura <= FechaCorte;
+  SELECT a.IdAccountStatement, a.IdCompany, a.StatementName, a.CutoffDate, a.InvoiceHeaders, a.InvoiceDetails
+  FROM ST_AccountStatement a WHERE a.IdAccountStatement = LAST_INSERT_ID();
+END //
+DELIMITER ;

@@ -41,7 +41,8 @@
             <asp:TemplateColumn><ItemTemplate><%# cmbAnexo.Items.FindByValue(Eval("IdAnnex").ToString()) == null ? "" : cmbAnexo.Items.FindByValue(Eval("IdAnnex").ToString()).Text %></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn Visible="false" DataField="IdAnnex" />
             <asp:BoundColumn DataField="Active" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
-            <asp:BoundColumn DataField="Classification" HeaderText="<%$ Resources:SupplyTrack, Classification %>" />
+            <asp:BoundColumn Visible="false" DataField="Classification" />
+            <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, Classification %>"><ItemTemplate><%# cmbClasificacion.Items.FindByValue(Eval("Classification").ToString()) == null ? "" : cmbClasificacion.Items.FindByValue(Eval("Classification").ToString()).Text %></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:ValidationSummary ID="valCatalogos" runat="server" />

@@ -28,7 +28,7 @@
                 <asp:TextBox ID="txtFechaDesaduanamiento" runat="server" Text='<%# Eval("FechaDesaduanamiento") %>' />
                 <dramcale:Calendar ID="calFechaDesaduanamiento" runat="server" DatePickerMode="true" TextBoxId="txtFechaDesaduanamiento" Visible="false" />
                 <asp:Image ID="imgFechaDesVal" runat="server" Visible="false" />
-                <input type="button" id="btnDelete" value="Delete" runat="server" visible="false" onclick='<%# "document.getElementById(\"" + hdnIdSEDeletePOPD.ClientID + "\").value=\"" + Eval("IdDesaduanamiento") + "\";dlgConfirmDelete.Open();" %>' />
+                <input type="button" id="btnDelete" value="<%$ Resources:SupplyTrack, Delete %>" runat="server" visible="false" onclick='<%# "document.getElementById(\"" + hdnIdSEDeletePOPD.ClientID + "\").value=\"" + Eval("IdDesaduanamiento") + "\";dlgConfirmDelete.Open();" %>' />
                 <asp:Image ID="imgWarningDODA" runat="server" Visible="false" />
             </ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate>

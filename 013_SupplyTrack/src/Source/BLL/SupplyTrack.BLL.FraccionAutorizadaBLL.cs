@@ -59,6 +59,7 @@ namespace SupplyTrack.BLL
                 using (ImportExportFormWithHTSCodeAuthorizationOnTop objImportExportFormWithHTSCodeAuthorizationOnTop = new ImportExportFormWithHTSCodeAuthorizationOnTop())
                 {
                     objImportExportFormWithHTSCodeAuthorizationOnTop.IdFraccionAutorizada = objParameter.IdFraccionAutorizada;
+                    objImportExportFormWithHTSCodeAuthorizationOnTop.IdPedimento = objParameter.IdPedimento;
                 }
             }
         }

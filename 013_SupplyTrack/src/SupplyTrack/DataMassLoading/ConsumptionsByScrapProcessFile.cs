@@ -222,7 +222,7 @@ namespace SupplyTrack.DataMassLoading
                         
                         if (ObjParteModelo == null || ObjParteModelo.IdParte == -1 )
                         {
-                            DataMassLoading_ConsumptionsByScrap.LogMessage = DataMassLoading_ConsumptionsByScrap.LogMessage + Resources.LogMessages.ModelNotExist + " " + DataMassLoading_ConsumptionsByScrap.ModelNumber + "<br>";
+                            DataMassLoading_ConsumptionsByScrap.LogMessage = DataMassLoading_ConsumptionsByScrap.LogMessage + Resources.LogMessages.ModelNotExist.Replace("{0}", DataMassLoading_ConsumptionsByScrap.ModelNumber) + "<br>";
                             DataMassLoading_ConsumptionsByScrap.IsValid = false;
                         }
                     }
@@ -241,7 +241,7 @@ namespace SupplyTrack.DataMassLoading
                         
                         if (ObjMat == null || ObjMat.IdParte == -1 )
                         {
-                            DataMassLoading_ConsumptionsByScrap.LogMessage = DataMassLoading_ConsumptionsByScrap.LogMessage + Resources.LogMessages.PartNotExist + " " + DataMassLoading_ConsumptionsByScrap.Material + "<br>";
+                            DataMassLoading_ConsumptionsByScrap.LogMessage = DataMassLoading_ConsumptionsByScrap.LogMessage + Resources.LogMessages.PartNotExist.Replace("{0}", DataMassLoading_ConsumptionsByScrap.Material) + "<br>";
                             DataMassLoading_ConsumptionsByScrap.IsValid = false;
                         }
                     }
