@@ -71,6 +71,32 @@ namespace SupplyTrack.Tests.Modules
             Scalar("DELETE FROM ST_PackageSettings WHERE IdPart = 902 AND IdPackageSetting <> 1401");
         }
 
+        // #215 item 7: a new packing configuration waits for its authorization; its level changed without a start date keeps
+        // the new capacity; deleted, it goes, no package using it
+        [Fact]
+        public void ANewPackingConfigurationIsPendingAndIsChangedAndDeleted()
+        {
+            Scalar("DELETE FROM ST_PackageSettings WHERE IdPart = 902 AND IdPackageSetting <> 1401");
+            var p = new SiteClient(site, culture: "en-US");
+            p.Get("/WEB/Forms/Pop_AddPackingSettings.aspx?IdPart=902&IdSupplier=9001&MasterType=pop");
+            p.Post(new Dictionary<string, string> { { "btnAddConfiguration", "OK" } });
+            p.Post(new Dictionary<string, string> { { "children", "2,0" }, { "btnNew", "OK" } });
+            p.Post(new Dictionary<string, string> { { "txtPrefix", "PAL-215-" }, { "ddlPackageType", "2" }, { "ddlUseType", "11401001" },
+                { "txtCapacity", "100" }, { "txtlenghtcm", "120" }, { "txtWidhtcm", "100" }, { "txtHeightcm", "90" }, { "txtPackagekg", "20" },
+                { "hdnNetWeight", "25" }, { "hdnGrossWeight", "45" }, { "txtStartDate", "12/15/2026" }, { "btnApply", "OK" } });
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT Authorized FROM ST_PackageSettings WHERE IdPart = 902 AND SettingNumber = 2")));
+            p.Get("/WEB/Forms/Pop_AddPackingSettings.aspx?IdPart=902&IdSupplier=9001&MasterType=pop");
+            Assert.Contains("Configuration 2 (Pending authorization)", p.Html);
+
+            p.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "21" } }, "LoadLevel");
+            Assert.Contains("value=\"PAL-215-\"", p.Html);
+            p.Post(new Dictionary<string, string> { { "txtCapacity", "120" }, { "hdnNetWeight", "30" }, { "hdnGrossWeight", "50" }, { "children", "21" }, { "btnApply", "OK" } });
+            Assert.Equal(120m, System.Convert.ToDecimal(Scalar("SELECT Total FROM ST_PackageSettings WHERE IdPart = 902 AND SettingNumber = 2")));
+
+            p.Post(new Dictionary<string, string> { { "children", "21" }, { "btnDelete", "OK" } });
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PackageSettings WHERE IdPart = 902 AND SettingNumber = 2")));
+        }
+
         [Fact]
         public void APackIssueIsSentForAnInvoiceLine()
         {

@@ -166,6 +166,42 @@ namespace SupplyTrack.Tests.Modules
             Assert.DoesNotContain("CR-16901", c.Html);
         }
 
+        // #215 item 10: a new cargo release's two lines wait for their authorization (status P, where they were stored "A"),
+        // and the closed release's Authorize authorizes them with their date, which Pag_CarrierRelease asks of a line
+        [Fact]
+        public void ANewCargoReleasesLinesAreAuthorized()
+        {
+            string number = "CR-A" + DateTime.Now.Ticks % 100000000;
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?TipoOperacion=1");
+            c.Post(new Dictionary<string, string> { { "txtLocationNumber", "PLANTA01" }, { "btnLocationNumber", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtDestination", "NLD01" }, { "btnDestination", "x" } });
+            c.Post(new Dictionary<string, string> { { "ddlEquipmentTypeDlg", "10311" }, { "grdtxtContainers", "TRLR1601" }, { "btnAddContainers", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtCarrier$txtAutoCompleteAdd", "TRANS001 / Transportes Rapidos" }, { "txtCarrier$hfdId", "9003" },
+                { "txtCargoReleaseNumber", number }, { "btnApply", "x" } });
+            int id = Convert.ToInt32(Scalar("SELECT IdCargoRelease FROM CargoRelease WHERE Number = '" + number + "'"));
+
+            var m = new SiteClient(site);
+            m.Get("/WEB/Forms/Pop_SearchMerchandizeCargoRelease.aspx?IdLocation=9003&IdCargoRelease=" + id);
+            m.Post(new Dictionary<string, string> { { "btnSearch", "x" } });
+            var lines = new Dictionary<string, string> { { "btnAdd", "x" } }; // to the release's destination, the one the list holds
+            foreach (Match row in Regex.Matches(m.Html, "name=\"([^\"]*grdWithoutMerchandise\\$ctl0[23]\\$)ckbAdd\""))
+            {
+                lines[row.Groups[1].Value + "ckbAdd"] = "on";
+                lines[row.Groups[1].Value + "txtQuantity"] = "1";
+            }
+            m.Post(lines);
+            Assert.Equal("P,P", Scalar("SELECT GROUP_CONCAT(Status) FROM CargoReleaseDetail WHERE IdCargoRelease = " + id));
+
+            c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?idCargoRelease=" + id);
+            c.Post(new Dictionary<string, string> { { "btnCloseCargoRelease", "x" } });
+            c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?idCargoRelease=" + id);
+            var authorize = new Dictionary<string, string> { { "btnAuthorize", "x" } };
+            foreach (Match check in Regex.Matches(c.Html, "name=\"([^\"]*chkAuthorized)\"")) authorize[check.Groups[1].Value] = "on";
+            c.Post(authorize);
+            Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM CargoReleaseDetail WHERE IdCargoRelease = " + id + " AND Status = 'A' AND DateAuthorized IS NOT NULL")));
+        }
+
         // A carrier chosen on Pag_CarrierRelease (cargo release) for an authorized cargo release line, ticked and applied, is stored on the line with its pickup request, whose popup opens.
         [Fact]
         public void ACarrierIsGivenToAnAuthorizedCargoReleaseLine()

@@ -32,6 +32,7 @@ namespace SupplyTrack.DAL
         public PedimentoTypeDAL()
         {
             selectString = "SelectPedimentoType";
+            selectObjectString = "SelectObjectPedimentoType";
         }
 
         public IList<PedimentoType> SelectByOperationType(PedimentoType param)

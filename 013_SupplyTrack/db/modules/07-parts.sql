@@ -574,6 +574,13 @@ BEGIN
     pp.CertificateNumber = NULLIF(CertificateNumber, ''), pp.EligibilityStartDate = EligibilityStartDate,
     pp.EligibilityEndDate = EligibilityEndDate
   WHERE pp.IdParteProveedor = vId;
+  -- a price with its currency goes to the part's cost history (HistoricalCost: the page reads the latest back), as
+  -- PartsXSupplierBLL keeps it: when it differs from the open one, that one ends and the new one starts
+  IF IdMoneda > 0 AND Precio >= 0 AND NOT EXISTS (SELECT 1 FROM HistoricalCost h WHERE h.IdPart = IdParte AND h.IdSupplier = IdEntidad
+      AND h.EndDateExpiration IS NULL AND h.Cost = Precio AND h.IdCurrency = IdMoneda) THEN
+    UPDATE HistoricalCost h SET h.EndDateExpiration = NOW() WHERE h.IdPart = IdParte AND h.IdSupplier = IdEntidad AND h.EndDateExpiration IS NULL;
+    INSERT INTO HistoricalCost (IdPart, IdSupplier, Cost, IdCurrency, InitialDateExpiration) VALUES (IdParte, IdEntidad, Precio, IdMoneda, NOW());
+  END IF;
   IF NULLIF(Planner, '') IS NOT NULL THEN
     REPLACE INTO ST_PartXPlanner (IdParteProveedor, Login) VALUES (vId, Planner);
   END IF;

@@ -547,5 +547,5 @@ UPDATE Settings SET ShippedOrderStatusValues = '30,40' WHERE IdCompany = 1 AND S
 UPDATE Settings SET NotShippedOrderStatusValues = '10,20' WHERE IdCompany = 1 AND NotShippedOrderStatusValues IS NULL;
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo, FlexField1, IdMoneda) VALUES
   (10811, 1, 'SO-10811', 'V', 901, '2026-03-05', 1, 1, '30', 1902), (10812, 1, 'SO-10812', 'V', 901, '2026-03-06', 1, 1, '10', 1902);
-INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario) VALUES
-  (10811, 10811, 1, 901, 120, 8.5), (10812, 10811, 2, 902, 500, 0.3), (10813, 10812, 1, 901, 75, 8.5);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, CantidadUMP) VALUES
+  (10811, 10811, 1, 901, 120, 8.5, 120), (10812, 10811, 2, 902, 500, 0.3, 500), (10813, 10812, 1, 901, 75, 8.5, 75);

@@ -1239,6 +1239,10 @@ ALTER TABLE ST_PackageSettings ADD COLUMN IF NOT EXISTS NetWeight DECIMAL(18,5) 
 -- why a package setting was authorized or not (Pop_AddPackingSettings' comments: PackageSettingsDAL.AuthorizePackageSettings,
 -- DeAuthorizePackageSettings)
 ALTER TABLE ST_PackageSettings ADD COLUMN IF NOT EXISTS Motivo VARCHAR(500) NULL;
+-- a setting's level (1 the part's own package, 2 the one holding those, ...), its prefix, SKU and the dates it holds from and
+-- to (Pop_AddPackingSettings)
+ALTER TABLE ST_PackageSettings ADD COLUMN IF NOT EXISTS Level INT NOT NULL DEFAULT 1, ADD COLUMN IF NOT EXISTS Prefix VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS SKU VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS InitialDate DATETIME NULL, ADD COLUMN IF NOT EXISTS EndDate DATETIME NULL;
 UPDATE Parte SET Peso = 0.25 WHERE IdParte = 902 AND Peso IS NULL;
 -- A packing list's totals (PackingListBLL.UpdateTotals) and the invoice and order each package content comes from
 -- (RelPackageContentInvoiceOrderDAL)

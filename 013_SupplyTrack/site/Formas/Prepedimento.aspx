@@ -598,7 +598,8 @@
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, GrossWeight %>"><ItemTemplate><asp:Label ID="lblGrossWeight" runat="server" Text='<%# Eval("PesoBruto") %>' /></ItemTemplate>
           <EditItemTemplate><asp:TextBox ID="txtGrossWeight" runat="server" Text='<%# Eval("PesoBruto") %>' /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, BondedWarehouse %>"><ItemTemplate><asp:Label ID="lblRecintoFiscalizado" runat="server" Text='<%# Eval("RecintoFiscalizado") %>' /></ItemTemplate>
-          <EditItemTemplate><asp:DropDownList ID="ddlRecintoFiscalizadoRemesa" runat="server" DataSource='<%# RecintoFiscalizadoRemesa() %>' DataTextField="ClaveRecinto" DataValueField="IdRecintoFiscalizado" /></EditItemTemplate></asp:TemplateColumn>
+          <EditItemTemplate><asp:DropDownList ID="ddlRecintoFiscalizadoRemesa" runat="server" DataSource='<%# RecintoFiscalizadoRemesa() %>' DataTextField="ClaveRecinto" DataValueField="IdRecintoFiscalizado"
+            SelectedValue='<%# Eval("IdRecintoFiscalizado", "{0}") == "" ? "-1" : Eval("IdRecintoFiscalizado", "{0}") %>' /></EditItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="SentCustomBroker" HeaderText="<%$ Resources:SupplyTrack, SentToCustomsBroker %>" ReadOnly="true" />
         <asp:BoundColumn DataField="EDocument" HeaderText="<%$ Resources:SupplyTrack, EDocument %>" ReadOnly="true" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnRequestCOVERemesa" Text="<%$ Resources:SupplyTrack, RequestCOVE %>" runat="server" /></ItemTemplate></asp:TemplateColumn>

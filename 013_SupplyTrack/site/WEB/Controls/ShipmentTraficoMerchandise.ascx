@@ -41,7 +41,7 @@
     <asp:HiddenField ID="hdnCloseAlert" runat="server" />
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate>
-    <table id="Encabezado" runat="server"><tr><td></td></tr></table>
+    <table id="Encabezado" runat="server"><tr><td>
     <asp:Label ID="lblFechaCreacion" runat="server" />
     <asp:Label ID="lblFechaCreacionV" runat="server" />
     <asp:Label ID="lblRecibidoPor" runat="server" />
@@ -60,11 +60,13 @@
     <textarea id="txaDescripcionMercancia" runat="server"></textarea>
     <asp:Label ID="lblComentariosGenerales" runat="server" />
     <textarea id="txaComentariosGenerales" runat="server"></textarea>
-    <table id="btnEncabezado" runat="server"><tr><td></td></tr></table>
+    </td></tr></table>
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdatePanel3" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <table id="btnEncabezado" runat="server"><tr><td>
     <asp:Label ID="lblErrorCabecera" runat="server" />
     <asp:Button ID="btnApplyCabecera" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" ValidationGroup="Header" OnClick="btnApplyCabecera_Click" />
+    </td></tr></table>
     <asp:Label ID="lblInvoicesHeader" runat="server" />
     <asp:Label ID="lblEquipmentHeader" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
