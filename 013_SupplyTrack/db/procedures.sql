@@ -793,8 +793,8 @@ BEGIN
   ORDER BY m.NumeroParteCompania, a.SalesOrder, a.SalesOrderItem;
 END //
 
--- ReporteOrdenCarga: a cargo order's header (with its ETA, freight type, cost and currency, transport, cargo and box type and
--- transhipment, named in the culture's language), its invoices and their totals
+-- ReporteOrdenCarga: a cargo order's header (with its ETA, freight type, cost and currency, transport, cargo and box type,
+-- transhipment and equipment change, named in the culture's language, its office and transfer), its invoices and their totals
 CREATE OR REPLACE PROCEDURE ST_ReporteOrdenCarga(IN IdOrdenCarga INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT o.CargoOrderNumber AS NumeroOrden, o.CargoOrderNumber AS CodigoBarras, e.RazonSocial AS Compania, o.Carrier AS Transportista,
@@ -807,7 +807,9 @@ BEGIN
           WHERE t.IdShipmentTransportType = o.IdShipmentTransportType) AS TipoTransporte,
          (SELECT IF(Culture LIKE 'en%', t.Description, t.Descripcion) FROM ST_ChargeType t WHERE t.IdChargeType = o.IdCargoType) AS TipoCarga,
          (SELECT IF(Culture LIKE 'en%', t.Description, t.Descripcion) FROM ST_TipoCaja t WHERE t.IdTipoCaja = o.IdBoxType) AS BoxType,
-         IF(o.Transbordo = 1, IF(Culture LIKE 'en%', 'Yes', 'Sí'), 'No') AS Transbordo
+         IF(o.Transhipment = 1, IF(Culture LIKE 'en%', 'Yes', 'Sí'), 'No') AS Transbordo,
+         IF(o.Transbordo = 1, IF(Culture LIKE 'en%', 'Yes', 'Sí'), 'No') AS CambioEquipo,
+         (SELECT u.NumeroUbicacion FROM GT_UBICACIONES u WHERE u.IdUbicacion = o.IdOfficeLocation) AS Oficina, o.Transfer
   FROM CargoOrder o JOIN GT_ENTIDADES e ON e.IdEntidad = o.IdCompany
   WHERE o.IdCargoOrder = IdOrdenCarga;
   SELECT d.NumeroFactura AS Factura, d.Bultos, d.PesoBruto, d.Valor

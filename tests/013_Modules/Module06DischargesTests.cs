@@ -6,7 +6,7 @@
 // regularization 6000603 (A3) takes part of a domestic sale's result and is found again; the volume of operations
 // (Pag_ReporteVolumetrico) is filtered by the customs office and transport type picked; a discharge's details, an
 // original item ticked with its quantity and units, are generated and stored; a discharge whose date is typed as digits
-// alone in Pop_AddPrepedimentoDescargos is stored with that date.
+// alone in Pop_AddPrepedimentoDescargos is stored with that date. DischargeReport offers only the format it lists (Text).
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -351,6 +351,18 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtSupplier$txtAutoCompleteAdd", "1203" }, { "txtSupplier$hfdId", "1203" }, { "btnSearch", "?" } });
             Assert.Contains(fromSupplier, c.Html);
             Assert.DoesNotContain(toCustomer, c.Html);
+        }
+
+        // DischargeReport lists Text alone: the report frame offers no PDF, Excel or Word (Mono lets a disabled item be picked,
+        // and PDF answered "The report format 'PDF' is not available.")
+        [Fact]
+        public void TheDischargeReportOffersOnlyTheFormatItLists()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Reports/DischargeReport.aspx");
+            string formats = Regex.Match(c.Html, "rblFormats\"[^>]*>(.*?)</select>", RegexOptions.Singleline).Groups[1].Value;
+            Assert.Contains("value=\"Text\"", formats);
+            Assert.Equal(1, Regex.Matches(formats, "<option").Count);
         }
     }
 }

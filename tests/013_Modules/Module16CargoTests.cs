@@ -6,7 +6,8 @@
 // invoice moved to another carrier asks for the exception (cause, factor, observations) and, applied, takes the new carrier.
 // Two seals typed into a new cargo order's Sellos dialog are stored with its container; a final destination picked from
 // the cargo order's list gives its postal code, city, state and country, and the order keeps them; an open cargo release
-// is found by the open status and not by the closed one.
+// is found by the open status and not by the closed one. A cargo release's print (Tipo=CR) holds its carrier, entry
+// number, destination, container, status and its lines' part and supplier.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -253,6 +254,34 @@ namespace SupplyTrack.Tests.Modules
                 Scalar("UPDATE CargoRelease SET DocumentStatus = 'O', ReShipped = 0 WHERE IdCargoRelease IN (54400, 54401);"
                     + " UPDATE ST_PackingList SET ReShipped = 0 WHERE IdPackingList = 54400");
             }
+        }
+
+        // ImpresionDocumentos Tipo=CR: a cargo release typed into its page (carrier, entry number, destination, container)
+        // with two lines prints each of them, its status and the lines' part and supplier
+        [Fact]
+        public void ACargoReleasesPrintHoldsItsValues()
+        {
+            string number = "CR-P" + DateTime.Now.Ticks % 100000000;
+            var c = new SiteClient(site);
+            c.Get(NewCargoRelease);
+            c.Post(new Dictionary<string, string> { { "txtLocationNumber", "PLANTA01" }, { "btnLocationNumber", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtDestination", "NLD01" }, { "btnDestination", "x" } });
+            c.Post(new Dictionary<string, string> { { "ddlEquipmentTypeDlg", "10311" }, { "grdtxtContainers", "TRLR1602" }, { "btnAddContainers", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtCarrier$txtAutoCompleteAdd", "TRANS001 / Transportes Rapidos" }, { "txtCarrier$hfdId", "9003" },
+                                                         { "txtCargoReleaseNumber", number }, { "txtEntryNumber", "ENT-1602" }, { "btnApply", "x" } });
+            int id = Convert.ToInt32(Scalar("SELECT IdCargoRelease FROM CargoRelease WHERE Number = '" + number + "'"));
+            Scalar("INSERT INTO CargoReleaseDetail (IdCargoRelease, Item, IdPart, IdSupplier, RequiredQuantity, ShippedQuantity) VALUES ("
+                + id + ", 1, 901, 9001, 5, 5), (" + id + ", 2, 902, 9001, 3, 3)");
+
+            c.Get("/Formas/ImpresionDocumentos.aspx?Tipo=CR&IdCargoRelease=" + id);
+            Assert.Contains("<column name=\"Carrier\">Transportes R", c.Html);
+            Assert.Contains("<column name=\"EntryNumber\">ENT-1602<", c.Html);
+            Assert.Matches("<column name=\"Destination\">[^<]*Nuevo Laredo<", c.Html);
+            Assert.Contains("<column name=\"Container\">TRLR1602<", c.Html);
+            Assert.Contains("<column name=\"Status\">Abierto<", c.Html);
+            Assert.Contains("<column name=\"PartNumber\">MP-901<", c.Html);
+            Assert.Contains("<column name=\"PartNumber\">MP-902<", c.Html);
+            Assert.Equal(2, Regex.Matches(c.Html, "<column name=\"Supplier\">Aceros del Norte").Count);
         }
     }
 }

@@ -836,7 +836,7 @@ BEGIN
   CREATE OR REPLACE TEMPORARY TABLE tmpContrib AS
     SELECT p.NumeroPedimento, p.Referencia, cp.Clave AS ClavePedimento, p.ClaveAduana, p.FechaPago,
            IF(p.TipoOperacion = 1, 'IMP', 'EXP') AS Operacion, cu.Clave AS Concepto, CAST(c.IdFormaPago AS CHAR) AS FormaPago,
-           c.Importe
+           c.Importe, c.TipoTasa, c.Tasa
     FROM GT_ContribucionesXPedimentoSAAIM3 c
       JOIN GT_Prepedimento p ON p.IdPrepedimento = c.IdPrepedimento
       JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
@@ -863,7 +863,7 @@ BEGIN
            AND p.FechaOriginal < IF(original = 'MesActual', desdeOriginal + INTERVAL 1 MONTH, desdeOriginal + INTERVAL 7 DAY));
   SELECT NumeroPedimento AS "Pedimento", Referencia AS "Referencia", ClavePedimento AS "Clave", ClaveAduana AS "Aduana",
          DATE_FORMAT(FechaPago, IF(Culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS "Fecha de pago", Operacion AS "Operación", Concepto AS "Contribución",
-         FormaPago AS "Forma de pago", Importe AS "Importe"
+         TipoTasa AS "Tipo de tasa", Tasa AS "Tasa", FormaPago AS "Forma de pago", Importe AS "Importe"
   FROM tmpContrib ORDER BY FechaPago, NumeroPedimento, Concepto;
   SELECT FormaPago AS PaymentType, SUM(Importe) AS Amount FROM tmpContrib GROUP BY FormaPago;
   SELECT IFNULL(ClavePedimento, '') AS Concept, SUM(Importe) AS Amount FROM tmpContrib GROUP BY ClavePedimento;

@@ -1619,9 +1619,33 @@ WHERE u.IdFIELXUser = 10101 AND u.CertificateFile IS NULL;
 -- The value manifest's print (clsPrepedimento.GetReporteManifestacionValor, ST_GetReporteManifestacionValor): for the
 -- pedimento (and supplier, NULL all), or with no pedimento for the value manifest by period given (Pag_ManifestacionValorXPeriodo's
 -- print: the pedimentos of its supplier paid in its dates, its supplier's invoices), the importer and supplier a row (Group1),
--- their invoices (Group1Detail), the signature (Firma: the user and the date of elaboration, yyyyMMdd), the price paid by
--- supplier (PrecioPagado, as GT_ManifestacionValor) and the taxable base, different values and annexed documents (none kept)
+-- their invoices (Group1Detail: a saved manifest by period's own, else the pedimentos'), the signature (Firma: the user and
+-- the date of elaboration, yyyyMMdd), the price paid by supplier (PrecioPagado, as GT_ManifestacionValor: a saved manifest's
+-- totals, else the pedimentos' invoices'; TotalLetra the amount in Spanish words, as the SAT form has it) and the taxable
+-- base, different values and annexed documents (none kept)
 DELIMITER //
+-- ST_ImporteConLetra: an amount in Spanish words with its cents over 100 (1234.5: MIL DOSCIENTOS TREINTA Y CUATRO 50/100)
+CREATE OR REPLACE FUNCTION ST_CientosConLetra(n INT) RETURNS VARCHAR(100) DETERMINISTIC
+  RETURN TRIM(CONCAT(IF(n = 100, 'cien', COALESCE(ELT(n DIV 100, 'ciento', 'doscientos', 'trescientos', 'cuatrocientos', 'quinientos',
+    'seiscientos', 'setecientos', 'ochocientos', 'novecientos'), '')), ' ',
+    IF(n % 100 < 30, COALESCE(ELT(n % 100, 'uno', 'dos', 'tres', 'cuatro', 'cinco', 'seis', 'siete', 'ocho', 'nueve', 'diez', 'once', 'doce',
+      'trece', 'catorce', 'quince', 'dieciséis', 'diecisiete', 'dieciocho', 'diecinueve', 'veinte', 'veintiuno', 'veintidós', 'veintitrés',
+      'veinticuatro', 'veinticinco', 'veintiséis', 'veintisiete', 'veintiocho', 'veintinueve'), ''),
+      CONCAT(ELT(n % 100 DIV 10 - 2, 'treinta', 'cuarenta', 'cincuenta', 'sesenta', 'setenta', 'ochenta', 'noventa'),
+        COALESCE(CONCAT(' y ', ELT(n % 10, 'uno', 'dos', 'tres', 'cuatro', 'cinco', 'seis', 'siete', 'ocho', 'nueve')), '')))))
+//
+CREATE OR REPLACE FUNCTION ST_ImporteConLetra(importe DECIMAL(18,4)) RETURNS VARCHAR(500) DETERMINISTIC
+BEGIN
+  DECLARE monto DECIMAL(18,2) DEFAULT ROUND(ABS(COALESCE(importe, 0)), 2);
+  DECLARE entero BIGINT DEFAULT FLOOR(monto);
+  DECLARE millones INT DEFAULT entero DIV 1000000 % 1000;
+  DECLARE miles INT DEFAULT entero DIV 1000 % 1000;
+  RETURN UPPER(REGEXP_REPLACE(CONCAT(
+    CASE WHEN millones = 1 THEN 'un millón ' WHEN millones > 1 THEN CONCAT(REPLACE(REGEXP_REPLACE(ST_CientosConLetra(millones), 'uno$', 'un'), 'veintiun', 'veintiún'), ' millones ') ELSE '' END,
+    CASE WHEN miles = 1 THEN 'mil ' WHEN miles > 1 THEN CONCAT(REPLACE(REGEXP_REPLACE(ST_CientosConLetra(miles), 'uno$', 'un'), 'veintiun', 'veintiún'), ' mil ') ELSE '' END,
+    IF(entero = 0, 'cero', ST_CientosConLetra(entero % 1000)), ' ',
+    LPAD(ROUND((monto - entero) * 100), 2, '0'), '/100'), ' +', ' '));
+END //
 CREATE OR REPLACE PROCEDURE ST_GetReporteManifestacionValor(IN idPrepedimento INT, IN fechaElaboracion VARCHAR(20),
   IN userLogin VARCHAR(50), IN idProveedor INT, IN IdManifestacionValorXPeriodo INT)
 BEGIN
@@ -1633,6 +1657,10 @@ BEGIN
     UNION SELECT DISTINCT p.IdPrepedimento FROM ST_ManifestacionValorXPeriodo m
       JOIN GT_Prepedimento p ON p.IdCompany = m.IdCompany AND p.FechaPago >= m.FechaInicial AND p.FechaPago < m.FechaFinal + INTERVAL 1 DAY
       JOIN FacturaXPedimento x ON x.IdPrepedimento = p.IdPrepedimento JOIN Factura f ON f.IdFactura = x.IdFactura AND f.IdProveedor = m.IdProveedorXPeriodo
+    WHERE idPrepedimento IS NULL AND m.IdManifestacionValorXPeriodo = IdManifestacionValorXPeriodo;
+  CREATE OR REPLACE TEMPORARY TABLE tmpMVFactura AS
+    SELECT m.IdPrepedimento, f.IdProveedor, f.IdFactura, f.NumeroFactura, f.FechaFactura
+    FROM ST_ManifestacionValorPeriodo m JOIN ST_ManifestacionValorFacturas f ON f.IdManifestacionValor = m.IdManifestacionValor
     WHERE idPrepedimento IS NULL AND m.IdManifestacionValorXPeriodo = IdManifestacionValorXPeriodo;
   SELECT DISTINCT p.IdPrepedimento, p.NumeroPedimento, p.Patente, p.ClaveAduana AS Aduana, p.FechaPago, i.RazonSocial AS Importador,
          i.RFC AS RFCImportador, s.IdEntidad AS IdProveedor, s.RazonSocial AS Proveedor, s.RFC AS IdFiscalProveedor,
@@ -1647,20 +1675,34 @@ BEGIN
   FROM GT_DetallePrepedimento d LEFT JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento
     LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = p.IdCompany
   WHERE d.IdPrepedimento IN (SELECT t.IdPrepedimento FROM tmpMVPedimento t) AND (vIdProveedor IS NULL OR f.IdProveedor = vIdProveedor)
-  GROUP BY f.IdProveedor, d.NumeroFactura, d.FechaFactura, f.EDocument;
+    AND NOT EXISTS (SELECT 1 FROM tmpMVFactura)
+  GROUP BY f.IdProveedor, d.NumeroFactura, d.FechaFactura, f.EDocument
+  UNION ALL
+  SELECT m.IdProveedor, m.NumeroFactura, m.FechaFactura, SUM(d.ValorDolares), SUM(d.ValorComercial), SUM(d.ValorAduana), f.EDocument
+  FROM tmpMVFactura m LEFT JOIN Factura f ON f.IdFactura = m.IdFactura
+    LEFT JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = m.IdPrepedimento AND d.NumeroFactura = m.NumeroFactura
+  GROUP BY m.IdProveedor, m.NumeroFactura, m.FechaFactura, f.EDocument;
   SELECT u.Login, u.UserName AS Nombre, STR_TO_DATE(fechaElaboracion, '%Y%m%d') AS FechaElaboracion
   FROM GT_USERS u WHERE u.Login = userLogin
   UNION ALL SELECT userLogin, userLogin, STR_TO_DATE(fechaElaboracion, '%Y%m%d') FROM DUAL
   WHERE NOT EXISTS (SELECT 1 FROM GT_USERS u WHERE u.Login = userLogin);
-  SELECT f.IdProveedor, SUM(f.Total) AS Total, CAST(SUM(f.Total) AS CHAR) AS TotalLetra, MIN(f.IdMoneda) AS IdMoneda,
+  SELECT f.IdProveedor, SUM(f.Total) AS Total, ST_ImporteConLetra(SUM(f.Total)) AS TotalLetra, MIN(f.IdMoneda) AS IdMoneda,
     MIN(s.RazonSocial) AS Total_ProveedorRazonSocial
   FROM FacturaXPedimento fx JOIN Factura f ON f.IdFactura = fx.IdFactura JOIN GT_ENTIDADES s ON s.IdEntidad = f.IdProveedor
   WHERE fx.IdPrepedimento IN (SELECT t.IdPrepedimento FROM tmpMVPedimento t) AND (vIdProveedor IS NULL OR f.IdProveedor = vIdProveedor)
-  GROUP BY f.IdProveedor;
+    AND NOT EXISTS (SELECT 1 FROM tmpMVFactura)
+  GROUP BY f.IdProveedor
+  UNION ALL
+  SELECT t.IdProveedor, SUM(t.Total), ST_ImporteConLetra(SUM(t.Total)), MIN(t.IdMoneda), MIN(s.RazonSocial)
+  FROM ST_ManifestacionValorPeriodo m JOIN ST_ManifestacionValorTotal t ON t.IdManifestacionValor = m.IdManifestacionValor
+    LEFT JOIN GT_ENTIDADES s ON s.IdEntidad = t.IdProveedor
+  WHERE idPrepedimento IS NULL AND m.IdManifestacionValorXPeriodo = IdManifestacionValorXPeriodo AND EXISTS (SELECT 1 FROM tmpMVFactura)
+  GROUP BY t.IdProveedor;
   SELECT 0 AS Importe FROM DUAL WHERE 1 = 0;
   SELECT 0 AS Importe FROM DUAL WHERE 1 = 0;
   SELECT '' AS Documento FROM DUAL WHERE 1 = 0;
   DROP TEMPORARY TABLE tmpMVPedimento;
+  DROP TEMPORARY TABLE tmpMVFactura;
 END //
 DELIMITER ;
 

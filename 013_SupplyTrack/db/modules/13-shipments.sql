@@ -490,7 +490,7 @@ ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS IdRemesaDetail INT
 ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS CantidadUMT2 DECIMAL(18,4) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS IdUMT2 INT NULL;
 
 -- ImpresionDocumentos ST (ReporteShipmentTrafico, ST_ReporteShipmentTrafico): the shipment's traffic sheet, 14 data sets
--- in the report's order: page head, head, origin leg (PEPO), equipment, invoices, goods, destination leg (POPD: the
+-- in the report's order: page head, head, origin leg (PEPO), equipment, invoices (each with the orders stored on it), goods, destination leg (POPD: the
 -- report adds the origin's lines when it has none), the customs leg before and at clearance and its bundles, the
 -- equipment of each leg, the dispatch and the goods' head; the office, shipper, operation, inbound/outbound, transport types
 -- and transhipment by their names in the user's language (Culture)
@@ -514,8 +514,10 @@ BEGIN
           WHERE t.IdShipmentTransportType = p.IdShipmentTransportType) AS TipoTransporte, p.Linea1, p.Linea2, p.ArrivalPOSDate
   FROM ST_ShipmentTraficoPEPO p WHERE p.IdShipmentTrafico = IdShipmentTrafico;
   SELECT q.IdShipmentTraficoEquipment, q.Transbordo FROM ST_ShipmentTraficoEquipment q WHERE q.IdShipmentTrafico = IdShipmentTrafico;
-  SELECT f.NumeroFactura, f.FechaFactura, x.OrderNumber, x.OrderDate
-  FROM ST_InvoiceXShipmentTrafico x JOIN Factura f ON f.IdFactura = x.IdInvoice WHERE x.IdShipmentTrafico = IdShipmentTrafico;
+  SELECT f.NumeroFactura, f.FechaFactura, COALESCE(o.OrderNumber, x.OrderNumber) AS OrderNumber, COALESCE(o.OrderDate, x.OrderDate) AS OrderDate
+  FROM ST_InvoiceXShipmentTrafico x JOIN Factura f ON f.IdFactura = x.IdInvoice
+    LEFT JOIN ST_OrderXInvoiceXTrafico o ON o.IdInvoiceXShipmentTrafico = x.IdInvoiceXShipmentTrafico
+  WHERE x.IdShipmentTrafico = IdShipmentTrafico ORDER BY x.IdInvoiceXShipmentTrafico, o.IdOrderXInvoiceXTrafico;
   SELECT f.NumeroFactura, pa.NumeroParteCompania AS NumeroParte,
          CASE WHEN Culture LIKE 'en%' THEN COALESCE(NULLIF(d.DescripcionEN, ''), d.Descripcion) ELSE d.Descripcion END AS Descripcion,
          d.CantidadUMC AS Cantidad, d.Total

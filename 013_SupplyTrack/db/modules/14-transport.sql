@@ -443,12 +443,13 @@ BEGIN
   WHERE l.IdPackingList = idPackingList;
 END //
 -- ... and with the identifiers ticked (ImpresionDocumentos PL): the same data sets, then the packing list's package
--- identifiers (Identificadores)
+-- identifiers (Identificadores) with their part (else their package's content's, stored after them)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionPackingListPackageIdentifier(IN idPackingList INT, IN culture VARCHAR(10))
 BEGIN
   CALL ST_ConsultarDatosImpresionPackingList(idPackingList, culture);
   SELECT i.IdPackageIdentifier, i.Number, i.SerialNumber, i.Quantity, p.NumeroParteCompania AS NumeroParte
-  FROM ST_PackageIdentifier i LEFT JOIN Parte p ON p.IdParte = i.IdPart
+  FROM ST_PackageIdentifier i LEFT JOIN Parte p ON p.IdParte = COALESCE(i.IdPart, (SELECT c.IdPart FROM ST_PackageContent c
+    WHERE c.IdBLPackage = i.IdBLPackage AND c.IdPart IS NOT NULL ORDER BY c.IdPackageContent LIMIT 1))
   WHERE i.IdPackingList = idPackingList AND i.Active = 1 ORDER BY i.Number;
 END //
 

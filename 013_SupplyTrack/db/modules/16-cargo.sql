@@ -360,15 +360,24 @@ BEGIN
     AND (idCompany IS NULL OR idCompany <= 0 OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = idCompany));
 END //
 -- clsCargoRelease.ConsultarDatosImpresionCargoRelase (ImpresionDocumentos?Tipo=CR, AttachedFileBLL.GetCargoRelease): the
--- cargo release's print-out: its header with the location it leaves from, and its lines
+-- cargo release's print-out: its header with the location it leaves from, its carrier, entry number, destinations,
+-- containers and status (in the culture's language), and its lines with their part and supplier
 CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionCargoRelease(IN IdCargoRelease INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT c.IdCargoRelease, c.Number, c.Date, c.PRONumber, c.TrackingNumber, c.Driver, c.DriverLicense, c.Weight, c.Bundles,
-         c.Remarks, c.Login, u.NumeroUbicacion, u.Descripcion AS Ubicacion, u.Domicilio
-  FROM CargoRelease c LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = c.IdLocation
+         c.Remarks, c.Login, u.NumeroUbicacion, u.Descripcion AS Ubicacion, u.Domicilio, t.RazonSocial AS Carrier, c.EntryNumber,
+         (SELECT GROUP_CONCAT(l.Descripcion ORDER BY l.Descripcion SEPARATOR ', ') FROM RelCargoReleaseDestination r
+          JOIN GT_UBICACIONES l ON l.IdUbicacion = r.IdDestinationLocation WHERE r.IdCargoRelease = c.IdCargoRelease) AS Destination,
+         (SELECT GROUP_CONCAT(k.Container ORDER BY k.IdContainer SEPARATOR ', ') FROM ST_Container k
+          WHERE k.IdCargoRelease = c.IdCargoRelease AND k.Active = 1) AS Container,
+         CASE c.DocumentStatus WHEN 'O' THEN IF(Culture LIKE 'en%', 'Open', 'Abierto') WHEN 'F' THEN IF(Culture LIKE 'en%', 'Closed', 'Cerrado')
+           ELSE c.DocumentStatus END AS Status
+  FROM CargoRelease c LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = c.IdLocation LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = c.IdTransportSupplier
   WHERE c.IdCargoRelease = IdCargoRelease;
-  SELECT d.IdCargoRelease, d.Item, d.EquipmentNumber, d.Description, d.RequiredQuantity, d.ShippedQuantity, d.MissingQuantity, d.Remarks
-  FROM CargoReleaseDetail d WHERE d.IdCargoRelease = IdCargoRelease ORDER BY d.Item;
+  SELECT d.IdCargoRelease, d.Item, d.EquipmentNumber, d.Description, d.RequiredQuantity, d.ShippedQuantity, d.MissingQuantity, d.Remarks,
+         p.NumeroParteCompania AS PartNumber, s.RazonSocial AS Supplier
+  FROM CargoReleaseDetail d LEFT JOIN Parte p ON p.IdParte = IF(d.IdPart > 0, d.IdPart, d.IdModel) LEFT JOIN GT_ENTIDADES s ON s.IdEntidad = d.IdSupplier
+  WHERE d.IdCargoRelease = IdCargoRelease ORDER BY d.Item;
 END //
 -- clsCargoRelease.DeterminaCargoReleaseCrossDocking (the transport document made from cargo releases): 1 when any of the
 -- cargo releases (ids, comma separated) ships packing list lines straight on (cross dock), 0 otherwise
@@ -417,9 +426,9 @@ INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Ite
 -- NULL or '' when not given): SupplyTrackGeneratePickupRequest and the print the pickup request (P3); Pag_CarrierRelease
 -- the carrier (P3), days ahead (P4) and the release event (P5), the cargo release line (P6) or the closed order's
 -- invoice (P8); Pag_EventManagement the days ahead (P4, events due by then) and the release event or cargo release line.
--- Its rows: the pickup request's events (ST_PickupRequestDetail), else the release event's, the cargo release line's or
--- the invoice's lines (their description in the language given), with the carrier (P3's, else the event's or the
--- request's) and the supplier
+-- Its rows: the pickup request's events (ST_PickupRequestDetail), else the release event's (with the last pickup request
+-- that holds it and its release's part), the cargo release line's or the invoice's lines (their description in the
+-- language given), with the carrier (P3's, else the event's or the request's) and the supplier
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_CarrierAndTrafficNotification(IN Param1 INT, IN Param2 VARCHAR(10), IN P3 VARCHAR(20), IN P4 VARCHAR(20),
   IN P5 VARCHAR(20), IN P6 VARCHAR(20), IN P7 VARCHAR(20), IN P8 VARCHAR(20))
@@ -439,12 +448,18 @@ BEGIN
     WHERE p.IdCompany = Param1 AND p.Active = 1 AND p.IdPickupRequest = P3
     ORDER BY q.IdReleaseDetail, q.IdCargoReleaseDetail;
   ELSEIF COALESCE(P5, '') <> '' THEN
-    SELECT NULL AS IdPickupRequest, NULL AS RequestDate, NULL AS SpecialInstructions, c.RazonSocial AS Carrier, NULL AS Supplier,
-           r.Number AS ReleaseNumber, d.Item, d.Date AS EventDate, d.Quantity, NULL AS CargoReleaseNumber, NULL AS Description,
+    SELECT q.IdPickupRequest, q.Date AS RequestDate, q.SpecialInstructions, c.RazonSocial AS Carrier, s.RazonSocial AS Supplier,
+           r.Number AS ReleaseNumber, d.Item, d.Date AS EventDate, d.Quantity, NULL AS CargoReleaseNumber,
+           IF(Param2 LIKE 'en%', COALESCE(NULLIF(pa.DescParteIngles, ''), pa.DescParte), pa.DescParte) AS Description,
            NULL AS RequiredQuantity, NULL AS InvoiceNumber
     FROM ST_ReleaseDetail d
       JOIN ST_Release r ON r.IdRelease = d.IdRelease
-      LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = COALESCE(NULLIF(P3, ''), d.IdCarrier)
+      LEFT JOIN ST_PickupRequest q ON q.IdPickupRequest = (SELECT MAX(x.IdPickupRequest) FROM ST_PickupRequestDetail xd
+        JOIN ST_PickupRequest x ON x.IdPickupRequest = xd.IdPickupRequest WHERE xd.IdReleaseDetail = d.IdReleaseDetail AND x.Active = 1)
+      LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = COALESCE(NULLIF(P3, ''), d.IdCarrier, q.IdCarrier)
+      LEFT JOIN GT_UBICACIONES us ON us.IdUbicacion = r.IdSupplierLocation
+      LEFT JOIN GT_ENTIDADES s ON s.IdEntidad = COALESCE(q.IdSupplier, us.IdEntidad)
+      LEFT JOIN ST_PartesXOrdenCompra od ON od.IdPartesXOrdenCompra = r.IdOrderDetail LEFT JOIN Parte pa ON pa.IdParte = od.IdParte
     WHERE r.IdCompany = Param1 AND d.IdReleaseDetail = P5
       AND (COALESCE(P4, '') IN ('', '0') OR d.Date < DATE_ADD(CURDATE(), INTERVAL P4 + 1 DAY));
   ELSEIF COALESCE(P6, '') <> '' THEN

@@ -435,18 +435,21 @@ END //
 DELIMITER ;
 
 -- ImpresionDocumentos WW (Pag_AddWWithdrawal's print: clsWWithdrawal.ConsultarDatosImpresionWWithdrawal): the withdrawal's
--- location (Ubicacion), its header (Encabezado) and its lines with their part (Detalles)
+-- location (Ubicacion), its header with its cost center and status (Encabezado) and its lines with their part and supplier (Detalles)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionWWithdrawal(IN IdWWithdrawal INT, IN culture VARCHAR(10))
 BEGIN
   SELECT u.IdUbicacion, u.NumeroUbicacion, u.Descripcion, u.Domicilio, u.Ciudad, u.Estado, u.CP, e.RazonSocial
   FROM ST_WWithdrawal w JOIN GT_UBICACIONES u ON u.IdUbicacion = w.IdLocation LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
   WHERE w.IdWWithdrawal = IdWWithdrawal;
-  SELECT w.IdWWithdrawal, w.Number, w.Date, w.Login, w.Remarks FROM ST_WWithdrawal w WHERE w.IdWWithdrawal = IdWWithdrawal;
+  SELECT w.IdWWithdrawal, w.Number, w.Date, w.Login, w.Remarks, c.CostCenterNumber AS CostCenter,
+         CASE w.Status WHEN 'O' THEN IF(culture LIKE 'en%', 'Open', 'Abierto') WHEN 'F' THEN IF(culture LIKE 'en%', 'Closed', 'Cerrado')
+           ELSE w.Status END AS Status
+  FROM ST_WWithdrawal w LEFT JOIN CostCenter c ON c.IdCostCenter = w.IdCostCenter WHERE w.IdWWithdrawal = IdWWithdrawal;
   SELECT d.Item, p.NumeroParteCompania AS NumeroParte,
          CASE WHEN culture LIKE 'en%' THEN COALESCE(p.DescParteIngles, p.DescParte) ELSE p.DescParte END AS Descripcion,
-         d.RequiredQuantity, d.ShippedQuantity, d.PendingQuantity, d.MissingQuantity, d.Remarks
-  FROM ST_WWithdrawalDetails d LEFT JOIN Parte p ON p.IdParte = COALESCE(d.IdPart, d.IdModel)
+         d.RequiredQuantity, d.ShippedQuantity, d.PendingQuantity, d.MissingQuantity, d.Remarks, s.RazonSocial AS Proveedor
+  FROM ST_WWithdrawalDetails d LEFT JOIN Parte p ON p.IdParte = COALESCE(d.IdPart, d.IdModel) LEFT JOIN GT_ENTIDADES s ON s.IdEntidad = d.IdSupplier
   WHERE d.IdWWithdrawal = IdWWithdrawal ORDER BY d.Item;
 END //
 DELIMITER ;

@@ -29,17 +29,17 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Receiver %>" /> <asp:DropDownList ID="cboReceptor" runat="server" />
     <table id="tblFactura" runat="server"><tr><td></td></tr></table>
     <table id="tblFormat" runat="server"><tr><td></td></tr></table>
-    <asp:RadioButton ID="rbUSFormat" runat="server" />
+    <asp:RadioButton ID="rbUSFormat" runat="server" GroupName="InvoiceFormat" Text="<%$ Resources:SupplyTrack, USFormat %>" />
     <table><tr id="BrazilFormat" runat="server"><td></td></tr></table>
     <div id="FullInvoice" runat="server"></div>
-    <asp:RadioButton ID="rbFullInvoiceFormatDefault" runat="server" />
+    <asp:RadioButton ID="rbFullInvoiceFormatDefault" runat="server" GroupName="InvoiceFormat" Text="<%$ Resources:SupplyTrack, FullInvoiceFormatDefault %>" />
     <table><tr id="BrazilFormatUS" runat="server"><td></td></tr></table>
     <asp:Label ID="lblFullInvoiceUS" runat="server" />
-    <asp:RadioButton ID="rbFullInvoiceFormatUS" runat="server" />
-    <asp:RadioButton ID="rbComercialFormat" runat="server" />
-    <asp:RadioButton ID="rbPackingList" runat="server" />
+    <asp:RadioButton ID="rbFullInvoiceFormatUS" runat="server" GroupName="InvoiceFormat" Text="<%$ Resources:SupplyTrack, FullInvoiceUS %>" />
+    <asp:RadioButton ID="rbComercialFormat" runat="server" GroupName="InvoiceFormat" Text="<%$ Resources:SupplyTrack, Comercial %>" />
+    <asp:RadioButton ID="rbPackingList" runat="server" GroupName="InvoiceFormat" Text="<%$ Resources:SupplyTrack, PackingList %>" />
     <asp:Label ID="lblVirtualInvoiceMX" runat="server" />
-    <asp:RadioButton ID="rbVirtualInvoiceMX" runat="server" />
+    <asp:RadioButton ID="rbVirtualInvoiceMX" runat="server" GroupName="InvoiceFormat" Text="<%$ Resources:SupplyTrack, VirtualInvoiceMX %>" />
     <table id="tblSettings" runat="server"><tr><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BreakDownTaxes %>" /> <asp:CheckBox ID="chkDesglosarImpuestos" runat="server" />
     <table><tr id="trNoDutiable" runat="server"><td></td></tr></table>

@@ -50,11 +50,14 @@ namespace SupplyTrack.WEB.Controls
 
             ReportFormat[] formats = reportPage.Information.AvailableFormats;
             ReportFormat defaultFormat = reportPage.Information.DefaultFormat;
-            AddFormat("PDF", ReportFormat.PDF, defaultFormat, formats);
-            AddFormat("Excel 2007-2010", ReportFormat.ExcelOpenXml, defaultFormat, formats);
-            AddFormat("Excel", ReportFormat.Excel, defaultFormat, formats);
-            AddFormat("Word 2007-2010", ReportFormat.WordOpenXml, defaultFormat, formats);
-            AddFormat("Word", ReportFormat.Word, defaultFormat, formats);
+            // a report drawn from a report definition (.rdlc, .rpt) renders each of these formats; another, only those it lists
+            string path = reportPage.Information.ReportVirtualPath ?? string.Empty;
+            ReportFormat[] rendered = path.EndsWith(".rdlc", StringComparison.OrdinalIgnoreCase) || path.EndsWith(".rpt", StringComparison.OrdinalIgnoreCase) ? null : formats;
+            AddFormat("PDF", ReportFormat.PDF, defaultFormat, rendered);
+            AddFormat("Excel 2007-2010", ReportFormat.ExcelOpenXml, defaultFormat, rendered);
+            AddFormat("Excel", ReportFormat.Excel, defaultFormat, rendered);
+            AddFormat("Word 2007-2010", ReportFormat.WordOpenXml, defaultFormat, rendered);
+            AddFormat("Word", ReportFormat.Word, defaultFormat, rendered);
             if (!(reportPage.Information.ReportVirtualPath ?? string.Empty).EndsWith(".rdlc", StringComparison.OrdinalIgnoreCase)) // a report definition has no text format
                 AddFormat(Resources.SupplyTrack.Text, ReportFormat.Text, defaultFormat, formats);
             // Screen only where the report lists it (under one of its names) or shows it itself (ConfigureScreenReport): Mono
@@ -62,7 +65,7 @@ namespace SupplyTrack.WEB.Controls
             if (formats == null || Array.Exists(formats, f => f == ReportFormat.Screen || f == ReportFormat.PantallaReporte || f == ReportFormat.ScreenReport
                     || f == ReportFormat.ReportScreen || f == ReportFormat.ScreenFORMAT || f == ReportFormat.Preview)
                 || reportPage.GetType().GetMethod("ConfigureScreenReport").DeclaringType != typeof(ReportPage))
-                AddFormat(Resources.SupplyTrack.Screen, ReportFormat.Screen, defaultFormat, formats);
+                AddFormat(Resources.SupplyTrack.Screen, ReportFormat.Screen, defaultFormat, null);
 
             // the page's title read now, in the signed-in user's culture (Information is read when the page is built, before the session is)
             string title = Convert.ToString(reportPage.GetType().GetMethod("GetReportTitle", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.FlattenHierarchy).Invoke(null, null));
@@ -74,12 +77,13 @@ namespace SupplyTrack.WEB.Controls
             if (error != null) lblError.Text = System.Web.HttpUtility.HtmlEncode(error);
         }
 
-        // a format the page does not list stays in the list disabled
+        // a format the page does not list is left out (Mono renders a disabled item as one that can be picked)
         private void AddFormat(string label, ReportFormat format, ReportFormat defaultFormat, ReportFormat[] availableFormats)
         {
+            if (availableFormats != null && Array.IndexOf(availableFormats, format) < 0)
+                return;
             ListItem item = new ListItem(label, format.ToString());
             item.Selected = format == defaultFormat;
-            item.Enabled = availableFormats == null || Array.IndexOf(availableFormats, format) >= 0;
             rblFormats.Items.Add(item);
         }
 
