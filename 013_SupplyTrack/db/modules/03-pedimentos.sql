@@ -1034,7 +1034,7 @@ BEGIN
          OR EXISTS (SELECT 1 FROM GT_CATALOGOSXENTIDAD x WHERE x.IdEntidad = IdEntidad AND x.IdCatalogo = c.IdCatalogo))
   ORDER BY c.Codigo;
 END //
--- clsPrepedimento.ConsultarUnidadesMedida: the units of measure (GT_CATALOGOS domain 34, the Annex 22 units); with an
+-- clsPrepedimento.ConsultarUnidadesMedida: the units of measure (GT_CATALOGOS domain 10330, the Annex 22 units); with an
 -- invoice unit (ConsultarUMCFactura, Actualizar UMC pedimento) that unit if it is one: none, and the page converts the quantity;
 -- those of the pedimento's country of operation (IdPaisOperacion: the importer/exporter's country, Prepedimento's ViewState
 -- IdPaisOperacion, Pop_PartidasXPedimento's EntidadOperacionIdPais; 193 elsewhere): a unit related to countries
@@ -1044,7 +1044,7 @@ END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarUMCFactura(IN IdPaisOperacion INT, IN IdUMCFactura INT, IN Tipo VARCHAR(5), IN culture VARCHAR(10))
 BEGIN
   SELECT c.IdCatalogo, IF(culture LIKE 'en%', IFNULL(c.Name, c.Nombre), c.Nombre) AS Nombre
-  FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Activo = 1 AND (IdUMCFactura IS NULL OR c.IdCatalogo = IdUMCFactura)
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 10330 AND c.Activo = 1 AND (IdUMCFactura IS NULL OR c.IdCatalogo = IdUMCFactura)
     AND (IdPaisOperacion IS NULL OR IdPaisOperacion <= 0
          OR NOT EXISTS (SELECT 1 FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS p ON p.IdCatalogo = r.IdCatalogoP AND p.IdDominio = 1
                         WHERE r.IdCatalogoH = c.IdCatalogo)
@@ -1061,7 +1061,7 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Ac
   (10324, 43, '9', 'Exento', 'Exempt', 1),
   (10328, 43, '12', 'Compensación', 'Offset', 1), (10329, 43, '21', 'Crédito en IVA e IEPS', 'VAT and IEPS credit', 1);
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
-  (10325, 34, '1', 'Kilo', 'Kilogram', 1), (10326, 34, '6', 'Pieza', 'Piece', 1),
+  (10325, 10330, '1', 'Kilo', 'Kilogram', 1), (10326, 10330, '6', 'Pieza', 'Piece', 1),
   (10327, 16, 'S1', 'Sector 1', 'Sector 1', 1);
 UPDATE GT_CATALOGOS SET StringVar1 = Nombre WHERE IdCatalogo = 10327 AND StringVar1 IS NULL;
 -- the operation a valuation method serves (StringVar1: 1 import, 2 export, 3 both, ST_ConsultarMetodoValoracion narrows
@@ -1093,12 +1093,12 @@ ALTER TABLE GT_Remesa
   ADD COLUMN IF NOT EXISTS FechaModulacion DATETIME NULL;
 
 DELIMITER //
--- clsPrepedimento.ConsultarUMAnexo22: the units of measure of Annex 22 (GT_CATALOGOS domain 34) with their description,
+-- clsPrepedimento.ConsultarUMAnexo22: the units of measure of Annex 22 (GT_CATALOGOS domain 10330) with their description,
 -- those of the country of operation as GT_ConsultarUMCFactura's (the callers pass 193)
 CREATE OR REPLACE PROCEDURE GT_ConsultarUMAnexo22(IN IdPaisOperacion INT, IN culture VARCHAR(10))
 BEGIN
   SELECT c.IdCatalogo, c.Codigo, IF(culture LIKE 'en%', IFNULL(c.Name, c.Nombre), c.Nombre) AS Descripcion
-  FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Activo = 1
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 10330 AND c.Activo = 1
     AND (IdPaisOperacion IS NULL OR IdPaisOperacion <= 0
          OR NOT EXISTS (SELECT 1 FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS p ON p.IdCatalogo = r.IdCatalogoP AND p.IdDominio = 1
                         WHERE r.IdCatalogoH = c.IdCatalogo)

@@ -1208,8 +1208,8 @@ proc: BEGIN
   DECLARE vIdUMC INT;
   DECLARE vIdUMT INT;
   DECLARE vIdPartida INT;
-  SELECT MIN(c.IdCatalogo) INTO vIdUMC FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Codigo = umc AND c.Activo = 1;
-  SELECT MIN(c.IdCatalogo) INTO vIdUMT FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Codigo = umt AND c.Activo = 1;
+  SELECT MIN(c.IdCatalogo) INTO vIdUMC FROM GT_CATALOGOS c WHERE c.IdDominio = 10330 AND c.Codigo = umc AND c.Activo = 1;
+  SELECT MIN(c.IdCatalogo) INTO vIdUMT FROM GT_CATALOGOS c WHERE c.IdDominio = 10330 AND c.Codigo = umt AND c.Activo = 1;
   IF vIdUMT IS NULL THEN
     SELECT 0 AS IdPartida, 0 AS IdUMT, 'ErrorUnidadDeMedidaUMT' AS Mensaje;
     LEAVE proc;
@@ -1325,7 +1325,7 @@ BEGIN
       (SELECT MAX(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = seccionAduaneraOriginal),
       (SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = claveDocumentoOriginal),
       (SELECT MIN(f.IdFraccion) FROM GT_Fracciones f WHERE f.Fraccion = fraccionArancelariaOriginal),
-      (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Codigo = CAST(unidadMedidaOriginal AS CHAR)),
+      (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 10330 AND c.Codigo = CAST(unidadMedidaOriginal AS CHAR)),
       cantidadMercanciaDescargada, fechaOperacionOriginal, COALESCE(Active, 1), NULLIF(AnioPedimentoOriginal, ''));
 END //
 

@@ -737,7 +737,7 @@ CREATE TABLE IF NOT EXISTS GT_IdentificadoresXMaterial (
 
 DELIMITER //
 -- clsPrepedimento.ConsultarUMAnexo22 (the part form's tariff unit list): the units of measure (domain 15) with their Annex 22 code
--- GT_ConsultarUMAnexo22 (the Annex 22 units, domain 34): in 03-pedimentos.sql
+-- GT_ConsultarUMAnexo22 (the Annex 22 units, domain 10330): in 03-pedimentos.sql
 DELIMITER ;
 
 -- The part form's (Partes.aspx) lists: critical levels, export license types, US material (part) types, procurement types

@@ -379,7 +379,7 @@ BEGIN
 END //
 
 -- clsPrepedimento.ConsultarUMAnexo22 (Pop_AddItemFromOrder's unit of measure list): the units of measure of Annex 22
--- (GT_CATALOGOS domain 34, eTipoUnidadMedida.Anexo), named in the culture
+-- (GT_CATALOGOS domain 10330), named in the culture
 -- GT_ConsultarUMAnexo22: in 03-pedimentos.sql
 
 DELIMITER ;

@@ -316,11 +316,11 @@ INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetail
   (9004, 9002, -1, 2, '2026-12-23 09:00:00', 120, 1, 'A', 'admin', '2026-12-10 12:00:00', 9101, '2026-12-23 09:00:00', 120);
 INSERT IGNORE INTO ST_PickupRequestDetail (IdPickupRequest, IdReleaseDetail, IdCargoReleaseDetail) VALUES (9101, 9003, 0), (9102, 9004, 0);
 -- ==== ht: the closed purchase order OC-2701's purchase invoices (module 27's order, its lines' parts) awaiting a carrier
--- on Pag_CarrierRelease's closed orders (Factura.IdTransportista, NULL: none yet)
+-- on Pag_CarrierRelease's closed orders (Factura.IdTransportista, NULL: none yet), received at the company's plant MTY01
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdProveedor, IndicadorEstado, IdOrden,
-  IdUbicacionProveedor, IdUbicacionCliente) VALUES
-  (16011, 'FAC-16011', 1, 1902, 1, '2025-06-20', 'F', 1, 1, 9001, 'O', 2701, 9001, 1),
-  (16012, 'FAC-16012', 1, 1902, 1, '2025-06-27', 'F', 1, 1, 9001, 'O', 2701, 9001, 1);
+  IdUbicacionProveedor, IdUbicacionCliente, IdUbicacionCompania) VALUES
+  (16011, 'FAC-16011', 1, 1902, 1, '2025-06-20', 'F', 1, 1, 9001, 'O', 2701, 9001, 1, 1),
+  (16012, 'FAC-16012', 1, 1902, 1, '2025-06-27', 'F', 1, 1, 9001, 'O', 2701, 9001, 1, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total) VALUES
   (16011, 16011, 1, 9001, 200, 70703, 12.5, 2500, 2500), (16012, 16011, 2, 9002, 1000, 70703, 0.75, 750, 750),
   (16013, 16012, 1, 9001, 200, 70703, 12.5, 2500, 2500);

@@ -378,6 +378,8 @@ CREATE TABLE IF NOT EXISTS ST_MovementNoticeLocation (
 
 -- the location notice file's signature and its certificate's serial number (UpdateFirmaElectronicaSerieMNL)
 ALTER TABLE ST_MovementNoticeLocation ADD COLUMN IF NOT EXISTS FirmaElectronica TEXT NULL, ADD COLUMN IF NOT EXISTS NumeroSerie VARCHAR(50) NULL;
+-- and the movement type picked in the page's dialog (ST_MovementNoticeLng TipoMovimiento L: Alta, Baja), which the file's 2202 record reads
+ALTER TABLE ST_MovementNoticeLocation ADD COLUMN IF NOT EXISTS IdMovementType INT NULL;
 -- How often (seconds) and how many times the validator's answer to a movement notice file sent by Validate is looked for
 -- (MovementNoticeLocationBLL.CheckResponse, MovementNoticeBLL.CheckResponse)
 INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES

@@ -1803,13 +1803,13 @@ DELIMITER ;
 -- Pedimento rules still not raised (hy, ids 54500-54599): the close of a pedimento (Prepedimento.aspx?IdPrepedimento=N
 -- &IdTipoOperacion=1, close) and the SAAI M3 file (TransferenciaSAAIM3) check it against its annexes, its importer's
 -- customs profiles and its invoices; the events use the catalogue rows, templates and recipients above (53200-53244).
--- The annexes a part is classified under and the lists a pedimento key belongs to (GT_CATALOGOS domain 34, which also
--- holds the Annex 22 units of measure: the annex rows are inactive so the unit lists do not offer them; PedimentoBLL
--- finds them by name): annex I and annex IV, and the list of the keys for temporary imports of annex I goods (IT)
+-- The annexes a part is classified under and the lists a pedimento key belongs to (GT_CATALOGOS domain 34, the annexes
+-- ClavesPedimento lists; PedimentoBLL finds them by name): annex I and annex IV, and the list of the keys for temporary
+-- imports of annex I goods (IT)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
-  (54500, 34, 'ANX-I', 'I', 'I', 'Anexo I: mercancías', 'Annex I: goods', 0),
-  (54501, 34, 'ANX-IV', 'IV', 'IV', 'Anexo IV: activo fijo', 'Annex IV: fixed assets', 0),
-  (54502, 34, 'ANX-IT', 'IT', 'IT', 'Claves de importación temporal de mercancías del anexo I', 'Temporary import keys of annex I goods', 0);
+  (54500, 34, 'ANX-I', 'I', 'I', 'Anexo I: mercancías', 'Annex I: goods', 1),
+  (54501, 34, 'ANX-IV', 'IV', 'IV', 'Anexo IV: activo fijo', 'Annex IV: fixed assets', 1),
+  (54502, 34, 'ANX-IT', 'IT', 'IT', 'Claves de importación temporal de mercancías del anexo I', 'Temporary import keys of annex I goods', 1);
 -- the key AF (fixed assets) in the annex I list (IT) and the key BO in the annex IV list (IV)
 INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave, IdPais, TipoOperacion, Descripcion, Description, FechaInicial, Activo) VALUES
   (54500, 'AF', 193, 1, 'Importación temporal de activo fijo', 'Temporary import of fixed assets', '2020-01-01', 1),
@@ -2190,7 +2190,7 @@ UPDATE ST_PartesXOrdenCompra SET IdUMP = 70703 WHERE IdUMP = 102;
 UPDATE ST_PartesXOrdenCompra d JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden AND o.Tipo = 'V' JOIN Parte p ON p.IdParte = d.IdParte
 SET d.IdUMC = COALESCE(d.IdUMC, p.IdUMC), d.IdUMP = COALESCE(d.IdUMP, p.IdUMP) WHERE d.IdUMC IS NULL OR d.IdUMP IS NULL;
 UPDATE ST_ShippingNoticeDetail SET IdUnitOfMeasure = 70703 WHERE IdUnitOfMeasure = 102;
--- and the Annex 22 units the pedimento pages list (domain 34) are reached from those two by a general conversion of 1 (the
+-- and the Annex 22 units the pedimento pages list (domain 10330) are reached from those two by a general conversion of 1 (the
 -- piece to the piece, the kilogram to the kilo), by which Pop_AddInvoicesToRemesas checks the quantity of a line it puts into
 -- a remittance in a customs unit and shows it not exceeded (SelectFactorUMCtoUMT: none marks it with its Exception button)
 INSERT IGNORE INTO GT_ConversionesUnidadesMedida (IdConversion, IdUMOrigen, IdUMDestino, Factor, IdParteProveedor, IdParte, Activo) VALUES

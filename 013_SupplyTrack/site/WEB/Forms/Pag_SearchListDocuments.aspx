@@ -25,7 +25,7 @@
         <Columns><asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Folio %>"><ItemTemplate><asp:LinkButton ID="grdlblSelectFD" runat="server" CommandName="SelectLD" CommandArgument='<%# Eval("IdListDocument") %>' Text='<%# Eval("Folio") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Clearance" HeaderText="<%$ Resources:SupplyTrack, Clearance %>" />
             <asp:BoundField DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, NumberPedimento %>" />
-            <asp:BoundField DataField="OperationType" HeaderText="<%$ Resources:SupplyTrack, OperationType %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, OperationType %>"><ItemTemplate><%# GetGlobalResourceObject("SupplyTrack", "2".Equals(Convert.ToString(Eval("OperationType"))) ? "Export" : "Import") %></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="CAAT" HeaderText="<%$ Resources:SupplyTrack, CAAT %>" />
             <asp:BoundField DataField="Carrier" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" />
             <asp:BoundField DataField="Login" HeaderText="<%$ Resources:SupplyTrack, User %>" />
