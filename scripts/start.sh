@@ -25,7 +25,7 @@ for f in 013_SupplyTrack/db/{schema,procedures,seed}.sql 013_SupplyTrack/db/modu
   [ -f "$f" ] && mariadb --socket="$DB_DIR/sock" supplytrack <"$f"
 done
 # the outside services' rows, pointed at the stand-ins started below (VUCEM on PORT+1, ANAM on PORT+2, tariffs on PORT+3, the manuals in this site)
-sed -e "s/__VUCEM_PORT__/$((PORT + 1))/g" -e "s/__ANAM_PORT__/$((PORT + 2))/g" -e "s/__TARIFF_PORT__/$((PORT + 3))/g" -e "s/__SITE_PORT__/$PORT/g" -e "s/__FTP_PORT__/$((PORT + 6))/g" -e "s/__SIS_PORT__/$((PORT + 7))/g" -e "s/__NAD_PORT__/$((PORT + 8))/g" 013_SupplyTrack/db/seed-external.sql \
+sed -e "s/__VUCEM_PORT__/$((PORT + 1))/g" -e "s/__ANAM_PORT__/$((PORT + 2))/g" -e "s/__TARIFF_PORT__/$((PORT + 3))/g" -e "s/__SITE_PORT__/$PORT/g" -e "s/__FTP_PORT__/$((PORT + 6))/g" -e "s/__SIS_PORT__/$((PORT + 7))/g" -e "s/__NAD_PORT__/$((PORT + 8))/g" -e "s/__RATES_PORT__/$((PORT + 9))/g" 013_SupplyTrack/db/seed-external.sql \
   | mariadb --socket="$DB_DIR/sock" supplytrack
 
 echo "== Filling $site/bin from 013's build output"
@@ -70,6 +70,11 @@ echo $! >"$services/customs_broker_system.pid"
 nohup /usr/bin/python3 stubs/NADGlobal/nad_global.py --port $((PORT + 8)) --store "$services/nad" \
   >"$services/nad_global.log" 2>&1 &
 echo $! >"$services/nad_global.pid"
+# the exchange rates REST API of the tasks TaskConsultaTipoCambio and UpdateCurrencyFactorMISAVO (DB settings MisavoAPI*):
+# stubs/RatesServer on the ninth port, answering the series of stubs/RatesServer/rates.json
+nohup /usr/bin/python3 stubs/RatesServer/rates_server.py --port $((PORT + 9)) --data stubs/RatesServer/rates.json --token supplytrack-rates \
+  >"$services/rates_server.log" 2>&1 &
+echo $! >"$services/rates_server.pid"
 
 # The site's own address (the tick's URL, the portal's sign-in redirect, HandlerImage's SiteURL), those of the stand-ins and the
 # database the user notifications are logged in (BrimelorConnectionString), for this port, over Web.config's values.

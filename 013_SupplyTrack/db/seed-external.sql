@@ -127,3 +127,12 @@ ON DUPLICATE KEY UPDATE URL = VALUES(URL);
 INSERT INTO WebServiceExternal (Name, URL, XsltDataPath) VALUES
   ('LicenseWebService', 'http://127.0.0.1:__SIS_PORT__/Licenses', '~/Recursos/Plantillas/LicenseRequest.xslt')
 ON DUPLICATE KEY UPDATE URL = VALUES(URL), XsltDataPath = VALUES(XsltDataPath);
+
+-- The exchange rates REST API that the tasks TaskConsultaTipoCambio and UpdateCurrencyFactorMISAVO read each series' rate from
+-- (MisavoAPIURL: a date range, MisavoAPIURLOportuno: the latest rate; header Bmx-Token): its stand-in stubs/RatesServer;
+-- __RATES_PORT__ is its port
+INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
+  ('MisavoAPIURL', 'http://127.0.0.1:__RATES_PORT__/SieAPIRest/service/v1/series/{0}/datos/{1}/{2}', 'Exchange rates API: a series between two dates', 'string', 'ExternalAPI', 1),
+  ('MisavoAPIURLOportuno', 'http://127.0.0.1:__RATES_PORT__/SieAPIRest/service/v1/series/{0}/datos/oportuno', 'Exchange rates API: a series'' latest rate', 'string', 'ExternalAPI', 1),
+  ('MisavoAPIToken', 'supplytrack-rates', 'Exchange rates API: the token (Bmx-Token)', 'string', 'ExternalAPI', 1)
+ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;

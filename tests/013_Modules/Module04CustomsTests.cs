@@ -468,5 +468,37 @@ namespace SupplyTrack.Tests.Modules
             Assert.Matches("name=\"FormaPago\">Carta de crédito<|name=\"FormaPago\">Carta de cr", pdf);
             Assert.Matches("name=\"TotalPrecioPagado\">25887.937<", pdf); // each price at its exchange rate, as the page totals them (#192 item 2)
         }
+
+        // #220 item 1: the tasks TaskVucemListarPedimentos and TaskVucemPedimentoCompleto, added on Pag_TaskEdit and run by
+        // Pag_TaskExecute, list a pedimento paid two days ago under the company's VUCEM settings and store it complete (the VUCEM
+        // stand-in at Web.config's SupplyTrack_VU_* addresses, the pedimento registered with it)
+        [Fact]
+        public void TheVucemTasksListAPaidPedimentoAndStoreItComplete()
+        {
+            new Thread(() => { try { Vucem.Server.Program.Main(new[] { "--port", "8081" }); } catch (Exception) { } }) { IsBackground = true }.Start(); // one already listening there answers as well
+            string register = "<registrarPedimento aduana=\"240\" patente=\"3977\" pedimento=\"6000977\" fechaPago=\"" + DateTime.UtcNow.Date.AddDays(-2).ToString("yyyy-MM-dd")
+                + "\"><pedimento><encabezado><aduanaEntradaSalida><clave>240</clave></aduanaEntradaSalida></encabezado></pedimento>"
+                + "<partida><numeroPartida>1</numeroPartida><fraccionArancelaria>73181599</fraccionArancelaria></partida></registrarPedimento>";
+            for (int i = 0; ; i++)
+                try { new WebClient().UploadString("http://127.0.0.1:8081/VUCEM/RegistroPedimentos", register); break; }
+                catch (WebException) when (i < 20) { Thread.Sleep(500); }
+            Scalar("DELETE FROM SAT_StatusPedimento WHERE Pedimento = '6000977'");
+            Scalar("DELETE FROM ST_VucemSettings WHERE Name = 'module 04 test'");
+            Scalar("INSERT INTO ST_VucemSettings (IdCompany, Name, Aduana, Patente, MinimumDate) VALUES (1, 'module 04 test', '240', '3977', UTC_DATE() - INTERVAL 2 DAY)");
+            Scalar("DELETE FROM Tasks WHERE TaskData = 'module 04 test'");
+
+            var c = new SiteClient(site);
+            foreach (string code in new[] { "TaskVucemListarPedimentos", "TaskVucemPedimentoCompleto" })
+            {
+                c.Get("/WEB/Forms/Pag_TaskEdit.aspx");
+                c.Post(new Dictionary<string, string> { { "valTaskCode", code }, { "valTaskData", "module 04 test" }, { "valAdditionAmount$textbox", "1" },
+                    { "valAdditionUnit", "DAY" }, { "valRecoverySeconds$textbox", "0" }, { "btnApply", "Apply" } });
+                c.Get("/WEB/Forms/Pag_TaskExecute.aspx?IdTask=" + Scalar("SELECT IdTask FROM Tasks WHERE TaskData = 'module 04 test' AND TaskCode = '" + code + "'"));
+                Assert.Contains("Task code: " + code, c.Html);
+            }
+            Assert.Contains("Pedimento: 6000977 Aduana: 240 Patente: 3977 transferido correctamente.", c.Html);
+            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM SAT_StatusPedimento WHERE Pedimento = '6000977' AND Transferred = 1"));
+            Assert.Equal("V", Scalar("SELECT DataSource FROM SAT_Pedimento WHERE NumeroPedimento = '6000977' AND PatenteAduanal = '3977' ORDER BY IdSATPedimento DESC LIMIT 1"));
+        }
     }
 }

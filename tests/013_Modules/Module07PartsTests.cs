@@ -5,6 +5,8 @@
 // form is listed by the part's HTS history; an empty part search gives the page's own message; the parts and models
 // report, picked on the reports page, lists the seeded parts as filtered.
 using System.Collections.Generic;
+using System.Net;
+using System.Threading;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
 using Xunit;
@@ -217,6 +219,27 @@ namespace SupplyTrack.Tests.Modules
             Assert.Matches("<option[^>]*selected=\"selected\"[^>]*value=\"" + id + "\"|<option[^>]*value=\"" + id + "\"[^>]*selected=\"selected\"",
                 System.Text.RegularExpressions.Regex.Match(c.Html, "<select[^>]*cmbProyectos.*?</select>", System.Text.RegularExpressions.RegexOptions.Singleline).Value);
             Scalar("DELETE FROM GT_CATALOGOS WHERE IdCatalogo = " + id);
+        }
+
+        // #220 item 4: the task TaskUpdateUMTFromTarifa, added on Pag_TaskEdit and run by Pag_TaskExecute, gives a part with a fraction
+        // and no tariff unit the unit of its fraction's UMT in tariff@ccess (the tariff stand-in at Web.config's swFraccionesSoap)
+        [Fact]
+        public void TheTariffUnitTaskGivesAPartWithoutOneTheUnitOfItsFraction()
+        {
+            Scalar("DELETE FROM GT_PartesUMT WHERE IdParte = 70702"); // P07-TUERCA, fraction 73181699
+            Scalar("DELETE FROM Tasks WHERE TaskData = 'module 07 test'");
+            new Thread(() => { try { Tariff.Server.Program.Main(new[] { "--port", "8083" }); } catch (System.Exception) { } }) { IsBackground = true }.Start(); // one already listening there answers as well
+            for (int i = 0; ; i++)
+                try { new WebClient().UploadString("http://127.0.0.1:8083/TariffServer/Load", "{\"fracciones\":[{\"Fraccion\":\"73181699\",\"UMT\":\"6\"}]}"); break; }
+                catch (WebException) when (i < 20) { Thread.Sleep(500); }
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_TaskEdit.aspx");
+            c.Post(new Dictionary<string, string> { { "valTaskCode", "TaskUpdateUMTFromTarifa" }, { "valTaskData", "module 07 test" },
+                { "valAdditionAmount$textbox", "1" }, { "valAdditionUnit", "DAY" }, { "valRecoverySeconds$textbox", "0" }, { "btnApply", "Apply" } });
+            c.Get("/WEB/Forms/Pag_TaskExecute.aspx?IdTask=" + Scalar("SELECT IdTask FROM Tasks WHERE TaskData = 'module 07 test'"));
+            Assert.Contains("Task code: TaskUpdateUMTFromTarifa", c.Html);
+            Assert.DoesNotContain("Unknown task code", c.Html);
+            Assert.Equal(70703, Scalar("SELECT IdUMT FROM GT_PartesUMT WHERE IdParte = 70702")); // PZ: the unit of UMT 6 (Annex 22's Pieza)
         }
     }
 }

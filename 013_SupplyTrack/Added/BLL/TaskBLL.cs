@@ -161,6 +161,41 @@ namespace SupplyTrack.BLL
                         if (generated && pending.Count > 0)
                             result.AddMessage(Resources.SupplyTrack.ConsumptionOrdersGeneratedSuccessfully);
                         break;
+                    case "TaskUpdateUMTFromTarifa":
+                        TaskControl umtControl = new TaskControl(task);
+                        new ParteUMTBLL(li).TaskUpdateUMTFromTarifa(umtControl);
+                        result.Add(umtControl.Log);
+                        break;
+                    case "TaskTokenByRFC":
+                        TaskControl tokenControl = new TaskControl(task);
+                        new TokenByRFCBLL(li).TaskTokenByRFC(tokenControl);
+                        result.Add(tokenControl.Log);
+                        break;
+                    case "TaskVucemListarPedimentos":
+                        TaskControl listarControl = new TaskControl(task);
+                        new VucemBLL(li).TaskVucemListarPedimentos(listarControl);
+                        result.Add(listarControl.Log);
+                        break;
+                    case "TaskVucemPedimentoCompleto":
+                        TaskControl completoControl = new TaskControl(task);
+                        new VucemBLL(li).TaskVucemPedimentoCompleto(completoControl);
+                        result.Add(completoControl.Log);
+                        break;
+                    case "TaskConsultarStatusPedimento":
+                        TaskControl statusControl = new TaskControl(task);
+                        new VucemBLL(li).TaskConsultarStatusPedimento(statusControl);
+                        result.Add(statusControl.Log);
+                        break;
+                    case "TaskConsultaTipoCambio":
+                        TaskControl rateControl = new TaskControl(task);
+                        new TipoCambioMisavoBLL(li).TaskConsultaTipoCambio(rateControl);
+                        result.Add(rateControl.Log);
+                        break;
+                    case "UpdateCurrencyFactorMISAVO":
+                        TaskControl factorControl = new TaskControl(task);
+                        new FactorMonedaMisavoBLL(li).UpdateCurrencyFactorMISAVO(factorControl);
+                        result.Add(factorControl.Log);
+                        break;
                     default:
                         result.AddError("Unknown task code '" + task.TaskCode + "'");
                         break;

@@ -1735,3 +1735,75 @@ CREATE TABLE IF NOT EXISTS ST_EspejoCASALog (
 -- register C002: Pag_SendNADFileFTP's Send and the schedules write it; none given, the file could not be written)
 UPDATE GT_Prepedimento SET PrevalidatorCode = '010'
 WHERE NumeroPedimento IS NOT NULL AND FechaPago IS NOT NULL AND PrevalidatorCode IS NULL;
+
+-- VucemBLL's tasks (TaskVucemListarPedimentos, TaskVucemPedimentoCompleto): a company's VUCEM settings (the customs office,
+-- patent and RFC whose pedimentos are listed, from MinimumDate on), each day's request to ListarPedimentos and the
+-- transference of each pedimento it listed (SAT_StatusPedimento) by ConsultarPedimentoCompleto
+CREATE TABLE IF NOT EXISTS ST_VucemSettings (
+  IdVucemSettings INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Aduana VARCHAR(3) NOT NULL,
+  Patente VARCHAR(4) NOT NULL,
+  RFC VARCHAR(13) NULL,
+  MinimumDate DATE NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_VucemRequest (
+  IdVucemRequest INT AUTO_INCREMENT PRIMARY KEY,
+  IdVucemSettings INT NOT NULL,
+  RequestDateUTC DATETIME NOT NULL,
+  FechaInicial DATE NOT NULL,
+  FechaFin DATE NOT NULL,
+  Aduana VARCHAR(3) NULL,
+  Patente VARCHAR(4) NULL,
+  RFC VARCHAR(13) NULL,
+  RecordsCount INT NOT NULL DEFAULT 0,
+  Successful TINYINT(1) NOT NULL DEFAULT 0,
+  Message TEXT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_VucemTransference (
+  IdVucemTransference INT AUTO_INCREMENT PRIMARY KEY,
+  IdVucemRequest INT NOT NULL,
+  IdStatusPedimento INT NOT NULL,              -- SAT_StatusPedimento
+  Successful TINYINT(1) NOT NULL DEFAULT 0,
+  Message TEXT NULL,
+  LastTransferenceUTC DATETIME NULL
+);
+-- VucemBLL.TaskConsultarStatusPedimento: the SAT's state of each unpaid pedimento (ConsultarEstadoPedimentos: the operation
+-- number of its query, its prevalidator and date) and each of its states (GALDARIOStatusSATDetail), the status of the
+-- catalogue below it is: a state 2 (paid at the bank) the row ClaveBanco, else the row of its sub-state
+CREATE TABLE IF NOT EXISTS GALDARIOStatusSAT (
+  IdGALDARIOStatusSAT INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  NumeroOperacion VARCHAR(30) NOT NULL,
+  Pedimento VARCHAR(20) NULL,
+  Aduana VARCHAR(3) NULL,
+  Patente VARCHAR(4) NULL,
+  NumeroPrevalidador VARCHAR(10) NULL,
+  DescripcionPrevalidador VARCHAR(250) NULL,
+  FechaEstado DATETIME NULL,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS GALDARIOStatusSATDetail (
+  IdGALDARIOStatusSATDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdGALDARIOEstatusSAT INT NOT NULL,
+  IdStatus INT NOT NULL,
+  Secuencia INT NOT NULL DEFAULT 0,
+  IdRemesa INT NULL,
+  Factura VARCHAR(50) NULL,
+  Cantidad DECIMAL(18,4) NULL,
+  Valor DECIMAL(18,4) NULL,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS StatusSAT (
+  IdStatusSAT INT PRIMARY KEY,
+  SubStatusCode INT NULL,
+  ClaveBanco TINYINT(1) NOT NULL DEFAULT 0,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NULL
+);
+INSERT IGNORE INTO StatusSAT (IdStatusSAT, SubStatusCode, ClaveBanco, Descripcion, Description) VALUES
+  (1, NULL, 1, 'Pagado en banco', 'Paid at the bank'),
+  (2, 310, 0, 'Desaduanado', 'Cleared'),
+  (3, 320, 0, 'Reconocimiento aduanero', 'Customs inspection');

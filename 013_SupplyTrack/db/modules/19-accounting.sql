@@ -1151,3 +1151,22 @@ INSERT IGNORE INTO SAT_Pedimento (IdSATPedimento, PatenteAduanal, NumeroPediment
   (1901, '3420', '6001901', '240', 'A1', '1', 'SDE010101AB1', 'S', 1, '2026-05-12');
 INSERT IGNORE INTO SAT_PedimentoContribucion (IdSATPedimentoContribucion, IdSATPedimento, ClaveContribucion, ClaveFormaPago, Importe) VALUES
   (1901, 1901, '3', '0', 4120.00);
+
+-- The exchange rate series the task TaskConsultaTipoCambio asks the rates API for (each one's rate from a currency to
+-- another, stored in TipoCambio both ways) and those of the task UpdateCurrencyFactorMISAVO (each one the factor of a
+-- currency, a CatCurrency id, in dollars: GT_FactorMoneda); their series as the rates API (stubs/RatesServer) names them
+CREATE TABLE IF NOT EXISTS TipoCambioMisavo (
+  IdTipoCambioMisavo INT AUTO_INCREMENT PRIMARY KEY,
+  IdSerie VARCHAR(20) NOT NULL,
+  Descripcion VARCHAR(200) NULL,
+  IdMonedaOrigen INT NOT NULL,
+  IdMonedaDestino INT NOT NULL
+);
+CREATE TABLE IF NOT EXISTS FactorMonedaMisavo (
+  IdFactorMonedaMisavo INT AUTO_INCREMENT PRIMARY KEY,
+  IdSerieDolares VARCHAR(20) NOT NULL,
+  IdCurrency INT NOT NULL
+);
+INSERT IGNORE INTO TipoCambioMisavo (IdTipoCambioMisavo, IdSerie, Descripcion, IdMonedaOrigen, IdMonedaDestino) VALUES
+  (1, 'SF43718', 'Dólar a peso (FIX)', 1902, 1901);
+INSERT IGNORE INTO FactorMonedaMisavo (IdFactorMonedaMisavo, IdSerieDolares, IdCurrency) VALUES (1, 'MXNUSD', 1901);
