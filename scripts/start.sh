@@ -25,7 +25,7 @@ for f in 013_SupplyTrack/db/{schema,procedures,seed}.sql 013_SupplyTrack/db/modu
   [ -f "$f" ] && mariadb --socket="$DB_DIR/sock" supplytrack <"$f"
 done
 # the outside services' rows, pointed at the stand-ins started below (VUCEM on PORT+1, ANAM on PORT+2, tariffs on PORT+3, the manuals in this site)
-sed -e "s/__VUCEM_PORT__/$((PORT + 1))/g" -e "s/__ANAM_PORT__/$((PORT + 2))/g" -e "s/__TARIFF_PORT__/$((PORT + 3))/g" -e "s/__SITE_PORT__/$PORT/g" -e "s/__FTP_PORT__/$((PORT + 6))/g" -e "s/__SIS_PORT__/$((PORT + 7))/g" -e "s/__NAD_PORT__/$((PORT + 8))/g" -e "s/__RATES_PORT__/$((PORT + 9))/g" 013_SupplyTrack/db/seed-external.sql \
+sed -e "s/__VUCEM_PORT__/$((PORT + 1))/g" -e "s/__ANAM_PORT__/$((PORT + 2))/g" -e "s/__TARIFF_PORT__/$((PORT + 3))/g" -e "s/__SITE_PORT__/$PORT/g" -e "s/__FTP_PORT__/$((PORT + 6))/g" -e "s/__SIS_PORT__/$((PORT + 7))/g" -e "s/__NAD_PORT__/$((PORT + 8))/g" -e "s/__RATES_PORT__/$((PORT + 9))/g" -e "s/__TARIFFACCESS_PORT__/$((PORT + 10))/g" 013_SupplyTrack/db/seed-external.sql \
   | mariadb --socket="$DB_DIR/sock" supplytrack
 
 echo "== Filling $site/bin from 013's build output"
@@ -57,7 +57,7 @@ echo $! >"$services/NotificationCenter.pid"
 # the SAAI M3 prevalidator's FTP and the customs brokers' FTP folders (the company settings' FTPValidatorURL_*, Pag_ConfigFTPSAAIM3,
 # Pag_CustomBrokerConfigFTP rows): stubs/SaaiValidator on Debian's python3-pyftpdlib, on the sixth port
 nohup /usr/bin/python3 stubs/SaaiValidator/saai_validator.py --port $((PORT + 6)) --root "$services/ftp" \
-  --user validador:valida2026:envios,respuestas --user aafronteriza:aaf2026:saaim3,x30,respuestas,expediente \
+  --user validador:valida2026:envios,respuestas --user aafronteriza:aaf2026:saaim3,x30,respuestas,expediente --user edicomex:edi2026:tarifa \
   --validator validador:envios:respuestas >"$services/saai_validator.log" 2>&1 &
 echo $! >"$services/saai_validator.pid"
 # the customs broker's system (SIS) the pedimento page sends pedimentos and remittances to (WebServiceExternal SISWebService,
@@ -75,6 +75,11 @@ echo $! >"$services/nad_global.pid"
 nohup /usr/bin/python3 stubs/RatesServer/rates_server.py --port $((PORT + 9)) --data stubs/RatesServer/rates.json --token supplytrack-rates \
   >"$services/rates_server.log" 2>&1 &
 echo $! >"$services/rates_server.pid"
+# tariff@ccess's service of the task TaskActualizarFracciones and EDICOMEX's tariff file of TaskConsultaFraccionesEDICOMEX (put in
+# the FTP's folder edicomex/tarifa): stubs/Tariffaccess on the tenth port, from stubs/Tariffaccess/tarifa.json
+nohup /usr/bin/python3 stubs/Tariffaccess/tariffaccess.py --port $((PORT + 10)) --data stubs/Tariffaccess/tarifa.json --user tariffaccess:ta2026 \
+  --zip "$services/ftp/edicomex/tarifa/TIGIE.zip" --text TIGIE.txt >"$services/tariffaccess.log" 2>&1 &
+echo $! >"$services/tariffaccess.pid"
 
 # The site's own address (the tick's URL, the portal's sign-in redirect, HandlerImage's SiteURL), those of the stand-ins and the
 # database the user notifications are logged in (BrimelorConnectionString), for this port, over Web.config's values.

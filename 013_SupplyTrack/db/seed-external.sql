@@ -136,3 +136,21 @@ INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALU
   ('MisavoAPIURLOportuno', 'http://127.0.0.1:__RATES_PORT__/SieAPIRest/service/v1/series/{0}/datos/oportuno', 'Exchange rates API: a series'' latest rate', 'string', 'ExternalAPI', 1),
   ('MisavoAPIToken', 'supplytrack-rates', 'Exchange rates API: the token (Bmx-Token)', 'string', 'ExternalAPI', 1)
 ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
+
+-- The tariff updates of the tasks TaskConsultaFraccionesEDICOMEX (EDICOMEX's zip on its FTP: FTPEDICOMEX*) and
+-- TaskActualizarFracciones (tariff@ccess's service WSConsultTariffaccess when UpdateFromTariffaccess2, else EDICOMEX's file):
+-- the FTP is stubs/SaaiValidator's (__FTP_PORT__, user edicomex), the service and the file are stubs/Tariffaccess's
+-- (__TARIFFACCESS_PORT__)
+INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
+  ('FTPEDICOMEXURL_Download', 'ftp://127.0.0.1:__FTP_PORT__/tarifa/', 'EDICOMEX tariff: the FTP folder of its file', 'string', 'ExternalAPI', 1),
+  ('FTPEDICOMEXFilename_Upload', 'TIGIE.zip', 'EDICOMEX tariff: the zip file', 'string', 'ExternalAPI', 1),
+  ('FTPEDICOMEXFileTextname_Upload', 'TIGIE.txt', 'EDICOMEX tariff: the text file in the zip', 'string', 'ExternalAPI', 1),
+  ('FTPEDICOMEXUser_Prevalidator', 'edicomex', 'EDICOMEX tariff: the FTP user', 'string', 'ExternalAPI', 1),
+  ('FTPEDICOMEXPassword_Prevalidator', 'edi2026', 'EDICOMEX tariff: the FTP password', 'string', 'ExternalAPI', 1),
+  ('UpdateFromTariffaccess2', 'true', 'Tariff update from tariff@ccess''s service (false: from EDICOMEX''s file)', 'bool', 'ExternalAPI', 1),
+  ('URLWSConsultTariffaccess', 'http://127.0.0.1:__TARIFFACCESS_PORT__/Tariffaccess/WSConsultTariffaccess.asmx', 'tariff@ccess: the service', 'string', 'ExternalAPI', 1),
+  ('UserWSConsultTariffaccess', 'tariffaccess', 'tariff@ccess: the user', 'string', 'ExternalAPI', 1),
+  ('PassWSConsultTariffaccess', 'ta2026', 'tariff@ccess: the password', 'string', 'ExternalAPI', 1),
+  ('TimeoutTariffaccess2', '100000', 'tariff@ccess: the timeout (ms)', 'int', 'ExternalAPI', 1),
+  ('ProyectOfAppInfo', 'SupplyTrack', 'tariff@ccess: the environment asked for', 'string', 'ExternalAPI', 1)
+ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;

@@ -216,6 +216,16 @@ namespace SupplyTrack.BLL
                         new FactorMonedaMisavoBLL(li).UpdateCurrencyFactorMISAVO(factorControl);
                         result.Add(factorControl.Log);
                         break;
+                    case "TaskConsultaFraccionesEDICOMEX":
+                        TaskControl edicomexControl = new TaskControl(task);
+                        new FraccionBLL(li).TaskConsultaFraccionesEDICOMEX(edicomexControl);
+                        result.Add(edicomexControl.Log);
+                        break;
+                    case "TaskActualizarFracciones":
+                        TaskControl tariffControl = new TaskControl(task);
+                        new FraccionBLL(li).TaskActualizarFracciones(tariffControl);
+                        result.Add(tariffControl.Log);
+                        break;
                     default:
                         result.AddError("Unknown task code '" + task.TaskCode + "'");
                         break;

@@ -7,6 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class WSTariffaccessHistoric
     {
+        public int IdWSTariffaccessHistoric { get; set; }
         public DateTime? EndDate { get; set; }
         public DateTime ExecutionDate { get; set; }
         public string Message { get; set; }

@@ -1014,3 +1014,60 @@ INSERT IGNORE INTO ST_COVEInfoDetail (IdCOVEInfoDetail, IdCOVEInfo, DescripcionM
 UPDATE ST_COVEInfo SET IdentificadorProveedor = 'ANO990101XY1', RazonSocialProveedor = 'ACEROS DEL NORTE SA DE CV',
   IdentificadorDestinatario = 'CNO010101AB1', RazonSocialDestinatario = 'CLIENTE NORTE SA DE CV'
 WHERE IdCOVEInfo = 10401 AND IdentificadorProveedor IS NULL;
+-- The tariff updates of FraccionBLL's tasks (TaskConsultaFraccionesEDICOMEX: EDICOMEX's file; TaskActualizarFracciones:
+-- tariff@ccess's service): a fraction of Mexico by its number (with its NICO) updated or added with its description, unit
+-- (Annex 22 key), import and export duties and the date of its update; its treaty rates, restrictions and PROSEC rates; and
+-- each run of the service (WSTariffaccessHistoricDAL; its last updated run gives the date the next one asks from)
+ALTER TABLE GT_Fracciones ADD COLUMN IF NOT EXISTS FechaActualizacion DATETIME NULL;
+CREATE TABLE IF NOT EXISTS ST_WSTariffaccessHistoric (
+  IdWSTariffaccessHistoric INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ExecutionDate DATETIME NOT NULL,
+  EndDate DATETIME NULL,
+  Updated TINYINT(1) NOT NULL DEFAULT 0,
+  Message VARCHAR(1000) NULL
+);
+DELIMITER //
+CREATE OR REPLACE PROCEDURE InsertarFraccionesEdicomex(IN Fraccion VARCHAR(20), IN DFraccion VARCHAR(500), IN Unidad VARCHAR(10),
+  IN Igi VARCHAR(30), IN Ige VARCHAR(30), IN Fecha VARCHAR(30))
+BEGIN
+  DECLARE vIdUMT INT;
+  SELECT MIN(c.IdCatalogo) INTO vIdUMT FROM GT_CATALOGOS c WHERE c.IdDominio = 10330 AND c.Codigo = Unidad AND c.Activo = 1;
+  UPDATE GT_Fracciones f SET f.Descripcion = DFraccion, f.IdUMT = COALESCE(vIdUMT, f.IdUMT), f.Arancel = NULLIF(Igi, ''),
+    f.ArancelExportacion = NULLIF(Ige, ''), f.FechaActualizacion = NULLIF(Fecha, ''), f.Activo = 1
+  WHERE f.Fraccion = Fraccion AND f.IdPais = 193;
+  IF ROW_COUNT() = 0 THEN
+    INSERT INTO GT_Fracciones (IdPais, Fraccion, Descripcion, IdUMT, Arancel, ArancelExportacion, FechaActualizacion, Activo)
+    VALUES (193, Fraccion, DFraccion, vIdUMT, NULLIF(Igi, ''), NULLIF(Ige, ''), NULLIF(Fecha, ''), 1);
+  END IF;
+END //
+CREATE OR REPLACE PROCEDURE InsertarFraccionesEdicomexConNico(IN Fraccion VARCHAR(20), IN DFraccion VARCHAR(500), IN Unidad VARCHAR(10),
+  IN Igi VARCHAR(30), IN Ige VARCHAR(30), IN Fecha VARCHAR(30))
+BEGIN
+  CALL InsertarFraccionesEdicomex(Fraccion, DFraccion, Unidad, Igi, Ige, Fecha);
+END //
+CREATE OR REPLACE PROCEDURE InsertarFraccionesTariffaccess2(IN Fraccion VARCHAR(20), IN DFraccion VARCHAR(500), IN Unidad VARCHAR(10),
+  IN Igi VARCHAR(30), IN Ige VARCHAR(30), IN Fecha VARCHAR(30))
+BEGIN
+  CALL InsertarFraccionesEdicomex(Fraccion, DFraccion, Unidad, Igi, Ige, Fecha);
+END //
+CREATE OR REPLACE PROCEDURE InsertarFXTTariffaccess(IN IdFraccion INT, IN Tratado VARCHAR(200), IN PaisTratado VARCHAR(10),
+  IN TasaTratado DECIMAL(9,4), IN VigenciaIni DATETIME, IN VigenciaFin DATETIME, IN Activo TINYINT)
+BEGIN
+  INSERT INTO GT_FraccionesTratados (Fraccion, IdPais, IdPaisTratado, ClaveTratado, Tratado, Tasa, VigenciaIni, VigenciaFin, Activo)
+  SELECT f.Fraccion, f.IdPais, (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 1 AND (c.Codigo = PaisTratado OR c.StringVar1 = PaisTratado)),
+         Tratado, Tratado, TasaTratado, VigenciaIni, VigenciaFin, COALESCE(Activo, 1)
+  FROM GT_Fracciones f WHERE f.IdFraccion = IdFraccion;
+END //
+CREATE OR REPLACE PROCEDURE InsertarFXRTariffaccess(IN IdFraccion INT, IN Restriccion VARCHAR(1000), IN TipoRestriccion INT,
+  IN Justificacion VARCHAR(1000), IN Activo TINYINT)
+BEGIN
+  INSERT INTO GT_FraccionesXRestricciones (Fraccion, Tipo, Descripcion, Justificacion, Activo)
+  SELECT f.Fraccion, TipoRestriccion, Restriccion, Justificacion, COALESCE(Activo, 1) FROM GT_Fracciones f WHERE f.IdFraccion = IdFraccion;
+END //
+CREATE OR REPLACE PROCEDURE InsertarFXSTariffaccess(IN IdFraccion INT, IN Sector VARCHAR(50), IN TasaSector DECIMAL(9,4),
+  IN VigenciaIni DATETIME, IN VigenciaFin DATETIME, IN Activo TINYINT)
+BEGIN
+  INSERT INTO GT_Prosec (Fraccion, Numero, Tasa, FechaOficial, FechaHasta, Activo)
+  SELECT f.Fraccion, Sector, TasaSector, VigenciaIni, VigenciaFin, COALESCE(Activo, 1) FROM GT_Fracciones f WHERE f.IdFraccion = IdFraccion;
+END //
+DELIMITER ;
