@@ -127,3 +127,5 @@ ON DUPLICATE KEY UPDATE URL = VALUES(URL);
 INSERT INTO WebServiceExternal (Name, URL, XsltDataPath) VALUES
   ('LicenseWebService', 'http://127.0.0.1:__SIS_PORT__/Licenses', '~/Recursos/Plantillas/LicenseRequest.xslt')
 ON DUPLICATE KEY UPDATE URL = VALUES(URL), XsltDataPath = VALUES(XsltDataPath);
+UPDATE Settings SET FTP_URL_UploadRecordKeeping = REPLACE(FTP_URL_UploadRecordKeeping, '127.0.0.1:2121', '127.0.0.1:__FTP_PORT__');
+UPDATE AppSettings SET Value = REPLACE(Value, '127.0.0.1:2121', '127.0.0.1:__FTP_PORT__') WHERE [Key] = 'FTPURL_SAAIM3';

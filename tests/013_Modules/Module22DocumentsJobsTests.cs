@@ -3,7 +3,8 @@
 // Pag_SearchListDocuments opens; a list of documents is applied on a pedimento's container and deleted.
 // A list of documents reopened, its header edited (Continue edit drops its lines) and its pedimento picked again shows
 // the container and Apply, takes the line back and opens again with its header. The closed purchase and sale invoices
-// with no invoice file are pending, and one of each generated leaves one less.
+// with no invoice file are pending, and one of each generated leaves one less. A task TaskSendFilesToCustomsBroker added on
+// Pag_TaskEdit and run from Pag_TaskExecute zips a paid pedimento's files to its customs broker's FTP and marks it sent.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -273,6 +274,50 @@ namespace SupplyTrack.Tests.Modules
             finally
             {
                 Scalar("DELETE FROM ST_AttachedFileRK WHERE IdAttachedFile > " + lastFile + "; DELETE FROM ST_AttachedFile WHERE IdAttachedFile > " + lastFile);
+            }
+        }
+
+        // #219 item 6: the task, under its code, sends paid pedimento 6000901's payment file (its dispatching entity AA3420's
+        // FTP, config 12202, here the FTP stand-in of stubs/SaaiValidator on a free port) zipped under the pedimento's name
+        [Fact]
+        public void TheTaskSendsAPaidPedimentosFilesToItsCustomsBrokersFtp()
+        {
+            int ftpPort;
+            do // the stand-in's passive ports are its port + 20000
+            {
+                var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                port.Start();
+                ftpPort = ((System.Net.IPEndPoint)port.LocalEndpoint).Port;
+                port.Stop();
+            } while (ftpPort > 45000);
+            string root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "supplytrack-t22-ftp-" + ftpPort);
+            var ftp = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/usr/bin/python3", "stubs/SaaiValidator/saai_validator.py --port " + ftpPort
+                + " --root " + root + " --user aafronteriza:aaf2026:expediente --user validador:valida2026:envios,respuestas --validator validador:envios:respuestas") { WorkingDirectory = SiteFixture.Root, UseShellExecute = false });
+            object url = Scalar("SELECT URLServerFTP FROM ST_RecordKeepingConfigFTP WHERE IdRecordKeepingConfigFTP = 12202");
+            try
+            {
+                Scalar("UPDATE ST_RecordKeepingConfigFTP SET URLServerFTP = '127.0.0.1:" + ftpPort + "/expediente' WHERE IdRecordKeepingConfigFTP = 12202; "
+                    + "UPDATE GT_Prepedimento SET EnviadoAA = 0 WHERE IdPrepedimento = 901; DELETE FROM Tasks WHERE TaskData = 'module 22 test'");
+                System.Threading.Thread.Sleep(1500);
+                var c = new SiteClient(site);
+                c.Get("/WEB/Forms/Pag_TaskEdit.aspx");
+                c.Post(new Dictionary<string, string> { { "valTaskCode", "TaskSendFilesToCustomsBroker" }, { "valTaskData", "module 22 test" },
+                    { "valAdditionAmount$textbox", "1" }, { "valAdditionUnit", "DAY" }, { "valNextExecutionDateUTC$txtDate", "31/12/2030 10:00" }, { "btnApply", "Aplicar" } });
+                c.Get("/WEB/Forms/Pag_TaskExecute.aspx?IdTask=" + Scalar("SELECT IdTask FROM Tasks WHERE TaskData = 'module 22 test'"));
+                Assert.Contains("Task code: TaskSendFilesToCustomsBroker", c.Html);
+                Assert.DoesNotContain("Unknown task code", c.Html);
+                Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT EnviadoAA FROM GT_Prepedimento WHERE IdPrepedimento = 901")));
+                string zip = System.IO.Path.Combine(root, "aafronteriza/expediente/26-240-3901-6000901_20260112_1_1.zip");
+                Assert.True(System.IO.File.Exists(zip), zip);
+                using (var read = Ionic.Zip.ZipFile.Read(zip))
+                    Assert.Contains(read.Entries, e => e.FileName.EndsWith("pago-6000901.txt"));
+            }
+            finally
+            {
+                Scalar("UPDATE ST_RecordKeepingConfigFTP SET URLServerFTP = '" + url + "' WHERE IdRecordKeepingConfigFTP = 12202; "
+                    + "UPDATE GT_Prepedimento SET EnviadoAA = 0 WHERE IdPrepedimento = 901; DELETE FROM Tasks WHERE TaskData = 'module 22 test'");
+                if (!ftp.HasExited) ftp.Kill();
+                if (System.IO.Directory.Exists(root)) System.IO.Directory.Delete(root, true);
             }
         }
     }

@@ -161,6 +161,35 @@ namespace SupplyTrack.BLL
                         if (generated && pending.Count > 0)
                             result.AddMessage(Resources.SupplyTrack.ConsumptionOrdersGeneratedSuccessfully);
                         break;
+                    case "TaskSendFilesToCustomsBroker":
+                        TaskControl sendFilesControl = new TaskControl(task);
+                        new RecordKeepingTransferenceBLL(li).TaskSendFilesToCustomsBroker(sendFilesControl);
+                        result.Add(sendFilesControl.Log);
+                        break;
+                    case "TaskUpdateSendToCustomsBroker":
+                        TaskControl sentFilesControl = new TaskControl(task);
+                        new RecordKeepingTransferenceBLL(li).TaskUpdateSendToCustomsBroker(sentFilesControl);
+                        result.Add(sentFilesControl.Log);
+                        break;
+                    case "TickMilestoneReminders":
+                        new MilestoneConfirmationBLL(li).TickMilestoneReminders();
+                        result.AddMessage("Milestone reminders checked");
+                        break;
+                    case "TickCheckPendignReleaseEventsToConfirm":
+                        TaskControl releaseEventsControl = new TaskControl(task);
+                        new ReleaseDetailBLL(li).TickCheckPendignReleaseEventsToConfirm(releaseEventsControl);
+                        result.Add(releaseEventsControl.Log);
+                        break;
+                    case "SendIEFScheduledFiles":
+                        TaskControl iefControl = new TaskControl(task);
+                        new ScheduleBLL(li).SendIEFScheduledFiles(iefControl);
+                        result.Add(iefControl.Log);
+                        break;
+                    case "TaskSAAIM3FTP":
+                        TaskControl saaiM3Control = new TaskControl(task);
+                        new InfoLayoutSAAIM3FTPBLL(li).TaskSAAIM3FTP(saaiM3Control);
+                        result.Add(saaiM3Control.Log);
+                        break;
                     default:
                         result.AddError("Unknown task code '" + task.TaskCode + "'");
                         break;

@@ -82,6 +82,15 @@ CREATE TABLE IF NOT EXISTS ST_ScheduleParameters (
   ParameterType VARCHAR(20) NULL,
   KEY (IdSchedule)
 );
+-- each run of a scheduled send (ScheduleBLL.SendIEFScheduledFiles: its start, end, result and whether it went well)
+CREATE TABLE IF NOT EXISTS ST_ScheduleLog (
+  IdScheduleLog INT AUTO_INCREMENT PRIMARY KEY,
+  IdSchedule INT NOT NULL,
+  StartExecutionDate DATETIME NOT NULL,
+  EndExecutionDate DATETIME NULL,
+  ExecutionResult VARCHAR(2000) NULL,
+  Successful TINYINT(1) NOT NULL DEFAULT 0
+);
 
 -- Value manifests (manifestación de valor): the valuation methods (MVMetodoValoracion)
 CREATE TABLE IF NOT EXISTS ST_MVMetodoValoracion (
@@ -1735,3 +1744,50 @@ CREATE TABLE IF NOT EXISTS ST_EspejoCASALog (
 -- register C002: Pag_SendNADFileFTP's Send and the schedules write it; none given, the file could not be written)
 UPDATE GT_Prepedimento SET PrevalidatorCode = '010'
 WHERE NumeroPedimento IS NOT NULL AND FechaPago IS NOT NULL AND PrevalidatorCode IS NULL;
+
+-- The SAAI M3 layouts the customs brokers leave on their FTP (the task TaskSAAIM3FTP, InfoLayoutSAAIM3FTPBLL): each valid
+-- pedimento line stored (InsertarInfoLayoutSAAIM3FTP, into module 24's ST_InfoLayoutSAAIM3FTP), each line's result logged (InfoLayoutSAAIM3FTPLogDAL), the plants a
+-- line may name (CatalogoPlantaLALADAL) and where the files taken are kept (AppSettings *_SAAIM3: the record keeping folder
+-- of the FTP stand-in, files older than 30 days deleted)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE InsertarInfoLayoutSAAIM3FTP(IN IdEntidadAgenteAduanal INT, IN IdCompania INT, IN TipoOperacion VARCHAR(1), IN NumeroPedimento VARCHAR(7), IN Patente VARCHAR(4), IN ClavePedimento VARCHAR(2), IN PedimentoOriginal VARCHAR(7), IN Observaciones VARCHAR(1000), IN Aduana VARCHAR(3), IN FechaPago DATETIME, IN ValorAduana DECIMAL(19,4), IN ValorComercial DECIMAL(19,4), IN IVA DECIMAL(19,4), IN FormaPagoIVA VARCHAR(3), IN DTA DECIMAL(19,4), IN FormaPagoDTA VARCHAR(3), IN IGI DECIMAL(19,4), IN FormaPagoIGI VARCHAR(3), IN IEPS DECIMAL(19,4), IN FormaPagoIEPS VARCHAR(3), IN COVE VARCHAR(50), IN NumeroFactura VARCHAR(50), IN FechaFactura DATETIME, IN DescripcionMercancia VARCHAR(1000), IN CodigoPlanta VARCHAR(20), IN DescripcionPlanta VARCHAR(200), IN TipoMercancia VARCHAR(50), IN Fraccion VARCHAR(20), IN Proveedor VARCHAR(200), IN DomicilioProveedor VARCHAR(500), IN IDFiscalProveedor VARCHAR(50), IN PaisVendedor VARCHAR(3), IN PaisOrigen VARCHAR(3), IN TipoCambio DECIMAL(19,5), IN ReferenciaAgenteAduanal VARCHAR(50), IN TipoFlete VARCHAR(2), IN AnticipoMN DECIMAL(24,5), IN AnticipoUSD DECIMAL(24,5), IN ImporteUSD DECIMAL(19,4), IN NumeroUnidades VARCHAR(50), IN UnidadMedida VARCHAR(50), IN Prevalid DECIMAL(19,4), IN FormaPagoPrevalid VARCHAR(3), IN IVAPRV DECIMAL(19,4), IN FormaPagoIVAPRV VARCHAR(3), IN Tratado VARCHAR(50), IN Cupo VARCHAR(50), IN HonorariosAgenteAduanal DECIMAL(23,4), IN FacturaFletesNac VARCHAR(40), IN MontoFletesNac DECIMAL(23,4), IN GastosComprobados DECIMAL(23,4), IN IVAHonorarios DECIMAL(23,4), IN ErogacionesExtranjero DECIMAL(23,4), IN AcarreosManiobras DECIMAL(23,4), IN Total DECIMAL(23,4), IN CuentaGastos VARCHAR(40), IN ProveedorCentralizado VARCHAR(200), IN Comentarios VARCHAR(1000), IN FechaCreacion DATETIME, IN FechaModificacion DATETIME)
+BEGIN
+  -- the pedimento's row of the layouts (module 24's table: by number, patent and customs office) takes the broker's account
+  DECLARE id INT DEFAULT (SELECT MAX(IdInfoLayoutSAAIM3) FROM ST_InfoLayoutSAAIM3FTP l
+                          WHERE l.NumeroPedimento = NumeroPedimento AND l.Patente = Patente AND l.Aduana = Aduana);
+  IF id IS NULL THEN
+    INSERT INTO ST_InfoLayoutSAAIM3FTP (NumeroPedimento, Patente, Aduana) VALUES (NumeroPedimento, Patente, Aduana);
+    SET id = LAST_INSERT_ID();
+  END IF;
+  UPDATE ST_InfoLayoutSAAIM3FTP SET AnticipoMN = COALESCE(AnticipoMN, 0), AnticipoUSD = COALESCE(AnticipoUSD, 0),
+    HonorariosAgenteAduanal = COALESCE(HonorariosAgenteAduanal, 0), FacturaFletesNac = FacturaFletesNac,
+    MontoFletesNac = COALESCE(MontoFletesNac, 0), GastosComprobados = COALESCE(GastosComprobados, 0),
+    IVAHonorarios = COALESCE(IVAHonorarios, 0), ErogacionesExtranjero = COALESCE(ErogacionesExtranjero, 0),
+    AcarreosManiobras = COALESCE(AcarreosManiobras, 0), Total = COALESCE(Total, 0), CuentaGastos = CuentaGastos,
+    ProveedorCentralizado = ProveedorCentralizado
+  WHERE IdInfoLayoutSAAIM3 = id;
+END //
+DELIMITER ;
+CREATE TABLE IF NOT EXISTS ST_InfoLayoutSAAIM3FTPLog (
+  IdInfoLayoutSAAIM3FTPLog INT AUTO_INCREMENT PRIMARY KEY,
+  NumeroPedimento VARCHAR(20) NULL,
+  Aduana VARCHAR(10) NULL,
+  Patente VARCHAR(10) NULL,
+  IdCompania INT NOT NULL,
+  IdEntidadDespacho INT NOT NULL,
+  MensajeLog VARCHAR(500) NULL,
+  Fecha DATETIME NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_CatalogoPlantaBRINOVO (
+  CodigoPlantaBRINOVO VARCHAR(20) NOT NULL PRIMARY KEY,
+  Descripcion VARCHAR(200) NOT NULL
+);
+INSERT IGNORE INTO ST_CatalogoPlantaBRINOVO (CodigoPlantaBRINOVO, Descripcion) VALUES
+  ('P001', 'Planta Monterrey'), ('P002', 'Planta Saltillo');
+INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
+  ('FTPURL_SAAIM3', '127.0.0.1:2121/expediente', 'FTP the SAAI M3 layouts taken are kept in', 'string', 'SAAIM3', 1),
+  ('FTPUser_SAAIM3', 'aafronteriza', 'User of that FTP', 'string', 'SAAIM3', 1),
+  ('FTPPassword_SAAIM3', 'aaf2026', 'Password of that FTP', 'string', 'SAAIM3', 1),
+  ('FTPProtocol_SAAIM3', '1', 'Its protocol: 0 unknown, 1 FTP, 2 SFTP, 3 FTPS', 'string', 'SAAIM3', 1),
+  ('FTPRKTime_SAAIM3', '30', 'Days a kept layout stays there', 'string', 'SAAIM3', 1)
+ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;

@@ -377,3 +377,5 @@ DELIMITER ;
 INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
   ('ALLOW_SEVERAL_TEMPLATES_AND_TRANSLATIONS', 'true', 'Notifications sent in each recipient''s language; several templates and translations an event', 'bool', 'Notifications', 1)
 ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
+-- milestone ARR (1801) reminds its pending confirmations every 24 hours (the task TickMilestoneReminders)
+UPDATE ST_MilestoneConfig SET ReminderIntervalHours = 24 WHERE IdMilestoneConfig = 1801 AND ReminderIntervalHours IS NULL;

@@ -226,6 +226,8 @@ INSERT IGNORE INTO ST_RecordKeepingConfigFTP (IdRecordKeepingConfigFTP, IdEntida
 -- which logs the sending: LogActionBLL looks the page up by its file name)
 ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS EnviadoAA TINYINT(1) NOT NULL DEFAULT 0;
 INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (12201, 'Pag_DocumentManager.aspx');
+-- and the task's (TaskSendFilesToCustomsBroker run from Pag_TaskExecute; the tick's Tick.ashx is the seed's)
+INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (12202, 'Pag_TaskExecute.aspx');
 -- the pedimento's files (GALDARIO: the payment files) and pedimento 6000901's payment confirmation, zipped as
 -- BinaryFileBLL.UploadFile stores it (Pag_DocumentManager?IdImportExportForm=901 lists it to send to its customs broker)
 INSERT IGNORE INTO ST_AttachmentTypeXDocument (IdAttachmentType, DocCode, IdCompany, Mandatory, NotificationDefault) VALUES

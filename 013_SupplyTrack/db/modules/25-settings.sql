@@ -668,3 +668,8 @@ INSERT IGNORE INTO GT_ConfiguracionNotificaciones (IdConfiguracion, Modulo, Acci
   (2583, 'PL', 'Modificar', 1, 'avisos@127.0.0.1', 1, 'es'),
   (2584, 'PL', 'Cancelar', 1, 'avisos@127.0.0.1', 1, 'es'),
   (2585, 'PL', 'Solicitud', 1, 'avisos@127.0.0.1', 1, 'es');
+-- the company's record keeping FTP (Pag_CompanySettings; TaskUpdateSendToCustomsBroker finds the zips sent there) and its customs
+-- agency, AA3420 (the pedimentos' dispatching entity)
+UPDATE Settings SET FTP_URL_UploadRecordKeeping = '127.0.0.1:2121/expediente', FTPUserRecordKeeping = 'aafronteriza',
+  FTPPasswordRecordKeeping = 'aaf2026', FTPUserRecordKeepingProtocol = 1, WSAgenciaAduanal = 'AA3420'
+WHERE IdCompany = 1 AND FTP_URL_UploadRecordKeeping IS NULL;

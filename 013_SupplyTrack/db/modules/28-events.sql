@@ -2287,3 +2287,6 @@ INSERT INTO hm_EventEn (Id, DescriptionEn) VALUES
   (53736, 'Early arrival at the yard reception'), (53737, 'Late arrival at the yard reception'), (54700, 'International logistics invoice closed');
 UPDATE ST_BusinessEvent e JOIN hm_EventEn n ON n.Id = e.IdBusinessEvent SET e.DescriptionEn = n.DescriptionEn;
 DROP TEMPORARY TABLE hm_EventEn;
+-- supplier part AN-LAM-52 (52772) waits 2 days for a release event's final confirmation (the task
+-- TickCheckPendignReleaseEventsToConfirm: release event 53400, confirmed for 2026-12-05, is then not confirmed)
+UPDATE GT_PartesProveedor SET DaysNotification = 2 WHERE IdParteProveedor = 52772 AND DaysNotification IS NULL;

@@ -172,7 +172,7 @@ namespace SupplyTrack.BLL
                         filterPedimento.IdCompania = Convert.ToInt32(CompanyTax);
                     }
 
-                    filterPedimento.EntidadDespacho = new SettingsBLL(li).SelectColumnValueFromSettinsByColumnNameString("WSAgenciaAduanal").StringResult;
+                    filterPedimento.EntidadDespacho = new SettingsBLL(new LoginInfo { IdCompany = filterPedimento.IdCompania }).SelectColumnValueFromSettinsByColumnNameString("WSAgenciaAduanal").StringResult;
 
                     Peds = pedimentoBLL.SelectPedimentosToSendInFile(filterPedimento);
 

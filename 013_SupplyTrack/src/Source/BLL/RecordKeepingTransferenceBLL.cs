@@ -301,7 +301,7 @@ namespace SupplyTrack.BLL
                         String strFilename = GenerateNameZipFile(objPedimento.IdPrepedimento);
                         if (strFilename != null)
                         {
-                            if (l_lstNameFiles.Contains(strFilename)) l_objBLL.UpdateSendToCustomsBroker(objPedimento.IdPrepedimento);
+                            if (l_lstNameFiles.Contains(strFilename.Trim() + ".zip")) l_objBLL.UpdateSendToCustomsBroker(objPedimento.IdPrepedimento);
                         }
                     }
                 }
