@@ -154,3 +154,5 @@ INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALU
   ('TimeoutTariffaccess2', '100000', 'tariff@ccess: the timeout (ms)', 'int', 'ExternalAPI', 1),
   ('ProyectOfAppInfo', 'SupplyTrack', 'tariff@ccess: the environment asked for', 'string', 'ExternalAPI', 1)
 ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
+UPDATE Settings SET FTP_URL_UploadRecordKeeping = REPLACE(FTP_URL_UploadRecordKeeping, '127.0.0.1:2121', '127.0.0.1:__FTP_PORT__');
+UPDATE AppSettings SET Value = REPLACE(Value, '127.0.0.1:2121', '127.0.0.1:__FTP_PORT__') WHERE [Key] = 'FTPURL_SAAIM3';

@@ -697,3 +697,8 @@ BEGIN
   FROM ST_AccountStatement a WHERE a.IdAccountStatement = LAST_INSERT_ID();
 END //
 DELIMITER ;
+-- the company's record keeping FTP (Pag_CompanySettings; TaskUpdateSendToCustomsBroker finds the zips sent there) and its customs
+-- agency, AA3420 (the pedimentos' dispatching entity)
+UPDATE Settings SET FTP_URL_UploadRecordKeeping = '127.0.0.1:2121/expediente', FTPUserRecordKeeping = 'aafronteriza',
+  FTPPasswordRecordKeeping = 'aaf2026', FTPUserRecordKeepingProtocol = 1, WSAgenciaAduanal = 'AA3420'
+WHERE IdCompany = 1 AND FTP_URL_UploadRecordKeeping IS NULL;
