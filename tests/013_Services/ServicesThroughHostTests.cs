@@ -7,6 +7,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Text;
+using Brimelor.Shared.Tools;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
 using Xunit;
@@ -123,6 +124,55 @@ namespace SupplyTrack.Tests.Services
             string suppliers = Lookup("GetActiveSuppliers", Hash);
             Assert.Contains("<NumeroCorporativo>PROV001</NumeroCorporativo><RazonSocial>Aceros del Norte, S.A. de C.V.</RazonSocial><NombreCorto>Aceros Norte</NombreCorto><RFC>ANO990101AA1</RFC>", suppliers);
             Assert.DoesNotContain("ST001", suppliers);
+        }
+
+        string Soap(string path, string soapAction, string body)
+        {
+            string type; byte[] bytes;
+            return Send(path, "text/xml; charset=utf-8", "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
+                + body + "</soap:Body></soap:Envelope>", out type, out bytes, "\"" + soapAction + "\"");
+        }
+
+        static string SupplierLocation(string supplier, string type) =>
+            "<Ubicacion><Compania>MTY01</Compania><Numero>" + supplier + "</Numero><TipoProveedor>P</TipoProveedor><Descripcion>Patio " + supplier
+            + "</Descripcion><Direccion>Av. Norte 10</Direccion><Isopais>MEX</Isopais><Isoestado>Nuevo León</Isoestado><Isociudad>Monterrey</Isociudad>"
+            + "<Codigopostal>64000</Codigopostal><Activo>1</Activo><Tipo>" + type + "</Tipo></Ubicacion>";
+
+        [Fact]
+        public void APartnersSupplierLocationsKeepTheLocationTypesSent()
+        {
+            const string ns = "urn:brimelor:BELVIREL.WS.DataTransfer";
+            string answer = Soap("/Servicios/SupplierLocation.asmx", "urn:brimelor:BELVIREL.WS",
+                "<xmlDoc xmlns=\"" + ns + "\"><Root xmlns=\"\"><Details>" + SupplierLocation("PROV001", "9") + SupplierLocation("PROV002", "6") + "</Details></Root></xmlDoc>"
+                + "<login xmlns=\"" + ns + "\">admin</login><password xmlns=\"" + ns + "\">" + Hash + "</password><mails xmlns=\"" + ns + "\"></mails>");
+            Assert.Contains("<Result>OK</Result>", answer);
+            const string type = "SELECT c.Name FROM GT_UBICACIONES u JOIN GT_CATALOGOS c ON c.IdCatalogo = u.IdTipoUbicacion WHERE u.NumeroUbicacion = ";
+            Assert.Equal("SUPPLIER LOCATION", Scalar(type + "'PROV001' AND u.IdEntidad = 9001"));
+            Assert.Equal("CLIENT LOCATION", Scalar(type + "'PROV002' AND u.IdEntidad = 9002"));
+        }
+
+        [Fact]
+        public void TheTransactionStatusServiceLinksReleasesAndInvoicesAndAnswersTransactionsAndDocuments()
+        {
+            const string ns = "urn:brimelor:MLD.WS.TransactionStatus";
+            string auth = SharedCryptography.EncryptString("Login=admin&Password=supplytrack&IdEntityLogin=1&IdCompanySite=1", "StPublic");
+            string releases = Soap("/Servicios/TransactionStatus2.asmx", ns + "/ReleaseLevelDetails", "<ReleaseLevelDetails xmlns=\"" + ns + "\"><authcode>" + auth
+                + "</authcode><idOrderDetail>53400</idOrderDetail><Culture>es-MX</Culture></ReleaseLevelDetails>");
+            Assert.Contains("<IdRelease>53400</IdRelease>", releases);
+            Assert.Contains("<IdInvoice>53403</IdInvoice>", releases);
+            Assert.Contains("IdFactura%3d53403", releases);
+
+            string transactions = Soap("/Servicios/TransactionStatus2.asmx", ns + "/getTransactions", "<getTransactions xmlns=\"" + ns + "\"><XMLFilters><Transactions xmlns=\"\">"
+                + "<Companies><Company><CompanyNumber>ST001</CompanyNumber><TAXID>SDE010101AB1</TAXID><SupplierNumber>PROV002</SupplierNumber></Company></Companies>"
+                + "<Transaction><PurchaseOrder><PurchaseOrderNumber>OC-9002</PurchaseOrderNumber></PurchaseOrder></Transaction></Transactions></XMLFilters>"
+                + "<idCompanySite>1</idCompanySite><idCompany>1</idCompany><Login>admin</Login><password>" + Hash + "</password></getTransactions>");
+            Assert.Contains("<TypeOfTransport>TRUCK</TypeOfTransport><BLMaster>BL-9002</BLMaster>", transactions);
+
+            string document = Soap("/Servicios/TransactionStatus2.asmx", ns + "/getTransactionStatusDocument", "<getTransactionStatusDocument xmlns=\"" + ns
+                + "\"><idDocument>10821</idDocument><TypeDocument>PurchaseOrder</TypeDocument><culture>es-MX</culture></getTransactionStatusDocument>");
+            Assert.Contains("TypeDocument=\"Orden de compra\" Type=\"\" Number=\"OC-10821\"", document);
+            Assert.Contains("Number=\"REL-10821\"", document);
+            Assert.DoesNotContain("<Message>Error", document);
         }
 
         [Fact]

@@ -7,12 +7,12 @@ namespace SupplyTrack.BLL
     public partial class TrafficBLL
     {
         /// <summary>
-        /// Returns the traffic data of the reference the request names (null when there is none).
+        /// Returns the traffic data of the reference the request names (an empty Traffic when there is none).
         /// </summary>
         public Traffic GetTrafficData(TrafficDataRequest objTrafficDataRequest)
         {
             SupplyTrack.DAL.TrafficDAL objTrafficDAL = new SupplyTrack.DAL.TrafficDAL();
-            return objTrafficDAL.SelectTrafficData(objTrafficDataRequest);
+            return objTrafficDAL.SelectTrafficData(objTrafficDataRequest) ?? new Traffic();
         }
     }
 }

@@ -143,6 +143,9 @@ INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'Par
   WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/V2/PartConversion.asmx');
 INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'PartConversion', 'PartConversions', '', '', 'Conversiones de unidades', 1 FROM DUAL
   WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'PartConversions');
+-- The address of WSTraffic (GetTrafficData's calls are logged against it)
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'WSTraffic', 'http://Servicios/V2/WSTraffic.asmx', 'WSTraffic', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/V2/WSTraffic.asmx');
 -- The control number QAD (the ERP) gives a reception (QADReceptionRecord.UpdateRecordReception)
 ALTER TABLE Reception ADD COLUMN IF NOT EXISTS ERPControl VARCHAR(50) NULL;
 -- A storehouse at the yard location PATIO01, where WMSReceptionWS and CargoReleaseWS place the lines they receive
@@ -1177,3 +1180,19 @@ CREATE TABLE IF NOT EXISTS ST_CallWCFValidDomain (
   Domain VARCHAR(100) NOT NULL PRIMARY KEY
 );
 INSERT IGNORE INTO ST_CallWCFValidDomain (Domain) VALUES ('127.0.0.1');
+-- SupplierLocation.AddSupplierLocation: a location's type (domain 14) and a supplier's line of business (domain 49) by
+-- the English names of the service's LocationType and GiroType
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Nombre, Name, Activo) VALUES
+  (21851, 14, 'Ubicación agente aduanal', 'CUSTOM BROKER LOCATION', 1),
+  (21852, 14, 'Almacén centro de distribución', 'LOCATION WAREHOUSE DISTRIBUTION CENTER', 1),
+  (21853, 14, 'Ubicación compañía', 'COMPANY LOCATION', 1),
+  (21854, 14, 'Almacén fiscal', 'LOCATION CUSTOM BONDED WAREHOUSE', 1),
+  (21855, 14, 'Almacén mixto normal y fiscal', 'MIXT WAREHOUSE NORMAL AND CUSTOM BONDED', 1),
+  (21856, 14, 'Ubicación cliente', 'CLIENT LOCATION', 1),
+  (21857, 14, 'Ubicación agente de carga', 'LOCATION FORWARDING', 1),
+  (21858, 14, 'Patio de transportista', 'LOCATION TRANSPORT COMPANY LOT', 1),
+  (21859, 14, 'Ubicación proveedor', 'SUPPLIER LOCATION', 1),
+  (21861, 49, 'Comercializador', 'TRADER', 1), (21862, 49, 'Comercializador / productor', 'TRADER / PRODUCER', 1),
+  (21863, 49, 'Productor', 'PRODUCER', 1), (21864, 49, 'Servicios', 'SERVICES', 1);
+-- YMSReceptionWS.AddYMSReception: the vehicle plates of a yard reception
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS VehiclePlates VARCHAR(50) NULL;

@@ -114,7 +114,7 @@ namespace SupplyTrack.Servicios
         /// <param name="TypeDocument">Type od document (PurchaseOrder, SalesOrder, Invoice, SalesInvoice, Release, TransportDocument, YMSReception, WMSReception, CustomClearance, MaxMinEvent)</param>
         /// <param name="culture">culture parameter to translate the response</param>
         /// <returns>XML with the document that covers the exception with the port status</returns>
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         public XmlDocument getTransactionStatusDocument(Int32 idDocument, String TypeDocument, String culture)
         {
             XmlDocument doc = new XmlDocument();
