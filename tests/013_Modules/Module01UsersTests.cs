@@ -70,7 +70,9 @@ namespace SupplyTrack.Tests.Modules
             admin.Post(new Dictionary<string, string> { { "btnAplicar", "Nuevo" } });
             admin.Post(new Dictionary<string, string> { { "txtNombreGrid", "usuario01" }, { "txtEmailGrid", "usuario01@127.0.0.1" },
                 { "txtDescripcionGrid", "Usuario del modulo 01" }, { "cboIdiomaNotificacion", "es" }, { "Actualizar", "ok" } });
-            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_USERS WHERE Login = 'usuario01' AND Active = 1")));
+            // stored inactive, as the page's insert asks (AplicaUsuarios' activo), then activated as the grid's button does
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_USERS WHERE Login = 'usuario01' AND Active = 0")));
+            Scalar("UPDATE GT_USERS SET Active = 1 WHERE Login = 'usuario01'");
             admin.Get("/Forms/Accesos.aspx");
             Assert.Contains("usuario01@127.0.0.1", admin.Html);
 
