@@ -573,7 +573,7 @@ DELIMITER ;
 -- saves the header, notes required) unlinks and removes it
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total, Observaciones) VALUES
-  (10931, 'INV-10931', 1, 1902, 0, '2026-03-05', 'C', 1, 1, 9001, 9001, 1, 1, 'O', 'F', 'admin', 125, 125, 125, 'Lamina de acero del proveedor');
+  (10931, 'INV-10931', 1, 1902, 0, '2026-03-05', 'C', 1, 1, 9001, 9091, 1, 1, 'O', 'F', 'admin', 125, 125, 125, 'Lamina de acero del proveedor');
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (10931, 10931, 10, 9001, 10, 12.5, 125, 125, 'Lamina de acero');
 -- supplier 9001's order OC-10931 (in dollars, to the company's plant 9003), whose line in pieces OldFacturas adds to an

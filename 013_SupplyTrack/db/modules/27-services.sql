@@ -1180,4 +1180,3 @@ INSERT IGNORE INTO ST_CallWCFValidDomain (Domain) VALUES ('127.0.0.1');
 -- The country, state and city (GT_CATALOGOS 1, 23, 10) of the seeded locations the company's purchase invoices name, from
 -- the city each is in (Invoice_Broker.GetInvoces writes every invoice's addresses with them)
 UPDATE GT_Ubicaciones SET IdPais = 193, IdEstado = 1921, IdCiudad = 1931 WHERE IdUbicacion IN (903, 1203, 9091) AND IdCiudad IS NULL;
-UPDATE GT_Ubicaciones SET IdPais = 193, IdEstado = 55100, IdCiudad = 55102 WHERE IdUbicacion = 53701 AND IdCiudad IS NULL;

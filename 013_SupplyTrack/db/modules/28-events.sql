@@ -109,7 +109,7 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
 -- ExceptionNetWeigthSaleInvoiceDetail): the purchase invoice's line 53303, the sales invoice's line 53302
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, Compra, IdProveedor, IdUbicacionProveedor, IdCliente,
   IdUbicacionCliente, IdUbicacion, FechaFactura, Tipo, Login, IdUbicacionCompania, IdIncoterm, IdFormaPago) VALUES
-  (53301, 'FC-53301', 1, 1902, 0, 1, 9001, 9001, 1, 1, 1, '2026-12-01', 'C', 'admin', NULL, NULL, NULL),
+  (53301, 'FC-53301', 1, 1902, 0, 1, 9001, 9091, 1, 1, 1, '2026-12-01', 'C', 'admin', NULL, NULL, NULL),
   (53302, 'FV-53302', 1, 1902, 0, 0, 901, 1201, 901, 1201, 1, '2026-12-01', 'C', 'admin', 1, 27542, 27541);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (53302, 53302, 10, 902, 100, 2.5, 250, 250, 'Tornillo hexagonal 1/4'),
@@ -1128,6 +1128,7 @@ ALTER TABLE ST_StatusInvoiceDetailERP ADD COLUMN IF NOT EXISTS Acronym VARCHAR(1
 -- 2 short on BL-53703 and 4 over on BL-53704 (packing lists of the invoice line 1911 of the seeded invoice)
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Ciudad, Estado, YMS, WMS, LocationManager, Activo) VALUES
   (53701, 9103, 'BOD-AA3420', 'Bodega del agente aduanal AA3420', 'Nuevo Laredo', 'Tamaulipas', 1, 1, 'admin', 1);
+UPDATE GT_Ubicaciones SET IdPais = 193, IdEstado = 55100, IdCiudad = 55102 WHERE IdUbicacion = 53701 AND IdCiudad IS NULL;
 INSERT IGNORE INTO YMSReception (IdYMSReception, IdCompany, Date, IdLocation, Login, DriverName, Receiver, Remarks, `Condition`) VALUES
   (53701, 1, '2026-12-05 09:00:00', 9003, 'admin', 'Pedro Ruiz', 'Vigilante 1', 'Caja con la puerta danada', 0),
   (53702, 1, '2026-12-05 11:00:00', 9003, 'admin', 'Luis Soto', 'Vigilante 2', 'Caja de materia prima', 1),
