@@ -255,6 +255,11 @@ namespace SupplyTrack.BLL
                         new InfoLayoutSAAIM3FTPBLL(li).TaskSAAIM3FTP(saaiM3Control);
                         result.Add(saaiM3Control.Log);
                         break;
+                    case "TaskAutomaticDischarges":
+                        TaskControl dischargesControl = new TaskControl(task);
+                        new FacturaVentaBLL(li).TaskAutomaticDischarges(dischargesControl);
+                        result.Add(dischargesControl.Log);
+                        break;
                     default:
                         result.AddError("Unknown task code '" + task.TaskCode + "'");
                         break;

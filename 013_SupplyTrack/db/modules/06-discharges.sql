@@ -544,3 +544,13 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
 ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS IdDetalleFactura INT NULL;
 UPDATE GT_DetallePrepedimento SET IdDetalleFactura = 605 WHERE IdDetallePrepedimento = 903 AND IdDetalleFactura IS NULL;
 UPDATE GT_DetallePrepedimento SET IdDetalleFactura = 606 WHERE IdDetallePrepedimento = 904 AND IdDetalleFactura IS NULL;
+-- The automatic discharge (FacturaVentaBLL.TaskAutomaticDischarges): a consumption order used by a discharge, and which
+-- discharge and invoice item used it
+ALTER TABLE ST_ConsumptionOrder ADD COLUMN IF NOT EXISTS Used TINYINT(1) NOT NULL DEFAULT 0;
+CREATE TABLE IF NOT EXISTS ST_DischargeConsumption (
+  IdDischargeConsumption INT AUTO_INCREMENT PRIMARY KEY,
+  IdConsumptionOrder INT NOT NULL,
+  IdDischarge INT NULL,
+  IdCompany INT NOT NULL,
+  IdInvoiceDetail INT NULL
+);
