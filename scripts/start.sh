@@ -55,9 +55,9 @@ nohup mono stubs/NotificationCenter/bin/Debug/NotificationCenter.exe --port $((P
   >"$services/NotificationCenter.log" 2>&1 &
 echo $! >"$services/NotificationCenter.pid"
 # the SAAI M3 prevalidator's FTP and the customs brokers' FTP folders (the company settings' FTPValidatorURL_*, Pag_ConfigFTPSAAIM3,
-# Pag_CustomBrokerConfigFTP rows): stubs/SaaiValidator on Debian's python3-pyftpdlib, on the sixth port
+# Pag_CustomBrokerConfigFTP, Pag_PartsFeedConfigFTP rows): stubs/SaaiValidator on Debian's python3-pyftpdlib, on the sixth port
 nohup /usr/bin/python3 stubs/SaaiValidator/saai_validator.py --port $((PORT + 6)) --root "$services/ftp" \
-  --user validador:valida2026:envios,respuestas --user aafronteriza:aaf2026:saaim3,x30,respuestas,expediente --user edicomex:edi2026:tarifa \
+  --user validador:valida2026:envios,respuestas --user aafronteriza:aaf2026:saaim3,x30,respuestas,expediente --user edicomex:edi2026:tarifa --user partsfeed:pf2026:feed \
   --validator validador:envios:respuestas >"$services/saai_validator.log" 2>&1 &
 echo $! >"$services/saai_validator.pid"
 # the customs broker's system (SIS) the pedimento page sends pedimentos and remittances to (WebServiceExternal SISWebService,

@@ -255,6 +255,11 @@ namespace SupplyTrack.BLL
                         new InfoLayoutSAAIM3FTPBLL(li).TaskSAAIM3FTP(saaiM3Control);
                         result.Add(saaiM3Control.Log);
                         break;
+                    case "TaskPartsFeed":
+                        TaskControl partsFeedControl = new TaskControl(task);
+                        new PartsFeedBLL().TaskPartsFeed(partsFeedControl);
+                        result.Add(partsFeedControl.Log);
+                        break;
                     default:
                         result.AddError("Unknown task code '" + task.TaskCode + "'");
                         break;

@@ -10,6 +10,7 @@ namespace SupplyTrack.Objects
         public DateTime? EndDateUTC { get; set; }
         public string FileName { get; set; }
         public int FileRecords { get; set; }
+        public int IdPartsFeed { get; set; }
         public DateTime StartDateUTC { get; set; }
     }
 }

@@ -24,6 +24,7 @@ namespace SupplyTrack.Objects
         public bool FTANotApplicable { get; set; }
         public DateTime? FTAStartDate { get; set; }
         public int IdPartsFeed { get; set; } = -1;
+        public int IdPartsFeedDetail { get; set; } = -1;
         public bool IsValid { get; set; }
         public string LogMessage { get; set; }
         public string MXHSClassification1 { get; set; }

@@ -1015,3 +1015,32 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
   (70901, 70901, 1, 901, 1000, 10325, 2.5), (70902, 70901, 2, 902, 5000, 10326, 0.1);
 UPDATE GT_DetallePrepedimento SET IdDetalleFactura = 70901 WHERE IdDetallePrepedimento = 901 AND IdDetalleFactura IS NULL;
 UPDATE GT_DetallePrepedimento SET IdDetalleFactura = 70902 WHERE IdDetallePrepedimento = 902 AND IdDetalleFactura IS NULL;
+
+-- PartsFeedBLL.TaskPartsFeed (task TaskPartsFeed): each parts feed file read from a company's FTP (Pag_PartsFeedConfigFTP)
+-- and its lines, with what applying each line to the company's parts gave
+CREATE TABLE IF NOT EXISTS PartsFeed (
+  IdPartsFeed INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  FileName VARCHAR(300) NULL,
+  FileRecords INT NOT NULL DEFAULT 0,
+  StartDateUTC DATETIME NULL,
+  EndDateUTC DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS PartsFeedDetail (
+  IdPartsFeedDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPartsFeed INT NOT NULL,
+  Status VARCHAR(50) NULL,
+  ProductNumber VARCHAR(50) NULL,
+  ProductDescription VARCHAR(500) NULL,
+  USHTSClassification1 VARCHAR(20) NULL,
+  MXHSClassification1 VARCHAR(20) NULL,
+  FTA VARCHAR(50) NULL,
+  FTAStartDate DATETIME NULL,
+  FTAEndDate DATETIME NULL,
+  FTANotApplicable TINYINT(1) NOT NULL DEFAULT 0,
+  LogMessage TEXT NULL,
+  IsValid TINYINT(1) NOT NULL DEFAULT 0
+);
+-- the certification statuses the parts feed gives a supplier's part under USMCA (01 certified, 50 not applicable)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (70763, 70705, '01', 'Certificado', 'Certified', 1),
+  (70764, 70705, '50', 'No aplica', 'Not applicable', 1);
