@@ -260,6 +260,11 @@ namespace SupplyTrack.BLL
                         new FacturaVentaBLL(li).TaskAutomaticDischarges(dischargesControl);
                         result.Add(dischargesControl.Log);
                         break;
+                    case "TaskPartsFeed":
+                        TaskControl partsFeedControl = new TaskControl(task);
+                        new PartsFeedBLL().TaskPartsFeed(partsFeedControl);
+                        result.Add(partsFeedControl.Log);
+                        break;
                     default:
                         result.AddError("Unknown task code '" + task.TaskCode + "'");
                         break;
