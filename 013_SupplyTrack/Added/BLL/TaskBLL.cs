@@ -128,7 +128,9 @@ namespace SupplyTrack.BLL
         /// Runs one task by its TaskCode. Heartbeat: tells that the scheduler runs. MilestoneProgrammed: makes the programmed
         /// milestones whose time has come (MilestoneConfigProgramBLL.TickMilestoneProgrammed, TimerEngine's
         /// Tick_MilestoneProgrammed). GenerateConsumption: makes the consumption orders of the actual BOMs pending them
-        /// (MaterialStructureActualBLL.GenerateConsumptions). An unknown code is an error of the run (the task's errors count until MaxErrors).
+        /// (MaterialStructureActualBLL.GenerateConsumptions). The first commit's scheduled tasks run under their method's name:
+        /// each BLL made with the runner's login and called with a TaskControl over the task, its Log the run's result.
+        /// An unknown code is an error of the run (the task's errors count until MaxErrors).
         /// </summary>
         public ResultMessages Execute(Task task)
         {
