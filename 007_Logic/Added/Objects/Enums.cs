@@ -14,12 +14,12 @@ namespace SupplyTrack.Objects
 
 namespace SupplyTrack.Enums
 {
-    /// <summary>State of a background process (task, mass loading, file).</summary>
+    /// <summary>State of a background process (task, mass loading, file). Finished is 6, as GetBalanceStatus reads it.</summary>
     public enum ProcessStatusType
     {
-        Unknown, Pending, Queue, Running, InProgress, Processing, Paused, PAUSED, ProcessPaused, Stopping, Stopped, Stoped, STOPPED,
+        Unknown, Pending, Queue, Running, InProgress, Processing, Finished, PAUSED, ProcessPaused, Stopping, Stopped, Stoped, STOPPED,
         ProcessStopped, Detenido, ForceStop, ForceFullStop, Kill, InStruck, Cancel, CANCEL, ToCancel, Canceling, Cancelling, Canceled,
-        CANCELED, Cancelled, CANCELLED, Cancelado, Complete, COMPLETE, Completed, Completado, Finished, FINISHED, FinalizedSuccessfully,
+        CANCELED, Cancelled, CANCELLED, Cancelado, Complete, COMPLETE, Completed, Completado, Paused, FINISHED, FinalizedSuccessfully,
         SuccesfullyFinished, Successful, Processed, PROCESSED, FileProcessed, Incompleted, Aborted, Error, ERROR, Failed, Failure,
         Deleted, Enabled, Inactivo, Suspended, PendingForApproval, DataMassLoading,
     }

@@ -12,6 +12,6 @@ namespace SupplyTrack.Objects
         public int IdSchedule { get; set; } = -1;
         public int IdScheduleLog { get; set; } = -1;
         public DateTime StartExecutionDate { get; set; }
-        public bool Successful { get; set; }
+        public bool Successful { get; set; } = true;   // SendIEFScheduledFiles sets it false on an error only
     }
 }
