@@ -541,3 +541,9 @@ UPDATE GT_CATALOGOS SET StringVar2 = COALESCE(StringVar1, Codigo) WHERE IdDomini
 -- The languages
 INSERT IGNORE INTO CatLanguage (IdCatalog, Nombre, Name, Description, Active) VALUES
   ('es', 'Español', 'Spanish', 'es-MX', 1), ('en', 'Inglés', 'English', 'en-US', 1);
+-- UBPROV001's country, state and city as its text gives them (México, Nuevo León, Monterrey: 19-accounting.sql)
+UPDATE GT_UBICACIONES SET IdPais = 193, IdEstado = 1921, IdCiudad = 1931 WHERE IdUbicacion = 9001 AND IdCiudad IS NULL;
+-- UBPROV002's state and city (Coahuila under México, Saltillo under it) and its country, state and city as its text gives them
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar1, Activo) VALUES
+  (1923, 23, 193, 'COA', 'Coahuila', 'Coahuila', 'COA', 1), (1933, 10, 1923, 'SLW', 'Saltillo', 'Saltillo', 'SLW', 1);
+UPDATE GT_UBICACIONES SET IdPais = 193, IdEstado = 1923, IdCiudad = 1933 WHERE IdUbicacion = 9002 AND IdCiudad IS NULL;

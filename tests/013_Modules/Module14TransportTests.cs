@@ -209,14 +209,14 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("CtlRetorno=txtIdRutaNueva", popup);
             var r = new SiteClient(site, culture: "en-US");
             r.Get("/Formas/" + popup);
-            Assert.Contains(">RL-1501<", r.Html);
+            Assert.Contains(">RL-1503<", r.Html);
             r.Post(new Dictionary<string, string>(), System.Text.RegularExpressions.Regex.Match(r.Html, "__doPostBack\\(&#39;([^&]*grdRutas[^&]*)&#39;").Groups[1].Value);
-            Assert.Contains("getElementById('txtIdRutaNueva').value=1501", r.Html);
+            Assert.Contains("getElementById('txtIdRutaNueva').value=1503", r.Html);
 
-            c.Post(new Dictionary<string, string> { { "txtIdRutaNueva", "1501" } }, "__Page");
+            c.Post(new Dictionary<string, string> { { "txtIdRutaNueva", "1503" } }, "__Page");
             c.Post(new Dictionary<string, string> { { "btnSiguienteRT", "OK" } });
-            Assert.Equal(1501, System.Convert.ToInt32(Scalar("SELECT IdRutaLogistica FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-RT' AND IdUbicacionFinal = 1201")));
-            Assert.Contains("RL-1501", c.Html);
+            Assert.Equal(1503, System.Convert.ToInt32(Scalar("SELECT IdRutaLogistica FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-RT' AND IdUbicacionFinal = 1201")));
+            Assert.Contains("RL-1503", c.Html);
         }
 
         [Fact]
@@ -225,22 +225,22 @@ namespace SupplyTrack.Tests.Modules
             Scalar("UPDATE ST_DocumentoTransporte SET IdRutaLogistica = NULL WHERE IdDocumentoTransporte = 54303");
             var c = new SiteClient(site);
             c.Get("/Formas/DocumentoTransporte.aspx?IdDocumentoTransporte=54303&IdTipoTransporte=3");
-            Assert.DoesNotContain("RL-1501", c.Html);
+            Assert.DoesNotContain("RL-1503", c.Html);
             var popup = System.Text.RegularExpressions.Regex.Match(System.Net.WebUtility.HtmlDecode(c.Html), "window.open\\('(ConsultarRutasLogisticas.aspx[^']*)'").Groups[1].Value;
             Assert.Contains("controlClientId=btnRefreshRoute", popup);
             var r = new SiteClient(site);
             r.Get("/Formas/" + popup);
-            Assert.Contains(">RL-1501<", r.Html);
+            Assert.Contains(">RL-1503<", r.Html);
             r.Post(new Dictionary<string, string>(), System.Text.RegularExpressions.Regex.Match(r.Html, "(?:__doPostBack\\(&#39;|WebForm_DoPostback\\(&quot;)([^&]*grdRutas[^&]*)&").Groups[1].Value);
-            Assert.Contains("window.opener.__doPostBack('btnRefreshRoute', '1501')", r.Html);
+            Assert.Contains("window.opener.__doPostBack('btnRefreshRoute', '1503')", r.Html);
 
-            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "1501" } }, "btnRefreshRoute");
-            Assert.Contains("RL-1501", c.Html);
-            Assert.Matches("name=\"txtIdRuta\"[^>]*value=\"1501\"|value=\"1501\"[^>]*name=\"txtIdRuta\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "1503" } }, "btnRefreshRoute");
+            Assert.Contains("RL-1503", c.Html);
+            Assert.Matches("name=\"txtIdRuta\"[^>]*value=\"1503\"|value=\"1503\"[^>]*name=\"txtIdRuta\"", c.Html);
             c.Post(new Dictionary<string, string> { { "btnAplicar", "Aplicar" } });
-            Assert.Equal(1501, System.Convert.ToInt32(Scalar("SELECT IdRutaLogistica FROM ST_DocumentoTransporte WHERE IdDocumentoTransporte = 54303")));
+            Assert.Equal(1503, System.Convert.ToInt32(Scalar("SELECT IdRutaLogistica FROM ST_DocumentoTransporte WHERE IdDocumentoTransporte = 54303")));
             c.Get("/Formas/DocumentoTransporte.aspx?IdDocumentoTransporte=54303&IdTipoTransporte=3");
-            Assert.Contains("RL-1501", c.Html);
+            Assert.Contains("RL-1503", c.Html);
         }
 
         [Fact]

@@ -173,6 +173,10 @@ namespace SupplyTrack.Tests.Services
             Assert.Contains("TypeDocument=\"Orden de compra\" Type=\"\" Number=\"OC-10821\"", document);
             Assert.Contains("Number=\"REL-10821\"", document);
             Assert.DoesNotContain("<Message>Error", document);
+            string order1911 = Soap("/Servicios/TransactionStatus2.asmx", ns + "/getTransactionStatusDocument", "<getTransactionStatusDocument xmlns=\"" + ns
+                + "\"><idDocument>1911</idDocument><TypeDocument>PurchaseOrder</TypeDocument><culture>en-US</culture></getTransactionStatusDocument>");
+            Assert.Contains("TypeDocument=\"Invoice\" Type=\"\" Number=\"AN-1911\"", order1911); // its supplier's location UBPROV001 (#218 item 5)
+            Assert.DoesNotContain("<Message>Error", order1911);
         }
 
         [Fact]

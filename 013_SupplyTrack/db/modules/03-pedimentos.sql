@@ -2244,3 +2244,5 @@ DELIMITER ;
 -- delete signature and payment requisition files); the pedimento's files window (Pag_AttachFile?DocType=GALDARIO) lists them
 INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES
   (404, 'ShipmentDocument', 'Pedimento (archivos generados)', 'Import/export form (generated files)');
+-- seed.sql's two import pedimentos' merchandise location (their invoices AN-1911 / AN-1912 deliver to MTY01)
+UPDATE GT_Prepedimento SET IdUbicacion = 1 WHERE IdPrepedimento IN (901, 902) AND IdUbicacion IS NULL;

@@ -330,7 +330,8 @@ WHERE IdCatalogo BETWEEN 71501 AND 71506 AND IdDominio = 15 AND Descripcion IS N
 INSERT IGNORE INTO ST_RutaLogistica (IdRutaLogistica, IdCompany, Numero, IdTipoTransporte, IdOrigen, CPOrigen, IdDestinoFinal,
   CPDestinoFinal, Distancia, IdUMDistancia, Activo, VisibleForEveryone) VALUES
   (1501, 1, 'RL-1501', 3, 1503, '78040', 1502, '64000', 240, 71501, 1, 0),
-  (1502, 1, 'RL-1502', 4, 1504, '28200', 1502, '64000', 1050, 71501, 1, 0);
+  (1502, 1, 'RL-1502', 4, 1504, '28200', 1502, '64000', 1050, 71501, 1, 0),
+  (1503, 1, 'RL-1503', 3, 1502, '64000', 1502, '64000', 25, 71501, 1, 0);
 INSERT IGNORE INTO ST_ViasXRutaLogistica (IdRutaLogistica, Orden, IdPuerto, CP) VALUES (1501, 1, 1501, '88000');
 -- The pages whose saves write the action log (LogActionBLL finds the page's form by its name)
 INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (11501, 'Pag_SurchargeRate.aspx');

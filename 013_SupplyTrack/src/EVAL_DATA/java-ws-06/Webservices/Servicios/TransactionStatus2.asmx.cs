@@ -443,7 +443,7 @@ namespace SupplyTrack.Servicios
                 if (objEventManagement.IdPrepediment > 0)
                 {
                     objPrepedimento = objPrepedimentoBLL.Select(objEventManagement.IdPrepediment);
-                    if (objPrepedimento != null && !IsOnRoot(root, "CustomClearance", objPrepedimento.NumeroPedimento))
+                    if (objPrepedimento != null && !IsOnRoot(root, "CustomClearance", objPrepedimento.Referencia))
                     {
                         ListItem objListItem = GetIsoCode2(objPrepedimento.IdUbicacion);
                         DateTime PresentationDate = objPrepedimento.FechaPresentacion;
