@@ -31,14 +31,17 @@ namespace SupplyTrack.Objects
             get { return new LoginInfo { Login = string.Empty, IdCompany = -1 }; }
         }
 
-        /// <summary>The LoginInfo of the current session, or Anonymous when nobody is signed in.</summary>
+        /// <summary>The user a scheduled task runs for while TaskBLL.Execute runs it (the events it raises take it).</summary>
+        [ThreadStatic] public static LoginInfo TaskLogin;
+
+        /// <summary>The LoginInfo of the current session, else of the task running, or Anonymous when nobody is signed in.</summary>
         public static LoginInfo CurrentLoginInfo
         {
             get
             {
                 HttpContext context = HttpContext.Current;
                 LoginInfo li = context != null && context.Session != null ? context.Session[SessionKey] as LoginInfo : null;
-                return li ?? Anonymous;
+                return li ?? TaskLogin ?? Anonymous;
             }
         }
 

@@ -130,13 +130,17 @@ namespace SupplyTrack.BLL
         /// Tick_MilestoneProgrammed). GenerateConsumption: makes the consumption orders of the actual BOMs pending them
         /// (MaterialStructureActualBLL.GenerateConsumptions). The first commit's scheduled tasks run under their method's name:
         /// each BLL made with the runner's login and called with a TaskControl over the task, its Log the run's result.
-        /// An unknown code is an error of the run (the task's errors count until MaxErrors).
+        /// An unknown code is an error of the run (the task's errors count until MaxErrors). The events a task raises with
+        /// nobody signed in (the tick) take the user TickAPI names, else the one the task's data names, and that user's company.
         /// </summary>
         public ResultMessages Execute(Task task)
         {
             ResultMessages result = new ResultMessages();
             try
             {
+                string user = !string.IsNullOrEmpty(Login) ? Login : task.TaskData;
+                User runner = string.IsNullOrEmpty(user) ? null : new UserBLL(li).Select(user);
+                LoginInfo.TaskLogin = new LoginInfo { Login = user, IdCompany = runner != null ? runner.IdCompany : li.IdCompany };
                 switch (task.TaskCode)
                 {
                     case "Heartbeat":
@@ -145,7 +149,6 @@ namespace SupplyTrack.BLL
                     case "MilestoneProgrammed":
                         // for the user TickAPI names, else the one the task's data names (the milestones' responsible and
                         // the sender of their notifications)
-                        string user = !string.IsNullOrEmpty(Login) ? Login : task.TaskData;
                         new MilestoneConfigProgramBLL(new LoginInfo { Login = user, IdCompany = li.IdCompany }).TickMilestoneProgrammed();
                         result.AddMessage("Milestones programmed checked");
                         break;
@@ -276,6 +279,10 @@ namespace SupplyTrack.BLL
             {
                 result.AddException(ex);
                 ErrorLog.Insert(ex);
+            }
+            finally
+            {
+                LoginInfo.TaskLogin = null;
             }
             return result;
         }
