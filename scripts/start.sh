@@ -98,6 +98,7 @@ cat >"$site/start.config" <<XML
   <add key="WSNotificationsEngineURL" value="http://127.0.0.1:$((PORT + 5))/NotificationsEngine/Notifications.asmx" />
   <add key="SiteURL" value="http://127.0.0.1:$PORT" />
   <add key="Tarifa" value="http://127.0.0.1:$((PORT + 3))" />
+  <add key="swFraccionesSoap" value="http://127.0.0.1:$((PORT + 3))/swFracciones.asmx" />
   <add key="BrimelorConnectionString" value="${SUPPLYTRACK_DB:-Server=127.0.0.1;Port=$DB_PORT;Database=supplytrack;User Id=supplytrack;Password=supplytrack;}" />
 </appSettings>
 XML

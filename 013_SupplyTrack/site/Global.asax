@@ -1,12 +1,12 @@
 <%@ Application Language="C#" Inherits="SupplyTrack.Global" %>
 <script runat="server">
-    // A signed-in user's page methods (Page.aspx/Method) and the services their pages call (handlers that are not pages;
-    // the pages set their culture themselves: SupplyTrackPage.InitializeCulture) run in the culture the user signed in with,
+    // A signed-in user's pages (those that set no culture of their own: SupplyTrackPage.InitializeCulture sets it again), page
+    // methods (Page.aspx/Method) and the services their pages call run in the culture the user signed in with,
     // Session["culture"], once the session is read and before the script module runs a page method; the sign-in page and
     // what is called with no signed-in session keep the site's es-MX.
     protected void Application_AcquireRequestState(object sender, EventArgs e)
     {
-        if ((!(Context.CurrentHandler is System.Web.UI.Page) || Request.PathInfo.Length > 0) && Context.Session != null
+        if (Context.Session != null
             && Context.Session[SupplyTrack.Objects.LoginInfo.SessionKey] != null && Context.Session["culture"] is string)
         {
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture((string)Context.Session["culture"]);

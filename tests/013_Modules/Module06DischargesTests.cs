@@ -364,5 +364,15 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("value=\"Text\"", formats);
             Assert.Equal(1, Regex.Matches(formats, "<option").Count);
         }
+
+        // A page whose class is a plain System.Web.UI.Page (no SupplyTrackPage) shows a user signed in English its captions in English
+        [Fact]
+        public void APlainPageShowsTheSignedInUsersLanguage()
+        {
+            var c = new SiteClient(site, culture: "en-US");
+            c.Get("/WEB/Forms/Pag_DischargeRegularization.aspx");
+            Assert.Contains("Transfer proof", c.Html);
+            Assert.DoesNotContain("Constancia de transferencia", c.Html);
+        }
     }
 }

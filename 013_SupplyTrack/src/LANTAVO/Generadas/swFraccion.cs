@@ -10,6 +10,9 @@ namespace SupplyTrack.swFracciones {
         
         public swFraccionesSoapClient(string endpointConfigurationName) : 
                 base(endpointConfigurationName) {
+            // the address start.config gives the endpoint (scripts/start.sh: the tariff stand-in of the site's port), else Web.config's
+            string address = System.Configuration.ConfigurationManager.AppSettings[endpointConfigurationName];
+            if (address != null) this.Endpoint.Address = new System.ServiceModel.EndpointAddress(address);
         }
         
         public swFraccionesSoapClient(string endpointConfigurationName, string remoteAddress) : 
