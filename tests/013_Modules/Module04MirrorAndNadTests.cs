@@ -119,6 +119,53 @@ namespace SupplyTrack.Tests.Modules
             }
         }
 
+        // A daily send scheduled on Pag_SendNADFileFTP (patent 3901, customs 240, paid 02/12/2026 to 04/12/2026) and run by the
+        // task SendIEFScheduledFiles from Pag_TaskExecute sends the pedimentos paid within the range, not those paid before it
+        [Fact]
+        public void AScheduledSendSendsThePedimentosPaidWithinItsDates()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            var nad = Process.Start(new ProcessStartInfo("/usr/bin/python3", "stubs/NADGlobal/nad_global.py --port " + port + " --store "
+                + Path.Combine(Path.GetTempPath(), "nad-" + port)) { WorkingDirectory = SiteFixture.Root, UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 50; i++)
+                {
+                    try { using (new TcpClient("127.0.0.1", port)) break; }
+                    catch (SocketException) { Thread.Sleep(100); }
+                }
+                Scalar("INSERT INTO AppSettings (`Key`, Value, Description, Type, Category, Active) VALUES ('WSTransferGaldaRioFile', 'WSTransferGaldaRioFile',"
+                    + " 'NAD Global', 'string', 'WebServiceExternal', 1) ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1");
+                Scalar("INSERT INTO WebServiceExternal (Name, URL) VALUES ('WSTransferGaldaRioFile', 'http://127.0.0.1:" + port
+                    + "/NADGlobal/Service.asmx') ON DUPLICATE KEY UPDATE URL = VALUES(URL)");
+                Scalar("DELETE FROM ST_TransferGaldaRioFile WHERE IdPrepedimento IN (1310, 53201, 53210, 54500, 54501, 54502)");
+                Scalar("DELETE FROM Tasks WHERE TaskData = 'module 04 ief'");
+
+                var c = new SiteClient(site);
+                c.Get("/WEB/Forms/Pag_SendNADFileFTP.aspx");
+                c.Post(new Dictionary<string, string> { { "ddlTimeZone", "America/Monterrey" }, { "dtpStartDate$txtDate", DateTime.UtcNow.AddDays(-1).ToString("dd/MM/yyyy") },
+                    { "txtEachDays", "1" }, { "chkActive", "on" }, { "txtPatent", "3901" }, { "txtCustoms", "240" },
+                    { "dpPaymentDateI$txtDate", "02/12/2026" }, { "dpPaymentDateF$txtDate", "04/12/2026" }, { "btnSchedule", "" } });
+                object schedule = Scalar("SELECT MAX(IdSchedule) FROM ST_ScheduleParameters WHERE ParameterName = 'PagoF' AND ParameterValue = '20261204'");
+                c.Get("/WEB/Forms/Pag_TaskEdit.aspx");
+                c.Post(new Dictionary<string, string> { { "valTaskCode", "SendIEFScheduledFiles" }, { "valTaskData", "module 04 ief" },
+                    { "valAdditionAmount$textbox", "1" }, { "valAdditionUnit", "DAY" }, { "valNextExecutionDateUTC$txtDate", "31/12/2030 10:00" },
+                    { "valRecoverySeconds$textbox", "30" }, { "btnApply", "Aplicar" } });
+                c.Get("/WEB/Forms/Pag_TaskExecute.aspx?IdTask=" + Scalar("SELECT IdTask FROM Tasks WHERE TaskData = 'module 04 ief'"));
+
+                Assert.Equal("54500,54501,54502", Scalar("SELECT GROUP_CONCAT(CAST(IdPrepedimento AS CHAR) ORDER BY IdPrepedimento) FROM ST_TransferGaldaRioFile"
+                    + " WHERE IdPrepedimento IN (1310, 53201, 53210, 54500, 54501, 54502) AND Enviado = 1 AND IdSchedule = " + schedule));
+                Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_TransferGaldaRioFile WHERE IdPrepedimento IN (1310, 53201, 53210)")));
+            }
+            finally
+            {
+                nad.Kill();
+            }
+        }
+
         // Pag_SendNADFileFTP's status by transaction id: the service's answer is written onto the row of the id typed
         [Fact]
         public void TheStatusOfATransactionIdIsWrittenOntoItsRow()

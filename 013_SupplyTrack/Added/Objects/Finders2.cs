@@ -244,9 +244,9 @@ namespace SupplyTrack.Objects
         public string EntidadOperacionRFC { get; set; } = string.Empty;
         public string PaymentYear { get; set; } = string.Empty;
         public string EntryYear { get; set; } = string.Empty;
-        public DateTime FechaEntradaFinal { get; set; }
-        public DateTime FechaPagoF { get; set; }
-        public DateTime FechaCreacionF { get; set; }
+        public DateTime? FechaEntradaFinal { get; set; }
+        public DateTime? FechaPagoF { get; set; }
+        public DateTime? FechaCreacionF { get; set; }
         public string Value { get; set; } = string.Empty;
         public int PedimentoType { get; set; } = -1;
         public string IdPatentes { get; set; } = string.Empty;

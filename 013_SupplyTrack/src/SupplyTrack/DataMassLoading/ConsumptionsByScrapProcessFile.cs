@@ -184,7 +184,7 @@ namespace SupplyTrack.DataMassLoading
                         }
                         else if (FacturaVenta == null || FacturaVenta.IdFactura < -1)
                         {
-                            DataMassLoading_ConsumptionsByScrap.LogMessage = DataMassLoading_ConsumptionsByScrap.LogMessage + Resources.LogMessages.InvoiceNumberNotFound + " " + DataMassLoading_ConsumptionsByScrap.SalesInvoiceNumber + "<br>";
+                            DataMassLoading_ConsumptionsByScrap.LogMessage = DataMassLoading_ConsumptionsByScrap.LogMessage + Resources.LogMessages.InvoiceNumberNotFound.Replace("{0}", DataMassLoading_ConsumptionsByScrap.SalesInvoiceNumber) + "<br>";
                             DataMassLoading_ConsumptionsByScrap.IsValid = false;
                         }
                         

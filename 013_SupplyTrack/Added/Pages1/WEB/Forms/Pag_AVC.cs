@@ -5,7 +5,7 @@
 // ANAM (as Pag_TokenANAM lists them), the operation, document and crossing types, TAG, badge, FAST ID, carta porte,
 // pedimento and additional data; ANAM's answer gives the notice its number, its emission and validity dates and the
 // agency's validation (UpdateAVCResponse), which the form shows. A new notice is "new, not sent" (NEWNS), one
-// saved again "modified, not sent" (MODNS), as the DODA form marks its own.
+// sent and saved again "modified, not sent" (MODNS), as the DODA form marks its own.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -193,7 +193,9 @@ namespace SupplyTrack.WEB.Forms
                 StatusAVCMLBLL v_StatusBLL = new StatusAVCMLBLL(v_LoginInfo);
                 if (v_AVC.IdAVC > 0)
                 {
-                    v_AVC.IdLastStatusAVCML = v_StatusBLL.SelectStatusAVCMLByCode("MODNS").IdStatusAVCML;
+                    // a notice never sent (NEWNS) stays new: ANAM has given it no number to update
+                    int v_New = v_StatusBLL.SelectStatusAVCMLByCode("NEWNS").IdStatusAVCML;
+                    v_AVC.IdLastStatusAVCML = v_BLL.SelectAVCbyIdAVC(v_AVC.IdAVC).IdLastStatusAVCML == v_New ? v_New : v_StatusBLL.SelectStatusAVCMLByCode("MODNS").IdStatusAVCML;
                     v_BLL.UpdateAVC(v_AVC);
                 }
                 else
@@ -203,7 +205,7 @@ namespace SupplyTrack.WEB.Forms
                 }
                 // the pedimento typed is the notice's line (AVCDetalle), which Pag_SearchAVC lists and ANAM is sent
                 if (v_AVC.NumeroPedimento != null)
-                    v_BLL.InsertAVCPedimento(new AVCDetalle { IdAVC = v_AVC.IdAVC, NumPedimento = v_AVC.NumeroPedimento, IdTypePedimentoAVC = 1, Consecutivo = 1, Action = 'A', ModifiedDate = DateTime.Now });
+                    v_BLL.InsertAVCPedimento(new AVCDetalle { IdAVC = v_AVC.IdAVC, NumPedimento = v_AVC.NumeroPedimento, IdTypePedimentoAVC = 1, Consecutivo = 1, Action = 'N', ModifiedDate = DateTime.Now });
                 Response.Redirect("Pag_AVC.aspx?IdAVC=" + v_AVC.IdAVC, false);
             }
             catch (Exceptions.SupplyTrackValidationException x)
