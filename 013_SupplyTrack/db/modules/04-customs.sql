@@ -125,10 +125,11 @@ INSERT IGNORE INTO AVC (IdAVC, IdCompany, NumeroAVC, FechaEmision, ClaveAduana, 
   IdRFCFirma, IdTipoDocumento, IdModalidadCruce, IdLastStatusANAMAVC, IdLastStatusAVCML, FastID, FechaVigencia) VALUES
   (903, 1, NULL, '2026-03-20 08:00', '240', '1', 'Pedimento', 'Vehicular', 'TAG903', 'GAF903', 'CAJA-903', 'C9', '6000901', 'CP-903',
    '', NULL, 240, 1, 401, 1, 1, -1, 1, 'FAST903', '2026-12-31');
+-- the lines of the two notices sent are sent (E), that of the third not yet (N)
 INSERT IGNORE INTO AVCDetalle (IdAVCDetail, IdAVC, IdPedimento, IdTypePedimentoAVC, NumPedimento, Patente, RFC, Consecutivo, Llave, Action) VALUES
-  (901, 901, 901, 1, '6000901', '3901', 'SDE010101AB1', 1, '6000901', 'A'),
-  (902, 902, 902, 1, '6000902', '3901', 'SDE010101AB1', 1, '6000902', 'A'),
-  (903, 903, 901, 1, '6000901', '3901', 'SDE010101AB1', 1, '6000901', 'A');
+  (901, 901, 901, 1, '6000901', '3901', 'SDE010101AB1', 1, '6000901', 'E'),
+  (902, 902, 902, 1, '6000902', '3901', 'SDE010101AB1', 1, '6000902', 'E'),
+  (903, 903, 901, 1, '6000901', '3901', 'SDE010101AB1', 1, '6000901', 'N');
 
 -- ANAM's ids of a notice's document types and of its pedimentos' types (AVC.IdTipoDocumento, AVCDetalle.IdTypePedimentoAVC),
 -- a notice's carta porte folios, and ANAM's messages about each notice sent (MessageAVCDAL)
