@@ -222,8 +222,8 @@ INSERT IGNORE INTO ST_InvoiceDischarge (IdInvoiceDischarge, IdFactura, IdModel, 
   (901, 901, 903, 100, 901, 1000, 250, 5, 10),
   (902, 902, 903, 120, 901, 735, 300, 6, 12);
 INSERT IGNORE INTO PackageType (IdPackageType, Culture, IdCatalogo, Code, Description, Active) VALUES
-  (1, 'es-MX', NULL, 'CJ', 'Caja', 1), (1, 'en-US', NULL, 'BX', 'Box', 1),
-  (2, 'es-MX', NULL, 'TA', 'Tarima', 1), (2, 'en-US', NULL, 'PL', 'Pallet', 1);
+  (1, 'es-MX', 1, 'CJ', 'Caja', 1), (1, 'en-US', 1, 'BX', 'Box', 1),
+  (2, 'es-MX', 2, 'TA', 'Tarima', 1), (2, 'en-US', 2, 'PL', 'Pallet', 1);
 INSERT IGNORE INTO ST_BuyerPackage (IdBuyerPackage, IdCompany, TrackingNumber, FTN, IdPackageType, IdCarrier, IdSupplier, IdPart,
   IdOrder, OrderNumber, Project, Quantity, ImportDate) VALUES
   (901, 1, '1Z999AA10123456784', 'FTN-901', 1, 902, 903, 901, NULL, 'PO-901', 'Gabinetes 2026', 40, '2026-03-04'),

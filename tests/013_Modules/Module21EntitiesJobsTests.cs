@@ -4,7 +4,8 @@
 // number is punctuated by hand for a cause; the movement notice transfer report lists the notices of the operation type
 // chosen created between the dates given; a location's movement notice data (patent, address type, validity picked in
 // its calendars, who prepares it) is kept, shown again and changed; the inspection popup of a location lists the suppliers
-// of the part validated, and one is given its inspection frequency; a global insurance keeps the incoterms ticked on it.
+// of the part validated, and one is given its inspection frequency; a global insurance keeps the incoterms ticked on it;
+// a movement notice a partner sends again under its folio changes and takes out its items by their reference numbers.
 using System;
 using System.Collections.Generic;
 using MySqlConnector;
@@ -152,6 +153,33 @@ namespace SupplyTrack.Tests.Modules
                 " JOIN ST_Insurance i ON i.IdInsurance = x.IdInsurance WHERE i.InsuranceNumber = 'POL-G-T21' AND i.InsuranceType = 'G'"));
             Scalar("DELETE x FROM ST_IncotermXInsurance x JOIN ST_Insurance i ON i.IdInsurance = x.IdInsurance WHERE i.InsuranceNumber = 'POL-G-T21'");
             Scalar("DELETE FROM ST_Insurance WHERE InsuranceNumber = 'POL-G-T21'");
+        }
+
+        [Fact]
+        public void AMovementNoticeSentAgainChangesAndTakesOutItsItemsByTheirReferenceNumbers()
+        {
+            const string lines = "FROM ST_MovementNoticeDetail d JOIN ST_MovementNotice m ON m.IdMovementNotice = d.IdMovementNotice WHERE m.Folio = '21110021'";
+            Scalar("DELETE d " + lines);
+            Scalar("DELETE FROM ST_MovementNotice WHERE Folio = '21110021'");
+            Func<string, string, string> send = (quantity1, deletion2) =>
+            {
+                const string ns = "urn:brimelor:MLD.WS.DataTransfer";
+                string notice = "<MovementNotice xmlns=\"\"><Header Folio=\"21110021\" MovementNoticeDate=\"2026-12-16\"><OriginLocation Number=\"MTY01\"/>"
+                    + "<DestinationLocation Number=\"NLD01\"/><ElaborateBy Name=\"Elaboro T21\"/></Header><Items>"
+                    + "<Item ReferenceNumber=\"R-T21-1\" ItemNumber=\"1\" MaterialNumber=\"PN-1001\" UnitOfMeasurement=\"PZ\" Quantity=\"" + quantity1 + "\" DollarsValue=\"100\"/>"
+                    + "<Item ReferenceNumber=\"R-T21-2\" ItemNumber=\"2\" MaterialNumber=\"PN-1002\" UnitOfMeasurement=\"PZ\" Quantity=\"20\" DollarsValue=\"50\" DeletionIndicator=\""
+                    + deletion2 + "\"/></Items></MovementNotice>";
+                var client = new System.Net.WebClient();
+                client.Headers["Content-Type"] = "text/xml; charset=utf-8";
+                client.Headers["SOAPAction"] = "\"urn:brimelor:MLD.WS\"";
+                return client.UploadString(site.BaseUrl + "/Servicios/MovementNotice.asmx", "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope "
+                    + "xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><xmlDoc xmlns=\"" + ns + "\">" + notice + "</xmlDoc><login xmlns=\"" + ns
+                    + "\">admin</login><password xmlns=\"" + ns + "\">C063C70BEB61708E9C54129EC4ED0762BDCA34B9</password><mails xmlns=\"" + ns + "\"></mails></soap:Body></soap:Envelope>");
+            };
+            Assert.Contains("<Result>OK</Result>", send("10", "0"));
+            Assert.Equal("R-T21-1:10,R-T21-2:20", Scalar("SELECT GROUP_CONCAT(CONCAT(d.ReferenceNumber, ':', ROUND(d.Quantity)) ORDER BY d.ReferenceNumber) " + lines));
+            Assert.Contains("<Result>OK</Result>", send("15", "1")); // sent again: item 1 changed, item 2 taken out
+            Assert.Equal("R-T21-1:15", Scalar("SELECT GROUP_CONCAT(CONCAT(d.ReferenceNumber, ':', ROUND(d.Quantity)) ORDER BY d.ReferenceNumber) " + lines));
         }
     }
 }

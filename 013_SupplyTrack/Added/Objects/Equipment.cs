@@ -13,7 +13,7 @@ namespace SupplyTrack.Objects
         public decimal diameter { get; set; }
         public decimal EquipmentWeight { get; set; }
         public decimal Height { get; set; }
-        public int idCatalogo { get; set; }
+        public int idCatalogo { get { return IdCatalogo; } set { IdCatalogo = value; } }
         public int IdCatalogo { get; set; } = -1;
         public int IdEquipment { get; set; } = -1;
         public int IdUnitDimension { get; set; } = -1;

@@ -644,7 +644,8 @@ CREATE TABLE IF NOT EXISTS ST_MovementNoticeDetail (
   IdPart INT NULL,
   IdMeasurementUnit INT NULL,
   Quantity DECIMAL(18,6) NULL,
-  DollarValue DECIMAL(18,6) NULL
+  DollarValue DECIMAL(18,6) NULL,
+  ReferenceNumber VARCHAR(50) NULL        -- the item's reference number the MovementNotice web service finds it by
 );
 CREATE TABLE IF NOT EXISTS ST_RelatedFileMovementNotice (
   IdRelatedFileMovementNotice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,

@@ -273,12 +273,11 @@ ALTER TABLE ST_PackageSettings ADD COLUMN IF NOT EXISTS IdUseType INT NULL, ADD 
   ADD COLUMN IF NOT EXISTS Width DECIMAL(18,5) NULL, ADD COLUMN IF NOT EXISTS Height DECIMAL(18,5) NULL,
   ADD COLUMN IF NOT EXISTS UnitWeight DECIMAL(18,5) NULL, ADD COLUMN IF NOT EXISTS PackageWeight DECIMAL(18,5) NULL;
 -- ==== hi: ReleaseHeaderDetail.AddReleaseHeaderDetail: a purchase order's delivery location, where its releases go (the
--- demo company's purchase orders deliver to PLANTA01); the supplier location numbered as its supplier, which the
--- service reads a release's events' supplier by
+-- demo company's purchase orders deliver to PLANTA01: set at the end of the last module file, after every order is
+-- loaded); the supplier location numbered as its supplier, which the service reads a release's events' supplier by
 ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS IdUbicacion INT NULL;
-UPDATE ST_OrdenCompra SET IdUbicacion = 9003 WHERE IdCompania = 1 AND Tipo = 'P' AND IdUbicacion IS NULL;
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Activo) VALUES
-  (5201, 9001, 'PROV001', 'Planta Aceros del Norte (liberaciones)', 1);
+  (5201, 9001, 'PROV001', 'Planta Aceros del Norte (liberaciones)', 1), (5202, 9002, 'PROV002', 'Bodega Plásticos Industriales (liberaciones)', 1);
 -- ==== hi: InventoryEngineSynchronization.ashx (ExternalApplicationDAL.SelectExternalApplicationXEntity): the entities each
 -- external application may synchronize, known to the engine's clients by the entity's guid (the demo company's for both
 -- demo applications)
@@ -343,7 +342,7 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Fech
 -- domain 8, under the names of the company's payment conditions and incoterms; the invoice types, domain 69, by their
 -- letter); the city, state and country of the demo company's plant; a supplier's invoice of October with two lines, from
 -- its plant in Monterrey (in US dollars and FCA, the entries of domains 2 and 8 the old invoice page lists, the incoterm
--- under the same id in CatIncoterm)
+-- under the same id in CatIncoterm); each payment term of domain 7 a payment condition of its name (AddInvoiceCustomBroker's)
 INSERT INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, StringVar1, Activo) VALUES
   (27541, 7, '30', '30 días', '30 days', '30 días', '30 days', '30', 1)
 ON DUPLICATE KEY UPDATE Descripcion = VALUES(Descripcion), Description = VALUES(Description), StringVar1 = VALUES(StringVar1);
@@ -352,7 +351,9 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, St
   (27543, 69, 'C', 'FACTURA', 'INVOICE', 'C', 1), (27544, 69, 'R', 'NOTA DE CREDITO', 'CREDIT MEMO', 'R', 1);
 INSERT IGNORE INTO CatIncoterm (IdCatalog, Name, Description, Active) VALUES (27542, 'FCA', 'Free Carrier', 1);
 INSERT IGNORE INTO GT_PaymentCondition (IdPaymentCondition, Nombre, Name, Descripcion, Description, RequiredQuantity, IdPeriod) VALUES
-  (27541, '30 días', '30 days', 'Pago a 30 días', 'Payment in 30 days', 30, 1);
+  (27541, '30 días', '30 days', 'Pago a 30 días', 'Payment in 30 days', 30, 1),
+  (2490, 'Por definir', 'To be defined', 'Por definir', 'To be defined', 0, 1), (2491, 'Transferencia electrónica', 'Wire transfer', 'Transferencia electrónica', 'Wire transfer', 0, 1),
+  (24612, 'Cheque', 'Check', 'Cheque', 'Check', 0, 1);
 UPDATE GT_UBICACIONES SET IdCiudad = 1931, IdEstado = 1921, IdPais = 193 WHERE IdUbicacion = 1 AND IdCiudad IS NULL;
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Activo)
   VALUES (92754, 1, 'PROV2754', 'P', 'Laminados del Norte, S.A. de C.V.', 'Laminados Norte', 'LNO990101BB2', 1);
@@ -427,12 +428,11 @@ ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS Authorized VARCHAR(50) NULL,
   ADD COLUMN IF NOT EXISTS SpotBuy TINYINT(1) NULL, ADD COLUMN IF NOT EXISTS IdCauseSpotBuy INT NULL,
   ADD COLUMN IF NOT EXISTS IdLedgerAccount INT NULL, ADD COLUMN IF NOT EXISTS IdSubLedgerAccount INT NULL;
 -- InvoiceFromKentico.TransferSellInvoice: the catalogue entries its sales invoices take by name (the US dollar as the portal
--- names it is domain 2's 1902 of module 19; a customer's location type, domain 14)
-INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
-  (27547, 14, 'UC', 'UBICACION CLIENTE', 'CUSTOMER LOCATION', 1);
+-- names it is domain 2's 1902 of module 19; a customer's location type, domain 14, is the one entry its name finds,
+-- 'Ubicación cliente' 21856 below)
 -- the customer's location the portal's invoices go to (its entity number as the location's number, of type customer location)
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, CP, Activo, IdTipoUbicacion, IdPais, IdEstado, IdCiudad)
-  VALUES (2757, 901, 'CL901', 'CL901', 'Av. Norte 1', '64000', 1, 27547, 193, 1921, 1931);
+  VALUES (2757, 901, 'CL901', 'CL901', 'Av. Norte 1', '64000', 1, 21856, 193, 1921, 1931);
 -- the number the portal's sales invoices of the demo company take when it has no automatic sales number pattern
 UPDATE Settings SET InvoicePrefix = 'KEN-2758' WHERE IdCompany = 1 AND InvoicePrefix IS NULL;
 -- ==== hj: InventoryEngineSynchronization.ashx SyncWindowOpen / SyncWindowClose (SyncWindowDAL, ResultReportDAL,

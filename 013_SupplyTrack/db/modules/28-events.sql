@@ -2291,3 +2291,5 @@ DROP TEMPORARY TABLE hm_EventEn;
 -- supplier part AN-LAM-52 (52772) waits 2 days for a release event's final confirmation (the task
 -- TickCheckPendignReleaseEventsToConfirm: release event 53400, confirmed for 2026-12-05, is then not confirmed)
 UPDATE GT_PartesProveedor SET DaysNotification = 2 WHERE IdParteProveedor = 52772 AND DaysNotification IS NULL;
+-- ReleaseHeaderDetail.AddReleaseHeaderDetail: the demo company's purchase orders, all loaded now, deliver to PLANTA01
+UPDATE ST_OrdenCompra SET IdUbicacion = 9003 WHERE IdCompania = 1 AND Tipo = 'P' AND IdUbicacion IS NULL;
