@@ -7,9 +7,11 @@
 // event and no invoice is deleted; a first confirmation
 // typed on a release's firm event is stored and shown; the release search lists the releases whose firm events are in
 // the confirmation or authorization state picked; a firm event added to a new release is new and Confirm confirms it; a
-// final reject is stored with the final remarks typed.
+// final reject is stored with the final remarks typed; a part picked for an order line (the picker listing the
+// supplier's parts) keeps its units, the supplier's price and number.
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
 using Xunit;
@@ -400,6 +402,39 @@ namespace SupplyTrack.Tests.Modules
             Assert.DoesNotMatch("id=\"[^\"]*btnPreviousRelease\"", c.Html);
             c.Post(new Dictionary<string, string> { { "btnDelete", "x" } });
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Release WHERE IdRelease = 10821")));
+        }
+
+        // #224 item 12: the part picker of a PROV002 (9002) order lists that supplier's parts only, and the part picked
+        // (PN-1002) hands back its units and the supplier's price; the line keeps them and the supplier's number PI-TAP-50,
+        // by which the order search finds the order (before: every part, units -1, price 0, no supplier's number)
+        [Fact]
+        public void APartPickedForAnOrderLineKeepsItsUnitsPriceAndSuppliersNumber()
+        {
+            string number = "OC-P" + DateTime.Now.Ticks % 100000000;
+            var c = new SiteClient(site, culture: "en-US");
+            c.Get("/Formas/OrdenesCompra.aspx?TipoOrden=C&TypeMenu=774");
+            c.Post(new Dictionary<string, string> { { "cmbProveedor", "9002" }, { "txtNumeroOrden", number }, { "txtFechaCreacion", "12/01/2026" },
+                { "txtFechaEntrega", "12/20/2026" }, { "btnGuardar", "Guardar" } });
+            object id = Scalar("SELECT IdOrden FROM ST_OrdenCompra WHERE NumeroOrden = '" + number + "' AND IdProveedor = 9002");
+            Assert.NotNull(id);
+
+            var p = new SiteClient(site, culture: "en-US");
+            p.Get("/Formas/ConsultarParteOC.aspx?win=OC&TipoOrden=Compra&IdProveedor=9002&IdOrdenCompra=" + id + "&NumeroOrden=" + number + "&NumParte=");
+            Assert.Contains("PN-1002", p.Html);
+            Assert.DoesNotContain("PN-1001", p.Html);
+            p.Post(new Dictionary<string, string>(), Regex.Match(p.Html, "__doPostBack\\((?:'|&#39;)([\\w$]*grdParte\\$ctl\\d+\\$ctl\\d+)(?:'|&#39;)[^>]*>PN-1002<").Groups[1].Value);
+            Match picked = Regex.Match(p.Html, "SetValueOC\\('9002','[^']*','([^']*)','([^']*)','([^']*)','[^']*','OC'\\)");
+            Assert.True(picked.Success);
+
+            c.Post(new Dictionary<string, string> { { "txtIdParte", "9002" }, { "txtNumeroParte", "PN-1002" }, { "txtPrecioUnitario", picked.Groups[1].Value },
+                { "txtIdUMP", picked.Groups[2].Value }, { "txtIdUMC", picked.Groups[3].Value }, { "txtCantidad", "300" }, { "btnAgregar", "Add" } });
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PartesXOrdenCompra WHERE IdOrden = " + id + " AND IdParte = 9002"
+                + " AND IdUMC = 70703 AND IdUMP = 70703 AND PrecioUnitario = 0.75 AND NumeroParteXProveedor = 'PI-TAP-50'")));
+
+            var s = new SiteClient(site);
+            s.Get(OrderSearch);
+            s.Post(new Dictionary<string, string> { { "rbPartes", "Pr" }, { "txtNumParte", "PI-TAP-50" }, { "btnBusqueda", "x" } });
+            Assert.Contains("DetalleOrdenCompra.aspx?IdOrden=" + id, s.Html);
         }
 
         // Pop_SearchPurchaseOrders with Services=1, as Pag_AddPurchaseInvoice?SCM=1 opens it for supplier PROV002 (9002):

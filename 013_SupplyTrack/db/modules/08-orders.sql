@@ -271,16 +271,22 @@ CREATE OR REPLACE PROCEDURE ST_OrdenCompraAplicaDetalle(IN IdPartesXOrdenCompra 
   IN ActualizarExistente TINYINT)
 BEGIN
   DECLARE vId INT DEFAULT IdPartesXOrdenCompra;
+  -- the order's supplier's (or customer's) number of the part: the one it gives it, else the one on its orders
+  DECLARE vEntidad INT DEFAULT (SELECT COALESCE(o.IdProveedor, o.IdCliente) FROM ST_OrdenCompra o WHERE o.IdOrden = IdOrdenCompra);
+  DECLARE vNumero VARCHAR(50) DEFAULT COALESCE(
+    (SELECT MIN(pp.NumeroParteProveedor) FROM GT_PartesProveedor pp WHERE pp.IdParte = IdParte AND pp.IdEntidad = vEntidad),
+    (SELECT MAX(d.NumeroParteXProveedor) FROM ST_PartesXOrdenCompra d JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden
+     WHERE d.IdParte = IdParte AND COALESCE(o.IdProveedor, o.IdCliente) = vEntidad));
   -- the setting UpdateOrderDetailItem (ActualizarExistente): the order's line of that item and part is changed, not repeated
   IF vId IS NULL AND COALESCE(ActualizarExistente, 0) = 1 THEN
     SET vId = (SELECT MIN(d.IdPartesXOrdenCompra) FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = IdOrdenCompra AND d.Item = Item AND d.IdParte = IdParte);
   END IF;
   IF vId IS NULL THEN
     INSERT INTO ST_PartesXOrdenCompra (IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, PrecioUnitario, IdUMP, IdUMC, Bloqueado,
-      CantidadUMCOriginal, ModificationDate)
+      CantidadUMCOriginal, ModificationDate, NumeroParteXProveedor)
     SELECT IdOrdenCompra, COALESCE(Item, MAX(d.Item) + COALESCE(NULLIF(Incremento, 0), 1), 1), IdParte, COALESCE(CantidadRequeridaUMC, 0),
            COALESCE(CantidadRequeridaUMP, CantidadRequeridaUMC, 0), COALESCE(PrecioUnitario, 0), IdUMP, IdUMC, COALESCE(bloqueado, 0),
-           COALESCE(CantidadUMCOriginal, CantidadRequeridaUMC), NOW()
+           COALESCE(CantidadUMCOriginal, CantidadRequeridaUMC), NOW(), vNumero
     FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = IdOrdenCompra;
     SET vId = LAST_INSERT_ID();
   ELSE
@@ -344,8 +350,9 @@ END //
 -- clsPartes.OrdenesCompraConsultarPartes (ConsultarParteOC, an order's part picker): the company's active parts by
 -- number (the provisional number too), the supplier's number (its part/supplier's or its order lines'), description
 -- (Spanish, English), the description in the culture, with the supplier's number of the part: the one the order's supplier
--- (TipoOrden Compra) or customer (Venta) gives it, else the one on its orders, else any supplier's; the next item of the
--- order is Item
+-- (TipoOrden Compra) or customer (Venta) gives it, else the one on its orders, else any supplier's; the part's units and
+-- the price the supplier gives it (else its last order line's price); with a supplier or customer, only the parts it gives
+-- or has on its orders; the next item of the order is Item
 CREATE OR REPLACE PROCEDURE ST_OrdenesCompraConsultarPartes(IN IdCompania INT, IN NumeroParte VARCHAR(50), IN Provisional VARCHAR(50),
   IN NumeroParteProveedor VARCHAR(50), IN Descripcion VARCHAR(250), IN DescripcionIngles VARCHAR(250), IN Activo TINYINT,
   IN IdProveedor INT, IN IdCliente INT, IN TipoOrden VARCHAR(10), IN Culture VARCHAR(10))
@@ -356,9 +363,15 @@ BEGIN
          COALESCE((SELECT MIN(pp.NumeroParteProveedor) FROM GT_PartesProveedor pp WHERE pp.IdParte = p.IdParte AND pp.IdEntidad = vIdEntidad),
            (SELECT MAX(d.NumeroParteXProveedor) FROM ST_PartesXOrdenCompra d WHERE d.IdParte = p.IdParte),
            (SELECT MIN(pp.NumeroParteProveedor) FROM GT_PartesProveedor pp WHERE pp.IdParte = p.IdParte)) AS NumeroParteXProveedor,
-         -1 AS IdUMC, -1 AS IdUMP, 0 AS PrecioUnitario, 0 AS Item
+         COALESCE(p.IdUMC, -1) AS IdUMC, COALESCE(p.IdUMP, -1) AS IdUMP,
+         COALESCE((SELECT MIN(pp.Precio) FROM GT_PartesProveedor pp WHERE pp.IdParte = p.IdParte AND pp.IdEntidad = vIdEntidad),
+           (SELECT d.PrecioUnitario FROM ST_PartesXOrdenCompra d JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden
+            WHERE d.IdParte = p.IdParte AND vIdEntidad IN (o.IdProveedor, o.IdCliente) ORDER BY d.IdPartesXOrdenCompra DESC LIMIT 1), 0) AS PrecioUnitario, 0 AS Item
   FROM Parte p
   WHERE p.IdCompania = IdCompania AND (Activo IS NULL OR p.Activo = Activo)
+    AND (vIdEntidad IS NULL OR EXISTS (SELECT 1 FROM GT_PartesProveedor pp WHERE pp.IdParte = p.IdParte AND pp.IdEntidad = vIdEntidad)
+         OR EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden
+                    WHERE d.IdParte = p.IdParte AND vIdEntidad IN (o.IdProveedor, o.IdCliente)))
     AND (NumeroParte IS NULL OR p.NumeroParteCompania LIKE CONCAT('%', NumeroParte, '%'))
     AND (Provisional IS NULL OR Provisional = '' OR p.NumeroParteCompania LIKE CONCAT('%', Provisional, '%'))
     AND (NumeroParteProveedor IS NULL OR NumeroParteProveedor = ''

@@ -240,7 +240,8 @@ INSERT IGNORE INTO ST_CargoOrderNumberPattern (IdCargoOrderNumberPattern, IdOffi
   (1, 9003, '1', 'OCI-', 5, 1, 1), (2, 9003, '2', 'OCE-', 5, 1, 1);
 DELIMITER //
 -- Pag_SearchCargoOrder: the company's cargo orders of the operation, by the filters given (NULL / -1 / 'T': any; PDADF is
--- the transport type the page's ddlTipoTransporte gives; the entry and traffic numbers, those of its lines' port entries)
+-- the transport type the page's ddlTipoTransporte gives; the entry and traffic numbers, those of its lines' port entries),
+-- with the id and operation its link to Pag_CargoOrder takes
 CREATE OR REPLACE PROCEDURE ST_SearchCargoOrder(IN IdCompany INT, IN CargoOrderNumber VARCHAR(50), IN IdOfficeLocation INT,
   IN OperationType VARCHAR(1), IN IdDestinoFinal INT, IN Carrier VARCHAR(150), IN EquipmentNumber VARCHAR(50), IN PlatesVehicle VARCHAR(20),
   IN IdEquipment INT, IN Operator VARCHAR(100), IN GuideNumber VARCHAR(50), IN IdFreightPaidTo INT, IN OutDate DATETIME,
@@ -249,7 +250,7 @@ CREATE OR REPLACE PROCEDURE ST_SearchCargoOrder(IN IdCompany INT, IN CargoOrderN
   IN TrackingNumber VARCHAR(50), IN EntryNumber VARCHAR(50), IN IdFactura INT, IN Transbordo VARCHAR(1), IN ETA DATETIME, IN PDADF INT)
 BEGIN
   SELECT o.IdCargoOrder, o.CargoOrderNumber, COALESCE(u.NumeroUbicacion, '') AS Office, o.OutDate, o.Carrier, o.Operator,
-         o.PlatesVehicle, o.GuideNumber, o.AmountFreight, o.Status
+         o.PlatesVehicle, o.GuideNumber, o.AmountFreight, o.Status, o.OperationType
   FROM CargoOrder o LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = o.IdOfficeLocation
   WHERE o.IdCompany = IdCompany AND o.OperationType = OperationType
     AND (CargoOrderNumber IS NULL OR o.CargoOrderNumber LIKE CONCAT('%', CargoOrderNumber, '%'))

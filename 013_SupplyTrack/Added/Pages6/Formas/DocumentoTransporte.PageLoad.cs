@@ -110,6 +110,8 @@ namespace SupplyTrack.Formas
                     EncabezadoRT.Visible = false;
                     EncabezadoPL.Visible = false;
                     DesplegarUbicacionDefault();
+                    // the totals Aplicar reads, as CalcularTotales gives them for a document with no equipment or charges yet
+                    txtTotalCollect.Text = txtTotalPrepaid.Text = 0.ToString("F4");
                 }
                 else
                 {

@@ -82,7 +82,7 @@
     <table><tr id="Tr29" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdBusqueda" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdBusqueda_OnPageIndexChanging">
         <Columns>
-            <asp:BoundField DataField="CargoOrderNumber" HeaderText="<%$ Resources:SupplyTrack, CargoOrderNumber %>" />
+            <asp:HyperLinkField DataTextField="CargoOrderNumber" HeaderText="<%$ Resources:SupplyTrack, CargoOrderNumber %>" DataNavigateUrlFields="IdCargoOrder,OperationType" DataNavigateUrlFormatString="Pag_CargoOrder.aspx?Id={0}&amp;OperationType={1}" />
             <asp:BoundField DataField="Office" HeaderText="<%$ Resources:SupplyTrack, Office %>" />
             <asp:BoundField DataField="OutDate" HeaderText="<%$ Resources:SupplyTrack, DepartureDate %>" />
             <asp:BoundField DataField="Carrier" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" />
@@ -90,7 +90,7 @@
             <asp:BoundField DataField="PlatesVehicle" HeaderText="<%$ Resources:SupplyTrack, PlatesVehicle %>" />
             <asp:BoundField DataField="GuideNumber" HeaderText="<%$ Resources:SupplyTrack, GuideNumber %>" />
             <asp:BoundField DataField="AmountFreight" HeaderText="<%$ Resources:SupplyTrack, FreightAmount %>" />
-            <asp:BoundField DataField="Status" HeaderText="<%$ Resources:SupplyTrack, Status %>" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Status %>"><ItemTemplate><%# "O".Equals(Convert.ToString(Eval("Status"))) ? GetGlobalResourceObject("SupplyTrack", "Abierta") : "C".Equals(Convert.ToString(Eval("Status"))) ? GetGlobalResourceObject("SupplyTrack", "Cerrada") : Eval("Status") %></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
 </asp:Content>
