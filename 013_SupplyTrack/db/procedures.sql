@@ -113,11 +113,12 @@ END //
 -- GT_Cuotas.IdPais; one of no country after) and operation (tipoOperacion 1 import, 2 export: GT_Cuotas.TipoOperacion,
 -- 3 or none both; the IGI and the IGE share code 6), as GT_InsertarDiferenciasContribucionXPedimentoSAAIM3 finds it; the
 -- pages give the quota id (and 193, or their payment form's stand-in 1/-1, and no operation); given idTasasXPedimento
--- (Pop_ContribucionesPorPedimento's row edited), that rate is the one saved; with actDetalles a partida's IGI rate is also
+-- (Pop_ContribucionesPorPedimento's row edited), that rate is the one saved; the payment form kept is its key (the pages give
+-- the list's text, "21 - Credito IVA e IEPS"); with actDetalles a partida's IGI rate is also
 -- put on the partida and its items
 CREATE OR REPLACE PROCEDURE GT_InsertarTasaXPedimentoSAAIM3(IN idPrepedimento INT, IN idPartida INT, IN idCuota INT,
   IN tipoTasa VARCHAR(10), IN tasa DECIMAL(18,4), IN idPaisOperacion INT, IN tipoOperacion INT, IN actDetalles TINYINT,
-  IN idTasasXPedimento INT, IN formaPago VARCHAR(10), IN contribucion VARCHAR(10))
+  IN idTasasXPedimento INT, IN formaPago VARCHAR(100), IN contribucion VARCHAR(10))
 BEGIN
   DECLARE vCuota INT DEFAULT COALESCE(idCuota, (SELECT q.IdCuota FROM GT_Cuotas q
     WHERE (q.CodigoNumerico = contribucion OR q.IdCuota = contribucion OR q.Clave = contribucion)
@@ -125,11 +126,11 @@ BEGIN
       AND (tipoOperacion IS NULL OR tipoOperacion NOT IN (1, 2) OR q.TipoOperacion IS NULL OR q.TipoOperacion IN (tipoOperacion, 3))
     ORDER BY q.IdPais IS NULL, q.TipoOperacion IS NULL OR q.TipoOperacion = 3, q.IdCuota LIMIT 1), 0);
   IF idTasasXPedimento > 0 THEN
-    UPDATE GT_TasasXPedimentoSAAIM3 t SET t.TipoTasa = tipoTasa, t.Tasa = tasa, t.FormaPago = formaPago
+    UPDATE GT_TasasXPedimentoSAAIM3 t SET t.TipoTasa = tipoTasa, t.Tasa = tasa, t.FormaPago = SUBSTRING_INDEX(formaPago, ' ', 1)
     WHERE t.IdTasasXPedimentoSAAIM3 = idTasasXPedimento;
   ELSE
     INSERT INTO GT_TasasXPedimentoSAAIM3 (IdPrepedimento, IdPartida, IdCuota, TipoTasa, Tasa, FormaPago)
-    VALUES (idPrepedimento, idPartida, vCuota, tipoTasa, tasa, formaPago);
+    VALUES (idPrepedimento, idPartida, vCuota, tipoTasa, tasa, SUBSTRING_INDEX(formaPago, ' ', 1));
   END IF;
   IF actDetalles = 1 AND idPartida IS NOT NULL AND EXISTS (SELECT 1 FROM GT_Cuotas q WHERE q.IdCuota = vCuota AND q.Clave = 'IGI') THEN
     UPDATE GT_PartidasXPedimentoSAAIM3 x SET x.Tasa = tasa WHERE x.IdPartida = idPartida;
@@ -137,19 +138,22 @@ BEGIN
   END IF;
 END //
 
--- clsPrepedimento.InsertarContribucionXPedimentoSAAIM3 (likewise): a contribution paid of the pedimento (510) or a partida (557);
+-- clsPrepedimento.InsertarContribucionXPedimentoSAAIM3 (likewise): a contribution paid of the pedimento (510) or a partida (557)
+-- (given idTasasXPedimento: the contribution of that rate, the n-th of its tax with the n-th rate);
 -- the import's code is the quota of that code of the pedimento's country (idPaisOperacion) and operation (the pedimento's,
 -- GT_Prepedimento.TipoOperacion: the IGI and the IGE share code 6)
 CREATE OR REPLACE PROCEDURE GT_InsertarContribucionXPedimentoSAAIM3(IN idPrepedimento INT, IN idPartida INT, IN idCuota INT,
-  IN formaPago VARCHAR(10), IN importe DECIMAL(18,2), IN idPaisOperacion INT, IN tipoTasa VARCHAR(10), IN tasa DECIMAL(18,4),
+  IN formaPago VARCHAR(100), IN importe DECIMAL(18,2), IN idPaisOperacion INT, IN tipoTasa VARCHAR(10), IN tasa DECIMAL(18,4),
   IN idTasasXPedimento INT, IN contribucion VARCHAR(10))
 BEGIN
   DECLARE vTipoOperacion INT DEFAULT (SELECT p.TipoOperacion FROM GT_Prepedimento p WHERE p.IdPrepedimento = idPrepedimento);
   IF idTasasXPedimento > 0 THEN
     UPDATE GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_TasasXPedimentoSAAIM3 t
       ON t.IdPrepedimento = c.IdPrepedimento AND t.IdCuota = c.IdCuota AND t.IdPartida <=> c.IdPartida
-    SET c.IdFormaPago = formaPago, c.Importe = importe, c.TipoTasa = tipoTasa, c.Tasa = tasa
-    WHERE t.IdTasasXPedimentoSAAIM3 = idTasasXPedimento;
+    SET c.IdFormaPago = SUBSTRING_INDEX(formaPago, ' ', 1), c.Importe = importe, c.TipoTasa = tipoTasa, c.Tasa = tasa
+    WHERE t.IdTasasXPedimentoSAAIM3 = idTasasXPedimento
+      AND (SELECT COUNT(*) FROM GT_TasasXPedimentoSAAIM3 t2 WHERE t2.IdPrepedimento = t.IdPrepedimento AND t2.IdCuota = t.IdCuota AND t2.IdPartida <=> t.IdPartida AND t2.IdTasasXPedimentoSAAIM3 <= t.IdTasasXPedimentoSAAIM3)
+        = (SELECT COUNT(*) FROM GT_ContribucionesXPedimentoSAAIM3 c2 WHERE c2.IdPrepedimento = c.IdPrepedimento AND c2.IdCuota = c.IdCuota AND c2.IdPartida <=> c.IdPartida AND c2.IdContribucionesXPedimento <= c.IdContribucionesXPedimento);
   ELSE
     INSERT INTO GT_ContribucionesXPedimentoSAAIM3 (IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa)
     VALUES (idPrepedimento, idPartida, COALESCE(idCuota, (SELECT q.IdCuota FROM GT_Cuotas q
@@ -157,7 +161,7 @@ BEGIN
                 AND (idPaisOperacion IS NULL OR idPaisOperacion <= 0 OR q.IdPais IS NULL OR q.IdPais = idPaisOperacion)
                 AND (vTipoOperacion IS NULL OR vTipoOperacion NOT IN (1, 2) OR q.TipoOperacion IS NULL OR q.TipoOperacion IN (vTipoOperacion, 3))
               ORDER BY q.IdPais IS NULL, q.TipoOperacion IS NULL OR q.TipoOperacion = 3, q.IdCuota LIMIT 1), 0),
-            formaPago, importe, tipoTasa, tasa);
+            SUBSTRING_INDEX(formaPago, ' ', 1), importe, tipoTasa, tasa);
   END IF;
 END //
 

@@ -374,6 +374,8 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, De
   (6, 21, 'HER', 'Herramienta', 'Tooling', 'Herramienta', 'Tooling', NULL, 1),
   (7, 38, 'IMD', 'Importación definitiva', 'Definitive import', 'Importación definitiva', 'Definitive import', 'IMD', 1),
   (8, 38, 'ITE', 'Importación temporal', 'Temporary import', 'Importación temporal (IMMEX)', 'Temporary import (IMMEX)', 'ITE', 1),
+  (9, 38, 'EXD', 'Exportación definitiva', 'Definitive export', 'Exportación definitiva', 'Definitive export', 'EXD', 1),
+  (11, 38, 'ETE', 'Exportación temporal', 'Temporary export', 'Exportación temporal (IMMEX)', 'Temporary export (IMMEX)', 'ETE', 1),
   (10, 44, '800', 'Colombia', 'Colombia', 'Aduana de Colombia, N.L.', 'Colombia, N.L. customs', '800', 1);
 
 -- The company's customs brokers' patents and the aduanas they clear at

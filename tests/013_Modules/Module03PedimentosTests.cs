@@ -14,7 +14,8 @@
 // consolidated pedimento opened again lists its stored remittances; a partida made from items, edited in
 // Pop_PartidasXPedimento (its description and its countries' codes shown), is stored with its items; the remittances
 // closed by Close remesa open again on Open remesas after its confirm; a pedimento whose lines come from no invoice line
-// (603) closes signed in English, and a closed pedimento opens again on Open pedimento after its confirm.
+// (603) closes signed in English, and a closed pedimento opens again on Open pedimento after its confirm; two contributions of
+// one tax typed in a pedimento's contributions window are listed once each, and Delete on one removes it and its own rate only.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -617,6 +618,33 @@ namespace SupplyTrack.Tests.Modules
             Assert.Matches("dropEditarEntidadIdCiudad\"[^>]*>((?!</select>).)*<option selected=\"selected\" value=\"1931\">", c.Html.Replace("\n", " "));
             c.Post(new Dictionary<string, string> { { "btnEditarEntidadAceptar", "x" } });
             Assert.Matches("hdfEntidadOperacionIdCiudad\"[^>]*value=\"1931\"", c.Html);
+        }
+
+        [Fact]
+        public void TwoContributionsOfOneTaxAreListedOnceAndDeleteRemovesOnlyItsOwn()
+        {
+            // pedimento 1901's window: IVA in cash 1500.00 and IVA by form 21 700.00, each listed once; Delete on the cash one
+            Scalar("DELETE FROM GT_ContribucionesXPedimentoSAAIM3 WHERE IdPrepedimento = 1901 AND IdPartida IS NULL;"
+                + " DELETE FROM GT_TasasXPedimentoSAAIM3 WHERE IdPrepedimento = 1901 AND IdPartida IS NULL");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_ContribucionesPorPedimento.aspx?IdPrepedimento=1901");
+            foreach (var typed in new[] { new[] { "0", "1500.00" }, new[] { "21", "700.00" } })
+            {
+                c.Post(new Dictionary<string, string> { { "btnNew", "x" } });
+                string insert = System.Text.RegularExpressions.Regex.Match(c.Html, "__doPostBack\\(&#39;([^&]*\\$lkbInsert)&#39;").Groups[1].Value;
+                c.Post(new Dictionary<string, string> { { "ddlTaxesN", "10302" }, { "ddlPaymentsFormsN", typed[0] }, { "txtAmountN", typed[1] },
+                    { "txtRateTypeN", "1" }, { "txtTaxValueN", "16" } }, insert);
+            }
+            var rows = System.Text.RegularExpressions.Regex.Matches(c.Html, "<tr[^>]*>(?:(?!</tr>).)*lkbDelete(?:(?!</tr>).)*</tr>",
+                System.Text.RegularExpressions.RegexOptions.Singleline);
+            Assert.Equal(2, rows.Count);
+            string cash = rows[0].Value.Contains("1500.00") ? rows[0].Value : rows[1].Value;
+            c.Post(new Dictionary<string, string>(), System.Text.RegularExpressions.Regex.Match(cash, "__doPostBack\\(&#39;([^&]*\\$lkbDelete)&#39;").Groups[1].Value);
+            Assert.Equal("21:700.00", System.Convert.ToString(Scalar("SELECT GROUP_CONCAT(CONCAT(IdFormaPago, ':', Importe))"
+                + " FROM GT_ContribucionesXPedimentoSAAIM3 WHERE IdPrepedimento = 1901 AND IdPartida IS NULL")));
+            Assert.Equal("21", System.Convert.ToString(Scalar("SELECT GROUP_CONCAT(FormaPago) FROM GT_TasasXPedimentoSAAIM3 WHERE IdPrepedimento = 1901 AND IdPartida IS NULL")));
+            Assert.Contains("700.00", c.Html);
+            Assert.DoesNotContain("1500.00", c.Html);
         }
     }
 }

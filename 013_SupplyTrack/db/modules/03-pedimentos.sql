@@ -365,13 +365,16 @@ ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
 DELIMITER //
 -- clsPrepedimento.ConsultarDesgloseContribucionesEncabezado / ConsultarDesgloseContribucionesPartida: a pedimento's
 -- contributions at header level (IdPartida NULL) or by item, with their rate and payment form (by item also the payment
--- form's catalogue entry, which ContribucionesPorPartida's editable grid shows picked)
+-- form's catalogue entry, which ContribucionesPorPartida's editable grid shows picked); at header level each contribution
+-- with its own rate row: the n-th of its tax with the n-th rate of that tax (the window stores them in pairs)
 CREATE OR REPLACE PROCEDURE GT_ConsultarContribucionesEncabezadoXPrepedimento(IN idPrepedimento INT)
 BEGIN
   SELECT c.IdContribucionesXPedimento, c.IdCuota, IFNULL(t.IdTasasXPedimentoSAAIM3, -1) AS IdTasasXPedimentoSAAIM3,
          cu.Clave AS Contribucion, CAST(c.IdFormaPago AS CHAR) AS FormaPago, c.Importe, c.TipoTasa, c.Tasa
   FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
     LEFT JOIN GT_TasasXPedimentoSAAIM3 t ON t.IdPrepedimento = c.IdPrepedimento AND t.IdCuota = c.IdCuota AND t.IdPartida IS NULL
+      AND (SELECT COUNT(*) FROM GT_TasasXPedimentoSAAIM3 t2 WHERE t2.IdPrepedimento = t.IdPrepedimento AND t2.IdCuota = t.IdCuota AND t2.IdPartida IS NULL AND t2.IdTasasXPedimentoSAAIM3 <= t.IdTasasXPedimentoSAAIM3)
+        = (SELECT COUNT(*) FROM GT_ContribucionesXPedimentoSAAIM3 c2 WHERE c2.IdPrepedimento = c.IdPrepedimento AND c2.IdCuota = c.IdCuota AND c2.IdPartida IS NULL AND c2.IdContribucionesXPedimento <= c.IdContribucionesXPedimento)
   WHERE c.IdPrepedimento = idPrepedimento AND c.IdPartida IS NULL
   ORDER BY cu.Clave;
 END //

@@ -613,8 +613,9 @@ UPDATE GT_ClavesPedimento SET IdPais = 193, TipoOperacion = 2, Descripcion = 'Op
 -- the keys 06-discharges.sql seeds, A3 (regularization) and RT (return), named in both languages
 UPDATE GT_ClavesPedimento SET Descripcion = 'Regularización de mercancías', Description = 'Regularization of goods' WHERE IdClave = 603 AND Descripcion IS NULL;
 UPDATE GT_ClavesPedimento SET Descripcion = 'Retorno de mercancías', Description = 'Return of goods' WHERE IdClave = 604 AND Descripcion IS NULL;
--- the regimes of the keys (ConsultarPrepedimentos' regime list): IMD (7), which the seeded A1 and IN pedimentos hold
-INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (1, 7), (2, 7);
+-- the regimes of the keys (ConsultarPrepedimentos' regime list): IMD (7), which the seeded A1 and IN pedimentos hold; the
+-- export regimes of the export keys: EXD (9) of A1, ETE (11) of V1
+INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (1, 7), (2, 7), (1, 9), (902, 11);
 
 -- The customs profiles page (PerfilesAduaneros): a profile is a GT_CATALOGOS row of domain 46 (its country as
 -- IdCatalogoP, its identifier's id in StringVar2) with the pedimento keys of GT_ClavesPedimentoXPerfilAduanero

@@ -25,6 +25,23 @@
     <asp:Label ID="lblCOVE" runat="server" />
     COVE <asp:TextBox ID="txtCOVE" runat="server" />
     <input type="hidden" id="hdnIdFactura" runat="server" />
+    <script type="text/javascript">
+    function stLookup(box, url, args, hidden) {
+        $('#' + box).autocomplete({
+            source: function (request, response) {
+                $.ajax({ url: url, type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                    data: JSON.stringify(args(request.term)),
+                    success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+                });
+            },
+            select: function (event, ui) { if (hidden) $('#' + hidden).val(ui.item.id); }
+        });
+    }
+    stLookup('<%= txtSupplier.ClientID %>', '<%= URLWSGetListSupplierWithRFC %>', function (t) { return { value: t }; }, '<%= hdnIdSupplier.ClientID %>');
+    stLookup('<%= txtFactura.ClientID %>', '<%= URLWSGetListInvoiceBySupplier %>', function (t) { return { value: t, idSupplier: $('#<%= hdnIdSupplier.ClientID %>').val(), type: '1' }; }, '<%= hdnIdFactura.ClientID %>');
+    stLookup('<%= txtCOVE.ClientID %>', '<%= URLWSGetListCOVEs %>', function (t) { return { value: t }; }, null);
+    stLookup('<%= txtPedimento.ClientID %>', '<%= URLWSGetListPedimentoByOperationType %>', function (t) { return { value: t, idCompania: '<%= IdCompania %>', type: '1' }; }, '<%= hdnIdPedimento.ClientID %>');
+    </script>
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_OnClick" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
@@ -33,7 +50,7 @@
             <asp:BoundField DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, NumberPedimento %>" />
             <asp:BoundField DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patent %>" />
             <asp:BoundField DataField="Aduana" HeaderText="<%$ Resources:SupplyTrack, Customs %>" />
-            <asp:BoundField DataField="FechaPagoP" HeaderText="<%$ Resources:SupplyTrack, PaymentDate %>" />
+            <asp:BoundField DataField="FechaPagoP" HeaderText="<%$ Resources:SupplyTrack, PaymentDate %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="TipoCambioP" HeaderText="<%$ Resources:SupplyTrack, ExchangeType %>" />
             <asp:BoundField DataField="OperationNumber" HeaderText="<%$ Resources:SupplyTrack, OperationNumber %>" />
             <asp:BoundField DataField="eDocument" HeaderText="<%$ Resources:SupplyTrack, EDocument %>" />
