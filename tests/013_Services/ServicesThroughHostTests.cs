@@ -199,6 +199,45 @@ namespace SupplyTrack.Tests.Services
         }
 
         [Fact]
+        public void TheMilestoneServiceAnswersFromTheDocumentsOwnEvent()
+        {
+            SignIn(); // import pedimento 603 raises MEXIMEXFD; linked to milestone config 1 it answers "Exist", an unrelated event linked does not
+            const string call = "{\"DocType\":\"ImportDossier\",\"idDocument\":603}";
+            int first = Convert.ToInt32(Scalar("SELECT IdBusinessEvent FROM ST_BusinessEvent ORDER BY EventCode LIMIT 1"));
+            Scalar("INSERT INTO ST_BusinessEvent (IdBusinessEvent, ClassName, Description, Active, EventCode) VALUES (99601, 'TestEvent', 'Pedimento de importación', 1, 'MEXIMEXFD')");
+            try
+            {
+                Scalar("INSERT INTO ST_BusinessEventXMilestoneConfig (IdBusinessEvent, IdMilestoneConfig, Active) VALUES (99601, 1, 1)");
+                Assert.Equal("{\"d\":\"Exist\"}", Json("/Servicios/WSEvents.asmx/SelectMilestoneConfigByBusinessEvent", call));
+                Scalar("DELETE FROM ST_BusinessEventXMilestoneConfig WHERE IdBusinessEvent = 99601");
+                Scalar("INSERT INTO ST_BusinessEventXMilestoneConfig (IdBusinessEvent, IdMilestoneConfig, Active) VALUES (" + first + ", 1, 1)");
+                Assert.Equal("{\"d\":\"\"}", Json("/Servicios/WSEvents.asmx/SelectMilestoneConfigByBusinessEvent", call));
+            }
+            finally
+            {
+                Scalar("DELETE FROM ST_BusinessEventXMilestoneConfig WHERE IdMilestoneConfig = 1 AND IdBusinessEvent IN (99601, " + first + ")");
+                Scalar("DELETE FROM ST_BusinessEvent WHERE IdBusinessEvent = 99601");
+            }
+        }
+
+        static string Package(string part, int setting) =>
+            "<package><Company>1</Company><PartModel>" + part + "</PartModel><Type>1</Type><SupplierCustomer>PROV001</SupplierCustomer><packageType>CJ</packageType>"
+            + "<useType>R</useType><Length>40</Length><width>30</width><height>20</height><unitWeight>0.5</unitWeight><packageWeight>1.2</packageWeight>"
+            + "<Capacity>" + setting + "</Capacity><active>true</active><Level>1</Level><SettingNumber>" + setting + "</SettingNumber><Log/></package>";
+
+        [Fact]
+        public void APartnersTwoPackagesOfASupplierAreBothStored()
+        {
+            const string ns = "urn:brimelor:BELVIREL.WS.Empaque";
+            Scalar("DELETE FROM ST_PackageSettings WHERE SettingNumber IN (9771, 9772)"); // new packages, not the update of a run before
+            string answer = Soap("/Servicios/Empaque.asmx", ns + "/Package", "<Package xmlns=\"" + ns + "\"><XMLdoc><Root xmlns=\"\"><elemento>"
+                + Package("MP-902", 9771) + Package("MP-901", 9772) + "</elemento></Root></XMLdoc><login>admin</login><password>" + Hash + "</password><mails></mails></Package>");
+            Assert.Contains("<Message>OK</Message>", answer);
+            Assert.Equal(902, Convert.ToInt32(Scalar("SELECT IdPart FROM ST_PackageSettings WHERE SettingNumber = 9771 AND IdSupplier = 9001")));
+            Assert.Equal(901, Convert.ToInt32(Scalar("SELECT IdPart FROM ST_PackageSettings WHERE SettingNumber = 9772 AND IdSupplier = 9001")));
+        }
+
+        [Fact]
         public void TheBarcodeHandlerDrawsTheCodeAndTheImageHandlerGivesItBack()
         {
             SignIn();

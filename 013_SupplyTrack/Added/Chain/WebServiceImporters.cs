@@ -121,6 +121,7 @@ namespace SupplyTrack.BLL
                         XmlNode description = partNode["Description"];
                         if (description != null)
                             part.DescParte = (description["DisplayDescription"] != null ? description["DisplayDescription"].InnerText : description.InnerText).Trim();
+                        if (XmlV2Fields.Text(partNode, "EnglishDescription") != string.Empty) part.DescParteIngles = XmlV2Fields.Text(partNode, "EnglishDescription");
                         part.Activo = XmlV2Fields.Bool(partNode, "Active", true);
                         if (XmlV2Fields.Text(partNode, "Weight") != string.Empty) part.Peso = XmlV2Fields.Decimal(partNode, "Weight");
                         if (XmlV2Fields.Text(partNode, "ECCN") != string.Empty) part.ECCN = XmlV2Fields.Text(partNode, "ECCN");

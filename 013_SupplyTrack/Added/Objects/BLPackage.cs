@@ -32,7 +32,7 @@ namespace SupplyTrack.Objects
         public decimal Large { get; set; }
         public int Level { get; set; }
         public bool LORMETOComplete { get; set; }
-        public IList<SupplyTrack.Objects.PackageContent> LstPackageContent { get; set; }
+        public IList<SupplyTrack.Objects.PackageContent> LstPackageContent { get; set; } = new List<SupplyTrack.Objects.PackageContent>();
         public IList<SupplyTrack.Objects.PackageIdentifier> LstPackageIdentifier { get; set; }
         public List<SupplyTrack.Objects.WMSLocation> LstWMSLocation { get; set; }
         public decimal NetWeight { get; set; }

@@ -66,6 +66,8 @@ namespace SupplyTrack.Servicios
                             log.RemoveNodes();
 
                             int idCompany = int.Parse(pack.Element("Company").Value);
+                            findEntidad.NumeroEntidad = null;
+                            objPackage = new PackageSettings();
                             findEntidad.IdCompania = idCompany;
                             findEntidad.TipoEntidad = "C";
                             listEntidad = bllEntidad.Select(findEntidad);
