@@ -6,7 +6,8 @@
 // CartaInstrucciones is stored and found by ConsultarCI; the transfer proof report hands a proof's lines, what is pending
 // and the invoice that took a line to the report stand-in; an image attached to a purchase order through Pag_AttachFile is
 // stored zipped, its page opens and lists it, and it is downloaded; the images of a part are listed in Imagenes and shown
-// by VisorImagenes; a purchase order and a transport document's shipping instructions print through ImpresionDocumentos;
+// by VisorImagenes; a purchase order and a transport document's shipping instructions print through ImpresionDocumentos,
+// and a release with its ERP number, its order's incoterm and its supplier's RFC and zip code;
 // choosing the purchase order type in the document manager, then OC-9002, lists the order without an error; a line
 // typed on CTM-2403-001 and settled by Saldar takes its quantity from the customer's invoices and the page says so; a
 // progress line that refers to a pedimento (REF-1310) or a certificate of origin (CO-54500) is stored with it.
@@ -283,6 +284,19 @@ namespace SupplyTrack.Tests.Modules
             Assert.StartsWith("%PDF", c.Html);
             c.Get("/Formas/ImpresionDocumentos.aspx?Tipo=IE&Id=9001");
             Assert.StartsWith("%PDF", c.Html);
+        }
+
+        [Fact]
+        public void AReleasePrintCarriesItsErpNumberTheOrdersIncotermAndTheSuppliersRfcAndZipCode()
+        {
+            // REL-10821 came with ERP transfer ERP-10821; its order OC-10821 is FCA, of PROV002 (PIN980202BB2, 25000)
+            var c = new SiteClient(site);
+            c.Get("/Formas/ImpresionDocumentos.aspx?Tipo=R&Id=10821");
+            Assert.StartsWith("%PDF", c.Html);
+            Assert.Contains("name=\"ERPTransferNumber\">ERP-10821<", c.Html);
+            Assert.Contains("name=\"Incoterm\">FCA<", c.Html);
+            Assert.Contains("name=\"SupplierTaxId\">PIN980202BB2<", c.Html);
+            Assert.Contains("name=\"SupplierZipCode\">25000<", c.Html);
         }
 
         [Fact]

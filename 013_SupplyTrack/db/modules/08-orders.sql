@@ -490,17 +490,19 @@ BEGIN
   WHERE r.IdRelease = idRelease;
 END //
 DELIMITER ;
--- ReleaseBLL.ReleasePrintData (the release's PDF its notification carries): the release (Header) with its order, part,
--- supplier and locations, its events (Details) and those of the release it follows (PreviousReleaseDetails)
+-- ReleaseBLL.ReleasePrintData (the release's PDF its notification carries): the release (Header) with its ERP transfer,
+-- its order and the order's incoterm, part, supplier with its RFC and zip code, and locations, its events (Details) and
+-- those of the release it follows (PreviousReleaseDetails)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_SelectReleasePrintData(IN idRelease INT, IN culture VARCHAR(10))
 BEGIN
   SELECT r.IdRelease, r.Number, r.Date, r.DateMax, r.Type, o.NumeroOrden AS OrderNumber, p.NumeroParteCompania AS PartNumber,
          CASE WHEN culture LIKE 'en%' THEN COALESCE(NULLIF(p.DescParteIngles, ''), p.DescParte) ELSE p.DescParte END AS PartDescription, e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS Supplier,
          ls.NumeroUbicacion AS SupplierLocation, lc.NumeroUbicacion AS CustomerLocation, ec.RazonSocial AS Customer,
-         lo.NumeroUbicacion AS Origin, ld.NumeroUbicacion AS Destination, r.OrderQuantity AS OrderedQuantity, r.Accumulated, r.Status
+         lo.NumeroUbicacion AS Origin, ld.NumeroUbicacion AS Destination, r.OrderQuantity AS OrderedQuantity, r.Accumulated, r.Status,
+         r.ERPTransferNumber, r.ERPTransferDate, ci.Name AS Incoterm, e.RFC AS SupplierTaxId, e.CP AS SupplierZipCode
   FROM ST_Release r LEFT JOIN ST_PartesXOrdenCompra d ON d.IdPartesXOrdenCompra = r.IdOrderDetail
-       LEFT JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden LEFT JOIN Parte p ON p.IdParte = d.IdParte
+       LEFT JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden LEFT JOIN Parte p ON p.IdParte = d.IdParte LEFT JOIN CatIncoterm ci ON ci.IdCatalog = o.IdIncoterm
        LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = COALESCE(o.IdProveedor, o.IdCliente)
        LEFT JOIN GT_UBICACIONES ls ON ls.IdUbicacion = r.IdSupplierLocation LEFT JOIN GT_UBICACIONES lc ON lc.IdUbicacion = r.IdCustomerLocation
        LEFT JOIN GT_ENTIDADES ec ON ec.IdEntidad = lc.IdEntidad

@@ -1694,7 +1694,7 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES (9091, 9091, 1, 9001, 200, 70703);
 INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactura, IdPartesXOrdenCompra, Cantidad, CantidadEmbarcadaUMP, IdMaxMinEvent) VALUES
   (9091, 9091, 9001, 200, 200, 9101);
-INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTransportista, FechaSalida, Activo) VALUES
-  (9091, 1, 'BL-9091', 'Terrestre', 9003, '2026-01-16 08:00:00', 1);
+INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte, IdTransportista, FechaSalida, Activo) VALUES
+  (9091, 1, 'BL-9091', 'Terrestre', 3, 9003, '2026-01-16 08:00:00', 1);
 INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber) VALUES (9091, 1, 9091, 'PL-9091');
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity) VALUES (9091, 9091, 9091, 9001, 200);

@@ -242,8 +242,8 @@ ALTER TABLE ReceptionDetail ADD COLUMN IF NOT EXISTS QtyImpoExpo DECIMAL(18,4) N
 -- Two storehouses of ALM01, and a packing list (BL-11701 to ALM01) of the seeded invoice AN-1911 with two lines pending
 INSERT IGNORE INTO ST_Storehouse (IdStorehouse, IdLocation, StorehouseName, IdStatusWMS, IsDefault) VALUES
   (11701, 11702, 'Materia prima', 1, 1), (11702, 11702, 'Refacciones', 1, 0);
-INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte) VALUES
-  (11701, 1, 'BL-11701', 'Terrestre');
+INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte) VALUES
+  (11701, 1, 'BL-11701', 'Terrestre', 3);
 INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
   (11701, 'E', 9001, 9001), (11701, 'R', 1, 11702);
 -- and a second equipment of it (PL-11702, empty), each with its freight payment (TipoPago: P prepaid, C collect), which
@@ -255,8 +255,8 @@ UPDATE ST_PackingList SET TipoPago = 'P' WHERE IdPackingList = 11701 AND TipoPag
 ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS ReceptionYMS TINYINT(1) NOT NULL DEFAULT 0;
 -- An equipment in transit to the yard PATIO01 (BL-11702, PL-11703), which a yard reception receives at a place of the yard
 -- (Pop_SearchEquipmentsInTransit, Pag_AddYMSReception)
-INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte) VALUES
-  (11702, 1, 'BL-11702', 'Terrestre');
+INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte) VALUES
+  (11702, 1, 'BL-11702', 'Terrestre', 3);
 INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
   (11702, 'E', 9001, 9001), (11702, 'R', 1, 11701);
 INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, TipoPago) VALUES

@@ -458,7 +458,8 @@ INSERT IGNORE INTO ST_MovementNotice (IdMovementNotice, IdCompany, Folio, Contro
 -- notices of the folios (comma list), control number, origin and destination locations and notice (N: created) and
 -- release (L: moved) dates given; ST_GetMovementNoticeReportData (MovementNoticeReport1) those created between the dates,
 -- of the operation and transfer types given (0: any), with the types' text in the culture and the dates in the SQL
--- Server style given (103 dd/mm/yyyy, else mm/dd/yyyy)
+-- Server style given (103 dd/mm/yyyy, else mm/dd/yyyy), who made each and his CURP, its customs office and the origin's
+-- and destination's RFC, name and address
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_HeadersMovementNoticeReport(IN CompanyReport INT, IN avisos VARCHAR(4000), IN nocontrol VARCHAR(50),
   IN idUbOrigen INT, IN idUbDestino INT, IN fechaInicialN DATETIME, IN fechaFinalN DATETIME, IN fechaInicialL DATETIME,
@@ -487,12 +488,16 @@ BEGIN
          DATE_FORMAT(n.CreationDate, CASE WHEN formatoFecha = 103 THEN '%d/%m/%Y' ELSE '%m/%d/%Y' END) AS CreationDate,
          CASE WHEN culture LIKE 'es%' THEN op.Descripcion ELSE op.Description END AS TipoOperacion,
          CASE WHEN culture LIKE 'es%' THEN tr.Descripcion ELSE tr.Description END AS TipoTraslado,
-         o.NumeroUbicacion AS UbicacionOrigen, d.NumeroUbicacion AS UbicacionDestino
+         o.NumeroUbicacion AS UbicacionOrigen, d.NumeroUbicacion AS UbicacionDestino,
+         n.NameElaborate, n.CURP, CONCAT(COALESCE(a.StringVar1, a.Codigo), ' - ', a.Nombre) AS Aduana,
+         eo.RFC AS OriginLocationRFC, eo.RazonSocial AS OriginLocationRazonSocial, o.Domicilio AS OriginLocationDomicilio,
+         ed.RFC AS DestinationLocationRFC, ed.RazonSocial AS DestinationLocationRazonSocial, d.Domicilio AS DestinationLocationDomicilio
   FROM ST_MovementNotice n
   LEFT JOIN ST_MovementNoticeLng op ON op.IdMovementNoticeLng = n.IdOperationType
   LEFT JOIN ST_MovementNoticeLng tr ON tr.IdMovementNoticeLng = n.IdMovementNoticeType
-  LEFT JOIN GT_UBICACIONES o ON o.IdUbicacion = n.IdOriginLocation
-  LEFT JOIN GT_UBICACIONES d ON d.IdUbicacion = n.IdDestinationLocation
+  LEFT JOIN GT_UBICACIONES o ON o.IdUbicacion = n.IdOriginLocation LEFT JOIN GT_ENTIDADES eo ON eo.IdEntidad = o.IdEntidad
+  LEFT JOIN GT_UBICACIONES d ON d.IdUbicacion = n.IdDestinationLocation LEFT JOIN GT_ENTIDADES ed ON ed.IdEntidad = d.IdEntidad
+  LEFT JOIN GT_CATALOGOS a ON a.IdCatalogo = n.IdCustoms
   WHERE n.IdCompany = idCompany
     AND (fechaInicial IS NULL OR n.CreationDate >= fechaInicial)
     AND (fechaFinal IS NULL OR n.CreationDate < DATE_ADD(fechaFinal, INTERVAL 1 DAY))

@@ -1133,11 +1133,11 @@ INSERT IGNORE INTO YMSReception (IdYMSReception, IdCompany, Date, IdLocation, Lo
   (53701, 1, '2026-12-05 09:00:00', 9003, 'admin', 'Pedro Ruiz', 'Vigilante 1', 'Caja con la puerta danada', 0),
   (53702, 1, '2026-12-05 11:00:00', 9003, 'admin', 'Luis Soto', 'Vigilante 2', 'Caja de materia prima', 1),
   (53704, 1, '2026-12-05 13:00:00', 53701, 'admin', 'Jose Vela', 'Vigilante AA', 'Caja del agente aduanal', 1);
-INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTransportista, FechaSalida, FechaETA, IdYMSReception, Activo) VALUES
-  (53701, 1, 'BL-53701', 'Terrestre', 9003, '2026-12-02 08:00:00', '2026-12-04 08:00:00', 53701, 1),
-  (53702, 1, 'BL-53702', 'Terrestre', 9003, '2026-12-03 08:00:00', '2026-12-07 08:00:00', 53702, 1),
-  (53703, 1, 'BL-53703', 'Terrestre', 9003, '2026-12-01 08:00:00', '2026-12-04 08:00:00', NULL, 1),
-  (53704, 1, 'BL-53704', 'Terrestre', 9003, '2026-12-02 08:00:00', '2026-12-07 08:00:00', NULL, 1);
+INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte, IdTransportista, FechaSalida, FechaETA, IdYMSReception, Activo) VALUES
+  (53701, 1, 'BL-53701', 'Terrestre', 3, 9003, '2026-12-02 08:00:00', '2026-12-04 08:00:00', 53701, 1),
+  (53702, 1, 'BL-53702', 'Terrestre', 3, 9003, '2026-12-03 08:00:00', '2026-12-07 08:00:00', 53702, 1),
+  (53703, 1, 'BL-53703', 'Terrestre', 3, 9003, '2026-12-01 08:00:00', '2026-12-04 08:00:00', NULL, 1),
+  (53704, 1, 'BL-53704', 'Terrestre', 3, 9003, '2026-12-02 08:00:00', '2026-12-07 08:00:00', NULL, 1);
 INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, Active) VALUES
   (53701, 1, 53703, 'PL-53701', 1), (53702, 1, 53704, 'PL-53702', 1);
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
