@@ -229,12 +229,13 @@ namespace SupplyTrack.Tests.Services
         public void APartnersTwoPackagesOfASupplierAreBothStored()
         {
             const string ns = "urn:brimelor:BELVIREL.WS.Empaque";
-            Scalar("DELETE FROM ST_PackageSettings WHERE SettingNumber IN (9771, 9772)"); // new packages, not the update of a run before
+            Scalar("DELETE FROM ST_PackageSettings WHERE SettingNumber IN (9771, 9772)"); // new packages, not the update of a run before;
+            // parts of PROV001 whose packages no other test packs by
             string answer = Soap("/Servicios/Empaque.asmx", ns + "/Package", "<Package xmlns=\"" + ns + "\"><XMLdoc><Root xmlns=\"\"><elemento>"
-                + Package("MP-902", 9771) + Package("MP-901", 9772) + "</elemento></Root></XMLdoc><login>admin</login><password>" + Hash + "</password><mails></mails></Package>");
+                + Package("P54700-BUJE", 9771) + Package("P55200-BRIDA", 9772) + "</elemento></Root></XMLdoc><login>admin</login><password>" + Hash + "</password><mails></mails></Package>");
             Assert.Contains("<Message>OK</Message>", answer);
-            Assert.Equal(902, Convert.ToInt32(Scalar("SELECT IdPart FROM ST_PackageSettings WHERE SettingNumber = 9771 AND IdSupplier = 9001")));
-            Assert.Equal(901, Convert.ToInt32(Scalar("SELECT IdPart FROM ST_PackageSettings WHERE SettingNumber = 9772 AND IdSupplier = 9001")));
+            Assert.Equal(54700, Convert.ToInt32(Scalar("SELECT IdPart FROM ST_PackageSettings WHERE SettingNumber = 9771 AND IdSupplier = 9001")));
+            Assert.Equal(55200, Convert.ToInt32(Scalar("SELECT IdPart FROM ST_PackageSettings WHERE SettingNumber = 9772 AND IdSupplier = 9001")));
         }
 
         [Fact]
