@@ -203,6 +203,20 @@ namespace SupplyTrack.Tests.Modules
                 "SELECT CONCAT(DescParte, ',', IdUMP, ',', IdUMC) FROM Parte WHERE IdParte = 54501")));
         }
 
+        // #229 item 3: the part form's Group list shows each group by its description in the user's language (the seeded MP,
+        // "Materia prima" / "Raw material"; before: every entry blank)
+        [Fact]
+        public void ThePartFormsGroupListShowsTheGroupsDescriptions()
+        {
+            foreach (var culture in new[] { new[] { "es-MX", "Materia prima" }, new[] { "en-US", "Raw material" } })
+            {
+                var c = new SiteClient(site, culture: culture[0]);
+                c.Get("/Formas/Partes.aspx?IdParte=54501&Tipo=P");
+                Assert.Contains("value=\"1\">" + culture[1] + "</option>", System.Text.RegularExpressions.Regex.Match(c.Html,
+                    "<select[^>]*ddlGroup.*?</select>", System.Text.RegularExpressions.RegexOptions.Singleline).Value);
+            }
+        }
+
         // a project typed in the part's Proyectos window is stored and the part's list is refilled with it chosen, without a reload
         [Fact]
         public void AProjectTypedInThePartsCatalogueWindowIsListedAndChosenAtOnce()

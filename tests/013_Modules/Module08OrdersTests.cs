@@ -437,6 +437,17 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("DetalleOrdenCompra.aspx?IdOrden=" + id, s.Html);
         }
 
+        // #229 item 1: a sales order's lines (SO-52771, customer CL901) show the part's fraction, the customer's fraction of
+        // it, the line's unit and the customer (before: both fractions, the unit and the customer blank)
+        [Fact]
+        public void ASalesOrdersLinesShowTheirFractionsUnitAndCustomer()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/DetalleOrdenCompra.aspx?IdOrden=52771");
+            Assert.Contains("M52-SOPORTE</td><td>73181501</td><td>73181501</td>", c.Html);
+            Assert.Contains("<td>Pieza</td><td>&nbsp;</td><td>Cliente Norte, S.A. de C.V.</td><td>CN-SOP-52</td>", c.Html);
+        }
+
         // Pop_SearchPurchaseOrders with Services=1, as Pag_AddPurchaseInvoice?SCM=1 opens it for supplier PROV002 (9002):
         // its service order OS-1102, not its goods orders OC-9002 and OC-10821 (SelectOrdenCompra fixed Tipo 'P')
         [Fact]

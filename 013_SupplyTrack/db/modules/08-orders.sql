@@ -197,16 +197,19 @@ BEGIN
   WHERE o.IdOrden = IdOrdenCompra;
 END //
 
--- clsOrdenesCompra.ConsultaDetalleOrdenCompra: the order's lines with their parts (DetalleOrdenCompra's grid)
+-- clsOrdenesCompra.ConsultaDetalleOrdenCompra: the order's lines with their parts (DetalleOrdenCompra's grid): the part's
+-- fraction and the one its supplier (a sales order's customer) gives it, the line's quantities and its unit (UMC)
 CREATE OR REPLACE PROCEDURE ST_ConsultaDetalleOrdenCompra(IN IdOrdenCompra INT)
 BEGIN
-  SELECT d.IdPartesXOrdenCompra, d.Item, pa.NumeroParteCompania, '' AS FraccionPlanta, '' AS FraccionProveedor,
-         pa.DescParte AS Descripcion, d.CantidadUMC AS CantidadUMP, d.CantidadUMC, d.PrecioUnitario, '' AS UnidadM,
+  SELECT d.IdPartesXOrdenCompra, d.Item, pa.NumeroParteCompania, COALESCE(pa.Fraccion, '') AS FraccionPlanta,
+         COALESCE((SELECT MIN(pp.Fraccion) FROM GT_PartesProveedor pp WHERE pp.IdParte = d.IdParte AND pp.IdEntidad = e.IdEntidad), '') AS FraccionProveedor,
+         pa.DescParte AS Descripcion, COALESCE(d.CantidadUMP, d.CantidadUMC) AS CantidadUMP, d.CantidadUMC, d.PrecioUnitario, COALESCE(umc.Nombre, '') AS UnidadM,
          '' AS Departamento, e.RazonSocial AS Proveedor, d.NumeroParteXProveedor AS ParteProv
   FROM ST_PartesXOrdenCompra d
   JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden
   LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
-  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = o.IdProveedor
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = COALESCE(o.IdProveedor, o.IdCliente)
+  LEFT JOIN GT_CATALOGOS umc ON umc.IdCatalogo = d.IdUMC
   WHERE d.IdOrden = IdOrdenCompra
   ORDER BY d.Item;
 END //
