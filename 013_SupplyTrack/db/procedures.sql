@@ -456,7 +456,8 @@ END //
 
 -- PartialShipmentsReport: the partial shipment (parte II, as Pop_PartialShipments stores it) of a pedimento (the one
 -- Pop_GeneratePartialShipmentReport picked: its own or its items'; its consecutive number, its creation as the exit; the
--- bar code patente + pedimento + consecutive, whose image is added by the report), the pedimento's items and its containers
+-- bar code patente + pedimento + consecutive, whose image is added by the report), the pedimento's items it carries (its
+-- own lines: their pedimento item, or the invoice line's, with the quantities shipped) and the pedimento's containers
 CREATE OR REPLACE PROCEDURE ST_ReportePartialShipments(IN IdPartialShipment INT, IN IdPrepedimento INT)
 BEGIN
   SELECT ps.IdPartialShipment, ps.ShipmentNumber AS Consecutivo, pp.NumeroPedimento, pp.ClaveAduana AS Aduana, pp.Patente, e.RazonSocial AS Compania,
@@ -466,8 +467,10 @@ BEGIN
   FROM ST_PartialShipment ps JOIN GT_Prepedimento pp ON pp.IdPrepedimento = IdPrepedimento
     JOIN GT_ENTIDADES e ON e.IdEntidad = pp.IdCompany
   WHERE ps.IdPartialShipment = IdPartialShipment;
-  SELECT d.NumeroPartida, d.Fraccion, d.Descripcion, d.Cantidad, d.CantidadUMT, d.ValorComercial
-  FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = IdPrepedimento ORDER BY d.NumeroPartida;
+  SELECT d.NumeroPartida, d.Fraccion, d.Descripcion, s.CantidadUMC AS Cantidad, s.CantidadUMT, d.ValorComercial
+  FROM ST_PartialShipmentDetail s JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = IdPrepedimento
+    AND (d.IdDetallePrepedimento = s.IdDetallePrepedimento OR (COALESCE(s.IdDetallePrepedimento, 0) <= 0 AND d.IdDetalleFactura = s.IdDetalleFactura))
+  WHERE s.IdPartialShipment = IdPartialShipment AND s.Active = 1 ORDER BY d.NumeroPartida;
   SELECT c.NumeroContenedor FROM GT_ContenedoresXPedimento c WHERE c.IdPrepedimento = IdPrepedimento;
 END //
 

@@ -347,7 +347,7 @@ INSERT INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripci
   (27541, 7, '30', '30 días', '30 days', '30 días', '30 days', '30', 1)
 ON DUPLICATE KEY UPDATE Descripcion = VALUES(Descripcion), Description = VALUES(Description), StringVar1 = VALUES(StringVar1);
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
-  (27542, 8, 'FCA', 'FCA', 'FCA', NULL, 1),
+  (27542, 8, 'FCA', 'FCA', 'FCA', NULL, 1), (27546, 8, 'EXW', 'EXW', 'EXW', NULL, 1), (27547, 8, 'DAP', 'DAP', 'DAP', NULL, 1),
   (27543, 69, 'C', 'FACTURA', 'INVOICE', 'C', 1), (27544, 69, 'R', 'NOTA DE CREDITO', 'CREDIT MEMO', 'R', 1);
 INSERT IGNORE INTO CatIncoterm (IdCatalog, Name, Description, Active) VALUES (27542, 'FCA', 'Free Carrier', 1);
 INSERT IGNORE INTO GT_PaymentCondition (IdPaymentCondition, Nombre, Name, Descripcion, Description, RequiredQuantity, IdPeriod) VALUES

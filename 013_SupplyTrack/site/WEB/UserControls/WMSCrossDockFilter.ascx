@@ -35,7 +35,7 @@
 <asp:RequiredFieldValidator ID="reqTxtToWMSReception" runat="server" ControlToValidate="txtToWMSReception" Text="*" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceTemporaryWMSReception %>" /> <uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryWMSReception" runat="server" />
 <asp:Label ID="lblStatus" runat="server" />
-<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="All" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /></asp:RadioButtonList>
+<asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Status %>" /> <asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="All" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" /><asp:ListItem Value="O" Text="<%$ Resources:SupplyTrack, Abierta %>" /><asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, Cerrada %>" /></asp:RadioButtonList>
 <asp:Label ID="lblVehicle" runat="server" />
 <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Vehicle %>" /> <asp:TextBox ID="txtVehicle" runat="server" />
 <asp:Label ID="lblSupplier" runat="server" />
