@@ -1612,7 +1612,8 @@ ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS PrecioUnitario DECIMA
 ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS NumeroParteXProveedor VARCHAR(50) NULL;
 -- the quantity an order line was first ordered in (ST_OrdenCompraAplicaDetalle's CantidadUMCOriginal)
 ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS CantidadUMCOriginal DECIMAL(18,4) NULL;
--- Warehouse (WMS) receptions (ReceptionDAL): the reception's number and date, at a location
+-- Warehouse (WMS) receptions (ReceptionDAL): the reception's number and date, at a location (a number once a location:
+-- ReceptionBLL refuses a repeated one on the unique index's error)
 CREATE TABLE IF NOT EXISTS Reception (
   IdReception INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdCompany INT NOT NULL,
@@ -1620,6 +1621,7 @@ CREATE TABLE IF NOT EXISTS Reception (
   Date DATETIME NULL,
   IdLocation INT NULL
 );
+CREATE UNIQUE INDEX IF NOT EXISTS IX_Reception_Number ON Reception (IdCompany, IdLocation, Number);
 -- Yard (YMS) receptions (YMSReceptionDAL): found by their id, at a yard location
 CREATE TABLE IF NOT EXISTS YMSReception (
   IdYMSReception INT NOT NULL AUTO_INCREMENT PRIMARY KEY,

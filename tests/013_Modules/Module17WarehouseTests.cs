@@ -7,6 +7,7 @@
 // cross-dock popup lists the equipments ALM01 took in and placed nowhere, with their freight payment; a storage place typed into ALM01's
 // WMS locations popup (where Ubicaciones opens it) with one of the location's statuses is stored.
 // Pag_SearchYMSReception's release and supplier filters list only the yard receptions whose packing list lines bill that release or come from that supplier.
+// A warehouse reception a partner sends to WMSReceptionWS is stored; sent again under its number at that location it is refused.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -213,6 +214,36 @@ namespace SupplyTrack.Tests.Modules
             {
                 Scalar("DELETE FROM ST_PackingListDetail WHERE IdPackingListDetail = 51799");
                 Scalar("DELETE FROM ST_PackingList WHERE IdPackingList = 51799");
+            }
+        }
+
+        [Fact]
+        public void AWarehouseReceptionSentAgainUnderItsNumberIsNotStoredTwice()
+        {
+            Scalar("DELETE FROM Reception WHERE Number = 'WMS-T17-230'");
+            System.Func<string> send = () =>
+            {
+                const string ns = "urn:brimelor:MLD.WS.WMSReceptionWS";
+                string reception = "<Root xmlns=\"\"><Receptions><Reception><CompanyNumber>ST001</CompanyNumber><EntityNumber>ST001</EntityNumber>"
+                    + "<LocationNumber>ALM01</LocationNumber><SupplierNumber>PROV001</SupplierNumber><InvoiceNumber>AN-1911</InvoiceNumber><Status>Open</Status>"
+                    + "<ReceptionNumber>WMS-T17-230</ReceptionNumber><ReceptionDate>2026-12-17</ReceptionDate><CurrentTime>2026-12-17T10:00:00</CurrentTime><Log/>"
+                    + "</Reception></Receptions></Root>";
+                var client = new System.Net.WebClient();
+                client.Headers["Content-Type"] = "text/xml; charset=utf-8";
+                client.Headers["SOAPAction"] = "\"" + ns + "/AddWMSReception\"";
+                return client.UploadString(site.BaseUrl + "/Servicios/WMSReceptionWS.asmx", "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope "
+                    + "xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><AddWMSReception xmlns=\"" + ns + "\"><xmlDoc>" + reception + "</xmlDoc><login>admin</login>"
+                    + "<password>C063C70BEB61708E9C54129EC4ED0762BDCA34B9</password><mails></mails></AddWMSReception></soap:Body></soap:Envelope>");
+            };
+            try
+            {
+                Assert.Contains("<Result>OK</Result>", send());
+                Assert.DoesNotContain("<Result>OK</Result>", send()); // the same number again at ALM01
+                Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Reception WHERE Number = 'WMS-T17-230' AND IdLocation = 11702")));
+            }
+            finally
+            {
+                Scalar("DELETE FROM Reception WHERE Number = 'WMS-T17-230'");
             }
         }
     }
