@@ -239,6 +239,66 @@ namespace SupplyTrack.Tests.Services
         }
 
         [Fact]
+        public void APartnersPackageIsStoredForTheCompanyThatHasASecondCompanyEntityUnderIt()
+        {
+            const string ns = "urn:brimelor:BELVIREL.WS.Empaque";
+            Scalar("DELETE FROM ST_PackageSettings WHERE SettingNumber = 9773");
+            // a second company-type entity under the company (1), numbered before its ST001
+            Scalar("DELETE FROM GT_ENTIDADES WHERE IdEntidad = 99404");
+            Scalar("INSERT INTO GT_ENTIDADES (IdEntidad, NumeroEntidad, Tipo, RazonSocial, NombreCorto, IdEntidadP, Activo) VALUES (99404, 'H4ENT01', 'C', 'Planta H4, S.A. de C.V.', 'Planta H4', 1, 1)");
+            try
+            {
+                string answer = Soap("/Servicios/Empaque.asmx", ns + "/Package", "<Package xmlns=\"" + ns + "\"><XMLdoc><Root xmlns=\"\"><elemento>"
+                    + Package("P54700-BUJE", 9773) + "</elemento></Root></XMLdoc><login>admin</login><password>" + Hash + "</password><mails></mails></Package>");
+                Assert.Contains("<Message>OK</Message>", answer);
+                Assert.Equal(54700, Convert.ToInt32(Scalar("SELECT IdPart FROM ST_PackageSettings WHERE SettingNumber = 9773 AND IdSupplier = 9001")));
+            }
+            finally
+            {
+                Scalar("DELETE FROM GT_ENTIDADES WHERE IdEntidad = 99404");
+                Scalar("DELETE FROM ST_PackageSettings WHERE SettingNumber = 9773");
+            }
+        }
+
+        string SellInvoice(string folio, string location)
+        {
+            const string ns = "urn:brimelor:MLD.WS.InvoiceFromKentico";
+            var des = new SupplyTrack.Objects.Encryption64(); // the portal's login, password and company number, encrypted with the site's public key
+            string answer = Soap("/Servicios/InvoiceFromKentico.asmx", ns + "/TransferSellInvoice", "<TransferSellInvoice xmlns=\"" + ns + "\"><XmlSellInvoice>"
+                + "<Comprobante xmlns=\"\" folio=\"" + folio + "\" fecha=\"2026-12-18T10:00:00\" subTotal=\"100.00\" total=\"116.00\"><Emisor LocationNumber=\"" + location + "\"/>"
+                + "<Receptor rfc=\"CNO010101AB1\" Nombre=\"Cliente Norte, S.A. de C.V.\"><DomicilioFiscal calle=\"Av. Norte 1\" codigoPostal=\"64000\" estado=\"NLE\" municipio=\"Monterrey\" pais=\"MEX\"/></Receptor>"
+                + "<Conceptos><Concepto ServiceNumber=\"PT-903\" cantidad=\"2\" unidad=\"Piece\" valorUnitario=\"50.00\" impuesto=\"0.16\" importe=\"100.00\"/></Conceptos>"
+                + "<Addenda ClientEntityNumber=\"CL901\" email=\"cliente@example.com\"/></Comprobante></XmlSellInvoice>"
+                + "<Login>" + des.Encrypt("admin", "StPublic") + "</Login><Password>" + des.Encrypt(Hash, "StPublic") + "</Password>"
+                + "<NumeroCompania>" + des.Encrypt("ST001", "StPublic") + "</NumeroCompania></TransferSellInvoice>");
+            return System.Text.RegularExpressions.Regex.Match(answer, "<TransferSellInvoiceResult>([^<]*)<").Groups[1].Value;
+        }
+
+        [Fact]
+        public void ThePortalsSalesInvoicesInARowEachGetTheirOwnNumber()
+        {
+            var numbers = new System.Collections.Generic.List<string>();
+            try
+            {
+                numbers.Add(SellInvoice("KH4-31", "MTY01"));
+                numbers.Add(SellInvoice("KH4-32", "MTY01"));
+                numbers.Add(SellInvoice("KH4-33", "PLANTA01"));
+                Assert.DoesNotContain("", numbers);
+                Assert.Equal(3, numbers.Distinct().Count());
+                foreach (string number in numbers)
+                    Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Factura WHERE Compra = 0 AND IdCliente = 901 AND NumeroFactura = '" + number + "'")));
+            }
+            finally
+            {
+                foreach (string number in numbers.Where(n => n != "").Distinct())
+                {
+                    Scalar("DELETE d FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE f.Compra = 0 AND f.IdCliente = 901 AND f.NumeroFactura = '" + number + "'");
+                    Scalar("DELETE FROM Factura WHERE Compra = 0 AND IdCliente = 901 AND NumeroFactura = '" + number + "'");
+                }
+            }
+        }
+
+        [Fact]
         public void TheBarcodeHandlerDrawsTheCodeAndTheImageHandlerGivesItBack()
         {
             SignIn();

@@ -47,18 +47,21 @@ namespace SupplyTrack.BLL
             }
         }
 
-        /// <summary>The sale order details related to a sale invoice detail.</summary>
+        /// <summary>The sale order details related to a sale invoice detail (read in the caller's transaction, when there is
+        /// one, as the purchase sibling SelectRelationsPurchaseOrdersDetails reads them).</summary>
         public IList<OrdenDetalle> SelectRelationsSaleOrdersDetails(int idInvoiceDetail, int idSaleOrderDetail)
         {
             IList<OrdenDetalle> list = new List<OrdenDetalle>();
             IList<FacturaDetalleOrdenDetalle> lstInvoiceDetailOrderDetail = SelectRelationsSaleDetailsOrdersDetails(idInvoiceDetail, idSaleOrderDetail);
+            OrdenDetalleDAL dao = new OrdenDetalleDAL();
+            dao.Map = mapper;
             if (lstInvoiceDetailOrderDetail != null)
             {
                 foreach (FacturaDetalleOrdenDetalle fdod in lstInvoiceDetailOrderDetail)
                 {
-                    OrdenDetalle orderDetail = SelectSaleOrderDetail(fdod.IdPartesXOrdenCompra);
-                    if (orderDetail != null)
-                        list.Add(orderDetail);
+                    IList<OrdenDetalle> orderDetails = dao.Select(new OrdenDetalleFinder { IdPartesXOrdenCompra = fdod.IdPartesXOrdenCompra, Culture = this.culture, SoloDetalles = true, Compra = false });
+                    if (orderDetails.Count == 1)
+                        list.Add(orderDetails[0]);
                 }
             }
             return list;

@@ -433,8 +433,9 @@ ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS Authorized VARCHAR(50) NULL,
 -- the customer's location the portal's invoices go to (its entity number as the location's number, of type customer location)
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, CP, Activo, IdTipoUbicacion, IdPais, IdEstado, IdCiudad)
   VALUES (2757, 901, 'CL901', 'CL901', 'Av. Norte 1', '64000', 1, 21856, 193, 1921, 1931);
--- the number the portal's sales invoices of the demo company take when it has no automatic sales number pattern
-UPDATE Settings SET InvoicePrefix = 'KEN-2758' WHERE IdCompany = 1 AND InvoicePrefix IS NULL;
+-- the demo company's automatic sales number pattern, which numbers the portal's sales invoices (KEN-2758, KEN-2759, ...)
+INSERT INTO ST_NumberPattern (IdCompany, InvoiceType, Prefix, NumberLength, StartNumber, Automatic)
+  SELECT 1, 1, 'KEN-', 4, 2757, 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ST_NumberPattern WHERE IdCompany = 1 AND InvoiceType = 1);
 -- ==== hj: InventoryEngineSynchronization.ashx SyncWindowOpen / SyncWindowClose (SyncWindowDAL, ResultReportDAL,
 -- SynchronizationDAL.SelectVersionsForObject): a reconciliation window is a row of ST_SyncWindow with the guid the client
 -- closes it by and the companies' ids of a window controlled by RFC; SyncWindowDAL's object queries read it as the view

@@ -69,8 +69,10 @@ namespace SupplyTrack.Servicios
                             findEntidad.NumeroEntidad = null;
                             objPackage = new PackageSettings();
                             findEntidad.IdCompania = idCompany;
+                            findEntidad.IdEntidad = idCompany;
                             findEntidad.TipoEntidad = "C";
                             listEntidad = bllEntidad.Select(findEntidad);
+                            findEntidad.IdEntidad = 0;
                             if (listEntidad.Count == 0)
                             {
                                 error = true;
