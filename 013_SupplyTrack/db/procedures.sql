@@ -298,7 +298,7 @@ BEGIN
          c.RFC AS TaxId, m.NumeroParteCompania AS Model,
          CASE WHEN Culture LIKE 'en%' THEN COALESCE(NULLIF(m.DescParteIngles, ''), m.DescParte) ELSE m.DescParte END AS Description,
          x.ModelQuantity AS Quantity
-  FROM Factura f JOIN ST_InvoiceDischarge x ON x.IdFactura = f.IdFactura JOIN Parte m ON m.IdParte = x.IdModel
+  FROM Factura f JOIN ST_vInvoiceDischarge x ON x.IdFactura = f.IdFactura JOIN Parte m ON m.IdParte = x.IdModel
     LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = f.IdCliente
   WHERE f.IdCompania = IdCompany AND f.FechaFactura >= InitDate AND f.FechaFactura < DATE_ADD(EndDate, INTERVAL 1 DAY)
     AND (IdCustomer IS NULL OR IdCustomer <= 0 OR f.IdCliente = IdCustomer) AND (IdInvoice IS NULL OR IdInvoice <= 0 OR f.IdFactura = IdInvoice)
@@ -307,7 +307,7 @@ BEGIN
          v.FechaPago AS Date, v.NumeroParte AS Part, 'PZA' AS PMU, v.Fraccion AS HTSCode, x.PreviousQty, x.Incorporado,
          x.Scrap, x.Merma, x.PreviousQty - x.Incorporado - x.Scrap - x.Merma AS CurrentQty,
          v.ValorAduana AS CustomsValues, v.ValorComercial AS ComercialValue
-  FROM Factura f JOIN ST_InvoiceDischarge x ON x.IdFactura = f.IdFactura
+  FROM Factura f JOIN ST_vInvoiceDischarge x ON x.IdFactura = f.IdFactura
     JOIN ST_vPartidasPedimento v ON v.IdDetallePrepedimento = x.IdDetallePrepedimento
   WHERE f.IdCompania = IdCompany AND f.FechaFactura >= InitDate AND f.FechaFactura < DATE_ADD(EndDate, INTERVAL 1 DAY)
     AND (IdCustomer IS NULL OR IdCustomer <= 0 OR f.IdCliente = IdCustomer) AND (IdInvoice IS NULL OR IdInvoice <= 0 OR f.IdFactura = IdInvoice)
@@ -855,10 +855,10 @@ BEGIN
   SELECT e.NumeroEntidad AS Compania, p.PatenteAduanal AS Patente, p.NumeroPedimento AS Pedimento, p.AduanaDespacho AS Aduana,
          p.ClaveDocumento AS Clave, p.FechaPago, f.NumeroFactura AS Factura, f.NumeroParte AS Parte, f.Descripcion,
          f.Cantidad, f.CantidadDescargada, f.Cantidad - f.CantidadDescargada AS Saldo, f.UMC, f.ValorDolares
-  FROM SAT_Pedimento p JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = p.IdSATPedimento
-    JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+  FROM SAT_Pedimento p JOIN SAT_vPedimentoLinea f ON f.IdSATPedimento = p.IdSATPedimento
+    JOIN GT_ENTIDADES e ON e.IdEntidad = COALESCE(p.IdCompany, (SELECT MIN(ce.IdEntidad) FROM GT_ENTIDADES ce WHERE ce.Tipo = 'C' AND ce.RFC = p.RfcContribuyente))
   WHERE p.ClaveTipoOperacion = ImportForm
-    AND ((ReportBy = 'C' AND p.IdCompany = CompanyReport) OR (ReportBy = 'R' AND e.RFC = rfcCompany))
+    AND ((ReportBy = 'C' AND e.IdEntidad = CompanyReport) OR (ReportBy = 'R' AND e.RFC = rfcCompany))
     AND (fechaInicial IS NULL OR p.FechaPago >= fechaInicial) AND (fechaFinal IS NULL OR p.FechaPago < fechaFinal + INTERVAL 1 DAY)
   ORDER BY p.FechaPago, p.NumeroPedimento, f.NumeroParte;
 END //
@@ -877,11 +877,11 @@ BEGIN
          p.ClaveDocumento AS Clave, p.FechaPago, f.NumeroFactura AS Factura, f.FechaFactura, f.Proveedor, f.NumeroParte AS Parte,
          f.Descripcion, f.Fraccion, f.Cantidad, f.CantidadDescargada, f.Cantidad - f.CantidadDescargada AS Saldo, f.UMC,
          f.ValorDolares
-  FROM SAT_Pedimento p JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = p.IdSATPedimento
-    JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+  FROM SAT_Pedimento p JOIN SAT_vPedimentoLinea f ON f.IdSATPedimento = p.IdSATPedimento
+    JOIN GT_ENTIDADES e ON e.IdEntidad = COALESCE(p.IdCompany, (SELECT MIN(ce.IdEntidad) FROM GT_ENTIDADES ce WHERE ce.Tipo = 'C' AND ce.RFC = p.RfcContribuyente))
     LEFT JOIN GT_ClavesPedimento c ON c.Clave = p.ClaveDocumento
   WHERE p.ClaveTipoOperacion = '1'
-    AND ((idCompany IS NOT NULL AND idCompany <> -1 AND p.IdCompany = idCompany) OR ((idCompany IS NULL OR idCompany = -1) AND e.RFC = RFC))
+    AND ((idCompany IS NOT NULL AND idCompany <> -1 AND e.IdEntidad = idCompany) OR ((idCompany IS NULL OR idCompany = -1) AND e.RFC = RFC))
     AND (IdSupplier IS NULL OR IdSupplier <= 0 OR f.IdProveedor = IdSupplier) AND (IdPart IS NULL OR IdPart <= 0 OR f.IdParte = IdPart)
     AND (IdCode IS NULL OR IdCode <= 0 OR c.IdClave = IdCode) AND (HTSCode IS NULL OR f.Fraccion = HTSCode)
     AND (COALESCE(Virtual, 0) = 0 OR c.Virtual = 1)
@@ -953,10 +953,10 @@ BEGIN
          p.NumeroPedimento, p.AduanaDespacho AS Aduana, p.ClaveDocumento AS clave_pedimento, p.FechaPago,
          f.NumeroFactura, f.Proveedor, f.PaisOrigen, f.NumeroParte, f.Descripcion, f.Cantidad, f.CantidadDescargada,
          f.Cantidad - f.CantidadDescargada AS Saldo, f.UMC, f.ValorDolares
-  FROM SAT_Pedimento p JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = p.IdSATPedimento
-    JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+  FROM SAT_Pedimento p JOIN SAT_vPedimentoLinea f ON f.IdSATPedimento = p.IdSATPedimento
+    JOIN GT_ENTIDADES e ON e.IdEntidad = COALESCE(p.IdCompany, (SELECT MIN(ce.IdEntidad) FROM GT_ENTIDADES ce WHERE ce.Tipo = 'C' AND ce.RFC = p.RfcContribuyente))
   WHERE p.ClaveTipoOperacion = ImportForm
-    AND ((CompanyReport IS NOT NULL AND CompanyReport <> -1 AND p.IdCompany = CompanyReport)
+    AND ((CompanyReport IS NOT NULL AND CompanyReport <> -1 AND e.IdEntidad = CompanyReport)
          OR ((CompanyReport IS NULL OR CompanyReport = -1) AND e.RFC = rfcCompany))
     AND (fechaInicial IS NULL OR p.FechaPago >= fechaInicial) AND (fechaFinal IS NULL OR p.FechaPago < fechaFinal + INTERVAL 1 DAY)
     AND (TipoReporte IS NULL OR TipoReporte <> 'S' OR f.Cantidad > f.CantidadDescargada)

@@ -4,8 +4,12 @@
 // a report asked on screen is left in the session and shown by Pag_ScreenReport; a report asked as Excel comes out as a
 // workbook (the initial inventory report) or is handed to the report stand-in as Excel (the export report); the anual
 // report is produced from its layout's data sets; a test page opens for the user its query string names; the INEGI
-// complementary report run for exports lists the export pedimentos only.
+// complementary report run for exports lists the export pedimentos only. A cargo order's freight counts in the transport
+// dashboards; a sale invoice discharged on Pag_DischargeOnline shows in the invoice discharge report.
+using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Text.RegularExpressions;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
 using Xunit;
@@ -102,6 +106,54 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/Formas/Pag_ScreenReport.aspx");
             Assert.Contains("EXP-901", c.Html);
             Assert.Contains("6000901", c.Html);
+        }
+
+        // the location dashboard (MTY01) of February 2025: its billed freight
+        static decimal LocationFreight(SiteClient c)
+        {
+            c.Get("/WEB/Forms/Pag_TransportLocationAnalysisDashboard.aspx");
+            c.Post(new Dictionary<string, string> { { "ddlMonths", "febrero" }, { "txtYear", "2025" }, { "btnUpdate", "OK" } });
+            return decimal.Parse(Regex.Match(c.Html, "lblTotal\"[^>]*>([^<]*)<").Groups[1].Value, new CultureInfo("es-MX"));
+        }
+
+        [Fact]
+        public void ACargoOrdersFreightCountsInTheTransportDashboards()
+        {
+            var c = new SiteClient(site);
+            decimal before = LocationFreight(c);
+            string number = "CO-R26-" + DateTime.Now.Ticks % 100000000;
+            c.Get("/WEB/Forms/Pag_CargoOrder.aspx?OperationType=1");
+            c.Post(new Dictionary<string, string> { { "txtOficina", "MTY01" }, { "txtIdOficina", "1" }, { "txtNumeroOrdenCarga", number },
+                { "hdnLineaTransporte", "TR902" }, { "txtOperador", "Operador R26" }, { "txtFecha", "10/02/2025 10:00" }, { "ddlTipoFlete", "1" },
+                { "ddlTipoTransporte", "1" }, { "ddlMonedaFlete", "1901" }, { "txtCostoFlete", "12345.00" }, { "ddlCargoType", "1" },
+                { "rdlFacturarA", "C" }, { "rdlEntregarA", "A" }, { "btnAplicar", "x" } });
+            Assert.Equal(12345m, Convert.ToDecimal(Scalar("SELECT AmountFreight FROM CargoOrder WHERE CargoOrderNumber = '" + number + "'")));
+            Assert.Equal(before + 12345m, LocationFreight(c));
+        }
+
+        [Fact]
+        public void ASaleInvoiceDischargedOnlineShowsInTheInvoiceDischargeReport()
+        {
+            string number = "FV-R" + DateTime.Now.ToString("HHmmssfff");
+            Scalar("INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, FinalDestinationType) VALUES ('"
+                + number + "', 1, 2, 1, 901, '2026-03-30', 'V', 'F')");
+            long invoice = Convert.ToInt64(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = '" + number + "'"));
+            Scalar("INSERT INTO FacturaDetalle (IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES (" + invoice + ", 1, 902, 1, 70703)");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_DischargeOnline.aspx");
+            c.Post(new Dictionary<string, string> { { "FinalDestination", "rdbFinalDestinationForeign" }, { "btnSearch", "?" } });
+            string row = Regex.Match(c.Html, "id=\"([^\"]*grdDischargeInvoices_ctl\\d+)_lblInvoice(?:_\\d+)?\"[^>]*>" + invoice + "<").Groups[1].Value.Replace('_', '$');
+            c.Post(new Dictionary<string, string> { { row + "$cbDischarge", "on" }, { row + "$rblDestinyType", "F" },
+                { "ddlDischargeScenario", "602" }, { "btnDischargeScenario", "OK" } });
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT Discharged FROM Factura WHERE IdFactura = " + invoice)));
+
+            c.Get("/Formas/Reportes.aspx");
+            c.Post(new Dictionary<string, string> { { "cmbModulos", "25" } }, "cmbModulos");
+            c.Post(new Dictionary<string, string> { { "cmbReportes", "84" } }, "cmbReportes");
+            c.Post(new Dictionary<string, string> { { "rptInvoiceDischarge$txtDOFromDate", "30/03/2026" }, { "rptInvoiceDischarge$txtDOToDate", "30/03/2026" },
+                { "rblFormatos", "4" }, { "btnGenerar", "Generar" } });
+            c.Get("/Formas/Pag_ScreenReport.aspx");
+            Assert.Contains(number, c.Html);
         }
 
         [Fact]

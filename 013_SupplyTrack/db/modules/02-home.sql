@@ -68,11 +68,12 @@ INSERT IGNORE INTO CatTypeOfLoad (IdCatalog, Culture, Name, Description, TypeOfL
   (2, 'en-US', 'Less than truckload', 'Consolidated partial load', 'LTL'),
   (3, 'en-US', 'Expedited', 'Urgent service', 'EXP');
 
--- The freight operations the transport dashboards add up (TransportAccumulated, table ST_TransportAccumulated): one row
--- an operation of a carrier (an entity of type T) at a location of the company, for a purchase (P, inbound) or a sale
--- (S, outbound), on a route with an equipment and a type of load; EstimatedTotal is the quoted freight, Total the billed
--- one (Total - EstimatedTotal the overcharges); Miles, WeightKg, FuelSurcharge and Late feed the carrier's KPIs.
-CREATE TABLE IF NOT EXISTS ST_TransportAccumulated (
+-- The freight operations the transport dashboards add up (TransportAccumulated, view ST_TransportAccumulated: these rows
+-- and the freight of the cargo orders and shipments the program records, 16-cargo.sql): one row an operation of a
+-- carrier (an entity of type T) at a location of the company, for a purchase (P, inbound) or a sale (S, outbound), on
+-- a route with an equipment and a type of load; EstimatedTotal is the quoted freight, Total the billed one
+-- (Total - EstimatedTotal the overcharges); Miles, WeightKg, FuelSurcharge and Late feed the carrier's KPIs.
+CREATE TABLE IF NOT EXISTS ST_TransportOperation (
   IdTransportAccumulated INT NOT NULL PRIMARY KEY,
   IdCompany INT NOT NULL,
   Type CHAR(1) NOT NULL,
@@ -93,7 +94,7 @@ CREATE TABLE IF NOT EXISTS ST_TransportAccumulated (
 );
 -- Operations dated from the first day of the current month back (so that the dashboards' default month and year
 -- have figures; a reload dates them again): carriers 902 and 9003, locations 1 (Planta Monterrey) and 2 (Almacén Nuevo Laredo).
-INSERT INTO ST_TransportAccumulated (IdTransportAccumulated, IdCompany, Type, IdLocation, Date, IdTransportSupplier,
+INSERT INTO ST_TransportOperation (IdTransportAccumulated, IdCompany, Type, IdLocation, Date, IdTransportSupplier,
   IdLogisticRoute, LogisticRouteNumber, IdEquipment, EquipmentName, IdOperationType, EstimatedTotal, Total, Miles, WeightKg, FuelSurcharge, Late) VALUES
   (1, 1, 'P', 1, DATE_FORMAT(CURDATE(), '%Y-%m-01') + INTERVAL 1 DAY, 902, 1, 'NLD-MTY', 1, 'Caja 53', 1, 18000, 18500, 140, 20000, 900, 0),
   (2, 1, 'P', 1, DATE_FORMAT(CURDATE(), '%Y-%m-01') + INTERVAL 8 DAY, 902, 1, 'NLD-MTY', 2, 'Torton', 2, 9000, 9000, 140, 8000, 450, 1),

@@ -93,6 +93,14 @@ CREATE TABLE IF NOT EXISTS ResultNotDischarge (
   ModifiedDate DATETIME NOT NULL,
   Type CHAR(1) NULL
 );
+-- The invoices discharged and the pedimento items each took (ST_ReportInvoiceDischarge): the seed's ST_InvoiceDischarge
+-- rows and what the discharge engine left (ResultDischarge, not rolled back, of an invoice item: its part and quantity)
+CREATE OR REPLACE VIEW ST_vInvoiceDischarge AS
+  SELECT IdFactura, IdModel, ModelQuantity, IdDetallePrepedimento, PreviousQty, Incorporado, Scrap, Merma FROM ST_InvoiceDischarge
+  UNION ALL
+  SELECT fd.IdFactura, fd.IdParte, fd.CantidadUMC, r.IdInputCustomsFormDetail, r.PreviousQuantity, r.RequiredQty, r.ScrapQty, r.WasteQty
+  FROM ResultDischarge r JOIN FacturaDetalle fd ON fd.IdDetalleFactura = r.IdOutputInvoiceDetail
+  WHERE r.Rollbacked = 0 AND r.IdOutputDestruction IS NULL;
 -- the pedimento item an invoice item's not-discharged row went out with (Prepedimento: ResultNotDischargeDAL.UpdateResultNotDischarge)
 ALTER TABLE ResultNotDischarge ADD COLUMN IF NOT EXISTS IdCustomsFormDetail INT NULL;
 

@@ -234,6 +234,31 @@ ALTER TABLE CargoOrder
   ADD COLUMN IF NOT EXISTS DFCodigoPostal VARCHAR(10) NULL,
   ADD COLUMN IF NOT EXISTS DFEstado INT NOT NULL DEFAULT -1,
   ADD COLUMN IF NOT EXISTS DFPais INT NOT NULL DEFAULT -1;
+-- The freight operations the transport dashboards add up (02-home.sql): the seeded operations, each cargo order with
+-- freight (its office location, out date, carrier by number or name, equipment, cargo type and the boxes' gross weight)
+-- and each shipment's first leg with freight (the shipment's office, its date, carrier and equipment). The program keeps
+-- no quote, route, miles, fuel surcharge or lateness of them: the quote is the freight itself, the route -1 and the others 0.
+CREATE OR REPLACE VIEW ST_TransportAccumulated AS
+  SELECT IdTransportAccumulated, IdCompany, Type, IdLocation, Date, IdTransportSupplier, IdLogisticRoute, LogisticRouteNumber,
+         IdEquipment, EquipmentName, IdOperationType, EstimatedTotal, Total, Miles, WeightKg, FuelSurcharge, Late
+  FROM ST_TransportOperation
+  UNION ALL
+  SELECT -o.IdCargoOrder, o.IdCompany, IF(o.OperationType IN ('2', 'E'), 'S', 'P'), o.IdOfficeLocation, DATE(o.OutDate),
+         COALESCE((SELECT MIN(e.IdEntidad) FROM GT_ENTIDADES e WHERE e.Tipo = 'T' AND o.Carrier IN (e.NumeroEntidad, e.RazonSocial, e.NombreCorto)), -1),
+         -1, '', COALESCE(o.IdEquipment, -1), COALESCE((SELECT c.Nombre FROM GT_CATALOGOS c WHERE c.IdCatalogo = o.IdEquipment), ''),
+         o.IdCargoType, o.AmountFreight, o.AmountFreight, 0,
+         COALESCE((SELECT SUM(d.PesoBruto) FROM CargoOrderDetail d WHERE d.IdCargoOrder = o.IdCargoOrder), 0), 0, 0
+  FROM CargoOrder o
+  WHERE o.AmountFreight > 0 AND o.OutDate IS NOT NULL
+  UNION ALL
+  SELECT -1000000 - l.IdShipmentTraficoPEPO, s.IdCompany, IF(s.OperationType = 'E', 'S', 'P'), COALESCE(s.IdOfficeLocation, -1),
+         DATE(COALESCE(l.ShipmentDate, s.CreatedDate)), COALESCE(l.IdCarrier, -1), -1, '', COALESCE(q.IdEquipmentType, -1),
+         COALESCE((SELECT t.Code FROM ST_CatEquipmentType t WHERE t.IdCatalog = q.IdEquipmentType), ''), COALESCE(q.IdCargoType, -1),
+         l.AmountFreight, l.AmountFreight, 0, 0, 0, 0
+  FROM ST_ShipmentTraficoPEPO l JOIN ST_ShipmentTrafico s ON s.IdShipmentTrafico = l.IdShipmentTrafico
+    LEFT JOIN ST_ShipmentEquipment q ON q.IdShipmentEquipment = (SELECT MIN(x.IdShipmentEquipment) FROM ST_ShipmentEquipment x
+                                                                WHERE x.IdShipmentTrafico = s.IdShipmentTrafico)
+  WHERE l.AmountFreight > 0;
 -- The cargo order numbers an office gives by operation (1 import, 2 export; CargoOrderNumberPatternDAL): prefix, digits
 -- and first number
 INSERT IGNORE INTO ST_CargoOrderNumberPattern (IdCargoOrderNumberPattern, IdOfficeLocation, OperationType, Prefix, SequenceLength, InitialValue, Active) VALUES
