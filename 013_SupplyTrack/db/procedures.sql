@@ -1220,12 +1220,15 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarEntidad(IN idEntidad INT, IN numeroEntid
   IN Compania INT, IN RFC VARCHAR(20), IN idPais INT, IN isDummy TINYINT)
 BEGIN
   SELECT e.IdEntidad AS IDENTIDAD, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC,
-         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado,
+         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo,
+         COALESCE(CASE WHEN culture LIKE 'en%' THEN COALESCE(ci.Name, ci.Nombre) ELSE ci.Nombre END, e.Ciudad) AS Ciudad,
+         COALESCE(CASE WHEN culture LIKE 'en%' THEN COALESCE(es.Name, es.Nombre) ELSE es.Nombre END, e.Estado) AS Estado,
          COALESCE(CASE WHEN culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END, e.Pais) AS Pais, e.CP, e.IdPais,
          e.NumeroCorporativo, e.IdEstado, e.IdCiudad, e.Productor, e.IsDummy, e.URLLogo, e.Telefono2, e.Fax, e.Email,
          e.pgWeb1, e.pgWeb2, e.Siglas, e.CURP, e.IdGiro, e.IdDefaultLocation, e.IdDefaultInvoiceType, e.CAAT,
          e.RepresentanteLegal, e.RFCRepresentanteLegal, e.Vinculo, e.IdTimeZone, e.NEEC, e.CTPAT, e.NumeroGafeteUnico, e.EmitsCTM
   FROM GT_ENTIDADES e LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = e.IdPais
+    LEFT JOIN GT_CATALOGOS es ON es.IdCatalogo = e.IdEstado LEFT JOIN GT_CATALOGOS ci ON ci.IdCatalogo = e.IdCiudad
   WHERE (idEntidad IS NULL OR e.IdEntidad = idEntidad)
     AND (numeroEntidad IS NULL OR numeroEntidad IN ('', '%') OR e.NumeroEntidad LIKE numeroEntidad)
     AND (numeroCorporativo IS NULL OR numeroCorporativo IN ('', '%') OR e.NumeroCorporativo LIKE numeroCorporativo)

@@ -252,7 +252,7 @@ CREATE TABLE IF NOT EXISTS ST_ParteXProveedorXLinea (
   IdLine INT NOT NULL
 );
 -- Parts_Supplier.AddPartsSupplier: the numeric ISO codes of Mexico and the United States (a supplier's part's country, Pais)
-UPDATE GT_CATALOGOS SET StringVar4 = '484' WHERE IdCatalogo = 1 AND IdDominio = 1 AND StringVar4 IS NULL;
+UPDATE GT_CATALOGOS SET StringVar4 = '484' WHERE IdCatalogo = 193 AND IdDominio = 1 AND StringVar4 IS NULL;
 UPDATE GT_CATALOGOS SET StringVar4 = '840' WHERE IdCatalogo = 2 AND IdDominio = 1 AND StringVar4 IS NULL;
 -- ==== hi: ConsumptionByCountryOfOrigin.AddConsumption: a consumption order keeps the countries of origin of its model and
 -- its part (catalogue of countries), and the parts equivalent to its part (ConsumptionOrderDetailDAL), each with the day

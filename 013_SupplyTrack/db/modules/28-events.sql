@@ -2119,6 +2119,19 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nom
   (55103, 10, 55101, 'LRD', 'Laredo', 'Laredo', 'LRD', 1);
 UPDATE ST_Port SET IdCity = 55102 WHERE IdPort = 1501 AND IdCity IS NULL;
 UPDATE ST_Port SET IdCity = 55103 WHERE IdPort = 1503 AND IdCity IS NULL;
+-- The seeded states' codes as a CFDI carries them in its address (estado: SAT's c_Estado, the ISO 3166-2 code), by which
+-- InvoiceFromKentico finds a customer's state and TransactionStatus2 answers a location's state (StringVar2)
+UPDATE GT_CATALOGOS SET StringVar2 = CASE IdCatalogo WHEN 1921 THEN 'NLE' WHEN 1923 THEN 'COA' WHEN 55100 THEN 'TAM'
+  WHEN 55101 THEN 'TX' WHEN 71561 THEN 'COL' END WHERE IdDominio = 23 AND IdCatalogo IN (1921, 1923, 55100, 55101, 71561) AND StringVar2 IS NULL;
+-- The seeded locations that hold their state and city as text only take them from the catalogue, as their text gives them
+-- (Invoice_Broker.GetInvoces and TransactionStatus2 write a location's address from IdPais, IdEstado and IdCiudad); Querétaro,
+-- state and city, under Mexico
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar1, StringVar2, Activo) VALUES
+  (1924, 23, 193, 'QRO', 'Querétaro', 'Queretaro', 'QRO', 'QUE', 1), (1934, 10, 1924, 'QRO', 'Querétaro', 'Queretaro', 'QRO', NULL, 1);
+UPDATE GT_UBICACIONES u JOIN GT_CATALOGOS s ON s.IdDominio = 23 AND s.Nombre = u.Estado
+  JOIN GT_CATALOGOS c ON c.IdDominio = 10 AND c.IdCatalogoP = s.IdCatalogo AND c.Nombre = u.Ciudad
+  SET u.IdPais = COALESCE(u.IdPais, s.IdCatalogoP), u.IdEstado = s.IdCatalogo, u.IdCiudad = c.IdCatalogo
+  WHERE u.IdEstado IS NULL AND u.IdCiudad IS NULL;
 -- TR-61301's package line came in trailer TRL-61301 with the merchandise of its invoice (FAC-9001, as TR-54000's lines), so
 -- the merchandise control lists it under that invoice with its total of packages received, in the general warehouse
 INSERT IGNORE INTO ST_InvoiceMerchandiseTrafico (IdInvoiceMerchandiseTrafico, IdShipmentTrafico, IdInvoiceXShipmentTrafico,
