@@ -336,8 +336,9 @@ INSERT IGNORE INTO ST_ViasXRutaLogistica (IdRutaLogistica, Orden, IdPuerto, CP) 
 -- The pages whose saves write the action log (LogActionBLL finds the page's form by its name)
 INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (11501, 'Pag_SurchargeRate.aspx');
 -- Two freight rate tables of the seeded road route (transport supplier TRANS001, 40 ft container, US dollars), and the
--- equipment a road route takes (GT_RelacionCatalogos: equipment 10311, 10312 of transport type 3)
-INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (10311, 3), (10312, 3);
+-- equipment a road route takes (GT_RelacionCatalogos: equipment 10311, 10312 of transport type 3; the container, 10311, of
+-- sea transport, 4, too)
+INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (10311, 3), (10312, 3), (10311, 4);
 INSERT IGNORE INTO GT_Tabulador (IdTabulador, NumReferencia, IdEntidad, IdProveedorTransporte, IdRutaLogistica, IdEquipo,
   IdTipoTransporte, IdMoneda, TiempoTransito, UMTiempo, MontoMinimo, TipoRango, Fecha, Activo, Valida, CreadoPor,
   IdTipoCarga, IdServicio, IdUC, IdTipoRuta, IdContrato) VALUES
