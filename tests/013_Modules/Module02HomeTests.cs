@@ -1,7 +1,8 @@
 // Module 02 (home, dashboards, content and help) through the running site: a content typed into Pag_EditContent's
 // editor is stored and shows on the welcome page; searching a content that does not exist gives the page's own
 // message; the transport location dashboard adds up the seeded operations of the current month; in the global
-// transportation dashboard, a type of load's slice pressed lists that type's locations.
+// transportation dashboard, a type of load's slice pressed lists that type's locations; the stock a partner loads by
+// InventoryLevel shows on the inventory dashboard.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -101,6 +102,36 @@ namespace SupplyTrack.Tests.Modules
             string locations = Regex.Match(c.Html, "<ul title=\"SerieLocation\">.*?</ul>", RegexOptions.Singleline).Value;
             Assert.Contains("MTY01: 9000<", locations);
             Assert.Contains(": 5200<", locations);
+        }
+
+        [Fact]
+        public void TheInventoryDashboardShowsTheStockAPartnerLoaded()
+        {
+            // InventoryLevel keeps the stock of P55200-BRIDA (55200) of PROV001 (9001) at MTY01 in ST_Inventory, which the dashboard shows
+            const string row = "FROM ST_Inventory WHERE IdLocation = 1 AND IdPart = 55200 AND IdSupplier = 9001";
+            Scalar("DELETE h FROM ST_InventoryHistoricalMovement h JOIN ST_Inventory i ON i.IdInventory = h.IdInventory WHERE i.IdLocation = 1 AND i.IdPart = 55200 AND i.IdSupplier = 9001; DELETE " + row);
+            try
+            {
+                const string ns = "urn:brimelor:MLD.WS.InventoryLevel";
+                var client = new WebClient();
+                client.Headers["Content-Type"] = "text/xml; charset=utf-8";
+                client.Headers["SOAPAction"] = "\"" + ns + "/UpdateInventoryLevel\"";
+                string answer = client.UploadString(site.BaseUrl + "/Servicios/InventoryLevel.asmx", "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope "
+                    + "xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><UpdateInventoryLevel xmlns=\"" + ns + "\"><xmlDoc><Root xmlns=\"\"><Inventories><Inventory>"
+                    + "<Type>PART</Type><CompanyNumber>ST001</CompanyNumber><LocationNumber>MTY01</LocationNumber><WarehouseNumber>Almacen general</WarehouseNumber>"
+                    + "<PartModelNumber>P55200-BRIDA</PartModelNumber><SupplierCustomerNumber>PROV001</SupplierCustomerNumber><CUM>KG</CUM><Stock>345.75</Stock><Log/>"
+                    + "</Inventory></Inventories></Root></xmlDoc><login>admin</login><password>C063C70BEB61708E9C54129EC4ED0762BDCA34B9</password><mails></mails>"
+                    + "</UpdateInventoryLevel></soap:Body></soap:Envelope>");
+                Assert.Contains("<Result>OK</Result>", answer);
+
+                var c = new SiteClient(site);
+                c.Get("/WEB/Forms/Pag_InventoryDashboard.aspx?fullscreen=1&IsPart=True&IdSupplierCustomer=9001&IdPartModel=55200&IdEntity=1");
+                Assert.Matches(">MTY01</a>\\s*</td><td>[^<]*</td><td>345.750</td><td>KG</td>", c.Html);
+            }
+            finally
+            {
+                Scalar("DELETE h FROM ST_InventoryHistoricalMovement h JOIN ST_Inventory i ON i.IdInventory = h.IdInventory WHERE i.IdLocation = 1 AND i.IdPart = 55200 AND i.IdSupplier = 9001; DELETE " + row);
+            }
         }
     }
 }

@@ -64,6 +64,8 @@ namespace SupplyTrack.Objects
         public string PartModelDescription { get; set; }
         public decimal ShippedQuantity { get; set; }
         public string UMC { get; set; }
+        public string YMSLocation { get; set; }
+        public string EquipmentNumber { get; set; }
         public string ReceptionNumber { get; set; }
         public DateTime? ReceptionDate { get; set; }
         /// <summary>The code (under its parents') of the storage place that holds the line's stock (Pag_WMSRelocation's current WMS location).</summary>

@@ -121,7 +121,7 @@ CREATE TABLE IF NOT EXISTS ST_YMSReceptionDetail (
 INSERT IGNORE INTO ST_CatGuardHouse (IdCatalog, IdLocation, Descripcion, Description) VALUES
   (11701, 11701, 'Caseta norte', 'North guard house'), (11702, 11701, 'Caseta sur', 'South guard house');
 INSERT IGNORE INTO ST_YMSLocation (IdYMSLocation, IdLocation, Code, Description) VALUES
-  (11701, 11701, 'A-01', 'Andén 1'), (11702, 11701, 'A-02', 'Andén 2');
+  (11703, 11701, 'A-01', 'Andén 1'), (11702, 11701, 'A-02', 'Andén 2');
 -- Two yard receptions at PATIO01
 INSERT IGNORE INTO YMSReception (IdYMSReception, IdCompany, Date, IdLocation, Login, DriverName, Receiver, IdCatGuardHouse, Remarks) VALUES
   (11701, 1, '2026-12-01 09:00:00', 11701, 'admin', 'Juan Pérez', 'Vigilante 1', 11701, 'Caja de materia prima'),
