@@ -66,15 +66,15 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("CAJA-53-119", c.Html);
             c.Post(new Dictionary<string, string> {
                 { "txtDriverName", "Chofer T17B" }, { "txtReceivedData", "Vigilante T17B" }, { "cmbGuardHouse", "11701" },
-                { "ddlTypeTransport", "2" }, { "txtTransportIdentifier", "TRK-T17B" }, { "ddlYMSLocation", "11701" }, { "btnApply", "Apply" } });
+                { "ddlTypeTransport", "2" }, { "txtTransportIdentifier", "TRK-T17B" }, { "ddlYMSLocation", "11703" }, { "btnApply", "Apply" } });
             object id = Scalar("SELECT d.IdYMSReception FROM ST_YMSReceptionDetail d JOIN YMSReception r ON r.IdYMSReception = d.IdYMSReception"
-                + " WHERE d.IdPackingList = 11703 AND d.IdYMSLocation = 11701 AND r.IdLocation = 11701 AND r.Receiver = 'Vigilante T17B'");
+                + " WHERE d.IdPackingList = 11703 AND d.IdYMSLocation = 11703 AND r.IdLocation = 11701 AND r.Receiver = 'Vigilante T17B'");
             Assert.NotNull(id);
 
             var s = new SiteClient(site);
             s.Get("/WEB/Forms/Pag_SearchYMSReception.aspx");
             s.Post(new Dictionary<string, string> { { "txtLocationNumber", "PATIO01" }, { "btnValidateLocation", "Validate" } });
-            s.Post(new Dictionary<string, string> { { "cmbYMSLocation", "11701" }, { "txtEquipmentNumber", "CAJA-53-119" }, { "btnSearch", "Search" } });
+            s.Post(new Dictionary<string, string> { { "cmbYMSLocation", "11703" }, { "txtEquipmentNumber", "CAJA-53-119" }, { "btnSearch", "Search" } });
             Assert.Contains(">" + id + "<", s.Html);
         }
 
