@@ -106,8 +106,7 @@ INSERT INTO ST_TransportOperation (IdTransportAccumulated, IdCompany, Type, IdLo
   (8, 1, 'P', 1, DATE_FORMAT(CURDATE(), '%Y-%m-01') - INTERVAL 2 MONTH + INTERVAL 6 DAY, 902, 1, 'NLD-MTY', 2, 'Torton', 2, 9000, 9400, 140, 7000, 450, 0)
 ON DUPLICATE KEY UPDATE Date = VALUES(Date), EstimatedTotal = VALUES(EstimatedTotal), Total = VALUES(Total);
 
--- The stock the inventory dashboard shows (InventoryDashboardDAL): one row a quantity of a part (IdPartModel, Parte) of
--- a supplier or customer (IdSupplierCustomer, an entity) at a location (GT_UBICACIONES) in a WMS status.
+-- The WMS statuses by which the inventory dashboard (InventoryDashboardDAL) shows a location's stock (ST_Inventory).
 CREATE TABLE IF NOT EXISTS ST_InventoryStatusWMS (
   IdStatusWMS INT NOT NULL,
   Culture VARCHAR(10) NOT NULL,
@@ -117,24 +116,6 @@ CREATE TABLE IF NOT EXISTS ST_InventoryStatusWMS (
 INSERT IGNORE INTO ST_InventoryStatusWMS (IdStatusWMS, Culture, Name) VALUES
   (1, 'es-MX', 'Disponible'), (2, 'es-MX', 'En inspección'), (3, 'es-MX', 'Reservado'),
   (1, 'en-US', 'Available'), (2, 'en-US', 'In inspection'), (3, 'en-US', 'Reserved');
-CREATE TABLE IF NOT EXISTS ST_InventoryStock (
-  IdInventory INT NOT NULL PRIMARY KEY,
-  IdCompany INT NOT NULL,
-  IdLocation INT NOT NULL,
-  IdPartModel INT NOT NULL,
-  IdSupplierCustomer INT NOT NULL,
-  IdStatusWMS INT NOT NULL,
-  Stock DECIMAL(18,3) NOT NULL,
-  CUM VARCHAR(10) NOT NULL
-);
--- Part PN-1001 (9001) of supplier PROV001 (9001) at the company's locations MTY01, NLD01 and PLANTA01
-INSERT IGNORE INTO ST_InventoryStock (IdInventory, IdCompany, IdLocation, IdPartModel, IdSupplierCustomer, IdStatusWMS, Stock, CUM) VALUES
-  (1, 1, 1, 9001, 9001, 1, 1200, 'KG'),
-  (2, 1, 1, 9001, 9001, 2, 300, 'KG'),
-  (3, 1, 2, 9001, 9001, 1, 450, 'KG'),
-  (4, 1, 2, 9001, 9001, 3, 50, 'KG'),
-  (5, 1, 9003, 9001, 9001, 1, 800, 'KG'),
-  (6, 1, 1, 9002, 9002, 1, 2000, 'PZA');
 
 -- How many shipments Pag_Dashboard's list shows at a time (NumItemsDashboard; its + shows as many more)
 INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES

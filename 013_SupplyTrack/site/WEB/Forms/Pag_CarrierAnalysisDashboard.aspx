@@ -17,7 +17,7 @@
     </ContentTemplate></asp:UpdatePanel>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Months %>" /> <asp:DropDownList ID="ddlMonths" runat="server" AppendDataBoundItems="true"><asp:ListItem Value="" /></asp:DropDownList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Year %>" /> <asp:TextBox ID="txtYear" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvYear" runat="server" ControlToValidate="txtYear" Text="*" /> <asp:RegularExpressionValidator ID="revYear" runat="server" ControlToValidate="txtYear" ValidationExpression="\d{4}" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvYear" runat="server" ControlToValidate="txtYear" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OperationType %>" /> <asp:RadioButtonList ID="rblOperationType" runat="server" AppendDataBoundItems="true" DataTextField="Name" DataValueField="IdCatalog" RepeatDirection="Horizontal">
         <asp:ListItem Value="-1" Selected="True" Text="<%$ Resources:SupplyTrack, All %>" />
     </asp:RadioButtonList>
