@@ -18,7 +18,8 @@ namespace SupplyTrack.DAL
 
         public IList<PedimentoUSA> SelectPedimentosbyDODAId(int idDODA)
         {
-            return Map.QueryForList<PedimentoUSA>("SelectPedimentosbyDODAId", idDODA);
+            return Map.QueryForList<PedimentoUSA>("SelectPedimentosbyDODAId", new System.Collections.Hashtable
+                { { "IdDODA", idDODA }, { "Culture", System.Threading.Thread.CurrentThread.CurrentUICulture.Name } });
         }
     }
 }

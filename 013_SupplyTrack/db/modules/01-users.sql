@@ -411,13 +411,34 @@ BEGIN
 END //
 
 -- ObservacionesNoAutorizado (clsPrepedimento.ConsultarAuditoriaPrepedimento): a prepedimento's observations, each
--- followed by its justifications (padres: the observations only, the fields to reject)
+-- followed by its justifications (padres: the pedimento's fields to reject, each with its observation, if any, and an
+-- empty IdAuditoria for a new one)
 CREATE OR REPLACE PROCEDURE GT_ConsultarAuditoriaPrepedimento(IN idPrepedimento INT, IN culture VARCHAR(10), IN padres TINYINT)
 BEGIN
-  SELECT a.IdAuditoria, a.IdAuditoriaPadre, a.Campo, a.Campo AS NombreCampo, a.Fecha, a.Login AS Usuario, a.Observaciones, a.Estatus
-  FROM GT_AuditoriaPrepedimento a
-  WHERE a.IdPrepedimento = idPrepedimento AND (padres IS NULL OR padres = 0 OR a.IdAuditoriaPadre IS NULL)
-  ORDER BY COALESCE(a.IdAuditoriaPadre, a.IdAuditoria), a.IdAuditoria;
+  IF padres = 1 THEN
+    SELECT a.IdAuditoria, NULL AS IdAuditoriaPadre, f.Campo, IF(culture LIKE 'en%', f.Name, f.Nombre) AS NombreCampo, a.Fecha,
+           a.Login AS Usuario, a.Observaciones, a.Estatus
+    FROM (SELECT 1 AS Orden, 'NumeroPedimento' AS Campo, 'Número de pedimento' AS Nombre, 'Pedimento number' AS Name
+          UNION ALL SELECT 2, 'TipoOperacion', 'Tipo de operación', 'Operation type'
+          UNION ALL SELECT 3, 'IdClavePedimento', 'Clave de pedimento', 'Pedimento key'
+          UNION ALL SELECT 4, 'IdRegimen', 'Régimen', 'Regime'
+          UNION ALL SELECT 5, 'IdAduanaDespacho', 'Aduana de despacho', 'Customs office'
+          UNION ALL SELECT 6, 'IdPatente', 'Patente', 'Patent'
+          UNION ALL SELECT 7, 'FechaEntrada', 'Fecha de entrada', 'Entry date'
+          UNION ALL SELECT 8, 'FechaPago', 'Fecha de pago', 'Payment date'
+          UNION ALL SELECT 9, 'TipoCambio', 'Tipo de cambio', 'Exchange rate'
+          UNION ALL SELECT 10, 'PesoBruto', 'Peso bruto', 'Gross weight'
+          UNION ALL SELECT 11, 'Bultos', 'Bultos', 'Packages'
+          UNION ALL SELECT 12, 'ValorComercial', 'Valor comercial', 'Commercial value'
+          UNION ALL SELECT 13, 'ValorAduana', 'Valor en aduana', 'Customs value') f
+      LEFT JOIN GT_AuditoriaPrepedimento a ON a.IdPrepedimento = idPrepedimento AND a.IdAuditoriaPadre IS NULL AND a.Campo = f.Campo
+    ORDER BY f.Orden, a.IdAuditoria;
+  ELSE
+    SELECT a.IdAuditoria, a.IdAuditoriaPadre, a.Campo, a.Campo AS NombreCampo, a.Fecha, a.Login AS Usuario, a.Observaciones, a.Estatus
+    FROM GT_AuditoriaPrepedimento a
+    WHERE a.IdPrepedimento = idPrepedimento
+    ORDER BY COALESCE(a.IdAuditoriaPadre, a.IdAuditoria), a.IdAuditoria;
+  END IF;
 END //
 -- Prepedimento's audit report (clsPrepedimento.ST_Auditoria_Pedimentos, an Excel of AuditoriaPedimentos.rdlc): the
 -- pedimento's audit observations and their answers

@@ -939,7 +939,7 @@ INSERT IGNORE INTO GT_Annexe (IdAnnexe, Type, Nombre, Name) VALUES
   (10301, 'S', 'Servicios aduanales', 'Customs services'), (10302, 'S', 'Fletes', 'Freight');
 
 -- What the link of an invoice to a pedimento records beside the two ids (Pop_LinkInvoicePedimento): customs office,
--- patent, regime, carrier, remittance, transport id and seals
+-- patent, regime, carrier, remittance, transport id, seals and customs broker
 ALTER TABLE FacturaXPedimento
   ADD COLUMN IF NOT EXISTS IdAduana INT NULL,
   ADD COLUMN IF NOT EXISTS IdPatente INT NULL,
@@ -948,7 +948,8 @@ ALTER TABLE FacturaXPedimento
   ADD COLUMN IF NOT EXISTS IdTransportista INT NULL,
   ADD COLUMN IF NOT EXISTS Remesa INT NULL,
   ADD COLUMN IF NOT EXISTS IdentificadorTransporte VARCHAR(50) NULL,
-  ADD COLUMN IF NOT EXISTS Seals VARCHAR(200) NULL;
+  ADD COLUMN IF NOT EXISTS Seals VARCHAR(200) NULL,
+  ADD COLUMN IF NOT EXISTS AAduanal VARCHAR(150) NULL;
 
 -- Containers (of a DODA, remittance, shipping notice, partial shipment, cargo release or invoice's link to a
 -- pedimento) and their seals (ContainerDAL), as Pop_LinkInvoicePedimento records them for an invoice

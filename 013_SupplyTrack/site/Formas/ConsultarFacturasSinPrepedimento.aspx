@@ -13,7 +13,7 @@
     <asp:DataGrid ID="grdFacturas" runat="server" AutoGenerateColumns="false" DataKeyField="IdFactura" OnItemDataBound="grdFacturas_ItemDataBound" OnSelectedIndexChanged="grdFacturas_SelectedIndexChanged">
         <Columns>
             <asp:BoundColumn DataField="NumeroFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
-            <asp:BoundColumn DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:dd/MM/yyyy}" />
+            <asp:BoundColumn DataField="FechaFactura" HeaderText="<%$ Resources:SupplyTrack, InvoiceDate %>" DataFormatString="{0:d}" />
             <asp:BoundColumn DataField="Entidad" HeaderText="<%$ Resources:SupplyTrack, Entity %>" />
             <asp:BoundColumn DataField="Trafico" HeaderText="<%$ Resources:SupplyTrack, Trafico %>" />
             <asp:TemplateColumn HeaderText="<%$ Resources:SupplyTrack, COVE %>"><ItemTemplate>

@@ -14,7 +14,7 @@
             <input type="text" id="txtReference" runat="server" />
             <asp:Image ID="Image3" runat="server" />
             <asp:Label ID="LabelNota" runat="server" />
-            <asp:Label ID="lblInvalidRFC" runat="server" Visible="false" />
+            <asp:Label ID="lblInvalidRFC" runat="server" Visible="false" Text="<%$ Resources:SupplyTrack, LoadGloasaDataStageFailedRFC %>" />
             <asp:Label ID="FechaCarga" runat="server" />
             <asp:Label ID="LabelFecha" runat="server" />
             <input type="file" id="fileGLOSA" multiple="multiple" />
@@ -49,7 +49,7 @@
 <script type="text/javascript">
 // Upload: the load typed is registered (insertLoad, which answers its IdFile or why it is refused), then each file picked
 // is posted to this page with the load's IdFile in the header and its name (NAME_501.txt, ...) in the field "name", one
-// after another; then ?Done=1&IdFile= closes the load and shows its summary.
+// after another; then ?Done=1&IdFile= closes the load and shows its summary (or that the file's RFC is not the company's).
 function UploadGLOSA() {
     var files = document.getElementById('fileGLOSA').files, name = stControl('txtReference').value.trim();
     if (name == '' || files.length == 0) return;
@@ -61,7 +61,15 @@ function UploadGLOSA() {
         if (register.status != 200) { stControl('lblErrorMessage').innerHTML = answer.Message; return; }
         var idFile = answer.d, i = 0;
         var next = function () {
-            if (i == files.length) { location.href = location.pathname + '?Done=1&IdFile=' + idFile; return; }
+            if (i == files.length) {
+                // the load's IdFile in the header once more (a file refused for its RFC is notified with it), then Done
+                var done = new XMLHttpRequest();
+                done.open('GET', location.pathname, true);
+                done.setRequestHeader('IdFile', idFile);
+                done.onload = function () { location.href = location.pathname + '?Done=1&IdFile=' + idFile; };
+                done.send();
+                return;
+            }
             var form = new FormData(), post = new XMLHttpRequest();
             form.append('name', files[i].name);
             form.append('chunk', '0');
