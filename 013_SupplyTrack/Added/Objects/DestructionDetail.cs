@@ -12,6 +12,7 @@ namespace SupplyTrack.Objects
         public int IdDestructionDetail { get; set; } = -1;
         public int IdInvoice { get; set; } = -1;
         public int Number { get; set; }
+        public string NumeroFactura { get; set; }
         public decimal Quantity { get; set; }
     }
 }

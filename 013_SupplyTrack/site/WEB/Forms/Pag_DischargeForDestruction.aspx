@@ -28,11 +28,11 @@
             <asp:BoundField DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" ReadOnly="true" />
             <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Invoice %>">
                 <ItemTemplate>
-                    <asp:LinkButton ID="lkbInvoiceNumber" runat="server" Text='<%# Eval("IdInvoice") %>' />
+                    <asp:LinkButton ID="lkbInvoiceNumber" runat="server" Text='<%# Eval("NumeroFactura") %>' />
                     <asp:HiddenField ID="hdIdInvoice" runat="server" Value='<%# Eval("IdInvoice") %>' />
                     <asp:Label ID="lblIdDestructionDetail" runat="server" Text='<%# Eval("IdDestructionDetail") %>' Visible="false" />
                 </ItemTemplate>
-                <EditItemTemplate><uc:SupplyTrackAutoCompleteInvoices ID="autoInvoice" runat="server" WebServiceType="PurchaseInvoice" /></EditItemTemplate>
+                <EditItemTemplate><uc:SupplyTrackAutoCompleteInvoices ID="autoInvoice" runat="server" WebServiceType="SaleInvoice" /></EditItemTemplate>
             </asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblFechaFactura" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblQuantity" runat="server" /></ItemTemplate></asp:TemplateField>

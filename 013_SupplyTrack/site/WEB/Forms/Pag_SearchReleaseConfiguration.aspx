@@ -27,11 +27,11 @@
     <asp:GridView ID="grdReleaseConfigurations" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataSource='<%# SearchResults %>' DataKeyNames="IdReleaseConfiguration" OnDataBound="grdReleaseConfigurations_DataBound" OnPageIndexChanging="grdReleaseConfigurations_PageIndexChanging">
         <Columns>
             <asp:HyperLinkField HeaderText="<%$ Resources:SupplyTrack, Number %>" DataTextField="IdReleaseConfiguration" DataNavigateUrlFields="IdReleaseConfiguration,Type" DataNavigateUrlFormatString="Pop_ReleaseConfiguration.aspx?Id={0}&amp;Type={1}" />
-            <asp:BoundField Visible="false" DataField="IdSupplierLocation" />
-            <asp:BoundField Visible="false" DataField="IdCustomerLocation" />
-            <asp:BoundField Visible="false" DataField="IdOriginLocation" />
-            <asp:BoundField Visible="false" DataField="IdDestinationLocation" />
-            <asp:BoundField Visible="false" DataField="IdPartModel" />
+            <asp:BoundField DataField="Supplier" HeaderText="<%$ Resources:SupplyTrack, SupplierLocation %>" />
+            <asp:BoundField DataField="Customer" HeaderText="<%$ Resources:SupplyTrack, CustomerLocation %>" />
+            <asp:BoundField DataField="Origin" HeaderText="<%$ Resources:SupplyTrack, OriginLocation %>" />
+            <asp:BoundField DataField="Destination" HeaderText="<%$ Resources:SupplyTrack, DestinationLocation %>" />
+            <asp:BoundField DataField="PartModelNumberDescription" />
             <asp:BoundField DataField="InitialDate" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="FinalDate" HeaderText="<%$ Resources:SupplyTrack, FinalDate %>" DataFormatString="{0:d}" />
             <asp:BoundField DataField="NumberFirmEvents" HeaderText="<%$ Resources:SupplyTrack, NumberFirmEvents %>" />

@@ -9,7 +9,7 @@
         <tr><td colspan="2"><asp:Label ID="LblMessages" runat="server" /></td></tr>
         <tr><td><asp:FileUpload ID="FileUpload1" runat="server" />
             <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="FileUpload1" /></td>
-            <td><asp:Label ID="Label4" runat="server" /></td></tr>
+            <td><asp:Label ID="Label4" runat="server" Text="<%$ Resources:SupplyTrack, SignImageLimits %>" /></td></tr>
     </table>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lerror" runat="server" />
