@@ -330,7 +330,7 @@ INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Gu
   (9001, 1, 'BL-9001', 'Terrestre', 9003, '2026-01-16', 1),
   (9002, 1, 'BL-9002', 'Terrestre', 9003, '2026-02-11', 1);
 INSERT IGNORE INTO CatIncoterm (IdCatalog, Name, Description, Active) VALUES
-  (1, 'EXW', 'Ex Works', 1), (27542, 'FCA', 'Free Carrier', 1), (3, 'DAP', 'Delivered At Place', 1);
+  (1, 'EXW', 'Ex Works', 1), (27542, 'FCA', 'Free Carrier', 1), (27547, 'DAP', 'Delivered At Place', 1);
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo) VALUES
   (9001, 1, 'OC-9001', 'P', 9001, NULL, 1, '2026-01-05', 1, 1),
   (9002, 1, 'OC-9002', 'P', 9002, NULL, 27542, '2026-02-01', 1, 1);

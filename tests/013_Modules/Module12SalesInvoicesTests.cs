@@ -250,6 +250,30 @@ namespace SupplyTrack.Tests.Modules
             Assert.Matches("ISR[\\s\\S]*41\\.25[\\s\\S]*IVA[\\s\\S]*18\\.6", c.Html);
         }
 
+        // an incoterm added on Pop_AddIncoterms is offered on Pag_AddSaleInvoice under the id the incoterm catalogue (domain 8,
+        // which the sales invoice service and the orders load read) gives it, as EXW is
+        [Fact]
+        public void AnIncotermAddedIsOfferedOnTheSaleInvoiceUnderItsCatalogueId()
+        {
+            const string clean = "DELETE FROM CatIncoterm WHERE Name = 'H6Z'; DELETE FROM GT_CATALOGOS WHERE IdDominio = 8 AND Codigo = 'H6Z'";
+            Scalar(clean);
+            try
+            {
+                var c = new SiteClient(site);
+                c.Get("/WEB/Forms/Pop_AddIncoterms.aspx?controlClientId=x");
+                c.Post(new Dictionary<string, string> { { "grdIncoterms", "insert|Name=H6Z&Description=Incoterm%20H6" } });
+                var id = Scalar("SELECT IdCatalogo FROM GT_CATALOGOS WHERE IdDominio = 8 AND Codigo = 'H6Z'");
+                var exw = Scalar("SELECT IdCatalogo FROM GT_CATALOGOS WHERE IdDominio = 8 AND Codigo = 'EXW'");
+                c.Get("/WEB/Forms/Pag_AddSaleInvoice.aspx");
+                Assert.Contains("<option value=\"" + id + "\">H6Z</option>", c.Html);
+                Assert.Contains("<option value=\"" + exw + "\">EXW</option>", c.Html);
+            }
+            finally
+            {
+                Scalar(clean);
+            }
+        }
+
         // a catalogue finder given no culture reads the user's: the payment terms read English for an English user
         [Fact]
         public void TheSaleInvoiceSearchListsThePaymentTermsInTheUsersLanguage()

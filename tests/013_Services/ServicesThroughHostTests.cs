@@ -298,6 +298,31 @@ namespace SupplyTrack.Tests.Services
             }
         }
 
+        // a part (not a model) sent as a bill of materials' component is found and its element stored under the model
+        [Fact]
+        public void ABillOfMaterialsComponentThatIsAPartIsStored()
+        {
+            const string clean = "DELETE m FROM MaterialStructure m JOIN Parte p ON p.IdParte = m.IdPartModelParent WHERE p.NumeroParteCompania = 'H6T-MOD-24';"
+                + " DELETE FROM Parte WHERE NumeroParteCompania IN ('H6T-MOD-24', 'H6T-RES-24')";
+            Scalar(clean);
+            try
+            {
+                Scalar("INSERT INTO Parte (IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES (1, 'H6T-MOD-24', 'M', 'Modelo H6', 1), (1, 'H6T-RES-24', 'P', 'Resorte H6', 1)");
+                const string ns = "urn:brimelor:MLD.WS.DataTransfer";
+                string answer = Soap("/Servicios/BillOfMaterials.asmx", "urn:brimelor:MLD.WS",
+                    "<xmlDoc xmlns=\"" + ns + "\"><Root xmlns=\"\"><BomProcess><MaterialStructure IdCompany=\"MTY01\" IdProduct=\"H6T-MOD-24\" IdPart=\"H6T-RES-24\""
+                    + " MaterialType=\"P\" BaseQty=\"1\" RequiredQty=\"4\" ScrapQty=\"0\" Item=\"10\" InheritedItem=\"10\" Start_Date=\"2026-12-01\" End_Date=\"0000-00-00\" DeleteIndicator=\"\"/>"
+                    + "</BomProcess></Root></xmlDoc><login xmlns=\"" + ns + "\">admin</login><password xmlns=\"" + ns + "\">" + Hash + "</password><mails xmlns=\"" + ns + "\"></mails>");
+                Assert.DoesNotContain("<LogText>", answer);
+                Assert.Equal(4m, Convert.ToDecimal(Scalar("SELECT m.RequiredQty FROM MaterialStructure m JOIN Parte pp ON pp.IdParte = m.IdPartModelParent"
+                    + " JOIN Parte p ON p.IdParte = m.IdPartModel WHERE pp.NumeroParteCompania = 'H6T-MOD-24' AND p.NumeroParteCompania = 'H6T-RES-24' AND m.Item = 10")));
+            }
+            finally
+            {
+                Scalar(clean);
+            }
+        }
+
         [Fact]
         public void TheBarcodeHandlerDrawsTheCodeAndTheImageHandlerGivesItBack()
         {

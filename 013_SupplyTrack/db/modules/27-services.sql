@@ -276,8 +276,9 @@ ALTER TABLE ST_PackageSettings ADD COLUMN IF NOT EXISTS IdUseType INT NULL, ADD 
 -- demo company's purchase orders deliver to PLANTA01: set at the end of the last module file, after every order is
 -- loaded); the supplier location numbered as its supplier, which the service reads a release's events' supplier by
 ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS IdUbicacion INT NULL;
-INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Activo) VALUES
-  (5201, 9001, 'PROV001', 'Planta Aceros del Norte (liberaciones)', 1), (5202, 9002, 'PROV002', 'Bodega Plásticos Industriales (liberaciones)', 1);
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, IdEstado, IdCiudad, Activo) VALUES
+  (5201, 9001, 'PROV001', 'Planta Aceros del Norte (liberaciones)', 'Av. Acero 10', 'Monterrey', 'Nuevo León', '64000', 193, 1921, 1931, 1),
+  (5202, 9002, 'PROV002', 'Bodega Plásticos Industriales (liberaciones)', 'Calle Resina 22', 'Saltillo', 'Coahuila', '25000', 193, 1923, 1933, 1);
 -- ==== hi: InventoryEngineSynchronization.ashx (ExternalApplicationDAL.SelectExternalApplicationXEntity): the entities each
 -- external application may synchronize, known to the engine's clients by the entity's guid (the demo company's for both
 -- demo applications)
@@ -347,7 +348,7 @@ INSERT INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripci
   (27541, 7, '30', '30 días', '30 days', '30 días', '30 days', '30', 1)
 ON DUPLICATE KEY UPDATE Descripcion = VALUES(Descripcion), Description = VALUES(Description), StringVar1 = VALUES(StringVar1);
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
-  (27542, 8, 'FCA', 'FCA', 'FCA', NULL, 1), (27546, 8, 'EXW', 'EXW', 'EXW', NULL, 1), (27547, 8, 'DAP', 'DAP', 'DAP', NULL, 1),
+  (27542, 8, 'FCA', 'FCA', 'FCA', NULL, 1), (1, 8, 'EXW', 'EXW', 'EXW', NULL, 1), (27547, 8, 'DAP', 'DAP', 'DAP', NULL, 1),
   (27543, 69, 'C', 'FACTURA', 'INVOICE', 'C', 1), (27544, 69, 'R', 'NOTA DE CREDITO', 'CREDIT MEMO', 'R', 1);
 INSERT IGNORE INTO CatIncoterm (IdCatalog, Name, Description, Active) VALUES (27542, 'FCA', 'Free Carrier', 1);
 INSERT IGNORE INTO GT_PaymentCondition (IdPaymentCondition, Nombre, Name, Descripcion, Description, RequiredQuantity, IdPeriod) VALUES
