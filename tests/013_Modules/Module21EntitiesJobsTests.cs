@@ -148,8 +148,8 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "TextBoxInsuranceNumber", "POL-G-T21" }, { "TextBoxInsuranceDescription", "Poliza global T21" },
                 { "TextBoxDateFrom", "01/01/2029" }, { "TextBoxDateTo", "31/12/2029" }, { "rdlAmountType", "P" }, { "TextBoxAmount", "0.5" },
                 { "rblMaterialsInvoiceNationality", "E" }, { "rblMaterialsInvoiceType", "S" }, { "ddlCoverage", "false" },
-                { "cklIncoterms$0", "3" }, { "cklIncoterms$2", "27542" }, { "btnApply", "x" } });
-            Assert.Equal("3,27542", Scalar("SELECT GROUP_CONCAT(x.IdIncoterm ORDER BY x.IdIncoterm) FROM ST_IncotermXInsurance x" +
+                { "cklIncoterms$0", "27547" }, { "cklIncoterms$2", "27542" }, { "btnApply", "x" } });
+            Assert.Equal("27542,27547", Scalar("SELECT GROUP_CONCAT(x.IdIncoterm ORDER BY x.IdIncoterm) FROM ST_IncotermXInsurance x" +
                 " JOIN ST_Insurance i ON i.IdInsurance = x.IdInsurance WHERE i.InsuranceNumber = 'POL-G-T21' AND i.InsuranceType = 'G'"));
             Scalar("DELETE x FROM ST_IncotermXInsurance x JOIN ST_Insurance i ON i.IdInsurance = x.IdInsurance WHERE i.InsuranceNumber = 'POL-G-T21'");
             Scalar("DELETE FROM ST_Insurance WHERE InsuranceNumber = 'POL-G-T21'");
