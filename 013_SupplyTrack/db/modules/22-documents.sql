@@ -681,19 +681,19 @@ BEGIN
   SELECT t.IdCartaInstrucciones, t.Numero, t.FechaInstruccion, t.EntidadUbicacion, t.Tipo, t.Elaboro, t.Ubicacion,
          t.IdInstruccion, t.Instruccion, t.Estatus
   FROM tmpCI t WHERE t.Recibida = 1 ORDER BY t.IdCartaInstrucciones, t.NumeroInstruccion;
-  CALL GT_AvancesDeInstrucciones(1);
+  CALL GT_AvancesDeInstrucciones(1, Culture);
   SELECT t.IdCartaInstrucciones, t.Numero, t.FechaInstruccion, t.EntidadUbicacion, t.Tipo, t.Elaboro, t.Ubicacion,
          t.IdInstruccion, t.Instruccion, t.Estatus
   FROM tmpCI t WHERE t.LoginElaboro = Login ORDER BY t.IdCartaInstrucciones, t.NumeroInstruccion;
-  CALL GT_AvancesDeInstrucciones(0);
+  CALL GT_AvancesDeInstrucciones(0, Culture);
   DROP TEMPORARY TABLE tmpCI;
 END //
 -- the progress of the instructions in tmpCI (received ones, or those the user made): Referencia is what the search's
 -- links show (an order's and invoice's number end in 1, a purchase; a transport document's ends in ",its transport type";
 -- a reception at a location, RU, is a warehouse reception by its number)
-CREATE OR REPLACE PROCEDURE GT_AvancesDeInstrucciones(IN Recibidas TINYINT)
+CREATE OR REPLACE PROCEDURE GT_AvancesDeInstrucciones(IN Recibidas TINYINT, IN Culture VARCHAR(10))
 BEGIN
-  SELECT a.IdAvance, a.IdInstruccion, DATE_FORMAT(a.Fecha, '%d/%m/%Y %H:%i') AS Fecha, COALESCE(us.UserName, a.Login) AS Registro,
+  SELECT a.IdAvance, a.IdInstruccion, DATE_FORMAT(a.Fecha, CASE WHEN Culture LIKE 'en%' THEN '%m/%d/%Y %H:%i' ELSE '%d/%m/%Y %H:%i' END) AS Fecha, COALESCE(us.UserName, a.Login) AS Registro,
          a.Avance, COALESCE(a.Nota, '') AS Nota, COALESCE(a.TipoReferencia, '') AS TipoReferencia, a.IdReferencia,
          COALESCE(CASE a.TipoReferencia WHEN 'O' THEN CONCAT(o.NumeroOrden, '1') WHEN 'F' THEN CONCAT(f.NumeroFactura, '1')
            WHEN 'DT' THEN CONCAT(dt.Guia1, ',', COALESCE(dt.IdTipoTransporte, '')) WHEN 'RU' THEN r.Number WHEN 'PP' THEN pp.Referencia

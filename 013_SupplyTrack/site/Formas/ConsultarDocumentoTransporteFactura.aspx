@@ -100,7 +100,7 @@
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, TransportDocumentId %>" DataField="IdDocumentoTransporte" />
             <asp:HyperLinkColumn DataNavigateUrlField="Liga" DataNavigateUrlFormatString="DocumentoTransporte.aspx?IdDocumentoTransporte={0}" />
             <asp:BoundColumn DataField="Plantilla" HeaderText="<%$ Resources:SupplyTrack, Template %>" />
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbCreateInvoice" Text="Create invoice" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbCreateInvoice" Text="<%$ Resources:SupplyTrack, CreateInvoice %>" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="BLMasterNumber" HeaderText="<%$ Resources:SupplyTrack, BLMasterNumber %>" />
         </Columns>
     </asp:DataGrid>
