@@ -32,8 +32,8 @@ echo "== Filling $site/bin from 013's build output"
 mkdir -p "$site/bin"
 cp -f 013_SupplyTrack/bin/Debug/*.dll "$site/bin/"
 cp -f 013_SupplyTrack/bin/Debug/*.pdb "$site/bin/" 2>/dev/null || true
-# satellite assemblies (the pages' English strings: bin/en/SupplyTrack.resources.dll)
-for d in 013_SupplyTrack/bin/Debug/*/; do [ -f "$d/SupplyTrack.resources.dll" ] && cp -rf "$d" "$site/bin/"; done
+# satellite assemblies (the pages' English strings: bin/en/SupplyTrack.resources.dll; the logic's Spanish ones: bin/es)
+for d in 013_SupplyTrack/bin/Debug/*/; do ls "$d"*.resources.dll >/dev/null 2>&1 && cp -rf "$d" "$site/bin/"; done
 
 echo "== Starting the stand-ins of the outside services on 127.0.0.1 (VUCEM :$((PORT + 1)), ANAM :$((PORT + 2)), tariffs :$((PORT + 3)), mail :$((PORT + 4)), portal :$((PORT + 5)), FTP :$((PORT + 6)), customs broker system :$((PORT + 7)), NAD Global :$((PORT + 8)))"
 services=$STATE-services
