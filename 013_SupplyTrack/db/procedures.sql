@@ -314,8 +314,9 @@ BEGIN
   ORDER BY f.NumeroFactura, v.NumeroPedimento;
 END //
 
--- clsPrepedimento.ST_ReportBillOfMaterialsWithoutWasteScrap: the bill of materials (standard or actual) of a model at a
--- date, or the structures holding a part valid in a date range; quantities without waste and/or scrap when asked
+-- clsPrepedimento.ST_ReportBillOfMaterialsWithoutWasteScrap: the bill of materials (standard, MaterialStructure, or actual,
+-- MaterialStructureActual) of a model at a date, or the structures holding a part valid in a date range; quantities
+-- without waste and/or scrap when asked
 CREATE OR REPLACE PROCEDURE ST_ReportBillOfMaterialsWithoutWasteScrap(IN dtpStartDate DATETIME, IN dtpEndDate DATETIME,
   IN PartModel INT, IN BOM INT, IN Nivel INT, IN IdCompany INT, IN Scrap TINYINT, IN Waste TINYINT)
 BEGIN
@@ -323,7 +324,10 @@ BEGIN
          s.Quantity, s.Waste, s.Scrap,
          s.Quantity + CASE WHEN Waste = 1 THEN 0 ELSE s.Waste END + CASE WHEN Scrap = 1 THEN 0 ELSE s.Scrap END AS TotalQuantity,
          s.StartDate, s.EndDate
-  FROM ST_MaterialStructure s JOIN Parte m ON m.IdParte = s.IdModel JOIN Parte p ON p.IdParte = s.IdPart
+  FROM (SELECT IdCompany, IdPartModelParent AS IdModel, IdPartModel AS IdPart, RequiredQty AS Quantity, WasteQty AS Waste,
+               ScrapQty AS Scrap, 1 AS Standard, StartDate, EndDate FROM MaterialStructure
+        UNION ALL SELECT IdCompany, IdModel, IdPart, RequiredQty, WasteQty, ScrapQty, 0, StartDate, EndDate FROM MaterialStructureActual) s
+    JOIN Parte m ON m.IdParte = s.IdModel JOIN Parte p ON p.IdParte = s.IdPart
   WHERE s.IdCompany = IdCompany AND s.Standard = BOM
     AND (CASE WHEN dtpEndDate IS NULL
               THEN (PartModel IS NULL OR s.IdModel = PartModel)

@@ -260,6 +260,31 @@ namespace SupplyTrack.Tests.Modules
         }
 
         [Fact]
+        public void ALineTypedOnTheBillOfMaterialsShowsInTheBillOfMaterialsReport()
+        {
+            const string P = "ctl00$ContentPlaceHolder1$";
+            Scalar("DELETE FROM MaterialStructure WHERE IdPartModelParent = 24025 AND IdPartModel = 1003");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_BillOfMaterials.aspx");
+            c.Post(new Dictionary<string, string> { { P + "txtModel$txtAutoCompleteAdd", "MOD-A24" }, { P + "txtModel$hfdId", "24025" },
+                { "__EVENTARGUMENT", "Select" } }, P + "txtModel");
+            c.Post(new Dictionary<string, string> { { "btnSearch", "x" } });
+            c.Post(new Dictionary<string, string> { { "btnNewChild", "x" } });
+            c.Post(new Dictionary<string, string> { { P + "txtMaterial$txtAutoCompleteAdd", "TER-300" }, { P + "txtMaterial$hfdId", "1003" },
+                { "txtStartDate", "01/02/2026" }, { "txtRequiredQty", "6.25" }, { "txtScrapQty", "0" }, { "txtWasteQty", "0" }, { "btnApply", "x" } });
+
+            c.Get("/Formas/Reportes.aspx");
+            c.Post(new Dictionary<string, string> { { "cmbModulos", "13" } }, "cmbModulos");
+            c.Post(new Dictionary<string, string> { { "cmbReportes", "90" } }, "cmbReportes");
+            c.Post(new Dictionary<string, string> { { "rptBillOfMaterialsWithoutWasteScrap$ResultsBy", "rdbModel" } }, "rptBillOfMaterialsWithoutWasteScrap$rdbModel");
+            c.Post(new Dictionary<string, string> { { "rptBillOfMaterialsWithoutWasteScrap$acModel$txtAutoCompleteAdd", "MOD-A24" },
+                { "rptBillOfMaterialsWithoutWasteScrap$acModel$hfdId", "24025" }, { "rptBillOfMaterialsWithoutWasteScrap$txtModelDate", "01/03/2026" },
+                { "rblFormatos", "4" }, { "btnGenerar", "Generar" } });
+            c.Get("/Formas/Pag_ScreenReport.aspx");
+            Assert.Matches("MOD-A24</td><td[^>]*>TER-300</td><td[^>]*>[^<]*</td><td[^>]*>6.250000<", c.Html);
+        }
+
+        [Fact]
         // a reference picked in a report's search control is kept and filters the report (ClearControls keeps the control
         // the report shows, found by its ClientID, as the page stands on its own): active items of PROV002 only
         public void AReportBySupplierListsOnlyThatSuppliersItems()

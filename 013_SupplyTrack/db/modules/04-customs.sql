@@ -1445,7 +1445,8 @@ CREATE TABLE IF NOT EXISTS ST_PedimentoStatusDetail (
 DELIMITER //
 -- SATPedimentoDAL.ST_CreatePedimentoFromSAT: the SAT's pedimento (SAT_Pedimento, the newest version, of the file given
 -- when IdFile is set) beside SupplyTrack's (the one given, else the company's of that patent, number and section); with
--- CommitChanges a pedimento the SAT has and SupplyTrack lacks is created from the SAT's data, and with
+-- CommitChanges a pedimento the SAT has and SupplyTrack lacks is created from the SAT's data (its header's presentation
+-- date, exchange rate, incrementables and gross weight, SAT_PedimentoEncabezado, too), and with
 -- ReplacePedimentoFromSAT SupplyTrack's takes the SAT's clave, operation and payment date. The status is written again.
 CREATE OR REPLACE PROCEDURE ST_CreatePedimentoFromSAT(IN IdFile INT, IN NumeroPedimento VARCHAR(7), IN Patente VARCHAR(4),
   IN Aduana VARCHAR(3), IN IdPrepedimento INT, IN IdEntidadOperacion INT, IN IdUbicacionPedimento INT, IN CommitChanges TINYINT,
@@ -1463,6 +1464,8 @@ BEGIN
   DECLARE vTipo INT;
   DECLARE vPago DATETIME;
   DECLARE vRfc VARCHAR(13);
+  DECLARE vPresentacionSAT DATETIME;
+  DECLARE vTipoCambioSAT, vFletesSAT, vSegurosSAT, vEmbalajesSAT, vOtrosSAT, vPesoSAT DECIMAL(18,5);
   SELECT s.IdSATPedimento, s.ClaveDocumento, s.ClaveTipoOperacion, s.FechaPago, s.RfcContribuyente
     INTO vIdSAT, vClaveSAT, vTipoSAT, vPagoSAT, vRfcSAT
   FROM SAT_Pedimento s
@@ -1478,15 +1481,19 @@ BEGIN
              OR p.IdEntidadOperacion = IdEntidadOperacion) AND COALESCE(p.Estatus, '') <> 'E';
   END IF;
   IF vIdPed IS NULL AND vIdSAT IS NOT NULL AND CommitChanges = 1 THEN
+    SELECT e.FechaPresentacion, e.TipoCambio, e.TotalFletes, e.TotalSeguros, e.TotalEmbalajes, e.TotalOtrosIncrementables, e.PesoBrutoMercancia
+      INTO vPresentacionSAT, vTipoCambioSAT, vFletesSAT, vSegurosSAT, vEmbalajesSAT, vOtrosSAT, vPesoSAT
+    FROM SAT_PedimentoEncabezado e WHERE e.IdSATPedimento = vIdSAT ORDER BY e.IdSATPedimentoEncabezado DESC LIMIT 1;
     INSERT INTO GT_Prepedimento (IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago, NumeroPedimento,
         IdAduanaDespacho, ClaveAduana, IdPatente, Patente, IdEntidadOperacion, IdUbicacionPedimento, Activo, CreatedBy, CreationDate,
-        Referencia, IdEntidadDespacho)
+        Referencia, IdEntidadDespacho, TipoCambio, Fletes, Seguros, Embalajes, OtrosIncrementables, PesoBruto)
       VALUES (COALESCE(NULLIF(IdEntidadOperacion, 0), 1), COALESCE(CAST(vTipoSAT AS INT), 1),
-        COALESCE((SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = vClaveSAT), 0), COALESCE(vPagoSAT, NOW()),
+        COALESCE((SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = vClaveSAT), 0), COALESCE(vPresentacionSAT, vPagoSAT, NOW()),
         COALESCE(vPagoSAT, NOW()), NumeroPedimento, (SELECT MAX(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = Aduana),
         Aduana, (SELECT MIN(t.IdPatente) FROM GT_PATENTES t WHERE t.Numero = Patente), Patente, NULLIF(IdEntidadOperacion, 0),
         NULLIF(IdUbicacionPedimento, 0), 1, 'G', NOW(), NumeroPedimento, (SELECT MIN(x.IdEntidad) FROM GT_EntidadesXPatente x
-          JOIN GT_PATENTES t ON t.IdPatente = x.IdPatente WHERE t.Numero = Patente AND x.Activo = 1));
+          JOIN GT_PATENTES t ON t.IdPatente = x.IdPatente WHERE t.Numero = Patente AND x.Activo = 1),
+        vTipoCambioSAT, vFletesSAT, vSegurosSAT, vEmbalajesSAT, vOtrosSAT, vPesoSAT);
     SET vIdPed = LAST_INSERT_ID();
   ELSEIF vIdPed IS NOT NULL AND vIdSAT IS NOT NULL AND ReplacePedimentoFromSAT = 1 THEN
     UPDATE GT_Prepedimento p SET p.TipoOperacion = COALESCE(CAST(vTipoSAT AS INT), p.TipoOperacion),

@@ -412,20 +412,22 @@ CREATE TABLE IF NOT EXISTS SAT_PedimentoPartida (
   ClaveEntidadFederativaVendedor VARCHAR(3) NULL,
   SecuenciaObservacion VARCHAR(10) NULL
 );
--- The lines of a pedimento the inventory movements, import balances and balance reports read (db/procedures.sql):
--- its invoice lines (SAT_PedimentoFactura), or, for a pedimento a GLOSA load gave partidas (551), its partidas: the part
--- (código de mercancía), description, HTS code, origin, quantity and unit of commercial measure and dollar value, under
+-- The lines of a pedimento the inventory movements, import balances and balance reports (db/procedures.sql) and the
+-- annual and INEGI reports (26-reports.sql) read: its invoice lines (SAT_PedimentoFactura), or, for a pedimento a GLOSA
+-- load gave partidas (551), its partidas: the part (código de mercancía), description, HTS code, origin, quantity and
+-- unit of commercial measure, dollar value, unit price and customs value, under
 -- the pedimento's first invoice (505; a partida names none); GLOSA discharges nothing of them.
 CREATE OR REPLACE VIEW SAT_vPedimentoLinea AS
   SELECT f.IdSATPedimentoFactura, f.IdSATPedimento, f.NumeroFactura, f.FechaFactura, f.IdParte, f.NumeroParte, f.Descripcion,
-         f.Proveedor, f.IdProveedor, f.PaisOrigen, f.Fraccion, f.Cantidad, f.CantidadDescargada, f.UMC, f.ValorDolares
+         f.Proveedor, f.IdProveedor, f.PaisOrigen, f.Fraccion, f.Cantidad, f.CantidadDescargada, f.UMC, f.ValorDolares,
+         f.PrecioUnitario, f.ValorAduana
   FROM SAT_PedimentoFactura f
   WHERE NOT EXISTS (SELECT 1 FROM SAT_PedimentoPartida t WHERE t.IdSATPedimento = f.IdSATPedimento)
   UNION ALL
   SELECT -t.IdSATPartida, t.IdSATPedimento, f.NumeroFactura, f.FechaFactura,
          (SELECT MIN(pa.IdParte) FROM Parte pa WHERE pa.NumeroParteCompania = t.CodigoMercancia), t.CodigoMercancia,
          t.DescriptionMercancia, f.Proveedor, f.IdProveedor, t.ClavePaisOrigenDestino, t.FraccionArancelaria,
-         COALESCE(t.CantidadUMC, 0), 0, t.ClaveUMC, COALESCE(t.ValorDolares, 0)
+         COALESCE(t.CantidadUMC, 0), 0, t.ClaveUMC, COALESCE(t.ValorDolares, 0), COALESCE(t.PrecioUnitario, 0), COALESCE(t.ValorAduana, 0)
   FROM SAT_PedimentoPartida t
     LEFT JOIN SAT_PedimentoFactura f ON f.IdSATPedimentoFactura = (SELECT MIN(x.IdSATPedimentoFactura) FROM SAT_PedimentoFactura x
                                                                   WHERE x.IdSATPedimento = t.IdSATPedimento);

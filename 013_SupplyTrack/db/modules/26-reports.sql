@@ -198,8 +198,8 @@ INSERT IGNORE INTO ST_ScheduledReportConfigParameters (IdScheduledReportConfigPa
   (2610, 3, '@DUNSNumber', NULL, 'VarChar', 'DUNSNumber'), (2611, 3, '@IdNAFTACountry', NULL, 'Int', 'NAFTACountry'),
   (2612, 3, '@IdMfrCountry', NULL, 'Int', 'MfrCountry');
 
--- INEGIComplementaryReport (PedimentoBLL.GetInformationForINEGI): the company's pedimentos paid in the period with their
--- values summed from their invoices (SAT_PedimentoFactura); -1 (or null) filters nothing. The customs office (catalogue
+-- INEGIComplementaryReport (PedimentoBLL.GetInformationForINEGI): the company's pedimentos (by its RFC when a load gave
+-- none) paid in the period with their values summed from their lines (SAT_vPedimentoLinea); -1 (or null) filters nothing. The customs office (catalogue
 -- 44 id) and the pedimento code (GT_ClavesPedimento id) are matched by their claves; SAT_Pedimento keeps no added value (0).
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_INEGIComplementaryReport(IN PedimentoNumber VARCHAR(20), IN IdPatent INT, IN IdCustoms INT,
@@ -217,8 +217,8 @@ BEGIN
            CAST(0 AS DECIMAL(18,2)) AS AddedValue, CAST(COALESCE(SUM(f.ValorDolares), 0) AS DECIMAL(18,2)) AS DollarValue,
            CAST(COALESCE(SUM(f.Cantidad * f.PrecioUnitario), 0) AS DECIMAL(18,2)) AS CommercialValue,
            CAST(COALESCE(SUM(f.ValorAduana), 0) AS DECIMAL(18,2)) AS CustomsValue, CAST(COALESCE(p.Impuestos, 0) AS DECIMAL(18,2)) AS TaxesPaid
-    FROM SAT_Pedimento p LEFT JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = p.IdSATPedimento
-    WHERE p.IdCompany = IdCompany
+    FROM SAT_Pedimento p LEFT JOIN SAT_vPedimentoLinea f ON f.IdSATPedimento = p.IdSATPedimento
+    WHERE COALESCE(p.IdCompany, (SELECT MIN(ce.IdEntidad) FROM GT_ENTIDADES ce WHERE ce.Tipo = 'C' AND ce.RFC = p.RfcContribuyente)) = IdCompany
       AND (PedimentoNumber IS NULL OR p.NumeroPedimento = PedimentoNumber)
       AND (IdPatent IS NULL OR IdPatent <= 0 OR p.PatenteAduanal = (SELECT pa.Numero FROM GT_Patentes pa WHERE pa.IdPatente = IdPatent))
       AND (StartDate IS NULL OR p.FechaPago >= StartDate) AND (EndDate IS NULL OR p.FechaPago < EndDate + INTERVAL 1 DAY)
@@ -238,7 +238,8 @@ END //
 DELIMITER ;
 
 -- AnualReport (GT_AnualReport, 24 data sets DataSet1..DataSet24): the company's foreign trade of the period from its SAT
--- pedimentos and their invoices, the company given (IdCompany > 0) or every company of its RFC (IdCompany -1, RFC).
+-- pedimentos and their lines (SAT_vPedimentoLinea), the company given (IdCompany > 0; a load's pedimento by its RFC) or
+-- every company of its RFC (IdCompany -1, RFC).
 -- The report's layout (AnualReport.rdlc) is not in the first commit: the columns are named after the report's
 -- parameters (GenerateParameters). Keys: IN/AF temporary imports (AF active fixed), A1 definitive, F4/F5 change of
 -- regime; operation 1 import, 2 export; values in MXN (ValorAduana), USD (ValorDolares) and thousands of each.
@@ -257,8 +258,8 @@ BEGIN
            f.NumeroFactura AS Invoice, f.FechaFactura AS InvoiceDate, f.NumeroParte AS PartNumber, f.Descripcion AS PartDescription2,
            f.Fraccion AS FraccionHTS, f.UMC AS KeyUMT, f.Cantidad AS Quantity,
            CAST(f.Cantidad * f.PrecioUnitario AS DECIMAL(18,2)) AS ComercialValue, f.ValorDolares AS ValueDollars, f.ValorAduana AS ValueCustoms
-    FROM SAT_Pedimento p JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = p.IdSATPedimento
-    WHERE (p.IdCompany = IdCompany OR (IdCompany <= 0 AND p.RfcContribuyente = RFC))
+    FROM SAT_Pedimento p JOIN SAT_vPedimentoLinea f ON f.IdSATPedimento = p.IdSATPedimento
+    WHERE (COALESCE(p.IdCompany, (SELECT MIN(ce.IdEntidad) FROM GT_ENTIDADES ce WHERE ce.Tipo = 'C' AND ce.RFC = p.RfcContribuyente)) = IdCompany OR (IdCompany <= 0 AND p.RfcContribuyente = RFC))
       AND p.FechaPago >= FechaInicial AND p.FechaPago < FechaFinal + INTERVAL 1 DAY;
 
   -- 1 general data of the company
