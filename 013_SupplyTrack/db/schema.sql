@@ -1359,7 +1359,8 @@ CREATE TABLE IF NOT EXISTS ST_ServiceQuote (
   Comments VARCHAR(500) NULL,
   Buyer VARCHAR(50) NULL
 );
--- Third-party service invoices (TPSInvoice, TPSInvoiceDAL): the supplier's and customer's locations, who made it
+-- Third-party service invoices (TPSInvoice, TPSInvoiceDAL): the supplier's and customer's locations, who made it; the
+-- supplier's name typed when it has no location
 CREATE TABLE IF NOT EXISTS ST_TPSInvoice (
   IdTPSInvoice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdCompania INT NOT NULL,
@@ -1375,7 +1376,8 @@ CREATE TABLE IF NOT EXISTS ST_TPSInvoice (
   ValorServicios DECIMAL(18,2) NOT NULL DEFAULT 0,
   Retenciones DECIMAL(18,2) NOT NULL DEFAULT 0,
   Anticipos DECIMAL(18,2) NOT NULL DEFAULT 0,
-  Comentarios VARCHAR(500) NULL
+  Comentarios VARCHAR(500) NULL,
+  ProveedorNombre VARCHAR(250) NULL
 );
 -- Warehouse withdrawals (WWithdrawal, WWithdrawalDAL) at a location, and their lines (WWithdrawalDetails; the lines of
 -- one packing list make a WWithdrawalDetailGroup)

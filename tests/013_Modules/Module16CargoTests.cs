@@ -7,7 +7,8 @@
 // Two seals typed into a new cargo order's Sellos dialog are stored with its container; a final destination picked from
 // the cargo order's list gives its postal code, city, state and country, and the order keeps them; an open cargo release
 // is found by the open status and not by the closed one. A cargo release's print (Tipo=CR) holds its carrier, entry
-// number, destination, container, status and its lines' part and supplier.
+// number, destination, container, status and its lines' part and supplier. A line of a cargo release typed with its
+// package type, its pickup confirmed with its full quantity in that package, reads confirmed.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -183,6 +184,38 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "rblStatus", "F" }, { "txtCargoReleaseNumber", "CR-16901" }, { "btnSearch", "x" } });
             Assert.DoesNotContain(">CR-16901<", c.Html);
             Assert.Equal("O", Scalar("SELECT DocumentStatus FROM CargoRelease WHERE IdCargoRelease = 9001"));
+        }
+
+        // Pag_PickupConfirmation, cargo releases: a line of a cargo release typed with package type Caja, its pickup confirmed
+        // with its full quantity in Caja, reads confirmed (not "NA")
+        [Fact]
+        public void ACargoReleaseLineConfirmedInFullWithItsPackageReadsConfirmed()
+        {
+            string number = "CR-H3T" + DateTime.Now.Ticks % 100000000;
+            var c = new SiteClient(site);
+            c.Get(NewCargoRelease);
+            c.Post(new Dictionary<string, string> { { "txtLocationNumber", "PLANTA01" }, { "btnLocationNumber", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtDestination", "NLD01" }, { "btnDestination", "x" } });
+            c.Post(new Dictionary<string, string> { { "ddlEquipmentTypeDlg", "10311" }, { "grdtxtContainers", "TRLR1602" }, { "btnAddContainers", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtCarrier$txtAutoCompleteAdd", "TRANS001 / Transportes Rapidos" }, { "txtCarrier$hfdId", "9003" },
+                                                         { "txtCargoReleaseNumber", number }, { "cmbPackageType", "1" }, { "btnApply", "x" } });
+            int id = Convert.ToInt32(Scalar("SELECT IdCargoRelease FROM CargoRelease WHERE Number = '" + number + "'"));
+            int line = Convert.ToInt32(Scalar("INSERT INTO CargoReleaseDetail (IdCargoRelease, Item, IdPart, IdSupplier, IdDestinationLocation, Description, RequiredQuantity, IdCarrier)"
+                + " VALUES (" + id + ", 1, 901, 9001, 9003, 'Lamina', 80, 9003); SELECT LAST_INSERT_ID()"));
+            Scalar("INSERT INTO ST_PickupRequest (IdPickupRequest, IdCompany, Date, Login, IdCarrier, IdCargoReleaseDetail, Sent, Active)"
+                + " SELECT MAX(IdPickupRequest) + 1, 1, NOW(), 'admin', 9003, " + line + ", 1, 1 FROM ST_PickupRequest;"
+                + " INSERT INTO ST_PickupRequestDetail (IdPickupRequest, IdReleaseDetail, IdCargoReleaseDetail)"
+                + " SELECT IdPickupRequest, 0, " + line + " FROM ST_PickupRequest WHERE IdCargoReleaseDetail = " + line);
+            c.Get("/WEB/Forms/Pag_PickupConfirmation.aspx");
+            c.Post(new Dictionary<string, string> { { "rblSelectReleaseCargo", "CargoRelease" } }, "rblSelectReleaseCargo");
+            string row = Regex.Match(c.Html, ">" + number + "<(?:(?!</tr>).)*name=\"([^\"]*\\$)btnEditCargo\"", RegexOptions.Singleline).Groups[1].Value;
+            Assert.NotEqual("", row);
+            c.Post(new Dictionary<string, string> { { row + "btnEditCargo", "x" } });
+            c.Post(new Dictionary<string, string> { { row + "ddlPackageTypeCargo", "1" }, { row + "txtQtyPackConfirmationCargo", "80" },
+                                                     { row + "txtConfirmationCargo", "22/12/2026" }, { row + "btnUpdateCargo", "x" } });
+            c.Post(new Dictionary<string, string> { { row + "cbConfirmCargo", "on" }, { "btnConfirm", "x" } });
+            Assert.Matches(">" + number + "<(?:(?!</tr>).)*>Confirmado<", c.Html);
+            Assert.Equal("80/1", (string)Scalar("SELECT CONCAT(ConfirmedQty, '/', IdPackTypeConfirmed) FROM ST_PickupConfirmation WHERE TypeEvent = 'C' AND IdPreBLPackage = " + line));
         }
 
         // Pag_AddCargoRelease's currency list names the currencies in the user's language

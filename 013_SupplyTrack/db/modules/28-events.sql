@@ -1676,8 +1676,9 @@ INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, Item, Date, Qua
   (54300, 54300, 1, '2026-12-15 09:00:00', 10, 10, '2026-12-15 09:00:00');
 INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactura, IdPartesXOrdenCompra, Cantidad, IdReleaseDetail) VALUES
   (54300, 54300, 54300, 10, 54300);
-INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, Active) VALUES
-  (54300, 1, 54300, 'PL-54300', 1), (54301, 1, 54301, 'PL-54301', 1), (54302, 1, 54302, 'PL-54302', 1), (54303, 1, 54303, 'PL-54303', 1);
+INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, EquipmentNumber, Active) VALUES
+  (54300, 1, 54300, 'PL-54300', 'CAJA-54300', 1), (54301, 1, 54301, 'PL-54301', 'CAJA-54301', 1), (54302, 1, 54302, 'PL-54302', 'CAJA-54302', 1),
+  (54303, 1, 54303, 'PL-54303', 'CAJA-54303', 1);
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
   (54300, 54300, 1911, 901, 5, 5), (54301, 54301, 54300, 901, 5, 5), (54302, 54302, 54300, 901, 5, 5), (54303, 54303, 54300, 901, 5, 5);
 
