@@ -309,7 +309,7 @@ namespace SupplyTrack.Objects
     public class PackingListFinder
     {
         public int IdTransportDocument { get; set; } = -1;
-        public string Culture { get; set; } = string.Empty;
+        public string Culture { get; set; } = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
         public int IdPackingList { get; set; } = -1;
         public string EquipmentNumber { get; set; } = string.Empty;
         public int IdBLMaster { get; set; } = -1;

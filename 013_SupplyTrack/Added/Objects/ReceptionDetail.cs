@@ -68,6 +68,7 @@ namespace SupplyTrack.Objects
         public string EquipmentNumber { get; set; }
         public string ReceptionNumber { get; set; }
         public DateTime? ReceptionDate { get; set; }
+        public string StatusWMS { get; set; }
         /// <summary>The code (under its parents') of the storage place that holds the line's stock (Pag_WMSRelocation's current WMS location).</summary>
         public string STCode { get; set; }
     }

@@ -26,5 +26,8 @@ namespace SupplyTrack.Objects
         public string Receiver { get; set; }
         public bool ReceptionWithPackingList { get; set; }
         public bool WMSReceived { get; set; }
+        public string Entity { get; set; }
+        public string LocationNumber { get; set; }
+        public string LocationDescription { get; set; }
     }
 }

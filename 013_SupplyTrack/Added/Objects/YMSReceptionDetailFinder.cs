@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public bool Active { get; set; }
         public bool ActivEmpty { get; set; }
-        public string Culture { get; set; }
+        public string Culture { get; set; } = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
         public bool Empty { get; set; }
         public string EquipmentNumber { get; set; }
         public int IdBLMaster { get; set; } = -1;

@@ -69,21 +69,21 @@
     <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdWithoutMerchandise" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdWithoutMerchandise_RowDataBound" OnPageIndexChanging="grdWithoutMerchandise_PageIndexChanging">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" Text="<%$ Resources:SupplyTrack, SeeCaption %>" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" Text='<%# Eval("IdStatusWMS") %>' /><asp:Button ID="btnFilter" Text="<%$ Resources:SupplyTrack, Filter %>" runat="server" /><asp:Button ID="btnSeeOrders" Text="<%$ Resources:SupplyTrack, SeeOrders %>" runat="server" /><asp:Button ID="btnSeeRelease" Text="<%$ Resources:SupplyTrack, SeeRelease %>" runat="server" /><asp:Button ID="btnSeeInvoices" Text="<%$ Resources:SupplyTrack, SeeInvoices %>" runat="server" /><asp:CheckBox ID="ckbAdd" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Text='<%# Eval("IdStorageWMS") %>' /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:CheckBox ID="ckbIdentifier" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:TextBox ID="txtNumberFilter" runat="server" /><asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRPISerialNumber") %>' OnRowDataBound="grdSerialNumbers_RowDataBound"><Columns><asp:BoundField DataField="SerialNumber" HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" Text='<%# Eval("IdSerialNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField />
+        <asp:TemplateField><ItemTemplate><%# Eval("ReceptionNumber") %><span style="display:none"><asp:Label ID="lblIdStatusWMS" runat="server" Text='<%# Eval("IdStatusWMS") %>' /><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Text='<%# Eval("IdStorageWMS") %>' /></span></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="ReceptionDate" DataFormatString="{0:d}" />
         <asp:BoundField DataField="SupplierCustomer" />
-        <asp:TemplateField />
-        <asp:TemplateField />
+        <asp:BoundField DataField="OrderNumber" />
+        <asp:BoundField DataField="ReleaseNumber" />
         <asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
         <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModelNumber %>" />
         <asp:BoundField DataField="PartModelDescription" />
-        <asp:TemplateField />
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" Text="<%$ Resources:SupplyTrack, SeeCaption %>" runat="server" /><asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRPISerialNumber") %>' OnRowDataBound="grdSerialNumbers_RowDataBound"><Columns><asp:BoundField DataField="SerialNumber" HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" Text='<%# Eval("IdSerialNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="ReceivedQuantity" HeaderText="<%$ Resources:SupplyTrack, ReceivedQuantity %>" />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
+        <asp:BoundField DataField="UMC" />
+        <asp:BoundField DataField="StatusWMS" />
+        <asp:BoundField DataField="STCode" />
+        <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbAdd" runat="server" /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <asp:Label ID="lblPackagesTitle" runat="server" />

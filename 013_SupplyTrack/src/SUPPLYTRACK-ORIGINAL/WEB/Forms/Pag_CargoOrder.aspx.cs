@@ -2404,7 +2404,7 @@ namespace SupplyTrack.WEB.Forms
 
                 popdObj = popdBLL.SelectShipmentTraficoPOPDByIdShipmentTrafico(IdShipment);
                 bool estaEnCargoOrder = (IdOrder > 0) ? true : false;
-                if (popdObj != null || (!estaEnCargoOrder))
+                if (popdObj != null)
                 {
                     if (!string.IsNullOrEmpty(popdObj.Linea1))
                     {
