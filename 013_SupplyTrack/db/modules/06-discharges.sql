@@ -42,8 +42,8 @@ ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Discharged TINYINT(1) NOT NULL DEFA
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FinalDestinationType CHAR(1) NULL;
 INSERT IGNORE INTO Settings (IdCompany) VALUES (1);
 UPDATE Settings SET IdDischargeScenario = 602 WHERE IdCompany = 1 AND IdDischargeScenario IS NULL;
-INSERT IGNORE INTO CatInvoiceType (Code, Culture, Name) VALUES
-  ('V', 'es-MX', 'Venta'), ('V', 'en-US', 'Sales'), ('C', 'es-MX', 'Compra'), ('C', 'en-US', 'Purchase');
+INSERT IGNORE INTO CatInvoiceType (IdCatalog, Code, Culture, Name) VALUES
+  (2, 'V', 'es-MX', 'Venta'), (2, 'V', 'en-US', 'Sales'), (1, 'C', 'es-MX', 'Compra'), (1, 'C', 'en-US', 'Purchase');
 
 -- What the discharge engine (DischargeEngine, DischargesOnlineBLL, DischargeManualBLL) leaves: the pedimento items an
 -- output (an invoice item, Type O online, D destruction, S system) took materials from, and what it could not cover

@@ -240,7 +240,7 @@ BEGIN
          c.IdPais, c.IdEstado, c.IdCiudad, c.Telefono, c.Fax, c.Email,
          CASE WHEN c.Activo = 1 THEN 'True' ELSE 'False' END AS Activo, c.ResponsableCuenta, c.IdMoneda,
          c.MinimumBalance, c.DayBalance, c.ClaveBanco, c.PECE, c.IdEntidad, e.RazonSocial, e.RFC AS TaxID, e.RFC,
-         m.Codigo AS Moneda,
+         COALESCE(m.StringVar2, m.Codigo) AS Moneda,
          IFNULL((SELECT mv.Saldo FROM ST_Movimiento mv WHERE mv.IdCuenta = c.IdCuenta ORDER BY mv.Fecha DESC, mv.IdMovimiento DESC LIMIT 1), 0) AS Saldo
   FROM ST_CuentasBancarias c
     JOIN GT_ENTIDADES e ON e.IdEntidad = c.IdEntidad
@@ -256,7 +256,7 @@ BEGIN
     AND (SWIFT IS NULL OR c.SWIFT LIKE SWIFT)
     AND (banco IS NULL OR banco = '' OR CASE WHEN culture LIKE 'en%' THEN COALESCE(b.Name, b.Nombre) ELSE b.Nombre END LIKE CONCAT('%', banco, '%'))
     AND (razonSocial IS NULL OR razonSocial = '' OR e.RazonSocial LIKE CONCAT('%', razonSocial, '%'))
-    AND (Moneda IS NULL OR Moneda = '' OR m.Codigo = Moneda)
+    AND (Moneda IS NULL OR Moneda = '' OR COALESCE(m.StringVar2, m.Codigo) = Moneda)
     AND (idcuenta IS NOT NULL OR activo IS NULL OR activo = 0 OR c.Activo = 1)
   ORDER BY Banco, c.NumeroCuenta;
 END //
@@ -266,7 +266,7 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarCuentaBancariaXId(IN idCuenta INT, IN cu
 BEGIN
   SELECT c.IdCuenta, c.IdEntidad, e.Tipo AS TipoEntidad, e.RazonSocial,
          CASE WHEN culture LIKE 'en%' THEN COALESCE(b.Name, b.Nombre) ELSE b.Nombre END AS Banco, c.Sucursal, c.NumeroCuenta,
-         c.IdMoneda, m.Codigo AS Moneda
+         c.IdMoneda, COALESCE(m.StringVar2, m.Codigo) AS Moneda
   FROM ST_CuentasBancarias c
     JOIN GT_ENTIDADES e ON e.IdEntidad = c.IdEntidad
     LEFT JOIN GT_CATALOGOS b ON b.IdCatalogo = c.IdBanco
@@ -978,7 +978,7 @@ BEGIN
   DECLARE saldoFinal DECIMAL(18,2) DEFAULT COALESCE((SELECT s.Balance FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
       WHERE f.IdAccount = IdCuenta AND s.OperationDate < hasta + INTERVAL 1 DAY ORDER BY s.OperationDate DESC, s.IdBankStatement DESC LIMIT 1), saldoInicial);
   SELECT e.RazonSocial, c.NumeroCuenta, CASE WHEN Cultura LIKE 'en%' THEN COALESCE(b.Name, b.Nombre) ELSE b.Nombre END AS Banco, c.Sucursal,
-         m.Codigo AS Moneda, s.OperationDate AS Fecha,
+         COALESCE(m.StringVar2, m.Codigo) AS Moneda, s.OperationDate AS Fecha,
          s.Description AS Concepto, GREATEST(COALESCE(s.Withdrawal, 0), 0) AS Retiro, GREATEST(COALESCE(s.Deposits, 0), 0) AS Deposito,
          saldoInicial AS SaldoInicial, saldoFinal AS SaldoFinal, s.Balance AS SaldoAcumulado
   FROM ST_CuentasBancarias c

@@ -345,7 +345,7 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarPerfilesAduaneros(IN idPais INT, IN nomb
 BEGIN
   -- the customs profiles page's grid cells 1-9: IdPais, Pais, IdIdentificador (StringVar2), Identificador, names, descriptions, Activo
   SELECT p.IdCatalogo AS IdPerfil, p.IdCatalogoP AS IdPais, COALESCE(CASE WHEN culture LIKE 'en%' THEN c.Name ELSE c.Nombre END, '') AS Pais,
-         COALESCE(p.StringVar2, '-1') AS IdIdentificador, COALESCE(i.Clave, '') AS Identificador, p.Nombre AS Perfil, p.Nombre, p.Name,
+         COALESCE(p.StringVar2, '-1') AS IdIdentificador, COALESCE(i.Clave, '') AS Identificador, CASE WHEN culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END AS Perfil, p.Nombre, p.Name,
          p.Descripcion, p.Description, CASE WHEN p.Activo = 1 THEN 'True' ELSE 'False' END AS Activo
   FROM GT_CATALOGOS p LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = p.IdCatalogoP
     LEFT JOIN GT_Identificadores i ON i.IdIdentificador = p.StringVar2

@@ -263,7 +263,7 @@ BEGIN
          COALESCE(CASE WHEN culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END, e.Pais) AS Pais, e.CP, e.IdPais,
          e.NumeroCorporativo, e.IdEstado, e.IdCiudad, e.Productor, e.IsDummy, e.URLLogo, e.Telefono2, e.Fax, e.Email,
          e.pgWeb1, e.pgWeb2, e.Siglas, e.CURP, e.IdGiro, e.IdDefaultLocation, e.IdDefaultInvoiceType, e.CAAT,
-         e.RepresentanteLegal, e.RFCRepresentanteLegal, e.Vinculo, e.IdTimeZone, e.NEEC, e.CTPAT, e.NumeroGafeteUnico, e.EmitsCTM
+         e.RepresentanteLegal, e.RFCRepresentanteLegal, e.Vinculo, e.IdTimeZone, e.NEEC, e.CTPAT, e.NumeroGafeteUnico, e.EmitsCTM, e.LoginContacto
   FROM GT_ENTIDADES e LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = e.IdPais
   WHERE e.Productor = 1 AND (IdCompania IS NULL OR e.IdEntidadP = IdCompania)
     AND (numeroEntidad IS NULL OR numeroEntidad IN ('', '%') OR e.NumeroEntidad LIKE numeroEntidad)

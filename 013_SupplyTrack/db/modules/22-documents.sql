@@ -546,7 +546,7 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, St
   (12201, 26, 'L', 'Cliente', 'Customer', 'L', 1), (12202, 26, 'P', 'Proveedor', 'Supplier', 'P', 1),
   (12203, 26, 'T', 'Transportista', 'Carrier', 'T', 1);
 -- The supplier Aceros del Norte's contact (who a letter to its plant goes to)
-UPDATE GT_ENTIDADES SET Contacto = 'admin' WHERE IdEntidad = 9001 AND Contacto IS NULL;
+UPDATE GT_ENTIDADES SET Contacto = 'admin', LoginContacto = 'admin' WHERE IdEntidad = 9001 AND Contacto IS NULL;
 -- Two letters to the supplier's plant, sent to admin; the first instruction already half done
 INSERT IGNORE INTO GT_CartaInstrucciones (IdCartaInstrucciones, IdCompania, Numero, FechaHora, Tipo, Elaboro, IdUbicacion) VALUES
   (12201, 1, 1, '2026-03-02 09:00', 'I', 'admin', 9001), (12202, 1, 2, '2026-03-05 16:30', 'E', 'admin', 9001);
@@ -641,7 +641,7 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarContactoyAdministradoresUbicacion(IN idU
 BEGIN
   SELECT us.Login, us.UserName, us.Email FROM GT_USERS us
   WHERE us.Login IN (SELECT a.Login FROM GT_UsuariosAdminUbicacion a WHERE a.IdUbicacion = idUbicacion)
-     OR us.Login IN (SELECT e.Contacto FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad WHERE u.IdUbicacion = idUbicacion);
+     OR us.Login IN (SELECT e.LoginContacto FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad WHERE u.IdUbicacion = idUbicacion);
 END //
 -- clsEntidad.ConsultarEntidadesHijas: the entities under one (of a kind, active or not)
 CREATE OR REPLACE PROCEDURE GT_ConsultarEntidadesHijas(IN IdEntidadP INT, IN tipo VARCHAR(10), IN activo TINYINT)

@@ -760,7 +760,8 @@ INSERT IGNORE INTO ProcessStatusName (ProcessStatusType, Nombre, Name) VALUES
   ('Pending', 'Pendiente', 'Pending'), ('Queue', 'En cola', 'Queued'), ('InProgress', 'En proceso', 'In progress'),
   ('Running', 'En proceso', 'In progress'), ('Processing', 'En proceso', 'In progress'), ('Paused', 'Pausado', 'Paused'),
   ('Cancelled', 'Cancelado', 'Cancelled'), ('Canceled', 'Cancelado', 'Cancelled'), ('CANCEL', 'Cancelado', 'Cancelled'),
-  ('Completed', 'Completado', 'Completed'), ('Complete', 'Completado', 'Completed'), ('Finished', 'Terminado', 'Finished'),
+  ('Completed', 'Completado', 'Completed'), ('Complete', 'Completado', 'Completed'), ('Completado', 'Completado', 'Completed'),
+  ('Finished', 'Terminado', 'Finished'),
   ('Processed', 'Procesado', 'Processed'), ('Error', 'Error', 'Error'), ('Failed', 'Fallido', 'Failed');
 -- Two processing files of the seeded company: a parts-by-line file processed (its good row and its bad one) and a
 -- target quantities file not started
@@ -2882,8 +2883,8 @@ CREATE TABLE IF NOT EXISTS ST_VucemTransference (
 -- Aceros del Norte's plant (9001) for the company's plant Planta Monterrey (1) by road with the carrier 24001 (whose
 -- contact is the traffic user mperez), its departure and arrival, and its trailer PL-24001 with a line of the
 -- supplier's invoice FAC-24001 to that plant: what UpdateBLL.CompleteFillTransportDocumentsXML reads of it
-INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Contacto, Activo) VALUES
-  (24001, 1, 'TR24001', 'T', 'Autotransportes del Norte, S.A. de C.V.', 'Autotransportes del Norte', 'ANO010101AB1', 'mperez', 1);
+INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Contacto, LoginContacto, Activo) VALUES
+  (24001, 1, 'TR24001', 'T', 'Autotransportes del Norte, S.A. de C.V.', 'Autotransportes del Norte', 'ANO010101AB1', 'mperez', 'mperez', 1);
 -- its location, which the invoice pages show of an invoice's carrier (Show_Carrier reads the location's country)
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
   (24001, 24001, 'UBTR24001', 'Autotransportes del Norte, Monterrey', 'Av. Constitución 2400', 'Monterrey', 'Nuevo León', '64000', 193, 1);
@@ -2913,7 +2914,7 @@ INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactu
 -- Plásticos Industriales (9002), BL-54301's receiver, the US customer CL12301, and their carrier TRANS001 (9003), whose
 -- contact is the traffic user mperez; BL-9002 its arrival and, on its first trailer PL-9002, the line of the supplier's
 -- invoice FAC-9002 to the company's Planta Monterrey
-UPDATE GT_ENTIDADES SET Contacto = 'admin' WHERE IdEntidad IN (9002, 12301) AND Contacto IS NULL;
+UPDATE GT_ENTIDADES SET Contacto = 'admin', LoginContacto = 'admin' WHERE IdEntidad IN (9002, 12301) AND Contacto IS NULL;
 UPDATE GT_ENTIDADES SET Contacto = 'mperez' WHERE IdEntidad = 9003 AND Contacto IS NULL;
 UPDATE ST_DocumentoTransporte SET FechaETA = '2026-02-12 09:00:00' WHERE IdDocumentoTransporte = 9002 AND FechaETA IS NULL;
 UPDATE Factura SET IdUbicacion = 1 WHERE IdFactura = 9002 AND IdUbicacion IS NULL;

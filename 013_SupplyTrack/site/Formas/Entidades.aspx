@@ -198,7 +198,7 @@
             <asp:BoundColumn />
             <asp:BoundColumn DataField="Productor" HeaderText="<%$ Resources:SupplyTrack, Producer %>" />
             <asp:BoundColumn DataField="NombreCorto" HeaderText="<%$ Resources:SupplyTrack, ShortName %>" />
-            <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, User %>" />
+            <asp:BoundColumn DataField="LoginContacto" HeaderText="<%$ Resources:SupplyTrack, User %>" />
             <asp:BoundColumn DataField="RepresentanteLegal" HeaderText="<%$ Resources:SupplyTrack, LegalRepresentative %>" />
             <asp:BoundColumn DataField="RFCRepresentanteLegal" HeaderText="<%$ Resources:SupplyTrack, TaxIDLegalRepresentative %>" />
             <asp:BoundColumn DataField="Vinculo" />
