@@ -70,15 +70,17 @@ ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdAnexo INT NULL, ADD COLUMN IF NOT E
   ADD COLUMN IF NOT EXISTS HTSNonDutiable VARCHAR(20) NULL, ADD COLUMN IF NOT EXISTS ValorNonDutiable DECIMAL(18,6) NULL,
   ADD COLUMN IF NOT EXISTS ValorDutiable DECIMAL(18,6) NULL, ADD COLUMN IF NOT EXISTS Hazmat TINYINT(1) NOT NULL DEFAULT 0;
 
--- Units of measure (GT_CATALOGOS domain 15) and the part seed rows of the module
+-- Units of measure (GT_CATALOGOS domain 15; sinUMP: the unit the invoice services give a line that names none) and the
+-- part seed rows of the module
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
   (70701, 15, 'KG', 'Kilogramo', 'Kilogram', 1),
   (70702, 15, 'LB', 'Libra', 'Pound', 1),
   (70703, 15, 'PZ', 'Pieza', 'Piece', 1),
+  (70706, 15, 'sinUMP', 'sinUMP', 'sinUMP', 1),
   (70704, 28, 'UEN1', 'UEN Automotriz', 'Automotive business unit', 1),
   (70705, 28, 'UEN2', 'UEN Electrónica', 'Electronics business unit', 1);
 UPDATE GT_CATALOGOS SET Descripcion = CONCAT(Codigo, ' - ', Nombre), Description = CONCAT(Codigo, ' - ', Name)
-WHERE IdCatalogo IN (70701, 70702, 70703) AND IdDominio = 15 AND Descripcion IS NULL;
+WHERE IdCatalogo IN (70701, 70702, 70703, 70706) AND IdDominio = 15 AND Descripcion IS NULL;
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
   (70701, 1, 'P07-TORNILLO', 'P', 'Tornillo de acero 1/4', 1),
   (70702, 1, 'P07-TUERCA', 'P', 'Tuerca hexagonal 1/4', 1),
