@@ -8,7 +8,7 @@
     <input type="button" id="btnClose" value="<%$ Resources:SupplyTrack, Close %>" runat="server" />
     <table id="tblCtrl" runat="server"><tr><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Supplier %>" /> <uc:SupplyTrackSearchEntity ID="sseSupplier" runat="server" OnValidated="seSupplier_Validated" />
-    <asp:Button ID="btnShowEvents" Text="<%$ Resources:SupplyTrack, ShowEvents %>" runat="server" OnClick="btnShowEvents_Click" />
+    <asp:Button ID="btnShowEvents" Text="<%$ Resources:SupplyTrack, ShowEvents %>" runat="server" Enabled="false" OnClick="btnShowEvents_Click" />
     <asp:Panel ID="pnlGrid" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdNextEvents" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdNextEvents_RowDataBound">
