@@ -208,9 +208,6 @@ INSERT IGNORE INTO LogWebServiceDetail (Id_LogDetail, Id_Log, Date, LogError, El
   (901, 901, '2026-03-10 09:00', 'La moneda USX no existe', NULL, 'Factura', 'INV-W901'),
   (902, 902, '2026-03-11 11:00', 'La parte MP-999 no existe', NULL, 'Parte', 'MP-999'),
   (903, 902, '2026-03-11 11:01', '', NULL, 'Parte', 'MP-901');
-INSERT IGNORE INTO ST_MaterialStructure (IdMaterialStructure, IdCompany, IdModel, IdPart, Quantity, Waste, Scrap, Standard, StartDate, EndDate) VALUES
-  (901, 1, 903, 901, 2.5, 0.1, 0.05, 1, '2026-01-01', NULL),
-  (902, 1, 903, 902, 12, 0, 0.5, 1, '2026-01-01', NULL);
 INSERT IGNORE INTO ST_ConsumptionOrder (IdConsumptionOrder, IdCompany, WorkOrderNumber, IdSalesOrder, SalesOrderNumber, IdShippingNotice,
   IdModel, IdPart, ProductQuantity, Incorporated, Scrap, Wastage, Variance, Date, Origin) VALUES
   (901, 1, 'WO-901', NULL, NULL, NULL, 903, 901, 100, 250, 5, 10, 0, '2026-03-03', 'W'),
