@@ -2915,7 +2915,7 @@ INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactu
 -- contact is the traffic user mperez; BL-9002 its arrival and, on its first trailer PL-9002, the line of the supplier's
 -- invoice FAC-9002 to the company's Planta Monterrey
 UPDATE GT_ENTIDADES SET Contacto = 'admin', LoginContacto = 'admin' WHERE IdEntidad IN (9002, 12301) AND Contacto IS NULL;
-UPDATE GT_ENTIDADES SET Contacto = 'mperez' WHERE IdEntidad = 9003 AND Contacto IS NULL;
+UPDATE GT_ENTIDADES SET Contacto = 'mperez', LoginContacto = 'mperez' WHERE IdEntidad = 9003 AND Contacto IS NULL;
 UPDATE ST_DocumentoTransporte SET FechaETA = '2026-02-12 09:00:00' WHERE IdDocumentoTransporte = 9002 AND FechaETA IS NULL;
 UPDATE Factura SET IdUbicacion = 1 WHERE IdFactura = 9002 AND IdUbicacion IS NULL;
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
