@@ -50,7 +50,7 @@
             <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" SortExpression="Nombre" />
             <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" SortExpression="Name" />
             <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
-            <asp:HyperLinkColumn DataNavigateUrlField="IdAduana" DataNavigateUrlFormatString="Aduanas.aspx?Aduana={0}" />
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink runat="server" NavigateUrl='<%# Eval("IdAduana", "Aduanas.aspx?Aduana={0}") %>' /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>

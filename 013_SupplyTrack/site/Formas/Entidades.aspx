@@ -167,10 +167,10 @@
             <asp:BoundColumn DataField="NumeroCorporativo" HeaderText="<%$ Resources:SupplyTrack, CorporateNumber %>" />
             <asp:BoundColumn DataField="RazonSocial" HeaderText="<%$ Resources:SupplyTrack, BusinessName %>" />
             <asp:BoundColumn DataField="URLLogo" />
-            <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Ubicaciones.aspx?IdEntidad={0}&amp;Refresh=0" />
-            <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Contratos.aspx?IdEntidad={0}" />
-            <asp:HyperLinkColumn />
-            <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Servicios.aspx?IdEntidad={0}" />
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink runat="server" NavigateUrl='<%# Eval("IDENTIDAD", "Ubicaciones.aspx?IdEntidad={0}&Refresh=0") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink runat="server" NavigateUrl='<%# Eval("IDENTIDAD", "Contratos.aspx?IdEntidad={0}") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink runat="server" NavigateUrl='<%# Eval("IDENTIDAD", "Servicios.aspx?IdEntidad={0}") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, EntityId %>" DataField="IDENTIDAD" />
             <asp:BoundColumn DataField="Dir1" HeaderText="<%$ Resources:SupplyTrack, Address %>" />
             <asp:BoundColumn HeaderText="<%$ Resources:SupplyTrack, Address2 %>" DataField="Dir2" />
@@ -191,10 +191,10 @@
             <asp:BoundColumn DataField="Estado" HeaderText="<%$ Resources:SupplyTrack, State %>" />
             <asp:BoundColumn DataField="CURP" HeaderText="<%$ Resources:SupplyTrack, Curp %>" />
             <asp:BoundColumn Visible="false" HeaderText="<%$ Resources:SupplyTrack, LineOfBusiness %>" DataField="IdGiro" />
-            <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Patentes.aspx?IdEntidad={0}" />
-            <asp:HyperLinkColumn />
-            <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="PerfilAduaneroEntidad.aspx?IdEntidad={0}" />
-            <asp:HyperLinkColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink runat="server" NavigateUrl='<%# Eval("IDENTIDAD", "Patentes.aspx?IdEntidad={0}") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink runat="server" NavigateUrl='<%# Eval("IDENTIDAD", "PerfilAduaneroEntidad.aspx?IdEntidad={0}") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn />
             <asp:BoundColumn DataField="Productor" HeaderText="<%$ Resources:SupplyTrack, Producer %>" />
             <asp:BoundColumn DataField="NombreCorto" HeaderText="<%$ Resources:SupplyTrack, ShortName %>" />
