@@ -762,7 +762,8 @@ INSERT IGNORE INTO ProcessStatusName (ProcessStatusType, Nombre, Name) VALUES
   ('Cancelled', 'Cancelado', 'Cancelled'), ('Canceled', 'Cancelado', 'Cancelled'), ('CANCEL', 'Cancelado', 'Cancelled'),
   ('Completed', 'Completado', 'Completed'), ('Complete', 'Completado', 'Completed'), ('Completado', 'Completado', 'Completed'),
   ('Finished', 'Terminado', 'Finished'),
-  ('Processed', 'Procesado', 'Processed'), ('Error', 'Error', 'Error'), ('Failed', 'Fallido', 'Failed');
+  ('Processed', 'Procesado', 'Processed'), ('Error', 'Error', 'Error'), ('Failed', 'Fallido', 'Failed'),
+  ('Successful', 'Exitoso', 'Successful'), ('FinalizedSuccessfully', 'Finalizado exitosamente', 'Finalized successfully');
 -- Two processing files of the seeded company: a parts-by-line file processed (its good row and its bad one) and a
 -- target quantities file not started
 INSERT IGNORE INTO ProcessingFiles (IdProcessingFile, ProcessStatusType, IdCompany, IdTableByProcessType, IdProcessParent,
