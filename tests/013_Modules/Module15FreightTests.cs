@@ -5,6 +5,7 @@
 // a line typed into a quote over a logistic route is stored and listed; ConsultarRutaLogistica finds a route by the
 // cities picked as origin and destination; Pag_CopyFreightQuotation finds a carrier's rate tables by the equipment type picked;
 // ConsultarTabuladores shows a route's countries, cargo and service types, equipment and currencies in English to an English user.
+// A closed quote's line on a service other than maneuvers (Liberación de carga) goes on the order Pag_PurchaseOrderByQuote makes.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -129,6 +130,43 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ServiceQuoteDetail WHERE IdQuote = 9102 AND IdService = 1101 AND IdLogisticRoute = 1501 AND IdEquipment = 10311 AND Cost = 4.5 AND RankFinal = 240")));
             Assert.Contains(">RL-1501<", c.Html); // the quote's lines
             Assert.Contains(">Maniobras<", c.Html);
+        }
+
+        [Fact]
+        public void AQuoteOnACargoReleaseGoesOnItsPurchaseOrder()
+        {
+            Scalar("DELETE FROM ST_ServiceQuote WHERE QuoteNumber = 'COT-T1504'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_Quote.aspx");
+            c.Post(new Dictionary<string, string> { { "ddlSupplier", "9001" } }, "ddlSupplier");
+            c.Post(new Dictionary<string, string> {
+                { "txtNumber", "COT-T1504" }, { "txtSupplierNumberQuote", "AN-Q-T4" }, { "txtOrderDate", "05/03/2026" },
+                { "txtOrderDateV", "05/03/2026" }, { "txtOrderDateTo", "31/12/2026" }, { "ddlQuoteCurrency", "1902" },
+                { "cmbUbicacionesProveedor", "9001" }, { "cmbUbicacionesCompania", "9003" }, { "BtnApply", "OK" } });
+            object id = Scalar("SELECT IdQuote FROM ST_ServiceQuote WHERE QuoteNumber = 'COT-T1504'");
+            c.Get("/WEB/Forms/Pag_Quote.aspx?IdQuote=" + id);
+            c.Post(new Dictionary<string, string> { { "btnAddDetail", "OK" } });
+            c.Post(new Dictionary<string, string> { { "ddlService", "1914" } }, "ddlService"); // Liberación de carga
+            c.Post(new Dictionary<string, string> {
+                { "txtItem", "10" }, { "AutoCompleteRoutes$hfdId", "1501" }, { "AutoCompleteRoutes$txtAutoCompleteAdd", "RL-1501" },
+                { "ddlTypeRoute", "71541" }, { "TransitTime", "2" }, { "ddlMeasuramentTime", "71504" }, { "ddlEquipment", "10311" },
+                { "ddlCharge", "71521" }, { "ddlMeasurament", "71511" }, { "ddlMeasuramentUnit", "71501" }, { "txtCost", "900" },
+                { "ddlTypeCost", "71551" }, { "txtFinalRange", "240" }, { "txtMinimum", "500" }, { "btnSave", "OK" } });
+            c.Post(new Dictionary<string, string> { { "btnCloseQuote", "OK" } });
+            c.Get("/WEB/Forms/Pag_PurchaseOrderByQuote.aspx?idQuote=" + id);
+            var typed = new Dictionary<string, string> { { "btnAdd", "Add" } };
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(c.Html, "name=\"([^\"]*chkSelect)\""))
+                typed[m.Groups[1].Value] = "on";
+            c.Post(typed);
+            Assert.Contains("closeReload()", c.Html);
+            object order = Scalar("SELECT IdOrder FROM ST_ServiceQuote WHERE IdQuote = " + id);
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PartesXOrdenCompra x JOIN Parte p ON p.IdParte = x.IdParte " +
+                "WHERE x.IdOrden = " + order + " AND p.NumeroParteCompania = 'LIB' AND x.PrecioUnitario = 900")));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_OrdenCompra WHERE NumeroOrden = 'COT-T1504'")));
+            Scalar("DELETE FROM ST_PartesXOrdenCompra WHERE IdOrden = " + order);
+            Scalar("DELETE FROM ST_OrdenCompra WHERE NumeroOrden = 'COT-T1504'");
+            Scalar("DELETE FROM ST_ServiceQuoteDetail WHERE IdQuote = " + id);
+            Scalar("DELETE FROM ST_ServiceQuote WHERE IdQuote = " + id);
         }
 
         [Fact]

@@ -31,7 +31,7 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1334), (1, 1335), (1, 1336), (1, 1745), (1, 11501);
 
 -- A service's rate (cost) over a period, by equipment type (ST_CatEquipmentType) and country (GT_CATALOGOS domain 1);
--- Type the kind of cost (F fixed, V variable)
+-- Type the kind of cost (T total, P percent of the freight, C by distance: Tabuladores, DocumentoTransporteBLL)
 CREATE TABLE IF NOT EXISTS ST_ServiceRate (
   IdServiceRate INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdService INT NOT NULL,
@@ -49,8 +49,8 @@ INSERT IGNORE INTO ST_SalesInvoiceRate (Id_SalesInvoiceRate, IdCompany, Rate, Da
   (1501, 1, 8.00000, '2025-01-01', '2025-12-31', '2025-01-01', 'admin'),
   (1502, 1, 10.00000, '2026-01-01', '2026-06-30', '2026-01-01', 'admin');
 INSERT IGNORE INTO ST_ServiceRate (IdServiceRate, IdService, Cost, Type, IdEquipment, IdCountry, InitialDate, EndDate) VALUES
-  (1501, 1101, 350.00000, 'F', 1, 193, '2026-01-01', NULL),
-  (1502, 1102, 120.00000, 'V', 2, 2, '2026-01-01', '2026-12-31');
+  (1501, 1101, 350.00000, 'T', 1, 193, '2026-01-01', NULL),
+  (1502, 1102, 120.00000, 'C', 2, 2, '2026-01-01', '2026-12-31');
 
 -- A logistic route (clsRutasLogisticas): its transport type (GT_CATALOGOS domain 3), origin and final destination
 -- ports (ST_Port) with their postal codes, distance and its unit (domain 15), transit time, whether it is active and

@@ -490,6 +490,10 @@ INSERT IGNORE INTO CatService (IdService, IdCompany, IdAnnex, ServiceNumber, Nam
   (1912, 1, NULL, 'ALM', 'Almacenaje', 'Warehousing', 1),
   (1913, 1, NULL, 'IMP', 'Impuestos de importación', 'Import duties', 1),
   (1914, 1, NULL, 'LIB', 'Liberación de carga', 'Cargo release', 1);
+-- their parts: a service order line's part has the number of the service it orders (ST_SelectInfoPurchaseOrderByQuote)
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo, IdUMP, IdUMC) VALUES
+  (1911, 1, 'SEG', 'P', 'Seguro de carga', 1, 70703, 70703), (1912, 1, 'ALM', 'P', 'Almacenaje', 1, 70703, 70703),
+  (1913, 1, 'IMP', 'P', 'Impuestos de importación', 1, 70703, 70703), (1914, 1, 'LIB', 'P', 'Liberación de carga', 1, 70703, 70703);
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
   (902, 902, 'UBTR902', 'Transportes del Bajío', 'Carretera 57 km 10', 'Querétaro', 'Querétaro', '76000', 193, 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, IdProveedor, Compra, IdUbicacionProveedor, IdUbicacionCliente) VALUES

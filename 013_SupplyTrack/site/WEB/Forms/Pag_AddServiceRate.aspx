@@ -23,8 +23,9 @@
     <asp:Label ID="lblType" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Type %>" /> <asp:DropDownList ID="ddlType" runat="server">
         <asp:ListItem Value="X">(---)</asp:ListItem>
-        <asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, Fixed %>" />
-        <asp:ListItem Value="V" Text="<%$ Resources:SupplyTrack, Variable %>" />
+        <asp:ListItem Value="T" Text="<%$ Resources:SupplyTrack, Total %>" />
+        <asp:ListItem Value="P" Text="%" />
+        <asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, ByDistance %>" />
     </asp:DropDownList>
     <asp:CompareValidator ID="cmvType" runat="server" ControlToValidate="ddlType" Operator="NotEqual" ValueToCompare="X" ErrorMessage="*" />
     <asp:Label ID="lblCountry" runat="server" />
@@ -64,7 +65,7 @@
             <asp:BoundField Visible="false" DataField="IdServiceRate" />
             <asp:BoundField Visible="false" DataField="IdService" />
             <asp:BoundField DataField="Cost" HeaderText="<%$ Resources:SupplyTrack, Cost %>" DataFormatString="{0:F5}" />
-            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Type %>"><ItemTemplate><%# Eval("Type").ToString() == "F" ? GetGlobalResourceObject("SupplyTrack", "Fixed") : Eval("Type").ToString() == "V" ? GetGlobalResourceObject("SupplyTrack", "Variable") : Eval("Type") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Type %>"><ItemTemplate><%# Eval("Type").ToString() == "T" ? GetGlobalResourceObject("SupplyTrack", "Total") : Eval("Type").ToString() == "C" ? GetGlobalResourceObject("SupplyTrack", "ByDistance") : Eval("Type").ToString() == "P" ? "%" : Eval("Type") %></ItemTemplate></asp:TemplateField>
             <asp:BoundField Visible="false" DataField="IdEquipment" />
             <asp:BoundField DataField="InitialDate" HeaderText="<%$ Resources:SupplyTrack, InitialDate %>" DataFormatString="{0:d}" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblEndDate" runat="server" /></ItemTemplate></asp:TemplateField>
