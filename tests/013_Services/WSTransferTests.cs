@@ -69,6 +69,20 @@ namespace SupplyTrack.Tests.Services
                 + "WHERE l.Login = '" + login + "' AND l.Description = 'Currencies' ORDER BY d.Id_LogDetail LIMIT 1"));
         }
 
+        // the EEI document type is the database's own (db/modules): an EEI sent by the company is stored with its carrier
+        [Fact]
+        public void AnEEIDocumentIsStoredWithItsCarrier()
+        {
+            string login = Seed();
+            BllData.EnsureMaps("Shipments", "MassLoading");
+            string reference = "SRN-T" + BllData.UniqueNumber();
+
+            Post("<EEI><messageType>EEI</messageType><batchID>1</batchID><sender>WS" + login.Substring(2) + "</sender><receiver>AES</receiver>"
+                + "<SHIPMENTREFERENCENUMBER>" + reference + "</SHIPMENTREFERENCENUMBER><CARRIERNAME>Transportes del Norte</CARRIERNAME></EEI>", login, "secret");
+
+            Assert.Equal("Transportes del Norte|" + login.Substring(2), BllData.Scalar("SELECT CONCAT(CarrierName, '|', IdCompany) FROM ST_EEI WHERE ShipmentReferenceNumber = '" + reference + "'"));
+        }
+
         [Fact]
         public void AWrongPasswordStoresNothing()
         {

@@ -701,6 +701,9 @@ CREATE TABLE IF NOT EXISTS ST_EEIParties (
   USPPIIRSNumber VARCHAR(100) NULL,
   USPPIIRSIDType VARCHAR(100) NULL
 );
+-- WSTransfer's EEI document (EEIBLL.LoadXML): its type without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (2710, 'WSTransfer', 'EEI', NULL, '', '', 'EEI', 1);
 -- the seeded EEIs as they came (Pag_SearchEEI's view of one)
 UPDATE ST_EEI SET Sender = '1', MessageType = 'EEI',
   XML = CONCAT('<EEI><messageType>EEI</messageType><sender>1</sender><SHIPMENTREFERENCENUMBER>', ShipmentReferenceNumber,
