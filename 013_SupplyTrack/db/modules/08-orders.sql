@@ -414,6 +414,10 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS NotShippedOrderStatusValues VARCHA
 INSERT IGNORE INTO ST_CauseFactor (IdCauseFactor, IdModule, IdActor, Nombre, Name) VALUES
   (1, 'RC', 'SUPPLIER', 'Proveedor', 'Supplier'), (2, 'RC', 'CARRIER', 'Transportista', 'Carrier');
 INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (10801, 'Release', 'Liberacion', 'Release');
+-- the codes Pag_AddRelease opens a release's exceptions by (Pop_ViewExceptions?DocType=PrePlan for Tipo P, else
+-- SupplyRelease): the same document, whose causes are the release's
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES
+  (10802, 'SupplyRelease', 'Liberacion', 'Release'), (10803, 'PrePlan', 'Liberacion', 'Release');
 INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, Activo, IdModule) VALUES
   (10801, 10801, 'Retraso en la liberacion', 'Release delay', 1, 1, 'RC'),
   (10802, 10801, 'Cantidad liberada distinta', 'Different released quantity', 0, 1, 'RC');
