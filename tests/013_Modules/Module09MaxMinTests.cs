@@ -198,6 +198,33 @@ namespace SupplyTrack.Tests.Modules
             Scalar("DELETE FROM ST_RelMaxMinConfigLocation WHERE IdMaxMinConfig = 9002 AND IdRelMaxMinConfigLocation NOT IN (9003, 9004); UPDATE ST_RelMaxMinConfigLocation SET IdPreviousLocation = 9002 WHERE IdRelMaxMinConfigLocation = 9004");
         }
 
+        // pop_ManufacturingTime's times of two parts of PROV001 at its consignment warehouse (CONSPROV001, 9091): P52-LAMINA
+        // 0.5 h, 8 h x 2 shifts, then P54700-BUJE 2.5 h, 10 h x 1; "+" after the origin of a configuration of P54700-BUJE
+        // there takes that part's: 10.00 h a day and 2.500 h of supplier capacity.
+        [Fact]
+        public void ALocationAfterTheOriginTakesThePartsOwnManufacturingTime()
+        {
+            const string clean = "DELETE FROM ST_RelPartModelSupplierCustomerLocation WHERE IdUbicacion = 9091 AND IdPartesXProveedor IN (52772, 54700); "
+                + "DELETE FROM ST_RelMaxMinConfigLocation WHERE IdMaxMinConfig = 9190; DELETE FROM ST_MaxMinConfig WHERE IdMaxMinConfig = 9190";
+            Scalar(clean + "; INSERT INTO ST_RelPartModelSupplierCustomerLocation (IdPartesXProveedor, IdUbicacion, CycleTime, HoursPerShift, ShiftsPerDay) "
+                + "VALUES (52772, 9091, 0.5, 8, 2), (54700, 9091, 2.5, 10, 1); INSERT INTO ST_MaxMinConfig (IdMaxMinConfig, IdCompany, IdSupplierCustomer, "
+                + "IdPartModel, StartDate, IsPartSupplier) VALUES (9190, 1, 9001, 54700, '2026-01-01', 1); INSERT INTO ST_RelMaxMinConfigLocation "
+                + "(IdRelMaxMinConfigLocation, IdMaxMinConfig, IdLocation, Position) VALUES (9190, 9190, 9091, 'O')");
+            try
+            {
+                var c = new SiteClient(site);
+                c.Get("/WEB/Forms/Pag_MaxMinConfiguration.aspx?IdMaxMinConfiguration=9190");
+                c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "sel|0" } }, "ctl00$ContentPlaceHolder1$trvLocations");
+                c.Post(new Dictionary<string, string> { { "__EVENTTARGET", "" }, { "__EVENTARGUMENT", "" }, { "btnAddLocation", "+" } });
+                Assert.Equal("10.00", Label(c, "lblHoursPerDay"));
+                Assert.Contains("value=\"2.500\" name=\"ctl00$ContentPlaceHolder1$txtSupplierCapacity\"", c.Html);
+            }
+            finally
+            {
+                Scalar(clean);
+            }
+        }
+
         // Pag_MaxMinConsole's next shipment dates: a confirmed request of PN-1001 (supplier 9001) on its way to
         // PLANTA01, shipped on 15/06/2030; the range 01/01/2030-31/12/2030 lists PN-1001's row and not PN-1002's (no request
         // on its way), the range of 2020 lists neither; with no dates every row is listed.
