@@ -219,6 +219,28 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("RL-1503", c.Html);
         }
 
+        // a transport document made from an invoice (ConsultarDocumentoTransporteFactura, Terrestre + Continuar) comes to its
+        // route step after its carrier and guide, where the invoice's parts' default route is looked up (GetAvailablePartsInfo),
+        // and takes the route picked with its final location (#238 item 14)
+        [Fact]
+        public void ADocumentMadeFromAnInvoiceComesToItsRouteStep()
+        {
+            Scalar("DELETE FROM ST_UbicacionesXDocumentoTransporte WHERE IdDocumentoTransporte IN (SELECT IdDocumentoTransporte FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-FA'); DELETE FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-FA'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultarDocumentoTransporteFactura.aspx?IdFactura=9001");
+            c.Post(new Dictionary<string, string> { { "cmbTiposDocumentoN", "3" }, { "lnkCreate", "OK" } });
+            Assert.Contains("DocumentoTransporte.aspx?IdTipoTransporte=3&IdFactura=9001", c.Url);
+            c.Post(new Dictionary<string, string> { { "txtUbicacionEmb", "UBPROV001" }, { "btnValUbicacionEmb", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtUbicacionRec", "CLN01" }, { "btnValUbicacionRec", "x" } });
+            c.Post(new Dictionary<string, string> { { "tzShipmentDate$txtTime", "2026-12-19 08:45" }, { "btnSiguienteDG", "OK" } });
+            c.Post(new Dictionary<string, string> { { "cmbProveedoresTransporte", "9003" }, { "txtGuia1", "BL-T14-FA" }, { "txtTotalCollect", "0" }, { "txtTotalPrepaid", "0" }, { "btnSiguienteDI", "OK" } });
+            Assert.Contains("btnSiguienteRT", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtUbicacionFinal", "CLN01" }, { "btnValUbicacionFinal", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtIdRutaNueva", "1503" } }, "__Page");
+            c.Post(new Dictionary<string, string> { { "btnSiguienteRT", "OK" } });
+            Assert.Equal(1503, System.Convert.ToInt32(Scalar("SELECT IdRutaLogistica FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-FA' AND IdUbicacionFinal = 1201")));
+        }
+
         [Fact]
         public void AStoredDocumentTakesTheRoutePicked()
         {
