@@ -38,7 +38,7 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_AddServiceRate.aspx");
             c.Post(new Dictionary<string, string> {
-                { "ddlServices", "1102" }, { "txtCost", "12.5" }, { "ddlType", "F" }, { "ddlCountries", "193" },
+                { "ddlServices", "1102" }, { "txtCost", "12.5" }, { "ddlType", "T" }, { "ddlCountries", "193" },
                 { "ddlEquipmentType", "1" }, { "txtInitialDate", "01/02/2026" }, { "btnApply", "OK" } });
             Assert.Equal(12.5m, System.Convert.ToDecimal(Scalar("SELECT Cost " + rate + " AND InitialDate = '2026-02-01'")));
 
