@@ -763,7 +763,8 @@ INSERT IGNORE INTO ProcessStatusName (ProcessStatusType, Nombre, Name) VALUES
   ('Completed', 'Completado', 'Completed'), ('Complete', 'Completado', 'Completed'), ('Completado', 'Completado', 'Completed'),
   ('Finished', 'Terminado', 'Finished'),
   ('Processed', 'Procesado', 'Processed'), ('Error', 'Error', 'Error'), ('Failed', 'Fallido', 'Failed'),
-  ('Successful', 'Exitoso', 'Successful'), ('FinalizedSuccessfully', 'Finalizado exitosamente', 'Finalized successfully');
+  ('Successful', 'Exitoso', 'Successful'), ('FinalizedSuccessfully', 'Finalizado exitosamente', 'Finalized successfully'),
+  ('DataMassLoading', 'Datos cargados', 'Data loaded');
 -- Two processing files of the seeded company: a parts-by-line file processed (its good row and its bad one) and a
 -- target quantities file not started
 INSERT IGNORE INTO ProcessingFiles (IdProcessingFile, ProcessStatusType, IdCompany, IdTableByProcessType, IdProcessParent,
