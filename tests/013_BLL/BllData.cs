@@ -34,7 +34,7 @@ namespace SupplyTrack.Tests.BLL
         /// (Logic007Data.EnsureMapper).</summary>
         public static readonly string[] Maps = { "SATPedimento", "DischargeScenario", "ReleaseConfiguration", "CatService", "Factura", "TipoCambio", "InvoiceServiceDetail",
             "WebServices", "CatCurrency", "Settings", "User", "Entidad", "ProcessingFiles", "Logs", "DataMassLoading", "BusinessEvent", "Release", "PedimentoContribuciones",
-            "DistributionList", "Notifications" };
+            "DistributionList", "Notifications", "Shipments", "MassLoading" };
 
         /// <summary>Creates the tables and the stored procedures; the maps (by name) must be registered in the site's SqlMap.config and in Maps.</summary>
         public static void EnsureMaps(params string[] maps)
