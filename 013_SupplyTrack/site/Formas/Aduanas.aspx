@@ -34,7 +34,7 @@
         </Columns>
     </asp:DataGrid>
     <asp:LinkButton ID="lnkAgregar" Text="<%$ Resources:SupplyTrack, Add %>" runat="server" OnClick="lnkAgregar_Click" CausesValidation="false" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAplicar" Text="<%$ Resources:SupplyTrack, Apply %>" runat="server" OnClick="btnAplicar_Click" />
@@ -50,7 +50,7 @@
             <asp:BoundColumn DataField="Nombre" HeaderText="<%$ Resources:SupplyTrack, Name %>" SortExpression="Nombre" />
             <asp:BoundColumn DataField="Name" HeaderText="<%$ Resources:SupplyTrack, Name %>" SortExpression="Name" />
             <asp:BoundColumn DataField="Activo" HeaderText="<%$ Resources:SupplyTrack, Active %>" />
-            <asp:TemplateColumn><ItemTemplate><asp:HyperLink runat="server" NavigateUrl='<%# Eval("IdAduana", "Aduanas.aspx?Aduana={0}") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink runat="server" NavigateUrl='<%# Eval("Clave", "Aduanas.aspx?Aduana={0}") %>' /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
