@@ -188,6 +188,8 @@ CREATE TABLE IF NOT EXISTS ST_RelPackageIdentifierSerialNumber (
   SerialNumber VARCHAR(50) NOT NULL
 );
 ALTER TABLE ST_RelPackageIdentifierSerialNumber ADD COLUMN IF NOT EXISTS IdSerialNumber INT NULL;
+-- or a packing list line's serial number related with no package (Pop_AddRelPackListDetSerNum): the line, no package
+ALTER TABLE ST_RelPackageIdentifierSerialNumber ADD COLUMN IF NOT EXISTS IdPackingListDetail INT NULL, MODIFY IdPackageIdentifier INT NULL;
 INSERT IGNORE INTO ST_PackageIdentifier (IdPackageIdentifier, IdPackingList, Number, IdPackageType, IdPart, Quantity, SerialNumber) VALUES
   (9001, 9001, 'PKG-9001-1', 1, 901, 10, 'SN-PKG-0001'),
   (9002, 9001, 'PKG-9001-2', 2, 902, 5, NULL);
