@@ -229,6 +229,42 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal("8/9001/21.6000", Convert.ToString(Line(id, "CONCAT(r.IdTipoDocumento, '/', r.IdDocumento, '/', d.Tax)")));
         }
 
+        // a release found on Pop_ServiceDetailCargoReleaseDetail is listed with its number, and picked lists its lines (the
+        // lines grid's update command the release's pick sends); the line stored bills the release picked
+        [Fact]
+        public void AReleasePickedOnTheReleaseDetailPopupListsItsLinesAndIsBilled()
+        {
+            int id = NewScmInvoice(site, "SCM-CD11", out SiteClient c);
+            c.Get("/WEB/Forms/Pop_ServiceDetailCargoReleaseDetail.aspx?IdInvoice=" + id);
+            c.Post(new Dictionary<string, string> { { "txtCargoReleaseNumber", "CR-54901" }, { "btnSearch", "Ok" } });
+            Assert.Contains(">CR-54901<", c.Html);
+            c.Post(new Dictionary<string, string> { { "grdCargoReleaseDetails", "update|IdCargoRelease=54901" } });
+            Assert.Contains(">P52-LAMINA<", c.Html); // the release's line, by its part
+            TypeServiceLine(c, "SRV-ALM", "2", "45", new Dictionary<string, string> { { "grdCargoReleases", "select|IdCargoRelease=54901" } });
+            Assert.Equal("8/54901", Convert.ToString(Line(id, "CONCAT(r.IdTipoDocumento, '/', r.IdDocumento)")));
+        }
+
+        // a purchase invoice typed on Pop_ServiceDetailGenPurchaseInv is listed; on Pop_ServiceDetailPurchaseInvDet its lines are
+        // listed and the line stored bills the invoice and its line, so Pag_SearchSCMInvoice finds the SCM invoice by it
+        [Fact]
+        public void APurchaseInvoicesLinesAreBilledAndTheScmInvoiceIsFoundByIt()
+        {
+            int id = NewScmInvoice(site, "SCM-PI11", out SiteClient c);
+            c.Get("/WEB/Forms/Pop_ServiceDetailGenPurchaseInv.aspx?IdInvoice=" + id);
+            c.Post(new Dictionary<string, string> { { "ssInvoice$txtReferenceNumber", "FAC-54600" }, { "ssInvoice$ValidateButton", "Ok" } });
+            Assert.Contains(">FAC-54600<", c.Html);
+            c.Get("/WEB/Forms/Pop_ServiceDetailPurchaseInvDet.aspx?IdInvoice=" + id);
+            c.Post(new Dictionary<string, string> { { "ssInvoice$txtReferenceNumber", "FAC-54600" }, { "ssInvoice$ValidateButton", "Ok" } });
+            Assert.Contains(">HZ-54100<", c.Html); // the invoice's line, by its part
+            TypeServiceLine(c, "SRV-MAN", "1", "100", new Dictionary<string, string>());
+            Assert.Equal("4/54600/54600", Convert.ToString(Line(id, "CONCAT(r.IdTipoDocumento, '/', r.IdDocumento, '/', r.IdInvoiceDetail)")));
+
+            var s = new SiteClient(site, culture: "en-US");
+            s.Get("/WEB/Forms/Pag_SearchSCMInvoice.aspx");
+            s.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "FAC-54600" }, { "chkActive", "on" }, { "btnSearch", "Ok" } });
+            Assert.Contains(">SCM-PI11<", s.Html);
+        }
+
         [Fact]
         public void AStorageServiceLineIsBilledToItsReception()
         {

@@ -131,7 +131,8 @@ INSERT IGNORE INTO CatService (IdService, IdCompany, IdAnnex, ServiceNumber, Nam
   (1102, 1, 10301, 'SRV-ALM', 'Almacenaje', 'Almacenaje por día', 1);
 
 -- The documents a service line of an invoice bills (RelFacturaDetalleServicioDocumentoDAL; IdTipoDocumento 1 import and 2
--- export pedimento, 3 BL; IdCargoExtra the document's charge it bills, IdTPSInvoice the TPS invoice behind it)
+-- export pedimento, 3 BL; IdCargoExtra the document's charge it bills, IdTPSInvoice the TPS invoice behind it; IdInvoiceDetail
+-- the line of the document it bills: a purchase invoice's line, a cargo release's invoice line)
 CREATE TABLE IF NOT EXISTS RelFacturaDetalleServicioDocumento (
   IdRelFacturaDetalleServicioDocumento INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdDetalleServicio INT NOT NULL,
@@ -142,6 +143,7 @@ CREATE TABLE IF NOT EXISTS RelFacturaDetalleServicioDocumento (
   IdCargoRelease INT NULL,
   IdReception INT NULL,
   IdInsurance INT NULL,
+  IdInvoiceDetail INT NULL,
   ValorEstimado DECIMAL(18,4) NOT NULL DEFAULT 0,
   Module VARCHAR(10) NULL,
   Login VARCHAR(50) NULL,

@@ -21,7 +21,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLNumber %>" /> <uc:SupplyTrackSearchBL ID="sblBL" runat="server" OnValidated="sblBL_Validated" />
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpGrdCargoReleases" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdCargoReleases" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdCargoReleases" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="grdCargoReleases_OnClientSelect">
       <Columns>
         <obougrid:Column Visible="false" DataField="IdCargoRelease" />
         <obougrid:Column DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>" />
@@ -47,4 +47,15 @@
     <asp:Button ID="btnAddAndClearFields" Text="<%$ Resources:SupplyTrack, AddAndClearFields %>" runat="server" OnClick="btnAdd_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+// a release picked joins the selected ones (hdnSelectedCargoReleases, their ids by commas), which the selected grid's update
+// command lists, as Obout's grid sends it
+function grdCargoReleases_OnClientSelect(records) {
+    var hidden = stControl('hdnSelectedCargoReleases'), ids = hidden.value.split(',').filter(function (id) { return id && id != '-1'; });
+    if (ids.indexOf(String(records[0].IdCargoRelease)) < 0) ids.push(records[0].IdCargoRelease);
+    hidden.value = ids.join(',');
+    document.querySelector('input[name$="grdSelectedCargoReleases"]').value = 'update|Selected=' + encodeURIComponent(hidden.value);
+    document.forms[0].submit();
+}
+</script>
 </asp:Content>

@@ -21,8 +21,12 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BLGuide %>" /> <uc:SupplyTrackSearchBL ID="sblBL" runat="server" OnValidated="sblBL_Validated" />
     <asp:Button ID="btnSearch" Text="<%$ Resources:SupplyTrack, Search %>" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpGrdCargoReleases" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdCargoReleases" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdCargoReleases" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="grdCargoReleases_OnClientSelect">
       <Columns>
+        <obougrid:Column Visible="false" DataField="IdCargoRelease" />
+        <obougrid:Column DataField="Number" HeaderText="<%$ Resources:SupplyTrack, Number %>"><TemplateSettings TemplateId="tplCargoReleaseNumber" /></obougrid:Column>
+        <obougrid:Column DataField="Date" HeaderText="<%$ Resources:SupplyTrack, Date %>" DataFormatString="{0:d}" />
+        <obougrid:Column DataField="Location" HeaderText="<%$ Resources:SupplyTrack, Location %>" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="tplCargoReleaseNumber" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -30,6 +34,11 @@
     </obougrid:Grid>
     <obougrid:Grid ID="grdCargoReleaseDetails" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdCargoReleaseDetails_UpdateCommand">
       <Columns>
+        <obougrid:Column Visible="false" DataField="IdInvoiceDetail" />
+        <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>"><TemplateSettings TemplateId="CheckTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="PartNumber" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+        <obougrid:Column DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <obougrid:Column DataField="ShippedQuantity" HeaderText="<%$ Resources:SupplyTrack, ShippedQuantity %>" DataFormatString="{0:0.####}" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="CheckTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -40,4 +49,13 @@
     <asp:Button ID="btnAddAndClearFields" Text="<%$ Resources:SupplyTrack, AddAndClearFields %>" runat="server" OnClick="btnAdd_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+// a release picked is the grid's selected record, and its lines are listed (the lines grid's update command with the
+// release's IdCargoRelease, by the grid's callback, as Obout's grid sends it); a line clicked is the line selected
+function grdCargoReleases_OnClientSelect(records) {
+    document.querySelector('input[name$="grdCargoReleases"]').value = 'select|IdCargoRelease=' + encodeURIComponent(records[0].IdCargoRelease);
+    obGridCall(document.querySelector('table[id$="grdCargoReleaseDetails"]').id, document.querySelector('input[name$="grdCargoReleaseDetails"]').name,
+        'update|IdCargoRelease=' + encodeURIComponent(records[0].IdCargoRelease));
+}
+</script>
 </asp:Content>

@@ -11,8 +11,16 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" OnCleared="ssInvoice_Cleared" OnValidated="ssInvoice_Validated" />
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
     <asp:UpdatePanel ID="udpInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdPIParts" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPIParts_update" OnDeleteCommand="grdPIParts_delete">
+    <obougrid:Grid ID="grdPIParts" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPIParts_update" OnDeleteCommand="grdPIParts_delete" ClientSideEvents-OnClientCallbackError="grdPIParts_OnCallbackError">
       <Columns>
+        <obougrid:Column Visible="false" DataField="IdDetalleFactura"><TemplateSettings TemplateId="tmpDeleteInvoiceDetail" /></obougrid:Column>
+        <obougrid:Column DataField="Item" HeaderText="<%$ Resources:SupplyTrack, Item %>" />
+        <obougrid:Column DataField="NumeroParteCompania" HeaderText="<%$ Resources:SupplyTrack, PartNumber %>" />
+        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <obougrid:Column DataField="CantidadUMC" HeaderText="<%$ Resources:SupplyTrack, Quantity %>" DataFormatString="{0:0.####}" />
+        <obougrid:Column DataField="UMC" HeaderText="<%$ Resources:SupplyTrack, UMC %>" />
+        <obougrid:Column DataField="PrecioUnitario" HeaderText="<%$ Resources:SupplyTrack, UnitPrice %>" DataFormatString="{0:0.00##}" />
+        <obougrid:Column DataField="Total" HeaderText="<%$ Resources:SupplyTrack, Total %>" DataFormatString="{0:0.00}" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="tmpDeleteInvoiceDetail" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -20,6 +28,14 @@
     </obougrid:Grid>
     <asp:HiddenField ID="hdnPurchaseInvoices" runat="server" />
     <asp:HiddenField ID="hdnPurchaseInvoicesCount" runat="server" />
+<script type="text/javascript">
+// the grid's answer to a line deleted: "lst&=" and the invoice's lines left, which the page keeps
+function grdPIParts_OnCallbackError(message) {
+    if (message.indexOf('lst&=') != 0) { alert(message); return; }
+    document.getElementById('<%= hdnPurchaseInvoices.ClientID %>').value = message.substring(5);
+    document.getElementById('<%= hdnPurchaseInvoicesCount.ClientID %>').value = JSON.parse(message.substring(5)).length;
+}
+</script>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PurchaseInvoicesCount %>" /> <asp:TextBox ID="txtPurchaseInvoicesCount" runat="server" />
     <asp:CustomValidator ID="cusPurchaseInvoicesCount" runat="server" Text="*" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
