@@ -263,20 +263,34 @@ CREATE OR REPLACE PROCEDURE ST_SaldoReglaOctava(IN CompanyReport INT, IN NumeroP
   IN Fraccion VARCHAR(10), IN Descripcion VARCHAR(250), IN NumeroCertificado VARCHAR(30), IN FechaPago DATETIME,
   IN rfcCompany VARCHAR(20))
 BEGIN
+  -- the items that carry the permit, and the C1 (rule 8) permits put on the partidas (GT_PermisosXPartida, Pop_PermisosXPartida)
+  WITH p8 AS (
+    SELECT w.IdCompany, w.RFC, w.NumeroPedimento, w.NumeroPartida, w.Fraccion, w.Descripcion, w.ValorDolares, w.Cantidad,
+           w.NumeroPermiso, w.FechaPago, w.ValorDolaresPermiso, w.CantidadPermiso, w.CantidadUMT, w.IdDetallePrepedimento
+    FROM ST_vPartidasPedimento w
+    UNION ALL
+    SELECT pp.IdCompany, e.RFC, pp.NumeroPedimento, pa.NumeroPartida, pa.Fraccion,
+           COALESCE(pa.Descripcion, (SELECT MIN(d.Descripcion) FROM GT_DetallePrepedimento d WHERE d.IdPartida = pa.IdPartida)), x.ValorComercialDolares,
+           x.CantidadUMTUMC, x.NumeroPermiso, pp.FechaPago, fa.ValorDolaresFactura, fa.Cantidad, pa.CantidadUMT, x.IdPermisoXPartida
+    FROM GT_PermisosXPartida x JOIN Permisos pe ON pe.IdPermiso = x.IdPermiso AND pe.ClavePermiso = 'C1'
+      JOIN GT_PartidasXPedimentoSAAIM3 pa ON pa.IdPartida = x.IdPartida
+      JOIN GT_Prepedimento pp ON pp.IdPrepedimento = pa.IdPrepedimento
+      JOIN GT_ENTIDADES e ON e.IdEntidad = pp.IdCompany
+      LEFT JOIN ST_FraccionAutorizada fa ON fa.NumeroAutorizacion = x.NumeroPermiso AND fa.IdCompania = pp.IdCompany)
   SELECT v.NumeroPedimento, v.NumeroPartida, v.Fraccion, v.Descripcion, v.ValorDolares AS ValorComercialDolares,
          v.Cantidad AS CantidadUMTUMC, v.NumeroPermiso, v.FechaPago, v.ValorDolaresPermiso AS ValorDolaresFactura,
-         (SELECT SUM(x.ValorDolares) FROM ST_vPartidasPedimento x WHERE x.NumeroPermiso = v.NumeroPermiso
+         (SELECT SUM(x.ValorDolares) FROM p8 x WHERE x.NumeroPermiso = v.NumeroPermiso
             AND x.IdCompany = v.IdCompany AND (x.FechaPago < v.FechaPago OR (x.FechaPago = v.FechaPago
             AND x.IdDetallePrepedimento <= v.IdDetallePrepedimento))) AS SumatoriaDolares,
          v.CantidadPermiso AS Cantidad,
-         (SELECT SUM(x.Cantidad) FROM ST_vPartidasPedimento x WHERE x.NumeroPermiso = v.NumeroPermiso
+         (SELECT SUM(x.Cantidad) FROM p8 x WHERE x.NumeroPermiso = v.NumeroPermiso
             AND x.IdCompany = v.IdCompany AND (x.FechaPago < v.FechaPago OR (x.FechaPago = v.FechaPago
             AND x.IdDetallePrepedimento <= v.IdDetallePrepedimento))) AS SumatoriaUMC,
-         v.ValorDolaresPermiso - (SELECT SUM(x.ValorDolares) FROM ST_vPartidasPedimento x WHERE x.NumeroPermiso = v.NumeroPermiso
+         v.ValorDolaresPermiso - (SELECT SUM(x.ValorDolares) FROM p8 x WHERE x.NumeroPermiso = v.NumeroPermiso
             AND x.IdCompany = v.IdCompany AND (x.FechaPago < v.FechaPago OR (x.FechaPago = v.FechaPago
             AND x.IdDetallePrepedimento <= v.IdDetallePrepedimento))) AS Saldo,
          v.CantidadUMT
-  FROM ST_vPartidasPedimento v
+  FROM p8 v
   WHERE (v.IdCompany = CompanyReport OR (CompanyReport = -1 AND v.RFC = rfcCompany))
     AND v.NumeroPermiso IS NOT NULL
     AND (NumeroPedimento IS NULL OR v.NumeroPedimento LIKE CONCAT('%', NumeroPedimento, '%'))

@@ -1,4 +1,6 @@
 // Written for the build: no first-commit file holds SemaphoreStatus; its members are the ones its callers use.
+// SATPedimentoBLL's SAT-vs-SupplyTrack checks give Valid / NotValid / Missing / NotFound where the other checks give
+// Yellow / Red / Black / White, and the audit (GetPedimentos_SAT_ML, the page's semaphore) reads only the latter.
 using System;
 using System.Collections.Generic;
 
@@ -10,14 +12,14 @@ namespace SupplyTrack.Enums
         Black,
         ForcedRed,
         Green,
-        Missing,
-        NotFound,
-        NotValid,
         Red,
         SATO,
-        Valid,
         White,
         Yellow,
-        None
+        None,
+        Valid = Yellow,
+        NotValid = Red,
+        Missing = Black,
+        NotFound = White
     }
 }

@@ -98,6 +98,11 @@ namespace SupplyTrack.Formas
             {
                 txtIdPrepedimento.Value = IdPrepedimento.ToString();
                 ConsultarPrepedimento();
+                // opened as ?IdPrepedimento=N (the search box, the related pedimentos' links, Pag_GenerateValidationFile...):
+                // the fragments read the operation from the query string (btnAgregarDetalle_Click, the rule 8 check), so
+                // the page opens again with the stored one, as ConsultarPrepedimentos' links give it
+                if (Request.QueryString["IdTipoOperacion"] == null)
+                    Response.Redirect(Request.RawUrl + "&IdTipoOperacion=" + ViewState["IdTipoOperacion"], true);
                 // the fragments' incializarHdn* above also hide the dialogs' "Editar entidad" buttons, which a stored
                 // pedimento's header offers on opening (its frozen importer and customs broker, as SelectObjectPedimento gives them)
                 btnEditarEntidadOperacion.Visible = btnEditarEntidadDespacho.Visible = true;

@@ -382,7 +382,8 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarContribucionesPartidaXPrepedimento(IN id
 BEGIN
   SELECT c.IdContribucionesXPedimento, c.IdPartida, c.IdCuota, IFNULL(t.IdTasasXPedimentoSAAIM3, -1) AS IdTasasXPedimentoSAAIM3,
          cu.Clave AS Contribucion, CAST(c.IdFormaPago AS CHAR) AS FormaPago, c.Importe, c.TipoTasa, c.Tasa,
-         IFNULL((SELECT MIN(g.IdCatalogo) FROM GT_CATALOGOS g WHERE g.IdDominio = 43 AND g.Codigo = CAST(c.IdFormaPago AS CHAR)), -1) AS IdFormaPagoCatalogo
+         IFNULL((SELECT MIN(g.IdCatalogo) FROM GT_CATALOGOS g WHERE g.IdDominio = 43 AND g.Codigo = CAST(c.IdFormaPago AS CHAR)), -1) AS IdFormaPagoCatalogo,
+         (SELECT x.NumeroPartida FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPartida = c.IdPartida) AS NumeroPartida
   FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
     LEFT JOIN GT_TasasXPedimentoSAAIM3 t ON t.IdPrepedimento = c.IdPrepedimento AND t.IdCuota = c.IdCuota AND t.IdPartida = c.IdPartida
   WHERE c.IdPrepedimento = idPrepedimento AND c.IdPartida IS NOT NULL
@@ -394,7 +395,8 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarContribucionesPartidaXPrepedimentoYTaxNa
 BEGIN
   SELECT c.IdContribucionesXPedimento, c.IdPartida, c.IdCuota, IFNULL(t.IdTasasXPedimentoSAAIM3, -1) AS IdTasasXPedimentoSAAIM3,
          cu.Clave AS Contribucion, CAST(c.IdFormaPago AS CHAR) AS FormaPago, c.Importe, c.TipoTasa, c.Tasa,
-         IFNULL((SELECT MIN(g.IdCatalogo) FROM GT_CATALOGOS g WHERE g.IdDominio = 43 AND g.Codigo = CAST(c.IdFormaPago AS CHAR)), -1) AS IdFormaPagoCatalogo
+         IFNULL((SELECT MIN(g.IdCatalogo) FROM GT_CATALOGOS g WHERE g.IdDominio = 43 AND g.Codigo = CAST(c.IdFormaPago AS CHAR)), -1) AS IdFormaPagoCatalogo,
+         (SELECT x.NumeroPartida FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPartida = c.IdPartida) AS NumeroPartida
   FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
     LEFT JOIN GT_TasasXPedimentoSAAIM3 t ON t.IdPrepedimento = c.IdPrepedimento AND t.IdCuota = c.IdCuota AND t.IdPartida = c.IdPartida
   WHERE c.IdPrepedimento = idPrepedimento AND c.IdPartida IS NOT NULL AND c.IdCuota = idCuota

@@ -1495,6 +1495,9 @@ BEGIN
           JOIN GT_PATENTES t ON t.IdPatente = x.IdPatente WHERE t.Numero = Patente AND x.Activo = 1),
         vTipoCambioSAT, vFletesSAT, vSegurosSAT, vEmbalajesSAT, vOtrosSAT, vPesoSAT);
     SET vIdPed = LAST_INSERT_ID();
+    -- the load's dates (506): the entry date (01) beside the payment date the header took
+    UPDATE GT_Prepedimento p SET p.FechaEntrada = (SELECT MAX(f.FechaOperacion) FROM SAT_PedimentoFecha f
+      WHERE f.IdSATPedimento = vIdSAT AND f.ClaveTipoFecha = '01') WHERE p.IdPrepedimento = vIdPed;
   ELSEIF vIdPed IS NOT NULL AND vIdSAT IS NOT NULL AND ReplacePedimentoFromSAT = 1 THEN
     UPDATE GT_Prepedimento p SET p.TipoOperacion = COALESCE(CAST(vTipoSAT AS INT), p.TipoOperacion),
         p.IdClavePedimento = COALESCE((SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = vClaveSAT), p.IdClavePedimento),

@@ -11,7 +11,7 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:GridView ID="grdContribuciones" runat="server" AutoGenerateColumns="false" DataKeyNames="IdContribucionesXPedimento,IdPartida,IdCuota,IdTasasXPedimentoSAAIM3" OnPageIndexChanging="grdContribuciones_PageIndexChanging" OnRowEditing="grdContribuciones_RowEditing" OnRowUpdating="grdContribuciones_RowUpdating" OnRowCancelingEdit="grdContribuciones_RowCancelingEdit" OnRowDeleting="grdContribuciones_RowDeleting" OnRowCommand="grdContribuciones_RowCommand">
       <Columns>
-        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate><%# Eval("IdPartida") %></ItemTemplate>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate><%# Eval("NumeroPartida") %></ItemTemplate>
           <EditItemTemplate><asp:DropDownList ID="ddlPedimentoItems" runat="server" DataSource='<%# lstPartidasXPedimentos() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
           <FooterTemplate><asp:DropDownList ID="ddlPedimentoItemsN" runat="server" DataSource='<%# lstPartidasXPedimentos() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate></asp:TemplateField>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Contribution %>"><ItemTemplate><%# Eval("Contribucion") %></ItemTemplate>
@@ -37,7 +37,7 @@
       <Columns>
         <asp:TemplateField><HeaderTemplate><asp:DropDownList ID="ddlTaxesAll" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /><asp:Button ID="btnFiltrarXTaxName" Text="<%$ Resources:SupplyTrack, Filter %>" runat="server" CausesValidation="false" OnClick="btnFiltrarXTaxName_Click" /></HeaderTemplate>
           <ItemTemplate><asp:CheckBox ID="chkContribuciones" runat="server" AutoPostBack="true" OnCheckedChanged="chkContribuciones_CheckedChanged" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate><%# Eval("IdPartida") %></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Item %>"><ItemTemplate><%# Eval("NumeroPartida") %></ItemTemplate></asp:TemplateField>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Contribution %>"><ItemTemplate><asp:DropDownList ID="ddlTaxes" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" SelectedValue='<%# Eval("IdCuota") %>' /><asp:CompareValidator ID="compTaxes" runat="server" ControlToValidate="ddlTaxes" Operator="NotEqual" ValueToCompare="-1" Enabled="false" Text="*" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PaymentForm %>"><ItemTemplate><asp:DropDownList ID="ddlPaymentsForms" runat="server" DataSource='<%# lstPaymentForm() %>' DataTextField="Value" DataValueField="ID" SelectedValue='<%# Eval("IdFormaPagoCatalogo") %>' /><asp:CompareValidator ID="compPaymentsForms" runat="server" ControlToValidate="ddlPaymentsForms" Operator="NotEqual" ValueToCompare="-1" Enabled="false" Text="*" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Amount %>"><ItemTemplate><asp:TextBox ID="txtAmount" runat="server" Text='<%# Eval("Importe") %>' /><asp:RequiredFieldValidator ID="reqAmount" runat="server" ControlToValidate="txtAmount" Enabled="false" Text="*" /></ItemTemplate></asp:TemplateField>
