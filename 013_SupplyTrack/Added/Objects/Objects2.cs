@@ -114,7 +114,7 @@ namespace SupplyTrack.Objects
         public bool Premium { get; set; }
         public int IdTransport { get; set; } = -1;
         public decimal Cost { get; set; }
-        public string Culture { get; set; }
+        public string Culture { get; set; } = System.Web.HttpContext.Current?.Session?["culture"] as string ?? string.Empty;
         public int Item { get; set; }
         public int IdService { get; set; } = -1;
         public int TypeCharge { get; set; }

@@ -39,19 +39,19 @@
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFecha" ControlExtender="meeDate" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Hour %>" /> <asp:TextBox ID="txtHora" runat="server" />
     <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtFecha" />
-    <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" />
     <asp:RequiredFieldValidator ID="reqHora" runat="server" ControlToValidate="txtHora" />
     <asp:RegularExpressionValidator ID="regHora" runat="server" ControlToValidate="txtHora" ValidationExpression=".*" />
     </td></tr></table>
     <table id="tblRangoFechas" runat="server"><tr><td>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FromDate %>" /> <asp:TextBox ID="txtFromDate" runat="server" />
     <dramcale:Calendar ID="CalendarFromDate" runat="server" DatePickerMode="true" TextBoxId="txtFromDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
-    <asp:CompareValidator ID="CompareFromDate" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFromDate" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CompareFromDate" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFromDate" Operator="DataTypeCheck" Type="Date" />
     <ajax:MaskedEditExtender ID="MaskEditFromDate" runat="server" TargetControlID="txtFromDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidFromDate" runat="server" ControlToValidate="txtFromDate" ControlExtender="MaskEditFromDate" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ToDate %>" /> <asp:TextBox ID="txtToDate" runat="server" />
     <dramcale:Calendar ID="CalendarToDate" runat="server" DatePickerMode="true" TextBoxId="txtToDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
-    <asp:CompareValidator ID="CompareToDate" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtToDate" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CompareToDate" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtToDate" Operator="DataTypeCheck" Type="Date" />
     <ajax:MaskedEditExtender ID="MaskedEditToDate" runat="server" TargetControlID="txtToDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidToDate" runat="server" ControlToValidate="txtToDate" ControlExtender="MaskedEditToDate" />
     </td></tr></table>
@@ -60,7 +60,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Amount %>" /> <asp:TextBox ID="txtImporte" runat="server" />
     <asp:Label ID="lblMoneda" runat="server" />
     <asp:RequiredFieldValidator ID="reqImporte" runat="server" ControlToValidate="txtImporte" />
-    <asp:CompareValidator ID="compImporte" runat="server" ControlToValidate="txtImporte" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compImporte" runat="server" ControlToValidate="txtImporte" Operator="DataTypeCheck" Type="Double" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Concept %>" /> <asp:TextBox ID="txtConcepto" runat="server" />
     <asp:RequiredFieldValidator ID="reqConcepto" runat="server" ControlToValidate="txtConcepto" />
     <table><tr id="trImagen" runat="server"><td></td></tr></table>

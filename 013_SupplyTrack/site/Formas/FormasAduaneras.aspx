@@ -25,7 +25,7 @@
     URL <asp:TextBox ID="txtURL" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Active %>" /> <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:RequiredFieldValidator ID="reqFechaEntradaVigencia" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtFechaEntradaVigencia" />
-    <asp:CompareValidator ID="compFechaEntradaVigencia" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaEntradaVigencia" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compFechaEntradaVigencia" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaEntradaVigencia" Operator="DataTypeCheck" Type="Date" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />

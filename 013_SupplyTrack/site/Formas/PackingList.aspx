@@ -47,7 +47,7 @@
     <input type="hidden" id="txtIdTipoOperacion" runat="server" />
     <input type="text" id="txtFechaS" runat="server" />
     <input type="button" id="btnFechaS" value="<%$ Resources:SupplyTrack, DepartureDate %>" runat="server" />
-    <asp:CompareValidator ID="comFechaSalida" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaS" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="comFechaSalida" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaS" Operator="DataTypeCheck" Type="Date" />
     <input type="text" id="txtHoraS" runat="server" />
     <input type="text" id="txtMinutoS" runat="server" />
     <asp:RangeValidator ID="valHora1" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtHoraS" MinimumValue="0" MaximumValue="999999999" Type="Double" />

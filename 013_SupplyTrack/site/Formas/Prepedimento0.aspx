@@ -170,7 +170,7 @@
     <asp:RequiredFieldValidator ID="reqNumero" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtNumero" ValidationGroup="Encabezado" />
     <asp:RegularExpressionValidator ID="regNumeroPedimento" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtNumeroShipmentTrafico" ValidationExpression=".*" ValidationGroup="Encabezado" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PedimentoKeys %>" /> <st:RebindableDropDownList ID="cmbClavesPedimentos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged" />
-    <asp:CompareValidator ID="compClave" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
+    <asp:CompareValidator ID="compClave" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="Double" ValidationGroup="Encabezado" />
     <asp:Label ID="lblRecintoFiscalizado" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, BondedWarehouse %>" /> <asp:DropDownList ID="ddlRecintoFiscalizado" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Destination %>" /> <asp:TextBox ID="txtDestino" runat="server" />
@@ -180,7 +180,7 @@
     <asp:Label ID="lblExchangeRate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ExchangeRate %>" /> <asp:TextBox ID="txtTipoCambio" runat="server" />
     <asp:RequiredFieldValidator ID="reqTipoCambio" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtTipoCambio" ValidationGroup="Encabezado" />
-    <asp:CompareValidator ID="compTxtTipoCambio" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtTipoCambio" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
+    <asp:CompareValidator ID="compTxtTipoCambio" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtTipoCambio" Operator="DataTypeCheck" Type="Double" ValidationGroup="Encabezado" />
     <asp:Label ID="lblPesoBruto" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, GrossWeight %>" /> <asp:TextBox ID="txtPesoBrutoTxt" runat="server" />
     <asp:Label ID="lblRegimen" runat="server" />
@@ -231,7 +231,7 @@
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaPago" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFechaPago" ValidationGroup="Encabezado" />
     <asp:RequiredFieldValidator ID="rfvFechaPago" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtFechaPago" ValidationGroup="Encabezado" />
-    <asp:CompareValidator ID="compFechaPago" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
+    <asp:CompareValidator ID="compFechaPago" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="Date" ValidationGroup="Encabezado" />
     <div id="lblEmbalajes" runat="server"></div>
     <asp:Label ID="lblEmbalajesTxt" runat="server" />
     <div id="lblIncrementablesM3_" runat="server"></div>
@@ -866,17 +866,17 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EditCommercialValue %>" /> <asp:TextBox ID="txtEditCommercialValue" runat="server" />
     <asp:HiddenField ID="hdnEditCommercialValue" runat="server" />
     <asp:RequiredFieldValidator ID="rfvEditCommercialValue" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditCommercialValue" ValidationGroup="EditHeaderValues" />
-    <asp:CompareValidator ID="cvEditCommercialValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" ValidationGroup="EditHeaderValues" />
+    <asp:CompareValidator ID="cvEditCommercialValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="Double" ValidationGroup="EditHeaderValues" />
     <asp:Label ID="lblEditCustomsValue" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EditCustomsValue %>" /> <asp:TextBox ID="txtEditCustomsValue" runat="server" />
     <asp:HiddenField ID="hdnEditCustomsValue" runat="server" />
     <asp:RequiredFieldValidator ID="rfvEditCustomsValue" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditCustomsValue" ValidationGroup="EditHeaderValues" />
-    <asp:CompareValidator ID="cvEditCustomsValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtEditCustomsValue" Operator="DataTypeCheck" Type="String" ValidationGroup="EditHeaderValues" />
+    <asp:CompareValidator ID="cvEditCustomsValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtEditCustomsValue" Operator="DataTypeCheck" Type="Double" ValidationGroup="EditHeaderValues" />
     <asp:Label ID="lblEditUSDValue" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, EditUSDValue %>" /> <asp:TextBox ID="txtEditUSDValue" runat="server" />
     <asp:HiddenField ID="hdnEditUSDValue" runat="server" />
     <asp:RequiredFieldValidator ID="rfvEditUSDValue" ErrorMessage="<%$ Resources:SupplyTrack, RequiredField %>" runat="server" ControlToValidate="txtEditUSDValue" ValidationGroup="EditHeaderValues" />
-    <asp:CompareValidator ID="cvEditUSDValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtEditUSDValue" Operator="DataTypeCheck" Type="String" ValidationGroup="EditHeaderValues" />
+    <asp:CompareValidator ID="cvEditUSDValue" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtEditUSDValue" Operator="DataTypeCheck" Type="Double" ValidationGroup="EditHeaderValues" />
     <asp:Button ID="btnAcceptEditHeader" Text="<%$ Resources:SupplyTrack, AcceptEditHeader %>" runat="server" OnClick="btnAcceptEditHeader_Click" ValidationGroup="EditHeaderValues" OnClientClick="Prepedimento.hdnEditCommercialValue.value = Prepedimento.txtEditCommercialValue.value; Prepedimento.hdnEditCustomsValue.value = Prepedimento.txtEditCustomsValue.value; Prepedimento.hdnEditUSDValue.value = Prepedimento.txtEditUSDValue.value;" />
     <asp:Button ID="btnCancelEditHeader" Text="<%$ Resources:SupplyTrack, CancelEditHeader %>" runat="server" OnClientClick="dlgEditHeaderValues.Close(); return false;" />
     <asp:Button ID="btnResetHeader" Text="<%$ Resources:SupplyTrack, ResetHeader %>" runat="server" OnClick="btnResetHeader_Click" />
@@ -935,7 +935,7 @@
       </Columns>
     </asp:GridView>
     </dramwind:Dialog>
-    <asp:CompareValidator ID="comFechaPago" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" ValidationGroup="Encabezado" />
+    <asp:CompareValidator ID="comFechaPago" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="Date" ValidationGroup="Encabezado" />
     <asp:Label ID="lblSeparacion" runat="server" />
 <script type="text/javascript">
 // the scripts the code hands to the buttons name the page's fields as those of a form named Prepedimento

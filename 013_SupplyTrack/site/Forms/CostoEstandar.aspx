@@ -18,12 +18,12 @@
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtVigenciaIni" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calVigenciaIni" runat="server" DatePickerMode="true" TextBoxId="txtVigenciaIni" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtVigenciaIni" Text="*" />
-    <asp:CompareValidator ID="compVigenciaIni" runat="server" ControlToValidate="txtVigenciaIni" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="compVigenciaIni" runat="server" ControlToValidate="txtVigenciaIni" Operator="DataTypeCheck" Type="Date" Text="*" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtVigenciaIni" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ValidTo %>" /> <asp:TextBox ID="txtVigenciaFin" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtVigenciaFin" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calVigenciaFin" runat="server" DatePickerMode="true" TextBoxId="txtVigenciaFin" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
-    <asp:CompareValidator ID="compVigenciaFinal" runat="server" ControlToValidate="txtVigenciaFin" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="compVigenciaFinal" runat="server" ControlToValidate="txtVigenciaFin" Operator="DataTypeCheck" Type="Date" Text="*" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtVigenciaFin" />
     <asp:Label ID="lblPeriodo" runat="server" />
     <input type="text" id="txtIdCostoEstandar" runat="server" />

@@ -46,7 +46,7 @@
     <asp:RegularExpressionValidator ID="revFolio" ErrorMessage="<%$ Resources:SupplyTrack, InvalidValue %>" runat="server" ControlToValidate="txtFolio" ValidationExpression=".*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, InvoiceDate %>" /> <asp:TextBox ID="txtFechaFactura" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" />
-    <asp:CompareValidator ID="compFechaFactura" runat="server" ControlToValidate="txtFechaFactura" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="compFechaFactura" runat="server" ControlToValidate="txtFechaFactura" Operator="DataTypeCheck" Type="Date" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="cmbUbicacionProveedor" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFechaFactura" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtFechaFactura" />

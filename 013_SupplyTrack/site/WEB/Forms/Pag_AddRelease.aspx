@@ -95,7 +95,7 @@
     <dramcale:Calendar ID="CalendarFrom" runat="server" DatePickerMode="true" TextBoxId="txtERPTransferDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajaxToolkit:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtERPTransferDate" Mask="99/99/9999" MaskType="Date" />
     <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtERPTransferDate" Text="*" />
-    <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtERPTransferDate" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtERPTransferDate" Operator="DataTypeCheck" Type="Date" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ERPTransferHour %>" /> <asp:TextBox ID="txtERPTransferHour" runat="server" />
     <ajaxToolkit:MaskedEditExtender ID="maskTime" runat="server" TargetControlID="txtERPTransferHour" Mask="99:99" MaskType="Time" />
     <asp:RegularExpressionValidator ID="regexpHour" runat="server" ControlToValidate="txtERPTransferHour" ValidationExpression=".*" Text="*" />
@@ -106,7 +106,7 @@
     <asp:CompareValidator ID="cmvSupplier" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:UpdatePanel ID="udpCustomerLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slCustomer --%>
-    <asp:CompareValidator ID="cmvCustomer" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cmvCustomer" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="Double" Text="*" />
     <asp:CheckBox ID="ckbSameAsSupplier" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SameAsCustomer %>" /> <asp:CheckBox ID="ckbSameAsCustomer" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
     <asp:UpdatePanel ID="udpOriginLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -270,7 +270,7 @@
     <dramwind:Dialog ID="dlgSelectCarrier" runat="server" />
     <asp:Label ID="lblSelectCarrier" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Carrier %>" /> <asp:DropDownList ID="ddlCarrier" runat="server" />
-    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtMaxDate" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtMaxDate" Operator="DataTypeCheck" Type="Date" Text="*" />
     <asp:HiddenField ID="hdnIdCarrier" runat="server" />
     <asp:Button ID="btnApplyCarrier" Text="<%$ Resources:SupplyTrack, ApplyCarrier %>" runat="server" OnClick="btnApplyCarrier_Click" />
     <dramwind:Dialog ID="dlgForumCreate" runat="server">

@@ -178,12 +178,12 @@
     <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
     <asp:Button ID="btnValidateCurrency" Text="<%$ Resources:SupplyTrack, ValidateCurrency %>" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
     <input type="button" id="btnOpenSearchCurrency" value="<%$ Resources:SupplyTrack, SearchCurrency %>" runat="server" onclick="OpenWindowSearchCurrency()" />
-    <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="txtCurrencyFactor" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="txtCurrencyFactor" Operator="DataTypeCheck" Type="Double" Text="*" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
     <asp:Button ID="btnValidatePayment" Text="<%$ Resources:SupplyTrack, ValidatePayment %>" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
     <input type="button" id="btnOpenSearchPayment" value="<%$ Resources:SupplyTrack, SearchPayment %>" runat="server" onclick="OpenWindowSearchPayment()" />
-    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Currency" Text="*" />
     <asp:Label ID="lblPaymentTermsDescription" runat="server" />
     <asp:Label ID="lblCurrencyFactor" runat="server" />
     <asp:TextBox ID="txtCurrencyFactor" runat="server" />
@@ -276,11 +276,11 @@
     <dramwind:Dialog ID="dlgRetention" runat="server" />
     <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
-    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" ValidationGroup="Retention" Text="*" />
+    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Currency" ValidationGroup="Retention" Text="*" />
     <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" ValidationGroup="Retention" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AmountRetention %>" /> <asp:TextBox ID="txtAmountRetention" runat="server" />
     <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" Text="*" />
-    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" ValidationGroup="Retention" Text="*" />
+    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Currency" ValidationGroup="Retention" Text="*" />
     <asp:Button ID="btnAddRetention" Text="<%$ Resources:SupplyTrack, AddRetention %>" runat="server" OnClick="btnAddRetention_Click" ValidationGroup="Retention" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">

@@ -17,7 +17,7 @@
     <asp:Label ID="lblFactor" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Factor %>" /> <asp:TextBox ID="txtFactor" runat="server" />
     <asp:RequiredFieldValidator ID="rfvFactor" runat="server" ControlToValidate="txtFactor" Text="*" />
-    <asp:CompareValidator ID="cvFactor" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cvFactor" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="Double" Text="*" />
     <asp:Label ID="lblAgenteAduanal" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CustomsBroker %>" /> <asp:TextBox ID="txtAgenteAduanal" runat="server" />
     <asp:HiddenField ID="hdnIdAgenteAduanal" runat="server" Value="-1" />

@@ -29,7 +29,7 @@
     CURP <asp:TextBox ID="txtCURP" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtEndDate" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Patente %>" /> <asp:DropDownList ID="ddlPatente" runat="server" />
-    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtEndDate" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtEndDate" Operator="DataTypeCheck" Type="Date" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Acknowledgment %>" /> <asp:TextBox ID="txtAcknoledgment" runat="server" />
     <input type="button" id="btnImagen" value="<%$ Resources:SupplyTrack, Image %>" runat="server" />
     <asp:CustomValidator ID="CustomValidator1" runat="server" Text="*" />

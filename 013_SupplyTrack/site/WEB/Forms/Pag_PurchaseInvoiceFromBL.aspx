@@ -129,12 +129,12 @@
     <drop:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
     <asp:Button ID="btnValidateCurrency" Text="<%$ Resources:SupplyTrack, ValidateCurrency %>" runat="server" OnClick="btnValidateCurrency_Click" CausesValidation="false" />
     <input type="button" id="btnOpenSearchCurrency" value="<%$ Resources:SupplyTrack, SearchCurrency %>" runat="server" onclick="OpenWindowSearchCurrency()" />
-    <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="txtCurrencyFactor" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="txtCurrencyFactor" Operator="DataTypeCheck" Type="Double" Text="*" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <drop:DropDownListEx ID="cmbPaymentTerms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
     <asp:Button ID="btnValidatePayment" Text="<%$ Resources:SupplyTrack, ValidatePayment %>" runat="server" OnClick="btnValidatePayment_Click" CausesValidation="false" />
     <input type="button" id="btnOpenSearchPayment" value="<%$ Resources:SupplyTrack, SearchPayment %>" runat="server" onclick="OpenWindowSearchPayment()" />
-    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Currency" Text="*" />
     <asp:Label ID="lblPaymentTermsDescription" runat="server" />
     <asp:Label ID="lblCurrencyConversion" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyFactor %>" /> <asp:TextBox ID="txtCurrencyFactor" runat="server" />
@@ -143,7 +143,7 @@
     <drop:DropDownListEx ID="cmbIncoterm" runat="server" />
     <asp:Button ID="btnValidateIncoterm" Text="<%$ Resources:SupplyTrack, ValidateIncoterm %>" runat="server" OnClick="btnValidateIncoterm_Click" CausesValidation="false" />
     <input type="button" id="btnOpenSearchIncoterm" value="<%$ Resources:SupplyTrack, SearchIncoterm %>" runat="server" onclick="OpenWindowSearchIncoterm()" />
-    <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="txtInvoiceDate" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="txtInvoiceDate" Operator="DataTypeCheck" Type="Date" Text="*" />
     <asp:Label ID="lblUSDExchangeRate" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CurrencyChange %>" /> <asp:TextBox ID="txtCurrencyChange" runat="server" />
     <asp:Label ID="lblExchangeCurrency" runat="server" />
@@ -211,11 +211,11 @@
     <dramwind:Dialog ID="dlgRetention" runat="server" />
     <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <drop:DropDownListEx ID="ddlRetention" runat="server" />
-    <asp:CompareValidator ID="cvRetention" runat="server" ValidationGroup="Retention" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cvRetention" runat="server" ValidationGroup="Retention" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Currency" Text="*" />
     <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ValidationGroup="Retention" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, AmountRetention %>" /> <asp:TextBox ID="txtAmountRetention" runat="server" />
     <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ValidationGroup="Retention" ControlToValidate="txtAmountRetention" Text="*" />
-    <asp:CompareValidator ID="cvAmount" runat="server" ValidationGroup="Retention" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cvAmount" runat="server" ValidationGroup="Retention" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Currency" Text="*" />
     <asp:Button ID="btnAddRetention" Text="<%$ Resources:SupplyTrack, AddRetention %>" runat="server" ValidationGroup="Retention" OnClick="btnAddRetention_Click" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">

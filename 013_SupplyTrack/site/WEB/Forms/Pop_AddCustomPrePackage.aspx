@@ -20,11 +20,11 @@
     <asp:Label ID="lblPackageType" runat="server" />
     <webc:DropDownListEx ID="ddlPackageType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPackageType_SelectedIndexChanged" />
     <asp:Button ID="btnPackage" Text="<%$ Resources:SupplyTrack, Package %>" runat="server" />
-    <asp:CompareValidator ID="cvPackageType" runat="server" ControlToValidate="txtPackagekg" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvPackageType" runat="server" ControlToValidate="txtPackagekg" Operator="DataTypeCheck" Type="Double" />
     <asp:Label ID="lblUseType" runat="server" />
     <webc:DropDownListEx ID="ddlUseType" runat="server" />
     <asp:Button ID="btnUse" Text="<%$ Resources:SupplyTrack, Use %>" runat="server" />
-    <asp:CompareValidator ID="cvUseType" runat="server" ControlToValidate="txtStartIn" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvUseType" runat="server" ControlToValidate="txtStartIn" Operator="DataTypeCheck" Type="Integer" />
     <asp:Label ID="lblPackageTypeTemplate" runat="server" />
     <webc:DropDownListEx ID="ddlPackageTypeTemplate" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPackageTypeTemplate_SelectedIndexChanged" />
     <asp:Label ID="lblSerialNumber" runat="server" />
@@ -32,7 +32,7 @@
     <asp:Label ID="lblMaterialType" runat="server" />
     <webc:DropDownListEx ID="ddlMaterialType" runat="server" />
     <asp:Button ID="btnMaterials" Text="<%$ Resources:SupplyTrack, Materials %>" runat="server" />
-    <asp:CompareValidator ID="cvMaterialType" runat="server" ControlToValidate="txtStartIn" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvMaterialType" runat="server" ControlToValidate="txtStartIn" Operator="DataTypeCheck" Type="Integer" />
     <asp:Label ID="lblDimentions" runat="server" />
     <asp:Label ID="lblWeight" runat="server" />
     <asp:RadioButton ID="rdbCentimeters" runat="server" />

@@ -12,7 +12,7 @@
     <asp:Label ID="lblDescriptionSubstitute" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, RequiredQuantity %>" /> <asp:TextBox ID="txtRequiredQty" runat="server" />
     <div id="labelUnidadM1" runat="server"></div>
-    <asp:CompareValidator ID="cvRequiredQty" runat="server" ControlToValidate="txtRequiredQty" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cvRequiredQty" runat="server" ControlToValidate="txtRequiredQty" Operator="DataTypeCheck" Type="Double" Text="*" />
     <asp:RegularExpressionValidator ID="revRequiredQty" runat="server" ControlToValidate="txtRequiredQty" ValidationExpression=".*" Text="*" />
     <asp:RequiredFieldValidator ID="rfvRequieredQty" runat="server" ControlToValidate="txtRequiredQty" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ScrapQuantity %>" /> <asp:TextBox ID="txtScrapQty" runat="server" />

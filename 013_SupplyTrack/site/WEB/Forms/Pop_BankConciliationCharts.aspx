@@ -8,12 +8,12 @@
     <div id="h1Titulo" runat="server"></div>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, FromDate %>" /> <asp:TextBox ID="txtFromDate" runat="server" />
     <dramcale:Calendar ID="CalendarFromDate" runat="server" DatePickerMode="true" TextBoxId="txtFromDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
-    <asp:CompareValidator ID="cmvFromDate" runat="server" ControlToValidate="txtFromDate" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cmvFromDate" runat="server" ControlToValidate="txtFromDate" Operator="DataTypeCheck" Type="Date" Text="*" />
     <ajax:MaskedEditExtender ID="mskFromDate" runat="server" TargetControlID="txtFromDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mke" runat="server" ControlExtender="mskFromDate" ControlToValidate="txtFromDate" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ToDate %>" /> <asp:TextBox ID="txtToDate" runat="server" />
     <dramcale:Calendar ID="CalendarToDate" runat="server" DatePickerMode="true" TextBoxId="txtToDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
-    <asp:CompareValidator ID="cmvToDate" runat="server" ControlToValidate="txtToDate" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cmvToDate" runat="server" ControlToValidate="txtToDate" Operator="DataTypeCheck" Type="Date" Text="*" />
     <ajax:MaskedEditExtender ID="mskToDate" runat="server" TargetControlID="txtToDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mkeToDate" runat="server" ControlExtender="mskToDate" ControlToValidate="txtToDate" Text="*" />
     <asp:Button ID="btnUpdate" Text="<%$ Resources:SupplyTrack, Update %>" runat="server" OnClick="btnUpdate_Click" />

@@ -16,7 +16,7 @@
     <asp:HiddenField ID="hdnIdDocumentoTransporte" runat="server" />
     BL <uc:SupplyTrackSearchBL ID="ssBL" runat="server" OnCleared="ssBL_Cleared" OnValidated="ssBL_Validated" />
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
-    <asp:CompareValidator ID="cvBL" runat="server" ControlToValidate="txtItem" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cvBL" runat="server" ControlToValidate="txtItem" Operator="DataTypeCheck" Type="Integer" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnitPrice %>" /> <asp:TextBox ID="txtUnitPrice" runat="server" />
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitPrice" ValidationExpression=".*" Text="*" />
     <asp:UpdatePanel ID="udpService" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
