@@ -8,7 +8,8 @@
 // the cargo order's list gives its postal code, city, state and country, and the order keeps them; an open cargo release
 // is found by the open status and not by the closed one. A cargo release's print (Tipo=CR) holds its carrier, entry
 // number, destination, container, status and its lines' part and supplier. A line of a cargo release typed with its
-// package type, its pickup confirmed with its full quantity in that package, reads confirmed.
+// package type, its pickup confirmed with its full quantity in that package, reads confirmed. A cargo order's line taken
+// from a port entry's packages carries their invoice, and the order is found by it.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -315,6 +316,28 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("<column name=\"PartNumber\">MP-901<", c.Html);
             Assert.Contains("<column name=\"PartNumber\">MP-902<", c.Html);
             Assert.Equal(2, Regex.Matches(c.Html, "<column name=\"Supplier\">Aceros del Norte").Count);
+        }
+
+        // Pag_CargoOrder, "Add entry details": a port entry line picked for cargo order CO-0002 (PE-1601/2, packages of
+        // invoice FAC-9001 on shipment TR-1601) is stored with its invoice, shown on the order's lines and found by that invoice
+        [Fact]
+        public void ACargoOrderLineTakenFromAPortEntryCarriesItsInvoice()
+        {
+            const string reset = "DELETE FROM ST_ShipmentTraficoPDADF WHERE IdPortEntryDetail = 1602; DELETE FROM CargoOrderDetail WHERE IdPortEntryDetail = 1602";
+            Scalar(reset);
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_CargoOrder.aspx?OperationType=1&Id=2");
+            c.Post(new Dictionary<string, string> { { "btnAddEntryDetail", "x" } });
+            string box = Regex.Match(c.Html, "name=\"([^\"]*\\$chkSeleccion)\"(?:(?!</tr>).)*>PE-1601/2<", RegexOptions.Singleline).Groups[1].Value;
+            Assert.NotEqual("", box);
+            c.Post(new Dictionary<string, string> { { box, "on" }, { "btnApplyEntryDetail", "x" } });
+            Assert.Equal("FAC-9001", (string)Scalar("SELECT NumeroFactura FROM CargoOrderDetail WHERE IdCargoOrder = 2 AND IdPortEntryDetail = 1602"));
+            Assert.Matches("(?s)>PE-1601<(?:(?!</tr>).)*>FAC-9001<", c.Html);
+
+            c.Get("/WEB/Forms/Pag_SearchCargoOrder.aspx?OperationType=1");
+            c.Post(new Dictionary<string, string> { { "txtSearchInvoice$txtAutoCompleteAdd", "FAC-9001" }, { "txtSearchInvoice$hfdId", "9001" }, { "btnBuscar", "x" } });
+            Assert.Contains(">CO-0002<", c.Html);
+            Scalar(reset);
         }
     }
 }

@@ -542,7 +542,7 @@ namespace SupplyTrack.Objects
         public int IdException { get; set; } = -1;
         public char Type { get; set; }
         public int IdDestinationLocation { get; set; } = -1;
-        public DateTime DateFilter { get; set; }
+        public DateTime DateFilter { get { return dateFilter ?? DateTime.MinValue; } set { dateFilter = value; } }
         public int IdOriginLocation { get; set; } = -1;
         public DateTime? From { get; set; }
         public DateTime? To { get; set; }

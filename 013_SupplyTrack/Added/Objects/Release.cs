@@ -37,7 +37,7 @@ namespace SupplyTrack.Objects
         public string CreationMode { get; set; }
         public string FinalAuthorizedBy { get; set; }
         public int IdReleaseConfiguration { get; set; } = -1;
-        public DateTime DateFilter { get; set; }
+        public DateTime? DateFilter { get; set; }
         public string OrderNumber { get; set; }
         public string FinalAcceptedBy { get; set; }
         public decimal OrderQuantity { get; set; }

@@ -253,7 +253,7 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, POMovementSupplier %>" /> <uc:SupplyTrackSearchEntity ID="CtrlSearchSupplierPOMovement" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Importer %>" /> <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntityCOImporter" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Exporter %>" /> <uc:SupplyTrackSearchEntity ID="SupplyTrackSearchEntityCOExporter" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="spmPartModelAffidavit" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
+    <uc:SupplyTrackSearchPartModel ID="spmPartModelAffidavit" runat="server" OnValidated="spmPartModelAffid_Validated" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, CompanyPartNumber %>" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Part %>" /> <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartASP" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartNumber %>" /> <uc:SupplyTrackSearchPartModel ID="sspPartModelBLIncomming" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, ReleasePartModel %>" /> <uc:SupplyTrackSearchPartModel ID="spmReleasePartModel" runat="server" />

@@ -161,9 +161,9 @@
     <asp:UpdatePanel ID="udpReleaseEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="trFilters" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udptrFilters" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="cmbEventFilterYear" runat="server" OnChanged="cmbEventFilterYear_Changed" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Month %>" /> <asp:DropDownList ID="cmbEventFilterMonth" runat="server" OnChanged="cmbEventFilterMonth_Changed" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, All %>" /> <asp:CheckBox ID="chkEventFilterAll" runat="server" OnChanged="chkEventFilterAll_Changed" />
+    <asp:DropDownList ID="cmbEventFilterYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEventFilterYear_Changed" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Month %>" /> <asp:DropDownList ID="cmbEventFilterMonth" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEventFilterMonth_Changed" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, All %>" /> <asp:CheckBox ID="chkEventFilterAll" runat="server" AutoPostBack="true" OnCheckedChanged="chkEventFilterAll_Changed" />
     <table><tr><td id="cellEventsLeft1" runat="server"></td></tr></table>
     <table><tr><td id="cellEventsCenter1" runat="server"></td></tr></table>
     <table><tr><td id="cellEventsRight1" runat="server"></td></tr></table>

@@ -12,7 +12,7 @@
     <table id="tableLocation" runat="server"><tr><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SupplierLocationNumber %>" /> <asp:DropDownList ID="ddlSupplierLocationNumber" runat="server" />
     <asp:RequiredFieldValidator ID="cbSupplierLocationNumber" runat="server" EnableClientScript="false" ControlToValidate="ddlSupplierLocationNumber" Text="*" />
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, PartModel %>" /> <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" OnValidated="spmPartModel_Validated" />
     <asp:RequiredFieldValidator ID="rfvspmPartModel" runat="server" EnableClientScript="false" ControlToValidate="FileUploadExcel" Text="*" />
     Excel <asp:FileUpload ID="FileUploadExcel" runat="server" />
     <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" EnableClientScript="false" ControlToValidate="FileUploadExcel" Text="*" />

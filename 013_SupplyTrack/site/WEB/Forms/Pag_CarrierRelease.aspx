@@ -43,7 +43,7 @@
     <asp:Label ID="lblNoChecked" runat="server" />
     </td></tr></table>
     <table><tr id="trFiltersWarehouse" runat="server" Visible="false"><td>
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /> <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /> <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" OnValidated="scCargoRelease_Validated" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoReleaseDate %>" /> <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteCargoRelease" runat="server" DatePickerMode="true" TextBoxId="txtCargoReleaseDate" DateFormat="<%$ Resources:SupplyTrack, DateFormat %>" />
     <ajax:MaskedEditExtender ID="meeCargoReleaseDate" runat="server" TargetControlID="txtCargoReleaseDate" Mask="99/99/9999" MaskType="Date" />

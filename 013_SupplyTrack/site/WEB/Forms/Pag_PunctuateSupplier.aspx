@@ -13,7 +13,7 @@
     <asp:Panel ID="pnlPopup" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchEntity ID="sseSupplier" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Supplier %>" />
+    <uc:SupplyTrackSearchEntity ID="sseSupplier" runat="server" OnValidated="seSupplier_Validated" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, Supplier %>" />
     <asp:Button ID="btnAddPunctuation" Text="<%$ Resources:SupplyTrack, AddPunctuation %>" runat="server" OnClick="btnAddPunctuation_Click" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Comments %>" /> <asp:TextBox ID="txtComments" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Cause %>" /> <asp:DropDownList ID="ddlCause" runat="server" />

@@ -14,7 +14,7 @@
     <asp:TextBox ID="txtStartIn" runat="server" />
     <asp:RequiredFieldValidator ID="rfvStartsIn" runat="server" ControlToValidate="txtStartIn" />
     <asp:RegularExpressionValidator ID="revStartsIn" runat="server" ControlToValidate="txtStartIn" ValidationExpression=".*" />
-    <uc:SupplyTrackSearchPartModel ID="sePartModel" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, PartNumber %>" />
+    <uc:SupplyTrackSearchPartModel ID="sePartModel" runat="server" OnValidated="sePartModel_Validated" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, PartNumber %>" />
     <asp:Label ID="lblSKU" runat="server" />
     <asp:TextBox ID="txtSKU" runat="server" />
     <asp:Label ID="lblPackageType" runat="server" />

@@ -51,13 +51,13 @@
         </ItemTemplate></asp:TemplateField>
         <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, MethodType %>"><ItemTemplate>
           <asp:DropDownList ID="cmbMethodType" runat="server" />
-          <div id="divInsurance" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Insurance %>" /> <uc:SupplyTrackSearchInsurance ID="ssInsurance" runat="server" /></div>
-          <div id="divTPSInvoice" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TPSInvoice %>" /> <uc:SupplyTrackSearchTPSInvoice ID="ssTPSInvoice" runat="server" /></div>
-          <div id="divBL" runat="server">BL <uc:SupplyTrackSearchBL ID="ssBL" runat="server" /></div>
-          <div id="divPedimento" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pediment %>" /> <uc:SupplyTrackSearchPedimento ID="ssPedimento" runat="server" /></div>
-          <div id="divInvoice" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" /></div>
-          <div id="divWMSReception" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reception %>" /> <uc:SupplyTrackSearchWMSReception ID="ssReception" runat="server" /></div>
-          <div id="divCargoRelease" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /> <uc:SupplyTrackSearchCargoRelease ID="ssCargoRelease" runat="server" /></div>
+          <div id="divInsurance" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Insurance %>" /> <uc:SupplyTrackSearchInsurance ID="ssInsurance" runat="server" OnValidated="ssInsurance_Validated" /></div>
+          <div id="divTPSInvoice" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, TPSInvoice %>" /> <uc:SupplyTrackSearchTPSInvoice ID="ssTPSInvoice" runat="server" OnValidated="ssTPSInvoice_Validated" /></div>
+          <div id="divBL" runat="server">BL <uc:SupplyTrackSearchBL ID="ssBL" runat="server" OnValidated="ssBL_Validated" /></div>
+          <div id="divPedimento" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Pediment %>" /> <uc:SupplyTrackSearchPedimento ID="ssPedimento" runat="server" OnValidated="ssPedimento_Validated" /></div>
+          <div id="divInvoice" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Invoice %>" /> <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" OnValidated="ssInvoice_Validated" /></div>
+          <div id="divWMSReception" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Reception %>" /> <uc:SupplyTrackSearchWMSReception ID="ssReception" runat="server" OnValidated="swrReception_Validated" /></div>
+          <div id="divCargoRelease" runat="server"><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CargoRelease %>" /> <uc:SupplyTrackSearchCargoRelease ID="ssCargoRelease" runat="server" OnValidated="scrCargoReleaseRejected" /></div>
         </ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>

@@ -25,7 +25,7 @@
     <asp:TextBox ID="txtSKU" runat="server" />
     <asp:Label ID="lblLevel" runat="server" />
     <asp:Label ID="lbl_Level" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="sePartModel" runat="server" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, PartNumber %>" />
+    <uc:SupplyTrackSearchPartModel ID="sePartModel" runat="server" OnValidated="sePartModel_Validated" ReferenceNumberLabelText="<%$ Resources:SupplyTrack, PartNumber %>" />
     <asp:Label ID="lblSerialNumber" runat="server" />
     <asp:CheckBox ID="ckbSerialNumber" runat="server" />
     <asp:Label ID="lblPrefix" runat="server" />

@@ -32,7 +32,7 @@
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecOrdenFin" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, CompanyLocations %>" /> <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
     <table><tr id="tdTipoOrden" runat="server"><td></td></tr></table>
-    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderType %>" /> <asp:RadioButtonList ID="rbTipoOrden" runat="server" OnChanged="rbTipoOrden_Changed"><asp:ListItem Value="T" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, Abierta %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Cerrada %>" /></asp:RadioButtonList>
+    <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, OrderType %>" /> <asp:RadioButtonList ID="rbTipoOrden" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rbTipoOrden_Changed"><asp:ListItem Value="T" Text="<%$ Resources:SupplyTrack, All %>" Selected="True" /><asp:ListItem Value="A" Text="<%$ Resources:SupplyTrack, Abierta %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Cerrada %>" /></asp:RadioButtonList>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Saldo %>" /> <asp:RadioButtonList ID="rblSaldo" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Parts %>" /> <asp:RadioButtonList ID="rbPartes" runat="server"><asp:ListItem Value="Pr" Selected="True" Text="<%$ Resources:SupplyTrack, Supplier %>" /><asp:ListItem Value="Pl" Text="<%$ Resources:SupplyTrack, Plant %>" /></asp:RadioButtonList>
