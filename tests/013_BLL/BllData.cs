@@ -34,7 +34,10 @@ namespace SupplyTrack.Tests.BLL
         /// (Logic007Data.EnsureMapper).</summary>
         public static readonly string[] Maps = { "SATPedimento", "DischargeScenario", "ReleaseConfiguration", "CatService", "Factura", "TipoCambio", "InvoiceServiceDetail",
             "WebServices", "CatCurrency", "Settings", "User", "Entidad", "ProcessingFiles", "Logs", "DataMassLoading", "BusinessEvent", "Release", "PedimentoContribuciones",
-            "DistributionList", "Notifications", "Shipments", "MassLoading" };
+            "DistributionList", "Notifications", "Shipments", "MassLoading", "SearchControls", "Parts", "Catalogo", "FacturaCompra", "PaymentTerms", "ValueManifest",
+            "TransportDashboards", "RecordKeeping", "FacturaOrdenServicio", "Milestones", "UserAutocomplete", "ExternalServices", "SCMInvoiceBL", "Administration",
+            "CustomBrokerConversion", "DischargeManual", "Entities21", "EntityAutocomplete", "ExceptionDispute", "MaterialStructure", "OriginCertificate", "Quote",
+            "ShipmentLegs", "Ubicacion" };
 
         /// <summary>Creates the tables and the stored procedures; the maps (by name) must be registered in the site's SqlMap.config and in Maps.</summary>
         public static void EnsureMaps(params string[] maps)

@@ -30,8 +30,7 @@ namespace SupplyTrack.Tests.Services
             BllData.Execute("INSERT INTO GT_USERS (Login, UserName, PasswordHash) VALUES ('" + login + "', 'Web service', 'secret');"
                 + "INSERT INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) VALUES ('" + login + "', " + company + ");"
                 + "INSERT INTO Settings (IdCompany, PreSubjectText) VALUES (" + company + ", 'ST');"
-                + "INSERT INTO ST_WebService (WebServiceName, Url) SELECT 'WSTransfer', 'http://127.0.0.1" + Path + "' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://127.0.0.1" + Path + "');"
-                + "INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt) SELECT 'WSTransfer', 'Currencies', '', '' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'Currencies');");
+                + "INSERT INTO ST_WebService (WebServiceName, Url) SELECT 'WSTransfer', 'http://127.0.0.1" + Path + "' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://127.0.0.1" + Path + "');");
             return login;
         }
 
@@ -81,6 +80,38 @@ namespace SupplyTrack.Tests.Services
                 + "<SHIPMENTREFERENCENUMBER>" + reference + "</SHIPMENTREFERENCENUMBER><CARRIERNAME>Transportes del Norte</CARRIERNAME></EEI>", login, "secret");
 
             Assert.Equal("Transportes del Norte|" + login.Substring(2), BllData.Scalar("SELECT CONCAT(CarrierName, '|', IdCompany) FROM ST_EEI WHERE ShipmentReferenceNumber = '" + reference + "'"));
+        }
+
+        // a purchase order a partner sends for the seeded company ST001 (its own parent), to a supplier and part the site holds:
+        // the PurchaseOrders type is the database's own, the company is found by its number, the order stored with its line
+        [Fact]
+        public void APurchaseOrderForTheSeededCompanyIsStoredWithItsLine()
+        {
+            Seed();
+            BllData.EnsureMaps("MassLoading", "Parts", "Catalogo", "PaymentTerms", "Milestones");
+            string number = "PO-T" + BllData.UniqueNumber();
+            Func<string, string, string> company = (id, type) => "<Company CompanyNumber=\"" + id + "\"><CorporateNumber>" + id + "</CorporateNumber><CompanyName>" + id
+                + "</CompanyName><Address>Av. Industrial 100</Address><ZIPCode>64000</ZIPCode><PhoneNumber1>8180000000</PhoneNumber1><PhoneNumber2/><Fax/><Taxid/><Url/><Urllogo/>"
+                + "<ShortName>" + id + "</ShortName><Type>" + type + "</Type><BusinessOrderType/><Active>true</Active><ISOCountry>MX</ISOCountry><ISOState>NL</ISOState><ISOCity>Monterrey</ISOCity></Company>";
+            Func<string, string> location = id => "<Location LocationNumber=\"" + id + "\"><Description>" + id + "</Description><Address>Av. Industrial 100</Address><ISOCountry>MX</ISOCountry>"
+                + "<ISOState>NL</ISOState><ISOCity>Monterrey</ISOCity><ZIPCode>64000</ZIPCode><Type>P</Type><Default>false</Default><Active>true</Active></Location>";
+            string user = "FirstName=\"Admin\" LastName=\"ST\" eMail=\"admin@127.0.0.1\"";
+
+            Post("<PurchaseOrders><PurchaseOrder OrderNumber=\"" + number + "\">" + company("ST001", "COMPANY") + "<Currency ISOCode=\"USD\"/><Buyer " + user + "/>"
+                + "<SupplierLocation>" + company("PROV001", "SUPPLIER") + location("UBPROV001") + "</SupplierLocation>"
+                + "<DestinationLocation>" + company("ST001", "COMPANY") + location("MTY01") + "</DestinationLocation>"
+                + "<CustomerLocation>" + company("ST001", "COMPANY") + location("MTY01") + "</CustomerLocation><Incoterm>EXW</Incoterm>"
+                + "<PetitionerCode " + user + "/><UserNameAuthorization " + user + "/><InitialDate>2026-12-20T00:00:00</InitialDate><EndDate>2027-12-20T00:00:00</EndDate>"
+                + "<DeliveryDate>2026-12-30T00:00:00</DeliveryDate><CreationDate>2026-12-20T00:00:00</CreationDate>"
+                + "<PaymentTerm Name=\"NET30\" Days=\"30\"><Description DisplayDescription=\"Neto 30\" Culture=\"es-MX\"/></PaymentTerm><Type>P</Type><Classification>M</Classification>"
+                + "<Comments/><RequisitionNumber/><Area/><SpotBuy>false</SpotBuy><SpotBuyCause/><Active>true</Active><MaterialItems><MaterialItem Item=\"1\"><CompanyNumber>ST001</CompanyNumber>"
+                + "<SupplierNumber>PROV001</SupplierNumber><OrderNumber>" + number + "</OrderNumber><PartModel><CompanyPartNumber>MP-901</CompanyPartNumber>"
+                + "<Description DisplayDescription=\"Lamina\" Culture=\"es-MX\"/><Type>P</Type></PartModel><DeliveryDate>2026-12-30T00:00:00</DeliveryDate><UnitPrice>12.5</UnitPrice>"
+                + "<PUM Name=\"Pieza\" Type=\"\"/><CUM Name=\"Pieza\" Type=\"\"/><PUMQuantity>10</PUMQuantity><CUMQuantity>10</CUMQuantity><Comments/><Blocked>false</Blocked></MaterialItem>"
+                + "</MaterialItems></PurchaseOrder></PurchaseOrders>", "admin", "C063C70BEB61708E9C54129EC4ED0762BDCA34B9");
+
+            int order = SupplyTrack.Objects.WebServiceValidation.ValidPurchseOrder(1, 9001, number); // the order found by its number
+            Assert.Equal("1|901|10.0000", BllData.Scalar("SELECT CONCAT(d.Item, '|', d.IdParte, '|', d.CantidadUMC) FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = " + order));
         }
 
         [Fact]

@@ -2252,3 +2252,6 @@ INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES
   (404, 'ShipmentDocument', 'Pedimento (archivos generados)', 'Import/export form (generated files)');
 -- seed.sql's two import pedimentos' merchandise location (their invoices AN-1911 / AN-1912 deliver to MTY01)
 UPDATE GT_Prepedimento SET IdUbicacion = 1 WHERE IdPrepedimento IN (901, 902) AND IdUbicacion IS NULL;
+-- WSTransfer's ElectronicPaymentsResponse document (PedimentoBLL.LoadElectronicPaymentXML): its type without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (303, 'WSTransfer', 'ElectronicPaymentsResponse', NULL, '', '', 'Pagos electrónicos', 1);

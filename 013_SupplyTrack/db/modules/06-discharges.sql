@@ -562,3 +562,6 @@ CREATE TABLE IF NOT EXISTS ST_DischargeConsumption (
   IdCompany INT NOT NULL,
   IdInvoiceDetail INT NULL
 );
+-- WSTransfer's Consumptions and Inventory_Adjustments documents (ConsumptionOrderBLL, InventoryAdjustmentBLL): their types without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (601, 'WSTransfer', 'Consumptions', NULL, '', '', 'Consumos', 1), (602, 'WSTransfer', 'Inventory_Adjustments', NULL, '', '', 'Ajustes de inventario', 1);

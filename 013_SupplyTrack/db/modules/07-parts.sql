@@ -1046,3 +1046,7 @@ CREATE TABLE IF NOT EXISTS PartsFeedDetail (
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
   (70763, 70705, '01', 'Certificado', 'Certified', 1),
   (70764, 70705, '50', 'No aplica', 'Not applicable', 1);
+-- WSTransfer's BOM, BOM_Actual, modelMasterHeader and MaterialVariances documents (MaterialStructureBLL, MaterialStructureActualBLL, ParteModeloBLL, MaterialVariancesBLL): their types without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (701, 'WSTransfer', 'BOM', NULL, '', '', 'Estructuras de materiales', 1), (702, 'WSTransfer', 'BOM_Actual', NULL, '', '', 'Estructuras de materiales reales', 1),
+  (703, 'WSTransfer', 'modelMasterHeader', NULL, '', '', 'Modelos', 1), (704, 'WSTransfer', 'MaterialVariances', NULL, '', '', 'Variaciones de materiales', 1);

@@ -571,3 +571,7 @@ INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCli
   (10811, 1, 'SO-10811', 'V', 901, '2026-03-05', 1, 1, '30', 1902), (10812, 1, 'SO-10812', 'V', 901, '2026-03-06', 1, 1, '10', 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, CantidadUMP) VALUES
   (10811, 10811, 1, 901, 120, 8.5, 120), (10812, 10811, 2, 902, 500, 0.3, 500), (10813, 10812, 1, 901, 75, 8.5, 75);
+-- WSTransfer's PurchaseOrders, SalesOrders and EventReleaseConfirmations documents (OrdenCompraBLL, OrdenVentaBLL, ReleaseBLL): their types without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (803, 'WSTransfer', 'PurchaseOrders', NULL, '', '', 'Órdenes de compra', 1), (804, 'WSTransfer', 'SalesOrders', NULL, '', '', 'Órdenes de venta', 1),
+  (805, 'WSTransfer', 'EventReleaseConfirmations', NULL, '', '', 'Confirmaciones de liberaciones', 1);

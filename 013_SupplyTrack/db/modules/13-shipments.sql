@@ -693,3 +693,6 @@ INSERT IGNORE INTO ST_EmailTemplate (Code, Text) VALUES
 INSERT IGNORE INTO ST_EmailTemplate (Code, Text) VALUES
   ('AgenteAduanalFTPBien', '<html><body><h3>#Subject#</h3><p>El archivo #FileName# fue procesado correctamente.</p><p>Enviado por #Sender#, #Date#</p></body></html>'),
   ('AgenteAduanalFTPError', '<html><body><h3>#Subject#</h3><p>#Contenido#: #FileName#. Se adjunta la lista de errores.</p><p>Enviado por #Sender#, #Date#</p></body></html>');
+-- WSTransfer's ShippingNotices document (ShippingNoticeBLL.LoadXML): its type without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (1301, 'WSTransfer', 'ShippingNotices', NULL, '', '', 'Avisos de embarque', 1);

@@ -1700,3 +1700,6 @@ INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Gu
   (9091, 1, 'BL-9091', 'Terrestre', 3, 9003, '2026-01-16 08:00:00', 1);
 INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber) VALUES (9091, 1, 9091, 'PL-9091');
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity) VALUES (9091, 9091, 9091, 9001, 200);
+-- WSTransfer's PrePackingLists document (PrePackingListBLL.loadXML): its type without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (1402, 'WSTransfer', 'PrePackingLists', NULL, '', '', 'Listas de pre empaque', 1);

@@ -400,3 +400,6 @@ INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdServic
 -- and requires (vldUbicacionProv, vldUbicacionComp) before its buttons post
 UPDATE ST_ServiceQuote SET LocationSupplier = 1102, Customer = 1, LocationCustomer = 9003
   WHERE IdQuote IN (9101, 9102) AND LocationSupplier IS NULL AND LocationCustomer IS NULL;
+-- WSTransfer's Quotations document (ServiceQuoteBLL.LoadXML): its type without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (1502, 'WSTransfer', 'Quotations', NULL, '', '', 'Cotizaciones', 1);

@@ -558,3 +558,6 @@ CREATE TABLE IF NOT EXISTS ST_RelModelWMSLocation (
   IdModel INT NOT NULL,
   UNIQUE KEY UX_RelModelWMSLocation (IdWMSLocation, IdModel)
 );
+-- WSTransfer's WMSReceptions and Containers documents (ReceptionBLL, EquipmentBLL): their types without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (1701, 'WSTransfer', 'WMSReceptions', NULL, '', '', 'Recepciones WMS', 1), (1702, 'WSTransfer', 'Containers', NULL, '', '', 'Contenedores', 1);

@@ -379,3 +379,6 @@ INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALU
 ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
 -- milestone ARR (1801) reminds its pending confirmations every 24 hours (the task TickMilestoneReminders)
 UPDATE ST_MilestoneConfig SET ReminderIntervalHours = 24 WHERE IdMilestoneConfig = 1801 AND ReminderIntervalHours IS NULL;
+-- WSTransfer's Milestones and Inbox documents (MilestoneBLL, InboxBLL): their types without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (1801, 'WSTransfer', 'Milestones', NULL, '', '', 'Hitos', 1), (1802, 'WSTransfer', 'Inbox', NULL, '', '', 'Bandeja de entrada', 1);

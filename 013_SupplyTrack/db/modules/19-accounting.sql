@@ -1174,3 +1174,7 @@ CREATE TABLE IF NOT EXISTS FactorMonedaMisavo (
 INSERT IGNORE INTO TipoCambioMisavo (IdTipoCambioMisavo, IdSerie, Descripcion, IdMonedaOrigen, IdMonedaDestino) VALUES
   (1, 'SF43718', 'Dólar a peso (FIX)', 1902, 1901);
 INSERT IGNORE INTO FactorMonedaMisavo (IdFactorMonedaMisavo, IdSerieDolares, IdCurrency) VALUES (1, 'MXNUSD', 1901);
+-- WSTransfer's Currencies, ExchangeRates and Payment_Terms documents (CatCurrencyBLL, TipoCambioBLL, PaymentTermBLL): their types without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (1901, 'WSTransfer', 'Currencies', NULL, '', '', 'Monedas', 1), (1902, 'WSTransfer', 'ExchangeRates', NULL, '', '', 'Tipos de cambio', 1),
+  (1903, 'WSTransfer', 'Payment_Terms', NULL, '', '', 'Condiciones de pago', 1);

@@ -991,3 +991,6 @@ BEGIN
   WHERE x.IdUbicacion = IdUbicacion AND x.Activo = 1 AND u.Active = 1;
 END //
 DELIMITER ;
+-- WSTransfer's Entities and Locations documents (EntidadBLL, UbicacionBLL): their types without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (2101, 'WSTransfer', 'Entities', NULL, '', '', 'Entidades', 1), (2102, 'WSTransfer', 'Locations', NULL, '', '', 'Ubicaciones', 1);

@@ -1129,3 +1129,6 @@ CREATE TABLE IF NOT EXISTS ST_AcuseDigitalizacion (
   UserModified VARCHAR(50) NULL,
   ModifiedDate DATETIME NULL
 );
+-- WSTransfer's AttachedDocuments document (AttachedFileBLL.LoadXML): its type without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (2201, 'WSTransfer', 'AttachedDocuments', NULL, '', '', 'Documentos adjuntos', 1);
