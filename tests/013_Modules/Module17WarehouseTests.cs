@@ -148,6 +148,29 @@ namespace SupplyTrack.Tests.Modules
         }
 
         [Fact]
+        public void APackageInTransitIsReceivedIntoAStorehouse()
+        {
+            Scalar("DELETE FROM ST_RelReceptionPackageContent WHERE IdBLPackage = 11795; DELETE FROM ST_PackageIdentifier WHERE IdPackageIdentifier = 11795;"
+                + " DELETE FROM ST_PackageContent WHERE IdBLPackage = 11795; DELETE FROM ST_BLPackage WHERE IdBLPackage = 11795; DELETE FROM Reception WHERE Number = 'REC-T17P';"
+                + " INSERT INTO ST_BLPackage (IdBLPackage, IdPackingList, IdPackageSetting, IdPackageType, Quantity, BulkQuantity, GrossWeight, NetWeight) VALUES (11795, 11701, 1402, 1, 1, 1, 12, 10);"
+                + " INSERT INTO ST_PackageContent (IdPackageContent, IdBLPackage, IdPart, IdInvoiceDetail, Total) VALUES (11795, 11795, 901, 1911, 4);"
+                + " INSERT INTO ST_PackageIdentifier (IdPackageIdentifier, IdPackingList, Number, IdPackageType, IdPart, Quantity, Active, IdBLPackage) VALUES (11795, 11701, 'PKG-T17P', 1, 901, 4, 1, 11795)");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_WMSReception.aspx?TipoOperacion=1&idLocation=11702");
+            c.Post(new Dictionary<string, string> { { "txtReceptionNumber", "REC-T17P" }, { "btnApply", "Apply" } });
+            object id = Scalar("SELECT IdReception FROM Reception WHERE Number = 'REC-T17P'");
+
+            var p = new SiteClient(site);
+            p.Get("/WEB/Forms/Pop_SearchReceptionMerchandise.aspx?controlClientId=btnReload&idWMSReception=" + id + "&idLocation=11702&idCurrentInvoice=-2147483648");
+            p.Post(new Dictionary<string, string> { { "btnSearch", "Search" } });
+            Assert.Contains("PKG-T17P", p.Html);
+            string row = "ctl00$ContentPlaceHolder1$grdPackageinTransit$" + Regex.Match(p.Html, "grdPackageinTransit_(ctl\\d+)_lblIdentifierSerial[^\"]*\">PKG-T17P ").Groups[1].Value + "$";
+            p.Post(new Dictionary<string, string> { { row + "chkReceive", "on" }, { row + "grdDetails$ctl01$txtReceivedQuantity", "4" },
+                { row + "grdDetails$ctl01$ddlStorehouse", "11702" }, { "btnApply", "Receive" } });
+            Assert.Equal(4m, Scalar("SELECT ReceivedQuantity FROM ST_RelReceptionPackageContent WHERE IdBLPackage = 11795 AND IdPackageContent = 11795 AND IdReception = " + id));
+        }
+
+        [Fact]
         public void TheCrossDockPopupListsTheEquipmentsTakenInAtTheLocation()
         {
             var c = new SiteClient(site);

@@ -86,20 +86,20 @@
     <asp:GridView ID="grdReceived" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdReceived_RowDataBound" OnPreRender="grdReceived_PreRender"  DataKeyNames="IdException">
       <Columns>
         <asp:BoundField DataField="YMSLocation" />
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdReceptionDetail" runat="server" Visible="false" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdPackingListDetail" runat="server" Visible="false" Text='<%# Eval("IdPackingListDetail") %>' /><asp:Label ID="lblIdInvoice" runat="server" Visible="false" Text='<%# Eval("IdInvoice") %>' /><uc:ManualException ID="btnExceptionDetail" runat="server" /><asp:Button ID="btnPendingJustification" Text="<%$ Resources:SupplyTrack, PendingJustification %>" runat="server" Visible="false" /><asp:Label ID="lblPackage" runat="server" /><asp:Label ID="lblCountryOfOrigin" runat="server" /><asp:Label ID="lblTrackingNumber" runat="server" /><asp:Label ID="lblControlNumber" runat="server" /><asp:Label ID="lblBundle" runat="server" /><asp:Label ID="lblWeight" runat="server" /><asp:CheckBox ID="chkReceivedDelete" runat="server" /><asp:LinkButton ID="lbRejection" Text="<%$ Resources:SupplyTrack, Reject %>" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdReceptionDetail" runat="server" Visible="false" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdPackingListDetail" runat="server" Visible="false" Text='<%# Eval("IdPackingListDetail") %>' /><asp:Label ID="lblIdInvoice" runat="server" Visible="false" Text='<%# Eval("IdInvoice") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblTrackingNumber" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblControlNumber" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblCountryOfOrigin" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblPackage" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblBundle" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblWeight" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="EquipmentNumber" />
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:BoundField DataField="SupplierCustomer" HeaderText="<%$ Resources:SupplyTrack, SupplierCustomer %>" />
-        <asp:TemplateField />
-        <asp:TemplateField />
+        <asp:BoundField DataField="OrderNumber" />
+        <asp:BoundField DataField="ReleaseNumber" HeaderText="<%$ Resources:SupplyTrack, Release %>" />
         <asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
         <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModelNumber %>" />
         <asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, PartModelDescription %>" />
@@ -108,13 +108,13 @@
         <asp:BoundField DataField="QuantityCUM" />
         <asp:BoundField DataField="Difference" HeaderText="<%$ Resources:SupplyTrack, Difference %>" />
         <asp:BoundField DataField="StorehouseName" HeaderText="<%$ Resources:SupplyTrack, Warehouse %>" />
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnPendingJustification" Text="<%$ Resources:SupplyTrack, PendingJustification %>" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><uc:ManualException ID="btnExceptionDetail" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkReceivedDelete" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbRejection" Text="<%$ Resources:SupplyTrack, Reject %>" runat="server" /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnDeleteDetail" runat="server" OnClick="btnDeleteDetail_Click" />

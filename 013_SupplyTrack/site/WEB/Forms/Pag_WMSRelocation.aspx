@@ -65,7 +65,7 @@
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdChangeWithoutPackageFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdChangeWithoutPackageFC_PageIndexChanging">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbAsign" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" /><asp:Label ID="lblIdStorageWMS" runat="server" /><asp:HiddenField ID="hdnWMSLocation" runat="server" /><asp:Label ID="lblIdParte" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:CheckBox ID="ckbUnpack" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" /><asp:TextBox ID="txtWMSLocationAll" runat="server" /><asp:CheckBox ID="ckbUnpackAll" runat="server" /><asp:TextBox ID="txtWMSLocation" runat="server" /><asp:Label ID="lblLORMETOComplete" runat="server" /><asp:Label ID="lblReceptionNumber" runat="server" /><asp:Button ID="btnFilter" Text="<%$ Resources:SupplyTrack, Filter %>" runat="server" /><asp:Button ID="btnUnpack" Text="<%$ Resources:SupplyTrack, Unpack %>" runat="server" /><asp:Button ID="btnStorageIdentifier" Text="<%$ Resources:SupplyTrack, StoreIdentifiers %>" runat="server" /><asp:Panel ID="pnlData" runat="server" /><asp:Button ID="btnSee" Text="<%$ Resources:SupplyTrack, SeeCaption %>" runat="server" /><asp:Panel ID="pnlIdentifier" runat="server" /><asp:TextBox ID="txtNumber" runat="server" /><asp:TextBox ID="txtSerialNumber" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblReceptionNumber" runat="server" Text='<%# Eval("ReceptionNumber") %>' /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
@@ -85,24 +85,24 @@
     </asp:GridView>
     <asp:GridView ID="grdChangeWithoutPackageContent" runat="server" ClientIDMode="AutoID" AutoGenerateColumns="false" OnRowDataBound="grdChangeWithoutPackage_RowDataBound">
       <Columns>
-        <asp:TemplateField><HeaderTemplate><asp:TreeView ID="tvWMSLocationAll" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSLocationAll %>" /> <asp:TextBox ID="txtWMSLocationAll" runat="server" /></HeaderTemplate><ItemTemplate><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Assign %>" /> <asp:CheckBox ID="cbAsign" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Text='<%# Eval("IdStorageWMS") %>' /><asp:HiddenField ID="hdnWMSLocation" runat="server" /><asp:Label ID="lblIdParte" runat="server" Text='<%# Eval("IdPart") %>' /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:CheckBox ID="ckbUnpack" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSLocationAll %>" /> <asp:TextBox ID="txtWMSLocationAll" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, UnpackAll %>" /> <asp:CheckBox ID="ckbUnpackAll" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSLocation %>" /> <asp:TextBox ID="txtWMSLocation" runat="server" /><asp:Label ID="lblLORMETOComplete" runat="server" /><asp:Label ID="lblReceptionNumber" runat="server" /><asp:Button ID="btnFilter" Text="<%$ Resources:SupplyTrack, Filter %>" runat="server" /><asp:Button ID="btnUnpack" Text="<%$ Resources:SupplyTrack, Unpack %>" runat="server" /><asp:Button ID="btnStorageIdentifier" Text="<%$ Resources:SupplyTrack, StoreIdentifiers %>" runat="server" /><asp:Panel ID="pnlData" runat="server" /><asp:Button ID="btnSee" Text="<%$ Resources:SupplyTrack, SeeCaption %>" runat="server" /><asp:Panel ID="pnlIdentifier" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Number %>" /> <asp:TextBox ID="txtNumber" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, SerialNumber %>" /> <asp:TextBox ID="txtSerialNumber" runat="server" /><asp:TreeView ID="tvWMSLocation" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField />
+        <asp:BoundField DataField="ReceptionDate" DataFormatString="{0:d}" />
+        <asp:BoundField DataField="EquipmentNumber" />
         <asp:BoundField DataField="SupplierCustomer" HeaderText="<%$ Resources:SupplyTrack, SupplierCustomer %>" />
+        <asp:BoundField DataField="OrderNumber" />
         <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
+        <asp:BoundField DataField="ReleaseNumber" />
         <asp:BoundField DataField="InvoiceNumber" HeaderText="<%$ Resources:SupplyTrack, InvoiceNumber %>" />
         <asp:TemplateField />
         <asp:BoundField DataField="PartModelNumber" HeaderText="<%$ Resources:SupplyTrack, PartModelNumber %>" />
         <asp:BoundField DataField="PartModelDescription" HeaderText="<%$ Resources:SupplyTrack, PartModelDescription %>" />
         <asp:BoundField DataField="ReceivedQuantity" HeaderText="<%$ Resources:SupplyTrack, ReceivedQuantity %>" />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:BoundField DataField="StorehouseName" />
+        <asp:BoundField DataField="UMC" />
+        <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" Width="60px" /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="StatusWMS" />
         <asp:BoundField DataField="STCode" />
         <asp:BoundField DataField="IdWMSLocation" HeaderText="<%$ Resources:SupplyTrack, Location %>" />
-        <asp:TemplateField />
-        <asp:TemplateField />
+        <asp:TemplateField><HeaderTemplate><asp:TreeView ID="tvWMSLocationAll" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" /><asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, WMSLocationAll %>" /> <asp:TextBox ID="txtWMSLocationAll" runat="server" /></HeaderTemplate><ItemTemplate><asp:TextBox ID="txtWMSLocation" runat="server" /><asp:HiddenField ID="hdnWMSLocation" runat="server" /><asp:TreeView ID="tvWMSLocation" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbAsign" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" Visible="false" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Visible="false" Text='<%# Eval("IdStorageWMS") %>' /><asp:Label ID="lblIdParte" runat="server" Visible="false" Text='<%# Eval("IdPart") %>' /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <asp:Label ID="lblGoodsPackageTitle" runat="server" />

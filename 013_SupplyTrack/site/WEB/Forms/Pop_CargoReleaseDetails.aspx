@@ -42,7 +42,7 @@
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnSerial" Text="<%$ Resources:SupplyTrack, SerialNumbers %>" runat="server" Visible="false" /><asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRPISerialNumber") %>' OnRowDataBound="grdSerialNumbers_RowDataBound"><Columns><asp:BoundField DataField="SerialNumber" /><asp:TemplateField /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("ReceivedQuantity", "{0:F3}") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# lblUMCData.Text %></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField />
+            <asp:TemplateField><ItemTemplate><%# Eval("StatusWMS") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><%# Eval("STCode") %></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

@@ -31,19 +31,19 @@
     <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdWithoutMerchandize" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdWithoutMerchandize_RowDataBound">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" Text="<%$ Resources:SupplyTrack, SeeCaption %>" runat="server" /><asp:Button ID="btnFilter" Text="<%$ Resources:SupplyTrack, Filter %>" runat="server" /><asp:Button ID="btnSeeOrders" Text="<%$ Resources:SupplyTrack, SeeOrders %>" runat="server" /><asp:Button ID="btnSeeRelease" Text="<%$ Resources:SupplyTrack, SeeRelease %>" runat="server" /><asp:Button ID="btnSeeInvoices" Text="<%$ Resources:SupplyTrack, SeeInvoices %>" runat="server" /><asp:TextBox ID="txtNumberFilter" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRPISerialNumber") %>' OnRowDataBound="grdSerialNumbers_RowDataBound"><Columns><asp:BoundField DataField="SerialNumber" HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>" /><asp:TemplateField /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
+        <asp:TemplateField><ItemTemplate><%# Eval("ReceptionNumber") %></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("ReceptionDate", "{0:d}") %></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("SupplierCustomer") %></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("OrderNumber") %></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("ReleaseNumber") %></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("InvoiceNumber") %></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("PartModelNumber") %></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("PartModelDescription") %></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" Text="<%$ Resources:SupplyTrack, SeeCaption %>" runat="server" OnClientClick="var p=this.nextSibling; p.style.display=p.style.display=='none'?'':'none'; return false;" /><div style="display:none"><asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRPISerialNumber") %>' OnRowDataBound="grdSerialNumbers_RowDataBound"><Columns><asp:BoundField DataField="SerialNumber" HeaderText="<%$ Resources:SupplyTrack, SerialNumber %>" /><asp:TemplateField /></Columns></asp:GridView></div></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("ReceivedQuantity", "{0:F3}") %></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("UMC") %></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("StatusWMS") %></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("STCode") %></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <asp:Label ID="lblPackagesTitle" runat="server" />
