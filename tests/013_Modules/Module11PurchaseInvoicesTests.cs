@@ -216,6 +216,29 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal("1/2101/128.0000", Convert.ToString(Line(id, "CONCAT(r.IdTipoDocumento, '/', r.IdDocumento, '/', d.Tax)")));
         }
 
+        // an extra-charges line (Pop_ServiceDetailPedimento on an invoice with ExtraCharges) bills the pedimentos listed: the
+        // two validated are listed by number, one taken out with its row's Delete, the other is billed
+        [Fact]
+        public void APedimentoTakenOutOfAnExtraChargesLineIsNotBilled()
+        {
+            int id = NewScmInvoice(site, "SCM-X11", out SiteClient c);
+            Scalar("UPDATE Factura SET ExtraCharges = 1 WHERE IdFactura = " + id);
+            c.Get("/WEB/Forms/Pop_ServiceDetailPedimento.aspx?IdInvoice=" + id);
+            c.Post(new Dictionary<string, string> { { "ssPedimento$txtReferenceNumber", "26 24 3420 6002101" }, { "ssPedimento$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "ssPedimento$txtReferenceNumber", "26 24 3420 6002102" }, { "ssPedimento$ValidateButton", "Ok" } });
+            Assert.Contains(">26 24 3420 6002101<", c.Html);
+            Assert.Contains(">26 24 3420 6002102<", c.Html);
+            // the row's Delete sends its record; the grid answers the pedimentos left, which the page keeps (its callback error handler)
+            string record = WebUtility.HtmlDecode(Regex.Match(c.Html, "data-record=\"(IdPrepedimento=2101&amp;[^\"]*)\"").Groups[1].Value);
+            Assert.NotEqual("", record);
+            c.Post(new Dictionary<string, string> { { "grdPedimentosToRelate", "delete|" + record } });
+            Assert.DoesNotContain(">26 24 3420 6002101<", c.Html);
+            string left = Regex.Unescape(Regex.Match(c.Html, "grdPedimentosToRelate_OnCallbackError\\(\"lst(?:&|\\\\u0026)=(.*?)\", \"delete\"\\);").Groups[1].Value);
+            Assert.Contains("6002102", left);
+            TypeServiceLine(c, "SRV-MAN", "1", "800", new Dictionary<string, string> { { "hdnPedimentosToRelate", left } });
+            Assert.Equal("2102", Convert.ToString(Line(id, "GROUP_CONCAT(r.IdDocumento)")));
+        }
+
         [Fact]
         public void AServiceLineFromACargoReleaseIsBilledToIt()
         {

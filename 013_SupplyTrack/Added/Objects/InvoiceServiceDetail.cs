@@ -33,6 +33,7 @@ namespace SupplyTrack.Objects
         public decimal CurrencyConversion { get; set; }
         public decimal ExchangeRate { get; set; }
         public int IdContract { get; set; }
+        public int IdEntityByContract { get; set; } = -1;
         public bool Own { get; set; }
     }
 }

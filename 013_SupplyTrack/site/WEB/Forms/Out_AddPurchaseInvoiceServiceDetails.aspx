@@ -44,11 +44,27 @@
     <asp:HiddenField ID="hdnAddIdContract" runat="server" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Buyer %>" /> <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="ddlTransportType" runat="server" />
-    <obougrid:Grid ID="grdBL" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdBL_update">
+    <obougrid:Grid ID="grdBL" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdBL_update" ClientSideEvents-OnClientSelect="grdBL_OnClientSelect">
       <Columns>
+        <obougrid:Column DataField="IdDocumentoTransporte" Visible="false" />
+        <obougrid:Column DataField="Guia1" HeaderText="<%$ Resources:SupplyTrack, BLNumber %>" />
+        <obougrid:Column DataField="FechaSalida" HeaderText="<%$ Resources:SupplyTrack, DepartureDate %>" DataFormatString="{0:d}" />
       </Columns>
     </obougrid:Grid>
     <asp:HiddenField ID="hdnIdDocumentoTransporte" runat="server" Value="-1" />
+<script type="text/javascript">
+// the transport type picked lists the BLs available of that type (grdBL_update); the BL clicked is the one the line bills
+document.getElementById('<%= ddlTransportType.ClientID %>').onchange = function () {
+    document.getElementById('<%= hdnIdDocumentoTransporte.ClientID %>').value = '-1';
+    __theFormPostData = ''; __theFormPostCollection = []; WebForm_InitCallback();
+    obGridCall('<%= grdBL.ClientID %>', '<%= grdBL.UniqueID %>', 'update|IdTransportType=' + encodeURIComponent(this.value));
+};
+function grdBL_OnClientSelect(records) {
+    document.getElementById('<%= hdnIdDocumentoTransporte.ClientID %>').value = records[0].IdDocumentoTransporte;
+    document.querySelectorAll('#<%= grdBL.ClientID %> tr').forEach(function (r) { r.style.fontWeight = ''; });
+    event.currentTarget.style.fontWeight = 'bold';
+}
+</script>
     <asp:HiddenField ID="hdnIdSurcharge" runat="server" Value="-1" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Quantity %>" /> <asp:TextBox ID="txtAddQuantity" runat="server" />
     <asp:RegularExpressionValidator ID="revAddQuantity" runat="server" ControlToValidate="txtAddQuantity" ValidationExpression=".*" Text="*" />

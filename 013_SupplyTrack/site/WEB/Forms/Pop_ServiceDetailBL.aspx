@@ -14,8 +14,11 @@
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
     <asp:CompareValidator ID="cvBL" runat="server" ControlToValidate="ssBL" Operator="GreaterThan" Type="Integer" ValueToCompare="0" Text="*" />
     <table id="tblBLsToRelate" runat="server"><tr><td></td></tr></table>
-    <obougrid:Grid ID="grdBLsToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdBLsToRelate_update" OnDeleteCommand="grdBLsToRelate_delete">
+    <obougrid:Grid ID="grdBLsToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdBLsToRelate_update" OnDeleteCommand="grdBLsToRelate_delete" ClientSideEvents-OnClientCallbackError="grdBLsToRelate_OnCallbackError">
       <Columns>
+        <obougrid:Column DataField="IdDocumentoTransporte" Visible="false" />
+        <obougrid:Column DataField="Guia1" HeaderText="<%$ Resources:SupplyTrack, BLNumber %>"><TemplateSettings TemplateId="tplBLNumber" /></obougrid:Column>
+        <obougrid:Column DataField="FechaSalida" HeaderText="<%$ Resources:SupplyTrack, DepartureDate %>" DataFormatString="{0:d}" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="tplBLNumber" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -23,6 +26,13 @@
       </Templates>
     </obougrid:Grid>
     <asp:HiddenField ID="hdnBLsToRelate" runat="server" />
+<script type="text/javascript">
+// the grid's answer to a BL added or deleted: "lst&=" and the BLs left, which the page keeps
+function grdBLsToRelate_OnCallbackError(message) {
+    if (message.indexOf('lst&=') != 0) { alert(message); return; }
+    document.getElementById('<%= hdnBLsToRelate.ClientID %>').value = message.substring(5);
+}
+</script>
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAddAndClose" Text="<%$ Resources:SupplyTrack, AddAndClose %>" runat="server" OnClick="btnAdd_Click" />
     <asp:Button ID="btnAddAndClearFields" Text="<%$ Resources:SupplyTrack, AddAndClearFields %>" runat="server" OnClick="btnAdd_Click" />

@@ -9,10 +9,20 @@
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:CompareValidator ID="cvPedimento" runat="server" ControlToValidate="ddlContribuciones" Operator="DataTypeCheck" Type="String" Text="*" />
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Contribuciones %>" /> <asp:DropDownList ID="ddlContribuciones" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlContribuciones_SelectedIndexChanged" />
-    <obougrid:Grid ID="grdPedimentosToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPedimentosToRelate_update" OnDeleteCommand="grdPedimentosToRelate_delete">
+    <obougrid:Grid ID="grdPedimentosToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPedimentosToRelate_update" OnDeleteCommand="grdPedimentosToRelate_delete" ClientSideEvents-OnClientCallbackError="grdPedimentosToRelate_OnCallbackError">
       <Columns>
+        <obougrid:Column DataField="IdPrepedimento" Visible="false" />
+        <obougrid:Column DataField="NumeroPedimento" HeaderText="<%$ Resources:SupplyTrack, Pediment %>" />
+        <obougrid:Column DataField="FechaPago" HeaderText="<%$ Resources:SupplyTrack, Date %>" DataFormatString="{0:d}" />
       </Columns>
     </obougrid:Grid>
+<script type="text/javascript">
+// the grid's answer to a pedimento added or deleted: "lst&=" and the pedimentos left, which the page keeps
+function grdPedimentosToRelate_OnCallbackError(message) {
+    if (message.indexOf('lst&=') != 0) { alert(message); return; }
+    document.getElementById('<%= hdnPedimentosToRelate.ClientID %>').value = message.substring(5);
+}
+</script>
     <asp:HiddenField ID="hdnIdPedimento" runat="server" />
     <asp:HiddenField ID="hdnPedimentosToRelate" runat="server" />
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
