@@ -217,6 +217,29 @@ namespace SupplyTrack.Tests.Modules
             }
         }
 
+        // #243 item 6: a part given a material group on the part form (Producto terminado, 2) is listed among that group's
+        // materials on Pag_GroupMassUpdate (the group the form keeps is the one the group's statements read)
+        [Fact]
+        public void APartGivenAGroupOnThePartFormIsListedUnderItByTheGroupMassUpdate()
+        {
+            Scalar("UPDATE Parte SET Grupo = NULL WHERE IdParte = 54501");
+            try
+            {
+                var c = new SiteClient(site);
+                c.Get("/Formas/Partes.aspx?IdParte=54501&Tipo=P");
+                c.Post(new Dictionary<string, string> { { "txtDescripcionEspanol", "Lámina de acero rolada" },
+                    { "txtDescripcionIngles", "Rolled steel sheet" }, { "ddlGroup", "2" }, { "btnAplicar", "Aplicar" } });
+                Assert.Equal(2, System.Convert.ToInt32(Scalar("SELECT Grupo FROM Parte WHERE IdParte = 54501")));
+                c.Get("/WEB/Forms/Pag_GroupMassUpdate.aspx");
+                c.Post(new Dictionary<string, string> { { "ddlGroup", "2" } }, "ddlGroup");
+                Assert.Contains("MP-54501", c.Html);
+            }
+            finally
+            {
+                Scalar("UPDATE Parte SET Grupo = NULL WHERE IdParte = 54501");
+            }
+        }
+
         // a project typed in the part's Proyectos window is stored and the part's list is refilled with it chosen, without a reload
         [Fact]
         public void AProjectTypedInThePartsCatalogueWindowIsListedAndChosenAtOnce()

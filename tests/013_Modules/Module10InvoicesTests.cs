@@ -478,5 +478,31 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal("FLE:120.0000,SEG:35.5000", Scalar("SELECT GROUP_CONCAT(g.Codigo, ':', c.Importe ORDER BY g.Codigo) FROM GT_CargosAdicionales c "
                 + "JOIN Factura f ON f.IdFactura = c.IdFactura JOIN GT_CATALOGOS g ON g.IdCatalogo = c.IdCargo WHERE f.NumeroFactura = 'OLD-TEST-2'"));
         }
+
+        // #241 item 9: a lite purchase invoice typed into Pag_FacturasLite (stored with the type its list gives) is found where
+        // the first commit asks for all invoices (Tipo F): Pag_Comment's invoice box takes its number, es and en
+        [Fact]
+        public void ALiteInvoiceIsFoundByTheCommentsInvoiceBox()
+        {
+            Scalar("DELETE FROM Factura WHERE NumeroFactura = 'FL-TEST-9'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_FacturasLite.aspx?Compra=1");
+            c.Post(new Dictionary<string, string> { { "btnNew", "OK" } });
+            c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "FL-TEST-9" }, { "txtSuplierLocationNumber", "UBPROV001" },
+                { "hdnSupplierId", "9001" }, { "hdnSupplierLocationId", "9001" }, { "txtDestination", "MTY01" }, { "hdnDestinationId", "1" },
+                { "hdnDestinationLocationId", "1" }, { "cmbCurrency", "1902" }, { "txtCurrencyConversion", "1" }, { "txtExchangeRate", "18.50" },
+                { "btnApply", "OK" } });
+            string id = System.Convert.ToString(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'FL-TEST-9'"));
+            Assert.False(string.IsNullOrEmpty(id));
+            foreach (var culture in new[] { "es-MX", "en-US" })
+            {
+                var p = new SiteClient(site, culture: culture);
+                p.Get("/WEB/Forms/Pag_Comment.aspx");
+                p.Post(new Dictionary<string, string> { { "cmbDocumentType", "2" } }, "cmbDocumentType"); // Invoice
+                p.Post(new Dictionary<string, string> { { "siInvoice$txtReferenceNumber", "FL-TEST-9" }, { "siInvoice$ValidateButton", "Ok" } });
+                Assert.Equal(id, Regex.Match(Regex.Match(p.Html, "<input[^>]*siInvoice\\$hdnObjectId\"[^>]*>").Value, "value=\"([^\"]*)\"").Groups[1].Value);
+                Assert.Equal("", Label(p, "lblErrors").Trim());
+            }
+        }
     }
 }

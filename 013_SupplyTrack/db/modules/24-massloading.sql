@@ -294,7 +294,8 @@ CREATE TABLE IF NOT EXISTS ST_MaterialGroupHistoric (
   UserLogin VARCHAR(50) NULL,
   ModifiedDate DATETIME NOT NULL
 );
-ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdGroup INT NULL;
+-- a part's material group is the one Partes.aspx keeps (Parte.Grupo, module 07), read here under the name the group's statements use
+ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdGroup INT AS (Grupo) VIRTUAL;
 
 -- The pedimento files sent to the customs agency (TransferGaldaRioFileBLL): when, sent or not, the tries, the agency's
 -- answer and transaction id
@@ -718,7 +719,7 @@ DELIMITER ;
 
 -- A production line and a part of the seeded company, for a parts-by-line file to name
 INSERT IGNORE INTO Line (IdLine, IdCompany, Number, Description) VALUES (2401, 1, 'L-24A', 'Línea 24A');
-INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, IdGroup) VALUES (2401, 1, 'P-24001', 'P', 'Parte 24001', 1);
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Grupo) VALUES (2401, 1, 'P-24001', 'P', 'Parte 24001', 1);
 -- Two transfers of the seeded company in its log
 INSERT IGNORE INTO GT_BitacoraTransferencias (IdBitacora, IdCompania, Fecha, Usuario, Archivo, Tipo, Pedimento) VALUES
   (2401, 1, '2026-11-03 10:15:00', 'admin', 'M3924001.001', 'SAAIM3', '26 24 3924 6000001'),
@@ -764,7 +765,8 @@ INSERT IGNORE INTO ProcessStatusName (ProcessStatusType, Nombre, Name) VALUES
   ('Finished', 'Terminado', 'Finished'),
   ('Processed', 'Procesado', 'Processed'), ('Error', 'Error', 'Error'), ('Failed', 'Fallido', 'Failed'),
   ('Successful', 'Exitoso', 'Successful'), ('FinalizedSuccessfully', 'Finalizado exitosamente', 'Finalized successfully'),
-  ('DataMassLoading', 'Datos cargados', 'Data loaded');
+  ('DataMassLoading', 'Datos cargados', 'Data loaded'), ('SuccesfullyFinished', 'Terminado exitosamente', 'Successfully finished'),
+  ('FileProcessed', 'Archivo procesado', 'File processed'), ('Inactivo', 'Inactivo', 'Inactive');
 -- Two processing files of the seeded company: a parts-by-line file processed (its good row and its bad one) and a
 -- target quantities file not started
 INSERT IGNORE INTO ProcessingFiles (IdProcessingFile, ProcessStatusType, IdCompany, IdTableByProcessType, IdProcessParent,

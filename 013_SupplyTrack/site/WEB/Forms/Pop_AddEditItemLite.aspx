@@ -121,8 +121,8 @@
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, Accessories %>" /> <asp:TextBox ID="txtAccesorios" runat="server" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="botonesGuardado" runat="server" UpdateMode="Conditional"><ContentTemplate>
-    <input type="button" id="btnSave" value="<%$ Resources:SupplyTrack, Save %>" runat="server" CausesValidation="false" OnServerClick="btnSave_Click" />
-    <input type="button" id="btnSaveClose" value="<%$ Resources:SupplyTrack, SaveAndClose %>" runat="server" CausesValidation="false" OnServerClick="btnSaveClose_OnClick" />
+    <input type="button" id="btnSave" value="<%$ Resources:SupplyTrack, Save %>" runat="server" CausesValidation="false" onclick="if (typeof(Page_ClientValidate) == 'function') { if (!Page_ClientValidate()) return false; }" OnServerClick="btnSave_Click" />
+    <input type="button" id="btnSaveClose" value="<%$ Resources:SupplyTrack, SaveAndClose %>" runat="server" CausesValidation="false" onclick="if (typeof(Page_ClientValidate) == 'function') { if (!Page_ClientValidate()) return false; }" OnServerClick="btnSaveClose_OnClick" />
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="gridDet" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:Literal runat="server" Text="<%$ Resources:SupplyTrack, DeleteAll %>" /> <asp:CheckBox ID="chkDeleteAll" runat="server" />
