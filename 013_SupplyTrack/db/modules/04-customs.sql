@@ -1442,6 +1442,12 @@ CREATE TABLE IF NOT EXISTS ST_PedimentoStatusDetail (
   Text VARCHAR(250) NOT NULL
 );
 
+-- the other fields of a 505 invoice the link keeps for a pedimento created from a GLOSA load (ST_CreatePedimentoFromSAT)
+ALTER TABLE FacturaXPedimento ADD COLUMN IF NOT EXISTS ClavePais VARCHAR(3) NULL, ADD COLUMN IF NOT EXISTS ClaveEntidadFederativa VARCHAR(3) NULL,
+  ADD COLUMN IF NOT EXISTS IdentificadorFiscalProveedor VARCHAR(30) NULL, ADD COLUMN IF NOT EXISTS CalleProveedor VARCHAR(80) NULL,
+  ADD COLUMN IF NOT EXISTS NumeroInteriorProveedor VARCHAR(10) NULL, ADD COLUMN IF NOT EXISTS NumeroExteriorProveedor VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS CodigoPostalProveedor VARCHAR(10) NULL, ADD COLUMN IF NOT EXISTS MunicipioCiudadProveedor VARCHAR(80) NULL;
+
 DELIMITER //
 -- SATPedimentoDAL.ST_CreatePedimentoFromSAT: the SAT's pedimento (SAT_Pedimento, the newest version, of the file given
 -- when IdFile is set) beside SupplyTrack's (the one given, else the company's of that patent, number and section); with
@@ -1498,6 +1504,22 @@ BEGIN
     -- the load's dates (506): the entry date (01) beside the payment date the header took
     UPDATE GT_Prepedimento p SET p.FechaEntrada = (SELECT MAX(f.FechaOperacion) FROM SAT_PedimentoFecha f
       WHERE f.IdSATPedimento = vIdSAT AND f.ClaveTipoFecha = '01') WHERE p.IdPrepedimento = vIdPed;
+    -- the load's invoices (505): the company's invoice of that number (a new one when it has none) linked to the pedimento,
+    -- the link keeping the invoice as the 505 declares it (as GT_InsertarFacturaPedimentoSAAIM3 does)
+    INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, FechaFactura, Compra, IdProveedor)
+      SELECT s.NumeroFactura, COALESCE(NULLIF(IdEntidadOperacion, 0), 1), COALESCE((SELECT MIN(m.IdCatalog) FROM CatCurrency m
+          WHERE m.CodigoISO3 = s.ClaveMoneda), 0), s.FechaFactura, IF(vTipoSAT = '2', 0, 1),
+        (SELECT MIN(e.IdEntidad) FROM GT_ENTIDADES e WHERE e.RFC = s.IdentificadorFiscalProveedor)
+      FROM SAT_PedimentoFactura s WHERE s.IdSATPedimento = vIdSAT AND NOT EXISTS (SELECT 1 FROM Factura f
+        WHERE f.IdCompania = COALESCE(NULLIF(IdEntidadOperacion, 0), 1) AND f.NumeroFactura = s.NumeroFactura);
+    INSERT INTO FacturaXPedimento (IdFactura, IdPrepedimento, FechaFactura, Incoterm, ValorFactura, ValorUSD, RazonSocial,
+        ClavePais, ClaveEntidadFederativa, IdentificadorFiscalProveedor, CalleProveedor, NumeroInteriorProveedor,
+        NumeroExteriorProveedor, CodigoPostalProveedor, MunicipioCiudadProveedor)
+      SELECT (SELECT MIN(f.IdFactura) FROM Factura f WHERE f.IdCompania = COALESCE(NULLIF(IdEntidadOperacion, 0), 1)
+          AND f.NumeroFactura = s.NumeroFactura), vIdPed, s.FechaFactura, s.ClaveTerminoFacturacion, s.ValorMonedaExtranjera,
+        s.ValorDolares, s.Proveedor, s.ClavePaisFacturacion, s.ClaveEntidadFederativaFacturacion, s.IdentificadorFiscalProveedor,
+        s.CalleDomicilioProveedor, s.NumeroInteriorProveedor, s.NumeroExteriorProveedor, s.CodigoPostalProveedor, s.MunicipioCiudadProveedor
+      FROM SAT_PedimentoFactura s WHERE s.IdSATPedimento = vIdSAT;
   ELSEIF vIdPed IS NOT NULL AND vIdSAT IS NOT NULL AND ReplacePedimentoFromSAT = 1 THEN
     UPDATE GT_Prepedimento p SET p.TipoOperacion = COALESCE(CAST(vTipoSAT AS INT), p.TipoOperacion),
         p.IdClavePedimento = COALESCE((SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = vClaveSAT), p.IdClavePedimento),
