@@ -45,5 +45,7 @@ namespace SupplyTrack.Objects
         public decimal SUMNetWeightXQuantity { get; set; }
         public string SUMQuantity { get; set; }
         public decimal Width { get; set; }
+        /// <summary>The packages still in stock, which Pop_ServiceDetailStorage offers to relate.</summary>
+        public int Stock { get; set; }
     }
 }

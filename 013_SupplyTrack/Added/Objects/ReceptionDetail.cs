@@ -71,5 +71,7 @@ namespace SupplyTrack.Objects
         public string StatusWMS { get; set; }
         /// <summary>The code (under its parents') of the storage place that holds the line's stock (Pag_WMSRelocation's current WMS location).</summary>
         public string STCode { get; set; }
+        /// <summary>What of the line is still in stock (received less withdrawn), which Pop_ServiceDetailStorage offers to relate.</summary>
+        public decimal Stock { get; set; }
     }
 }
