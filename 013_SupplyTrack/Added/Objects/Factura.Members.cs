@@ -174,7 +174,7 @@ namespace SupplyTrack.Objects
         public string PartialShipmentNumber { get; set; }
         public string ShipmentNumber { get; set; }
         public string Type { get; set; }
-        public string DocumentosTransporte { get; set; }
+        [System.Xml.Serialization.XmlIgnore] public IList<DocumentoTransporte> DocumentosTransporte { get; set; }
         public int? IdFacturaOriginal { get; set; }
         public string Movimientos { get; set; }
     }

@@ -371,6 +371,10 @@
     <asp:Panel ID="pnlBL" runat="server" />
     <obougrid:Grid ID="grdCarrierDocument" runat="server" AutoGenerateColumns="false">
       <Columns>
+        <obougrid:Column DataField="IdDocumentoTransporte" Visible="false" />
+        <obougrid:Column DataField="Guia1" HeaderText="<%$ Resources:SupplyTrack, TransportDocument %>"><TemplateSettings TemplateId="BLTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="ProveedorTransporte" HeaderText="<%$ Resources:SupplyTrack, Carrier %>" />
+        <obougrid:Column DataField="FechaSalida" DataFormatString="{0:d}" HeaderText="<%$ Resources:SupplyTrack, DepartureDate %>"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="BLTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
