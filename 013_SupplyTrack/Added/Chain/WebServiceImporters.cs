@@ -198,7 +198,10 @@ namespace SupplyTrack.BLL
                             message = Resources.LogMessages.MilestoneConfigurationRequired;
                         else
                         {
-                            DocumentReference reference = referenceBLL.EnsureReference(documentType, idDocument);
+                            DocumentGeneralType referenceType = documentType == DocumentGeneralType.POR ? DocumentGeneralType.PurchaseOrder
+                                : documentType == DocumentGeneralType.SOR ? DocumentGeneralType.SalesOrder
+                                : documentType == DocumentGeneralType.TDO ? DocumentGeneralType.TransportDocument : documentType;
+                            DocumentReference reference = referenceBLL.EnsureReference(referenceType, idDocument);
                             DateTime eventDate = XmlV2Fields.Date(milestoneNode, "EventDate") ?? DateTime.Now;
                             string user = XmlV2Fields.Text(milestoneNode, "User");
                             Milestone milestone = SelectMilestoneByMCId(new Milestone() { IdMilestoneConfig = config.IdMilestoneConfig.Value, IdDocumentReference = reference.IdDocumentReference });

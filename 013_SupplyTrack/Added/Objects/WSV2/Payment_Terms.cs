@@ -7,6 +7,7 @@ namespace SupplyTrack.Objects.WSV2
     [Serializable]
     public class Payment_Terms
     {
+        [System.Xml.Serialization.XmlElement("Payment_Term")]
         public Payment_Term[] Payment_Term { get; set; }
     }
 }
