@@ -201,6 +201,8 @@ namespace SupplyTrack.Tests.Modules
             // the release opens (before: a 500, String was not recognized as a valid DateTime), each forecast event showing its
             // first confirmation, and Confirm takes them
             c.Get("/WEB/Forms/Pag_AddRelease.aspx?Tipo=P&IdRelease=" + id);
+            // it opens on the month of the event nearest today; "Todos" lists every event
+            c.Post(new Dictionary<string, string> { { "chkEventFilterAll", "on" } }, "chkEventFilterAll");
             Assert.Matches("grdForecastEvents[^\"]*lblConfirmedDate[^\"]*\"[^>]*>" + firm.AddDays(7).ToString("dd/MM/yyyy") + " ", c.Html);
             c.Post(new Dictionary<string, string> { { "btnConfirm", "x" } });
             Assert.Equal(firm.AddDays(7), Convert.ToDateTime(Scalar("SELECT ConfirmedDate FROM ST_ReleaseDetail WHERE IdReleaseDetail = " + forecast)));
