@@ -168,6 +168,8 @@ namespace SupplyTrack.Tests.Modules
             p.Post(new Dictionary<string, string> { { row + "chkReceive", "on" }, { row + "grdDetails$ctl01$txtReceivedQuantity", "4" },
                 { row + "grdDetails$ctl01$ddlStorehouse", "11702" }, { "btnApply", "Receive" } });
             Assert.Equal(4m, Scalar("SELECT ReceivedQuantity FROM ST_RelReceptionPackageContent WHERE IdBLPackage = 11795 AND IdPackageContent = 11795 AND IdReception = " + id));
+            p.Post(new Dictionary<string, string> { { "btnSearch", "Search" } });
+            Assert.DoesNotContain("PKG-T17P", p.Html);   // received: no longer pending in the popup
         }
 
         [Fact]
