@@ -1132,3 +1132,16 @@ CREATE TABLE IF NOT EXISTS ST_AcuseDigitalizacion (
 -- WSTransfer's AttachedDocuments document (AttachedFileBLL.LoadXML): its type without XSD or XSLT
 INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
   (2201, 'WSTransfer', 'AttachedDocuments', NULL, '', '', 'Documentos adjuntos', 1);
+-- The file an AttachedDocuments document attaches (AttachedFileBLL.loadAttachedDocument -> AttachFile(code, code, ...)) takes
+-- the attachment type keyed by its document's code (each code DocumentBLL.GetDocumentID finds a document by)
+INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount) VALUES
+  (12204, 'POR', 'Archivo enviado de la orden de compra', 'Purchase order file sent', 0),
+  (12205, 'PQU', 'Archivo enviado de la cotización de compra', 'Purchase quote file sent', 0),
+  (12206, 'LPO', 'Archivo enviado de la orden de compra logística', 'Logistic purchase order file sent', 0),
+  (12207, 'PIN', 'Archivo enviado de la factura de compra', 'Purchase invoice file sent', 0),
+  (12208, 'WRE', 'Archivo enviado de la recepción de almacén', 'Warehouse reception file sent', 0),
+  (12209, 'TDO', 'Archivo enviado del documento de transporte', 'Transport document file sent', 0),
+  (12210, 'LBI', 'Archivo enviado de la factura logística', 'Logistic invoice file sent', 0);
+INSERT IGNORE INTO ST_AttachmentTypeXDocument (IdAttachmentType, DocCode, IdCompany, Mandatory, NotificationDefault) VALUES
+  (12204, 'POR', NULL, 0, 0), (12205, 'PQU', NULL, 0, 0), (12206, 'LPO', NULL, 0, 0), (12207, 'PIN', NULL, 0, 0),
+  (12208, 'WRE', NULL, 0, 0), (12209, 'TDO', NULL, 0, 0), (12210, 'LBI', NULL, 0, 0);
