@@ -139,7 +139,7 @@ namespace Altova.TypeInfo
 	// Builds the tables of a *_TypeInfo class from its generated index fields where the class carries no tables:
 	// _altova_ti_[xs_]altova_TYPE numbers a type, _altova_mi_[xs_]altova_TYPE_altova_MEMBER a member of TYPE.
 	// A member is an attribute where TYPE's class has a MemberAttribute_MEMBER accessor (or a MemberAttribute<T> field or property); "unnamed" is the text content;
-	// a trailing number that only tells a member from a type (a class of the schema's namespace, the schema, or Type/Default/Value) of the same name is dropped
+	// a trailing number that only tells a member from a type (a class of the schema's namespace, the schema, or Type/Default/Value/Class) of the same name is dropped
 	// from the XML name;
 	// the enumeration of a simple type comes from its class's EnumValues.
 	public class NameBinder : InfoBinderInterface
@@ -156,8 +156,8 @@ namespace Altova.TypeInfo
 			var fields = typeInfoClass.GetFields(BindingFlags.Public | BindingFlags.Static);
 			var types = new List<TypeInfo>();
 			var typeIndex = new Dictionary<string, int>();
-			// names a member takes a number after: the schema's types and namespace, and Type, Default and Value
-			var typeNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "Type", "Default", "Value", typeInfoClass.Namespace.Substring(typeInfoClass.Namespace.LastIndexOf('.') + 1) };
+			// names a member takes a number after: the schema's types and namespace, and Type, Default, Value and Class
+			var typeNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "Type", "Default", "Value", "Class", typeInfoClass.Namespace.Substring(typeInfoClass.Namespace.LastIndexOf('.') + 1) };
 			string clrNs = typeInfoClass.Namespace;
 			Assembly asm = typeInfoClass.Assembly;
 			// the schema's types are also the classes of its namespace

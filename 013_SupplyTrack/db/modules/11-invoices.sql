@@ -202,6 +202,8 @@ CREATE TABLE IF NOT EXISTS ST_InvoiceServiceDetailXOrderDetail (
 -- The service orders' lines: a service order line's part has the number of the service it orders (SRV-MAN, SRV-ALM)
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo, IdUMP, IdUMC) VALUES
   (1101, 1, 'SRV-MAN', 'P', 'Maniobras de carga y descarga', 1, 102, 102), (1102, 1, 'SRV-ALM', 'P', 'Almacenaje por día', 1, 102, 102);
+-- the service each stands for (ST_RelPartService: ServiceBLL.LoadXML updates a known service's part, as a quote's service line)
+INSERT IGNORE INTO ST_RelPartService (IdService, IdPart) VALUES (1101, 1101), (1102, 1102);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario) VALUES
   (1101, 1101, 10, 1101, 4, 350), (1102, 1101, 20, 1102, 30, 45), (1103, 1102, 10, 1101, 2, 300);
 -- A BL's surcharges (BLSurchargesDAL: SCMInvoiceBLBLL, FacturaCompraBLL.CreateInvoiceFromBL): the service and annex

@@ -494,6 +494,7 @@ INSERT IGNORE INTO CatService (IdService, IdCompany, IdAnnex, ServiceNumber, Nam
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo, IdUMP, IdUMC) VALUES
   (1911, 1, 'SEG', 'P', 'Seguro de carga', 1, 70703, 70703), (1912, 1, 'ALM', 'P', 'Almacenaje', 1, 70703, 70703),
   (1913, 1, 'IMP', 'P', 'Impuestos de importación', 1, 70703, 70703), (1914, 1, 'LIB', 'P', 'Liberación de carga', 1, 70703, 70703);
+INSERT IGNORE INTO ST_RelPartService (IdService, IdPart) VALUES (1911, 1911), (1912, 1912), (1913, 1913), (1914, 1914);
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
   (902, 902, 'UBTR902', 'Transportes del Bajío', 'Carretera 57 km 10', 'Querétaro', 'Querétaro', '76000', 193, 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, IdProveedor, Compra, IdUbicacionProveedor, IdUbicacionCliente) VALUES
