@@ -34,7 +34,7 @@ namespace SupplyTrack.Objects
         public bool LORMETOComplete { get; set; }
         public IList<SupplyTrack.Objects.PackageContent> LstPackageContent { get; set; } = new List<SupplyTrack.Objects.PackageContent>();
         public IList<SupplyTrack.Objects.PackageIdentifier> LstPackageIdentifier { get; set; }
-        public List<SupplyTrack.Objects.WMSLocation> LstWMSLocation { get; set; }
+        public List<SupplyTrack.Objects.WMSLocation> LstWMSLocation { get; set; } = new List<SupplyTrack.Objects.WMSLocation>();
         public decimal NetWeight { get; set; }
         public int PackageQuantity { get; set; }
         public string PackageType { get; set; }
@@ -47,5 +47,9 @@ namespace SupplyTrack.Objects
         public decimal Width { get; set; }
         /// <summary>The packages still in stock, which Pop_ServiceDetailStorage offers to relate.</summary>
         public int Stock { get; set; }
+        /// <summary>The reception that took the package in, its date and the equipment it came in (Pag_WMSRelocation's package grids).</summary>
+        public string ReceptionNumber { get; set; }
+        public DateTime ReceptionDate { get; set; }
+        public string EquipmentNumber { get; set; }
     }
 }

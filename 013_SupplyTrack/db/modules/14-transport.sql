@@ -1214,7 +1214,8 @@ CREATE TABLE IF NOT EXISTS ST_RelReceptionPackageContent (
   InEquipment TINYINT(1) NOT NULL DEFAULT 1,
   ReceivedQuantity DECIMAL(18,5) NOT NULL DEFAULT 0,
   Difference DECIMAL(18,5) NOT NULL DEFAULT 0,
-  JustifiedQuantity DECIMAL(18,5) NOT NULL DEFAULT 0
+  JustifiedQuantity DECIMAL(18,5) NOT NULL DEFAULT 0,
+  IdStorehouse INT NULL
 );
 INSERT IGNORE INTO ST_RelReceptionPackageContent (IdRelReceptionPackageContent, IdReception, IdBLPackage, IdPackageContent,
   ReceivedQuantity, Difference) VALUES (9001, 9001, 9001, 9001, 8, 2), (9002, 9001, 9002, 9002, 5, 0);
